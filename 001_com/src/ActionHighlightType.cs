@@ -1,0 +1,6 @@
+public enum ActionHighlightType
+{
+    Disabled,
+    DownArrow,
+    RotatingArrow,
+}

@@ -1,0 +1,5 @@
+public enum AdFormat
+{
+    Standard,		
+    Reward			
+}

@@ -1,0 +1,11 @@
+using System;
+
+
+/// <summary>
+/// Serializable so Unity can store the id in inspector data.
+/// </summary>
+[Serializable]
+public struct AllianceProjectReference
+{
+    public string id;
+}

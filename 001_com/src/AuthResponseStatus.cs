@@ -1,0 +1,6 @@
+// Response status code
+public enum AuthResponseStatus
+{
+	OK,
+    NOT_AUTHORISED
+}

@@ -1,0 +1,61 @@
+using UnityEngine;
+using System;
+
+/// <summary>
+/// The private handlers are found by name through Unity messages, so renaming them silently stops
+/// callbacks.
+/// </summary>
+public class ButtonSymbolMessage : MonoBehaviour 
+{
+    public Action<bool> OnHoverAction;
+    public Action<bool> OnPressAction;
+    public Action OnClickAction;
+    public Action OnDoubleClickAction;
+
+    private void OnHover(bool isOver)
+    {
+        // Unity still delivers messages to disabled components, so this check is what keeps
+        // callbacks quiet while disabled.
+        if (enabled && OnHoverAction != null)
+        {
+            OnHoverAction(isOver);
+        }
+    }
+
+    private void OnPress(bool isPressed)
+    {
+        if (enabled && OnPressAction != null)
+        {
+            OnPressAction(isPressed);
+        }
+    }
+
+    private void OnClick()
+    {
+        if (enabled && OnClickAction != null)
+        {
+            OnClickAction();
+        }
+    }
+
+    private void OnDoubleClick()
+    {
+        if (enabled && OnDoubleClickAction != null)
+        {
+            OnDoubleClickAction();
+        }
+    }
+
+    /// <summary>
+    /// Returns the existing instance, adding one only when the object has none.
+    /// </summary>
+    static public ButtonSymbolMessage Get(GameObject go)
+    {
+        return go.GetComponent<ButtonSymbolMessage>() ?? go.AddComponent<ButtonSymbolMessage>();
+    }
+
+    static public ButtonSymbolMessage Get(Component c)
+    {
+        return c.GetComponent<ButtonSymbolMessage>() ?? c.gameObject.AddComponent<ButtonSymbolMessage>();
+    }
+}

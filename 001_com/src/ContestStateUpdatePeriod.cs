@@ -1,0 +1,5 @@
+public enum ContestStateUpdatePeriod
+{
+    Load = 0,
+    Live = 1
+}

@@ -1,0 +1,5 @@
+public enum ELODLevel
+{
+    Low,
+    High
+}

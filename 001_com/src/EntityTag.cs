@@ -1,0 +1,5 @@
+public enum EntityTag
+{
+    Global,
+    Attack
+}

@@ -1,0 +1,4 @@
+public static class EntityTags
+{
+    public const string Hidden = "hidden";
+}

@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+public interface ILoadable
+{
+    ICollection<ResourceHandle> GetRequiredResources();
+    void OnLoadFinished();
+}

@@ -1,0 +1,5 @@
+public interface IManaDisplay 
+{
+    int GetDisplayedMana();
+    bool IsAlive();
+}

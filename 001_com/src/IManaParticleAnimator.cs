@@ -1,0 +1,4 @@
+public interface IManaParticleAnimator 
+{
+    void ReleaseManaElement(ManaElement element);
+}

@@ -1,0 +1,6 @@
+public interface ISessionManaged
+{
+	void Update();
+	void Dispose();
+	void OnApplicationPause(bool pauseStatus);
+}

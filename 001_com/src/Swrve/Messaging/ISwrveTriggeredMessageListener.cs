@@ -1,0 +1,11 @@
+namespace Swrve.Messaging
+{
+	public interface ISwrveTriggeredMessageListener
+	{
+		void OnMessageTriggered(SwrveMessage message);
+		/// <summary>
+		/// Closes whichever message is currently shown.
+		/// </summary>
+		void DismissCurrentMessage();
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using EventBus;
+
+/// <summary>
+/// Marker component with no members; it only carries the Symbolic interface.
+/// </summary>
+public sealed class SymbolDefinition : MonoBehaviour, Symbolic {
+
+}

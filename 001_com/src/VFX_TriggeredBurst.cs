@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class VFX_TriggeredBurst : MonoBehaviour
+{
+	public GameObject Spawn;
+	
+	public void TriggeredBurst()
+	{	
+		if (Spawn == null)
+			return;
+		
+      	// The burst is parented to this object, so it follows it and is destroyed with it.
+      	GameObject vfxParticleSystem = (GameObject) Instantiate(Spawn, transform.position, Quaternion.identity) as GameObject;
+		vfxParticleSystem.transform.SetParent(transform);
+	}
+}

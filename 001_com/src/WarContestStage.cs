@@ -1,0 +1,536 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
+
+public abstract class WarContestStage : ContestStageBase {
+   /// <summary>
+   /// Null until a state with war progress arrives; most methods below return empty or zero then.
+   /// </summary>
+   protected List<WarProgressItemTO> WarProgresses;
+
+   protected WarContestStage() {
+   }
+
+   public event Action ProgressUpdated;
+
+   public AllianceWarConfig WarConfig {
+      get {
+         return ContestTemplate != null ? ContestTemplate.contestConfig as AllianceWarConfig : (AllianceWarConfig)null;
+      }
+   }
+
+   public override void TransitionLiveFrom(ContestStageBase previousStage, ContestTO state = null) {
+      if (state != null && state.warProgress != null) {
+         this.WarProgresses = new List<WarProgressItemTO>((IEnumerable<WarProgressItemTO>)state.warProgress.warProgressItems);
+      }
+
+      base.TransitionLiveFrom(previousStage, state);
+   }
+
+   public override void UpdateState(ContestTO state) {
+      if (state != null && state.warProgress != null) {
+         this.WarProgresses = new List<WarProgressItemTO>((IEnumerable<WarProgressItemTO>)state.warProgress.warProgressItems);
+      }
+
+      base.UpdateState(state);
+   }
+
+   public WarProgressItemTO GetProgressOfAlliance(string allianceId) {
+      // Assumes every item has an alliance; a null alliance throws here.
+      return this.WarProgresses != null ? this.WarProgresses.Find((Predicate<WarProgressItemTO>)(m => m.alliance.id == allianceId)) : (WarProgressItemTO)null;
+   }
+
+   public int GetAlliancePoints(string allianceId) {
+      WarProgressItemTO allianceOfAlliance = this.GetProgressOfAlliance(allianceId);
+      return allianceOfAlliance != null ? allianceOfAlliance.points : 0;
+   }
+
+   public Alliance GetRivalAlliance() {
+      if (this.profile.Alliance == null || this.WarProgresses == null) {
+         return (Alliance)null;
+      }
+
+      string allianceId = this.profile.Alliance.Id;
+      // Takes the first item that is not ours, so with more than two alliances only one rival is
+      // seen.
+      WarProgressItemTO warProgressItemTo = this.WarProgresses.Find((Predicate<WarProgressItemTO>)(p => p.alliance.id != allianceId));
+      return warProgressItemTo != null ? Session.Instance.Alliances.PopulateFromTO(warProgressItemTo.alliance, true) : (Alliance)null;
+   }
+
+   public Alliance GetWinningAlliance() {
+      if (this.WarProgresses != null && this.WarProgresses.Count > 0) {
+         // Sorted on a copy so WarProgresses keeps the server order.
+         List<WarProgressItemTO> warProgressItemToList = new List<WarProgressItemTO>((IEnumerable<WarProgressItemTO>)this.WarProgresses);
+         // Most points first; on equal points the alliance whose score last changed earlier wins.
+         // The long difference is cast to int, so timestamps more than the int range apart can
+         // wrap and give the wrong sign.
+         warProgressItemToList.Sort((Comparison<WarProgressItemTO>)((x, y) => x.points == y.points ? (int)(x.lastScoreChangeTS - y.lastScoreChangeTS) : y.points - x.points));
+         WarProgressItemTO warProgressItemTo = warProgressItemToList[0];
+         // A top score under minScoreRequired means no winner at all, even if it is the only
+         // alliance.
+         if (warProgressItemTo.points < (int)this.ContestTemplate.minScoreRequired)
+            warProgressItemTo = null;
+         return warProgressItemTo != null ? Session.Instance.Alliances.PopulateFromTO(warProgressItemTo.alliance, true) : (Alliance)null;
+      }
+
+      return (Alliance)null;
+   }
+
+   public WarNodeTO FindNode(string nodeId) {
+      if (this.WarProgresses == null) {
+         return (WarNodeTO)null;
+      }
+
+      for (int index = 0; index < this.WarProgresses.Count; ++index) {
+         // Returns the first alliance's node with that id; node ids are expected to be distinct
+         // across alliances.
+         WarNodeTO warNodeTo = ((IEnumerable<WarNodeTO>)this.WarProgresses[index].nodes).FirstOrDefault<WarNodeTO>((Func<WarNodeTO, bool>)(n => n.nodeId == nodeId));
+         if (warNodeTo != null) {
+            return warNodeTo;
+         }
+      }
+
+      return (WarNodeTO)null;
+   }
+
+   public int GetNumberOfNodes() {
+      int num = 0;
+      if (this.profile.Alliance != null) {
+         WarProgressItemTO progressOfAlliance = this.GetProgressOfAlliance(this.profile.Alliance.Id);
+         if (progressOfAlliance != null) {
+            // Node count comes from our own alliance's map only.
+            num = progressOfAlliance.nodes.Length;
+         }
+      }
+
+      return num;
+   }
+
+   /// <summary>
+   /// A player counts as at a node when their wins equal that node's index. Example: with nodes [A,
+   /// B, C], 1 win means the player stands at B. The count stops at the first alliance whose map
+   /// holds the node.
+   /// </summary>
+   public int GetPlayerCountAtNode(WarNodeTO node) {
+      if (this.WarProgresses == null) {
+         return 0;
+      }
+
+      int num1 = 0;
+      for (int index1 = 0; index1 < this.WarProgresses.Count; ++index1) {
+         WarProgressItemTO warProgress = this.WarProgresses[index1];
+         int index2 = Array.FindIndex<WarNodeTO>(warProgress.nodes, (Predicate<WarNodeTO>)(n => n.nodeId == node.nodeId));
+         if (index2 >= 0) {
+            for (int index3 = 0; index3 < warProgress.playerProgress.Length; ++index3) {
+               WarPlayerProgressTO playerProgressTo = warProgress.playerProgress[index3];
+               if (playerProgressTo.wins == index2) {
+                  ++num1;
+               }
+            }
+
+            break;
+         }
+      }
+
+      return num1;
+   }
+
+   /// <summary>
+   /// Same wins-equals-index rule as GetPlayerCountAtNode, returning names instead of a count.
+   /// </summary>
+   public List<string> GetPlayerNamesAtNode(WarNodeTO node) {
+      List<string> stringList = new List<string>();
+      if (this.WarProgresses == null) {
+         return stringList;
+      }
+
+      for (int index1 = 0; index1 < this.WarProgresses.Count; ++index1) {
+         WarProgressItemTO warProgress = this.WarProgresses[index1];
+         int index2 = Array.FindIndex<WarNodeTO>(warProgress.nodes, (Predicate<WarNodeTO>)(n => n.nodeId == node.nodeId));
+         if (index2 >= 0) {
+            for (int index3 = 0; index3 < warProgress.playerProgress.Length; ++index3) {
+               WarPlayerProgressTO playerProgressTo = warProgress.playerProgress[index3];
+               if (playerProgressTo.wins == index2) {
+                  stringList.Add(playerProgressTo.name);
+               }
+            }
+
+            break;
+         }
+      }
+
+      return stringList;
+   }
+
+   /// <summary>
+   /// Unlike the other lookups this does not check WarProgresses for null.
+   /// </summary>
+   public WarNodeProgressTO GetPlayerWarNodeProgressAtNode(string nodeId, string clide, bool canCreate = false) {
+      if (string.IsNullOrEmpty(nodeId) || string.IsNullOrEmpty(clide)) {
+         return (WarNodeProgressTO)null;
+      }
+
+      for (int index1 = 0; index1 < this.WarProgresses.Count; ++index1) {
+         WarProgressItemTO warProgress = this.WarProgresses[index1];
+         int num = Array.FindIndex<WarNodeTO>(warProgress.nodes, (Predicate<WarNodeTO>)(n => n.nodeId == nodeId));
+         if (num >= 0) {
+            WarPlayerProgressTO playerProgressTo1 = (WarPlayerProgressTO)null;
+            // If the clide appears more than once, the last match becomes the one extended below.
+            foreach (WarPlayerProgressTO playerProgressTo2 in warProgress.playerProgress) {
+               if (playerProgressTo2.clide == clide) {
+                  playerProgressTo1 = playerProgressTo2;
+                  if (playerProgressTo2.progress != null) {
+                     foreach (WarNodeProgressTO warNodeProgressTo in playerProgressTo2.progress) {
+                        if (warNodeProgressTo.nodeId == nodeId) {
+                           return warNodeProgressTo;
+                        }
+                     }
+                  }
+               }
+            }
+
+            // With canCreate, a missing player record and node entry are appended by rebuilding
+            // the arrays, so references held to the old arrays go stale.
+            if (canCreate) {
+               if (playerProgressTo1 == null) {
+                  playerProgressTo1 = new WarPlayerProgressTO();
+                  playerProgressTo1.clide = clide;
+                  List<WarPlayerProgressTO> source = new List<WarPlayerProgressTO>((IEnumerable<WarPlayerProgressTO>)warProgress.playerProgress);
+                  source.Add(playerProgressTo1);
+                  warProgress.playerProgress = source.ToArray();
+               }
+
+               List<WarNodeProgressTO> warNodeProgressToList = new List<WarNodeProgressTO>();
+               if (playerProgressTo1.progress != null) {
+                  warNodeProgressToList.AddRange((IEnumerable<WarNodeProgressTO>)playerProgressTo1.progress);
+               }
+
+               WarNodeProgressTO warNodeProgressTo = new WarNodeProgressTO();
+               warNodeProgressTo.nodeId = nodeId;
+               warNodeProgressToList.Add(warNodeProgressTo);
+               playerProgressTo1.progress = warNodeProgressToList.ToArray();
+               return warNodeProgressTo;
+            }
+
+            // Only the first alliance holding the node is searched.
+            break;
+         }
+      }
+
+      return (WarNodeProgressTO)null;
+   }
+
+   public Dictionary<string, WarContestStage.TitanUsedData> GetAllTitansUsedData(string clide, Alliance alliance) {
+      Dictionary<string, WarContestStage.TitanUsedData> dictionary = new Dictionary<string, WarContestStage.TitanUsedData>();
+      bool flag = RelicUtils.ContestUsesTitanOnlyOnce((ContestStageBase)this);
+      // Stays empty unless the contest allows each titan only once.
+      if (flag && this.WarProgresses != null && (!string.IsNullOrEmpty(clide) && alliance != null)) {
+         foreach (WarProgressItemTO warProgress in this.WarProgresses) {
+            if (warProgress.alliance != null && warProgress.alliance.id == alliance.Id) {
+               foreach (WarPlayerProgressTO playerProgressTo in warProgress.playerProgress) {
+                  // Matches the session profile's clide, not the clide argument, which is only
+                  // checked for being non-empty.
+                  if (playerProgressTo.clide == this.profile.Clide) {
+                     for (int index = 0; index < playerProgressTo.progress.Length; ++index) {
+                        WarNodeProgressTO warNodeProgressTo = playerProgressTo.progress[index];
+                        if (warNodeProgressTo.usedTitanIds != null) {
+                           for (int idx = 0; idx < warNodeProgressTo.usedTitanIds.Length; ++idx) {
+                              bool flag2 = false;
+                              // Only the last titan listed on a won node is marked as the winner;
+                              // titans used earlier on that node lost.
+                              if (idx == warNodeProgressTo.usedTitanIds.Length - 1 &&
+                                  warNodeProgressTo.state == WarNodeState.Won) {
+                                 flag2 = true;
+                              }
+
+                              // Dictionary.Add throws if the same titan id shows up on two nodes.
+                              dictionary.Add(warNodeProgressTo.usedTitanIds[idx],
+                                 new WarContestStage.TitanUsedData {
+                                    TitanId = warNodeProgressTo.usedTitanIds[idx],
+                                    Won = flag2
+                                 });
+                           }
+                        }
+                     }
+
+                     break;
+                  }
+               }
+
+               break;
+            }
+         }
+      }
+
+      return dictionary;
+   }
+
+   public List<string> GetAllTitansUsed(string clide, Alliance alliance) {
+      List<string> stringList = new List<string>();
+      bool flag = RelicUtils.ContestUsesTitanOnlyOnce((ContestStageBase)this);
+      // Same filters as GetAllTitansUsedData; a titan used twice appears twice here.
+      if (flag && this.WarProgresses != null && (!string.IsNullOrEmpty(clide) && alliance != null)) {
+         foreach (WarProgressItemTO warProgress in this.WarProgresses) {
+            if (warProgress.alliance != null && warProgress.alliance.id == alliance.Id) {
+               foreach (WarPlayerProgressTO playerProgressTo in warProgress.playerProgress) {
+                  if (playerProgressTo.clide == this.profile.Clide) {
+                     // A matched player with null progress throws here.
+                     foreach (WarNodeProgressTO warNodeProgressTo in playerProgressTo.progress) {
+                        if (warNodeProgressTo.usedTitanIds != null) {
+                           stringList.AddRange((IEnumerable<string>)warNodeProgressTo.usedTitanIds);
+                        }
+                     }
+
+                     break;
+                  }
+               }
+
+               break;
+            }
+         }
+      }
+
+      return stringList;
+   }
+
+   public List<WarPlayerProgressTO> GetPlayerProgressAtNode(WarNodeTO node) {
+      List<WarPlayerProgressTO> progressToList = new List<WarPlayerProgressTO>();
+      if (this.WarProgresses == null || node == null) {
+         return progressToList;
+      }
+
+      for (int index1 = 0; index1 < this.WarProgresses.Count; ++index1) {
+         WarProgressItemTO warProgress = this.WarProgresses[index1];
+         int index2 = Array.FindIndex<WarNodeTO>(warProgress.nodes, (Predicate<WarNodeTO>)(n => n.nodeId == node.nodeId));
+         if (index2 >= 0) {
+            for (int index3 = 0; index3 < warProgress.playerProgress.Length; ++index3) {
+               WarPlayerProgressTO playerProgressTo = warProgress.playerProgress[index3];
+               if (playerProgressTo.wins == index2) {
+                  progressToList.Add(playerProgressTo);
+               }
+            }
+
+            break;
+         }
+      }
+
+      return progressToList;
+   }
+
+   /// <summary>
+   /// Finished means wins equal the node count, meaning every node on the map is cleared.
+   /// </summary>
+   public WarPlayerProgressTO[] GetPlayersWhoFinished(WarProgressItemTO progress) {
+      int n = progress.nodes.Length;
+      return Array.FindAll<WarPlayerProgressTO>(progress.playerProgress, (Predicate<WarPlayerProgressTO>)(a => a.wins == n));
+   }
+
+   public int GetPlayerCountWhoFinished(WarProgressItemTO progress) {
+      int num1 = 0;
+      int length = progress.nodes.Length;
+      for (int index = 0; index < progress.playerProgress.Length; ++index) {
+         WarPlayerProgressTO playerProgressTo = progress.playerProgress[index];
+         if (playerProgressTo.wins == length) {
+            ++num1;
+         }
+      }
+
+      return num1;
+   }
+
+   public List<string> GetPlayerNamesWhoFinished(WarProgressItemTO progress) {
+      List<string> stringList = new List<string>();
+      int length = progress.nodes.Length;
+      for (int index = 0; index < progress.playerProgress.Length; ++index) {
+         WarPlayerProgressTO playerProgressTo = progress.playerProgress[index];
+         if (playerProgressTo.wins == length) {
+            stringList.Add(playerProgressTo.name);
+         }
+      }
+
+      return stringList;
+   }
+
+   public WarPlayerProgressTO FindPlayerProgress(PlayerProfile profile) {
+      // Null for players outside an alliance.
+      return profile.InAlliance ? this.FindPlayerProgress(profile.Clide, profile.Alliance.Id) : (WarPlayerProgressTO)null;
+   }
+
+   public WarPlayerProgressTO FindPlayerProgress(string clide, string allianceId) {
+      WarProgressItemTO progressOfAlliance = this.GetProgressOfAlliance(allianceId);
+      return progressOfAlliance == null ? (WarPlayerProgressTO)null : ((IEnumerable<WarPlayerProgressTO>)progressOfAlliance.playerProgress).FirstOrDefault<WarPlayerProgressTO>((Func<WarPlayerProgressTO, bool>)(p => p.clide == clide));
+   }
+
+   public virtual bool CanPlayerAttackNode(PlayerProfile profile, string nodeId) {
+      return false;
+   }
+
+   public virtual bool CanGoToWarMap() {
+      return false;
+   }
+
+   public override void ShowLeaderboard() {
+      WarPlayersLeaderboard.Show(this);
+   }
+
+   public virtual void OnPlayerStartAttackNode(UserProfile profile, string nodeId) {
+      if (profile.Alliance == null) {
+         return;
+      }
+
+      WarPlayerProgressTO playerProgress = this.FindPlayerProgress(profile.Clide, profile.Alliance.Id);
+      if (playerProgress == null) {
+         return;
+      }
+
+      // Clamped so morale never drops below zero.
+      playerProgress.morale = Math.Max(playerProgress.morale - 1, 0);
+   }
+
+   public int GetPlayerMorale(PlayerProfile profile) {
+      WarPlayerProgressTO playerProgress = this.FindPlayerProgress(profile);
+      return playerProgress != null ? playerProgress.morale : 0;
+   }
+
+   /// <summary>
+   /// participantId is an alliance id here. The alliance total is taken straight from the update.
+   /// </summary>
+   public void UpdatePlayerProgress(WarPlayerProgressUpdateTO progress) {
+      WarProgressItemTO progressOfAlliance = this.GetProgressOfAlliance(progress.participantId);
+      if (progressOfAlliance != null) {
+         progressOfAlliance.points = progress.pointsTotal;
+         WarPlayerProgressTO playerProgress = progress.playerProgress;
+         WarPlayerProgressTO playerProgressTo = progressOfAlliance.playerProgress.FirstOrDefault<WarPlayerProgressTO>((Func<WarPlayerProgressTO, bool>)(p => p.clide == playerProgress.clide));
+         if (playerProgressTo != null) {
+            // The old record is replaced, not edited, so references to it stop seeing changes; the
+            // new record goes to the end of the array.
+            ArrayUtils.RemoveFromArray<WarPlayerProgressTO>(ref progressOfAlliance.playerProgress, playerProgressTo);
+         }
+
+         ArrayUtils.AddToArray<WarPlayerProgressTO>(ref progressOfAlliance.playerProgress, playerProgress);
+         Logger.InfoCh("contests",
+            (object)("WAR : UpdatePlayerProgress can not find player " + playerProgress.name + " => " +
+                     (object)playerProgress.points));
+         // Fired only when the alliance was found.
+         if (this.ProgressUpdated != null)
+            this.ProgressUpdated();
+      }
+      else
+         Logger.WarnCh("contests",
+            (object)("WAR : UpdatePlayerProgress can not find alliance " + progress.participantId));
+   }
+
+   public List<BattleReplayId> FindReplaysForNode(string nodeId) {
+      List<BattleReplayId> battleReplayIdList = new List<BattleReplayId>();
+      // The player list is taken from the alliance whose map holds the node.
+      WarProgressItemTO warProgressItemTo = this.WarProgresses.Find((Predicate<WarProgressItemTO>)(p => Array.Exists<WarNodeTO>(p.nodes, (Predicate<WarNodeTO>)(n => n.nodeId == nodeId))));
+      if (warProgressItemTo != null) {
+         WarPlayerProgressTO[] playerProgress = warProgressItemTo.playerProgress;
+         foreach (WarPlayerProgressTO playerProgressTo in playerProgress) {
+            // Array.Find throws on a player whose progress is null.
+            WarNodeProgressTO warNodeProgressTo = Array.Find<WarNodeProgressTO>(playerProgressTo.progress, (Predicate<WarNodeProgressTO>)(n => n.nodeId == nodeId));
+            if (warNodeProgressTo != null && !string.IsNullOrEmpty(warNodeProgressTo.lastBattleId)) {
+               battleReplayIdList.Add(new BattleReplayId() {
+                  AttackClide = playerProgressTo.clide,
+                  ReplayId = warNodeProgressTo.lastBattleId,
+                  battleType = BattleType.BTWar
+               });
+            }
+         }
+      }
+
+      return battleReplayIdList;
+   }
+
+   public bool IsForfeited() {
+      return this.WarProgresses != null && this.WarProgresses.Exists((Predicate<WarProgressItemTO>)(p => p.forfeited));
+   }
+
+   public string GetForfeitedText() {
+      // With no data or no alliance we are treated as the side that forfeited.
+      WarProgressItemTO warProgressItemTo = this.WarProgresses != null && this.profile.Alliance != null ? this.GetProgressOfAlliance(this.profile.Alliance.Id) : (WarProgressItemTO)null;
+      if (warProgressItemTo == null || warProgressItemTo.forfeited) {
+         // The relic war forfeit text differs; other war types use the kingdom raid text.
+         string key = this.ContestType != ContestType.RelicWar ? "kingdom-raid-weforfeit" : "relic-war-weforfeit";
+         return Lang.Tran(key, "minMembers", Config.Globals.allianceWarMinMembers.ToString(), (string)null);
+      }
+      else {
+         return Lang.Tran("kingdom-raid-theyforfeit", "minMembers", Config.Globals.allianceWarMinMembers.ToString(), (string)null);
+      }
+   }
+
+   public virtual bool CanSendChat() {
+      return ((this is WarStagePre || this is WarStageInProgress || this is WarStagePost) && !string.IsNullOrEmpty(this.Id));
+   }
+
+   public override UnityEngine.GameObject ShowMainDialog(string relicId = null) {
+      // The war dialog is reached only through the league stage, and only for alliance members.
+      if (!this.profile.InAlliance) {
+         return null;
+      }
+      // Throws if the league stage is missing or is not a KingdomLeagueStage.
+      KingdomLeagueStage leagueStage = this.contests.Get(GetLeagueType()) as KingdomLeagueStage;
+
+      return leagueStage.ShowMainDialog();
+   }
+
+   public override void OnUserAllianceChange(Alliance alliance) {
+      base.OnUserAllianceChange(alliance);
+      Logger.InfoCh("contests", (object)"Alliance changed reseting war");
+      // War progress is tied to an alliance, so changing alliance drops it.
+      this.profile.Contests.ClearContest(this.ContestType);
+   }
+
+   public override void PopulateAnalyticFields(Dictionary<string, string> dict) {
+      base.PopulateAnalyticFields(dict);
+      if (dict == null || this.profile.Alliance == null) {
+         return;
+      }
+
+      WarPlayerProgressTO playerProgress = this.FindPlayerProgress((PlayerProfile)this.profile);
+      if (playerProgress != null) {
+         // Wins doubles as how far the player has moved along the node sequence.
+         dict["pv_contest_sequence"] = playerProgress.wins.ToString();
+      }
+
+      int numberOfNodes = this.GetNumberOfNodes();
+      if (numberOfNodes > 0) {
+         dict["pv_contest_total_nodes"] = numberOfNodes.ToString();
+      }
+
+      WarProgressItemTO progressOfAlliance = this.GetProgressOfAlliance(this.profile.Alliance.Id);
+      if (progressOfAlliance != null) {
+         dict["pv_contest_score"] = progressOfAlliance.points.ToString();
+         dict["pv_contest_total_player"] = progressOfAlliance.playerProgress.Length.ToString();
+         Alliance rivalAlliance = this.GetRivalAlliance();
+         if (rivalAlliance != null) {
+            WarProgressItemTO allianceOfAlliance = this.GetProgressOfAlliance(rivalAlliance.Id);
+            // Rank is left out on a tie. Example: 120 points against a rival's 90 gives "1".
+            if (allianceOfAlliance != null && allianceOfAlliance.points != progressOfAlliance.points)
+               dict["pv_contest_rank"] =
+                  ((double)allianceOfAlliance.points <= (double)progressOfAlliance.points)
+                     ? "1"
+                     : "2";
+         }
+      }
+   }
+
+   public override bool IsStateStillAppliable(ContestTO pastState) {
+      // A past state applies only if it lists the player's current alliance.
+      return this.profile.InAlliance && pastState != null && pastState.warProgress != null && ((IEnumerable<WarProgressItemTO>)pastState.warProgress.warProgressItems).Any<WarProgressItemTO>((Func<WarProgressItemTO, bool>)(p => p.alliance != null && p.alliance.id == profile.Alliance.Id));
+   }
+
+   public ContestType GetLeagueType() {
+      return this.ContestType == ContestType.RelicWar ? ContestType.RelicLeague : ContestType.KingdomLeague;
+   }
+   
+   public class TitanUsedData {
+      public string TitanId;
+      public bool Won;
+
+      public TitanUsedData() {
+      }
+   }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// In-progress war panel with nothing beyond the points panel base.
+/// </summary>
+public class WarInProgressPanel : WarWithPointsPanelBase
+{
+}

@@ -1,0 +1,21 @@
+namespace com.torvinex.wolf.commands
+{
+/// <summary>
+/// Field-less request; every key is skipped.
+/// </summary>
+public class ReqPoll : raksha.ProtoItem
+{
+	protected override void ReadKey(int _key, raksha.ProtoInput _input)
+	{
+		switch(_key) {
+			default:
+				_input.Skip();
+				break;
+		}
+	}
+	
+	public override void Write(raksha.ProtoOutput _output)
+	{
+	}
+}
+}

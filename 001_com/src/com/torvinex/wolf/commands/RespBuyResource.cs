@@ -1,0 +1,22 @@
+using raksha;
+
+namespace com.torvinex.wolf.commands {
+	/// <summary>
+	/// Empty response; all keys are skipped.
+	/// </summary>
+	public class RespBuyResource: ProtoItem {
+	
+		public RespBuyResource():base() {
+		}
+		
+		protected override void ReadKey(int _key, ProtoInput _input) {
+			switch(_key) {
+				default: /* unknown */ _input.Skip(); break;
+			}
+		}
+		
+		public override void Write(ProtoOutput _output) {
+		}
+		
+	}
+}

@@ -1,0 +1,29 @@
+using raksha;
+
+namespace com.torvinex.wolf.commands
+{
+    /// <summary>
+    /// Carries no fields. Every key is skipped and nothing is written, so it only confirms the
+    /// change.
+    /// </summary>
+    public class RespSetBuildingMithril : ProtoItem
+    {
+        public RespSetBuildingMithril()
+        {
+        }
+
+        protected override void ReadKey(int _key, ProtoInput _input)
+        {
+            switch (_key)
+            {
+                default:
+                    _input.Skip();
+                    break;
+            }
+        }
+
+        public override void Write(ProtoOutput _output)
+        {
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using raksha;
+
+namespace com.torvinex.wolf.commands
+{
+    /// <summary>
+    /// Carries no fields. All keys are skipped and nothing is written, so it only acknowledges the
+    /// stash.
+    /// </summary>
+    public class RespStashReward : ProtoItem
+    {
+        public RespStashReward()
+        {
+        }
+
+        protected override void ReadKey(int _key, ProtoInput _input)
+        {
+            switch (_key)
+            {
+                default:
+                    _input.Skip();
+                    break;
+            }
+        }
+
+        public override void Write(ProtoOutput _output)
+        {
+        }
+    }
+}

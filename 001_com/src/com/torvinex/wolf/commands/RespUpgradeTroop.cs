@@ -1,0 +1,24 @@
+using raksha;
+
+namespace com.torvinex.wolf.commands
+{
+	/// <summary>
+	/// Response with no fields; every key that arrives is skipped.
+	/// </summary>
+	public class RespUpgradeTroop : ProtoItem
+	{
+		public RespUpgradeTroop()
+		{
+		}
+
+
+		protected override void ReadKey(int _key, ProtoInput _input)
+		{
+			_input.Skip();
+		}
+
+		public override void Write(ProtoOutput _output)
+		{
+		}
+	}
+}

@@ -1,0 +1,26 @@
+namespace com.torvinex.wolf.config
+{
+  public enum CampaignNodeType
+  { // dest: null
+    /// <summary>
+    /// Unknown is 0.
+    /// </summary>
+    UnknownCampaignNodeType = 0,
+    PvE_Attack = 1,
+    PvP = 2,
+    Story = 3,
+    PvE_Defense = 4,
+
+  	/// <summary>
+  	/// Values 5 to 12 are reserved placeholders.
+  	/// </summary>
+  	UnusedCampaignNodeType1 = 5,
+  	UnusedCampaignNodeType2 = 6,
+  	UnusedCampaignNodeType3 = 7,
+  	UnusedCampaignNodeType4 = 8,
+  	UnusedCampaignNodeType5 = 9,
+  	UnusedCampaignNodeType6 = 10,
+  	UnusedCampaignNodeType7 = 11,
+  	UnusedCampaignNodeType8 = 12,
+  } // enum CampaignNodeType
+}

@@ -1,0 +1,71 @@
+using raksha;
+using com.torvinex.wolf.config;
+using System.ComponentModel;
+
+// ------WARNING------: This is an auto generated file by the MessageCompiler tool. Any changes to this file will be overwritten on the next run of the tool
+
+namespace com.torvinex.wolf.model
+{
+	/// <summary>
+	/// League progress for one alliance. All counters are written even when zero; only alliance is
+	/// optional.
+	/// </summary>
+	public class KLProgressItemTO : ProtoItem
+	{
+		[DefaultValueAttribute((object)null)]
+		public AllianceTO alliance = null;
+		public int points = (int)0;
+		public int totalRaidPoints = (int)0;
+		public int currentRaidPoints = (int)0;
+		public int matchesPlayed = (int)0;
+		public int wins = (int)0;
+		public int secondsToAchieveScore = (int)0;
+
+		public KLProgressItemTO ()
+		{
+		}
+		
+		protected override void ReadKey(int _key, ProtoInput _input)
+		{
+			switch (_key)
+			{
+			case 1:
+				alliance = (AllianceTO) _input.ReadObject(typeof(AllianceTO));
+				return;
+			case 2:
+				points = _input.ReadInt();
+				return;
+			case 3:
+				totalRaidPoints = _input.ReadInt();
+				return;
+			case 4:
+				currentRaidPoints = _input.ReadInt();
+				return;
+			case 5:
+				matchesPlayed = _input.ReadInt();
+				return;
+			case 6:
+				wins = _input.ReadInt();
+				return;
+			case 7:
+				secondsToAchieveScore = _input.ReadInt();
+				return;
+			default:
+				_input.Skip();
+				return;
+			}
+		}
+		
+		public override void Write(ProtoOutput _output)
+		{
+			// Keys 2 to 7 follow unconditionally, so a reader always gets every counter.
+			if(alliance != null) _output.Write((uint)1, (ProtoItem)alliance);
+			_output.Write((uint)2, (int)points);
+			_output.Write((uint)3, (int)totalRaidPoints);
+			_output.Write((uint)4, (int)currentRaidPoints);
+			_output.Write((uint)5, (int)matchesPlayed);
+			_output.Write((uint)6, (int)wins);
+			_output.Write((uint)7, (int)secondsToAchieveScore);
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using com.torvinex.wolf.admin;
+
+namespace comms {
+    /// <summary>
+    /// Admin request that loads a stored test battle by name.
+    /// </summary>
+    public class LoadTestBattleCommand : AdminServiceCommand {
+        
+        string name;
+
+        public LoadTestBattleCommand(string name ) {
+            this.name = name;
+        }
+
+        protected override AdminReqRepType Type() {
+            return AdminReqRepType.REQ_LOAD_TEST_BATTLE;
+        }
+
+        protected override void Execute(AdminReq req) {
+            req.loadTestBattle = new ReqLoadTestBattle {
+                name = this.name
+            };
+        }
+    }
+}

@@ -1,0 +1,7 @@
+public interface iSqrtLookup
+{
+	/// <summary>
+	/// Returns the square root of num.
+	/// </summary>
+	float Sqrt(float num);
+}

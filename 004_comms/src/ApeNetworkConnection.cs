@@ -1,0 +1,10 @@
+namespace comms
+{
+    public interface ApeNetworkConnection
+    {
+        void Connect();
+        void Close();
+        void Send(byte[] payload);
+        bool IsConnected();
+    }
+}

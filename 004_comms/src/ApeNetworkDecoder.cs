@@ -1,0 +1,106 @@
+using System.IO;
+using System.Security;
+using System;
+
+namespace comms
+{
+    public class ApeNetworkDecoder
+    {
+        private Stream stream;
+        private int frameLengthSize;
+        public StreamReadListener listener;
+
+        private bool isStopped = false;
+
+        public ApeNetworkDecoder(Stream _stream, StreamReadListener _listener, int _frameLengthSize)
+        {
+            stream = _stream;
+            listener = _listener;
+            frameLengthSize = _frameLengthSize;
+        }
+        public void Close()
+        {
+            isStopped = true;
+        }
+
+        public void ReadMessageContinuously()
+        {
+
+			byte[] lengthBuffer = new byte[frameLengthSize];
+			int bytesRead = 0;
+			while (isStopped == false)
+			{
+				try
+				{
+					bytesRead = stream.Read(lengthBuffer, 0, frameLengthSize);
+				}
+				catch (Exception e)
+				{
+                    if (isStopped == false)
+                    {
+                        listener.OnEndWithError(e);
+                        isStopped = true;
+                    }
+					return;
+				}
+
+				if (bytesRead == 0)
+				{
+					listener.OnPayLoadReceived(new byte[0]);
+				}
+				else
+				{
+                    int messageLength = NetTestUtils.byteArrayToInt(lengthBuffer);
+                    byte[] payload;
+                    try
+                    {
+                        if (messageLength < 0)
+                            throw new InvalidDataException("Invalid frame length " + messageLength);
+                        payload = new byte[messageLength];
+                    }
+                    catch (Exception e)
+                    {
+                        if (isStopped == false)
+                        {
+                            listener.OnEndWithError(e);
+                            isStopped = true;
+                        }
+                        return;
+                    }
+                    ReadMessageBodyRecursive(payload, 0);
+				}
+			}
+
+        }
+
+        private void ReadMessageBodyRecursive(byte[] buffer, int bytesRead)
+        {
+            if (isStopped)
+                return;
+
+			int messageLength = buffer.Length;
+			try
+			{
+				int read = stream.Read(buffer, bytesRead, messageLength - bytesRead);
+				bytesRead += read;
+			}
+			catch (Exception e)
+			{
+                if (isStopped == false)
+                {
+                    listener.OnEndWithError(e);
+                }
+				return;
+			}
+
+			if (bytesRead < messageLength)
+			{
+				ReadMessageBodyRecursive(buffer, bytesRead);
+			}
+			else
+			{
+				listener.OnPayLoadReceived(buffer);
+			}
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace comms
+{
+	public interface NetTestListener
+	{
+		void OnConnectingFailure(ConnectingFailure failure);
+        void OnConnected();
+	}
+}

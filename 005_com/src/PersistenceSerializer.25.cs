@@ -1,0 +1,610 @@
+using System;
+using System.Collections.Generic;
+
+public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
+    private static void Write(com.torvinex.wolf.commands.PlayerToAttackTO obj, ProtoBuf.ProtoWriter writer){
+        // Only the exact type is accepted. A subclass's extra members have no field numbers here
+        // and would be lost, so it throws instead.
+        if((Object)obj.GetType() != typeof(com.torvinex.wolf.commands.PlayerToAttackTO)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.PlayerToAttackTO), obj.GetType());
+        {
+            string value = obj.battleId; if(value != null){
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+                ProtoBuf.ProtoWriter.WriteString(value, writer);}
+        }
+        {
+            // StartSubItem receives the instance so the writer can detect recursion through nested
+            // objects before it writes the prefix.
+            com.torvinex.wolf.model.PlayerTO value = obj.player; if(value != null){
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(value, writer);
+                Write(value, writer);
+                ProtoBuf.ProtoWriter.EndSubItem(token, writer);}
+        }
+        {
+            com.torvinex.wolf.model.RaidableTO value = obj.raidable; if(value != null){
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(value, writer);
+                Write(value, writer);
+                ProtoBuf.ProtoWriter.EndSubItem(token, writer);}
+        }
+        {
+            // Strings are written as repeated fields, not packed: each item gets its own header (4
+            // << 3 | 2 = 0x22). A null list and an empty list both write nothing, so the reader
+            // cannot tell them apart.
+            System.Collections.Generic.List<string> list = obj.attackerPerkIds; if(list != null) foreach(string item in list) {
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
+                    ProtoBuf.ProtoWriter.WriteString(item, writer);}
+        }
+        {
+            System.Collections.Generic.List<string> list = obj.defenderPerkIds; if(list != null) foreach(string item in list) {
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+                    ProtoBuf.ProtoWriter.WriteString(item, writer);}
+        }
+        {
+            // Each trigger is its own length-delimited sub-message. Every StartSubItem must be
+            // matched by EndSubItem, or the length prefix and every later field are corrupted.
+            System.Collections.Generic.List<com.torvinex.wolf.config.WorldTriggerTO> list = obj.triggers; if(list != null) { foreach(com.torvinex.wolf.config.WorldTriggerTO item in list) {
+                        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+                        Write(item, writer);
+                        ProtoBuf.ProtoWriter.EndSubItem(token, writer);}}
+        }
+        {
+            // Zero is not written, so the reader keeps whatever field 7 already holds. A nonzero
+            // value costs a one-byte header (7 << 3 | 0 = 0x38) plus its varint.
+            long value = obj.villageSnapshotTimestamp; if(value != 0L){
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteInt64(value, writer);}
+        }
+        {
+            System.Collections.Generic.List<com.torvinex.wolf.config.ResourceTO> list = obj.winResources; if(list != null) { foreach(com.torvinex.wolf.config.ResourceTO item in list) {
+                        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, writer);
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+                        Write(item, writer);
+                        ProtoBuf.ProtoWriter.EndSubItem(token, writer);}}
+        }
+        {
+            System.Collections.Generic.List<com.torvinex.wolf.config.ResourceTO> list = obj.lossResources; if(list != null) { foreach(com.torvinex.wolf.config.ResourceTO item in list) {
+                        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, writer);
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+                        Write(item, writer);
+                        ProtoBuf.ProtoWriter.EndSubItem(token, writer);}}
+        }
+        {
+            com.torvinex.wolf.commands.MatchMakingPickStats value = obj.pickStats; if(value != null){
+                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, writer);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(value, writer);
+                Write(value, writer);
+                ProtoBuf.ProtoWriter.EndSubItem(token, writer);}
+        }
+        {
+            com.torvinex.wolf.model.BattleReplayTO value = obj.progress; if(value != null){
+                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.String, writer);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(value, writer);
+                Write(value, writer);
+                ProtoBuf.ProtoWriter.EndSubItem(token, writer);}
+        }
+        {
+            // COOP_WAVES is treated as the default and never written. The reader leaves battleType
+            // untouched when field 12 is absent. So COOP_WAVES comes back only if the receiving
+            // object already holds it.
+            com.torvinex.wolf.config.BattleType value = obj.battleType; if(value != com.torvinex.wolf.config.BattleType.COOP_WAVES){
+                ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, writer);
+                // Each known member is written under its own number. Any other value, such as an
+                // int cast to BattleType, throws here rather than putting an unmapped number on
+                // the wire.
+                switch((int)value) {
+                case (int)com.torvinex.wolf.config.BattleType.COOP_WAVES:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.COOP_WAVES, writer);
+                    break;
+                case (int)com.torvinex.wolf.config.BattleType.COOP_CHALLENGE:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.COOP_CHALLENGE, writer);
+                    break;
+                case (int)com.torvinex.wolf.config.BattleType.ARENA:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.ARENA, writer);
+                    break;
+                case (int)com.torvinex.wolf.config.BattleType.DRAGON_TRIGGER:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.DRAGON_TRIGGER, writer);
+                    break;
+                case (int)com.torvinex.wolf.config.BattleType.ADRENALINE_ARENA:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.ADRENALINE_ARENA, writer);
+                    break;
+                case (int)com.torvinex.wolf.config.BattleType.CLIDE_FIGHT:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.CLIDE_FIGHT, writer);
+                    break;
+                default:
+                    ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
+                    break;
+                }}
+        }
+        // This writes back any unknown fields captured by AppendExtensionData on read. Fields from
+        // a peer with a newer layout survive a read-then-write round trip.
+        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+    }
+    /// <summary>
+    /// Reads fields until ReadFieldHeader returns 0, which marks the end of the message or of the
+    /// enclosing sub-item. obj may be null on entry. The instance is created on the first field, so
+    /// the null check is repeated in every case.
+    /// </summary>
+    private static com.torvinex.wolf.commands.PlayerToAttackTO Read(com.torvinex.wolf.commands.PlayerToAttackTO obj, ProtoBuf.ProtoReader reader){
+        int field;
+        while((field = reader.ReadFieldHeader()) > 0) switch(field)
+            {
+            case 1:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                {
+                    // A null string from the reader leaves the existing battleId in place.
+                    com.torvinex.wolf.commands.PlayerToAttackTO target = obj; string value = reader.ReadString(); if(value != null) target.battleId = value;
+                }
+                break;
+            case 2:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                {
+                    com.torvinex.wolf.commands.PlayerToAttackTO target = obj;
+                    {
+                        // The current nested object is passed in, so a repeated field 2 merges
+                        // into the existing PlayerTO rather than replacing it. A null result keeps
+                        // the old reference.
+                        com.torvinex.wolf.model.PlayerTO current = obj.player;
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        com.torvinex.wolf.model.PlayerTO result = Read(current, reader);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                        if(result != null) target.player = result;
+                    }
+                }
+                break;
+            case 3:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                {
+                    com.torvinex.wolf.commands.PlayerToAttackTO target = obj;
+                    {
+                        com.torvinex.wolf.model.RaidableTO current = obj.raidable;
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        com.torvinex.wolf.model.RaidableTO result = Read(current, reader);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                        if(result != null) target.raidable = result;
+                    }
+                }
+                break;
+            case 4:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                {
+                    // Items are appended to the existing list, not replacing it, so reading into a
+                    // prefilled object adds to it.
+                    System.Collections.Generic.List<string> list = obj.attackerPerkIds; if(list == null) list = new System.Collections.Generic.List<string>();
+                    // TryReadFieldHeader consumes the next header only when it has the same
+                    // number. Otherwise it leaves it for the outer switch. Entries for field 4
+                    // that are not adjacent re-enter this case and append again.
+                    int fieldNumber = reader.FieldNumber; do {list.Add(reader.ReadString());
+                    } while(reader.TryReadFieldHeader(fieldNumber));
+                }
+                break;
+            case 5:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                {
+                    System.Collections.Generic.List<string> list = obj.defenderPerkIds; if(list == null) list = new System.Collections.Generic.List<string>();
+                    int fieldNumber = reader.FieldNumber; do {list.Add(reader.ReadString());
+                    } while(reader.TryReadFieldHeader(fieldNumber));
+                }
+                break;
+            case 6:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                {
+                    System.Collections.Generic.List<com.torvinex.wolf.config.WorldTriggerTO> list = obj.triggers; if(list == null) list = new System.Collections.Generic.List<com.torvinex.wolf.config.WorldTriggerTO>();
+                    int fieldNumber = reader.FieldNumber; do {ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        // Each element is read from null, so every list entry is a new instance
+                        // rather than a merge into an earlier one.
+                        com.torvinex.wolf.config.WorldTriggerTO item = Read((com.torvinex.wolf.config.WorldTriggerTO)null, reader);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                        list.Add(item);
+                    } while(reader.TryReadFieldHeader(fieldNumber));
+                }
+                break;
+            case 7:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                obj.villageSnapshotTimestamp = reader.ReadInt64();
+                break;
+            case 8:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                {
+                    System.Collections.Generic.List<com.torvinex.wolf.config.ResourceTO> list = obj.winResources; if(list == null) list = new System.Collections.Generic.List<com.torvinex.wolf.config.ResourceTO>();
+                    int fieldNumber = reader.FieldNumber; do {ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        com.torvinex.wolf.config.ResourceTO item = Read((com.torvinex.wolf.config.ResourceTO)null, reader);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                        list.Add(item);
+                    } while(reader.TryReadFieldHeader(fieldNumber));
+                }
+                break;
+            case 9:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                {
+                    System.Collections.Generic.List<com.torvinex.wolf.config.ResourceTO> list = obj.lossResources; if(list == null) list = new System.Collections.Generic.List<com.torvinex.wolf.config.ResourceTO>();
+                    int fieldNumber = reader.FieldNumber; do {ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        com.torvinex.wolf.config.ResourceTO item = Read((com.torvinex.wolf.config.ResourceTO)null, reader);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                        list.Add(item);
+                    } while(reader.TryReadFieldHeader(fieldNumber));
+                }
+                break;
+            case 10:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                {
+                    com.torvinex.wolf.commands.PlayerToAttackTO target = obj;
+                    {
+                        com.torvinex.wolf.commands.MatchMakingPickStats current = obj.pickStats;
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        com.torvinex.wolf.commands.MatchMakingPickStats result = Read(current, reader);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                        if(result != null) target.pickStats = result;
+                    }
+                }
+                break;
+            case 11:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                {
+                    com.torvinex.wolf.commands.PlayerToAttackTO target = obj;
+                    {
+                        com.torvinex.wolf.model.BattleReplayTO current = obj.progress;
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        com.torvinex.wolf.model.BattleReplayTO result = Read(current, reader);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                        if(result != null) target.progress = result;
+                    }
+                }
+                break;
+            case 12:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                {
+                    com.torvinex.wolf.commands.PlayerToAttackTO target = obj;
+                    // This reuses field to hold the enum number. That works because the outer loop
+                    // reassigns field from ReadFieldHeader before it is read again.
+                    field = reader.ReadInt32();
+                    switch(field) {
+                    case (int)com.torvinex.wolf.config.BattleType.COOP_WAVES:
+                        target.battleType = com.torvinex.wolf.config.BattleType.COOP_WAVES;
+                        break;
+                    case (int)com.torvinex.wolf.config.BattleType.COOP_CHALLENGE:
+                        target.battleType = com.torvinex.wolf.config.BattleType.COOP_CHALLENGE;
+                        break;
+                    case (int)com.torvinex.wolf.config.BattleType.ARENA:
+                        target.battleType = com.torvinex.wolf.config.BattleType.ARENA;
+                        break;
+                    case (int)com.torvinex.wolf.config.BattleType.DRAGON_TRIGGER:
+                        target.battleType = com.torvinex.wolf.config.BattleType.DRAGON_TRIGGER;
+                        break;
+                    case (int)com.torvinex.wolf.config.BattleType.ADRENALINE_ARENA:
+                        target.battleType = com.torvinex.wolf.config.BattleType.ADRENALINE_ARENA;
+                        break;
+                    case (int)com.torvinex.wolf.config.BattleType.CLIDE_FIGHT:
+                        target.battleType = com.torvinex.wolf.config.BattleType.CLIDE_FIGHT;
+                        break;
+                    default:
+                        // An unknown BattleType number throws and fails the whole read. Unlike an
+                        // unknown field number, it is not kept as extension data.
+                        reader.ThrowEnumException(typeof(com.torvinex.wolf.config.BattleType), field);
+                        break;
+                    }
+                }
+                break;
+            // Unknown field numbers are stored as extension data on obj instead of being dropped.
+            default:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                reader.AppendExtensionData(obj);break;
+            }
+        // An empty message still yields a new instance, so this method never returns null.
+        if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
+            ProtoBuf.ProtoReader.NoteObject(created, reader);
+            obj = created;}
+        return obj;
+    }
+    /// <summary>
+    /// A standalone enum is wrapped as field 1 with varint wire type. Unlike a member, every value
+    /// is written, including the first one.
+    /// </summary>
+    private static void Write(com.torvinex.wolf.commands.PurchaseResult value, ProtoBuf.ProtoWriter writer){
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+        // Only the named members are accepted. Any other integer value throws instead of being
+        // written.
+        switch((int)value) {
+        case (int)com.torvinex.wolf.commands.PurchaseResult.SUCCESS:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.SUCCESS, writer);
+            break;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_ALREADY_PURCHASED:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.FAIL_ALREADY_PURCHASED, writer);
+            break;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_REFUNDED:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_REFUNDED, writer);
+            break;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_FOUND:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_FOUND, writer);
+            break;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_BASIC_PACK:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.FAIL_BASIC_PACK, writer);
+            break;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_FAIL:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_FAIL, writer);
+            break;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_OK:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_OK, writer);
+            break;
+        default:
+            ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
+            break;
+        }
+    }
+    /// <summary>
+    /// This reads just the number. The field 1 header must already have been consumed by the
+    /// caller. value is the fallback only because the compiler needs a return after
+    /// ThrowEnumException, which throws.
+    /// </summary>
+    private static com.torvinex.wolf.commands.PurchaseResult Read(com.torvinex.wolf.commands.PurchaseResult value, ProtoBuf.ProtoReader reader){
+        int number = reader.ReadInt32();
+        switch(number)
+        {
+        case (int)com.torvinex.wolf.commands.PurchaseResult.SUCCESS:
+            return com.torvinex.wolf.commands.PurchaseResult.SUCCESS;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_ALREADY_PURCHASED:
+            return com.torvinex.wolf.commands.PurchaseResult.FAIL_ALREADY_PURCHASED;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_REFUNDED:
+            return com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_REFUNDED;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_FOUND:
+            return com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_FOUND;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_BASIC_PACK:
+            return com.torvinex.wolf.commands.PurchaseResult.FAIL_BASIC_PACK;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_FAIL:
+            return com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_FAIL;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_OK:
+            return com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_OK;
+        default:
+            // An unknown number throws, so a peer that sends a newer PurchaseResult cannot be read
+            // here.
+            reader.ThrowEnumException(typeof(com.torvinex.wolf.commands.PurchaseResult), number);
+            return value;
+        }
+    }
+    /// <summary>
+    /// Same wrapping as PurchaseResult: field 1, varint, and every member is written with no
+    /// default skipped.
+    /// </summary>
+    private static void Write(com.torvinex.wolf.commands.ReportReason value, ProtoBuf.ProtoWriter writer){
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+        switch((int)value) {
+        case (int)com.torvinex.wolf.commands.ReportReason.DESYNC:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.DESYNC, writer);
+            break;
+        case (int)com.torvinex.wolf.commands.ReportReason.HACK:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.HACK, writer);
+            break;
+        case (int)com.torvinex.wolf.commands.ReportReason.ABUSIVE_BEHAVIOR:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.ABUSIVE_BEHAVIOR, writer);
+            break;
+        case (int)com.torvinex.wolf.commands.ReportReason.MONKEY:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.MONKEY, writer);
+            break;
+        default:
+            ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
+            break;
+        }
+    }
+    /// <summary>
+    /// This reads only the number. An unknown ReportReason throws, and the trailing return exists
+    /// only for the compiler.
+    /// </summary>
+    private static com.torvinex.wolf.commands.ReportReason Read(com.torvinex.wolf.commands.ReportReason value, ProtoBuf.ProtoReader reader){
+        int number = reader.ReadInt32();
+        switch(number)
+        {
+        case (int)com.torvinex.wolf.commands.ReportReason.DESYNC:
+            return com.torvinex.wolf.commands.ReportReason.DESYNC;
+        case (int)com.torvinex.wolf.commands.ReportReason.HACK:
+            return com.torvinex.wolf.commands.ReportReason.HACK;
+        case (int)com.torvinex.wolf.commands.ReportReason.ABUSIVE_BEHAVIOR:
+            return com.torvinex.wolf.commands.ReportReason.ABUSIVE_BEHAVIOR;
+        case (int)com.torvinex.wolf.commands.ReportReason.MONKEY:
+            return com.torvinex.wolf.commands.ReportReason.MONKEY;
+        default:
+            reader.ThrowEnumException(typeof(com.torvinex.wolf.commands.ReportReason), number);
+            return value;
+        }
+    }
+    /// <summary>
+    /// Field order is comment, approved, clide. Each uses a one-byte header because field numbers
+    /// up to 15 fit in one byte.
+    /// </summary>
+    private static void Write(com.torvinex.wolf.commands.ReqApproveMembership obj, ProtoBuf.ProtoWriter writer){
+        if((Object)obj.GetType() != typeof(com.torvinex.wolf.commands.ReqApproveMembership)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqApproveMembership), obj.GetType());
+        {
+            // Both null and "" are skipped. The reader then leaves comment as the target already
+            // has it, so an empty string does not round-trip.
+            string value = obj.comment; if(value != null && !(value == "")){
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+                ProtoBuf.ProtoWriter.WriteString(value, writer);}
+        }
+        {
+            // approved is always written, even when false, so the reader always sets it
+            // explicitly.
+            bool value = obj.approved; ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+            ProtoBuf.ProtoWriter.WriteBoolean(value, writer);
+        }
+        {
+            // Only null is skipped here. Unlike comment, an empty clide is written as a
+            // zero-length string.
+            string value = obj.clide; if(value != null){
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+                ProtoBuf.ProtoWriter.WriteString(value, writer);}
+        }
+        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+    }
+    /// <summary>
+    /// Same lazy-create pattern as the other readers. Unknown fields go to extension data, and
+    /// empty input gives a new instance.
+    /// </summary>
+    private static com.torvinex.wolf.commands.ReqApproveMembership Read(com.torvinex.wolf.commands.ReqApproveMembership obj, ProtoBuf.ProtoReader reader){
+        int field;
+        while((field = reader.ReadFieldHeader()) > 0) switch(field)
+            {
+            case 1:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqApproveMembership created = new com.torvinex.wolf.commands.ReqApproveMembership();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                {
+                    // A null read leaves the existing comment in place.
+                    com.torvinex.wolf.commands.ReqApproveMembership target = obj; string value = reader.ReadString(); if(value != null) target.comment = value;
+                }
+                break;
+            case 2:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqApproveMembership created = new com.torvinex.wolf.commands.ReqApproveMembership();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                obj.approved = reader.ReadBoolean();
+                break;
+            case 3:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqApproveMembership created = new com.torvinex.wolf.commands.ReqApproveMembership();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                {
+                    com.torvinex.wolf.commands.ReqApproveMembership target = obj; string value = reader.ReadString(); if(value != null) target.clide = value;
+                }
+                break;
+            default:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqApproveMembership created = new com.torvinex.wolf.commands.ReqApproveMembership();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                reader.AppendExtensionData(obj);break;
+            }
+        if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqApproveMembership created = new com.torvinex.wolf.commands.ReqApproveMembership();
+            ProtoBuf.ProtoReader.NoteObject(created, reader);
+            obj = created;}
+        return obj;
+    }
+    /// <summary>
+    /// The only field is contestNodeId, and it is skipped when null. An empty id is still written,
+    /// as header 0x0A and length 0.
+    /// </summary>
+    private static void Write(com.torvinex.wolf.commands.ReqAttackContestNode obj, ProtoBuf.ProtoWriter writer){
+        if((Object)obj.GetType() != typeof(com.torvinex.wolf.commands.ReqAttackContestNode)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqAttackContestNode), obj.GetType());
+        {
+            string value = obj.contestNodeId; if(value != null){
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+                ProtoBuf.ProtoWriter.WriteString(value, writer);}
+        }
+        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+    }
+    /// <summary>
+    /// A null string from the reader leaves contestNodeId unchanged. Anything besides field 1 is
+    /// kept as extension data.
+    /// </summary>
+    private static com.torvinex.wolf.commands.ReqAttackContestNode Read(com.torvinex.wolf.commands.ReqAttackContestNode obj, ProtoBuf.ProtoReader reader){
+        int field;
+        while((field = reader.ReadFieldHeader()) > 0) switch(field)
+            {
+            case 1:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqAttackContestNode created = new com.torvinex.wolf.commands.ReqAttackContestNode();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                {
+                    com.torvinex.wolf.commands.ReqAttackContestNode target = obj; string value = reader.ReadString(); if(value != null) target.contestNodeId = value;
+                }
+                break;
+            default:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqAttackContestNode created = new com.torvinex.wolf.commands.ReqAttackContestNode();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                reader.AppendExtensionData(obj);break;
+            }
+        if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqAttackContestNode created = new com.torvinex.wolf.commands.ReqAttackContestNode();
+            ProtoBuf.ProtoReader.NoteObject(created, reader);
+            obj = created;}
+        return obj;
+    }
+    /// <summary>
+    /// This type has no fields of its own. Only extension data captured on read is written, so a
+    /// new instance writes zero bytes.
+    /// </summary>
+    private static void Write(com.torvinex.wolf.commands.ReqAttackMe obj, ProtoBuf.ProtoWriter writer){
+        if((Object)obj.GetType() != typeof(com.torvinex.wolf.commands.ReqAttackMe)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqAttackMe), obj.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+    }
+    /// <summary>
+    /// Every field header lands in extension data, since no field number is mapped. Empty input
+    /// still returns a new instance.
+    /// </summary>
+    private static com.torvinex.wolf.commands.ReqAttackMe Read(com.torvinex.wolf.commands.ReqAttackMe obj, ProtoBuf.ProtoReader reader){
+        int field;
+        while((field = reader.ReadFieldHeader()) > 0) switch(field)
+            {
+            default:
+                if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqAttackMe created = new com.torvinex.wolf.commands.ReqAttackMe();
+                    ProtoBuf.ProtoReader.NoteObject(created, reader);
+                    obj = created;}
+                reader.AppendExtensionData(obj);break;
+            }
+        if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqAttackMe created = new com.torvinex.wolf.commands.ReqAttackMe();
+            ProtoBuf.ProtoReader.NoteObject(created, reader);
+            obj = created;}
+        return obj;
+    }
+    /// <summary>
+    /// buildingId, x, y and startTime are always written, even when zero. Only targetTemplateId is
+    /// skipped, and only when null.
+    /// </summary>
+    private static void Write(com.torvinex.wolf.commands.ReqBuyBuilding obj, ProtoBuf.ProtoWriter writer){
+        if((Object)obj.GetType() != typeof(com.torvinex.wolf.commands.ReqBuyBuilding)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqBuyBuilding), obj.GetType());
+        {
+            // int32 uses a plain varint, not zigzag. 300 takes two bytes (0xAC 0x02), but any
+            // negative id takes ten bytes plus the header byte 0x08.
+            int value = obj.buildingId; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+            ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+        }
+        {
+            // Fixed32 means x always costs 5 bytes: header 2 << 3 | 5 = 0x15, then 4 bytes of IEEE
+            // single.
+            float value = obj.x; ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, writer);
+            ProtoBuf.ProtoWriter.WriteSingle(value, writer);
+        }
+        {
+            float value = obj.y; ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Fixed32, writer);
+            ProtoBuf.ProtoWriter.WriteSingle(value, writer);
+        }
+        {
+            string value = obj.targetTemplateId; if(value != null){
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
+                ProtoBuf.ProtoWriter.WriteString(value, writer);}
+        }
+        {
+            // int64 is also a plain varint. A negative startTime takes ten bytes, while a small
+            // positive one takes as few as one.
+            long value = obj.startTime; ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
+            ProtoBuf.ProtoWriter.WriteInt64(value, writer);
+        }
+        // Extension data is appended after the known fields, so unknown fields from a newer peer
+        // are passed through unchanged.
+        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+    }
+}

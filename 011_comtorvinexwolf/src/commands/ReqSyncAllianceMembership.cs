@@ -1,0 +1,21 @@
+using ProtoBuf;
+using com.torvinex.wolf.model;
+using com.torvinex.wolf.config;
+
+
+namespace com.torvinex.wolf.commands
+{
+    /// <summary>
+    /// No fields; the type alone is the request.
+    /// </summary>
+    [ProtoContract]
+    public class ReqSyncAllianceMembership : IExtensible {
+    
+        private IExtension extensionObject;
+        public ReqSyncAllianceMembership() {
+        }
+        
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) 
+            {return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);}
+    }
+}

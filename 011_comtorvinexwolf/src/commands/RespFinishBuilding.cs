@@ -1,0 +1,19 @@
+using System;
+using ProtoBuf;
+
+namespace com.torvinex.wolf.commands
+{
+	/// <summary>
+	/// Empty reply; unknown fields are kept in the extension object.
+	/// </summary>
+	[Serializable, ProtoContract(Name=@"RespFinishBuilding")]
+	public class RespFinishBuilding : IExtensible
+	{
+		private IExtension extensionObject;
+		
+		public RespFinishBuilding() {}
+		
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using ProtoBuf;
+
+namespace com.torvinex.wolf.commands
+{
+	/// <summary>
+	/// Reply to starting a kingdom league, with the same field layout as the contest start reply.
+	/// </summary>
+	[Serializable, ProtoContract(Name=@"RespStartKingdomLeague")]
+	public class RespStartKingdomLeague : IExtensible
+	{
+		/// <summary>
+		/// Takes StartStatus's zero value when absent.
+		/// </summary>
+		[ProtoMember(1, IsRequired = false, Name=@"status", DataFormat = DataFormat.TwosComplement)]
+		[System.ComponentModel.DefaultValue(default(StartStatus))]
+		public StartStatus status;
+		
+		/// <summary>
+		/// Null when the data carries no contest, so read it only after a null check.
+		/// </summary>
+		[ProtoMember(2, IsRequired = false, Name=@"contest", DataFormat = DataFormat.Default)]
+		[System.ComponentModel.DefaultValue(null)]
+		public com.torvinex.wolf.model.ContestTO contest = null;
+		
+		private IExtension extensionObject;
+		
+		public RespStartKingdomLeague() {}
+		
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

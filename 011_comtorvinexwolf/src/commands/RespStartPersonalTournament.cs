@@ -1,0 +1,34 @@
+using System;
+using ProtoBuf;
+
+namespace com.torvinex.wolf.commands
+{
+	/// <summary>
+	/// Reply to starting a personal tournament, with the same field layout as the contest start
+	/// reply.
+	/// </summary>
+	[Serializable, ProtoContract(Name=@"RespStartPersonalTournament")]
+	public class RespStartPersonalTournament : IExtensible
+	{
+		/// <summary>
+		/// Takes StartStatus's zero value when absent from the data.
+		/// </summary>
+		[ProtoMember(1, IsRequired = false, Name=@"status", DataFormat = DataFormat.TwosComplement)]
+		[System.ComponentModel.DefaultValue(default(StartStatus))]
+		public StartStatus status;
+		
+		/// <summary>
+		/// Null when the data carries no contest, so read it only after a null check.
+		/// </summary>
+		[ProtoMember(2, IsRequired = false, Name=@"contest", DataFormat = DataFormat.Default)]
+		[System.ComponentModel.DefaultValue(null)]
+		public com.torvinex.wolf.model.ContestTO contest = null;
+		
+		private IExtension extensionObject;
+		
+		public RespStartPersonalTournament() {}
+		
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

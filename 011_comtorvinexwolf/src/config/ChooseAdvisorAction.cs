@@ -1,0 +1,58 @@
+using ProtoBuf;
+
+namespace com.torvinex.wolf.config {
+/// <summary>
+/// An action that names a titan; its own record is nested in BaseActionTO and is set in Populate.
+/// </summary>
+public class ChooseAdvisorAction : BaseAction  {
+  public ChooseAdvisorActionTO chooseAdvisorActionTO;
+  
+  protected ChooseAdvisorAction(GameConfig root, BaseActionTO _base) : base(root, _base) {
+    
+  }
+  
+  
+  /// <summary>
+  /// Looks up the titan on each read; the empty-string default is passed to GetTitanById, not
+  /// treated as missing.
+  /// </summary>
+  public TitanTemplate titan {
+    get { return chooseAdvisorActionTO.titan == null ? null : root.GetTitanById(chooseAdvisorActionTO.titan); }
+  }
+  
+  
+  
+  
+  
+  public static ChooseAdvisorAction CreateStub(GameConfig root, BaseActionTO _base)
+  {
+    return new ChooseAdvisorAction(root, _base);
+  }
+  
+  
+  
+  
+  
+  /// <summary>
+  /// If the nested record is absent, chooseAdvisorActionTO stays null and reading titan throws.
+  /// </summary>
+  public override void Populate(BaseActionTO _base) {
+    base.Populate(_base);
+    if (_base !=null && _base.ChooseAdvisorAction != null) Populate(_base.ChooseAdvisorAction);
+  }
+  public void Populate(ChooseAdvisorActionTO chooseAdvisorActionTO) {
+  this.chooseAdvisorActionTO = chooseAdvisorActionTO;
+  }
+}
+  
+	public class ChooseAdvisorActionTO : IExtensible {
+  		  private IExtension extensionObject;
+  		  
+  	    public     string titan = "";
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+          return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+}
+
+}

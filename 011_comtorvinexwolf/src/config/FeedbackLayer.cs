@@ -1,0 +1,53 @@
+using ProtoBuf;
+using com.torvinex.wolf.protobuf;
+
+namespace com.torvinex.wolf.config
+{
+	/// <summary>
+	/// Only an id plus extensions. FeedbackItem resolves layers by this id through root.
+	/// </summary>
+	public class FeedbackLayer
+	{
+	    protected GameConfig root;
+	    public FeedbackLayerTO feedbackLayerTO; 
+	    
+	    protected FeedbackLayer(GameConfig root, FeedbackLayerTO feedbackLayerTO)
+	    {
+            this.root = root;
+            this.feedbackLayerTO = feedbackLayerTO;
+	    }
+
+	    
+		public string id { get { return feedbackLayerTO.id; } }
+		/// <summary>
+		/// Populate adds nothing beyond swapping the TO, so a stub already exposes a usable id.
+		/// </summary>
+		public static FeedbackLayer CreateStub(GameConfig root, FeedbackLayerTO feedbackLayerTO)
+		{
+		    return new FeedbackLayer(root, feedbackLayerTO);
+		}
+
+		public void Populate(FeedbackLayerTO feedbackLayerTO)
+		{
+		    this.feedbackLayerTO = feedbackLayerTO;
+		    
+		}
+	}
+
+	[ProtoContract]
+	public class FeedbackLayerTO : IExtensible
+	{
+		private IExtension extensionObject;
+
+		[ProtoMember(2, IsRequired = true, Name=@"id", DataFormat = DataFormat.Default)]
+		public string id = "";
+		
+		[ProtoMember(200, IsRequired = false, Name=@"extensions", DataFormat = DataFormat.Default)]
+		public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
+
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+	}
+}

@@ -1,0 +1,50 @@
+namespace com.torvinex.wolf.config {
+	/// <summary>
+	/// The war variant of a contest configuration. Its fields come from the AllianceWarConfig
+	/// sub-message of the contest record.
+	/// </summary>
+	public class AllianceWarConfig : ContestConfigTemplate {
+		public AllianceWarConfigTO allianceWarConfigTO;
+
+		public UnityAsset declarePanel { get { return allianceWarConfigTO.declarePanel == null ? null : root.GetUnityAssetById(allianceWarConfigTO.declarePanel); } }
+		public uint initialMorale { get { return allianceWarConfigTO.initialMorale; } }
+		protected AllianceWarConfig(GameConfig root, ContestConfigTemplateTO _base) : base(root, _base) { }
+
+
+		public static AllianceWarConfig CreateStub(GameConfig root, ContestConfigTemplateTO _base) {
+			return new AllianceWarConfig(root, _base);
+		}
+
+		/// <summary>
+		/// The base is filled before the subtype payload. If the payload is missing, declarePanel
+		/// and initialMorale throw on read.
+		/// </summary>
+		public override void Populate(ContestConfigTemplateTO _base) {
+			base.Populate(_base);
+			if (_base != null && _base.AllianceWarConfig != null) Populate(_base.AllianceWarConfig);
+		}
+
+		public void Populate(AllianceWarConfigTO allianceWarConfigTO) {
+			this.allianceWarConfigTO = allianceWarConfigTO;
+		}
+
+	}
+
+	public class AllianceWarConfigTO : global::ProtoBuf.IExtensible {
+		public AllianceWarConfigTO() {}
+
+		public string declarePanel = "";
+		public string waitingPanel = "";
+		public string prepPanel = "";
+		public string inProgressPanel = "";
+		public string postPanel = "";
+		/// <summary>
+		/// Starting morale when the message leaves it out.
+		/// </summary>
+		public uint initialMorale = 5;
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) =>
+			global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+	}
+
+}

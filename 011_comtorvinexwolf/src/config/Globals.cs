@@ -1,0 +1,663 @@
+using com.torvinex.wolf.config;
+using System;
+
+namespace com.torvinex.wolf.config
+{
+	/// <summary>
+	/// The configuration of the Globals object.
+	/// </summary>
+	public class Globals
+	{
+		/// <summary>
+		/// Owner of all templates; every id lookup below goes through it.
+		/// </summary>
+		protected GameConfig root;
+		public GlobalsTO globalsTO;
+		// Lazy configs
+		private FriendConfig _friendConfig;
+		/// <summary>
+		/// These nested configs are created as stubs in the first pass of Populate and filled in
+		/// the second pass.
+		/// </summary>
+		private GuardianModeConfig _guardianMode;
+		private DeviceConfig _deviceConfig;
+		// General
+		public TitanTemplate[] adviserTitans;
+		public ResBarVisibility[] resBarVisibility;
+		public UnityAsset[] buildingDamageTextures;
+		public BuildingBaseplate[] buildingBaseplates;
+		// Alliance
+		private Resource _allianceCreateCost;
+		// Battle
+		public BaseAction[] battleBtnNeedsUnwrapAction;
+		// Feedback
+		public EnvironmentString[] feedbackEmail;
+		public EnvironmentString[] feedbackSubject;
+		public EnvironmentString[] feedbackBody;
+		// Preloading
+		public UnityAsset[] preloadAssets;
+		public BuildingTemplate[] preloadBuildings;
+		// Donation
+		private Resource _troopDonationReqSkipPrice;
+		// Player restarts
+		public BaseAction[] baseRebuildingActions;
+		// Rate Game
+		public EnvironmentString[] rateGameLink;
+		public EnvironmentString[] noahPassActionIds;
+		// Daily Rewards
+		public EnvironmentInt[] dailyRewardPeriods;
+		// Daily Campaigns
+		public EnvironmentInt[] dailyCampaignPeriods;
+		public DailyCampaign[] dailyCampaigns;
+
+		public UnityAssetBundle[] preTutorialBundles; 
+		public UnityAssetBundle[] postTutorialBundles; 
+
+		public EnvironmentString[] termsOfServiceLink;
+
+		public EnvironmentLong[] tempProjectWarmUpTime;
+		public EnvironmentLong[] tempProjectRampDownTime;
+
+		/// <summary>
+		/// Protected so construction goes through CreateStub; the object is unusable for derived
+		/// values until Populate runs.
+		/// </summary>
+		protected Globals (GameConfig _root, GlobalsTO _globalsTO)
+		{
+			root = _root;
+			globalsTO = _globalsTO;
+		}
+		
+		public int seededGold
+		{
+		    get { return globalsTO.seededGold; }
+		}
+		public int seededPlatinum
+		{
+		    get { return globalsTO.seededPlatinum; }
+		}
+		public int seededPremium
+		{
+		    get { return globalsTO.seededPremium; }
+		}
+		public int seededHonour
+		{
+		    get { return globalsTO.seededHonour; }
+		}
+		public int seededStones
+		{
+		    get { return globalsTO.seededStones; }
+		}
+		public int networkBatchSize
+		{
+		    get { return globalsTO.networkBatchSize; }
+		}
+		public int networkFlushInterval
+		{
+		    get { return globalsTO.networkFlushInterval; }
+		}
+		public int networkPollInterval
+		{
+		    get { return globalsTO.networkPollInterval; }
+		}
+		public int networkConnectInterval
+		{
+		    get { return globalsTO.networkConnectInterval; }
+		}
+		/// <summary>
+		/// Unsigned fields read 0 when absent from the data, so callers must treat 0 as unset
+		/// rather than as a real limit.
+		/// </summary>
+		public uint stoneRechargeTimeSeconds
+		{
+		    get { return globalsTO.stoneRechargeTimeSeconds; }
+		}
+		public uint stonesCap
+		{
+		    get { return globalsTO.stonesCap; }
+		}
+		public uint maxPlayerName
+		{
+		    get { return globalsTO.maxPlayerName; }
+		}
+		public uint maxAllianceComment
+		{
+		    get { return globalsTO.maxAllianceComment; }
+		}
+		public int resumeRestartAfterSecs
+		{
+		    get { return globalsTO.resumeRestartAfterSecs; }
+		}
+		public uint maxAllianceName
+		{
+		    get { return globalsTO.maxAllianceName; }
+		}
+		public string[] lodLowModels
+		{
+		    get { return globalsTO.lodLowModels; }
+		}
+		public float lodLowJpgScaling
+		{
+		    get { return globalsTO.lodLowJpgScaling; }
+		}
+		public uint targetFrameRate
+		{
+		    get { return globalsTO.targetFrameRate; }
+		}
+		public uint minDiamondConfirmation
+		{
+		    get { return globalsTO.minDiamondConfirmation; }
+		}
+		public string[] chatBBCodeChannels
+		{
+		    get { return globalsTO.chatBBCodeChannels; }
+		}
+		public int[] passableUnityErrorCodes
+		{
+		    get { return globalsTO.passableUnityErrorCodes; }
+		}
+		public int[] ignoredErrorCodes
+		{
+		    get { return globalsTO.ignoredErrorCodes; }
+		}
+		public int forceQuitAfterErrorCount
+		{
+		    get { return globalsTO.forceQuitAfterErrorCount; }
+		}
+		public float timeSkipWeek
+		{
+		    get { return globalsTO.timeSkipWeek; }
+		}
+		public float timeSkipDay
+		{
+		    get { return globalsTO.timeSkipDay; }
+		}
+		public float timeSkipHour
+		{
+		    get { return globalsTO.timeSkipHour; }
+		}
+		public float timeSkipMin
+		{
+		    get { return globalsTO.timeSkipMin; }
+		}
+		public float timeSkipFreeSecs
+		{
+		    get { return globalsTO.timeSkipFreeSecs; }
+		}
+		public float costToBuyGoldBase
+		{
+		    get { return globalsTO.costToBuyGoldBase; }
+		}
+		public float costToBuyGoldCo
+		{
+		    get { return globalsTO.costToBuyGoldCo; }
+		}
+		public float costToBuyPlatinumBase
+		{
+		    get { return globalsTO.costToBuyPlatinumBase; }
+		}
+		public float costToBuyPlatinumCo
+		{
+		    get { return globalsTO.costToBuyPlatinumCo; }
+		}
+		public float costToBuyAStone
+		{
+		    get { return globalsTO.costToBuyAStone; }
+		}
+		public uint allianceMaxMembers
+		{
+		    get { return globalsTO.allianceMaxMembers; }
+		}
+		public uint allianceWarMinMembers
+		{
+		    get { return globalsTO.allianceWarMinMembers; }
+		}
+		public int initAdvisorTitanLevel
+		{
+		    get { return globalsTO.initAdvisorTitanLevel; }
+		}
+		public string abTestTrackerName1
+		{
+		    get { return globalsTO.abTestTrackerName1; }
+		}
+		public string abTestTrackerGroup1
+		{
+		    get { return globalsTO.abTestTrackerGroup1; }
+		}
+		public string abTestTrackerName2
+		{
+		    get { return globalsTO.abTestTrackerName2; }
+		}
+		public string abTestTrackerGroup2
+		{
+		    get { return globalsTO.abTestTrackerGroup2; }
+		}
+		public string abTestTrackerName3
+		{
+		    get { return globalsTO.abTestTrackerName3; }
+		}
+		public string abTestTrackerGroup3
+		{
+		    get { return globalsTO.abTestTrackerGroup3; }
+		}
+		public string abTestTrackerName4
+		{
+		    get { return globalsTO.abTestTrackerName4; }
+		}
+		public string abTestTrackerGroup4
+		{
+		    get { return globalsTO.abTestTrackerGroup4; }
+		}
+		public uint abTestTrackerTutorialGroup
+		{
+		    get { return globalsTO.abTestTrackerTutorialGroup; }
+		}
+		public uint gameCenterLoginTimeoutWithoutCintaSeconds
+		{
+		    get { return globalsTO.gameCenterLoginTimeoutWithoutCintaSeconds; }
+		}
+		public uint gameCenterLoginTimeoutWithCintaSeconds
+		{
+		    get { return globalsTO.gameCenterLoginTimeoutWithCintaSeconds; }
+		}
+		public int initialFreeBattleStoneTopups
+		{
+		    get { return globalsTO.initialFreeBattleStoneTopups; }
+		}
+		public int networkRetryCount
+		{
+		    get { return globalsTO.networkRetryCount; }
+		}
+		public int networkRetryWaitTime
+		{
+		    get { return globalsTO.networkRetryWaitTime; }
+		}
+		public float[] memberLastActivityThresholdsMins
+		{
+		    get { return globalsTO.memberLastActivityThresholdsMins; }
+		}
+		public uint troopDonationReqCooldownSeconds
+		{
+		    get { return globalsTO.troopDonationReqCooldownSeconds; }
+		}
+		public string[] lodBlurUnsupportedDevices
+		{
+		    get { return globalsTO.lodBlurUnsupportedDevices; }
+		}
+		public string[] lodUltraDevices
+		{
+		    get { return globalsTO.lodUltraDevices; }
+		}
+		public uint maxChatMessageLength
+		{
+		    get { return globalsTO.maxChatMessageLength; }
+		}
+		public uint maxRequestMembershipCommentLength
+		{
+		    get { return globalsTO.maxRequestMembershipCommentLength; }
+		}
+		public uint maxApproveMembershipCommentLength
+		{
+		    get { return globalsTO.maxApproveMembershipCommentLength; }
+		}
+		public uint maxKickMemberCommentLength
+		{
+		    get { return globalsTO.maxKickMemberCommentLength; }
+		}
+		public uint maxRequestTroopDonationCommentLength
+		{
+		    get { return globalsTO.maxRequestTroopDonationCommentLength; }
+		}
+		public int rateGameCastleLevel
+		{
+		    get { return globalsTO.rateGameCastleLevel; }
+		}
+		public int rateGameBattleCount
+		{
+		    get { return globalsTO.rateGameBattleCount; }
+		}
+		public uint minPlayerName
+		{
+		    get { return globalsTO.minPlayerName; }
+		}
+		public uint minAllianceName
+		{
+		    get { return globalsTO.minAllianceName; }
+		}
+		public int dailyRewardPeriod
+		{
+		    get { return globalsTO.dailyRewardPeriod; }
+		}
+		public float costToBuyGoldFactor
+		{
+		    get { return globalsTO.costToBuyGoldFactor; }
+		}
+		public float costToBuyGoldModifier
+		{
+		    get { return globalsTO.costToBuyGoldModifier; }
+		}
+		public float costToBuyPlatinumFactor
+		{
+		    get { return globalsTO.costToBuyPlatinumFactor; }
+		}
+		public float costToBuyPlatinumModifier
+		{
+		    get { return globalsTO.costToBuyPlatinumModifier; }
+		}
+		public uint dailyCampaignNodes
+		{
+		    get { return globalsTO.dailyCampaignNodes; }
+		}
+		public RewardSourceType[] claimGoldInsteadOfStash
+		{
+		    get { return globalsTO.claimGoldInsteadOfStash; }
+		}
+		public uint maxMinutesForTimeLimitedBundleNotification
+		{
+		    get { return globalsTO.maxMinutesForTimeLimitedBundleNotification; }
+		}
+		public string facebookPermissionString
+		{
+		    get { return globalsTO.facebookPermissionString; }
+		}
+		public string facebookFriendQueryString
+		{
+		    get { return globalsTO.facebookFriendQueryString; }
+		}
+		public FriendConfig friendConfig
+		{
+		    get { return _friendConfig; }
+		}
+		public GuardianModeConfig guardianMode
+		{
+		    get { return _guardianMode; }
+		}
+		public DeviceConfig deviceConfig
+		{
+		    get { return _deviceConfig; }
+		    // The only settable member here, so device config can be replaced at run time,
+		    // bypassing what Populate built.
+		    set { _deviceConfig = value; }
+		}
+		public RequirementTemplate lordChannelRequirement
+		{
+		    // Linked values are resolved on every read, not cached; a null id gives null, while an
+		    // unknown id depends on the root lookup.
+		    get { return globalsTO.lordChannelRequirement == null ? null : root.GetRequirementById(globalsTO.lordChannelRequirement); }
+		}
+		public UnityAsset buildingStarted
+		{
+		    get { return globalsTO.buildingStarted == null ? null : root.GetUnityAssetById(globalsTO.buildingStarted); }
+		}
+		public UnityAsset buildingFinished
+		{
+		    get { return globalsTO.buildingFinished == null ? null : root.GetUnityAssetById(globalsTO.buildingFinished); }
+		}
+		public UnityAsset buildingDestroyed
+		{
+		    get { return globalsTO.buildingDestroyed == null ? null : root.GetUnityAssetById(globalsTO.buildingDestroyed); }
+		}
+		public UnityAsset troopDamage
+		{
+		    get { return globalsTO.troopDamage == null ? null : root.GetUnityAssetById(globalsTO.troopDamage); }
+		}
+		public AssetPoolConfig troopDamagePool
+		{
+		    get { return globalsTO.troopDamagePool == null ? null : root.GetPoolById(globalsTO.troopDamagePool); }
+		}
+		public UnityAsset buildingDamage
+		{
+		    get { return globalsTO.buildingDamage == null ? null : root.GetUnityAssetById(globalsTO.buildingDamage); }
+		}
+		public AssetPoolConfig buildingDamagePool
+		{
+		    get { return globalsTO.buildingDamagePool == null ? null : root.GetPoolById(globalsTO.buildingDamagePool); }
+		}
+		public UnityAsset buildingMaterial
+		{
+		    get { return globalsTO.buildingMaterial == null ? null : root.GetUnityAssetById(globalsTO.buildingMaterial); }
+		}
+		public Resource allianceCreateCost
+		{
+		    get { return _allianceCreateCost; }
+		}
+		public AllianceRole allianceCreatorRole
+		{
+		    get { return globalsTO.allianceCreatorRole == null ? null : root.GetAllianceRoleConfigById(globalsTO.allianceCreatorRole); }
+		}
+		public AllianceRole allianceDefaultRole
+		{
+		    get { return globalsTO.allianceDefaultRole == null ? null : root.GetAllianceRoleConfigById(globalsTO.allianceDefaultRole); }
+		}
+		public UnityAsset projectSelectedPrefab
+		{
+		    get { return globalsTO.projectSelectedPrefab == null ? null : root.GetUnityAssetById(globalsTO.projectSelectedPrefab); }
+		}
+		public UnityAsset warOutpostSelectedPrefab
+		{
+		    get { return globalsTO.warOutpostSelectedPrefab == null ? null : root.GetUnityAssetById(globalsTO.warOutpostSelectedPrefab); }
+		}
+		public Resource troopDonationReqSkipPrice
+		{
+		    get { return _troopDonationReqSkipPrice; }
+		}
+		
+		/// <summary>
+		/// Builds the object without resolving anything, so the root can create all stubs before
+		/// any of them look each other up.
+		/// </summary>
+		public static Globals CreateStub (GameConfig _root, GlobalsTO _globalsTO)
+		{
+			return new Globals (_root, _globalsTO);
+		}
+		/// <summary>
+		/// Two passes: first create stubs and self-contained arrays, then populate stubs and
+		/// resolve ids through the root. Swapping the order would let lookups run before their
+		/// targets are built.
+		/// </summary>
+		public void Populate (GlobalsTO globalsTO)
+		{
+		    this.globalsTO = globalsTO;
+		    // Lazy configs
+		    if (globalsTO.friendConfig != null) _friendConfig = FriendConfig.CreateStub (root, globalsTO.friendConfig);
+		    if (globalsTO.guardianMode != null) _guardianMode = GuardianModeConfig.CreateStub (root, globalsTO.guardianMode);
+		    if (globalsTO.deviceConfig != null) _deviceConfig = DeviceConfig.CreateStub (root, globalsTO.deviceConfig);
+		    // General
+		    var l00 = globalsTO.resBarVisibility;
+		    if (l00 != null) {
+		        int i00 = l00.Length;
+		        resBarVisibility = new ResBarVisibility[i00];
+		        for (int i = 0; i < i00; i++) {
+		            resBarVisibility[i] = ResBarVisibility.CreateAndPopulate (root, l00[i]);
+		        }
+		    }
+		    var l01 = globalsTO.buildingBaseplates;
+		    if (l01 != null) {
+		        int i01 = l01.Length;
+		        buildingBaseplates = new BuildingBaseplate[i01];
+		        for (int i = 0; i < i01; i++) {
+		            buildingBaseplates[i] = BuildingBaseplate.CreateAndPopulate (root, l01[i]);
+		        }
+		    }
+		    // Alliance
+		    if (globalsTO.allianceCreateCost != null) _allianceCreateCost = Resource.CreateStub (root, globalsTO.allianceCreateCost);
+		    // Battle
+		    var l02 = globalsTO.battleBtnNeedsUnwrapAction;
+		    if (l02 != null) {
+		        int i02 = l02.Length;
+		        battleBtnNeedsUnwrapAction = new BaseAction[i02];
+		        for (int i = 0; i < i02; i++) {
+		            battleBtnNeedsUnwrapAction[i] = BaseAction.CreateAndPopulate (root, l02[i]);
+		        }
+		    }
+		    // Feedback
+		    var l03 = globalsTO.feedbackEmail;
+		    if (l03 != null) {
+		        int i03 = l03.Length;
+		        feedbackEmail = new EnvironmentString[i03];
+		        for (int i = 0; i < i03; i++) {
+		            feedbackEmail[i] = EnvironmentString.CreateAndPopulate (root, l03[i]);
+		        }
+		    }
+		    var l04 = globalsTO.feedbackSubject;
+		    if (l04 != null) {
+		        int i04 = l04.Length;
+		        feedbackSubject = new EnvironmentString[i04];
+		        for (int i = 0; i < i04; i++) {
+		            feedbackSubject[i] = EnvironmentString.CreateAndPopulate (root, l04[i]);
+		        }
+		    }
+		    var l05 = globalsTO.feedbackBody;
+		    if (l05 != null) {
+		        int i05 = l05.Length;
+		        feedbackBody = new EnvironmentString[i05];
+		        for (int i = 0; i < i05; i++) {
+		            feedbackBody[i] = EnvironmentString.CreateAndPopulate (root, l05[i]);
+		        }
+		    }
+		    // Donation
+		    if (globalsTO.troopDonationReqSkipPrice != null) _troopDonationReqSkipPrice = Resource.CreateStub (root, globalsTO.troopDonationReqSkipPrice);
+		    // Player restarts
+		    var l06 = globalsTO.baseRebuildingActions;
+		    if (l06 != null) {
+		        int i06 = l06.Length;
+		        baseRebuildingActions = new BaseAction[i06];
+		        for (int i = 0; i < i06; i++) {
+		            baseRebuildingActions[i] = BaseAction.CreateAndPopulate (root, l06[i]);
+		        }
+		    }
+		    // Rate Game
+		    var l07 = globalsTO.rateGameLink;
+		    if (l07 != null) {
+		        int i07 = l07.Length;
+		        rateGameLink = new EnvironmentString[i07];
+		        for (int i = 0; i < i07; i++) {
+		            rateGameLink[i] = EnvironmentString.CreateAndPopulate (root, l07[i]);
+		        }
+		    }
+		    var l08 = globalsTO.noahPassActionIds;
+		    if (l08 != null) {
+		        int i08 = l08.Length;
+		        noahPassActionIds = new EnvironmentString[i08];
+		        for (int i = 0; i < i08; i++) {
+		            noahPassActionIds[i] = EnvironmentString.CreateAndPopulate (root, l08[i]);
+		        }
+			}
+		    // Daily Rewards
+		    var l09 = globalsTO.dailyRewardPeriods;
+		    if (l09 != null) {
+		        int i09 = l09.Length;
+		        dailyRewardPeriods = new EnvironmentInt[i09];
+		        for (int i = 0; i < i09; i++) {
+		            dailyRewardPeriods[i] = EnvironmentInt.CreateAndPopulate (root, l09[i]);
+		        }
+		    }
+		    // Daily Campaigns
+		    var l10 = globalsTO.dailyCampaignPeriods;
+		    if (l10 != null) {
+		        int i10 = l10.Length;
+		        dailyCampaignPeriods = new EnvironmentInt[i10];
+		        for (int i = 0; i < i10; i++) {
+		            dailyCampaignPeriods[i] = EnvironmentInt.CreateAndPopulate (root, l10[i]);
+		        }
+		    }
+
+		    var tos = globalsTO.termsOfServiceLink;
+			if (tos != null) {
+				int toso = tos.Length;
+				termsOfServiceLink = new EnvironmentString[toso];
+				for (int i = 0; i < toso; i++) {
+					termsOfServiceLink[i] = EnvironmentString.CreateAndPopulate (root, tos[i]);
+				}
+			}
+
+			var temppwut = globalsTO.tempProjectWarmUpTime;
+			if(temppwut != null) {
+				int pwuto = temppwut.Length;
+				tempProjectWarmUpTime = new EnvironmentLong[pwuto];
+				for(int i = 0; i<pwuto; i++) {
+					tempProjectWarmUpTime[i] = EnvironmentLong.CreateAndPopulate(root, temppwut[i]);
+				}
+			}
+
+			var temppru = globalsTO.tempProjectRampDownTime;
+			if(temppru != null) {
+				int prudo = temppru.Length;
+				tempProjectRampDownTime = new EnvironmentLong[prudo];
+				for(int i = 0; i<prudo; i++) {
+					tempProjectRampDownTime[i] = EnvironmentLong.CreateAndPopulate(root, temppru[i]);
+				}
+			}
+		    
+		    // Second pass starts here; stubs made above are now populated from the same records
+		    // they were created from.
+		    if (_friendConfig != null) _friendConfig.Populate (globalsTO.friendConfig);
+		    if (_guardianMode != null) _guardianMode.Populate (globalsTO.guardianMode);
+		    if (_deviceConfig != null) _deviceConfig.Populate (globalsTO.deviceConfig);
+		    var l11 = globalsTO.adviserTitans;
+		    if (l11 != null) {
+		        int i11 = l11.Length;
+		        adviserTitans = new TitanTemplate[i11];
+		        for (int i = 0; i < i11; i++) {
+		            // Each id resolves through the root; an id with no match leaves whatever the
+		            // lookup returns in that slot, and order matches the source list.
+		            adviserTitans[i] = root.GetTitanById (l11[i]);
+		        }
+		    }
+		    var l12 = globalsTO.buildingDamageTextures;
+		    if (l12 != null) {
+		        int i12 = l12.Length;
+		        buildingDamageTextures = new UnityAsset[i12];
+		        for (int i = 0; i < i12; i++) {
+		            buildingDamageTextures[i] = root.GetUnityAssetById (l12[i]);
+		        }
+		    }
+		    if (_allianceCreateCost != null) _allianceCreateCost.Populate (globalsTO.allianceCreateCost);
+		    var l13 = globalsTO.preloadAssets;
+		    if (l13 != null) {
+		        int i13 = l13.Length;
+		        preloadAssets = new UnityAsset[i13];
+		        for (int i = 0; i < i13; i++) {
+		            preloadAssets[i] = root.GetUnityAssetById (l13[i]);
+		        }
+		    }
+		    var l14 = globalsTO.preloadBuildings;
+		    if (l14 != null) {
+		        int i14 = l14.Length;
+		        preloadBuildings = new BuildingTemplate[i14];
+		        for (int i = 0; i < i14; i++) {
+		            preloadBuildings[i] = root.GetBuildingById (l14[i]);
+		        }
+		    }
+		    if (_troopDonationReqSkipPrice != null) _troopDonationReqSkipPrice.Populate (globalsTO.troopDonationReqSkipPrice);
+		    var l15 = globalsTO.dailyCampaigns;
+		    if (l15 != null) {
+		        int i15 = l15.Length;
+		        dailyCampaigns = new DailyCampaign[i15];
+		        for (int i = 0; i < i15; i++) {
+		            dailyCampaigns[i] = root.GetDailyCampaignById (l15[i]);
+		        }
+			}
+			
+			// The pre-tutorial and post-tutorial bundle lists are both resolved by id against the
+			// loaded asset bundles, in the order the source gives them.
+			var l16 = globalsTO.preTutorialBundles;
+			if (l16 != null) {
+				int i16 = l16.Length;
+				preTutorialBundles = new UnityAssetBundle[i16];
+				for (int i = 0; i < i16; i++) {
+					preTutorialBundles[i] = root.GetUnityAssetBundleById (l16[i]);
+				}
+			}
+			
+			var l17 = globalsTO.postTutorialBundles;
+			if (l17 != null) {
+				int i17 = l17.Length;
+				postTutorialBundles = new UnityAssetBundle[i17];
+				for (int i = 0; i < i17; i++) {
+					postTutorialBundles[i] = root.GetUnityAssetBundleById (l17[i]);
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,34 @@
+namespace com.torvinex.wolf.config
+{
+	/// <summary>
+	/// Wrapper for a single name/value notification parameter.
+	/// </summary>
+	public class NotificationParameter
+	{
+		protected GameConfig root;
+		
+		public NotificationParameterTO notificationParameterTO;
+		
+		protected NotificationParameter(GameConfig root, NotificationParameterTO notificationParameterTO)
+		{
+			this.root = root;
+			this.notificationParameterTO = notificationParameterTO;
+		}
+		
+		/// <summary>
+		/// Only a CreateAndPopulate factory exists here, so every instance is populated at
+		/// creation.
+		/// </summary>
+		public static NotificationParameter CreateAndPopulate(GameConfig root, NotificationParameterTO notificationParameterTO)
+		{
+			NotificationParameter obj = new NotificationParameter(root, notificationParameterTO);
+			obj.Populate(notificationParameterTO);
+			return obj;
+		}
+		
+		public void Populate(NotificationParameterTO notificationParameterTO)
+		{
+			this.notificationParameterTO = notificationParameterTO;
+		}
+	}
+}
