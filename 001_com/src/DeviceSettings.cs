@@ -554,7 +554,7 @@ public class DeviceSettings
     {
         get
         {
-            return (com.torvinex.rpc.userservice.LoginBy)EnvironmentPrefs.GetInt("AuthLoginBy", (int)com.torvinex.rpc.userservice.LoginBy.SHADOW);
+            return (com.torvinex.rpc.userservice.LoginBy)EnvironmentPrefs.GetInt("AuthLoginBy", (int)com.torvinex.rpc.userservice.LoginBy.UNKNOWN);
         }
         set
         {

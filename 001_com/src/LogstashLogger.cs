@@ -229,11 +229,11 @@ public class LogstashLogger : Loggable
     };
 
     add("environment", () => AppConfig.Selected().logEnv);
-    if (Config.GameHandle.HasConfig)
+    if (Config.GameHandle.HasData)
     {
       add("cmsVersion", () => Config.Shared.version);
     }
-    if (Config.LangHandle.HasConfig)
+    if (Config.LangHandle.HasData)
     {
       add("langVersion", () => Config.LangConfig.version);
     }

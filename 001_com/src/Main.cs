@@ -107,7 +107,7 @@ public class Main : MonoBehaviour
         }
         else
         {
-            Session.Instance.StartPlayingOnline(EnvironmentPrefs.environment, 0, isFirstSession: !triedLogInBefore);
+            Session.Instance.StartPlayingOnline(EnvironmentPrefs.environment, 0, isFirstAppLoad: !triedLogInBefore);
         }
         triedLogInBefore = true;
     }

@@ -173,7 +173,7 @@ public class ConfigHandle<TO> : ConfigHandleBase where TO : RakshaDatabase
         if (config != null)
         {
             // Registers against the shared Root; the strict flag is passed on to RegisterToRoot.
-            config.RegisterToRoot(Root, strict: true);
+            config.RegisterToRoot(Root, canReplaceDupDb: true);
             AnnounceConfigChanged();
         }
     }
@@ -318,7 +318,7 @@ public class ConfigHandle<TO> : ConfigHandleBase where TO : RakshaDatabase
             data = Activator.CreateInstance<TO>();
         }
 
-        data.RegisterToRoot(BakedRoot, strict: true);
+        data.RegisterToRoot(BakedRoot, canReplaceDupDb: true);
         return data;
     }
 

@@ -25,11 +25,31 @@ public class ServerTime
 		{
 			if (instance == null)
 			{
-				instance = new ServerTime();
+				instance = new com.torvinex.servertime.BasicServerTime();
 			}
 
 			return instance;
 		}
+		set
+		{
+			instance = value;
+		}
+	}
+
+	/// <summary>
+	/// Server time now, as a Unix timestamp in milliseconds.
+	/// </summary>
+	public static long NowMs
+	{
+		get { return Instance.GetCurrentTimeLong(); }
+	}
+
+	/// <summary>
+	/// Server time now, in UTC.
+	/// </summary>
+	public static DateTime Now
+	{
+		get { return Instance.GetCurrentTime(); }
 	}
 
 	// sets server time for client

@@ -229,7 +229,7 @@ public class UserProfile : PlayerProfile
     {
         // The world is not initialised here. Save runs last, so the save file holds the shield
         // expiry, the contests and the attack log.
-        PopulateFromTO(sync.player, skipWorldInit: true, fromSync: false);
+        PopulateFromTO(sync.player, loadVillage: true, snapshot: false);
 
         if (sync.shieldExpiry > 0)
         {
@@ -263,7 +263,7 @@ public class UserProfile : PlayerProfile
         if (playerTO != null)
         {
             Logger.InfoCh("persist", "Populating from offline");
-            PopulateFromTO(playerTO, skipWorldInit: true, fromSync: false);
+            PopulateFromTO(playerTO, loadVillage: true, snapshot: false);
         }
     
         if (World == null)
