@@ -33,6 +33,22 @@ public static class Logger
         }
     }
 
+    /// <summary>
+    /// Channel names for the Error calls that name a section.
+    /// </summary>
+    public static class Section
+    {
+        public const string UI = "UI";
+    }
+
+    /// <summary>
+    /// Error codes of parts of the game.
+    /// </summary>
+    public static class EID
+    {
+        public const int POOLS = 20100;
+    }
+
     public static bool UnityLogsToLogger = true;
     public static Loggable[] Loggers { get { return loggers; } }
 
@@ -77,6 +93,15 @@ public static class Logger
         {
             logger.Info(objects);
         }
+    }
+
+    /// <summary>
+    /// An error without a code: loggers get -1, which the crash log turns into a code made from
+    /// the message.
+    /// </summary>
+    public static void Error(params object[] objects)
+    {
+        Error(-1, objects);
     }
 
     public static void Error(int error, params object[] objects)

@@ -20,7 +20,7 @@ using Realtime.Types;
 public class LogstashLogger : Loggable
 {
   public int ServerPort = 9999;
-  public string ServerHostname = "client-logstash.example";
+  public string ServerHostname = "127.0.0.1";
   
   private static LogstashLogger _instance;
   public static LogstashLogger Instance {

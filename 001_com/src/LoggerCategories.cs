@@ -1,0 +1,7 @@
+/// <summary>
+/// Log channel names.
+/// </summary>
+public static class LoggerCategories
+{
+    public const string SESSION = "session";
+}
