@@ -205,7 +205,7 @@ namespace JsonFx.Json {
 				prop.PropertyName = member.Name;
 				prop.Ignored = false;
 				prop.Readable = true;
-				prop.Writable = member is FieldInfo || ((PropertyInfo)member).GetSetMethod() != null;
+				prop.Writable = member is FieldInfo ? !((FieldInfo)member).IsInitOnly : ((PropertyInfo)member).GetSetMethod() != null;
 				prop.ShouldSerialize = null;
 				prop.GetIsSpecified = null;
 				prop.SetIsSpecified = null;
