@@ -28,7 +28,7 @@ namespace com.torvinex.rpc.userservice
             set { _id = value; }
         }
 
-        private ReqRepType _type = ReqRepType.UnknownReq;
+        private ReqRepType _type = ReqRepType.UnknownReqRepType;
 
         /// <summary>
         /// Optional with a default, so a request left at UnknownReq writes no field 2 and a reader
@@ -36,7 +36,7 @@ namespace com.torvinex.rpc.userservice
         /// are read.
         /// </summary>
         [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue(ReqRepType.UnknownReq)]
+        [global::System.ComponentModel.DefaultValue(ReqRepType.UnknownReqRepType)]
         public ReqRepType type
         {
             get { return _type; }

@@ -65,7 +65,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         // then 0x00. A negative id goes out as a ten-byte varint, because protobuf sign-extends
         // int32 values to 64 bits on the wire.
         int id = obj.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(id, writer);
         global::com.torvinex.rpc.userservice.ReqRepType type = obj.type;
         // A type of 0 is left off the wire entirely, so a reader that sees no field 2 leaves type
@@ -73,7 +73,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         // each listed member to the same integer and throws for anything unlisted.
         if (type != (global::com.torvinex.rpc.userservice.ReqRepType)0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             switch (type)
             {
                 case (global::com.torvinex.rpc.userservice.ReqRepType)0:
@@ -126,7 +126,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         // Only true is sent, as 0x30 0x01 for field 6. False and absent look the same on the wire.
         if (simulateProductionMode)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(simulateProductionMode, writer);
         }
         string appVersion = obj.appVersion;
@@ -140,7 +140,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         // a varint under header 0x58.
         if (timestamp != 0L)
         {
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
             ProtoWriter.WriteInt64(timestamp, writer);
         }
         string deviceUUID = obj.deviceUUID;
@@ -590,10 +590,10 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.rpc.userservice.BaseResp), obj.GetType());
         }
         int id = obj.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(id, writer);
         global::com.torvinex.rpc.userservice.ReqRepType type = obj.type;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         switch (type)
         {
             case (global::com.torvinex.rpc.userservice.ReqRepType)0:
@@ -638,7 +638,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         // write throws partway through the message.
         if (status != (global::com.torvinex.rpc.userservice.ReqRepStatus)0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             switch (status)
             {
                 case (global::com.torvinex.rpc.userservice.ReqRepStatus)0:
@@ -678,7 +678,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         // wire.
         if (errorCode != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(errorCode, writer);
         }
         string errorMessage = obj.errorMessage;
@@ -691,7 +691,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         // shard 0 is omitted, so a receiver cannot tell shard 0 from a response with no shard set.
         if (shard != 0)
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
             ProtoWriter.WriteInt32(shard, writer);
         }
         string clide = obj.clide;
@@ -1269,7 +1269,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
     /// </summary>
     private static void Write(global::com.torvinex.rpc.userservice.LoginBy obj, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (obj)
         {
             case (global::com.torvinex.rpc.userservice.LoginBy)1:
@@ -1332,7 +1332,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.rpc.userservice.LoginConflict), obj.GetType());
         }
         global::com.torvinex.rpc.userservice.LoginBy type = obj.type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (type)
         {
             case (global::com.torvinex.rpc.userservice.LoginBy)1:
@@ -1452,7 +1452,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
     /// </summary>
     private static void Write(global::com.torvinex.rpc.userservice.LookupKeyType obj, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (obj)
         {
             case (global::com.torvinex.rpc.userservice.LookupKeyType)0:
@@ -1528,7 +1528,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         // throws.
         if (loginBy != (global::com.torvinex.rpc.userservice.LoginBy)1)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (loginBy)
             {
                 case (global::com.torvinex.rpc.userservice.LoginBy)1:
@@ -1624,7 +1624,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         // MigrationType 0 is omitted. Values 1 and 2 are written, and anything else throws.
         if (migrateLogins != (global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType)0)
         {
-            ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
             switch (migrateLogins)
             {
                 case (global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType)0:
@@ -1909,7 +1909,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
     /// </summary>
     private static void Write(global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType obj, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (obj)
         {
             case (global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType)0:
@@ -2580,7 +2580,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.rpc.userservice.ReqGetIdentity), obj.GetType());
         }
         global::com.torvinex.rpc.userservice.LookupKeyType type = obj.type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (type)
         {
             case (global::com.torvinex.rpc.userservice.LookupKeyType)0:
@@ -2730,7 +2730,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         global::com.torvinex.rpc.userservice.LookupKeyType type = obj.type;
         if (type != (global::com.torvinex.rpc.userservice.LookupKeyType)0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (type)
             {
                 case (global::com.torvinex.rpc.userservice.LookupKeyType)0:
@@ -2805,7 +2805,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         // createIfNotExist goes out only when true, as 0x50 0x01. False is never written.
         if (createIfNotExist)
         {
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(createIfNotExist, writer);
         }
         ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
@@ -3057,7 +3057,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
     /// </summary>
     private static void Write(global::com.torvinex.rpc.userservice.ReqRepStatus obj, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (obj)
         {
             case (global::com.torvinex.rpc.userservice.ReqRepStatus)0:
@@ -3129,7 +3129,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
     /// </summary>
     private static void Write(global::com.torvinex.rpc.userservice.ReqRepType obj, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (obj)
         {
             case (global::com.torvinex.rpc.userservice.ReqRepType)0:
@@ -3230,7 +3230,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         long expiryTime = obj.expiryTime;
         // expiryTime is written unconditionally: 0 costs 0x18 0x00, and a negative value costs a
         // ten-byte varint.
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt64(expiryTime, writer);
         string cinta = obj.cinta;
         if (cinta != null)
@@ -3725,7 +3725,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             ProtoWriter.WriteString(clide, writer);
         }
         long expiryTime = obj.expiryTime;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt64(expiryTime, writer);
         string cinta = obj.cinta;
         if (cinta != null)
