@@ -23,6 +23,22 @@ namespace TorviNex.Lang
         }
 
         /// <summary>
+        /// The same lookup as Tran, for callers that compare or reuse the text as it stands.
+        /// </summary>
+        public static string TranWithoutDebug(string id, string fallback = null)
+        {
+            return Tran(id, null, fallback);
+        }
+
+        /// <summary>
+        /// The description of a named thing is kept under its name id with "_desc" added.
+        /// </summary>
+        public static string TranDesc(string nameId)
+        {
+            return Tran(nameId + "_desc");
+        }
+
+        /// <summary>
         /// With a translator set, the replacements and fallback go to it unchanged, and no local
         /// substitution happens.
         /// </summary>
