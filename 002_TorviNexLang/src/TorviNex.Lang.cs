@@ -17,9 +17,22 @@ namespace TorviNex.Lang
             return (Translator != null) && Translator.HasTran(id);
         }
 
+        public static bool HasTran(string id, bool reportMissing)
+        {
+            return HasTran(id);
+        }
+
         public static string Tran(string id, string fallback = null)
         {
             return Tran(id, null, fallback);
+        }
+
+        /// <summary>
+        /// A lookup with one replacement: [key] in the text becomes value.
+        /// </summary>
+        public static string Tran(string id, string key, string value, string fallback = null)
+        {
+            return Tran(id, new Dictionary<string, string> { { key, value } }, fallback);
         }
 
         /// <summary>

@@ -50,6 +50,7 @@ namespace Tests.Lang
             Assert.Equal("3 left", TorviNex.Lang.Lang.Tran("missing",
                 new Dictionary<string, string> { { "n", "3" } }, "[n] left"));
             Assert.False(TorviNex.Lang.Lang.HasTran("missing"));
+            Assert.Equal("Level 4", TorviNex.Lang.Lang.Tran("missing", "level", "4", "Level [level]"));
         }
 
         [Fact]
