@@ -1,6 +1,6 @@
 namespace comms
 {
-  using Config;
+  using static Config;
   using Wolf;
   using com.torvinex.wolf.model;
 	using System.Collections;

@@ -1,6 +1,6 @@
 namespace comms
 {
-  using Config;
+  using static Config;
   using com.torvinex.wolf.model;
   using com.torvinex.wolf.commands;
   using com.torvinex.wolf.config;

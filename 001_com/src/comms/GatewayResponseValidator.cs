@@ -1,5 +1,5 @@
 using System;
-using Config;
+using static Config;
 using com.torvinex.network.proto;
 
 namespace comms

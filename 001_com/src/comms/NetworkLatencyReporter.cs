@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using Config;
+using static Config;
 using com.torvinex.wolf.commands;
 
 namespace comms

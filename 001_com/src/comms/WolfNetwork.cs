@@ -7,7 +7,7 @@ using com.torvinex.network;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.model;
 using JsonFx.Json;
-using Config;
+using static Config;
 using EventBus;
 using Wolf;
 

@@ -199,6 +199,7 @@ namespace com.torvinex.wolf.config {
 		[DefaultValue("")] public string warMapUI_id = string.Empty;
 		private UnityAsset _warMapUI;
 		[DefaultValue("start0")] public string startVillage = "start0";
+		public TimedThemeGameConfig[] timedThemes = new TimedThemeGameConfig[0];
 
 		public Globals() {}
 		public Globals(RakshaRoot root) : base(root) {}
@@ -657,6 +658,7 @@ namespace com.torvinex.wolf.config {
 				case 202: updateTitanGearForDailyCampaigns = _input.ReadBool(); break;
 				case 203: warMapUI_id = _input.ReadString(); break;
 				case 204: startVillage = _input.ReadString(); break;
+				case 205: timedThemes = (TimedThemeGameConfig[])_input.ReadObjects(typeof(TimedThemeGameConfig)); break;
 				default: _input.Skip(); break;
 			}
 		}
@@ -822,6 +824,7 @@ namespace com.torvinex.wolf.config {
 			if (updateTitanGearForDailyCampaigns) _output.Write(202, updateTitanGearForDailyCampaigns);
 			if (!string.IsNullOrEmpty(warMapUI_id)) _output.Write(203, warMapUI_id);
 			if (startVillage != "start0") _output.Write(204, startVillage);
+			if (timedThemes != null) _output.Write(205, timedThemes);
 		}
 	}
 }
