@@ -1,5 +1,4 @@
 using com.torvinex.wolf.config;
-using EventBus.Source.Core;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

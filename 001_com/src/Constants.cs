@@ -49,7 +49,7 @@ public static class Constants
 	/// </summary>
 	private static ELODLevel[] _lodLevels;
 
-	public const ELODLevel DEFAULT_GENERAL_LOD = ELODLevel.TryLArge;
+	public const ELODLevel DEFAULT_GENERAL_LOD = ELODLevel.High;
 
 	public static ELODLevel[] LodLevels
 	{

@@ -11,7 +11,6 @@ using TorviNex.Logger;
 using UnityEngine;
 using TorviNex.Lang;
 using TorviNex.Containers;
-using EventBus;
 using com.galrelia.thewolf.libs_preview.com.torvinex.wolf.shared_unity.Scripts.Events;
 using com.torvinex.wolf.model;
 

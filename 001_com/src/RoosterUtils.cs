@@ -1,7 +1,6 @@
 using com.torvinex.wolf.config;
 using raksha;
 using System;
-using TorviNex.EventBus;
 using UnityEngine;
 
 public static class RoosterUtils

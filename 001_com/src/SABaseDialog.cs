@@ -1,5 +1,4 @@
 using UnityEngine;
-using EventBus;
 using System;
 
 public class SABaseDialog : MonoBehaviour {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using EventBus;
 
 /// <summary>
 /// Marker component with no members; it only carries the Symbolic interface.

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using EventBus;
-using EventBus.Events;
 using UnityEngine;
 
 

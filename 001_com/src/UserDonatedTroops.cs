@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using EventBus;
 using UnityEngine;
 
 /// <summary>

@@ -8,7 +8,6 @@ using com.torvinex.wolf.commands;
 using com.torvinex.wolf.model;
 using JsonFx.Json;
 using static Config;
-using EventBus;
 using Wolf;
 
 namespace comms
