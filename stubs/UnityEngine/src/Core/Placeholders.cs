@@ -1,0 +1,88 @@
+// Stand-in for the Unity engine: blank placeholders for prefabs and art the project does not hold.
+// Resources.Load of a missing prefab answers a blank GameObject (a prefab asset, not in the scene). A component the
+// caller then asks of it (GetComponent / GetComponentInChildren / GetComponentInParent) is added blank, and a
+// component added to a placeholder gets its serialized fields filled as an editor-built prefab would have them:
+// GameObject and Component fields with blank child objects (a few levels deep), strings empty, arrays and lists
+// empty, [Serializable] classes constructed. Engine.BlankPlaceholders turns this off.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    internal static class Placeholders
+    {
+        private const int MaxDepth = 3;
+        private const BindingFlags DeclaredInstance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+
+        internal static bool CanAdd(Type type)
+        {
+            return Engine.BlankPlaceholders && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && !type.IsInterface
+                && type != typeof(Transform) && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null;
+        }
+
+        internal static GameObject CreatePrefab(string path)
+        {
+            string name = path;
+            int slash = name.LastIndexOf('/');
+            if (slash >= 0) name = name.Substring(slash + 1);
+            GameObject go = new GameObject(name, false);
+            go.m_Placeholder = true;
+            return go;
+        }
+
+        internal static void FillSerializedFields(Component c, int depth)
+        {
+            for (Type t = c.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(DeclaredInstance))
+                {
+                    if (!Cloner.IsSerialized(f) || f.GetValue(c) != null) continue;
+                    object value = BlankValue(c.gameObject, f.Name, f.FieldType, depth);
+                    if (value != null) f.SetValue(c, value);
+                }
+            }
+        }
+
+        private static object BlankValue(GameObject owner, string fieldName, Type type, int depth)
+        {
+            if (type == typeof(string)) return string.Empty;
+            if (type.IsArray) return Array.CreateInstance(type.GetElementType(), 0);
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(type);
+            if (type == typeof(GameObject))
+            {
+                if (depth >= MaxDepth) return null;
+                return BlankChild(owner, fieldName, depth);
+            }
+            if (typeof(Component).IsAssignableFrom(type))
+            {
+                if (depth >= MaxDepth) return null;
+                if (type == typeof(Transform)) return BlankChild(owner, fieldName, depth).transform;
+                if (!CanAdd(type)) return null;
+                return BlankChild(owner, fieldName, depth).AddComponent(type);
+            }
+            if (typeof(Object).IsAssignableFrom(type))
+            {
+                if (type.IsAbstract) return null;
+                ConstructorInfo assetCtor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+                return assetCtor == null ? null : assetCtor.Invoke(null);
+            }
+            if (!type.IsValueType && !type.IsAbstract)
+            {
+                ConstructorInfo ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+                if (ctor != null) return ctor.Invoke(null);
+            }
+            return null;
+        }
+
+        private static GameObject BlankChild(GameObject owner, string fieldName, int depth)
+        {
+            GameObject child = new GameObject(fieldName, owner.m_InScene);
+            child.m_Placeholder = true;
+            child.m_PlaceholderDepth = depth + 1;
+            child.transform.SetParent(owner.transform, false);
+            return child;
+        }
+    }
+}
