@@ -1,5 +1,4 @@
 using UnityEngine;
-using torvinex.logging;
 
 /// <summary>
 /// A fixed marker at a given point. It keeps the base setup but never follows input.

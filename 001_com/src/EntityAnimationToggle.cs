@@ -1,5 +1,4 @@
 using UnityEngine;
-using torvinex.logging;
 
 /// <summary>
 /// Stops animations that don't belong in the current scene. HomeFx true means home-only, false

@@ -1,5 +1,4 @@
 using UnityEngine;
-using torvinex.logging;
 
 /// <summary>
 /// Destroys effects that don't belong in the current scene. HomeFx true keeps them only in peaceful

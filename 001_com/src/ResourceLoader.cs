@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 using com.torvinex.accounting;
-using com.torvinex.logger;
 using UnityEngine;
 using com.torvinex.wolf.config;
 using System.Text.RegularExpressions;

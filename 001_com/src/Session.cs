@@ -3,17 +3,13 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Wolf;
-using com.torvinex.logger;
 using com.torvinex.stats;
-using Wolf.config;
 using UnityEngine.Advertisements;
-using com.torvinex.wolf.logger;
 using comms;
 using com.torvinex.wolf.config;
 using System;
 using com.torvinex.wolf.benchmark;
 using com.torvinex.eventbus;
-using com.torvinex.unity.log;
 using com.torvinex.rpc.userservice;
 
 public class Session : MonoBehaviour

@@ -1,6 +1,5 @@
 using com.adjust.sdk;
 using com.torvinex.containers;
-using com.torvinex.logger;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.liveconfig;

@@ -1,7 +1,6 @@
 using com.torvinex.wolf.config;
 using System.Text;
 using System.Collections;
-using com.torvinex.logger;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using com.torvinex.wolf.model;
