@@ -17,6 +17,19 @@ public static class Lang
         return FindText(id) != null;
     }
 
+    /// <summary>
+    /// reportMissing: log an id that has no text.
+    /// </summary>
+    public static bool HasTran(string id, bool reportMissing)
+    {
+        bool has = HasTran(id);
+        if (!has && reportMissing)
+        {
+            Logger.WarnCh("lang", "No translation for " + id);
+        }
+        return has;
+    }
+
     public static string Tran(string id)
     {
         return Tran(id, (Dictionary<string, string>)null, null);
