@@ -9,6 +9,12 @@ public class TileLogger
 {
     public delegate string TileLogHandler();
 
+    /// <summary>
+    /// Compilation symbol that turns on the [Conditional] tile logging calls; without it they are
+    /// left out of the build.
+    /// </summary>
+    public const string LOG_CONDITIONS = "TILE_LOGGING";
+
     public static bool Enabled = false;
     public static bool NavEnabled = true;
 

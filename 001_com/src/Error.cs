@@ -1,0 +1,7 @@
+/// <summary>
+/// Codes of errors found in the data a method is given.
+/// </summary>
+public static class Error
+{
+    public const int INVALID_INPUT_DATA = 9801;
+}
