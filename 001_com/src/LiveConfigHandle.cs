@@ -5,6 +5,7 @@ using System.Linq;
 using raksha;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.liveconfig;
+using CountryState = com.torvinex.wolf.config.CountryState;
 using com.torvinex.wolf.Messages.Background.com.galrelia.thewolf.server.socks.txrx.background;
 using Wolf;
 using TorviNex.Logger;

@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
+#if WOLF_PERSISTENCE // another program's namespace, declared nowhere in the tree
 using WolfPersistence;
+#endif
 
 public sealed partial class PersistenceSerializer : TypeModel
 {
@@ -13,6 +15,7 @@ public sealed partial class PersistenceSerializer : TypeModel
     /// </summary>
     private static readonly Dictionary<Type,int> knownTypes = new Dictionary<Type, int>
     {
+#if WOLF_PERSISTENCE // another program's list (WolfPersistence types, declared nowhere); the static constructor in PersistenceSerializer.2.cs sets knownTypes
         { typeof (AppModel), 1 },
         { typeof (Storage), 2 },
 #region Primary classes
@@ -44,6 +47,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         { typeof (ToWrite), 35 },
         { typeof (WriteFollowedByString), 36 },
 #endregion
+#endif
     };
 
     /// <summary>

@@ -1,4 +1,5 @@
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of BannerTemplate stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// A banner is also an entity. The base is built from the nested entity record, and a null
 	/// banner record gives a null base record.
@@ -48,6 +49,7 @@ namespace com.torvinex.wolf.config {
 		}
 
 	}
+#endif
 
 	public class BannerTemplateTO : global::ProtoBuf.IExtensible {
 		public BannerTemplateTO() {}

@@ -1,6 +1,7 @@
 namespace com.torvinex.wolf.config {
 	using System.Collections.Generic;
 
+#if WOLF_011_COPIES // 011's copy of AnalyticAction stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// An action that carries an event name and key/value parameters built from its sub-message.
 	/// </summary>
@@ -31,6 +32,7 @@ namespace com.torvinex.wolf.config {
 		}
 
 	}
+#endif
 
 	public class AnalyticActionTO : global::ProtoBuf.IExtensible {
 		public AnalyticActionTO() {}

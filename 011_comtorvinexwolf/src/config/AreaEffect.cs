@@ -1,5 +1,6 @@
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of AllianceProjectTemplate stays out; 001's copy is built (one copy per class)
 	public class AllianceProjectTemplate
 	{
 		protected GameConfig root;
@@ -66,6 +67,7 @@ namespace com.torvinex.wolf.config
 		}
 
 	}
+#endif
 
 	/// <summary>
 	/// Field initialisers act as defaults when a field is missing from the message: 20 donation

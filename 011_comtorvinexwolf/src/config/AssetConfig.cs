@@ -1,4 +1,5 @@
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of AssetPoolConfig stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// Holds the pool size for the high and low LOD levels under an id.
 	/// </summary>
@@ -31,6 +32,7 @@ namespace com.torvinex.wolf.config {
 		}
 
 	}
+#endif
 
 	public class AssetPoolConfigTO : global::ProtoBuf.IExtensible {
 		public AssetPoolConfigTO() { }
@@ -52,6 +54,7 @@ namespace com.torvinex.wolf.config {
 
 namespace com.torvinex.wolf.config {
 
+#if WOLF_011_COPIES // 011's copy of AvatarTemplate stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// A portrait entry; its image is resolved through the root each time it is read.
 	/// </summary>
@@ -75,6 +78,7 @@ namespace com.torvinex.wolf.config {
 		}
 
 	}
+#endif
 
 	public class AvatarTemplateTO : global::ProtoBuf.IExtensible {
 		public AvatarTemplateTO() { }

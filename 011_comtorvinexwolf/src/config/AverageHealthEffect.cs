@@ -1,4 +1,5 @@
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of AverageHealthEffect stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// Holds only a range and target filters and resolves no references.
 	/// </summary>
@@ -25,6 +26,7 @@ namespace com.torvinex.wolf.config {
 		}
 
 	}
+#endif
 
 	public class AverageHealthEffectTO : global::ProtoBuf.IExtensible {
 		public AverageHealthEffectTO() { }

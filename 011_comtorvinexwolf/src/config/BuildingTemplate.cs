@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of BuildingTemplate stays out; 001's copy is built (one copy per class)
 public class BuildingTemplate : EntityTemplate  {
   public BuildingTemplateTO buildingTemplateTO;
   private EntityTemplate _entity;
@@ -171,6 +172,7 @@ public class BuildingTemplate : EntityTemplate  {
     
   }
 }
+#endif
   
 	public class BuildingTemplateTO : IExtensible {
   		  public  string id;

@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of CampaignGroup stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// Wraps a CampaignGroupTO; the nodes are built in Populate, while the requirement and asset
 /// properties resolve their ids through root each time they are read.
@@ -97,6 +98,7 @@ public class CampaignGroup  {
     
   }
 }
+#endif
   
 	public class CampaignGroupTO : IExtensible {
   		  public  string id;

@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of CampaignLevel stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// Wraps a CampaignLevelTO. Triggers, loot and the layout are owned objects built in Populate; the
 /// titan lists are shared templates resolved by id.
@@ -125,6 +126,7 @@ public class CampaignLevel  {
     
   }
 }
+#endif
   
 	public class CampaignLevelTO : IExtensible {
   		  public  string id;

@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of CampaignMapContext stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// A client context whose campaign-map record sits inside the shared ClientContextTO and is read
 /// from there when populating.
@@ -56,6 +57,7 @@ public class CampaignMapContext : ClientContext {
   this.campaignMapContextTO = campaignMapContextTO;
   }
 }
+#endif
   
 	public class CampaignMapContextTO : IExtensible {
   		  private IExtension extensionObject;

@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of CampaignNode stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// Campaign node with its own win rewards; the level it opens is resolved by id through root when
 /// read.
@@ -79,6 +80,7 @@ public class CampaignNode  {
     
   }
 }
+#endif
   
 	public class CampaignNodeTO : IExtensible {
   		  public  string id;

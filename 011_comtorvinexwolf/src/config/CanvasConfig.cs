@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of CanvasConfig stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// Visual setup for a canvas: prefab and camera shader are asset lookups, while effects and shader
 /// colours are objects owned by this config.
@@ -75,6 +76,7 @@ public class CanvasConfig  {
     
   }
 }
+#endif
   
 	public class CanvasConfigTO : IExtensible {
   		  public  string id;

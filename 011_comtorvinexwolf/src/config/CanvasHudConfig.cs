@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of CanvasHudConfig stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// HUD settings for a canvas; the only content is the list of default notifications built in
 /// Populate.
@@ -46,6 +47,7 @@ public class CanvasHudConfig  {
     
   }
 }
+#endif
   
 	public class CanvasHudConfigTO : IExtensible {
   		  private IExtension extensionObject;

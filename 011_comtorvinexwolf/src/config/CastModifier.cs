@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of CastModifier stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// Changes applied to a cast. Both multipliers default to 1, which means no change, and spawn
 /// troops and passive effects are resolved by id.
@@ -68,6 +69,7 @@ public class CastModifier  {
     
   }
 }
+#endif
   
 	public class CastModifierTO : IExtensible {
   		  private IExtension extensionObject;

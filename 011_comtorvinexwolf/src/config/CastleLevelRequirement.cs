@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of CastleLevelRequirement stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// A requirement whose own data is the CastleLevelRequirement record nested in the shared
 /// RequirementTemplateTO.
@@ -45,6 +46,7 @@ public class CastleLevelRequirement : RequirementTemplate  {
   this.castleLevelRequirementTO = castleLevelRequirementTO;
   }
 }
+#endif
   
 	public class CastleLevelRequirementTO : IExtensible {
   		  private IExtension extensionObject;

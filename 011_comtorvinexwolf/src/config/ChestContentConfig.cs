@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of ChestContentConfig stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// Display assets for chest contents: per-element sprites and per-resource assets are owned lists,
 /// while titan and boost assets are resolved by id.
@@ -71,6 +72,7 @@ public class ChestContentConfig  {
     
   }
 }
+#endif
   
 	public class ChestContentConfigTO : IExtensible {
   		  private IExtension extensionObject;

@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of ChestReward stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// A reward whose chest data is the ChestReward record nested in BaseRewardTO.
 /// </summary>
@@ -43,6 +44,7 @@ public class ChestReward : BaseReward  {
   this.chestRewardTO = chestRewardTO;
   }
 }
+#endif
   
 	public class ChestRewardTO : IExtensible {
   		  private IExtension extensionObject;

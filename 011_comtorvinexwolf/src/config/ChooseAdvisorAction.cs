@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of ChooseAdvisorAction stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// An action that names a titan; its own record is nested in BaseActionTO and is set in Populate.
 /// </summary>
@@ -44,6 +45,7 @@ public class ChooseAdvisorAction : BaseAction  {
   this.chooseAdvisorActionTO = chooseAdvisorActionTO;
   }
 }
+#endif
   
 	public class ChooseAdvisorActionTO : IExtensible {
   		  private IExtension extensionObject;

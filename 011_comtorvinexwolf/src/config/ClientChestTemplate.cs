@@ -1,5 +1,6 @@
 using ProtoBuf;
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of ClientChestTemplate stays out; 001's copy is built (one copy per class)
   /// <summary>
   /// Wraps a serialized chest template and resolves its referenced assets, sprite and requirement
   /// by id through the shared config on every read, so nothing resolved is cached here.
@@ -52,6 +53,7 @@ namespace com.torvinex.wolf.config {
       this.clientChestTemplateTO = clientChestTemplateTO;
     }
   }
+#endif
   [ProtoContractAttribute()]
   public class ClientChestTemplateTO : IExtensible {
     private IExtension extensionObject;

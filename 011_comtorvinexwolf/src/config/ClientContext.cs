@@ -1,5 +1,6 @@
 using ProtoBuf;
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of ClientContext stays out; 001's copy is built (one copy per class)
   /// <summary>
   /// Base of a polymorphic context; the concrete subtype is chosen by which nested record is set on
   /// the data record.
@@ -59,6 +60,7 @@ namespace com.torvinex.wolf.config {
       this.clientContextTO = clientContextTO;
     }
   }
+#endif
   [ProtoContractAttribute()]
   public class ClientContextTO : IExtensible {
     private IExtension extensionObject;

@@ -1,5 +1,6 @@
 using ProtoBuf;
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of CloseDialogAction stays out; 001's copy is built (one copy per class)
   /// <summary>
   /// Dialog-closing action; its own data lives in a nested record inside the shared action record.
   /// </summary>
@@ -28,6 +29,7 @@ namespace com.torvinex.wolf.config {
       this.closeDialogActionTO = closeDialogActionTO;
     }
   }
+#endif
   [ProtoContractAttribute()]
   public class CloseDialogActionTO : IExtensible {
     private IExtension extensionObject;

@@ -1,5 +1,6 @@
 using ProtoBuf;
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of ColorValue stays out; 001's copy is built (one copy per class)
   /// <summary>
   /// Plain RGBA colour value with no id lookups, so creating and populating it happen together.
   /// </summary>
@@ -38,6 +39,7 @@ namespace com.torvinex.wolf.config {
       this.colorValueTO = colorValueTO;
     }
   }
+#endif
   [ProtoContractAttribute()]
   public class ColorValueTO : IExtensible {
     private IExtension extensionObject;

@@ -1,5 +1,6 @@
 using ProtoBuf;
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of ContestConfigTemplate stays out; 001's copy is built (one copy per class)
   /// <summary>
   /// Polymorphic contest settings; the subtype follows from whichever nested configuration record
   /// is set.
@@ -47,6 +48,7 @@ namespace com.torvinex.wolf.config {
       this.contestConfigTemplateTO = contestConfigTemplateTO;
     }
   }
+#endif
   [ProtoContractAttribute()]
   public class ContestConfigTemplateTO : IExtensible {
     private IExtension extensionObject;

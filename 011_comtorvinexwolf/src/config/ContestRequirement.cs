@@ -1,5 +1,6 @@
 using ProtoBuf;
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of ContestRequirement stays out; 001's copy is built (one copy per class)
   /// <summary>
   /// Requirement on a contest type and its stages; the specific data sits in a nested record of the
   /// shared requirement.
@@ -29,6 +30,7 @@ namespace com.torvinex.wolf.config {
       this.contestRequirementTO = contestRequirementTO;
     }
   }
+#endif
   [ProtoContractAttribute()]
   public class ContestRequirementTO : IExtensible {
     private IExtension extensionObject;

@@ -1,5 +1,6 @@
 using ProtoBuf;
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of ContestStage stays out; 001's copy is built (one copy per class)
   /// <summary>
   /// One stage of a contest; rewards, durations and perks are built once in Populate rather than
   /// resolved on each read.
@@ -68,6 +69,7 @@ namespace com.torvinex.wolf.config {
       }
     }
   }
+#endif
   [ProtoContractAttribute()]
   public class ContestStageTO : IExtensible {
     private IExtension extensionObject;

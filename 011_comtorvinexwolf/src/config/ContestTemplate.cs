@@ -1,5 +1,6 @@
 using ProtoBuf;
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of ContestTemplate stays out; 001's copy is built (one copy per class)
   /// <summary>
   /// Contest definition; owned child objects are built in Populate, while requirements and assets
   /// are resolved on read.
@@ -95,6 +96,7 @@ namespace com.torvinex.wolf.config {
       if (this._contestConfig != null) this._contestConfig.Populate(contestTemplateTO.contestConfig);
     }
   }
+#endif
   [ProtoContractAttribute()]
   public class ContestTemplateTO : IExtensible {
     private IExtension extensionObject;

@@ -1,5 +1,6 @@
 using ProtoBuf;
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of ContextRequirement stays out; 001's copy is built (one copy per class)
   /// <summary>
   /// Requirement tied to a client context; the context subtype is chosen by
   /// ClientContext.CreateStub.
@@ -30,6 +31,7 @@ namespace com.torvinex.wolf.config {
       if (this._context != null) this._context.Populate(contextRequirementTO.context);
     }
   }
+#endif
   [ProtoContractAttribute()]
   public class ContextRequirementTO : IExtensible {
     private IExtension extensionObject;

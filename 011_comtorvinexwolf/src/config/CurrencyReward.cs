@@ -1,5 +1,6 @@
 using ProtoBuf;
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of CurrencyReward stays out; 001's copy is built (one copy per class)
   /// <summary>
   /// Reward that grants a resource; the resource wrapper is built from the nested reward record.
   /// </summary>
@@ -28,6 +29,7 @@ namespace com.torvinex.wolf.config {
       if (this._resource != null) this._resource.Populate(currencyRewardTO.resource);
     }
   }
+#endif
   [ProtoContractAttribute()]
   public class CurrencyRewardTO : IExtensible {
     private IExtension extensionObject;

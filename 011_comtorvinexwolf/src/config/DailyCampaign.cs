@@ -1,5 +1,6 @@
 using ProtoBuf;
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of DailyCampaign stays out; 001's copy is built (one copy per class)
   /// <summary>
   /// Daily campaign entry; rewards and completion perks are built in Populate, other references are
   /// resolved on read.
@@ -92,6 +93,7 @@ namespace com.torvinex.wolf.config {
       }
     }
   }
+#endif
   [ProtoContractAttribute()]
   public class DailyCampaignTO : IExtensible {
     /// <summary>

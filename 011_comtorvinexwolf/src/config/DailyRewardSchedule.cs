@@ -1,5 +1,6 @@
 using ProtoBuf;
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of DailyRewardSchedule stays out; 001's copy is built (one copy per class)
   /// <summary>
   /// Named list of rewards; rewards are built once per Populate.
   /// </summary>
@@ -33,6 +34,7 @@ namespace com.torvinex.wolf.config {
       }
     }
   }
+#endif
   [ProtoContractAttribute()]
   public class DailyRewardScheduleTO : IExtensible {
     private IExtension extensionObject;

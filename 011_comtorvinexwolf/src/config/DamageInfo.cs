@@ -1,5 +1,6 @@
 using ProtoBuf;
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of DamageInfo stays out; 001's copy is built (one copy per class)
   /// <summary>
   /// Damage range with flags; plain values only, so building it needs no lookups.
   /// </summary>
@@ -41,6 +42,7 @@ namespace com.torvinex.wolf.config {
       this.damageInfoTO = damageInfoTO;
     }
   }
+#endif
   [ProtoContractAttribute()]
   public class DamageInfoTO : IExtensible {
     private IExtension extensionObject;

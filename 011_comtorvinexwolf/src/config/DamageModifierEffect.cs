@@ -3,6 +3,7 @@ using ProtoBuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of DamageModifierEffect stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable]
 	public partial class DamageModifierEffect
 	{
@@ -88,6 +89,7 @@ namespace com.torvinex.wolf.config
 			}
 		}
 	}
+#endif
 
 	[global::System.Serializable, ProtoContract(Name = @"DamageModifierEffectTO")]
 	public partial class DamageModifierEffectTO : global::ProtoBuf.IExtensible

@@ -2,6 +2,7 @@ using ProtoBuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of DateTimeRequirement stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable]
 	public partial class DateTimeRequirement : RequirementTemplate
 	{
@@ -53,6 +54,7 @@ namespace com.torvinex.wolf.config
 			
 		}
 	}
+#endif
 	
 	[global::System.Serializable, ProtoContract(Name = @"DateTimeRequirementTO")]
 	public partial class DateTimeRequirementTO : global::ProtoBuf.IExtensible

@@ -2,6 +2,7 @@ using ProtoBuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of DefaultNotification stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable]
 	public partial class DefaultNotification
 	{
@@ -56,6 +57,7 @@ namespace com.torvinex.wolf.config
 			
 		}
 	}
+#endif
 	
 	[global::System.Serializable, ProtoContract(Name = @"DefaultNotificationTO")]
 	public partial class DefaultNotificationTO : global::ProtoBuf.IExtensible

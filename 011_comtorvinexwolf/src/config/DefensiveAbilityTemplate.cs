@@ -3,6 +3,7 @@ using ProtoBuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of DefensiveAbilityTemplate stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable]
 	public partial class DefensiveAbilityTemplate
 	{
@@ -119,6 +120,7 @@ namespace com.torvinex.wolf.config
 
 		}
 	}
+#endif
 
 	[global::System.Serializable, ProtoContract(Name = @"DefensiveAbilityTemplateTO")]
 	public partial class DefensiveAbilityTemplateTO : global::ProtoBuf.IExtensible

@@ -2,6 +2,7 @@ using ProtoBuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of DemonstrateDragAction stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable]
 	public partial class DemonstrateDragAction : BaseAction
 	{
@@ -70,6 +71,7 @@ namespace com.torvinex.wolf.config
 
 		}
 	}
+#endif
 
 	[global::System.Serializable, ProtoContract(Name = @"DemonstrateDragActionTO")]
 	public partial class DemonstrateDragActionTO : global::ProtoBuf.IExtensible

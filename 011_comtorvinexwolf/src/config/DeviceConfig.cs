@@ -2,6 +2,7 @@ using ProtoBuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of DeviceConfig stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable]
 	public partial class DeviceConfig
 	{
@@ -69,6 +70,7 @@ namespace com.torvinex.wolf.config
 			
 		}
 	}
+#endif
 	
 	[global::System.Serializable, ProtoContract(Name = @"DeviceConfigTO")]
 	public partial class DeviceConfigTO : global::ProtoBuf.IExtensible

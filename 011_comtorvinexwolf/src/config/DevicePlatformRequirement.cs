@@ -2,6 +2,7 @@ using ProtoBuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of DevicePlatformRequirement stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable]
 	public partial class DevicePlatformRequirement : RequirementTemplate
 	{
@@ -43,6 +44,7 @@ namespace com.torvinex.wolf.config
 			
 		}
 	}
+#endif
 	
 	[global::System.Serializable, ProtoContract(Name = @"DevicePlatformRequirementTO")]
 	public partial class DevicePlatformRequirementTO : global::ProtoBuf.IExtensible

@@ -3,6 +3,7 @@ using ProtoBuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of DialogTemplate stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable]
 	public partial class DialogTemplate
 	{
@@ -45,6 +46,7 @@ namespace com.torvinex.wolf.config
 			
 		}
 	}
+#endif
 
 	[global::System.Serializable, ProtoContract(Name = @"DialogTemplateTO")]
 	public partial class DialogTemplateTO : global::ProtoBuf.IExtensible

@@ -2,6 +2,7 @@ using ProtoBuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of DialogTypeContext stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable]
 	public partial class DialogTypeContext : ClientContext
 	{
@@ -60,6 +61,7 @@ namespace com.torvinex.wolf.config
 
 		}
 	}
+#endif
 
 	[global::System.Serializable, ProtoContract(Name = @"DialogTypeContextTO")]
 	public partial class DialogTypeContextTO : global::ProtoBuf.IExtensible

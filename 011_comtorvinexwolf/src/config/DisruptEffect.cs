@@ -3,6 +3,7 @@ using ProtoBuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of DisruptEffect stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable]
 	public partial class DisruptEffect
 	{
@@ -43,6 +44,7 @@ namespace com.torvinex.wolf.config
 			}
 		}
 	}
+#endif
 
 	[global::System.Serializable, ProtoContract(Name = @"DisruptEffectTO")]
 	public partial class DisruptEffectTO : global::ProtoBuf.IExtensible

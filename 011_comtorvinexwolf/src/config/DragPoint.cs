@@ -2,6 +2,7 @@ using ProtoBuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of DragPoint stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable]
 	public partial class DragPoint
 	{
@@ -63,6 +64,7 @@ namespace com.torvinex.wolf.config
 			this.dragPointTO = dragPointTO;
 		}
 	}
+#endif
 
 	[global::System.Serializable, ProtoContract(Name = @"DragPointTO")]
 	public partial class DragPointTO : global::ProtoBuf.IExtensible

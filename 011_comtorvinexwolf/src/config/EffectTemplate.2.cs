@@ -4,6 +4,7 @@ using com.torvinex.wolf.config;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of EffectTemplate stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// Wraps a serialized effect record and exposes each optional sub-effect as a resolved object.
 	/// Sub-effects stay null until Populate runs, so a stub built by CreateStub answers only the
@@ -315,6 +316,7 @@ namespace com.torvinex.wolf.config
 			if (_averageHealth != null) _averageHealth.Populate(effectTemplateTO.averageHealth);
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Wire contract: the field numbers are the serialized identity, so renumbering or reusing a

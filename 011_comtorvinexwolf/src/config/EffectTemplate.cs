@@ -1,4 +1,5 @@
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of AllianceRoleRequirement stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// A requirement subtype whose own data sits in a sub-message of the shared requirement record.
 	/// </summary>
@@ -28,6 +29,7 @@ namespace com.torvinex.wolf.config {
 		}
 
 	}
+#endif
 
 	public class AllianceRoleRequirementTO : global::ProtoBuf.IExtensible {
 		public AllianceRoleRequirementTO() { }

@@ -4,6 +4,7 @@ using com.torvinex.wolf.config;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of ElementSpriteByType stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// Maps one element type to its UI sprite. It has no CreateStub because it references no other
 	/// templates that would need two-pass loading.
@@ -41,6 +42,7 @@ namespace com.torvinex.wolf.config
 			this.elementSpriteByTypeTO = elementSpriteByTypeTO;
 		}
 	}
+#endif
 
 	[ProtoContract(Name=@"ElementSpriteByTypeTO")]
 	public class ElementSpriteByTypeTO : IExtensible

@@ -4,6 +4,7 @@ using com.torvinex.wolf.config;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of ElementalEffect stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// Resolves the mana-related effect and ability id lists into shared templates.
 	/// </summary>
@@ -84,6 +85,7 @@ namespace com.torvinex.wolf.config
 			}
 		}
 	}
+#endif
 
 	[ProtoContract(Name=@"ElementalEffectTO")]
 	public class ElementalEffectTO : IExtensible

@@ -4,6 +4,7 @@ using com.torvinex.wolf.config;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of EliteModeConfig stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// A contest template that may also carry an elite-mode record nested in the base record.
 	/// </summary>
@@ -35,6 +36,7 @@ namespace com.torvinex.wolf.config
 			this.eliteModeConfigTO = eliteModeConfigTO;
 		}
 	}
+#endif
 
 	[ProtoContract(Name=@"EliteModeConfigTO")]
 	public class EliteModeConfigTO : IExtensible

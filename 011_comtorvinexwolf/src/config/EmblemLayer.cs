@@ -4,6 +4,7 @@ using com.torvinex.wolf.config;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of EmblemLayer stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// Stores one emblem layer record. Its image id is resolved on every read.
 	/// </summary>
@@ -39,6 +40,7 @@ namespace com.torvinex.wolf.config
 			this.emblemLayerTO = emblemLayerTO;
 		}
 	}
+#endif
 
 	[ProtoContract(Name=@"EmblemLayerTO")]
 	public class EmblemLayerTO : IExtensible

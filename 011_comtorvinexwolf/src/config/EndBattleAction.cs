@@ -4,6 +4,7 @@ using com.torvinex.wolf.config;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of EndBattleAction stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// An end-of-battle action whose own fields live in a record nested inside the base action
 	/// record.
@@ -39,6 +40,7 @@ namespace com.torvinex.wolf.config
 			this.endBattleActionTO = endBattleActionTO;
 		}
 	}
+#endif
 
 	[ProtoContract(Name=@"EndBattleActionTO")]
 	public class EndBattleActionTO : IExtensible

@@ -1,4 +1,5 @@
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of AllianceRoleReward stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// A reward subtype; the target role is looked up by id each time it is read.
 	/// </summary>
@@ -27,6 +28,7 @@ namespace com.torvinex.wolf.config {
 		}
 
 	}
+#endif
 
 	public class AllianceRoleRewardTO : global::ProtoBuf.IExtensible {
 		public AllianceRoleRewardTO() { }

@@ -4,6 +4,7 @@ using com.torvinex.wolf.config;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of EnhanceMaterialTemplate stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// Upgrade material data. The image and scaling sprite are looked up on every read.
 	/// </summary>
@@ -58,6 +59,7 @@ namespace com.torvinex.wolf.config
 			this.enhanceMaterialTemplateTO = enhanceMaterialTemplateTO;
 		}
 	}
+#endif
 
 	[ProtoContract(Name=@"EnhanceMaterialTemplateTO")]
 	public class EnhanceMaterialTemplateTO : IExtensible

@@ -1,5 +1,6 @@
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copies of these enums stay out; 001's copies are built (one copy per type)
 	/// <summary>
 	/// Values are stored as numbers, so keep every number unchanged. Value 11 is skipped; do not
 	/// reuse it, or older stored data will read back as a different board.
@@ -142,6 +143,7 @@ namespace com.torvinex.wolf.config
 		RequirementOperatorUnused3 = 3,
 		RequirementOperatorUnused4 = 4,
 	}
+#endif
 
 	/// <summary>
 	/// Keep these numbers the same as ResourceDropCondition in the liveconfig namespace, which has
@@ -155,6 +157,7 @@ namespace com.torvinex.wolf.config
 		ResourceDropConditionCloneUnused3 = 3,
 	}
 
+#if WOLF_011_COPIES // 011's copies of these enums stay out; 001's copies are built (one copy per type)
 	public enum ResourceType
 	{
 		NA = 0,
@@ -277,4 +280,5 @@ namespace com.torvinex.wolf.config
 		WorldVariableModeUnused3 = 3,
 		WorldVariableModeUnused4 = 4,
 	}
+#endif
 }

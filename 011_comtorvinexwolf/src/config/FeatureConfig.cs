@@ -3,6 +3,7 @@ using com.torvinex.wolf.protobuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // other version: 001 uses its liveconfig.FeatureConfig; this TO-wrapper nothing calls needs 011's EnvironmentBool.CreateAndPopulate
 	/// <summary>
 	/// Holds the per-environment feature switches from a FeatureConfigTO. Each switch array stays
 	/// null until Populate fills it. The soundAssetBundles property is read straight from the TO.
@@ -552,6 +553,7 @@ namespace com.torvinex.wolf.config
 
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Wire contract for FeatureConfig. The ProtoMember tag numbers, not the field names, identify

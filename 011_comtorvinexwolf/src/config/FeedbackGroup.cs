@@ -3,6 +3,7 @@ using com.torvinex.wolf.protobuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of FeedbackGroup stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// A named set of FeedbackItems. Items are built eagerly in Populate, unlike the switch-only
 	/// records.
@@ -47,6 +48,7 @@ namespace com.torvinex.wolf.config
 
 		}
 	}
+#endif
 
 	[ProtoContract]
 	public class FeedbackGroupTO : IExtensible

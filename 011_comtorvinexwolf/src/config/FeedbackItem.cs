@@ -3,6 +3,7 @@ using com.torvinex.wolf.protobuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of FeedbackItem stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// Links a feedback layer, a VFX asset and a pool by id. Each is resolved through root on every
 	/// property read, not cached.
@@ -48,6 +49,7 @@ namespace com.torvinex.wolf.config
 		    
 		}
 	}
+#endif
 
 	[ProtoContract]
 	public class FeedbackItemTO : IExtensible

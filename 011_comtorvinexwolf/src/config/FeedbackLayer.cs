@@ -3,6 +3,7 @@ using com.torvinex.wolf.protobuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of FeedbackLayer stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// Only an id plus extensions. FeedbackItem resolves layers by this id through root.
 	/// </summary>
@@ -33,6 +34,7 @@ namespace com.torvinex.wolf.config
 		    
 		}
 	}
+#endif
 
 	[ProtoContract]
 	public class FeedbackLayerTO : IExtensible

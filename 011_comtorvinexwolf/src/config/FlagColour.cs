@@ -3,6 +3,7 @@ using com.torvinex.wolf.protobuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of FlagColour stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// A colour entry keyed by id. The colour string is returned exactly as sent, without any
 	/// parsing.
@@ -33,6 +34,7 @@ namespace com.torvinex.wolf.config
 		    
 		}
 	}
+#endif
 
 	[ProtoContract]
 	public class FlagColourTO : IExtensible

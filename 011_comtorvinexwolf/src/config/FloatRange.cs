@@ -3,6 +3,7 @@ using com.torvinex.wolf.protobuf;
 
 namespace com.torvinex.wolf.config
 {
+#if WOLF_011_COPIES // 011's copy of FloatRange stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// A min/max pair read live from the TO. Nothing here checks that min is not greater than max.
 	/// </summary>
@@ -32,6 +33,7 @@ namespace com.torvinex.wolf.config
 		    
 		}
 	}
+#endif
 
 	[ProtoContract]
 	public class FloatRangeTO : IExtensible

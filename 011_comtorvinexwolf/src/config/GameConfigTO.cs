@@ -1,4 +1,5 @@
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of AskForPushPermissionAction stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// An action with no fields of its own. Only the presence of its sub-message tells this type
 	/// apart.
@@ -26,6 +27,7 @@ namespace com.torvinex.wolf.config {
 		}
 
 	}
+#endif
 
 	public class AskForPushPermissionActionTO : global::ProtoBuf.IExtensible {
 		public AskForPushPermissionActionTO() {}

@@ -1,4 +1,5 @@
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of AreaEffect stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// Resolves its effect ids through the root; range and the target filters are read straight
 	/// from the record.
@@ -31,6 +32,7 @@ namespace com.torvinex.wolf.config {
 		}
 
 	}
+#endif
 
 	public class AreaEffectTO : global::ProtoBuf.IExtensible {
 		public AreaEffectTO() { }

@@ -1,4 +1,5 @@
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of AllianceWarConfig stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// The war variant of a contest configuration. Its fields come from the AllianceWarConfig
 	/// sub-message of the contest record.
@@ -29,6 +30,7 @@ namespace com.torvinex.wolf.config {
 		}
 
 	}
+#endif
 
 	public class AllianceWarConfigTO : global::ProtoBuf.IExtensible {
 		public AllianceWarConfigTO() {}

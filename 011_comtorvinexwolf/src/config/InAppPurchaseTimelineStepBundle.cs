@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of InAppPurchaseTimelineStepBundle stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// A timeline step that points at a purchase bundle and a dialog asset by id.
     /// </summary>
@@ -38,6 +39,7 @@ namespace com.torvinex.wolf.config {
             this.inAppPurchaseTimelineStepBundleTO = inAppPurchaseTimelineStepBundleTO;
         }
     }
+#endif
     /// <summary>
     /// Both string fields hold ids and default to empty, not null.
     /// </summary>

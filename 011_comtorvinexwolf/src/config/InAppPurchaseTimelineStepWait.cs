@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of InAppPurchaseTimelineStepWait stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// A timeline step that waits until a requirement, looked up by id, is met.
     /// </summary>
@@ -29,6 +30,7 @@ namespace com.torvinex.wolf.config {
             this.inAppPurchaseTimelineStepWaitTO = inAppPurchaseTimelineStepWaitTO;
         }
     }
+#endif
     [ProtoContract()]
     public class InAppPurchaseTimelineStepWaitTO : IExtensible {
         private IExtension extensionObject;

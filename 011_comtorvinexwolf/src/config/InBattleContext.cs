@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of InBattleContext stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// Client context for the battle screen. Unlike most wrappers here, its setters write back into
     /// the transfer record.
@@ -39,6 +40,7 @@ namespace com.torvinex.wolf.config {
             this.inBattleContextTO = inBattleContextTO;
         }
     }
+#endif
     [ProtoContract()]
     public class InBattleContextTO : IExtensible {
         private IExtension extensionObject;

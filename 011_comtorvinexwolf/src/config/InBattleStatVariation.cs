@@ -1,4 +1,5 @@
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of AnimationTransition stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// Has no ids to resolve, so it is created and populated in one step instead of going through a
 	/// stub stage.
@@ -26,6 +27,7 @@ namespace com.torvinex.wolf.config {
 		}
 
 	}
+#endif
 
 	public class AnimationTransitionTO : global::ProtoBuf.IExtensible {
 		public AnimationTransitionTO() { }

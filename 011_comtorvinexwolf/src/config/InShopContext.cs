@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of InShopContext stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// Client context tied to a shop category, looked up by id.
     /// </summary>
@@ -33,6 +34,7 @@ namespace com.torvinex.wolf.config {
             this.inShopContextTO = inShopContextTO;
         }
     }
+#endif
     [ProtoContract()]
     public class InShopContextTO : IExtensible {
         private IExtension extensionObject;

@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of IntRange stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// Pair of ints. The code does not check that min is no greater than max, and both default to
     /// 0.
@@ -28,6 +29,7 @@ namespace com.torvinex.wolf.config {
             this.intRangeTO = intRangeTO;
         }
     }
+#endif
     [ProtoContract()]
     public class IntRangeTO : IExtensible {
         private IExtension extensionObject;

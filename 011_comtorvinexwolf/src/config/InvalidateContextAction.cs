@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of InvalidateContextAction stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// An action with no data of its own. Its record only marks the action type.
     /// </summary>
@@ -23,6 +24,7 @@ namespace com.torvinex.wolf.config {
             this.invalidateContextActionTO = invalidateContextActionTO;
         }
     }
+#endif
     /// <summary>
     /// Has no members. Its presence on BaseActionTO is the whole message.
     /// </summary>

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of KeyValuePair stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// Plain string pair. Both values default to empty, not null.
     /// </summary>
@@ -31,6 +32,7 @@ namespace com.torvinex.wolf.config {
             this.keyValuePairTO = keyValuePairTO;
         }
     }
+#endif
     [ProtoContract()]
     public class KeyValuePairTO : IExtensible {
         private IExtension extensionObject;

@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of KingdomLeagueConfig stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// Contest configuration that refers to an alliance war contest by id.
     /// </summary>
@@ -29,6 +30,7 @@ namespace com.torvinex.wolf.config {
             this.kingdomLeagueConfigTO = kingdomLeagueConfigTO;
         }
     }
+#endif
     [ProtoContract()]
     public class KingdomLeagueConfigTO : IExtensible {
         private IExtension extensionObject;

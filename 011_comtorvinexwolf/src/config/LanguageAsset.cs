@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of LanguageAsset stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// Per-language assets. The three asset members are ids resolved through root each time they
     /// are read.
@@ -37,6 +38,7 @@ namespace com.torvinex.wolf.config {
             this.languageAssetTO = languageAssetTO;
         }
     }
+#endif
     [ProtoContract()]
     public class LanguageAssetTO : IExtensible {
         /// <summary>

@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of LayoutEntity stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// Holds a placed entity. Its building state, if any, is built from the nested record.
     /// </summary>
@@ -28,6 +29,7 @@ namespace com.torvinex.wolf.config {
             if (_building != null) _building.Populate(layoutEntityTO.building);
         }
     }
+#endif
     [ProtoContract()]
     public class LayoutEntityTO : IExtensible {
         private IExtension extensionObject;

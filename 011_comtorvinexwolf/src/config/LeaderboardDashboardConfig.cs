@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of LeaderboardDashboardConfig stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// Settings for one leaderboard panel. numberOfEntries and showMyPosition exist only on the
     /// record and have no getters.
@@ -40,6 +41,7 @@ namespace com.torvinex.wolf.config {
             this.leaderboardDashboardConfigTO = leaderboardDashboardConfigTO;
         }
     }
+#endif
     [ProtoContract()]
     public class LeaderboardDashboardConfigTO : IExtensible {
         /// <summary>

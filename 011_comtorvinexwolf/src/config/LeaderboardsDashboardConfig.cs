@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of LeaderboardsDashboardConfig stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// Holds the list of leaderboard panels built from the record's array.
     /// </summary>
@@ -35,6 +36,7 @@ namespace com.torvinex.wolf.config {
             }
         }
     }
+#endif
     [ProtoContract()]
     public class LeaderboardsDashboardConfigTO : IExtensible {
         private IExtension extensionObject;

@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of LeagueLevelReward stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// Reward for reaching a league level.
     /// </summary>
@@ -26,6 +27,7 @@ namespace com.torvinex.wolf.config {
             this.leagueLevelRewardTO = leagueLevelRewardTO;
         }
     }
+#endif
     /// <summary>
     /// level defaults to 0.
     /// </summary>

@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of LockCameraAction stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// Action that locks or unlocks the camera.
     /// </summary>
@@ -25,6 +26,7 @@ namespace com.torvinex.wolf.config {
             this.lockCameraActionTO = lockCameraActionTO;
         }
     }
+#endif
     [ProtoContract()]
     public class LockCameraActionTO : IExtensible {
         private IExtension extensionObject;

@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of ManaAction stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// Action that changes mana by value. The flag add chooses between adding and some other use of
     /// value.
@@ -32,6 +33,7 @@ namespace com.torvinex.wolf.config {
             this.manaActionTO = manaActionTO;
         }
     }
+#endif
     [ProtoContract()]
     public class ManaActionTO : IExtensible {
         private IExtension extensionObject;

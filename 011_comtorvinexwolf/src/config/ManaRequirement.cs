@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of ManaRequirement stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// Requirement with an optional mana range.
     /// </summary>
@@ -33,6 +34,7 @@ namespace com.torvinex.wolf.config {
             if (_manaRange != null) _manaRange.Populate(manaRequirementTO.manaRange);
         }
     }
+#endif
     [ProtoContract()]
     public class ManaRequirementTO : IExtensible {
         private IExtension extensionObject;

@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of MapNode stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// Map node holding a position. prefab is kept only on the record.
     /// </summary>
@@ -24,6 +25,7 @@ namespace com.torvinex.wolf.config {
             if (_position != null) _position.Populate(mapNodeTO.position);
         }
     }
+#endif
     [ProtoContract()]
     public class MapNodeTO : IExtensible {
         [ProtoMember(1)]

@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of MaterialRequirement stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// Requirement on a material element.
     /// </summary>
@@ -28,6 +29,7 @@ namespace com.torvinex.wolf.config {
             this.materialRequirementTO = materialRequirementTO;
         }
     }
+#endif
     [ProtoContract()]
     public class MaterialRequirementTO : IExtensible {
         private IExtension extensionObject;

@@ -1,6 +1,7 @@
 using ProtoBuf;
 
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of MaterialReward stays out; 001's copy is built (one copy per class)
     /// <summary>
     /// Reward that names an enhance material by id.
     /// </summary>
@@ -28,6 +29,7 @@ namespace com.torvinex.wolf.config {
             this.materialRewardTO = materialRewardTO;
         }
     }
+#endif
     [ProtoContract()]
     public class MaterialRewardTO : IExtensible {
         private IExtension extensionObject;

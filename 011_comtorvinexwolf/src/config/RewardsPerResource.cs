@@ -1,4 +1,5 @@
 namespace com.torvinex.wolf.config {
+#if WOLF_011_COPIES // 011's copy of AllianceRole stays out; 001's copy is built (one copy per class)
 	/// <summary>
 	/// Wraps a role record. The roles a holder may change others to are resolved by id into shared
 	/// AllianceRole instances.
@@ -38,6 +39,7 @@ namespace com.torvinex.wolf.config {
 		}
 
 	}
+#endif
 
 	public class AllianceRoleTO : global::ProtoBuf.IExtensible {
 		public AllianceRoleTO() { }

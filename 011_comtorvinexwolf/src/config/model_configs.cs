@@ -581,6 +581,7 @@ namespace com.torvinex.wolf.config
 		}
 	}
 
+#if WOLF_011_COPIES // 011's copy of GotoCampaignAction stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GotoCampaignAction")]
 	public partial class GotoCampaignAction : BaseAction
 	{
@@ -629,6 +630,7 @@ namespace com.torvinex.wolf.config
 			this.gotoCampaignActionTO = gotoCampaignActionTO;
 		}
 	}
+#endif
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GotoCampaignActionTO")]
 	public partial class GotoCampaignActionTO : IExtensible
@@ -647,6 +649,7 @@ namespace com.torvinex.wolf.config
 		}
 	}
 
+#if WOLF_011_COPIES // 011's copy of GotoHomeworldAction stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GotoHomeworldAction")]
 	public partial class GotoHomeworldAction : BaseAction
 	{
@@ -673,6 +676,7 @@ namespace com.torvinex.wolf.config
 			this.gotoHomeworldActionTO = gotoHomeworldActionTO;
 		}
 	}
+#endif
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GotoHomeworldActionTO")]
 	public partial class GotoHomeworldActionTO : IExtensible
@@ -687,6 +691,7 @@ namespace com.torvinex.wolf.config
 		}
 	}
 
+#if WOLF_011_COPIES // 011's copy of GotoShopAction stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GotoShopAction")]
 	public partial class GotoShopAction : BaseAction
 	{
@@ -721,6 +726,7 @@ namespace com.torvinex.wolf.config
 			this.gotoShopActionTO = gotoShopActionTO;
 		}
 	}
+#endif
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GotoShopActionTO")]
 	public partial class GotoShopActionTO : IExtensible
@@ -739,6 +745,7 @@ namespace com.torvinex.wolf.config
 		}
 	}
 
+#if WOLF_011_COPIES // 011's copy of GotoURLAction stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GotoURLAction")]
 	public partial class GotoURLAction : BaseAction
 	{
@@ -786,6 +793,7 @@ namespace com.torvinex.wolf.config
 		}
 
 	}
+#endif
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GotoURLActionTO")]
 	public partial class GotoURLActionTO : IExtensible
@@ -803,6 +811,7 @@ namespace com.torvinex.wolf.config
 		}
 	}
 
+#if WOLF_011_COPIES // 011's copy of GotoWorldMapAction stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GotoWorldMapAction")]
 	public partial class GotoWorldMapAction : BaseAction
 	{
@@ -829,6 +838,7 @@ namespace com.torvinex.wolf.config
 			this.gotoWorldMapActionTO = gotoWorldMapActionTO;
 		}
 	}
+#endif
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GotoWorldMapActionTO")]
 	public partial class GotoWorldMapActionTO : IExtensible
@@ -843,6 +853,7 @@ namespace com.torvinex.wolf.config
 		}
 	}
 
+#if WOLF_011_COPIES // 011's copy of GuardianModeConfig stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GuardianModeConfig")]
 	public partial class GuardianModeConfig
 	{
@@ -915,6 +926,7 @@ namespace com.torvinex.wolf.config
 			this.guardianModeConfigTO = guardianModeConfigTO;
 		}
 	}
+#endif
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GuardianModeConfigTO")]
 	public partial class GuardianModeConfigTO : IExtensible
@@ -964,6 +976,7 @@ namespace com.torvinex.wolf.config
 		}
 	}
 
+#if WOLF_011_COPIES // 011's copy of HighlightBuildingAction stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HighlightBuildingAction")]
 	public partial class HighlightBuildingAction : BaseAction
 	{
@@ -1015,6 +1028,7 @@ namespace com.torvinex.wolf.config
 			if (_selector != null) _selector.Populate(highlightBuildingActionTO.selector);
 		}
 	}
+#endif
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HighlightBuildingActionTO")]
 	public partial class HighlightBuildingActionTO : IExtensible
@@ -1033,6 +1047,7 @@ namespace com.torvinex.wolf.config
 		}
 	}
 
+#if WOLF_011_COPIES // 011's copy of HighlightUiAction stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HighlightUiAction")]
 	public partial class HighlightUiAction : BaseAction
 	{
@@ -1064,6 +1079,7 @@ namespace com.torvinex.wolf.config
 			this.highlightUiActionTO = highlightUiActionTO;
 		}
 	}
+#endif
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HighlightUiActionTO")]
 	public partial class HighlightUiActionTO : IExtensible
@@ -1082,6 +1098,7 @@ namespace com.torvinex.wolf.config
 		}
 	}
 
+#if WOLF_011_COPIES // 011's copy of HighlightWorldAction stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HighlightWorldAction")]
 	public partial class HighlightWorldAction : BaseAction
 	{
@@ -1118,6 +1135,7 @@ namespace com.torvinex.wolf.config
 			this.highlightWorldActionTO = highlightWorldActionTO;
 		}
 	}
+#endif
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HighlightWorldActionTO")]
 	public partial class HighlightWorldActionTO : IExtensible
@@ -1140,6 +1158,7 @@ namespace com.torvinex.wolf.config
 		}
 	}
 
+#if WOLF_011_COPIES // 011's copies of these enums stay out; 001's copies are built (one copy per type)
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"InAppPurchaseBundle")]
 	public partial class InAppPurchaseBundle
 	{
@@ -1306,6 +1325,7 @@ namespace com.torvinex.wolf.config
 			if (_reward != null) _reward.Populate(inAppPurchaseBundleItemTO.reward);
 		}
 	}
+#endif
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"InAppPurchaseBundleItemTO")]
 	public partial class InAppPurchaseBundleItemTO : IExtensible
@@ -1414,6 +1434,7 @@ namespace com.torvinex.wolf.config
 		}
 	}
 	
+#if WOLF_011_COPIES // 011's copy of InAppPurchaseSku stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"InAppPurchaseSku")]
 	public partial class InAppPurchaseSku
 	{
@@ -1487,6 +1508,7 @@ namespace com.torvinex.wolf.config
 		}
 
 	}
+#endif
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"InAppPurchaseSkuTO")]
 	public partial class InAppPurchaseSkuTO : IExtensible
@@ -1522,6 +1544,7 @@ namespace com.torvinex.wolf.config
 		}
 	}
 
+#if WOLF_011_COPIES // 011's copy of InAppPurchaseTimeline stays out; 001's copy is built (one copy per class)
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"InAppPurchaseTimeline")]
 	public partial class InAppPurchaseTimeline
 	{
@@ -1584,4 +1607,5 @@ namespace com.torvinex.wolf.config
 			}
 		}
 	}
+#endif
 }

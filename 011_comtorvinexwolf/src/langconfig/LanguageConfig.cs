@@ -6,6 +6,7 @@ using com.torvinex.wolf.translationconfig;
 
 namespace com.torvinex.wolf.langconfig
 {
+#if WOLF_011_COPIES // 011's copy of LanguageConfig stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// Read-only view over a LanguageConfigTO; every property reads straight through to the transfer
 /// object, so a later Populate changes what callers see at once.
@@ -89,6 +90,7 @@ public class LanguageConfig
   
   #endregion
 }
+#endif
 }
 
 namespace com.torvinex.wolf.langconfig

@@ -6,6 +6,7 @@ using com.torvinex.wolf.translationconfig;
 
 namespace com.torvinex.wolf.langconfig
 {
+#if WOLF_011_COPIES // 011's copy of Translation stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// Thin wrapper over a TranslationTO that exposes only its id; the extensions are reachable only
 /// through the transfer object.
@@ -63,6 +64,7 @@ public class Translation
   #endregion
 
 }
+#endif
 }
 
 namespace com.torvinex.wolf.langconfig

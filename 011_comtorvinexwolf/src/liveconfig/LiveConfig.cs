@@ -6,6 +6,7 @@ using com.torvinex.wolf.config;
 
 namespace com.torvinex.wolf.liveconfig
 {
+#if WOLF_011_COPIES // 011's copy of LiveConfig stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// Root of the live-event settings. It wraps a LiveConfigTO and builds a wrapper array per event
 /// kind, with lazy id lookups over three of them.
@@ -253,6 +254,7 @@ public class LiveConfig
   
   #endregion
 }
+#endif
 }
 
 namespace com.torvinex.wolf.liveconfig

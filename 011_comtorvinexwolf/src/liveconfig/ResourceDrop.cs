@@ -3,6 +3,7 @@ using ProtoBuf;
 
 namespace com.torvinex.wolf.liveconfig
 {
+#if WOLF_011_COPIES // 011's copy of ResourceDrop stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// Holds a single drop entry. It exposes no members of its own, so callers go through
 /// resourceDropTO directly.
@@ -50,6 +51,7 @@ public class ResourceDrop
   #endregion
 
 }
+#endif
 }
 
 namespace com.torvinex.wolf.liveconfig

@@ -4,6 +4,7 @@ using ProtoBuf;
 
 namespace com.torvinex.wolf.liveconfig
 {
+#if WOLF_011_COPIES // 011's copy of ResourceDropEvent stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// Wraps one resource drop event and owns its array of ResourceDrop children.
 /// </summary>
@@ -142,6 +143,7 @@ public class ResourceDropEvent
   #endregion
 
 }
+#endif
 }
 
 namespace com.torvinex.wolf.liveconfig

@@ -6,6 +6,7 @@ using com.torvinex.wolf.config;
 
 namespace com.torvinex.wolf.liveconfig
 {
+#if WOLF_011_COPIES // 011's copy of ShopChestConfig stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// Read-only wrapper over a ShopChestConfigTO. cost, saleCost and extensions are reachable only
 /// through the transfer object.
@@ -137,6 +138,7 @@ public class ShopChestConfig
   #endregion
 
 }
+#endif
 }
 
 namespace com.torvinex.wolf.liveconfig

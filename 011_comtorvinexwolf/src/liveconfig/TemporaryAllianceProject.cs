@@ -6,6 +6,7 @@ using com.torvinex.wolf.config;
 
 namespace com.torvinex.wolf.liveconfig
 {
+#if WOLF_011_COPIES // 011's copy of TemporaryAllianceProject stays out; 001's copy is built (one copy per class)
 /// <summary>
 /// Read-only wrapper over a TemporaryAllianceProjectTO. It has no children, so its Populate only
 /// swaps the backing object.
@@ -127,6 +128,7 @@ public class TemporaryAllianceProject
   #endregion
 
 }
+#endif
 }
 
 namespace com.torvinex.wolf.liveconfig

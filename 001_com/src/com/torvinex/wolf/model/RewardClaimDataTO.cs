@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using com.torvinex.wolf.config;
 using System.ComponentModel;
 
-namespace com.torvinex.wolf.model
+namespace com.torvinex.wolf.commands
 {
 	/// <summary>
 	/// Building id, position and start time for a reward claim; a zero id or time is left out on

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using com.torvinex.wolf.config;
 using System.ComponentModel;
 
-namespace com.torvinex.wolf.model
+namespace com.torvinex.wolf.commands
 {
 	/// <summary>
 	/// A reward record; keys are numbered in read order, not in field declaration order.

@@ -2,7 +2,7 @@ using raksha;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 
-namespace com.torvinex.wolf.model
+namespace com.torvinex.wolf.commands
 {
 	/// <summary>
 	/// Shield expiry; 0 is never written, so it reads back as 0 when absent.

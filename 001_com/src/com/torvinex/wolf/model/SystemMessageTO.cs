@@ -2,7 +2,7 @@ using raksha;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 
-namespace com.torvinex.wolf.model
+namespace com.torvinex.wolf.commands
 {
 	/// <summary>
 	/// System notice with a language key, fallback text, expiry and display scope.

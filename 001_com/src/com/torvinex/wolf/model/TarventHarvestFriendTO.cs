@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using com.torvinex.wolf.config;
 using System.ComponentModel;
 
-namespace com.torvinex.wolf.model
+namespace com.torvinex.wolf.commands
 {
 	/// <summary>
 	/// Resource harvested for a friend, keyed by the friend's clide.

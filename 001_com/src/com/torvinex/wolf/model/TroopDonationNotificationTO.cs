@@ -1,9 +1,10 @@
 using raksha;
 using System.Runtime.CompilerServices;
 using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
 using System.ComponentModel;
 
-namespace com.torvinex.wolf.model
+namespace com.torvinex.wolf.commands
 {
 	/// <summary>
 	/// Donation notification; targetClide is always written, while null objects are left out.

@@ -1,9 +1,10 @@
 using raksha;
 using System.Runtime.CompilerServices;
 using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
 using System.ComponentModel;
 
-namespace com.torvinex.wolf.model
+namespace com.torvinex.wolf.commands
 {
 	/// <summary>
 	/// Request notification for troop donations, with the requester's details and the current
