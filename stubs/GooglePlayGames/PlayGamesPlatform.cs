@@ -1,0 +1,87 @@
+// Stand-in for Google Play Games (GooglePlayGames), a sign-in service: the player is never signed in; authenticating answers false and reports go nowhere.
+using System;
+using UnityEngine.SocialPlatforms;
+
+namespace GooglePlayGames
+{
+	/// <summary>The local player; never authenticated.</summary>
+	public class PlayGamesLocalUser : ILocalUser
+	{
+		readonly PlayGamesPlatform mPlatform;
+
+		internal PlayGamesLocalUser(PlayGamesPlatform plaf)
+		{
+			mPlatform = plaf;
+		}
+
+		public void Authenticate(Action<bool> callback)
+		{
+			mPlatform.Authenticate(callback);
+		}
+
+		public bool authenticated { get { return mPlatform.IsAuthenticated(); } }
+
+		public string id { get { return string.Empty; } }
+
+		public string userName { get { return string.Empty; } }
+	}
+
+	public class PlayGamesPlatform : ISocialPlatform
+	{
+		static volatile PlayGamesPlatform sInstance = null;
+
+		readonly PlayGamesLocalUser mLocalUser;
+
+		public static bool DebugLogEnabled { get; set; }
+
+		PlayGamesPlatform()
+		{
+			mLocalUser = new PlayGamesLocalUser(this);
+		}
+
+		public static PlayGamesPlatform Instance
+		{
+			get
+			{
+				if (sInstance == null) sInstance = new PlayGamesPlatform();
+				return sInstance;
+			}
+		}
+
+		public ILocalUser localUser { get { return mLocalUser; } }
+
+		/// <summary>There is no sign-in service: the answer is false.</summary>
+		public void Authenticate(Action<bool> callback)
+		{
+			if (DebugLogEnabled) UnityEngine.Debug.Log("PlayGamesPlatform: no sign-in service, not authenticated");
+			if (callback != null) callback(false);
+		}
+
+		public bool IsAuthenticated()
+		{
+			return false;
+		}
+
+		/// <summary>The signed-in player's e-mail; no one is signed in, so null.</summary>
+		public string GetEmail()
+		{
+			return null;
+		}
+
+		public void SignOut() { }
+
+		public void ShowAchievementsUI() { }
+
+		/// <summary>Progress needs a signed-in player: the answer is false.</summary>
+		public void ReportProgress(string achievementID, double progress, Action<bool> callback)
+		{
+			if (callback != null) callback(false);
+		}
+
+		/// <summary>With no one signed in there are no descriptions to load.</summary>
+		public void LoadAchievementDescriptions(Action<IAchievementDescription[]> callback)
+		{
+			if (callback != null) callback(new IAchievementDescription[0]);
+		}
+	}
+}
