@@ -1,0 +1,7 @@
+/// <summary>
+/// Log channel names.
+/// </summary>
+public static class CH
+{
+    public const string tileworld = "tileworld";
+}
