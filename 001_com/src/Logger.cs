@@ -144,6 +144,14 @@ public static class Logger
         }
     }
 
+    /// <summary>
+    /// A channel error without a code: loggers get -1, as with Error.
+    /// </summary>
+    public static void ErrorCh(string channel, params object[] objects)
+    {
+        ErrorCh(channel, -1, objects);
+    }
+
     public static void ErrorCh(string channel, int errorCode, params object[] objects)
     {
         foreach (var logger in loggers)

@@ -10,6 +10,11 @@ namespace com.torvinex.wolf.config
 /// </summary>
 public class LogChannel : RakshaItem
 {
+    /// <summary>
+    /// Error codes of missing art and graphics assets, as logged by the resource loader.
+    /// </summary>
+    public const int Art = 9121;
+    public const int GFX = 9122;
 	
     [DefaultValue("")]
     public string channel = String.Empty; 
