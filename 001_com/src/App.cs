@@ -57,6 +57,7 @@ public class App : MonoBehaviour {
 		};
 
 		TorviNex.Lang.Lang.Translator = Config.LangHandle;
+		SALang.Translator = Config.LangHandle;
 		WolfDevice.UpdateDeviceDetails();
 
 		// start capturing FPS 

@@ -5,7 +5,7 @@ using com.torvinex.wolf.langconfig;
 using TorviNex.Lang;
 using TorviNex.Logger;
 
-public class LangConfigHandle : ConfigHandle<LangConfig>, ITranslator
+public class LangConfigHandle : ConfigHandle<LangConfig>, ITranslator, TorviNex.Lang.ITranslator
 {
     public LangConfigHandle(RakshaRoot root)
         : base(root)
