@@ -3,10 +3,6 @@ using UnityEngine;
 using raksha;
 using JsonFx.Json;
 using Fabric;
-using TorviNex.AssetLoader;
-using TorviNex.Common;
-using TorviNex.Jukebox;
-using TorviNex.Keyframe;
 
 namespace com.torvinex.wolf.config
 {

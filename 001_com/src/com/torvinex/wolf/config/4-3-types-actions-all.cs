@@ -5,11 +5,7 @@ using UnityEngine;
 using raksha;
 using JsonFx.Json;
 using Fabric;
-using TorviNex.AssetLoader;
-using TorviNex.Common;
 using TorviNex.Lang;
-using TorviNex.Jukebox;
-using TorviNex.Keyframe;
 
 namespace com.torvinex.wolf.config
 {

@@ -1,6 +1,5 @@
 using JsonFx.Json;
 using raksha;
-using com.torvinex.networkcommon;
 namespace com.torvinex.wolf.config
 {
 	/// <summary>

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using JsonFx.Json;
 using raksha;
-using com.torvinex.networkcommon;
 namespace com.torvinex.wolf.config
 {
 	/// <summary>

@@ -1,10 +1,6 @@
 using System.ComponentModel;
-using Sfs2X.Entities.Data;
 using raksha;
 using JsonFx.Json;
-using FacebookAccess;
-using torvinex.schema;
-using Achievements = torvinex.schema.Achievements;
 namespace com.torvinex.wolf.config
 {
     // Raksha Schema Partial Class

@@ -1,8 +1,6 @@
 using System.ComponentModel;
-using Sfs2X.Entities.Data;
 using raksha;
 using JsonFx.Json;
-using FacebookAccess;
 namespace com.torvinex.wolf.config
 {
     // Raksha Schema Partial Class

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using raksha;
-using com.torvinex.networkcommon;
 namespace com.torvinex.wolf.config
 {
 	/// <summary>
