@@ -292,9 +292,9 @@ public class AppPerformanceTester : MonoBehaviour
 			this.ResetFeatureFlags();
 			this.AddPassMarker("allVisualsOn");
 			yield return StartCoroutine(this.TestPass());
-			this.ResetFeatureFlags().Display_HighGeneralLOD = BooleanOrDontCare.FALSE;
-			this.ResetFeatureFlags().Display_HighWaterLOD = BooleanOrDontCare.FALSE;
-			this.ResetFeatureFlags().Display_HighLightingLOD = BooleanOrDontCare.FALSE;
+			this.ResetFeatureFlags().Display_HighGeneralLOD = BooleanOrDontCare.False;
+			this.ResetFeatureFlags().Display_HighWaterLOD = BooleanOrDontCare.False;
+			this.ResetFeatureFlags().Display_HighLightingLOD = BooleanOrDontCare.False;
 			this.AddPassMarker("lowLOD");
 			yield return StartCoroutine(this.TestPass());
 
@@ -364,7 +364,7 @@ public class AppPerformanceTester : MonoBehaviour
 	private void SetTestFeatureFlags()
 	{
 		// We want deterministic times
-		GameFeatures.Instance.Display_60FPS = BooleanOrDontCare.TRUE;
+		GameFeatures.Instance.Display_60FPS = BooleanOrDontCare.True;
 	}
 
 	/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using com.torvinex.wolf.langconfig;
 using TorviNex.Lang;
-using TorviNex.SANetwork;
 using UnityEngine;
 
 

@@ -7,7 +7,6 @@ using com.torvinex.wolf.config;
 using TorviNex.Logger;
 using raksha;
 using Wolf;
-using com.torvinex.wolf.root;
 
 public class GameConfigHandle : ConfigHandle<GameConfig> 
 {

@@ -6,13 +6,10 @@ using raksha;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.liveconfig;
 using CountryState = com.torvinex.wolf.config.CountryState;
-using com.torvinex.wolf.Messages.Background.com.galrelia.thewolf.server.socks.txrx.background;
 using Wolf;
 using TorviNex.Logger;
 using UnityEngine;
 using TorviNex.Lang;
-using TorviNex.Containers;
-using com.galrelia.thewolf.libs_preview.com.torvinex.wolf.shared_unity.Scripts.Events;
 using com.torvinex.wolf.model;
 
 public class LiveConfigHandle : ConfigHandle<LiveConfig>

@@ -8,10 +8,6 @@ using System.Collections;
 using UnityEngine;
 using ICSharpCode.SharpZipLib.Zip;
 
-using Realtime;
-using Realtime.Network;
-using Realtime.Packet;
-using Realtime.Types;
 
 /// <summary>
 /// Queues log events as newline-terminated JSON and writes them one at a time over TCP; the newest

@@ -2,11 +2,9 @@ using System;
 using System.IO;
 using System.Collections;
 using System.Collections.Generic;
-using com.torvinex.accounting;
 using UnityEngine;
 using com.torvinex.wolf.config;
 using System.Text.RegularExpressions;
-using TorviNex.JBConsole;
 using Bounds = com.torvinex.wolf.config.Bounds;
 
 [RequireComponent(typeof(BundleLoader)), ExecuteInEditMode]

@@ -1,6 +1,5 @@
 using System;
 using BsDiff;
-using com.torvinex.alligator;
 
 using System.IO;
 using System.Security.Cryptography;

@@ -3,12 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Wolf;
-using com.torvinex.stats;
 using UnityEngine.Advertisements;
 using comms;
 using com.torvinex.wolf.config;
 using System;
-using com.torvinex.wolf.benchmark;
 using com.torvinex.eventbus;
 using com.torvinex.rpc.userservice;
 

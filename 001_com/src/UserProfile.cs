@@ -2,7 +2,6 @@
 using UnityEngine;
 
 using System.Linq;
-using wp8.System.IO;
 
 using System.Collections.Generic;
 

@@ -99,12 +99,12 @@ public class WolfDevice
 		
 		int target = 0;
 		var requested60FPS = GameFeatures.Instance.Display_60FPS;
-		if (requested60FPS == BooleanOrDontCare.DontCare)
+		if (requested60FPS == com.torvinex.wolf.config.BooleanOrDontCare.DontCare)
 		{
 			// Some device should never run at < 30
 			target = Mathf.Max((int)Config.Globals.targetFrameRate, 30); 
 		}
-		else if (requested60FPS == BooleanOrDontCare.True)
+		else if (requested60FPS == com.torvinex.wolf.config.BooleanOrDontCare.True)
 		{
 			target = 60; // Double frame rate
 		}
@@ -175,10 +175,10 @@ public class WolfDevice
 		return !MatchesDeviceExpression (Config.Shared.globals.lodBlurUnsupportedDevices);
 	}
 
-	private static ELODLevel ParseLevelSetting(ELODLevel autoLevel, BooleanOrDontCare featureFlag)
+	private static ELODLevel ParseLevelSetting(ELODLevel autoLevel, com.torvinex.wolf.config.BooleanOrDontCare featureFlag)
 	{
-		if (featureFlag == BooleanOrDontCare.DontCare) return autoLevel;
-		return featureFlag == BooleanOrDontCare.True ? ELODLevel.High : ELODLevel.Low;
+		if (featureFlag == com.torvinex.wolf.config.BooleanOrDontCare.DontCare) return autoLevel;
+		return featureFlag == com.torvinex.wolf.config.BooleanOrDontCare.True ? ELODLevel.High : ELODLevel.Low;
 	}
 
 	/// <summary>
