@@ -434,7 +434,7 @@ public class LoginSequence
         assetLoginFinished = true;
     }
 
-    private void Preload(UnityAsset asset)
+    private void Preload(com.torvinex.wolf.config.UnityAsset asset)
     {
         if (asset == null)
         {
