@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using Bounds = UnityEngine.Bounds;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
 using torvinex.extensions;

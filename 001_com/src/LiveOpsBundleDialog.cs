@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using Bounds = UnityEngine.Bounds;
 using TorviNex.NetworkClient;
 using TorviNex.Logger;
 using Wolf;

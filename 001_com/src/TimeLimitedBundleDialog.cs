@@ -1,4 +1,5 @@
 using UnityEngine;
+using Bounds = UnityEngine.Bounds;
 using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.liveconfig;

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using Bounds = UnityEngine.Bounds;
 using com.torvinex.wolf.config;
 using TorviNex.Logger;
 

@@ -1,5 +1,6 @@
 using com.torvinex.wolf.config;
 using UnityEngine;
+using Bounds = UnityEngine.Bounds;
 
 /// <summary>
 /// Adds press scale, a darkening overlay sprite, disabled tint, blinking and click sounds to a

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Bounds = UnityEngine.Bounds;
 using com.torvinex.wolf.config;
 
 public class WolfUIInput : MonoBehaviour

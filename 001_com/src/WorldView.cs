@@ -1,6 +1,7 @@
 using System;
 using com.torvinex.wolf.config;
 using UnityEngine;
+using Bounds = UnityEngine.Bounds;
 using System.Collections;
 using System.Collections.Generic;
 using com.torvinex.wolf.shared.events;
