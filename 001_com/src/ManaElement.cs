@@ -3,6 +3,7 @@ using com.torvinex.wolf.config;
 using UnityEngine;
 using Random = System.Random;
 
+#if MANA_REPEATS // repeats IManaParticleAnimator.cs, which is built
 /// <summary>
 /// Useful for Libraries that are animating spell cast particles.  There can only be one animator at a single time, set in ManaAnimator.
 /// Often a temporary storage that is unuseful when an ability is returned or finished.
@@ -11,6 +12,7 @@ public interface IManaParticleAnimator
 {
     void ReleaseManaElement(ManaElement fish);
 }
+#endif
 
 /// <summary>
 /// A mana particle that at most one IManaParticleAnimator drives at a time. It may also be

@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 
+#if SATABLE_REPEATS // repeats SATablePopulatorInterface.cs, SATablePopulateSectionHandle.cs and SATablePopulateSectionRowHandle.cs, which are built
 public interface SATablePopulatorInterface
 {
 	void Init();
@@ -11,6 +12,7 @@ public interface SATablePopulatorInterface
 
 public delegate GameObject SATablePopulateSectionHandle(SAPooledUITable table, int section);
 public delegate GameObject SATablePopulateSectionRowHandle<T>(SAPooledUITable table, T item, int sectionIndex, int rowIndex);
+#endif
 
 /// <summary>
 /// Allows for a SAPooledUITable to be populated with a section header for 
