@@ -1,3 +1,4 @@
+// Stand-in for the Android advertising-identifier plug-in: answers with no identifier and ad tracking limited.
 using System;
 
 /// <summary>

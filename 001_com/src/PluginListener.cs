@@ -1,3 +1,4 @@
+// Stand-in for the native plug-in bridge (notifications, push, start parameters, permissions, network details): no native layer here.
 using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
