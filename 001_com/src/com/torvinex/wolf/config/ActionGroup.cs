@@ -13,7 +13,7 @@ public class ActionGroup : RakshaItem {
     private RequirementTemplate _requirement;
     public ActionItem[] actionItems = new ActionItem[]{};
     public uint[] abGroups = new uint[]{};
-    public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[]{};
+    public raksha.StringKeyStringValuePair[] extensions = new raksha.StringKeyStringValuePair[]{};
 
     public ActionGroup() {}
 
@@ -33,7 +33,7 @@ public class ActionGroup : RakshaItem {
             case 2: requirement_id = _input.ReadString(); break;
             case 3: actionItems = (ActionItem[])_input.ReadObjects(typeof(ActionItem)); break;
             case 4: abGroups = _input.ReadUints(); break;
-            case 1000: extensions = (StringKeyStringValuePair[])_input.ReadObjects(typeof(StringKeyStringValuePair)); break;
+            case 1000: extensions = (raksha.StringKeyStringValuePair[])_input.ReadObjects(typeof(raksha.StringKeyStringValuePair)); break;
             default: _input.Skip(); break;
         }
     }

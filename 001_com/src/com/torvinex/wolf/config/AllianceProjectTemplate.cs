@@ -91,7 +91,7 @@ namespace com.torvinex.wolf.config
 		[DefaultValue(false)]
 		public bool relicProject = false;
 		
-		public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
+		public raksha.StringKeyStringValuePair[] extensions = new raksha.StringKeyStringValuePair[0];
 		
 		[JsonIgnore] public UpgradePath upgradePath {
 			get { if(_IsPropertyDirty(_upgradePath, upgradePath_id)) _upgradePath = GetDb<GameConfig>().GetUpgradePathById(upgradePath_id); return _upgradePath; }
@@ -164,7 +164,7 @@ namespace com.torvinex.wolf.config
 			case 20: temporaryAlertDialog_id = _input.ReadString(); break;
 			case 21: relicProject = _input.ReadBool(); break;
 			// Extensions sit at key 100, leaving 22 to 99 free for new fields without renumbering.
-			case 100: extensions = (StringKeyStringValuePair[])_input.ReadObjects( typeof(StringKeyStringValuePair) ); break;
+			case 100: extensions = (raksha.StringKeyStringValuePair[])_input.ReadObjects( typeof(raksha.StringKeyStringValuePair) ); break;
 			default: _input.Skip(); break;
 			}
 		}

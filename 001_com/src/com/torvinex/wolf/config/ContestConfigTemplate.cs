@@ -22,14 +22,14 @@ public partial class ContestConfigTemplate : RakshaItem, DerivedRakshaItem
 	/// </summary>
 	[DefaultValue("")]
 	public string id = string.Empty;
-	public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
+	public raksha.StringKeyStringValuePair[] extensions = new raksha.StringKeyStringValuePair[0];
 	
 	protected override void ReadKey(int _key, ProtoInput _input)
 	{
 		switch(_key)
 		{
 		case 1: id = _input.ReadString(); break;
-		case 2: extensions = (StringKeyStringValuePair[])_input.ReadObjects(typeof(StringKeyStringValuePair)); break;
+		case 2: extensions = (raksha.StringKeyStringValuePair[])_input.ReadObjects(typeof(raksha.StringKeyStringValuePair)); break;
 		// Keys 4 to 7 are subclass blocks; on a plain template they are read into this object,
 		// whose ReadKey then skips unknown inner keys.
 		case 4: _input.ReadObject(this); break;

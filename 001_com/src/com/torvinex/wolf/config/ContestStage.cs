@@ -94,7 +94,7 @@ public partial class ContestStage : RakshaItem
 	/// 从黎明开始
 	/// </summary>
 	public EnvironmentSeconds[] envDurationSeconds = new EnvironmentSeconds[0];
-	public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
+	public raksha.StringKeyStringValuePair[] extensions = new raksha.StringKeyStringValuePair[0];
 	
 	protected override void ReadKey(int _key, ProtoInput _input)
 	{
@@ -111,7 +111,7 @@ public partial class ContestStage : RakshaItem
 		case 10: postHonourAdjust = _input.ReadIntZ(); break;
 		case 11: perks_id = _input.ReadStrings(); break;
 		case 12: envDurationSeconds = (EnvironmentSeconds[])_input.ReadObjects(typeof(EnvironmentSeconds)); break;
-		case 100: extensions = (StringKeyStringValuePair[])_input.ReadObjects(typeof(StringKeyStringValuePair)); break;
+		case 100: extensions = (raksha.StringKeyStringValuePair[])_input.ReadObjects(typeof(raksha.StringKeyStringValuePair)); break;
 		default: _input.Skip(); break;
 		}
 	}

@@ -15,7 +15,7 @@ namespace com.torvinex.wolf.config
 		[DefaultValue("")]
 		public string image_id = string.Empty;
 		
-		public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
+		public raksha.StringKeyStringValuePair[] extensions = new raksha.StringKeyStringValuePair[0];
 		
 		public EmblemLayer():base()
 		{
@@ -55,7 +55,7 @@ namespace com.torvinex.wolf.config
                     
                     case 0x3e8: {
                         // ReadObjects replaces the whole extensions array rather than appending.
-                        this.extensions = (StringKeyStringValuePair[]) _input.ReadObjects(typeof(StringKeyStringValuePair));
+                        this.extensions = (raksha.StringKeyStringValuePair[]) _input.ReadObjects(typeof(raksha.StringKeyStringValuePair));
                         break;
                     }
                     

@@ -30,7 +30,7 @@ namespace com.torvinex.wolf.config
 		[DefaultValue(0)]
 		public System.Int32 order;
 		
-		public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
+		public raksha.StringKeyStringValuePair[] extensions = new raksha.StringKeyStringValuePair[0];
 		
 		public FaqItem()
 			: base()
@@ -75,7 +75,7 @@ namespace com.torvinex.wolf.config
 						break;
 					// Keys 6 to 9 are not read and are skipped.
 					case 10:
-						extensions = (StringKeyStringValuePair[])_input.ReadObjects(typeof(StringKeyStringValuePair));
+						extensions = (raksha.StringKeyStringValuePair[])_input.ReadObjects(typeof(raksha.StringKeyStringValuePair));
 						break;
 					default:
 						_input.Skip();

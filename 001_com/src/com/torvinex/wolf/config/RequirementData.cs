@@ -18,7 +18,7 @@ namespace com.torvinex.wolf.config
 		[System.ComponentModel.DefaultValueAttribute("")]
 		public string id = string.Empty;
 		
-		public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[]{};
+		public raksha.StringKeyStringValuePair[] extensions = new raksha.StringKeyStringValuePair[]{};
 		
 		
 		/// <summary>
@@ -31,7 +31,7 @@ namespace com.torvinex.wolf.config
 			switch (_key)
 			{
 				case 1: id = _input.ReadString(); break;
-				case 2: extensions = (StringKeyStringValuePair[]) _input.ReadObjects(typeof(StringKeyStringValuePair)); break;
+				case 2: extensions = (raksha.StringKeyStringValuePair[]) _input.ReadObjects(typeof(raksha.StringKeyStringValuePair)); break;
 				case 4: _input.ReadObject((ProtoItem) this); break;
 				case 5: _input.ReadObject((ProtoItem) this); break;
 				case 6: _input.ReadObject((ProtoItem) this); break;

@@ -30,7 +30,7 @@ namespace com.torvinex.wolf.config {
 
         public string[] screensEnabled = new string[0];
 
-        public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
+        public raksha.StringKeyStringValuePair[] extensions = new raksha.StringKeyStringValuePair[0];
 
 
         public WatchConfig() {
@@ -68,7 +68,7 @@ namespace com.torvinex.wolf.config {
                 screensEnabled = _input.ReadStrings();
                 return;
             case 100:
-                extensions = (StringKeyStringValuePair[])_input.ReadObjects(typeof(StringKeyStringValuePair));
+                extensions = (raksha.StringKeyStringValuePair[])_input.ReadObjects(typeof(raksha.StringKeyStringValuePair));
                 return;
             default:
                 _input.Skip();

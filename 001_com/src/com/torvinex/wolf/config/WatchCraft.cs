@@ -33,7 +33,7 @@ namespace com.torvinex.wolf.config {
         [DefaultValue((object)null)]
         public BaseReward reward = default(BaseReward);
 
-        public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
+        public raksha.StringKeyStringValuePair[] extensions = new raksha.StringKeyStringValuePair[0];
 
 
         public WatchCraft() {
@@ -73,7 +73,7 @@ namespace com.torvinex.wolf.config {
                 envSecondsNeeded = (EnvironmentSeconds[])_input.ReadObjects(typeof(EnvironmentSeconds));
                 return;
             case 99:
-                extensions = (StringKeyStringValuePair[])_input.ReadObjects(typeof(StringKeyStringValuePair));
+                extensions = (raksha.StringKeyStringValuePair[])_input.ReadObjects(typeof(raksha.StringKeyStringValuePair));
                 return;
             default:
                 _input.Skip();

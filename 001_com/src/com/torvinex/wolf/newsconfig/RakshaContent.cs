@@ -2,6 +2,7 @@ using raksha;
 using System;
 using System.ComponentModel;
 using com.torvinex.wolf.config;
+using StringKeyStringValuePair = raksha.StringKeyStringValuePair;
 
 
 namespace com.torvinex.wolf.newsconfig {
