@@ -28,7 +28,14 @@ namespace UnityEngine
             List<KeyValuePair<Component, Component>> pairs = new List<KeyValuePair<Component, Component>>();
             GameObject cloneRoot = CloneTree(sourceRoot, map, pairs);
             cloneRoot.name = sourceRoot.name + "(Clone)";
-            foreach (KeyValuePair<Component, Component> pair in pairs) CopyFields(pair.Key, pair.Value, map);
+            foreach (KeyValuePair<Component, Component> pair in pairs)
+            {
+                ISerializationCallbackReceiver source = pair.Key as ISerializationCallbackReceiver;
+                if (source != null) source.OnBeforeSerialize();
+                CopyFields(pair.Key, pair.Value, map);
+                ISerializationCallbackReceiver copy = pair.Value as ISerializationCallbackReceiver;
+                if (copy != null) copy.OnAfterDeserialize();
+            }
             if (parent != null) cloneRoot.transform.SetParent(parent, worldSpace);
             Engine.RegisterClonedTree(cloneRoot);
             return go != null ? (Object)cloneRoot : map[comp];

@@ -67,6 +67,7 @@ namespace UnityEngine
         public static void Assert(bool condition, object message) { if (!condition) Write(LogType.Assert, message, null, null); }
         public static void Assert(bool condition, string message) { if (!condition) Write(LogType.Assert, message, null, null); }
         public static void Assert(bool condition, object message, Object context) { if (!condition) Write(LogType.Assert, message, context, null); }
+        public static void LogAssertion(object message) { Write(LogType.Assert, message, null, null); }
         public static void AssertFormat(bool condition, string format, params object[] args) { if (!condition) Write(LogType.Assert, string.Format(format, args), null, null); }
 
         // Drawing helpers draw nothing here.
