@@ -247,6 +247,8 @@ namespace UnityEngine
         public int depth { get; set; }
         public RenderTextureFormat format { get; set; }
         public bool useMipMap { get; set; }
+        public bool generateMips { get; set; }
+        public bool enableRandomWrite { get; set; }
         public int antiAliasing { get; set; }
         public bool isPowerOfTwo { get; set; }
         public bool IsCreated() { return m_Created; }
@@ -422,6 +424,14 @@ namespace UnityEngine
         public void DisableKeyword(string keyword) { m_Keywords.Remove(keyword); }
         public bool IsKeywordEnabled(string keyword) { return m_Keywords.Contains(keyword); }
         public bool SetPass(int pass) { return true; }
+        public void SetOverrideTag(string tag, string val) { m_Tags[tag] = val; }
+        public string GetTag(string tag, bool searchFallbacks) { return GetTag(tag, searchFallbacks, string.Empty); }
+        public string GetTag(string tag, bool searchFallbacks, string defaultValue)
+        {
+            string v;
+            return m_Tags.TryGetValue(tag, out v) ? v : defaultValue;
+        }
+        private readonly Dictionary<string, string> m_Tags = new Dictionary<string, string>();
         public void CopyPropertiesFromMaterial(Material mat)
         {
             foreach (KeyValuePair<string, object> kv in mat.m_Properties) m_Properties[kv.Key] = kv.Value;
