@@ -2,6 +2,8 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using Holoville.HOTween.Core;
+using Holoville.HOTween.Plugins.Core;
 using UnityEngine;
 
 namespace Holoville.HOTween
@@ -41,12 +43,6 @@ namespace Holoville.HOTween
 		}
 	}
 
-	public static class TweenDelegate
-	{
-		public delegate void TweenCallback();
-		public delegate void TweenCallbackWParms(TweenEvent p_callbackData);
-	}
-
 	public interface IHOTweenComponent
 	{
 		bool isComplete { get; }
@@ -54,31 +50,6 @@ namespace Holoville.HOTween
 		void Play();
 		void Rewind();
 		bool GoTo(float p_time);
-	}
-
-	/// <summary>Base of the path plug-in: holds the way points; the tween ends on the last one.</summary>
-	public abstract class ABSTweenPlugin
-	{
-		internal abstract object EndValue(object startValue);
-	}
-
-	public class PlugVector3Path : ABSTweenPlugin
-	{
-		readonly Vector3[] path;
-		readonly PathType pathType;
-
-		public PlugVector3Path(Vector3[] p_path, PathType p_type)
-		{
-			path = p_path;
-			pathType = p_type;
-		}
-
-		public PlugVector3Path(Vector3[] p_path) : this(p_path, PathType.Curved) { }
-
-		internal override object EndValue(object startValue)
-		{
-			return path != null && path.Length > 0 ? (object)path[path.Length - 1] : startValue;
-		}
 	}
 
 	public class TweenParms
@@ -436,6 +407,48 @@ namespace Holoville.HOTween
 		public static int Kill(object p_target)
 		{
 			return 0;
+		}
+	}
+}
+
+namespace Holoville.HOTween.Core
+{
+	public static class TweenDelegate
+	{
+		public delegate void TweenCallback();
+		public delegate void TweenCallbackWParms(TweenEvent p_callbackData);
+	}
+}
+
+namespace Holoville.HOTween.Plugins.Core
+{
+	/// <summary>Base of the path plug-in: holds the way points; the tween ends on the last one.</summary>
+	public abstract class ABSTweenPlugin
+	{
+		internal abstract object EndValue(object startValue);
+	}
+}
+
+namespace Holoville.HOTween.Plugins
+{
+	using Holoville.HOTween.Plugins.Core;
+
+	public class PlugVector3Path : ABSTweenPlugin
+	{
+		readonly Vector3[] path;
+		readonly PathType pathType;
+
+		public PlugVector3Path(Vector3[] p_path, PathType p_type)
+		{
+			path = p_path;
+			pathType = p_type;
+		}
+
+		public PlugVector3Path(Vector3[] p_path) : this(p_path, PathType.Curved) { }
+
+		internal override object EndValue(object startValue)
+		{
+			return path != null && path.Length > 0 ? (object)path[path.Length - 1] : startValue;
 		}
 	}
 }

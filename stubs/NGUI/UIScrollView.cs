@@ -320,6 +320,16 @@ public class UIScrollView : MonoBehaviour
 		}
 	}
 
+	/// <summary>Stops the content moving: the drag, momentum, scroll and any spring are cleared.</summary>
+	public void ResetMovement()
+	{
+		mPressed = false;
+		mDragStarted = false;
+		currentMomentum = Vector3.zero;
+		mScroll = 0f;
+		DisableSpring();
+	}
+
 	public void Scroll(float delta)
 	{
 		if (enabled && NGUITools.GetActive(gameObject) && scrollWheelFactor != 0f)
