@@ -263,11 +263,16 @@ namespace Holoville.HOTween
 		static MemberInfo FindMember(object target, string name)
 		{
 			if (target == null) return null;
-			const BindingFlags flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-			Type t = target.GetType();
-			PropertyInfo p = t.GetProperty(name, flags);
-			if (p != null && p.CanRead && p.CanWrite) return p;
-			return t.GetField(name, flags);
+			// The most derived declaration wins, as when a subclass hides a member with `new`.
+			const BindingFlags flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+			for (Type t = target.GetType(); t != null; t = t.BaseType)
+			{
+				PropertyInfo p = t.GetProperty(name, flags);
+				if (p != null && p.CanRead && p.CanWrite) return p;
+				FieldInfo f = t.GetField(name, flags);
+				if (f != null) return f;
+			}
+			return null;
 		}
 
 		static Type MemberType(MemberInfo m)
