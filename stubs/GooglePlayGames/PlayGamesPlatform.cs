@@ -1,5 +1,6 @@
 // Stand-in for Google Play Games (GooglePlayGames), a sign-in service: the player is never signed in; authenticating answers false and reports go nowhere.
 using System;
+using UnityEngine;
 using UnityEngine.SocialPlatforms;
 
 namespace GooglePlayGames
@@ -24,6 +25,17 @@ namespace GooglePlayGames
 		public string id { get { return string.Empty; } }
 
 		public string userName { get { return string.Empty; } }
+
+		public bool isFriend { get { return false; } }
+		public UserState state { get { return UserState.Offline; } }
+		public Texture2D image { get { return null; } }
+		public IUserProfile[] friends { get { return new IUserProfile[0]; } }
+		public bool underage { get { return false; } }
+
+		public void LoadFriends(Action<bool> callback)
+		{
+			if (callback != null) callback(false);
+		}
 	}
 
 	public class PlayGamesPlatform : ISocialPlatform
@@ -83,5 +95,18 @@ namespace GooglePlayGames
 		{
 			if (callback != null) callback(new IAchievementDescription[0]);
 		}
+
+		// The rest of the engine's social platform: with no one signed in, loads come back empty and reports fail.
+		void ISocialPlatform.LoadUsers(string[] userIDs, Action<IUserProfile[]> callback) { if (callback != null) callback(new IUserProfile[0]); }
+		void ISocialPlatform.LoadAchievements(Action<IAchievement[]> callback) { if (callback != null) callback(new IAchievement[0]); }
+		IAchievement ISocialPlatform.CreateAchievement() { return null; }
+		void ISocialPlatform.ReportScore(long score, string board, Action<bool> callback) { if (callback != null) callback(false); }
+		void ISocialPlatform.LoadScores(string leaderboardID, Action<IScore[]> callback) { if (callback != null) callback(new IScore[0]); }
+		ILeaderboard ISocialPlatform.CreateLeaderboard() { return null; }
+		void ISocialPlatform.ShowLeaderboardUI() { }
+		void ISocialPlatform.Authenticate(ILocalUser user, Action<bool> callback) { Authenticate(callback); }
+		void ISocialPlatform.LoadFriends(ILocalUser user, Action<bool> callback) { if (callback != null) callback(false); }
+		void ISocialPlatform.LoadScores(ILeaderboard board, Action<bool> callback) { if (callback != null) callback(false); }
+		bool ISocialPlatform.GetLoading(ILeaderboard board) { return false; }
 	}
 }
