@@ -56,7 +56,7 @@ public class Authenticator
                 authTicket.Cinta = respAllInOneLogin.cinta;
                 authTicket.Clide = respAllInOneLogin.clide;
                 
-                Logger.InfoCh("comms", "Authenticated", authTicket, "conflicts", response.respAllInOneLogin.conflicts != null ? response.respAllInOneLogin.conflicts.Length : 0);
+                Logger.InfoCh("comms", "Authenticated", authTicket, "conflicts", response.respAllInOneLogin.conflicts != null ? response.respAllInOneLogin.conflicts.Count : 0);
                 // The stored cinta is replaced only by a non-empty value that differs, so an empty
                 // reply never wipes it.
                 if (!string.IsNullOrEmpty(authTicket.Cinta) && authTicket.Cinta != DeviceSettings.AuthCinta)

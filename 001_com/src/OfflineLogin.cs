@@ -18,7 +18,7 @@ public class OfflineLogin : MonoBehaviour
         if (BattleSelf)
         {
             UserProfile profile = Session.Instance.InitUserProfile();
-            var attackSetup = AttackPlayerCommand.CreateDebugBattleSetup(profile);
+            var attackSetup = AttackPlayerCommand.CreateDebugBattleSetup(profile, false);
             attackSetup.PopulateRewardsForBattleStreak(profile.Records.BattleStreak);
             attackSetup.BattleIntro = false;
             Session.Instance.Scenes.GoToWorld(attackSetup);

@@ -31,16 +31,8 @@ public class AllInOneLogin : UserServiceCommand
         reqAllInOneLogin.username = DeviceSettings.AuthUsername;
 
         reqAllInOneLogin.googlePlayId = WolfSocial.GetGooglePlayId();
-        reqAllInOneLogin.googleVerification = WolfSocial.GooglePlayAuthToken;
         reqAllInOneLogin.gameCenterId = WolfSocial.GetGameCenterId();
 		reqAllInOneLogin.facebookId = WolfSocial.GetFacebookId();
-
-		string fbAuthId = WolfSocial.GetFacebookAccessToken();
-		// fbVerification is left unset when there is no Facebook token.
-		if (!string.IsNullOrEmpty(fbAuthId))
-		{
-			reqAllInOneLogin.fbVerification = fbAuthId;
-		}
 
 		reqAllInOneLogin.loginBy = DeviceSettings.AuthLoginBy;
 

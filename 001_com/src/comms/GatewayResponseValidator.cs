@@ -20,12 +20,12 @@ namespace comms
         {
             switch (header.status)
             {
-                case GatewayStatus.OK:
+                case GatewayStatus.GW_OK:
                     break;
-                case GatewayStatus.OFFLINE:
+                case GatewayStatus.GW_UNDER_MAINTENANCE:
                     App.Instance.Errors.Throw(new WolfErrorIncident(60, Lang.Tran("in-maintenance", "In maintenance.")));
                     break;
-                case GatewayStatus.OUTDATED:
+                case GatewayStatus.GW_FORCED_UPGRADE_REQUIRED:
                     showUpgrade(header.newversion);
                     break;
                 default:

@@ -31,7 +31,7 @@ namespace comms
             cmdHeader.service = "gameservice";
             cmdHeader.authentication = ticket.Hash;
             cmdHeader.supportsCompression = true;
-			cmdHeader.platform = com.torvinex.network.proto.Platform.IPhonePlayer;
+			cmdHeader.platform = com.torvinex.network.proto.Platform.IOS;
 
             var batchReq = new BatchReq();
             batchReq.id = sequenceId;

@@ -125,6 +125,11 @@ namespace comms
             request.Send(network, authenticator.AuthTicket, onResponse);
         }
 
+        internal void Execute(AdminServiceCommand request, Action<com.torvinex.wolf.admin.AdminResp> onResponse)
+        {
+            request.Send(network, authenticator.AuthTicket, onResponse);
+        }
+
         internal void Execute(WolfServiceCommand request)
         {
             if (status == WolfNetworkStatus.Shutdown)

@@ -242,6 +242,8 @@ namespace comms
             Register<TitanGearSellCommand>(ReqRepType.TitanGearSell);
             Register<TimeLockedChestBuyCommand>(ReqRepType.TimeLockedChestBuy);
             Register<FetchRewardsCommand>(ReqRepType.FetchRewards);
+            Register<StartEliteModeCommand>(ReqRepType.StartEliteMode);
+            Register<ReconcileEliteStageCommand>(ReqRepType.ReconcileEliteStage);
         }
 
         /// <summary>
