@@ -25,9 +25,9 @@ namespace comms {
 
             if (currentStage is EliteModeInProgress) {
                 // Both branches apply the same adjustment from the previous stage's template.
-                profile.Resources.Add(ResourceType.HONOUR, previousStage.StageTemplate.postHonourAdjust);
+                profile.Resources.Add(ResourceType.Honour, previousStage.StageTemplate.postHonourAdjust);
             } else {
-                profile.Resources.Add(ResourceType.HONOUR, previousStage.StageTemplate.postHonourAdjust);
+                profile.Resources.Add(ResourceType.Honour, previousStage.StageTemplate.postHonourAdjust);
             }
 
             req.reconcileEliteStage = new ReqReconcileEliteStage {
