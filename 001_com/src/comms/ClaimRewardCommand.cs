@@ -1,5 +1,4 @@
 using com.torvinex.wolf.commands;
-using com.torvinex.wolf.model;
 
 namespace comms
 {
@@ -10,14 +9,14 @@ namespace comms
     public class ClaimRewardCommand : WolfServiceCommand
     {
         private UserProfile profile;
-        private com.torvinex.wolf.model.RewardTO reward;
+        private RewardTO reward;
         private string allAvailableRewards;
 
         public ClaimRewardCommand()
         {
         }
 
-        public static void CreateAndEnqueue(UserProfile profile, com.torvinex.wolf.model.RewardTO reward, string allAvailableRewards = null)
+        public static void CreateAndEnqueue(UserProfile profile, RewardTO reward, string allAvailableRewards = null)
         {
             Session.Instance.Network.Enqueue(new ClaimRewardCommand
             {

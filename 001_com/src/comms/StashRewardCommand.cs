@@ -1,5 +1,4 @@
 using com.torvinex.wolf.commands;
-using com.torvinex.wolf.model;
 
 namespace comms
 {
@@ -10,7 +9,7 @@ namespace comms
     public class StashRewardCommand : WolfServiceCommand
     {
         private UserProfile profile;
-        private com.torvinex.wolf.model.RewardTO reward;
+        private RewardTO reward;
         private long stashTime;
         private string allAvailableRewards;
 
@@ -18,7 +17,7 @@ namespace comms
         {
         }
 
-        public static void CreateAndEnqueue(UserProfile profile, com.torvinex.wolf.model.RewardTO reward, long stashTime = 0, string allAvailableRewards = null)
+        public static void CreateAndEnqueue(UserProfile profile, RewardTO reward, long stashTime = 0, string allAvailableRewards = null)
         {
             Session.Instance.Network.Enqueue(new StashRewardCommand
             {
