@@ -140,7 +140,7 @@ public class GetClidesByFacebookIdCommand : UserServiceCommand
             {
                 if (resp != null && resp.respGetClidesByFacebook != null)
                 {
-                    onResult(resp.respGetClidesByFacebook.clides);
+                    onResult(resp.respGetClidesByFacebook.clides.ToArray());
                 }
                 else
                 {
@@ -161,7 +161,7 @@ public class GetClidesByFacebookIdCommand : UserServiceCommand
     {
 
         ReqGetClidesByFacebook reqGetClidesByFacebook = new ReqGetClidesByFacebook();
-        reqGetClidesByFacebook.facebookIds = facebookIds.ToArray();
+        reqGetClidesByFacebook.facebookIds.AddRange(facebookIds);
 
         req.type = ReqRepType.GetClidesByFacebook;
         req.reqGetClidesByFacebook = reqGetClidesByFacebook;

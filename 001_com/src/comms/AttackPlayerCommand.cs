@@ -9,7 +9,6 @@ namespace comms
   using UnityEngine;
   using com.torvinex.wolf.config;
   using com.torvinex.wolf.commands;
-  using com.torvinex.wolf.model.user;
 
   /// <summary>
   /// Base for commands that find an opponent and enter a PvP battle. Subclasses choose the stone
@@ -201,7 +200,7 @@ namespace comms
         defenderLootGold = defenderProfile.Resources.Get (ResourceType.Gold);
       }
 
-			BattleWorldSetup setup = pvp ? new PVPWorldSetup (string.Empty, villageLayout, players) : new BattleWorldSetup (BattleType.BTUnknown, villageLayout, players);
+			BattleWorldSetup setup = pvp ? new PVPWorldSetup (string.Empty, villageLayout, players, null, BattleType.BTPvP) : new BattleWorldSetup (BattleType.BTUnknown, villageLayout, players);
       setup.CanUseDonatedTroops = true;
 
 			setup.SetOverrideDefenderTitanLevels (defenderProfile.PopulateToTO ().profileExtra.titanLevels);

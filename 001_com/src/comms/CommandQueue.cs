@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using com.torvinex.wolf.commands;
-using com.torvinex.wolf.exceptions;
 
 namespace comms
 {

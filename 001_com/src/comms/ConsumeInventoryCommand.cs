@@ -4,7 +4,6 @@ using com.torvinex.wolf.model;
 using comms;
 using TorviNex.Logger;
 using Lang = TorviNex.Lang.Lang;
-using TorviNex.Common;
 
 namespace comms
 {

@@ -5,7 +5,6 @@ using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using comms;
 using UnityEngine;
-using TorviNex.Common;
 
 namespace comms
 {

@@ -1,7 +1,6 @@
 using com.torvinex.wolf.commands;
 using System.Collections.Generic;
 using com.torvinex.wolf.model;
-using TorviNex.Common;
 
 namespace comms
 {

@@ -3,7 +3,6 @@ using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using Fabric.Core.Events;
-using TorviNex.Containers;
 using UnityEngine;
 
 namespace comms

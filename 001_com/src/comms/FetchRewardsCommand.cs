@@ -1,6 +1,5 @@
 using comms;
 using com.torvinex.wolf.commands;
-using TorviNex.Context;
 using com.torvinex.wolf.model;
 
 namespace comms

@@ -1,7 +1,6 @@
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.model;
-using TorviNex.Context;
 using Session = global::Session;
 
 namespace comms

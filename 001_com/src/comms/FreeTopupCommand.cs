@@ -1,7 +1,6 @@
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.model;
 using com.torvinex.wolf.config;
-using TorviNex.Context;
 
 namespace comms
 {

@@ -1,5 +1,4 @@
 using com.torvinex.wolf.commands;
-using TorviNex.Context;
 
 namespace comms
 {

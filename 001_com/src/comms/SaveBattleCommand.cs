@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using com.torvinex.tsl;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.liveconfig;
@@ -225,7 +224,7 @@ public class SaveBattleCommand : WolfServiceCommand
         {
             battleType = "Survival";
         }
-        else if (setup.GetBattleType() == BattleType.BTNormal)
+        else if (setup.GetBattleType() == BattleType.BTPvP)
         {
             PTProgressItemTO progressItem = profile.Contests.PersonalTournament.FindPlayerProgress(profile.Clide);
             // A normal battle counts as a personal tournament fight only while the player still

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using com.torvinex.tsl;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.liveconfig;

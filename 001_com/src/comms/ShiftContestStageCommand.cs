@@ -55,7 +55,7 @@ namespace comms {
                         stage.StartTime = DateUtils.UnixTimeStampToDateTime(newStageStartTime);
                         stage.ExpireTime = DateUtils.UnixTimeStampToDateTime(newStageStartTime);                        
 
-                        if (resp.status == (int)WolfServiceResp.Status.OK)
+                        if (resp.status == (int)com.torvinex.wolf.commands.RespStatus.OK)
                         {
                             stage.TryNudgeForNextStage();
 

@@ -55,7 +55,7 @@ namespace comms
 			// The callback runs exactly once on every path. On Ok it waits for a poll, whether the
 			// poll succeeds or goes offline, so the new resources are loaded first.
 			if(purchase != null) {
-				if (purchase.result == ConsumePurchaseStatus.Ok) {
+				if (purchase.result == PurchaseResult.ACCEPTED) {
 					WolfIAP.OnConsumeFinished(purchase);
 
 					// poll for resources only after successful bundle parsing

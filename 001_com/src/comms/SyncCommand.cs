@@ -3,7 +3,6 @@ using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using com.torvinex.wolf.commands;
 using com.torvinex.network;
-using com.torvinex.schema.proto;
 
 namespace comms
 {

@@ -95,7 +95,7 @@ namespace comms
                 if (!string.IsNullOrEmpty(batchResp.cmsLangConfigVersion))
                 {
                     CMSDownloader cmsDownloader = Session.Instance.cmsDownloader;
-                    cmsDownloader.RequestCMSUpdate(Config.LangHandle, batchResp.cmsLangConfigVersion, batchResp.langConfigPriorMD5, batchResp.langConfigMD5);
+                    cmsDownloader.RequestCMSUpdate(Config.LangHandle, batchResp.cmsLangConfigVersion, batchResp.langConfigPriorMD5, batchResp.langConfigMD5, null);
                 }
 
                 // An inline live config takes priority. The version is only used to download when
