@@ -16,7 +16,7 @@ namespace comms {
         }
 
         protected override AdminReqRepType Type() {
-            return AdminReqRepType.REQ_COMPLETE_PROJECT;
+            return AdminReqRepType.CompleteProject;
         }
 
         protected override void Execute(AdminReq req) {

@@ -30,7 +30,7 @@ namespace comms
 
         protected override AdminReqRepType Type()
         {
-            return AdminReqRepType.REQ_CREATE_FAKE_PLAYER;
+            return AdminReqRepType.CreateFakePlayer;
         }
 
         protected override void Execute(AdminReq req)

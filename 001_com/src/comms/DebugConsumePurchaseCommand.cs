@@ -85,7 +85,7 @@ namespace comms {
         }
 
         protected override AdminReqRepType Type() {
-            return AdminReqRepType.REQ_DEBUG_CONSUME_PURCHASE;
+            return AdminReqRepType.DebugConsumePurchase;
         }
 
         protected override void Execute(AdminReq req) {

@@ -14,7 +14,7 @@ namespace comms {
         }
 
         protected override AdminReqRepType Type() {
-            return AdminReqRepType.REQ_LOAD_TEST_BATTLE;
+            return AdminReqRepType.LoadTestBattle;
         }
 
         protected override void Execute(AdminReq req) {

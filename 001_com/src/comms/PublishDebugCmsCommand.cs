@@ -15,7 +15,7 @@ namespace comms
 
         protected override AdminReqRepType Type()
         {
-            return AdminReqRepType.REQ_PUBLISH_DEBUG_CMS;
+            return AdminReqRepType.PublishDebugCMS;
         }
 
         protected override void Execute (AdminReq req)

@@ -24,7 +24,7 @@ namespace comms {
         }
 
         protected override AdminReqRepType Type() {
-            return AdminReqRepType.REQ_SAVE_TEST_BATTLE;
+            return AdminReqRepType.SaveTestBattle;
         }
 
         protected override void Execute(AdminReq req) {

@@ -16,7 +16,7 @@ namespace comms
 
         protected override AdminReqRepType Type()
         {
-            return AdminReqRepType.REQ_SCHEDULE_DEBUG_ATTACK;
+            return AdminReqRepType.ScheduleDebugAttack;
         }
 
         protected override void Execute (AdminReq req)

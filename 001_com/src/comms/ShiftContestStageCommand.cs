@@ -11,7 +11,7 @@ namespace comms {
 
 		protected override AdminReqRepType Type()
 		{
-			return AdminReqRepType.REQ_SHIFT_CONTEST_STAGE;
+			return AdminReqRepType.ShiftContestStage;
 		}
 
         string contestid;
@@ -55,7 +55,7 @@ namespace comms {
                         stage.StartTime = DateUtils.UnixTimeStampToDateTime(newStageStartTime);
                         stage.ExpireTime = DateUtils.UnixTimeStampToDateTime(newStageStartTime);                        
 
-                        if (resp.status == (int)com.torvinex.wolf.commands.RespStatus.OK)
+                        if (resp.status == AdminRespStatus.OK)
                         {
                             stage.TryNudgeForNextStage();
 

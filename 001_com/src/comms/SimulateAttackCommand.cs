@@ -16,7 +16,7 @@ namespace comms
 
         protected override AdminReqRepType Type()
         {
-            return AdminReqRepType.REQ_SIMULATE_ATTACK;
+            return AdminReqRepType.SimulateAttack;
         }
 
         protected override void Execute (AdminReq req)
