@@ -13,10 +13,10 @@ namespace comms
     /// </summary>
     public class CreateFakePlayerCommand : AdminServiceCommand
     {
-        private VillageLayoutTO layout;
+        private VillageLayout layout;
         private string name;
 
-        public CreateFakePlayerCommand(string name, VillageLayoutTO layout)
+        public CreateFakePlayerCommand(string name, VillageLayout layout)
         {
             this.layout = layout;
             this.name = name;

@@ -29,7 +29,7 @@ namespace comms
                 new PlayerInputTO()
                 {
                     tickNumber = 2,
-                    type = PlayerInputTO.Type.DEPLOY_SQUAD,
+                    type = PlayerInputTO.Type.DeploySquad,
                     deploySquad = new PlayerInputDeploySquadTO()
                     {
                         x = 0,
@@ -37,8 +37,7 @@ namespace comms
                     }
                 }
             );
-            battleReplayTO.inputs.AddRange(
-                playerInputTO);
+            ArrayUtils.AddToArray(ref battleReplayTO.inputs, playerInputTO);
 
             Logger.InfoCh("comms","simulating attack");
             req.simulateAttack = new ReqSimulateAttack() {
