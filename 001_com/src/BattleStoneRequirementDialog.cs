@@ -1,5 +1,5 @@
 using UnityEngine;
-using Wolf.comms;
+using comms;
 using com.torvinex.wolf.handlers;
 
 public class BattleStoneRequirementDialog : RequirementDialog {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
 using comms;
-using comms.wolf;
 using JsonFx.Json;
 using UnityEngine;
 

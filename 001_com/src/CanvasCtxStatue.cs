@@ -1,6 +1,6 @@
 using UnityEngine;
 using com.torvinex.wolf.config;
-using comms.wolf;
+using comms;
 
 /// <summary>
 /// Statue plinth panel that shows either an empty slot with a select button or the placed statue's

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Wolf.comms;
+using comms;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model.rq;
 using com.torvinex.wolf.handlers;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using com.torvinex.wolf.comms;
+using comms;
 using com.torvinex.wolf.config;
 
 /// <summary>

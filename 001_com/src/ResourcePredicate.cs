@@ -1,4 +1,4 @@
-using com.torvinex.wolf.comms;
+using comms;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.liveconfig;
 using System;
