@@ -96,10 +96,10 @@ public class ReplayHud : BaseBattleHud {
             ReplayWorldSetup replaySetup = World.Setup as ReplayWorldSetup;
             // The button is hidden unless this replay can be shared, and again once sharing
             // succeeds, so it can't be used twice.
-            if(replaySetup != null && com.torvinex.wolf.comms.SendChatCommand.CanShareReplay(replaySetup.resultTo)) {
+            if(replaySetup != null && comms.SendChatCommand.CanShareReplay(replaySetup.resultTo)) {
                 // start sharing process
                 shareButton.OnClick += (ButtonSymbol obj) => {
-                    com.torvinex.wolf.comms.SendChatCommand.StartShareReplay(replaySetup.resultTo, (bool shared) => {
+                    comms.SendChatCommand.StartShareReplay(replaySetup.resultTo, (bool shared) => {
                         if(shared) {
                             shareButton.gameObject.SetActive(false);
                         }

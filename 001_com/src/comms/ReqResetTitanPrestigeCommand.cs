@@ -5,19 +5,19 @@ using com.torvinex.wolf.config;
 namespace comms
 {
     /// <summary>
-    /// Pays to give a titan back all its allowed prestiges; spent and reset when the request is
-    /// built, and onDone runs once the server has answered.
+    /// Pays to give a titan back all its allowed prestiges; a currency cost is spent and the count
+    /// reset when the request is built, and onDone runs once the server has answered.
     /// </summary>
     public class ReqResetTitanPrestigeCommand : WolfServiceCommand
     {
         private TitanTemplate titan;
-        private Resource cost;
+        private BaseReward cost;
 
         public ReqResetTitanPrestigeCommand()
         {
         }
 
-        public static void ResetTitanPrestige(TitanTemplate titan, Resource cost, Action onDone)
+        public static void ResetTitanPrestige(TitanTemplate titan, BaseReward cost, Action onDone)
         {
             ReqResetTitanPrestigeCommand command = new ReqResetTitanPrestigeCommand { titan = titan, cost = cost };
             command.Execute(resp =>
@@ -32,13 +32,18 @@ namespace comms
         protected override void Execute(WolfServiceReq req)
         {
             UserProfile profile = Session.Instance.Profile;
-            profile.Resources.Spend(cost);
+            CurrencyReward currency = cost as CurrencyReward;
+            Resource spent = currency != null ? currency.resource : null;
+            if (spent != null)
+            {
+                profile.Resources.Spend(spent);
+            }
             profile.Titans.ResetNumPrestigesAllowed(titan);
 
             req.resetTitanPrestige = new ReqResetTitanPrestige
             {
                 titanId = titan.id,
-                spent = cost
+                spent = spent
             };
         }
     }
