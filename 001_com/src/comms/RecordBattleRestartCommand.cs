@@ -59,9 +59,9 @@ namespace comms
         {
             var dialogData = new BasicDialog.DialogData("title-headline-2")
             {
-                Title = "findplayer-noplayer-title".Tran("Multiplayer"),
-                Headline = "findplayer-noplayer-headline".Tran("Sorry!"),
-                Body = "findplayer-noplayer".Tran("Sorry there is no one to attack.")
+                Title = Lang.Tran("findplayer-noplayer-title", "Multiplayer"),
+                Headline = Lang.Tran("findplayer-noplayer-headline", "Sorry!"),
+                Body = Lang.Tran("findplayer-noplayer", "Sorry there is no one to attack.")
             };
             BasicDialog.Show(dialogData);
         }
