@@ -12,9 +12,8 @@ namespace com.torvinex.network
     /// length and its bytes (the framing of 004_comms): the header written with SANetworkSerializer,
     /// then the service body. Replies come back the same way, a ServerClientMessageHeader frame and
     /// a body frame, unpacked when the header says compressed. Connecting and reading run on
-    /// background threads; listeners are called through the SynchronizationContext current when
-    /// the network was created (the engine's main thread), or on the reading thread when there is
-    /// none.
+    /// background threads; listeners are called on the thread that created the network, through
+    /// its SynchronizationContext, or through NetworkDispatcher's frame update where it has none.
     /// </summary>
     public class SANetwork : INetwork
     {
@@ -52,6 +51,10 @@ namespace com.torvinex.network
         {
             this.connectionInfo = connectionInfo;
             context = SynchronizationContext.Current;
+            if (context == null)
+            {
+                NetworkDispatcher.EnsureCreated();
+            }
         }
 
         /// <summary>
@@ -318,7 +321,7 @@ namespace com.torvinex.network
             }
             else
             {
-                action();
+                NetworkDispatcher.Post(action);
             }
         }
 
