@@ -82,7 +82,7 @@ namespace comms
 					callback();
 				}
 
-				Logger.InfoCh (LogChannel.COMMS, "Consume status=", resp.status, purchase);
+				Logger.InfoCh (com.torvinex.wolf.config.LogChannel.COMMS, "Consume status=", resp.status, purchase);
 			}
 		}
 	}

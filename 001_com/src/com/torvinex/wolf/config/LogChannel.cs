@@ -33,6 +33,12 @@ public class LogChannel : RakshaItem
     
     [DefaultValue((bool)false)]
     public bool Error;
+
+    /// <summary>
+    /// Channel names the comms commands log under.
+    /// </summary>
+    public const string COMMS = "comms";
+    public const string CONTESTS = "contests";
     
     
     
