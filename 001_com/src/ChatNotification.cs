@@ -126,7 +126,7 @@ public class ChatNotification : NotificationBase, IChatItem
 		{
             chat.FindWhisperChannel(RECRUITMENT_CHANNEL_FAKE_CLIDE, true, Lang.Tran("recruitment-inbox-chat-heading", "Recruitment Inbox"), null).Add(this, unreadOnly);
         }
-		else if (SenderClide != Profile.Clide || period != NotificationPeriod.Immediate)
+		else if (SenderClide != Profile.Clide || period != NotificationPeriod.Live)
 		{
 			if (!chat.IsMuted(SenderClide))
 			{

@@ -282,7 +282,7 @@ public class UserDonatedTroops : PlayerComponent {
 
         // Only a current-state notice of the player's own request is trusted to replace the
         // received troop list; past notices and other players' requests leave it untouched.
-        if(period == NotificationPeriod.CurrentState && request.RequesterClide == Profile.Clide)
+        if(period == NotificationPeriod.AtSync && request.RequesterClide == Profile.Clide)
         {
             TroopsReceived.Clear();
             TroopsReceived.AddRange(request.Donations);

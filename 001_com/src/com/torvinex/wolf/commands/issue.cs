@@ -42,9 +42,9 @@ namespace com.torvinex.wolf.commands
 		[System.ComponentModel.DefaultValueAttribute((string)null)]
 		public com.torvinex.wolf.commands.EliteChangeTO eliteChange;
 		[System.ComponentModel.DefaultValueAttribute((string)null)]
-		public com.torvinex.wolf.commands.TroopDonationReqNotificationTO troopDonationRequest;
+		public com.torvinex.wolf.model.TroopDonationReqNotificationTO troopDonationRequest;
 		[System.ComponentModel.DefaultValueAttribute((string)null)]
-		public com.torvinex.wolf.commands.TroopDonationNotificationTO troopDonation;
+		public com.torvinex.wolf.model.TroopDonationNotificationTO troopDonation;
 		[System.ComponentModel.DefaultValueAttribute((string)null)]
 		public com.torvinex.wolf.commands.SystemMessageTO systemMessage;
 		[System.ComponentModel.DefaultValueAttribute((string)null)]
@@ -132,10 +132,10 @@ namespace com.torvinex.wolf.commands
 					this.eliteChange = (com.torvinex.wolf.commands.EliteChangeTO)_input.ReadObject(typeof(com.torvinex.wolf.commands.EliteChangeTO));
 					break;
 				case 17:
-					this.troopDonationRequest = (com.torvinex.wolf.commands.TroopDonationReqNotificationTO)_input.ReadObject(typeof(com.torvinex.wolf.commands.TroopDonationReqNotificationTO));
+					this.troopDonationRequest = (com.torvinex.wolf.model.TroopDonationReqNotificationTO)_input.ReadObject(typeof(com.torvinex.wolf.model.TroopDonationReqNotificationTO));
 					break;
 				case 18:
-					this.troopDonation = (com.torvinex.wolf.commands.TroopDonationNotificationTO)_input.ReadObject(typeof(com.torvinex.wolf.commands.TroopDonationNotificationTO));
+					this.troopDonation = (com.torvinex.wolf.model.TroopDonationNotificationTO)_input.ReadObject(typeof(com.torvinex.wolf.model.TroopDonationNotificationTO));
 					break;
 				case 19:
 					this.systemMessage = (com.torvinex.wolf.commands.SystemMessageTO)_input.ReadObject(typeof(com.torvinex.wolf.commands.SystemMessageTO));
