@@ -3,6 +3,11 @@ using UnityEngine;
 
 public class EliteModeStage : ContestStageBase
 {
+	/// <summary>
+	/// The elite round (day) the contest is in, as the last state gave it.
+	/// </summary>
+	public int CurrentRound { get; protected set; }
+
 	public EliteModeStage()
 	{
 	}

@@ -126,7 +126,7 @@ public class TitanGearValidator : PlayerComponent {
                     new RequirementContext(profile, null, null, null);
 
             ResourcePredicate costToEquipPredicate = ResourcePredicate.Create(gear.costToEquip);
-            RequirementResult result = Requirements.Eval(costToEquipPredicate, ctx);
+            Requirements.EvalResult result = Requirements.Eval(costToEquipPredicate, ctx);
             if (!result.Passed) {
                 return EquipGearValid.INVALID_CANNOT_AFFORD_TO_EQUIP;
             }       
@@ -146,7 +146,7 @@ public class TitanGearValidator : PlayerComponent {
                     new RequirementContext(profile, null, null, null);
 
             ResourcePredicate costToUnEquipPredicate = ResourcePredicate.Create(gear.costToUnEquip);
-            RequirementResult result = Requirements.Eval(costToUnEquipPredicate, ctx);
+            Requirements.EvalResult result = Requirements.Eval(costToUnEquipPredicate, ctx);
             if (!result.Passed) {
                 return UnEquipGearValid.INVALID_CANNOT_AFFORD_TO_UNEQUIP;
             }

@@ -51,10 +51,10 @@ public class WorldActions
 		var caster = owners.UserOwner;
 		// With the Attacker side, the caster is the attacker unless that is the user, in which
 		// case the defender casts. Any other side casts as the user.
-		if (action.caster == BattleSide.Attacker)
+		if (action.caster == AbilityTargets.Enemy)
 		{
-			caster = owners.GetOwner(BattleSide.Attacker);
-			if (caster == owners.UserOwner) { caster = owners.GetOwner(BattleSide.Defender); }
+			caster = owners.GetOwner((int)BattleSide.Attacker);
+			if (caster == owners.UserOwner) { caster = owners.GetOwner((int)BattleSide.Defender); }
 		}
 
 		// The caster is both source and target. action.x and action.y become the cast point, with
