@@ -1,0 +1,6 @@
+/// <summary>
+/// Event raised when the player accepts the terms and conditions.
+/// </summary>
+public struct OnAcceptedTermAndConditions
+{
+}

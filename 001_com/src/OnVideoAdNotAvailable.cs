@@ -1,0 +1,6 @@
+/// <summary>
+/// Event raised when no video ad is available to show.
+/// </summary>
+public struct OnVideoAdNotAvailable
+{
+}
