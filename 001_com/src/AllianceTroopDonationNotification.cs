@@ -7,7 +7,7 @@ using com.torvinex.wolf.model;
 /// </summary>
 public class AllianceTroopDonationNotification : NotificationBase
 {
-    private TroopDonationNotificationTO donationTo;
+    private com.torvinex.wolf.model.TroopDonationNotificationTO donationTo;
 
     public override void PopulateFromTo(NotificationTO notificationTo)
     {

@@ -54,7 +54,7 @@ public class AllianceTroopDonationRequestNotification : NotificationBase, IChatI
     public override void PopulateFromTo(NotificationTO notificationTo)
     {
         base.PopulateFromTo(notificationTo);
-        TroopDonationReqNotificationTO to = notificationTo.troopDonationRequest;
+        var to = notificationTo.troopDonationRequest;
         RequesterClide = to.clide;
         RequesterName = to.playerName;
         RequesterPortalLevel = to.portalLevel;
