@@ -43,7 +43,7 @@ public class AutoFlagColour : MonoBehaviour
 		{
 			// The rival alliance is looked up only when the player has an alliance; every other
 			// mode, or no alliance, leaves the widgets untouched.
-			WarStageSessionFacet warStage = Session.Instance.Contests.GetWarStage(RelicUtils.GetContestTypeForUIMagic());
+			WarContestStage warStage = Session.Instance.Contests.GetWarStage(RelicUtils.GetContestTypeForUIMagic());
 			Setup(warStage.GetRivalAlliance());
 			return;
 		}

@@ -272,7 +272,7 @@ public sealed class ChestDialog : BasicDialog
 		RequirementTemplate skipRequirement = Config.Globals.canSkipChestOpeningRequirement;
 		if (skipRequirement != null)
 		{
-			Requirement req = Requirements.Eval(BasePredicate.Create(skipRequirement), Session.Instance.RequirementContext);
+			Requirements.EvalResult req = Requirements.Eval(BasePredicate.Create(skipRequirement), Session.Instance.RequirementContext);
 			requirementMet = req.Passed;
 		}
 

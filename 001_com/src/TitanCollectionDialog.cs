@@ -40,7 +40,7 @@ public class TitanCollectionDialog : BaseDialog
 
 	private int GetTitanTrialRoosterCount()
 	{
-		QuestsProfile profile = Session.Instance.Profile.Quests;
+		UserQuests profile = Session.Instance.Profile.Quests;
 		return profile.GetNumClaimableTitanTrials();
 	}
 	

@@ -54,7 +54,7 @@ namespace comms
 		        Resource res = ((CurrencyReward)reward).resource;
 	            if (res.type == ResourceType.Gold)
 	            {
-	                UserStatistics stats = profile.Stats;
+	                PlayerStats stats = profile.Stats;
 	                stats.AddStat("gold-chest-reward", res.amount);
 
 	                long now = Wolf.BasicServerTime.Instance.GetCurrentTimeLongMs();
