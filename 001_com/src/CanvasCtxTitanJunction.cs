@@ -156,7 +156,7 @@ public class CanvasCtxTitanJunction : CanvasContextBase
 			{
 				if (troop != null)
 				{
-					titanPortrait.SetTemplate( (troop as BaseTemplate), titanTemplate );
+					titanPortrait.SetTemplate( troop, titanTemplate );
 				}
 				else
 				{

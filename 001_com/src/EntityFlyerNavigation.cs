@@ -54,7 +54,7 @@ public class EntityFlyerNavigation : EntityNavigation
 		float deltaTime = World.TickDeltaTime;
 
 		//wait until combat moves past the first stage
-		while (World.BattleDirector != null && World.BattleDirector.Stage == BattleStage.LEVEL_0)
+		while (World.BattleDirector != null && World.BattleDirector.Stage == BattleDirectorStage.NotStarted)
 		{
 			yield return null;
 		}

@@ -65,7 +65,7 @@ public class TitanTrialsDetailItem : MonoBehaviour
 
 				if(titanRarityLabelBG != null)
 				{
-					Rarity rarity = TitanUtils.GetRarity((titanTemplate as BaseTitanTemplate));
+					Rarity rarity = TitanUtils.GetRarity(titanTemplate);
 					ConfigUtils.SetRaritySpriteColour(titanRarityLabelBG, rarity);
 				}
 				
