@@ -74,7 +74,7 @@ public class AllianceInfo : AllianceComponent
             MotdDate = DateUtils.UnixTimeStampToDateTime(to.motdTimestamp);
 
         // A record with None does not clear a verification that was already set.
-        if (to.verification != VerificationType.None)
+        if (to.verification != VerificationType.NotVerified)
             Verification = to.verification;
     }
 
@@ -139,7 +139,7 @@ public class AllianceInfo : AllianceComponent
         if (iconName)
         {
             //set Icon If Alliance Verified
-            if (Verification != VerificationType.None && iconName.InternalIconSprite && Config.UIConfig.verifiedAllianceIcon != null)
+            if (Verification != VerificationType.NotVerified && iconName.InternalIconSprite && Config.UIConfig.verifiedAllianceIcon != null)
             {
                 ResourceLoader.Instance.LoadInto(iconName.InternalIconSprite, Config.UIConfig.verifiedAllianceIcon, true);
                 iconName.Set(iconName.InternalIconSprite.spriteName, Alliance.Name);

@@ -43,7 +43,7 @@ public sealed class AllianceRecommendedItem : MonoBehaviour
         {
             // The icon shows only when the alliance has a verification and a verified icon is
             // configured.
-            if (alliance.verification != com.torvinex.wolf.model.Verification.NONE && Config.UIConfig.verifiedAllianceIcon != null)
+            if (alliance.verification != com.torvinex.wolf.model.VerificationType.NotVerified && Config.UIConfig.verifiedAllianceIcon != null)
             {
                 ResourceLoader.Instance.LoadInto(verifiedIcon, Config.UIConfig.verifiedAllianceIcon, true);
                 verifiedIcon.enabled = true;
