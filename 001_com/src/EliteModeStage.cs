@@ -8,6 +8,14 @@ public class EliteModeStage : ContestStageBase
 	/// </summary>
 	public int CurrentRound { get; protected set; }
 
+	/// <summary>
+	/// The elite mode settings of the contest this stage belongs to; null without them.
+	/// </summary>
+	public EliteModeConfig EliteConfg
+	{
+		get { return ContestTemplate != null ? ContestTemplate.contestConfig as EliteModeConfig : null; }
+	}
+
 	public EliteModeStage()
 	{
 	}

@@ -811,7 +811,7 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic
             }
 
             // titan resource drop bonuses
-            LiveResourceDropEvent titanResourceDropEvent = null;
+            PointsEvent titanResourceDropEvent = null;
             int titanBonus = 0;
             PointsEvent titanPointsEvent = ResourceDropEventUtils.GetTitanPointsEvent(TileWorld.Primary, template);
             if (titanPointsEvent != null)
