@@ -354,9 +354,9 @@ public class LiveOpsBundleButton : MonoBehaviour
                 // repeated every poll.
                 bool updateBundleOnHUD = (currentBundle == null || AreBundlesDifferentForHUD(hudBundle, currentBundle));
 
-                LiveStates bundleState = Config.LiveHandle.ShouldLiveOpsBundleBeDisplayed(hudBundle, Config.Shared);
+                LiveConfigHandle.LiveBundleState bundleState = Config.LiveHandle.ShouldLiveOpsBundleBeDisplayed(hudBundle, Config.Shared);
                 // Still in the right state
-                if (bundleState == LiveStates.Live)
+                if (bundleState == LiveConfigHandle.LiveBundleState.OK)
                 {
                     double totalSecondsUntilEnd = timeUntilEnd.TotalSeconds;
                     // Shortens the wait to the time left. For example, refresh 60s with 12s left
