@@ -32,7 +32,7 @@ public class AllianceMembers : AllianceComponent
     public bool Loaded { get; private set; }
 
     public List<AllianceMember> AllMembers { get { return members; } }
-    public List<AllianceMember> Members { get { return members; } }
+    public new List<AllianceMember> Members { get { return members; } }
 
     public int Count
     {
