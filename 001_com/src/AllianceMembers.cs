@@ -120,6 +120,11 @@ public class AllianceMembers : AllianceComponent
     /// </summary>
     public void Update(AllianceMembershipRequestTO membership)
     {
+        // A change that names another alliance is not about these members.
+        if (!string.IsNullOrEmpty(membership.allianceId) && membership.allianceId != Alliance.Id)
+        {
+            return;
+        }
         AllianceMember member = Find(membership.clide);
         switch (membership.status)
         {
@@ -220,9 +225,11 @@ public class AllianceMembers : AllianceComponent
 
         comms.GetAllianceMembersCommand.Request(Alliance, resp =>
         {
-            if (onLoaded != null)
+            // A reply without the members leaves the list unloaded, as if offline.
+            Action done = Loaded ? onLoaded : onOffline;
+            if (done != null)
             {
-                onLoaded();
+                done();
             }
         }, onOffline);
     }
