@@ -52,7 +52,7 @@ public class KingDefeatedDialog : BaseDialog
 				var chatManager = Session.Instance.Chat;
 				if(chatManager != null)
 				{
-					var chatChannel = chatManager.FindScopeChannel(warContestType == ContestType.RelicWar ? ChatTO.Scope.RELIC_ALLIANCE : ChatTO.Scope.KINGDOM_ALLIANCE, true);
+					var chatChannel = chatManager.FindScopeChannel(warContestType == ContestType.RelicWar ? ChatTO.Scope.RelicWar : ChatTO.Scope.KingdomRaid, true);
 					if (chatChannel != null)
 					{
 						// The channel is tagged with this stage's contest id before the message is
