@@ -121,6 +121,8 @@ public class ChatsManager
 			}
 			channels.Add(channel);
 		}
+		// Listed in scope order (global first), whatever order the chats arrived in.
+		channels.Sort((a, b) => a.Scope.CompareTo(b.Scope));
 		return channels;
 	}
 
