@@ -7,7 +7,7 @@ using com.torvinex.wolf.model;
 /// </summary>
 public class AllianceTroopDonationNotification : NotificationBase
 {
-    private com.torvinex.wolf.model.TroopDonationNotificationTO donationTo;
+    private com.torvinex.wolf.commands.TroopDonationNotificationTO donationTo;
 
     public override void PopulateFromTo(NotificationTO notificationTo)
     {

@@ -44,7 +44,7 @@ namespace com.torvinex.wolf.commands
 		[System.ComponentModel.DefaultValueAttribute((string)null)]
 		public com.torvinex.wolf.model.TroopDonationReqNotificationTO troopDonationRequest;
 		[System.ComponentModel.DefaultValueAttribute((string)null)]
-		public com.torvinex.wolf.model.TroopDonationNotificationTO troopDonation;
+		public com.torvinex.wolf.commands.TroopDonationNotificationTO troopDonation;
 		[System.ComponentModel.DefaultValueAttribute((string)null)]
 		public com.torvinex.wolf.commands.SystemMessageTO systemMessage;
 		[System.ComponentModel.DefaultValueAttribute((string)null)]
@@ -135,7 +135,7 @@ namespace com.torvinex.wolf.commands
 					this.troopDonationRequest = (com.torvinex.wolf.model.TroopDonationReqNotificationTO)_input.ReadObject(typeof(com.torvinex.wolf.model.TroopDonationReqNotificationTO));
 					break;
 				case 18:
-					this.troopDonation = (com.torvinex.wolf.model.TroopDonationNotificationTO)_input.ReadObject(typeof(com.torvinex.wolf.model.TroopDonationNotificationTO));
+					this.troopDonation = (com.torvinex.wolf.commands.TroopDonationNotificationTO)_input.ReadObject(typeof(com.torvinex.wolf.commands.TroopDonationNotificationTO));
 					break;
 				case 19:
 					this.systemMessage = (com.torvinex.wolf.commands.SystemMessageTO)_input.ReadObject(typeof(com.torvinex.wolf.commands.SystemMessageTO));
