@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 
+using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 
@@ -82,22 +83,24 @@ public class AllianceProjectStatus
     }
 
     /// <summary>
-    /// Puts a donor's record (from a donation notification) in place of the one held for that
-    /// player, adding the difference to the total.
+    /// Takes a donation notification: the project's new total, and the donor's total on the level
+    /// (the donor's record is added when the level has none).
     /// </summary>
-    public void UpdateDonation(AllianceProjectDonationTO donation)
+    public void UpdateDonation(AllianceProjectDonationNotifcationTO donation)
     {
-        int index = Donations.FindIndex(d => d.clide == donation.clide);
-        if (index >= 0)
+        AllianceProjectDonationTO record = Donations.Find(d => d.clide == donation.clide);
+        if (record == null)
         {
-            TotalDonated += donation.donated64 - Donations[index].donated64;
-            Donations[index] = donation;
+            record = new AllianceProjectDonationTO()
+            {
+                clide = donation.clide,
+                playerName = donation.playerName,
+                projectTemplateId = donation.projectTemplateId
+            };
+            Donations.Add(record);
         }
-        else
-        {
-            TotalDonated += donation.donated64;
-            Donations.Add(donation);
-        }
+        record.donated64 = donation.playerDonated64;
+        TotalDonated = donation.totalDonated64;
         OnUpdated(Complete);
     }
 

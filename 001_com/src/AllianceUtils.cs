@@ -97,7 +97,7 @@ public static class AllianceUtils
 	    return count == 1 ? GetLocalisedRoleSingular(role, false) : GetLocalisedRolePlural(role);
 	}
 
-	public static string GetNameIdSingular(this AllianceRole role, bool female)
+	public static string GetNameIdSingular(this AllianceRole role, bool female = false)
 	{
 	    return GetRoleSingularTranId(role.id, female);
 	}
