@@ -33,8 +33,8 @@ public class EliteModeNone : EliteModeStage {
             return;
         }
 
-        int addedHonour = resources.Get(ResourceType.HONOUR);
-        int userHonour = profile.Resources.Get(ResourceType.HONOUR);
+        int addedHonour = resources.Get(ResourceType.Honour);
+        int userHonour = profile.Resources.Get(ResourceType.Honour);
 
         uint requiredHonor = Config.Globals.eliteModeHonourThreshold;
         // userHonour already includes this battle's honour; with threshold 100, 95 before and 10
@@ -43,7 +43,7 @@ public class EliteModeNone : EliteModeStage {
 			if (ShouldCapHonor()) {
             	// Capping only changes the stored value; the crossing test below still uses the
             	// uncapped figure.
-            	profile.Resources.Set(ResourceType.HONOUR, (int)requiredHonor);
+            	profile.Resources.Set(ResourceType.Honour, (int)requiredHonor);
 			}
 
 			if ((userHonour - addedHonour) < requiredHonor) {

@@ -75,6 +75,7 @@ public class UserContests : PlayerComponent
 	public KingdomLeagueStage KingdomLeague { get { return Get(ContestType.KingdomLeague) as KingdomLeagueStage; } }
 	public WarContestStage RelicWar { get { return Get(ContestType.RelicWar) as WarContestStage; } }
 	public KingdomLeagueStage RelicLeague { get { return Get(ContestType.RelicLeague) as KingdomLeagueStage; } }
+	public EliteModeStage EliteMode { get { return Get(ContestType.EliteMode) as EliteModeStage; } }
 	
 	public void PopulateFromTOs(ContestTO[] contests)
 	{
@@ -151,7 +152,7 @@ public class UserContests : PlayerComponent
 		}
 		
 		ContestType type = contest.type;
-		if (type == ContestType.Unset)
+		if (type == ContestType.ContestTypeUnknown)
 			return;
 		
 		if(stage == null)
@@ -233,7 +234,7 @@ public class UserContests : PlayerComponent
 		if (contest != null)
 		{
 			ContestType type = contest.type;
-			if (type == ContestType.Unset)
+			if (type == ContestType.ContestTypeUnknown)
 				return;
 
 			ContestStage stage = Array.Find(contest.stages, s => s.id == pastState.contestStage);
