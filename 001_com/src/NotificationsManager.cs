@@ -160,7 +160,7 @@ public class NotificationsManager
     /// Marks every registered notification the matcher accepts; the matcher is expected to exclude
     /// the parent itself.
     /// </summary>
-    public void SupersedPastNotificationsOf(NotificationBase parent, System.Predicate<NotificationBase> matcher)
+    public void SupersedPastNotificationsOf(NotificationBase parent, Predicate<NotificationBase> matcher)
     {
         for (int i = 0, imax = supersedables.Count; i < imax; i++)
         {
