@@ -1041,7 +1041,7 @@ public static class ConfigUtils {
         return toReturn;
     }
 
-    public static bool ElementsMatch(TitanElementType reqElement, TitanElementType compElement) {
+    public static bool ElementsMatch(this TitanElementType reqElement, TitanElementType compElement) {
         return reqElement == compElement || compElement == TitanElementType.TitanElementWildcard || reqElement == TitanElementType.TitanElementWildcard;
     }
 

@@ -10,9 +10,22 @@ public static class DateUtils
 	/// </summary>
 	private static DateTime epoch = new DateTime(1970, 1, 1);
 	
-	public static DateTime UnixTimeStampToDateTime(long unixTimeStampInMS)
+	public static DateTime UnixTimeStampToDateTime(this long unixTimeStampInMS)
 	{
 		return epoch.AddMilliseconds(unixTimeStampInMS);
+	}
+
+	/// <summary>
+	/// The same conversion under the names other callers use.
+	/// </summary>
+	public static DateTime UnixMsToDateTime(this long unixTimeStampInMS)
+	{
+		return UnixTimeStampToDateTime(unixTimeStampInMS);
+	}
+
+	public static DateTime ToDateTimeMs(this ulong unixTimeStampInMS)
+	{
+		return UnixTimeStampToDateTime((long)unixTimeStampInMS);
 	}
 	
 	public static long DateTimeToUnixMSTimestamp(DateTime dateTime)
