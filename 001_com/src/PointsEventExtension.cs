@@ -58,7 +58,7 @@ public static class PointsEventExtension
 
         // The window runs from event start to visible end, not from visible start, so an event
         // still matches after it ends while it stays visible. It does not match before it starts.
-        return Array.FindAll(Config.LiveConfig.pointsEvents, x => (x.hasLeaderboard || x.hasTotaliser) && x.statId == statId && timeStamp >= x.eventStartTime && timeStamp < x.visibleEndTime && x.CheckStatus());
+        return Array.FindAll(Config.LiveConfig.pointsEvents, x => (x.hasLeaderboard || x.hasTotaliser) && x.statId == statId && timeStamp >= (long)x.eventStartTime && timeStamp < (long)x.visibleEndTime && x.CheckStatus());
     }
 
     // Checks to see if the event is available according to its live status
@@ -74,18 +74,18 @@ public static class PointsEventExtension
     /// </summary>
     public static bool IsVisible(this PointsEvent pointsEvent, long timeStamp)
     {
-        return (timeStamp >= pointsEvent.visibleStartTime && timeStamp < pointsEvent.visibleEndTime);
+        return (timeStamp >= (long)pointsEvent.visibleStartTime && timeStamp < (long)pointsEvent.visibleEndTime);
     }
 
     // Checks to see if the event is active right now
     public static bool IsActive(this PointsEvent pointsEvent, long timeStamp)
     {
-        return timeStamp >= pointsEvent.eventStartTime && timeStamp < pointsEvent.eventEndTime;
+        return timeStamp >= (long)pointsEvent.eventStartTime && timeStamp < (long)pointsEvent.eventEndTime;
     }
 
     public static bool IsStarted(this PointsEvent pointsEvent, long timeStamp)
     {
-        return timeStamp >= pointsEvent.eventStartTime;
+        return timeStamp >= (long)pointsEvent.eventStartTime;
     }
 
     // Returns the next time something about this event changes state
@@ -95,13 +95,13 @@ public static class PointsEventExtension
         long timeStamp = DateUtils.DateTimeToUnixMSTimestamp(serverTime);
         DateTime? nextChange = null;
 
-        if (timeStamp < pointsEvent.eventStartTime)
+        if (timeStamp < (long)pointsEvent.eventStartTime)
         {
-            nextChange = DateUtils.UnixTimeStampToDateTime(pointsEvent.eventStartTime);
+            nextChange = DateUtils.UnixTimeStampToDateTime((long)pointsEvent.eventStartTime);
         }
-        else if (timeStamp < pointsEvent.eventEndTime)
+        else if (timeStamp < (long)pointsEvent.eventEndTime)
         {
-            nextChange = DateUtils.UnixTimeStampToDateTime(pointsEvent.eventEndTime);
+            nextChange = DateUtils.UnixTimeStampToDateTime((long)pointsEvent.eventEndTime);
         }
 
         // Null once the event has ended, so nothing is left to schedule.
@@ -280,15 +280,15 @@ public static class PointsEventExtension
 
     public static void SetupCountdown(PointsEvent pointsEvent, Countdown countDown, long timeStamp)
     {
-        if (timeStamp < pointsEvent.eventStartTime)
+        if (timeStamp < (long)pointsEvent.eventStartTime)
         {
             countDown.SetFormatTran("points-event-countdown-pre");
-            countDown.SetTargetTime(DateUtils.UnixTimeStampToDateTime(pointsEvent.eventStartTime));
+            countDown.SetTargetTime(DateUtils.UnixTimeStampToDateTime((long)pointsEvent.eventStartTime));
         }
-        else if (timeStamp < pointsEvent.eventEndTime)
+        else if (timeStamp < (long)pointsEvent.eventEndTime)
         {
             countDown.SetFormatTran("points-event-countdown-active");
-            countDown.SetTargetTime(DateUtils.UnixTimeStampToDateTime(pointsEvent.eventEndTime));
+            countDown.SetTargetTime(DateUtils.UnixTimeStampToDateTime((long)pointsEvent.eventEndTime));
         }
         else
         {

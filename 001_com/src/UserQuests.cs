@@ -108,7 +108,7 @@ public class TimedQuestStatus : QuestStatus
         long currentServerTime = Wolf.BasicServerTime.Instance.GetCurrentTimeLongMs();
         // The server time must fall in [startTime, endTime), where the end is exclusive. Outside
         // that window the quest cannot be completed, whatever the stat shows.
-        if (currentServerTime < timedQuest.startTime || currentServerTime >= timedQuest.endTime)
+        if (currentServerTime < (long)timedQuest.startTime || currentServerTime >= (long)timedQuest.endTime)
             return false;
 
         // Progress counts only the change in the stat within the quest window, not its total
@@ -137,8 +137,8 @@ public class TimedQuestStatus : QuestStatus
         timedQuest = template;
 
         if (timedQuest != null) {
-            questStartTime = DateUtils.UnixTimeStampToDateTime(timedQuest.startTime);
-            questEndTime = DateUtils.UnixTimeStampToDateTime(timedQuest.endTime);
+            questStartTime = DateUtils.UnixTimeStampToDateTime((long)timedQuest.startTime);
+            questEndTime = DateUtils.UnixTimeStampToDateTime((long)timedQuest.endTime);
         }
     }
 

@@ -224,7 +224,7 @@ public abstract class WarContestStage : ContestStageBase {
 
    public Dictionary<string, WarContestStage.TitanUsedData> GetAllTitansUsedData(string clide, Alliance alliance) {
       Dictionary<string, WarContestStage.TitanUsedData> dictionary = new Dictionary<string, WarContestStage.TitanUsedData>();
-      bool flag = RelicUtils.ContestUsesTitanOnlyOnce((ContestStageBase)this);
+      bool flag = RelicUtils.ContestUsesTitanOnlyOnce(this);
       // Stays empty unless the contest allows each titan only once.
       if (flag && this.WarProgresses != null && (!string.IsNullOrEmpty(clide) && alliance != null)) {
          foreach (WarProgressItemTO warProgress in this.WarProgresses) {
@@ -269,7 +269,7 @@ public abstract class WarContestStage : ContestStageBase {
 
    public List<string> GetAllTitansUsed(string clide, Alliance alliance) {
       List<string> stringList = new List<string>();
-      bool flag = RelicUtils.ContestUsesTitanOnlyOnce((ContestStageBase)this);
+      bool flag = RelicUtils.ContestUsesTitanOnlyOnce(this);
       // Same filters as GetAllTitansUsedData; a titan used twice appears twice here.
       if (flag && this.WarProgresses != null && (!string.IsNullOrEmpty(clide) && alliance != null)) {
          foreach (WarProgressItemTO warProgress in this.WarProgresses) {
