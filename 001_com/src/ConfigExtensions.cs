@@ -803,8 +803,8 @@ public static class ConfigExtensions
     {
         // Both ends of the window are inclusive. The timestamp must be in the same units as
         // startTime and donationEndTime.
-        return timestamp >= project.startTime &&
-            timestamp <= project.donationEndTime && IsStatusActive(project);
+        return timestamp >= (long)project.startTime &&
+            timestamp <= (long)project.donationEndTime && IsStatusActive(project);
     }
 
     public static AllianceProjectTemplate GetNextLevel(this AllianceProjectTemplate template)

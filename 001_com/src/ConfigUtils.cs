@@ -182,7 +182,7 @@ public static class ConfigUtils {
     /// <summary>
     /// Create a resource
     /// </summary>
-    public static Resource CreateResource(ResourceType type, int amount) {
+    public static Resource CreateResource(this ResourceType type, int amount) {
         return new Resource(Config.GameHandle.Root) { amount = amount, type = type };
     }
 

@@ -87,7 +87,7 @@ public class PlayerTroops : PlayerComponent
 
 		foreach (TroopTemplate troopTemplate in GetTroopsAvailable())
 		{
-			TroopTemplate nextLevelTroop = EntityConfigUtils.FindNextLevel(troopTemplate, pastLast: false);
+			TroopTemplate nextLevelTroop = EntityConfigUtils.FindNextLevel(troopTemplate);
 
 			if (nextLevelTroop != null)
 			{
@@ -459,7 +459,7 @@ public class PlayerTroops : PlayerComponent
 
 	public void ChangedSquadSelection()
 	{
-		Profile.Info.SetSwitch(SWITCH_ID_PREFILL_SQUADS, true, immediateSend: true);
+		Profile.Info.SetSwitch(SWITCH_ID_PREFILL_SQUADS, true, sendToServer: true);
 	}
 
 	public float DefensivePower

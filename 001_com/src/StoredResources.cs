@@ -69,7 +69,7 @@ public class StoredResources
 
     public bool CanAfford(ResourceType type, int amount)
     {
-        return type == ResourceType.None || Get(type) >= amount;
+        return type == ResourceType.NA || Get(type) >= amount;
     }
 
     public void Spend(StoredResources resources)

@@ -36,7 +36,7 @@ public class SystemMessageNotification : NotificationBase
 					// Any scope other than Dialog or Toast shows nothing.
 					switch(this.systemMessage.scope)
 					{
-						case SystemMessageTO.Scope.Dialog:
+						case SystemMessageTO.Scope.Prompt:
 							BasicDialog.Show(message, null);
 							break;
 

@@ -495,7 +495,7 @@ public class TitanGear : PlayerComponent
 
         foreach (TitanGearTO gearTO in usedGear)
         {
-            if (validator.EquippedGearIsStillValid(gearTO) == TitanGearValidator.GearValidation.VALID &&
+            if (validator.EquippedGearIsStillValid(gearTO) == TitanGearValidator.EquippedGearValid.VALID &&
                 gearTO.GearTemplate().boostWhenEquipped != null)
             {
                 boosts.Add(gearTO.GearTemplate().boostWhenEquipped);

@@ -748,7 +748,7 @@ public class WorldTriggers : TileWorldComponent
 		var oldValue = GetVariable(action.key);
 		var newValue = oldValue;
 
-		if (action.mode == WorldVariableMode.Modify)
+		if (action.mode == WorldVariableMode.Add)
 		{
 			newValue += action.value;
 		}

@@ -20,7 +20,7 @@ public class WorldPlayerInfo
     /// Without a profile, Perks is still set to an empty collection so callers can read it without
     /// a null check.
     /// </summary>
-    public WorldPlayerInfo(int index, PlayerProfile profile)
+    public WorldPlayerInfo(int index, PlayerProfile profile = null)
     {
         Index = index;
         if(profile != null)
@@ -29,7 +29,7 @@ public class WorldPlayerInfo
         }
         else
         {
-            Perks = new PerksCollection(null);
+            Perks = new PerksCollection();
         }
     }
 
