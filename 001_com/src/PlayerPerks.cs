@@ -6,7 +6,7 @@ public class PlayerPerks : PerksCollection,
                            IPlayerComponent
 {
 	public PlayerPerks() :
-		base()
+		base( null)
 	{
 	}
 
