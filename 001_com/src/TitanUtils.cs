@@ -790,7 +790,7 @@ public static class TitanUtils {
         return titan.baseRarity;
     }
     
-    public static Rarity GetRarity(TitanTemplate titan) {
+    public static Rarity GetRarity(this TitanTemplate titan) {
         return Session.Instance.Profile.Titans.GetTitanRarity(titan);
     }
     
