@@ -31,7 +31,7 @@ public static class SymbolUtils {
 /// <summary>
 /// Base attribute class for Symbols, generally marking a component for internal use only.
 /// </summary>
-[AttributeUsage(AttributeTargets.Class)]
+[AttributeUsage(AttributeTargets.Class | AttributeTargets.Field)]
 public class SymbolInternal : Attribute {
 	
 }

@@ -1,0 +1,177 @@
+using com.torvinex.wolf.config;
+using System;
+using System.Collections.Generic;
+using TorviNex.Lang;
+using UnityEngine;
+
+/// <summary>
+/// General message dialog: title, headline, body and one button per entry of DialogData.Buttons.
+/// Any button closes the dialog first, then runs its action (a null action only closes).
+/// </summary>
+public class BasicDialog : BaseDialog
+{
+	/// <summary>
+	/// Dialog id used when the data names none and brings no prefab of its own.
+	/// </summary>
+	public const string DefaultDialogId = "title-headline-1";
+
+	/// <summary>
+	/// What to show. The dialog prefab is Prefab when set, else the prefab of the config dialog
+	/// with id DialogId.
+	/// </summary>
+	public class DialogData
+	{
+		public string DialogId;
+		public string Title;
+		public string Headline;
+		public string Body;
+		/// <summary>
+		/// Button text to action, shown in insertion order.
+		/// </summary>
+		public Dictionary<string, Action> Buttons;
+		public bool PlaySounds = true;
+		public GameObject Prefab;
+
+		public DialogData() : this(DefaultDialogId)
+		{
+		}
+
+		public DialogData(string dialogId)
+		{
+			DialogId = dialogId;
+		}
+	}
+
+	public UILabel HeadlineLabel;
+	public UILabel BodyLabel;
+	public ButtonSymbol[] InternalButtons;
+	public GameObject CloseButton;
+
+	/// <summary>
+	/// A tap on the background closes the dialog only when this is set; otherwise a button must
+	/// be chosen.
+	/// </summary>
+	public bool CloseFromBackgroundShouldClose;
+
+	// The data being shown, readable while the prefab is added (before Setup), so the open
+	// sound already follows PlaySounds.
+	private static DialogData showing;
+	private DialogData data;
+
+	public override bool PlaySounds
+	{
+		get
+		{
+			DialogData d = data ?? showing;
+			return d == null || d.PlaySounds;
+		}
+	}
+
+	public static BasicDialog Show(DialogData data)
+	{
+		UnityEngine.Object prefab = data.Prefab;
+		if (prefab == null)
+		{
+			DialogTemplate template = Config.Shared.GetDialogById(data.DialogId ?? DefaultDialogId);
+			if (template == null || template.prefab == null)
+			{
+				Logger.WarnCh("UI", "Missing dialog: " + data.DialogId);
+				return null;
+			}
+			prefab = ResourceLoader.Instance.Load(template.prefab);
+		}
+
+		BasicDialog dialog;
+		showing = data;
+		try
+		{
+			dialog = RootUI.AddDialogPrefab<BasicDialog>(prefab);
+		}
+		finally
+		{
+			showing = null;
+		}
+
+		if (dialog)
+		{
+			dialog.Setup(data);
+		}
+		return dialog;
+	}
+
+	/// <summary>
+	/// A body-only dialog; with no buttons it gets a single OK that closes it.
+	/// </summary>
+	public static BasicDialog Show(string message, Dictionary<string, Action> buttons)
+	{
+		return Show(new DialogData
+		{
+			Body = message,
+			Buttons = buttons
+		});
+	}
+
+	protected virtual void Setup(DialogData dialogData)
+	{
+		data = dialogData;
+
+		if (Dialog)
+		{
+			Dialog.Title = data.Title;
+		}
+		PopulateUtil.Populate(HeadlineLabel, data.Headline);
+		PopulateUtil.Populate(BodyLabel, data.Body);
+		GameObjectUtils.SetActiveIfExists(CloseButton, false);
+
+		Dictionary<string, Action> buttons = data.Buttons;
+		if (buttons == null || buttons.Count == 0)
+		{
+			buttons = new Dictionary<string, Action> { { Lang.Tran("button-ok", "OK"), null } };
+		}
+
+		int index = 0;
+		foreach (KeyValuePair<string, Action> entry in buttons)
+		{
+			if (InternalButtons == null || index >= InternalButtons.Length)
+			{
+				Logger.WarnCh("UI", "BasicDialog has fewer buttons than given: " + buttons.Count);
+				break;
+			}
+			ButtonSymbol button = InternalButtons[index++];
+			if (!button)
+			{
+				continue;
+			}
+			Action action = entry.Value;
+			button.gameObject.SetActive(true);
+			button.SetText(entry.Key);
+			button.ResetOnClick(b =>
+			{
+				Close();
+				if (action != null)
+				{
+					action();
+				}
+			});
+		}
+
+		// Buttons beyond the given ones are hidden.
+		for (; InternalButtons != null && index < InternalButtons.Length; index++)
+		{
+			GameObjectUtils.SetActiveIfExists(InternalButtons[index], false);
+		}
+	}
+
+	public void ShowCloseButton()
+	{
+		GameObjectUtils.SetActiveIfExists(CloseButton, true);
+	}
+
+	public override void CloseFromBackground()
+	{
+		if (CloseFromBackgroundShouldClose)
+		{
+			base.CloseFromBackground();
+		}
+	}
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Marks a component as a symbol: a reusable UI part driven through its own methods.
+/// </summary>
+public interface Symbolic
+{
+}
