@@ -33,7 +33,7 @@ public static class PopulateUtil
         Populate(label, Lang.Tran(langKey, fallback));
     }
 
-    public static void Populate(UILabel label, string content)
+    public static void Populate(this UILabel label, string content)
     {
         if (label)
 			label.text = content;
@@ -44,7 +44,7 @@ public static class PopulateUtil
 	/// </summary>
 	/// <param name="label">Label to populate into</param>
 	/// <param name="num">Number to populate with.</param>
-    public static void Populate(UILabel label, Int32 num)
+    public static void Populate(this UILabel label, Int32 num)
     {
 		// The number is shown with thousands separators.
 		if (label)
@@ -77,7 +77,7 @@ public static class PopulateUtil
         }
     }
 
-    public static void Activate(UILabel label, string content)
+    public static void Activate(this UILabel label, string content)
     {
         if (label)
 		{
