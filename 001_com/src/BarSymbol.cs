@@ -80,11 +80,16 @@ public class BarSymbol : MonoBehaviour, Symbolic
 	}
 
 	/// <summary>
-	/// Share of the maximum, clamped to 0..1; 0 when there is no maximum.
+	/// Share of the maximum, clamped to 0..1. Without a maximum any positive value fills the bar
+	/// (a completed row is set as 1 of 0).
 	/// </summary>
 	protected float GetFraction(float value)
 	{
-		return maxValue > 0f ? Mathf.Clamp01(value / maxValue) : 0f;
+		if (maxValue <= 0f)
+		{
+			return value > 0f ? 1f : 0f;
+		}
+		return Mathf.Clamp01(value / maxValue);
 	}
 
 	private void Fill(UIWidget bar, float value)

@@ -47,7 +47,7 @@ public static class TileViewUtils
 
 	public static Vector3 UIPositionFromView(Camera worldCamera, Vector3 viewPosition, Transform uiTransform)
 	{
-		Camera uiCamera = NGUITools.FindCameraForLayer(uiTransform.gameObject.layer);
+		Camera uiCamera = UICamera.mainCamera;
 		if (worldCamera == null || uiCamera == null)
 		{
 			return uiTransform.position;
