@@ -1,4 +1,3 @@
-using com.torvinex.mobile.basic;
 using System.Collections.Generic;
 using UnityEngine;
 using com.torvinex.wolf.config;

@@ -4,7 +4,6 @@ using UnityEngine;
 using com.torvinex.wolf.config;
 
 using Wolf = com.torvinex.wolf;
-using com.torvinex.mobile.basic;
 
 /// <summary>
 /// Horizontal table with one cell per spell level from 2 up to the rarity's maximum.

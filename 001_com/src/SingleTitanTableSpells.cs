@@ -4,7 +4,6 @@ using UnityEngine;
 using com.torvinex.wolf.config;
 
 using Wolf = com.torvinex.wolf;
-using com.torvinex.mobile.basic;
 
 /// <summary>
 /// Lists a creature's spells, then adds one defence panel outside the table.
