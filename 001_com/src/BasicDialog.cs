@@ -6,7 +6,8 @@ using UnityEngine;
 
 /// <summary>
 /// General message dialog: title, headline, body and one button per entry of DialogData.Buttons.
-/// Any button closes the dialog first, then runs its action (a null action only closes).
+/// Any button closes the dialog first (unless CloseOnClick is off), then runs its action; a null
+/// action only closes.
 /// </summary>
 public class BasicDialog : BaseDialog
 {
@@ -16,8 +17,8 @@ public class BasicDialog : BaseDialog
 	public const string DefaultDialogId = "title-headline-1";
 
 	/// <summary>
-	/// What to show. The dialog prefab is Prefab when set, else the prefab of the config dialog
-	/// with id DialogId.
+	/// What to show. The dialog prefab is Prefab when set, else the asset Type, else the prefab
+	/// of the config dialog with id DialogId.
 	/// </summary>
 	public class DialogData
 	{
@@ -31,6 +32,10 @@ public class BasicDialog : BaseDialog
 		public Dictionary<string, Action> Buttons;
 		public bool PlaySounds = true;
 		public GameObject Prefab;
+		/// <summary>
+		/// Prefab asset to use instead of the config dialog's (Prefab still wins).
+		/// </summary>
+		public UnityAsset Type;
 
 		public DialogData() : this(DefaultDialogId)
 		{
@@ -45,7 +50,11 @@ public class BasicDialog : BaseDialog
 	public UILabel HeadlineLabel;
 	public UILabel BodyLabel;
 	public ButtonSymbol[] InternalButtons;
-	public GameObject CloseButton;
+
+	/// <summary>
+	/// With false, the buttons run their actions but leave the dialog open.
+	/// </summary>
+	public bool CloseOnClick = true;
 
 	/// <summary>
 	/// A tap on the background closes the dialog only when this is set; otherwise a button must
@@ -70,6 +79,10 @@ public class BasicDialog : BaseDialog
 	public static BasicDialog Show(DialogData data)
 	{
 		UnityEngine.Object prefab = data.Prefab;
+		if (prefab == null && data.Type != null)
+		{
+			prefab = ResourceLoader.Instance.Load(data.Type);
+		}
 		if (prefab == null)
 		{
 			DialogTemplate template = Config.Shared.GetDialogById(data.DialogId ?? DefaultDialogId);
@@ -102,7 +115,7 @@ public class BasicDialog : BaseDialog
 	/// <summary>
 	/// A body-only dialog; with no buttons it gets a single OK that closes it.
 	/// </summary>
-	public static BasicDialog Show(string message, Dictionary<string, Action> buttons)
+	public static BasicDialog Show(string message, Dictionary<string, Action> buttons = null)
 	{
 		return Show(new DialogData
 		{
@@ -121,7 +134,10 @@ public class BasicDialog : BaseDialog
 		}
 		PopulateUtil.Populate(HeadlineLabel, data.Headline);
 		PopulateUtil.Populate(BodyLabel, data.Body);
-		GameObjectUtils.SetActiveIfExists(CloseButton, false);
+		if (Dialog)
+		{
+			GameObjectUtils.SetActiveIfExists(Dialog.CloseButton, false);
+		}
 
 		Dictionary<string, Action> buttons = data.Buttons;
 		if (buttons == null || buttons.Count == 0)
@@ -147,7 +163,10 @@ public class BasicDialog : BaseDialog
 			button.SetText(entry.Key);
 			button.ResetOnClick(b =>
 			{
-				Close();
+				if (CloseOnClick)
+				{
+					Close();
+				}
 				if (action != null)
 				{
 					action();
@@ -162,9 +181,15 @@ public class BasicDialog : BaseDialog
 		}
 	}
 
+	/// <summary>
+	/// The frame's close button is hidden while the data is set up; this shows it again.
+	/// </summary>
 	public void ShowCloseButton()
 	{
-		GameObjectUtils.SetActiveIfExists(CloseButton, true);
+		if (Dialog)
+		{
+			GameObjectUtils.SetActiveIfExists(Dialog.CloseButton, true);
+		}
 	}
 
 	public override void CloseFromBackground()

@@ -14,10 +14,10 @@ public class DialogSymbol : MonoBehaviour, Symbolic
 	public UILabel DescLabel;
 
 	[SymbolInternal]
-	public ButtonSymbol InternalCloseButton;
+	public ButtonSymbol CloseButton;
 
 	[SymbolInternal]
-	public ButtonSymbol InternalBackButton;
+	public ButtonSymbol BackButton;
 
 	public Action CloseClicked;
 	public Action BackClicked;
@@ -34,15 +34,27 @@ public class DialogSymbol : MonoBehaviour, Symbolic
 		}
 	}
 
+	public string Desc
+	{
+		get { return DescLabel ? DescLabel.text : null; }
+		set
+		{
+			if (DescLabel)
+			{
+				DescLabel.text = value;
+			}
+		}
+	}
+
 	void Awake()
 	{
-		if (InternalCloseButton)
+		if (CloseButton)
 		{
-			InternalCloseButton.OnClick += HandleCloseButton;
+			CloseButton.OnClick += HandleCloseButton;
 		}
-		if (InternalBackButton)
+		if (BackButton)
 		{
-			InternalBackButton.OnClick += HandleBackButton;
+			BackButton.OnClick += HandleBackButton;
 		}
 	}
 

@@ -46,6 +46,11 @@ public class UIScalingSprite : UISprite
 		return UIUtils.Grayscale(this);
 	}
 
+	public void UnsetGrayscale()
+	{
+		UIUtils.UnsetGrayscale(this);
+	}
+
 	public void ResetMaterial(Material material)
 	{
 		UIUtils.ResetMaterial(this, material);
