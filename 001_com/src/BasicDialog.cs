@@ -49,7 +49,7 @@ public class BasicDialog : BaseDialog
 
 	public UILabel HeadlineLabel;
 	public UILabel BodyLabel;
-	public ButtonSymbol[] InternalButtons;
+	public List<ButtonSymbol> Buttons = new List<ButtonSymbol>();
 
 	/// <summary>
 	/// With false, the buttons run their actions but leave the dialog open.
@@ -148,12 +148,12 @@ public class BasicDialog : BaseDialog
 		int index = 0;
 		foreach (KeyValuePair<string, Action> entry in buttons)
 		{
-			if (InternalButtons == null || index >= InternalButtons.Length)
+			if (index >= Buttons.Count)
 			{
 				Logger.WarnCh("UI", "BasicDialog has fewer buttons than given: " + buttons.Count);
 				break;
 			}
-			ButtonSymbol button = InternalButtons[index++];
+			ButtonSymbol button = Buttons[index++];
 			if (!button)
 			{
 				continue;
@@ -175,9 +175,9 @@ public class BasicDialog : BaseDialog
 		}
 
 		// Buttons beyond the given ones are hidden.
-		for (; InternalButtons != null && index < InternalButtons.Length; index++)
+		for (; index < Buttons.Count; index++)
 		{
-			GameObjectUtils.SetActiveIfExists(InternalButtons[index], false);
+			GameObjectUtils.SetActiveIfExists(Buttons[index], false);
 		}
 	}
 

@@ -30,6 +30,11 @@ public class MapView : BaseSceneView
 
 	private BaseMapNodeView selection;
 
+	/// <summary>
+	/// Raised with the new selection (null when cleared) each time it changes.
+	/// </summary>
+	public event System.Action<BaseMapNodeView> SelectionChanged;
+
 	public BaseMapNodeView Selection
 	{
 		get { return selection; }
@@ -95,6 +100,10 @@ public class MapView : BaseSceneView
 		if (selection)
 		{
 			selection.GainedFocus();
+		}
+		if (SelectionChanged != null)
+		{
+			SelectionChanged(selection);
 		}
 	}
 

@@ -40,19 +40,4 @@ public class UIScalingSprite : UISprite
 		atlas = other.atlas;
 		spriteName = other.spriteName;
 	}
-
-	public bool Grayscale()
-	{
-		return UIUtils.Grayscale(this);
-	}
-
-	public void UnsetGrayscale()
-	{
-		UIUtils.UnsetGrayscale(this);
-	}
-
-	public void ResetMaterial(Material material)
-	{
-		UIUtils.ResetMaterial(this, material);
-	}
 }

@@ -174,7 +174,7 @@ public static class UIUtils
 	/// Returns true when a grayscale shader was applied. It tries, in order, a texture sprite with
 	/// auto-release, then an atlas sprite, then a weak texture link.
 	/// </summary>
-	public static bool Grayscale(UISprite sprite)
+	public static bool Grayscale(this UISprite sprite)
 	{
 		AutoReleaseTextureSprite sceneLoadReleaseSprite = sprite.GetComponent<AutoReleaseTextureSprite>();
 		
@@ -257,7 +257,7 @@ public static class UIUtils
 		}
 	}
 
-	public static void ResetMaterial(UISprite sprite, Material newMaterial)
+	public static void ResetMaterial(this UISprite sprite, Material newMaterial)
 	{
 		AutoReleaseTextureSprite sceneLoadReleaseSprite = sprite.GetComponent<AutoReleaseTextureSprite>();
 		
@@ -282,7 +282,7 @@ public static class UIUtils
 	/// Only restores the shader for sprites that also carry AutoReleaseTextureSprite; an atlas
 	/// created by Grayscale stays on until CleanGrayscale runs.
 	/// </summary>
-	public static void UnsetGrayscale(UISprite sprite)
+	public static void UnsetGrayscale(this UISprite sprite)
 	{
 		if (sprite != null && sprite.atlas)
 		{

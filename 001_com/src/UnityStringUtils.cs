@@ -9,7 +9,7 @@ public static class UnityStringUtils
 	/// <summary>
 	/// Alpha is 1 when the text has no alpha digits. Text that is not a colour gives white.
 	/// </summary>
-	public static Color GetColorFromHexString(string hex)
+	public static Color GetColorFromHexString(this string hex)
 	{
 		if (string.IsNullOrEmpty(hex))
 		{
