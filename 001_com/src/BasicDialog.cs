@@ -12,17 +12,17 @@ using UnityEngine;
 public class BasicDialog : BaseDialog
 {
 	/// <summary>
-	/// Dialog id used when the data names none and brings no prefab of its own.
+	/// Dialog type (config dialog id) used when the data names none and brings no prefab of its own.
 	/// </summary>
-	public const string DefaultDialogId = "title-headline-1";
+	public const string DefaultType = "title-headline-1";
 
 	/// <summary>
-	/// What to show. The dialog prefab is Prefab when set, else the asset Type, else the prefab
-	/// of the config dialog with id DialogId.
+	/// What to show. The dialog prefab is Prefab when set, else the prefab of the config dialog
+	/// whose id is Type.
 	/// </summary>
 	public class DialogData
 	{
-		public string DialogId;
+		public string Type;
 		public string Title;
 		public string Headline;
 		public string Body;
@@ -32,18 +32,15 @@ public class BasicDialog : BaseDialog
 		public Dictionary<string, Action> Buttons;
 		public bool PlaySounds = true;
 		public GameObject Prefab;
-		/// <summary>
-		/// Prefab asset to use instead of the config dialog's (Prefab still wins).
-		/// </summary>
-		public UnityAsset Type;
 
-		public DialogData() : this(DefaultDialogId)
+
+		public DialogData() : this(DefaultType)
 		{
 		}
 
-		public DialogData(string dialogId)
+		public DialogData(string type)
 		{
-			DialogId = dialogId;
+			Type = type;
 		}
 	}
 
@@ -79,16 +76,12 @@ public class BasicDialog : BaseDialog
 	public static BasicDialog Show(DialogData data)
 	{
 		UnityEngine.Object prefab = data.Prefab;
-		if (prefab == null && data.Type != null)
-		{
-			prefab = ResourceLoader.Instance.Load(data.Type);
-		}
 		if (prefab == null)
 		{
-			DialogTemplate template = Config.Shared.GetDialogById(data.DialogId ?? DefaultDialogId);
+			DialogTemplate template = Config.Shared.GetDialogById(data.Type ?? DefaultType);
 			if (template == null || template.prefab == null)
 			{
-				Logger.WarnCh("UI", "Missing dialog: " + data.DialogId);
+				Logger.WarnCh("UI", "Missing dialog: " + data.Type);
 				return null;
 			}
 			prefab = ResourceLoader.Instance.Load(template.prefab);

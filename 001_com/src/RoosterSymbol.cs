@@ -1,5 +1,4 @@
 using UnityEngine;
-using System;
 
 /// <summary>
 /// Notification badge. The count comes from Refresh(count) or from a formula; the badge shows
@@ -21,7 +20,7 @@ public class RoosterSymbol : MonoBehaviour, Symbolic
 	/// </summary>
 	public bool RefreshEveryFrame;
 
-	private Func<int> formula;
+	private RoosterDelegate formula;
 	private int count;
 
 	void OnEnable()
@@ -43,7 +42,7 @@ public class RoosterSymbol : MonoBehaviour, Symbolic
 	/// <summary>
 	/// Sets the formula and applies its count at once.
 	/// </summary>
-	public void SetRoosterFormula(Func<int> roosterFormula)
+	public void SetRoosterFormula(RoosterDelegate roosterFormula)
 	{
 		formula = roosterFormula;
 		Refresh();
