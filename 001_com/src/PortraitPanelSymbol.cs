@@ -1221,7 +1221,7 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic
             nameTran: template != null ? template.name : null,
             descriptionTran: null,
             level: -1,
-            spriteId: template != null ? template.uiImage : null,
+            scalingSprite: template != null ? template.uiImage : null,
             cost: template != null ? template.GetSpendResource() : null
         );
     }
@@ -1301,7 +1301,7 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic
             nameTran: name,
             descriptionTran: template != null ? template.infoDescription : null,
             level: -1,
-            spriteId: template != null ? template.uiImage : null
+            scalingSprite: template != null ? template.uiImage : null
         );
 
         if (template != null)
@@ -1326,7 +1326,7 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic
             nameTran: template != null ? template.name : null,
             descriptionTran: null,
             level: -1,
-            spriteId: template != null ? template.uiImage : null,
+            scalingSprite: template != null ? template.uiImage : null,
             cost: template != null ? template.cost : null
         );
 
@@ -1392,7 +1392,7 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic
             nameTran: template != null ? DecideName(template.name, template.upgradePath, favourUpgradePathName) : null,
             descriptionTran: template != null ? DecideDescription(template.description, template.upgradePath) : null,
             level: template != null ? template.level : -1,
-            spriteId: template != null ? template.uiImage : null,
+            scalingSprite: template != null ? template.uiImage : null,
             cost: template != null ? template.resourceRequired : null
         );
     }
