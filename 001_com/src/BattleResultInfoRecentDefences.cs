@@ -39,7 +39,7 @@ public class BattleResultInfoRecentDefences : BattleResultInfo {
 			if(defencesToShow.Count > 0) {
 				//populate table with those defences
 				RecentDefencesGrid.Populate<BattleLogItem, BattleResultTO>(RecentDefenceItem, defencesToShow, delegate(BattleLogItem item, BattleResultTO defence) {
-					item.Populate(defence);
+					item.Populate(defence, false);
 				});
 			}
 		}

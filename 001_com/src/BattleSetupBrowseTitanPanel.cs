@@ -93,7 +93,7 @@ public class BattleSetupBrowseTitanPanel : BaseDialog
                 var singleDialog = singleTitanDialog.GetComponent<TitanCollectionSingleTitanDialog>();
                 if (singleDialog != null)
                 {
-                    singleDialog.Setup(Settings, titan);
+                    singleDialog.Setup(Settings, titan, true);
                     // The single-titan dialog reports its choice back here, so the selection can
                     // be saved and this browser closed.
                     singleDialog.OnTitanSelected += (TitanTemplate newTitan) => { Select(newTitan); };

@@ -52,7 +52,7 @@ public class LiveOpsBundleDialog : BaseDialog
     private LiveTimeLimitedBundle liveOpsBundle;
     private BaseDialog sourceDialog;
 
-    public static void ShowPurchase(LiveTimeLimitedBundle liveOpsBundle, string trafficSource, BaseDialog sourceDialog)
+    public static void ShowPurchase(LiveTimeLimitedBundle liveOpsBundle, string trafficSource, BaseDialog sourceDialog = null)
     {
         // Alliance-gift bundles use a separate dialog prefab; if the configured prefab fails to
         // load, no dialog opens and only a log line is written.
