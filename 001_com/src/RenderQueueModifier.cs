@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Keeps the renderers under this object drawn just in front of or just behind a UI widget, by
-/// giving their materials the render queue next to the widget's draw call.
+/// giving their materials the render queue next to the widget's (its panel's starting queue plus
+/// its depth, as UIWidget3D places 3D content among widgets).
 /// </summary>
 public class RenderQueueModifier : MonoBehaviour
 {
@@ -24,16 +25,16 @@ public class RenderQueueModifier : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The widget's draw call can change at any time, so the queue is checked every frame and
-	/// written only when it changes.
+	/// The widget's panel and depth can change at any time, so the queue is checked every frame
+	/// and written only when it changes.
 	/// </summary>
 	void LateUpdate()
 	{
-		if (m_target == null || m_target.drawCall == null || renderers == null)
+		if (m_target == null || m_target.panel == null || renderers == null)
 		{
 			return;
 		}
-		int queue = m_target.drawCall.renderQueue + (m_type == RenderType.FRONT ? 1 : -1);
+		int queue = m_target.panel.startingRenderQueue + m_target.depth + (m_type == RenderType.FRONT ? 1 : -1);
 		if (queue == lastQueue)
 		{
 			return;
