@@ -1,9 +1,11 @@
+using System.Collections.Generic;
 using UnityEngine;
 using TorviNex.Lang;
 
 /// <summary>
 /// A symbol's set of text labels, addressed by index: 0 is the main text, 1 and 2 the second and
-/// third. Labels with a translation key get the translated text when the symbol starts.
+/// third. Labels with a translation key get the translated text when the symbol starts, unless
+/// code has set their text already.
 /// </summary>
 public class LabelSymbol : MonoBehaviour, Symbolic
 {
@@ -15,6 +17,9 @@ public class LabelSymbol : MonoBehaviour, Symbolic
 	/// </summary>
 	public string[] TranslationKeys = new string[0];
 
+	// Indices whose text code set before Start; their translation key is not applied.
+	private readonly HashSet<int> setByCode = new HashSet<int>();
+
 	void Start()
 	{
 		if (TranslationKeys == null)
@@ -23,9 +28,10 @@ public class LabelSymbol : MonoBehaviour, Symbolic
 		}
 		for (int i = 0; i < TranslationKeys.Length; i++)
 		{
-			if (!string.IsNullOrEmpty(TranslationKeys[i]))
+			UILabel label = GetLabel(i);
+			if (label && !setByCode.Contains(i) && !string.IsNullOrEmpty(TranslationKeys[i]))
 			{
-				SetText(Lang.Tran(TranslationKeys[i]), i);
+				label.text = Lang.Tran(TranslationKeys[i]);
 			}
 		}
 	}
@@ -57,6 +63,7 @@ public class LabelSymbol : MonoBehaviour, Symbolic
 		if (label)
 		{
 			label.text = text;
+			setByCode.Add(index);
 		}
 	}
 
