@@ -35,6 +35,14 @@ public class MapView : BaseSceneView
 	/// </summary>
 	public event System.Action<BaseMapNodeView> SelectionChanged;
 
+	/// <summary>
+	/// True while the camera is being dragged or zoomed, so a tap that ends a pan opens nothing.
+	/// </summary>
+	protected bool isPanning
+	{
+		get { return Camera != null && Camera.IsDraggingOrZooming; }
+	}
+
 	public BaseMapNodeView Selection
 	{
 		get { return selection; }
