@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Holoville.HOTween;
-using Skua.App.Mail;
 using comms;
 using com.torvinex.wolf;
 using com.torvinex.wolf.config;

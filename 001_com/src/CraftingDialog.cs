@@ -4,9 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Wolf;
-using com.ootii.Messages;
 using Crafting;
-using Entities;
 using TorviNex.Common.Datastore;
 using comms;
 

@@ -1,7 +1,6 @@
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.config.facade;
 using UnityEngine;
-using Utility;
 
 public class LeaderboardEventRewardsTooltip : Tooltip
 {

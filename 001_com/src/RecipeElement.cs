@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
-using Lost.DataBinding;
-using Lost.DataBinding.Extensions;
-using Lost.DataBinding.Providers;
 using Wolf;
 using UnityEngine;
-using Backpack;
 
 /// <summary>
 /// A small cell that shows an ingredient in a recipe (Icon, Name, and count needed)

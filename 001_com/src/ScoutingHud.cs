@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.liveconfig;
-using SAPlayerPrefs;
 using UnityEngine;
 
 public class ScoutingHud : BaseBattleHud {

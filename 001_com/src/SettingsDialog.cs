@@ -1,6 +1,5 @@
 using System.Linq;
 using com.torvinex.wolf.config;
-using Assets.Scripts.Scene;
 using System;
 using SolraRo;
 using UnityEngine;

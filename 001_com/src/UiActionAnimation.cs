@@ -1,4 +1,3 @@
-using Substrate.Interface;
 using UnityEngine;
 
 /// <summary>

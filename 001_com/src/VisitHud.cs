@@ -4,7 +4,6 @@ using comms;
 using com.torvinex.wolf.config;
 using Com.TorviNex.LitJson;
 using TorviNex.AnalyticsDispatcher;
-using Assets.Scripts.Types.Common;
 using Com.TorviNex.Json;
 
 /** HUD for visits.
