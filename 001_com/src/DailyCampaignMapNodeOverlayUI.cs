@@ -142,7 +142,7 @@ public class DailyCampaignMapNodeOverlayUI : WorldMapNodeOverlayUI
             // its button. If no dialog is returned, the battle starts at once.
             if (lastStartedIndex != dayIndex)
             {
-                DailyCampaignDialog popup = DailyCampaignDialog.Show(dayIndex, startIfPlayable: false);
+                DailyCampaignDialog popup = DailyCampaignDialog.Show(dayIndex, infoOnly: false);
                 if (popup != null)
                 {
                     popup.OnClickAction += new System.Action(() => {
@@ -182,7 +182,7 @@ public class DailyCampaignMapNodeOverlayUI : WorldMapNodeOverlayUI
         }
         else
         {
-            DailyCampaignDialog.Show(dayIndex);
+            DailyCampaignDialog.Show(dayIndex, true);
         }
     }
 
