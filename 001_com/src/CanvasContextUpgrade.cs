@@ -244,7 +244,7 @@ public class CanvasContextUpgrade : CanvasContextBase
 
                 // Premium currency is charged for the skip; on success the panel closes once the
                 // skip sequence has started.
-                this.Requirements.Act(cost, (result) =>
+                Requirements.Act(cost, (result) =>
                     {
                         if (result.Success)
                         {
@@ -277,7 +277,7 @@ public class CanvasContextUpgrade : CanvasContextBase
             var upgrade = building.FindNextLevel();
             if (upgrade != null)
             {
-                this.Requirements.Act(upgrade, (result) =>
+                Requirements.Act(upgrade, (result) =>
                     {
                         if (result.Success)
                         {
@@ -294,7 +294,7 @@ public class CanvasContextUpgrade : CanvasContextBase
             }
             else if (building.IsRemovableObstacle())
             {
-                this.Requirements.Act(building.TemplateAsBuilding, (result) =>
+                Requirements.Act(building.TemplateAsBuilding, (result) =>
                     {
                         if (result.Success)
                         {
