@@ -109,9 +109,9 @@ public class ChatRotator : MonoBehaviour
 	public class NewsRotatorItemData : RotatorItemData
 	{
 		// Story for displaying any text or timer information
-		private NewsFeedStory newsFeedStory;
+		private com.torvinex.wolf.newsconfig.NewsFeedStory newsFeedStory;
 
-		public NewsRotatorItemData( NewsFeedStory _newsFeedStory )
+		public NewsRotatorItemData( com.torvinex.wolf.newsconfig.NewsFeedStory _newsFeedStory )
 		{
 			rotatorType = eRotatorType.NEWS;
 			if(_newsFeedStory != null)
@@ -138,7 +138,7 @@ public class ChatRotator : MonoBehaviour
 			}
 		}
 
-		public NewsFeedStory NewsStory { get { return newsFeedStory; } }
+		public com.torvinex.wolf.newsconfig.NewsFeedStory NewsStory { get { return newsFeedStory; } }
 	}
 
 
@@ -440,11 +440,11 @@ public class ChatRotator : MonoBehaviour
 		List<RotatorItemData> possibleNews = new List<RotatorItemData>();
 		if(ChatRotatorShouldShowForType(eRotatorType.NEWS))
 		{
-			List<NewsFeedStory> validStories = Config.NewsHandle.GetChatRotatorStories();
+			List<com.torvinex.wolf.newsconfig.NewsFeedStory> validStories = Config.NewsHandle.GetChatRotatorStories();
 			bool hasMissingStory = false;
 			for(int l=0; l<validStories.Count; ++l)
 			{
-				NewsFeedStory story = validStories[l];
+				com.torvinex.wolf.newsconfig.NewsFeedStory story = validStories[l];
 				bool storyAlreadyShown = HasRotatorItemData(newsToShow, eRotatorType.NEWS, story.id);
 				if(!storyAlreadyShown)
 				{

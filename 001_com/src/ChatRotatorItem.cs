@@ -95,7 +95,7 @@ public class ChatRotatorItem : MonoBehaviour
 
 	public void SetupForNewsRotatorItemData(ChatRotator.NewsRotatorItemData newsRotatorItemData)
 	{
-		NewsFeedStory newsFeedStory = newsRotatorItemData.NewsStory;
+		com.torvinex.wolf.newsconfig.NewsFeedStory newsFeedStory = newsRotatorItemData.NewsStory;
 		if(newsFeedStory != null && NewsFeedConfigHelper.GetItem(newsFeedStory) != null)
 		{
 			if(mainLabel != null)
@@ -261,7 +261,7 @@ public class ChatRotatorItem : MonoBehaviour
 				{
 					RootUI.Instance.CloseAllDialogs();
 				}
-				NewsFeedStory newsFeedStory = null;
+				com.torvinex.wolf.newsconfig.NewsFeedStory newsFeedStory = null;
 					ChatRotator.NewsRotatorItemData newsRotatorItemData = rotatorItemData as ChatRotator.NewsRotatorItemData;
 				if(newsRotatorItemData != null)
 				{

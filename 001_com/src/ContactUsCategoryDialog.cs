@@ -80,7 +80,7 @@ public class ContactUsCategoryDialog : BaseDialog
         // try show the news item instead
         if( !string.IsNullOrEmpty( category.newsFeedId ) )
         {
-            NewsFeedStory story = Config.NewsConfig.GetStoryById( category.newsFeedId );
+            com.torvinex.wolf.newsconfig.NewsFeedStory story = Config.NewsConfig.GetStoryById( category.newsFeedId );
             if( story != null )
             {
                 Session.Instance.StartCoroutine( LoadNewsTask( story ) );
@@ -114,7 +114,7 @@ public class ContactUsCategoryDialog : BaseDialog
         }
     }
 
-    static IEnumerator LoadNewsTask( NewsFeedStory story )
+    static IEnumerator LoadNewsTask( com.torvinex.wolf.newsconfig.NewsFeedStory story )
     {
         // The load screen stays up until the news feed has prepared.
         Transition.Lock transition = Transition.Show( TransitionType.QuickLoad );

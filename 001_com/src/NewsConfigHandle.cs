@@ -23,7 +23,7 @@ public class NewsConfigHandle : ConfigHandle<NewsConfig>
     /// Only stories with no start time qualify here, so any story with a start time is left out
     /// even once it has begun; GetStories differs in allowing started ones.
     /// </summary>
-    public List<NewsFeedStory> GetAllStoriesThatCanShow()
+    public List<com.torvinex.wolf.newsconfig.NewsFeedStory> GetAllStoriesThatCanShow()
     {
         long now = BasicServerTime.Instance.GetCurrentTimeLongMs();
 
@@ -34,7 +34,7 @@ public class NewsConfigHandle : ConfigHandle<NewsConfig>
         }
 
         // Preview stories are shown only to debug users, and a zero end time means no end.
-        List<NewsFeedStory> stories = Data.stories
+        List<com.torvinex.wolf.newsconfig.NewsFeedStory> stories = Data.stories
             .Where(story =>
                 (story.status == NewsFeedStoryStatus.Live ||
                     (story.status == NewsFeedStoryStatus.Preview && isDebugUser)) &&
@@ -44,7 +44,7 @@ public class NewsConfigHandle : ConfigHandle<NewsConfig>
         return stories;
     }
 
-    public List<NewsFeedStory> GetStories()
+    public List<com.torvinex.wolf.newsconfig.NewsFeedStory> GetStories()
     {
         long now = BasicServerTime.Instance.GetCurrentTimeLongMs();
 
@@ -56,7 +56,7 @@ public class NewsConfigHandle : ConfigHandle<NewsConfig>
 
         // A zero start or end time means that side is open; the window is start inclusive, end
         // exclusive.
-        List<NewsFeedStory> stories = Data.stories
+        List<com.torvinex.wolf.newsconfig.NewsFeedStory> stories = Data.stories
             .Where(story =>
                 (story.status == NewsFeedStoryStatus.Live ||
                     (story.status == NewsFeedStoryStatus.Preview && isDebugUser)) &&
@@ -67,16 +67,16 @@ public class NewsConfigHandle : ConfigHandle<NewsConfig>
         return stories;
     }
 
-    public List<NewsFeedStory> GetChatRotatorStories()
+    public List<com.torvinex.wolf.newsconfig.NewsFeedStory> GetChatRotatorStories()
     {
-        List<NewsFeedStory> stories = GetStories();
+        List<com.torvinex.wolf.newsconfig.NewsFeedStory> stories = GetStories();
         return stories
             .Where(story => NewsFeedConfigHelper.GetItem(story) != null && story.chatRotator).ToList();
     }
 
-    public List<NewsFeedStory> GetPinnedStories()
+    public List<com.torvinex.wolf.newsconfig.NewsFeedStory> GetPinnedStories()
     {
-        List<NewsFeedStory> stories = GetStories();
+        List<com.torvinex.wolf.newsconfig.NewsFeedStory> stories = GetStories();
         return stories
             .Where(story => NewsFeedConfigHelper.GetItem(story) != null && story.pinned).ToList();
     }
@@ -84,14 +84,14 @@ public class NewsConfigHandle : ConfigHandle<NewsConfig>
     /// <summary>
     /// Pinned stories come first; otherwise the first one with a thumbnail; null if neither exists.
     /// </summary>
-    public NewsFeedStory GetFirstStory(List<NewsFeedStory> stories = null)
+    public com.torvinex.wolf.newsconfig.NewsFeedStory GetFirstStory(List<com.torvinex.wolf.newsconfig.NewsFeedStory> stories = null)
     {
         if (stories == null)
         {
             stories = GetStories();
         }
 
-        NewsFeedStory firstStory = stories
+        com.torvinex.wolf.newsconfig.NewsFeedStory firstStory = stories
             .FirstOrDefault(s => NewsFeedConfigHelper.GetItem(s) != null && s.pinned);
 
         // if no pinned stories, just get the first one

@@ -28,7 +28,7 @@ public class NewsFeed : BaseDialog
     [SerializeField]
     int MinNumStoriesInCarousel = 6;
 
-    List<NewsFeedStory> stories;
+    List<com.torvinex.wolf.newsconfig.NewsFeedStory> stories;
 
     int storyIndex;
 
@@ -38,8 +38,8 @@ public class NewsFeed : BaseDialog
     /// </summary>
     public static IEnumerable Prepare()
     {
-        List<NewsFeedStory> stories = Config.NewsHandle.GetStories();
-        foreach (NewsFeedStory story in stories)
+        List<com.torvinex.wolf.newsconfig.NewsFeedStory> stories = Config.NewsHandle.GetStories();
+        foreach (com.torvinex.wolf.newsconfig.NewsFeedStory story in stories)
         {
             foreach (NewsFeedStoryItem item in story.items)
             {
@@ -69,7 +69,7 @@ public class NewsFeed : BaseDialog
         return feed;
     }
 
-    public static IEnumerator ShowAlertTask(NewsFeedStory story, Action alertClosedAction = null)
+    public static IEnumerator ShowAlertTask(com.torvinex.wolf.newsconfig.NewsFeedStory story, Action alertClosedAction = null)
     {
         // A story with no enabled item is skipped entirely: no image load and no dialog.
         NewsFeedStoryItem startItem = story.GetItem(true);
@@ -113,7 +113,7 @@ public class NewsFeed : BaseDialog
         UnloadUnusedTextures();
     }
 
-    public void Setup(NewsFeedStory storyToOpen = null)
+    public void Setup(com.torvinex.wolf.newsconfig.NewsFeedStory storyToOpen = null)
     {
         stories = Config.NewsHandle.GetStories();
        
@@ -121,16 +121,16 @@ public class NewsFeed : BaseDialog
         // Pads the carousel with null entries up to MinNumStoriesInCarousel so the bar always
         // looks full; with 2 stories and the default of 6, 4 empty cells are added. Padding goes
         // only into this copy, so stories and storyIndex still index real stories.
-        List<NewsFeedStory> carouselStories = new List<NewsFeedStory>(stories);
+        List<com.torvinex.wolf.newsconfig.NewsFeedStory> carouselStories = new List<com.torvinex.wolf.newsconfig.NewsFeedStory>(stories);
         while (carouselStories.Count < MinNumStoriesInCarousel)
         {
-            NewsFeedStory story = null;
+            com.torvinex.wolf.newsconfig.NewsFeedStory story = null;
             carouselStories.Add(story);
         }
 
         firstGridUpdate = true;
         bool needToSetupFirstStory = storyToOpen == null;
-        ItemGrid.Populate<NewsFeedSelectorButton, NewsFeedStory>(SelectorPrefab,  carouselStories,
+        ItemGrid.Populate<NewsFeedSelectorButton, com.torvinex.wolf.newsconfig.NewsFeedStory>(SelectorPrefab,  carouselStories,
             (ui, story) =>
             {
                 ui.Setup(this, story);
@@ -150,7 +150,7 @@ public class NewsFeed : BaseDialog
     }
     bool firstGridUpdate;
 
-    protected IEnumerator SetStoryDelayed(NewsFeedStory story, bool scrollToStory)
+    protected IEnumerator SetStoryDelayed(com.torvinex.wolf.newsconfig.NewsFeedStory story, bool scrollToStory)
     {
         // Waits until the grid has laid out its cells, so scrolling and the selector highlight act
         // on the real visible cells.
@@ -198,12 +198,12 @@ public class NewsFeed : BaseDialog
         }
     }
 
-    public void SetStoryAlert(NewsFeedStory story)
+    public void SetStoryAlert(com.torvinex.wolf.newsconfig.NewsFeedStory story)
     {
         SetStory(story, true, true);
     }
 
-    public void SetStory(NewsFeedStory story, bool scrollToStory)
+    public void SetStory(com.torvinex.wolf.newsconfig.NewsFeedStory story, bool scrollToStory)
     {
         // storyIndex is -1 when the story is not in the current list; OnNext then moves to index
         // 0.
@@ -222,7 +222,7 @@ public class NewsFeed : BaseDialog
         return "news_template_" + index;
     }
 
-    NewsFeedTemplate GetNewsFeedTemplate(NewsFeedStory story)
+    NewsFeedTemplate GetNewsFeedTemplate(com.torvinex.wolf.newsconfig.NewsFeedStory story)
     {
         NewsFeedStoryItem prioritizedItem = story.items.FirstOrDefault(i => i.enabled);
         // The first enabled item's CTA actions take precedence over the story's own. A second
@@ -249,7 +249,7 @@ public class NewsFeed : BaseDialog
     }
 
 
-    void SetStory(NewsFeedStory story, bool scrollToStory, bool alert)
+    void SetStory(com.torvinex.wolf.newsconfig.NewsFeedStory story, bool scrollToStory, bool alert)
     {
         //Setup article
         if (mainArticle)

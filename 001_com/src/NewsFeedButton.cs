@@ -26,7 +26,7 @@ public class NewsFeedButton : MonoBehaviour
 
     Texture2D texture;
 
-    NewsFeedStory newsFeedStory;
+    com.torvinex.wolf.newsconfig.NewsFeedStory newsFeedStory;
 
     bool openAlertToStory;
 
@@ -74,7 +74,7 @@ public class NewsFeedButton : MonoBehaviour
         }
     }
 
-    public void Setup(NewsFeedStory newsFeedStoryToSetup, bool openStoryToAlert)
+    public void Setup(com.torvinex.wolf.newsconfig.NewsFeedStory newsFeedStoryToSetup, bool openStoryToAlert)
     {
         this.newsFeedStory = newsFeedStoryToSetup;
         this.openAlertToStory = openStoryToAlert;

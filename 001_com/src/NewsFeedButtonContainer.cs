@@ -78,8 +78,8 @@ public class NewsFeedButtonContainer : MonoBehaviour
     {
         string lastNewsFeedID = currentNewsFeedID;
         
-        List<NewsFeedStory> allStories = Config.NewsHandle.GetStories();
-        NewsFeedStory story = null;
+        List<com.torvinex.wolf.newsconfig.NewsFeedStory> allStories = Config.NewsHandle.GetStories();
+        com.torvinex.wolf.newsconfig.NewsFeedStory story = null;
         if (allStories.Count > 0)
         {
             bool openAlertToStory = false;
@@ -95,7 +95,7 @@ public class NewsFeedButtonContainer : MonoBehaviour
 
             if (story == null)
             {
-                List<NewsFeedStory> allPinnedStories = Config.NewsHandle.GetPinnedStories();
+                List<com.torvinex.wolf.newsconfig.NewsFeedStory> allPinnedStories = Config.NewsHandle.GetPinnedStories();
                 if (allPinnedStories != null && allPinnedStories.Count > 0)
                 {
                     int lastIndex = -1;
@@ -162,7 +162,7 @@ public class NewsFeedButtonContainer : MonoBehaviour
         {
             yield return new WaitForSeconds(loadDelay);
         }
-        List<NewsFeedStory> allStories = Config.NewsHandle.GetStories();
+        List<com.torvinex.wolf.newsconfig.NewsFeedStory> allStories = Config.NewsHandle.GetStories();
         if (allStories.Count > 0)
         {
             // Prepare yields the loader's yield instructions, which are yielded again here so this
@@ -177,7 +177,7 @@ public class NewsFeedButtonContainer : MonoBehaviour
             {
                 // Popups are shown one at a time in list order; each waits for the previous alert
                 // to close.
-                foreach (NewsFeedStory popupStory in allStories.Where(s => s.popup == true))
+                foreach (com.torvinex.wolf.newsconfig.NewsFeedStory popupStory in allStories.Where(s => s.popup == true))
                 {
                     // Records seen popups per story id in prefs, so each popup shows at most once;
                     // the key is written only when the alert closes.

@@ -12,7 +12,7 @@ public static class NewsFeedConfigHelper
     /// Returns the first enabled item, or null when none is enabled. This is the item used for
     /// images and text throughout the feed.
     /// </summary>
-    public static NewsFeedStoryItem GetItem(this NewsFeedStory story, bool warnIfMissing = false)
+    public static NewsFeedStoryItem GetItem(this com.torvinex.wolf.newsconfig.NewsFeedStory story, bool warnIfMissing = false)
     {
         NewsFeedStoryItem prioritizedItem = story.items.FirstOrDefault(i => i.enabled);
         if (prioritizedItem == null && warnIfMissing == true)

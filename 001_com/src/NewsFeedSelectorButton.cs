@@ -15,7 +15,7 @@ public class NewsFeedSelectorButton : MonoBehaviour
     public UIWidget SelectedHighlight;
     public GameObject EmptyRoot;
 
-    public void Setup(NewsFeed main, NewsFeedStory story)
+    public void Setup(NewsFeed main, com.torvinex.wolf.newsconfig.NewsFeedStory story)
     {
         if (SelectedHighlight != null && SelectedHighlight.gameObject != null)
         {
