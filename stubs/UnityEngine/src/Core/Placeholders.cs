@@ -3,7 +3,8 @@
 // caller then asks of it (GetComponent / GetComponentInChildren / GetComponentInParent) is added blank, and a
 // component added to a placeholder gets its serialized fields filled as an editor-built prefab would have them:
 // GameObject and Component fields with blank child objects (a few levels deep), strings empty, arrays and lists
-// empty, [Serializable] classes constructed. Engine.BlankPlaceholders turns this off.
+// empty, [Serializable] classes constructed. A missing ScriptableObject asset loads blank with its fields filled the
+// same way (an Object or GameObject field holds a blank prefab). Engine.BlankPlaceholders turns this off.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -32,15 +33,18 @@ namespace UnityEngine
             return go;
         }
 
-        internal static void FillSerializedFields(Component c, int depth)
+        // Fills a blank component's (or a blank asset's, owner null) serialized fields.
+        internal static void FillSerializedFields(Object o, int depth)
         {
-            for (Type t = c.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+            Component c = o as Component;
+            GameObject owner = c != null ? c.gameObject : null;
+            for (Type t = o.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
             {
                 foreach (FieldInfo f in t.GetFields(DeclaredInstance))
                 {
-                    if (!Cloner.IsSerialized(f) || f.GetValue(c) != null) continue;
-                    object value = BlankValue(c.gameObject, f.Name, f.FieldType, depth);
-                    if (value != null) f.SetValue(c, value);
+                    if (!Cloner.IsSerialized(f) || f.GetValue(o) != null) continue;
+                    object value = BlankValue(owner, f.Name, f.FieldType, depth);
+                    if (value != null) f.SetValue(o, value);
                 }
             }
         }
@@ -50,7 +54,7 @@ namespace UnityEngine
             if (type == typeof(string)) return string.Empty;
             if (type.IsArray) return Array.CreateInstance(type.GetElementType(), 0);
             if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(type);
-            if (type == typeof(GameObject))
+            if (type == typeof(GameObject) || type == typeof(Object))
             {
                 if (depth >= MaxDepth) return null;
                 return BlankChild(owner, fieldName, depth);
@@ -76,12 +80,13 @@ namespace UnityEngine
             return null;
         }
 
+        // A blank child of the owner, or (for an asset's field) a blank prefab of its own.
         private static GameObject BlankChild(GameObject owner, string fieldName, int depth)
         {
-            GameObject child = new GameObject(fieldName, owner.m_InScene);
+            GameObject child = new GameObject(fieldName, owner != null && owner.m_InScene);
             child.m_Placeholder = true;
             child.m_PlaceholderDepth = depth + 1;
-            child.transform.SetParent(owner.transform, false);
+            if (owner != null) child.transform.SetParent(owner.transform, false);
             return child;
         }
     }

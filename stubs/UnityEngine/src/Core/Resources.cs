@@ -54,6 +54,7 @@ namespace UnityEngine
                 string name = path;
                 int slash = name.LastIndexOf('/');
                 blank.name = slash >= 0 ? name.Substring(slash + 1) : name;
+                if (blank is ScriptableObject) Placeholders.FillSerializedFields(blank, 0);
                 return blank;
             }
             return null;

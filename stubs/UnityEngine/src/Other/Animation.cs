@@ -154,7 +154,12 @@ namespace UnityEngine
         public void EnsureQuaternionContinuity() { }
     }
 
-    public sealed class AnimationState
+    public class TrackedReference
+    {
+        public static implicit operator bool(TrackedReference exists) { return !ReferenceEquals(exists, null); }
+    }
+
+    public sealed class AnimationState : TrackedReference
     {
         internal Animation m_Owner;
         private float m_Time;
