@@ -13,14 +13,6 @@ namespace UnityEngine
         Bone = 1
     }
 
-    public enum ShadowCastingMode
-    {
-        Off,
-        On,
-        TwoSided,
-        ShadowsOnly
-    }
-
     public class Renderer : Component
     {
         private Material[] m_SharedMaterials = new Material[0];
@@ -38,7 +30,7 @@ namespace UnityEngine
         public int lightmapIndex { get; set; }
         public Vector4 lightmapScaleOffset { get; set; }
         public Transform probeAnchor { get; set; }
-        public ShadowCastingMode shadowCastingMode { get; set; }
+        public UnityEngine.Rendering.ShadowCastingMode shadowCastingMode { get; set; }
 
         public virtual Bounds bounds
         {
@@ -579,5 +571,16 @@ namespace UnityEngine
             }
             return mask;
         }
+    }
+}
+
+namespace UnityEngine.Rendering
+{
+    public enum ShadowCastingMode
+    {
+        Off,
+        On,
+        TwoSided,
+        ShadowsOnly
     }
 }
