@@ -33,6 +33,7 @@ namespace UnityEngine
                 ISerializationCallbackReceiver source = pair.Key as ISerializationCallbackReceiver;
                 if (source != null) source.OnBeforeSerialize();
                 CopyFields(pair.Key, pair.Value, map);
+                pair.Value.OnCloned(pair.Key);
                 ISerializationCallbackReceiver copy = pair.Value as ISerializationCallbackReceiver;
                 if (copy != null) copy.OnAfterDeserialize();
             }

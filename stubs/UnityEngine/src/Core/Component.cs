@@ -10,6 +10,9 @@ namespace UnityEngine
 
         internal void AttachTo(GameObject go) { m_GameObject = go; }
 
+        // Called on an Instantiate copy after its fields were copied, for engine parts that keep per-object state.
+        internal virtual void OnCloned(Component source) { }
+
         public GameObject gameObject { get { return m_GameObject; } }
 
         public Transform transform { get { return m_GameObject != null ? m_GameObject.transform : null; } }

@@ -211,8 +211,23 @@ namespace UnityEngine
     // Legacy Animation: states are played by name; their time follows Time.time whenever the component is asked.
     public sealed class Animation : Behaviour, IEnumerable
     {
-        private readonly List<AnimationState> m_States = new List<AnimationState>();
+        private List<AnimationState> m_States = new List<AnimationState>();
         private float m_LastUpdate = -1f;
+
+        // A copy gets its own states for the same clips, stopped.
+        internal override void OnCloned(Component source)
+        {
+            m_States = new List<AnimationState>();
+            m_LastUpdate = -1f;
+            foreach (AnimationState s in ((Animation)source).m_States)
+            {
+                AddClip(s.clip, s.name);
+                AnimationState copy = GetState(s.name);
+                copy.speed = s.speed;
+                copy.layer = s.layer;
+                copy.wrapMode = s.wrapMode;
+            }
+        }
 
         public AnimationClip clip { get; set; }
         public bool playAutomatically { get; set; }
