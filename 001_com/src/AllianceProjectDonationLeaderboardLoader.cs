@@ -77,7 +77,7 @@ public class AllianceProjectDonationLeaderboardLoader : LeaderboardLoader<Allian
 			// Pins the local player's row so it stays visible however far down they rank.
 			LeaderboardItem userItem = CreateSticky(true);
 			if (userItem != null) {
-				userItem.Populate(myInfo, useClideForImage: true);
+				userItem.Populate(myInfo, selected: true);
 			}
 		}
 

@@ -333,7 +333,7 @@ public static class ConfigUtils {
     /// <summary>
     /// Builds the perk description lines for an alliance project
     /// </summary>
-    public static string GetProjectPerkString(AllianceProjectTemplate template) {
+    public static string GetProjectPerkString(this AllianceProjectTemplate template) {
         List<string> displayedPerks = new List<string>();
 
         if (template.perks != null) {
