@@ -356,7 +356,7 @@ public class WorldAttackerState : TileWorldComponent, ManaAwareWorldComponent, M
             if (Setup.TitanTroopOverride != null)
             {
               // troop override i.e instantly spawns titan like in Fortress of the Kathari fort
-              Squad squad = new Squad(BattleSquadTO.DeployType.TitanPortal, Setup.TitanTroopOverride.Banner, ++squadIndex);
+              Squad squad = new Squad(BattleSquadTO.DeployType.TitanTroop, Setup.TitanTroopOverride.Banner, ++squadIndex);
               squad.TitanForTroop = Setup.TitanTroopOverride.TitanForTroop;
               squad.TitanTroopLevel = Setup.TitanTroopOverride.TitanTroopLevel;
               squad.TitanTroopAbilityCooldown = Setup.TitanTroopOverride.TitanTroopAbilityCooldown;
@@ -366,7 +366,7 @@ public class WorldAttackerState : TileWorldComponent, ManaAwareWorldComponent, M
             }
             else
             {
-              EntityBuilding titanBattleRoost = userProfile.EntitiesOwner.TitanBattleRoost;
+              TileEntity titanBattleRoost = userProfile.EntitiesOwner.TitanBattleRoost;
               if (titanBattleRoost != null && !titanBattleRoost.Building.BeingBuilt)
               {
                 if (titanBattleRoost.TroopJunction.Troop != null)
@@ -385,7 +385,7 @@ public class WorldAttackerState : TileWorldComponent, ManaAwareWorldComponent, M
                   // match a companion titan in config.
                   if (titanForTroop.battleTroop != null && titanForTroop.battleTroopBanner != null)
                   {
-                    Squad squad = new Squad(BattleSquadTO.DeployType.TitanPortal, titanForTroop.battleTroopBanner, ++squadIndex);
+                    Squad squad = new Squad(BattleSquadTO.DeployType.TitanTroop, titanForTroop.battleTroopBanner, ++squadIndex);
                     squad.TitanForTroop = titanForTroop;
                     squad.TitanTroopLevel = userProfile.Titans.GetTitanLevel(titanForTroop);
                     squad.TitanTroopAbilityCooldown = titanBattleRoost.TemplateAsBuilding.titanBattleTroopChargeTime;
@@ -404,7 +404,7 @@ public class WorldAttackerState : TileWorldComponent, ManaAwareWorldComponent, M
               foreach (var perk in activePerks)
               {
                 TroopModifierPerk offensivePerk = perk as TroopModifierPerk;
-                _squadsGiven.Add(new Squad(BattleSquadTO.DeployType.PerkPortal, offensivePerk.banner, ++squadIndex) { Perk = perk });
+                _squadsGiven.Add(new Squad(BattleSquadTO.DeployType.Perk, offensivePerk.banner, ++squadIndex) { Perk = perk });
               }
             }
           }
@@ -440,7 +440,7 @@ public class WorldAttackerState : TileWorldComponent, ManaAwareWorldComponent, M
       BattleSetupBoost boost = baseBoost as BattleSetupBoost;
       if (boost != null && boost.extraSquad != null && boost.extraSquadBanner != null)
       {
-        returnList.Add(new Squad(BattleSquadTO.DeployType.BoostPortal, boost.extraSquadBanner, ++squadIndex) { BoostSquad = boost });
+        returnList.Add(new Squad(BattleSquadTO.DeployType.Boost, boost.extraSquadBanner, ++squadIndex) { BoostSquad = boost });
       }
     }
 
@@ -459,7 +459,7 @@ public class WorldAttackerState : TileWorldComponent, ManaAwareWorldComponent, M
     }
 
     // see if we can change the squads, we need to remove the boost squads
-    if (World.BattleDirector == null || World.BattleDirector.Stage == BattleDirector.StageType.Prep || World.Setup.HasTutorialScript())
+    if (World.BattleDirector == null || World.BattleDirector.Stage == BattleDirectorStage.NotStarted || World.Setup.HasTutorialScript())
     {
       // callback is noticed in WorldPrepManager when user is in prep stage
       _squadsGiven = null;
