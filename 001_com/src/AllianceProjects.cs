@@ -19,6 +19,8 @@ public class AllianceProjects : AllianceComponent
         public AllianceProjectStatus Next;
     }
 
+    private readonly Dictionary<string, AllianceProjectStatus> statesByTemplateId = new Dictionary<string, AllianceProjectStatus>();
+
     public event Action ProjectsUpdated;
 
     public AllianceProjects(Alliance alliance) :
@@ -55,10 +57,11 @@ public class AllianceProjects : AllianceComponent
 
     public AllianceProjectStatus FindOrCreateStateByTemplateId(string templateId)
     {
-        AllianceProjectStatus status = States.Find(s => s.Template != null && s.Template.id == templateId);
-        if (status == null)
+        AllianceProjectStatus status;
+        if (!statesByTemplateId.TryGetValue(templateId, out status))
         {
             status = new AllianceProjectStatus(templateId);
+            statesByTemplateId[templateId] = status;
             States.Add(status);
         }
         return status;
