@@ -1,5 +1,4 @@
 using com.adjust.sdk;
-using com.torvinex.containers;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.liveconfig;
@@ -15,18 +14,6 @@ using QueryInventoryFinishedEvent = OnePF.Inventory;
 
 using comms;
 
-using com.torvinex.wolf.services.utilities;
-using com.torvinex.wolf.services.models;
-using com.torvinex.wolf.services.catapult;
-using com.torvinex.wolf.services.pushy;
-using com.torvinex.wolf.services.system;
-using com.torvinex.wolf.services.inventory;
-using com.torvinex.wolf.services.users;
-using com.torvinex.wolf.services.auth;
-using com.torvinex.wolf.services.identity;
-using com.torvinex.wolf.services.message;
-using com.torvinex.wolf.services.iap;
-using com.torvinex.wolf.utilities;
 
 /// <summary>
 /// Static Google Play billing front end. Initialise subscribes the OpenIAB events once; after that,
