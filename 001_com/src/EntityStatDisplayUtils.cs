@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Logger = TorviNex.Logger.Logger;
 using UnityEngine;
 using Abilities = com.torvinex.wolf.config.Abilities;
 using AbilityTag = com.torvinex.wolf.config.AbilityTag;
