@@ -10,29 +10,9 @@ namespace TorviNex.Logger
             global::Logger.Info(objects);
         }
 
-        public static void Warn(params object[] objects)
-        {
-            global::Logger.Warn(objects);
-        }
-
-        public static void Error(int errorCode, params object[] objects)
-        {
-            global::Logger.Error(errorCode, objects);
-        }
-
         public static void InfoCh(string channel, params object[] objects)
         {
             global::Logger.InfoCh(channel, objects);
-        }
-
-        public static void WarnCh(string channel, params object[] objects)
-        {
-            global::Logger.WarnCh(channel, objects);
-        }
-
-        public static void ErrorCh(string channel, int errorCode, params object[] objects)
-        {
-            global::Logger.ErrorCh(channel, errorCode, objects);
         }
     }
 }
