@@ -1,9 +1,9 @@
 using ProtoBuf;
-using Config = com.torvinex.wolf.config;
+using WolfConfig = com.torvinex.wolf.config;
 
 public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 {
-    static Config.RequirementOperator Read(Config.RequirementOperator value, ProtoReader source)
+    static WolfConfig.RequirementOperator Read(WolfConfig.RequirementOperator value, ProtoReader source)
     {
         // Wire values map one to one onto the enum: 0 is Equal, 1 is GreaterThanOrEqual, 2 is
         // LesserThanOrEqual. Any other number, such as 3 or -1, is rejected instead of being cast
@@ -11,22 +11,22 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         int num = source.ReadInt32();
         switch(num)
         {
-        case 0: return Config.RequirementOperator.Equal;
-        case 1: return Config.RequirementOperator.GreaterThanOrEqual;
-        case 2: return Config.RequirementOperator.LesserThanOrEqual;
+        case 0: return WolfConfig.RequirementOperator.Equal;
+        case 1: return WolfConfig.RequirementOperator.GreaterThanOrEqual;
+        case 2: return WolfConfig.RequirementOperator.LesserThanOrEqual;
         }
-        source.ThrowEnumException(typeof(Config.RequirementOperator), num);
+        source.ThrowEnumException(typeof(WolfConfig.RequirementOperator), num);
         // The compiler needs a return on every path, but ThrowEnumException throws, so this line
         // is not reached after an unknown value.
-        return Config.RequirementOperator.Equal;
+        return WolfConfig.RequirementOperator.Equal;
     }
-    static void Write(Config.RequirementQuestTO obj, ProtoWriter dest)
+    static void Write(WolfConfig.RequirementQuestTO obj, ProtoWriter dest)
     {
         // Only the exact type is written. A subclass would carry state this layout cannot express,
         // so it is rejected with an exception.
-        if(obj.GetType() != typeof(Config.RequirementQuestTO))
+        if(obj.GetType() != typeof(WolfConfig.RequirementQuestTO))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Config.RequirementQuestTO), obj.GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(WolfConfig.RequirementQuestTO), obj.GetType());
         }
         string str1 = obj.requirement;
         // Null and empty strings are both skipped. On reading, either one comes back as whatever
@@ -46,7 +46,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
     /// merge into it. When it is null, an instance is created on the first field, or at the end if
     /// there are none, so the result is never null.
     /// </summary>
-    static Config.RequirementQuestTO Read(Config.RequirementQuestTO obj, ProtoReader source)
+    static WolfConfig.RequirementQuestTO Read(WolfConfig.RequirementQuestTO obj, ProtoReader source)
     {
         int i;
         // ReadFieldHeader returns 0 at the end of the message or sub-item, which ends the loop.
@@ -56,12 +56,12 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (obj == null)
                 {
-                    obj = new Config.RequirementQuestTO();
+                    obj = new WolfConfig.RequirementQuestTO();
                     // The new instance is registered with the reader before any field is stored,
                     // so reference tracking sees it as soon as it exists.
                     ProtoReader.NoteObject(obj, source);
                 }
-                Config.RequirementQuestTO obj1 = obj;
+                WolfConfig.RequirementQuestTO obj1 = obj;
                 string str1 = source.ReadString();
                 // A null string leaves the current value unchanged instead of clearing it.
                 if(str1 != null)
@@ -74,7 +74,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             // must exist first so the data has somewhere to go.
             if (obj == null)
             {
-                obj = new Config.RequirementQuestTO();
+                obj = new WolfConfig.RequirementQuestTO();
                 ProtoReader.NoteObject(obj, source);
             }
             source.AppendExtensionData(obj);
@@ -82,7 +82,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         // An empty message, with no fields at all, still yields a fresh instance here.
         if (obj == null)
         {
-            obj = new Config.RequirementQuestTO();
+            obj = new WolfConfig.RequirementQuestTO();
             ProtoReader.NoteObject(obj, source);
         }
         return obj;
@@ -92,11 +92,11 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
     /// stored format, and changing one makes existing data load into the wrong property. More than
     /// one kind may be set, and each non-null one is written on its own.
     /// </summary>
-    static void Write(Config.RequirementTemplateTO obj, ProtoWriter dest)
+    static void Write(WolfConfig.RequirementTemplateTO obj, ProtoWriter dest)
     {
-        if(obj.GetType() != typeof(Config.RequirementTemplateTO))
+        if(obj.GetType() != typeof(WolfConfig.RequirementTemplateTO))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Config.RequirementTemplateTO), obj.GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(WolfConfig.RequirementTemplateTO), obj.GetType());
         }
         string str1 = obj.id;
         if((str1 != null) && (str1 != ""))
@@ -106,10 +106,10 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         }
         // A null list and an empty list both write nothing. Each entry becomes a separate field 2
         // record, in list order, and reading appends entries in that same order.
-        System.Collections.Generic.List<Config.StringKeyStringValuePair> list1 = obj.extensions;
+        System.Collections.Generic.List<WolfConfig.StringKeyStringValuePair> list1 = obj.extensions;
         if(list1 != null)
         {
-            foreach(Config.StringKeyStringValuePair item1 in list1)
+            foreach(WolfConfig.StringKeyStringValuePair item1 in list1)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
                 // StartSubItem and EndSubItem must stay paired around the nested write. The token
@@ -121,7 +121,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         }
         // A null property writes no field, so on reading the property keeps the value it already
         // had.
-        Config.CastleLevelRequirementTO castlelevelrequirementto = obj.CastleLevelRequirement;
+        WolfConfig.CastleLevelRequirementTO castlelevelrequirementto = obj.CastleLevelRequirement;
         if(castlelevelrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
@@ -129,7 +129,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(castlelevelrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.ResourceRequirementTO resourcerequirementto = obj.ResourceRequirement;
+        WolfConfig.ResourceRequirementTO resourcerequirementto = obj.ResourceRequirement;
         if(resourcerequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
@@ -137,7 +137,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(resourcerequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.RequirementCombinatorTO requirementcombinatorto = obj.RequirementCombinator;
+        WolfConfig.RequirementCombinatorTO requirementcombinatorto = obj.RequirementCombinator;
         if(requirementcombinatorto != null)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
@@ -145,7 +145,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(requirementcombinatorto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.AllianceRoleRequirementTO alliancerolerequirementto = obj.AllianceRoleRequirement;
+        WolfConfig.AllianceRoleRequirementTO alliancerolerequirementto = obj.AllianceRoleRequirement;
         if(alliancerolerequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
@@ -153,7 +153,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(alliancerolerequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.AllianceProjectRequirementTO allianceprojectrequirementto = obj.AllianceProjectRequirement;
+        WolfConfig.AllianceProjectRequirementTO allianceprojectrequirementto = obj.AllianceProjectRequirement;
         if(allianceprojectrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
@@ -161,7 +161,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(allianceprojectrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.AllianceLevelRequirementTO alliancelevelrequirementto = obj.AllianceLevelRequirement;
+        WolfConfig.AllianceLevelRequirementTO alliancelevelrequirementto = obj.AllianceLevelRequirement;
         if(alliancelevelrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(9, WireType.String, dest);
@@ -169,7 +169,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(alliancelevelrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.SwitchRequirementTO switchrequirementto = obj.SwitchRequirement;
+        WolfConfig.SwitchRequirementTO switchrequirementto = obj.SwitchRequirement;
         if(switchrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(10, WireType.String, dest);
@@ -177,7 +177,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(switchrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.ContextRequirementTO contextrequirementto = obj.ContextRequirement;
+        WolfConfig.ContextRequirementTO contextrequirementto = obj.ContextRequirement;
         if(contextrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(11, WireType.String, dest);
@@ -185,7 +185,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(contextrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.BuildingRequirementTO buildingrequirementto = obj.BuildingRequirement;
+        WolfConfig.BuildingRequirementTO buildingrequirementto = obj.BuildingRequirement;
         if(buildingrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(12, WireType.String, dest);
@@ -193,7 +193,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(buildingrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.WorldVariableRequirementTO worldvariablerequirementto = obj.WorldVariableRequirement;
+        WolfConfig.WorldVariableRequirementTO worldvariablerequirementto = obj.WorldVariableRequirement;
         if(worldvariablerequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(13, WireType.String, dest);
@@ -201,7 +201,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(worldvariablerequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.ProfileRequirementTO profilerequirementto = obj.ProfileRequirement;
+        WolfConfig.ProfileRequirementTO profilerequirementto = obj.ProfileRequirement;
         if(profilerequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(14, WireType.String, dest);
@@ -209,7 +209,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(profilerequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.AllianceMembersRequirementTO alliancememberrequirementto = obj.AllianceMembersRequirement;
+        WolfConfig.AllianceMembersRequirementTO alliancememberrequirementto = obj.AllianceMembersRequirement;
         if(alliancememberrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(15, WireType.String, dest);
@@ -217,7 +217,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(alliancememberrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.ContestRequirementTO contestrequirementto = obj.ContestRequirement;
+        WolfConfig.ContestRequirementTO contestrequirementto = obj.ContestRequirement;
         if(contestrequirementto != null)
         {
             // From field 16 upward, the tag no longer fits in one byte. For example, (16 << 3) | 2
@@ -227,7 +227,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(contestrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.ManaRequirementTO manarequirementto = obj.ManaRequirement;
+        WolfConfig.ManaRequirementTO manarequirementto = obj.ManaRequirement;
         if(manarequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(17, WireType.String, dest);
@@ -235,7 +235,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(manarequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.AllianceLeagueLevelRequirementTO allianceleaguelevelrequirementto = obj.AllianceLeagueLevelRequirement;
+        WolfConfig.AllianceLeagueLevelRequirementTO allianceleaguelevelrequirementto = obj.AllianceLeagueLevelRequirement;
         if(allianceleaguelevelrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(18, WireType.String, dest);
@@ -243,7 +243,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(allianceleaguelevelrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.PlayerLeagueLevelRequirementTO playerleaguelevelrequirementto = obj.PlayerLeagueLevelRequirement;
+        WolfConfig.PlayerLeagueLevelRequirementTO playerleaguelevelrequirementto = obj.PlayerLeagueLevelRequirement;
         if(playerleaguelevelrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(19, WireType.String, dest);
@@ -251,7 +251,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(playerleaguelevelrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.TitanRequirementTO titanrequirementto = obj.TitanRequirement;
+        WolfConfig.TitanRequirementTO titanrequirementto = obj.TitanRequirement;
         if(titanrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(20, WireType.String, dest);
@@ -259,7 +259,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(titanrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.StatRequirementTO statrequirementto = obj.StatRequirement;
+        WolfConfig.StatRequirementTO statrequirementto = obj.StatRequirement;
         if(statrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(21, WireType.String, dest);
@@ -267,7 +267,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(statrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.FreeBuilderRequirementTO freebuilderrequirementto = obj.FreeBuilderRequirement;
+        WolfConfig.FreeBuilderRequirementTO freebuilderrequirementto = obj.FreeBuilderRequirement;
         if(freebuilderrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(22, WireType.String, dest);
@@ -275,7 +275,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(freebuilderrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.SquadSelectedRequirementTO squadselectedrequirementto = obj.SquadSelectedRequirement;
+        WolfConfig.SquadSelectedRequirementTO squadselectedrequirementto = obj.SquadSelectedRequirement;
         if(squadselectedrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(23, WireType.String, dest);
@@ -283,7 +283,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(squadselectedrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.TutorialGroupRequirementTO tutorialgrouprequirementto = obj.TutorialGroupRequirement;
+        WolfConfig.TutorialGroupRequirementTO tutorialgrouprequirementto = obj.TutorialGroupRequirement;
         if(tutorialgrouprequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(24, WireType.String, dest);
@@ -291,7 +291,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(tutorialgrouprequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.GlobalRequirementTO globalrequirementto = obj.GlobalRequirement;
+        WolfConfig.GlobalRequirementTO globalrequirementto = obj.GlobalRequirement;
         if(globalrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(25, WireType.String, dest);
@@ -299,7 +299,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(globalrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.TitanSelectedRequirementTO titanselectedrequirementto = obj.TitanSelectedRequirement;
+        WolfConfig.TitanSelectedRequirementTO titanselectedrequirementto = obj.TitanSelectedRequirement;
         if(titanselectedrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(26, WireType.String, dest);
@@ -307,7 +307,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(titanselectedrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.MaterialRequirementTO materialrequirementto = obj.MaterialRequirement;
+        WolfConfig.MaterialRequirementTO materialrequirementto = obj.MaterialRequirement;
         if(materialrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(27, WireType.String, dest);
@@ -315,7 +315,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(materialrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.PerkModifierRequirementTO perkmodifierrequirementto = obj.PerkModifierRequirement;
+        WolfConfig.PerkModifierRequirementTO perkmodifierrequirementto = obj.PerkModifierRequirement;
         if(perkmodifierrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(28, WireType.String, dest);
@@ -323,7 +323,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(perkmodifierrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.QuestStateRequirementTO queststaterequirementto = obj.QuestStateRequirement;
+        WolfConfig.QuestStateRequirementTO queststaterequirementto = obj.QuestStateRequirement;
         if(queststaterequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(29, WireType.String, dest);
@@ -331,7 +331,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(queststaterequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.BattleBoostRequirementTO battleboostrequirementto = obj.BattleBoostRequirement;
+        WolfConfig.BattleBoostRequirementTO battleboostrequirementto = obj.BattleBoostRequirement;
         if(battleboostrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(30, WireType.String, dest);
@@ -339,7 +339,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(battleboostrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.BattleInactiveRequirementTO battleinactiverequirementto = obj.BattleInactiveRequirement;
+        WolfConfig.BattleInactiveRequirementTO battleinactiverequirementto = obj.BattleInactiveRequirement;
         if(battleinactiverequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(31, WireType.String, dest);
@@ -347,7 +347,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(battleinactiverequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.DateTimeRequirementTO datetimerequirementto = obj.DateTimeRequirement;
+        WolfConfig.DateTimeRequirementTO datetimerequirementto = obj.DateTimeRequirement;
         if(datetimerequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(32, WireType.String, dest);
