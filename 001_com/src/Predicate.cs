@@ -4,12 +4,11 @@ using com.torvinex.wolf.config;
 
 /// <summary>
 /// Base for predicates built from a requirement template; the id is the template's id.
-/// (Not named Predicate: that name would hide System.Predicate<T> for the whole game.)
 /// </summary>
-public abstract class TemplatePredicate<TemplateType> : BasePredicate where TemplateType : RequirementTemplate {
+public abstract class Predicate<TemplateType> : BasePredicate where TemplateType : RequirementTemplate {
 	public readonly TemplateType template;
 
-	protected TemplatePredicate(TemplateType template) {
+	protected Predicate(TemplateType template) {
 		this.template = template;
 	}
 
