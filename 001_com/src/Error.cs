@@ -4,4 +4,5 @@
 public static class Error
 {
     public const int INVALID_INPUT_DATA = 9801;
+    public const int GAME_STATE_INVALID = 9802;
 }

@@ -21,6 +21,7 @@ namespace com.torvinex.wolf.config {
 		[DefaultValue(0)] public int seededStones;
 		[DefaultValue(10)] public int networkBatchSize = 10;
 		[DefaultValue(3000)] public int networkFlushInterval = 3000;
+		[DefaultValue(6000)] public int networkPollInterval = 6000;
 		[DefaultValue(10000)] public int networkConnectInterval = 10000;
 		[DefaultValue(3600)] public uint stoneRechargeTimeSeconds = 3600;
 		[DefaultValue(3)] public uint stonesCap = 3;
@@ -496,6 +497,7 @@ namespace com.torvinex.wolf.config {
 				case 8: seededStones = _input.ReadIntZ(); break;
 				case 9: networkBatchSize = _input.ReadIntZ(); break;
 				case 10: networkFlushInterval = _input.ReadIntZ(); break;
+				case 11: networkPollInterval = _input.ReadIntZ(); break;
 				case 12: networkConnectInterval = _input.ReadIntZ(); break;
 				case 14: stoneRechargeTimeSeconds = _input.ReadUint(); break;
 				case 15: stonesCap = _input.ReadUint(); break;
@@ -674,6 +676,7 @@ namespace com.torvinex.wolf.config {
 			if (seededStones != 0) _output.WriteZ(8, seededStones);
 			if (networkBatchSize != 10) _output.WriteZ(9, networkBatchSize);
 			if (networkFlushInterval != 3000) _output.WriteZ(10, networkFlushInterval);
+			if (networkPollInterval != 6000) _output.WriteZ(11, networkPollInterval);
 			if (networkConnectInterval != 10000) _output.WriteZ(12, networkConnectInterval);
 			if (stoneRechargeTimeSeconds != 3600) _output.Write(14, stoneRechargeTimeSeconds);
 			if (stonesCap != 3) _output.Write(15, stonesCap);

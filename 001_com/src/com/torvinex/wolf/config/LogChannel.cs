@@ -15,6 +15,14 @@ public class LogChannel : RakshaItem
     /// </summary>
     public const int Art = 9121;
     public const int GFX = 9122;
+
+    /// <summary>
+    /// Channel names the world and titan code logs under.
+    /// </summary>
+    public const string GENERAL = "general";
+    public const string SquadsFromUser = "squads";
+    public const string TileWorld = "tileworld";
+    public const string Actions = "actions";
 	
     [DefaultValue("")]
     public string channel = String.Empty; 

@@ -2,7 +2,6 @@ using raksha;
 using System;
 using System.ComponentModel;
 using com.torvinex.wolf.config;
-using StringKeyStringValuePair = raksha.StringKeyStringValuePair;
 
 
 namespace com.torvinex.wolf.newsconfig {
@@ -75,7 +74,7 @@ public class NewsFeedStory : RakshaItem {
 	[DefaultValue("")]
 	public string timerText = String.Empty;
 
-	public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
+	public raksha.StringKeyStringValuePair[] extensions = new raksha.StringKeyStringValuePair[0];
 
 
 	public NewsFeedStory() {
@@ -161,7 +160,7 @@ public class NewsFeedStory : RakshaItem {
 			this.timerText = _input.ReadString();
 			break;
 		case 1000:
-			this.extensions = (StringKeyStringValuePair[]) (object) _input.ReadObjects(typeof(StringKeyStringValuePair));
+			this.extensions = (raksha.StringKeyStringValuePair[]) (object) _input.ReadObjects(typeof(raksha.StringKeyStringValuePair));
 			break;
 		// Unknown keys are skipped rather than rejected, so data carrying keys this class lacks
 		// still reads.
