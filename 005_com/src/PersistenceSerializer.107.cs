@@ -35,7 +35,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             // WaitActionTO already holds true.
             if (tmp != true)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteBoolean(tmp, writer);
             }
         }
@@ -107,7 +107,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             // a default value is left out.
             if (tmp != default(AbilityTargets))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // Wire numbers are tied to member names, not to the enum's numeric values.
                 // Reordering or renumbering AbilityTargets leaves the format unchanged, but a
                 // value outside these three names throws instead of being written.
@@ -266,7 +266,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             // instance already holds dont_care. The same rule applies to fields 2 and 3 below.
             if (tmp != BooleanOrDontCare.dont_care)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // Each branch writes the same numbers 0, 1 and 2 as the reader expects. The
                 // dont_care branch is unreachable here because that value is filtered out above.
                 switch (tmp)
@@ -284,7 +284,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             BooleanOrDontCare tmp = value.showResultScreen;
             if (tmp != BooleanOrDontCare.dont_care)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 switch (tmp)
                 {
                     case BooleanOrDontCare.no: ProtoWriter.WriteInt32((int)0, writer); break;
@@ -300,7 +300,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             BooleanOrDontCare tmp = value.winFromCastleDestroy;
             if (tmp != BooleanOrDontCare.dont_care)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 switch (tmp)
                 {
                     case BooleanOrDontCare.no: ProtoWriter.WriteInt32((int)0, writer); break;
@@ -432,7 +432,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             // instance already holds.
             if (tmp != BooleanOrDontCare.no)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 switch (tmp)
                 {
                     case BooleanOrDontCare.no: ProtoWriter.WriteInt32((int)0, writer); break;
@@ -460,7 +460,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             // written.
             if (tmp != default(bool))
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteBoolean(tmp, writer);
             }
         }
@@ -520,7 +520,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             // as 1.
             if (tmp != EntityEventType.clicked)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 switch (tmp)
                 {
                     case EntityEventType.clicked: ProtoWriter.WriteInt32((int)0, writer); break;

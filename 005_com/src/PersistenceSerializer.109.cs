@@ -22,7 +22,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         // when field 2 is present, so an absent field leaves the target's existing mode in place.
         if (mode != global::com.torvinex.wolf.config.WorldVariableMode.@static)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             // Only the three listed members have wire values. Any other value cast into the enum
             // throws here, so the writer never emits a number the reader would reject.
             switch (mode)
@@ -112,7 +112,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         // Unlike the mode field inside WorldVariableActionTO, this always writes field 1, even for
         // static. A standalone mode therefore always produces a header followed by at least the
         // value 0.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
             case global::com.torvinex.wolf.config.WorldVariableMode.@static: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
@@ -232,7 +232,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         // whatever value it already holds.
         if (worldBound != true)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteBoolean(worldBound, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
@@ -557,7 +557,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         // whose omitted value is true.
         if ((bool)enabled != false)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteBoolean(enabled, writer);
         }
         String defaultCulture = obj.defaultCulture;

@@ -3,7 +3,7 @@
 
 using scg = global::System.Collections.Generic;
 
-public sealed class PersistenceSerializer : ProtoBuf.Meta.TypeModel
+public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 {
     private static void Write(com.torvinex.wolf.model.ProfileExtraTO publicInstance, ProtoBuf.ProtoWriter writer)
     {

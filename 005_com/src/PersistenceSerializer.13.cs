@@ -4,7 +4,7 @@
 /// assigns known fields and keeps all others, so that a read followed by a write does not drop
 /// them.
 /// </summary>
-public sealed class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
+public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Reads ReqGetOffenceReport, which has these fields: 1 report type, 2 time span, 3 language, 4
     /// includeWhiteListed. A null obj means a new instance is created; otherwise fields are applied

@@ -21,7 +21,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     /// follow type name order, ignoring case. For example, PVPBattleConfigTO (588) comes after
     /// PromptActionTO (587).
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoReader source)
+    protected override object Deserialize(int key, object value, ProtoReader source)
             {
                 // The key is only a position in this list, not a value carried by the type.
                 // Inserting, removing or renaming a type shifts every key after it. Any caller or

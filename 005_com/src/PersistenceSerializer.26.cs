@@ -397,11 +397,11 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
     if (typedInstance.GetType() != typeof(com.torvinex.wolf.commands.ReqChargeBuilding)) pbc::TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqChargeBuilding), instance.GetType());
     // The numeric fields are written unconditionally, zeros included, so a receiver always sees
     // all three. A negative buildingId or newCharge written as a varint takes ten bytes.
-    pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, writer);
+    pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, writer);
     pb::ProtoWriter.WriteInt32(typedInstance.buildingId, writer);
-    pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, writer);
+    pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, writer);
     pb::ProtoWriter.WriteInt32(typedInstance.newCharge, writer);
-    pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Varint, writer);
+    pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, writer);
     // startTime is a 64-bit varint. The reader must use ReadInt64 for field 3, or the value would
     // be cut to 32 bits.
     pb::ProtoWriter.WriteInt64(typedInstance.startTime, writer);
@@ -498,7 +498,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
     var typedInstance = instance;
     if (typedInstance.GetType() != typeof(com.torvinex.wolf.commands.ReqClaimLoginReward)) pbc::TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqClaimLoginReward), instance.GetType());
     // claimTime is always written, even when it is zero.
-    pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, writer);
+    pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, writer);
     pb::ProtoWriter.WriteInt64(typedInstance.claimTime, writer);
     pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }

@@ -90,7 +90,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// message.
 		if (battleStage != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt32(battleStage, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
@@ -136,7 +136,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		}
 		// buildingId is written even when it is 0, so field 1 is always present.
 		int buildingId = a.buildingId;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(buildingId, b);
 		string upgradeTargetTemplateId = a.upgradeTargetTemplateId;
 		// Null and empty are both left out. On a read, a missing field 2 leaves
@@ -257,7 +257,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		}
 		// resource and amount are always written, zero values included.
 		global::com.torvinex.wolf.config.ResourceType resource = a.resource;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		// Only these ten members can be sent. Any other value, such as an undefined number cast to
 		// the enum, makes the writer throw instead of putting an unknown number on the wire.
 		switch (resource)
@@ -279,7 +279,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			break;
 		}
 		int amount = a.amount;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		// A negative amount goes out as a ten-byte varint and still reads back as the same int.
 		ProtoWriter.WriteInt32(amount, b);
 		ProtoWriter.AppendExtensionData(a, b);
@@ -501,7 +501,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		bool leaderboard = a.leaderboard;
 		if (leaderboard)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteBoolean(leaderboard, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
@@ -617,7 +617,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		int offset = a.offset;
 		if (offset != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt32(offset, b);
 		}
 		int count = a.count;
@@ -625,7 +625,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// 2 is absent, or a request for 20 arrives with a different count.
 		if (count != 20)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt32(count, b);
 		}
 		global::com.torvinex.wolf.model.ChatTO.Scope scope = a.scope;
@@ -633,7 +633,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// own default.
 		if (scope != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			switch (scope)
 			{
 			case global::com.torvinex.wolf.model.ChatTO.Scope.COUNTRY:

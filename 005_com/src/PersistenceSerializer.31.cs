@@ -16,7 +16,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
   private static void Write(global::com.torvinex.wolf.commands.ReqReportOffence a, global::ProtoBuf.ProtoWriter b) {
     if ((object) a.GetType() != (object) typeof(global::com.torvinex.wolf.commands.ReqReportOffence)) pbm::TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.ReqReportOffence), a.GetType());
     global::com.torvinex.wolf.commands.ReportReason __calculated_value = a.reason;
-    pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, b);
+    pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, b);
     switch (__calculated_value) {
       case global::com.torvinex.wolf.commands.ReportReason.ReportReasonSpammer: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonSpammer, b); break;
       case global::com.torvinex.wolf.commands.ReportReason.ReportReasonLanguageProfanity: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonLanguageProfanity, b); break;
@@ -92,7 +92,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
   }
 
   private static void Write(global::com.torvinex.wolf.commands.ReqRepType a, global::ProtoBuf.ProtoWriter b) {
-    pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, b);
+    pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, b);
     int __calculated_value = (int) a;
     switch (__calculated_value) {
       case 0: case 1: case 2: case 3: case 4: case 5:

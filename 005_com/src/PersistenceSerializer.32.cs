@@ -382,7 +382,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 // The scope header is written on every call, even for UNDEFINED, which goes out as 0. The
 // numbering skips 8, so CLAN_REQUEST is 9 and ALLIANCE_REQUEST is 10. Keep these numbers in step
 // with whatever reads scope back.
-ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);switch(__typed_valuescope) {case global::com.torvinex.wolf.model.ChatTO.Scope.UNDEFINED: ProtoWriter.WriteInt32(0, dest); break;
+ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);switch(__typed_valuescope) {case global::com.torvinex.wolf.model.ChatTO.Scope.UNDEFINED: ProtoWriter.WriteInt32(0, dest); break;
 case global::com.torvinex.wolf.model.ChatTO.Scope.LOCAL: ProtoWriter.WriteInt32(1, dest); break;
 case global::com.torvinex.wolf.model.ChatTO.Scope.PRIVATE: ProtoWriter.WriteInt32(2, dest); break;
 case global::com.torvinex.wolf.model.ChatTO.Scope.CLAN: ProtoWriter.WriteInt32(3, dest); break;

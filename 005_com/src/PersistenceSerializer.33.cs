@@ -463,7 +463,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // storeType is written on every call, even ANDROID, which encodes as 0; purchaseTime,
             // by contrast, is skipped at 0. For IOS the bytes are 0x10 0x01: header (2 << 3) | 0,
             // then value 1.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             switch (tmp)
             {
                 case global::com.torvinex.wolf.commands.StoreType.ANDROID:
@@ -483,7 +483,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // Zero is omitted, so a reader sees no field 3 and keeps purchaseTime as it was, which
             // is 0 for a newly created instance. A value of 1 encodes as 0x18 0x01. A negative
             // value takes ten bytes as a varint.
-            if(tmp != (long)0L) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteInt64(tmp, dest); }}
+            if(tmp != (long)0L) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteInt64(tmp, dest); }}
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqStartPurchase Read(global::com.torvinex.wolf.commands.ReqStartPurchase instance, global::ProtoBuf.ProtoReader source)

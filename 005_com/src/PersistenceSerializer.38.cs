@@ -71,7 +71,7 @@ private static void Write(global::com.torvinex.wolf.commands.RespRedeemPromoCode
 	// Unlike RespRequestMembership, the result is always written, even when it holds the default
 	// value, so every encoded reply carries field 1.
 	var __enumValue = obj.result;
-	ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+	ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 	// The wire numbers come from this explicit table, not from the enum's underlying values, so
 	// reordering or renumbering enum members leaves the wire format unchanged. Reordering these
 	// cases' numbers does change it. The table must stay identical to the one in Read.
@@ -203,7 +203,7 @@ private static global::com.torvinex.wolf.commands.RespRedeemPromoCode Read(globa
 /// </summary>
 private static void Write(global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult __enumValue, global::ProtoBuf.ProtoWriter writer)
 {
-	ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+	ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 	switch(__enumValue)
 	{
 		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_SUCCESS:
@@ -447,7 +447,7 @@ private static void Write(global::com.torvinex.wolf.commands.RespRequestMembersh
 	// check is on the underlying enum value, not on the wire number in the table below.
 	if(0 != (int)obj.status) {
 		var __enumValue = obj.status;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		// The wire numbers 0 to 7 are fixed by this table. The reader maps them back in the same
 		// order, and a status with no case throws here rather than writing a bad value.
 		switch(__enumValue)
@@ -557,7 +557,7 @@ private static global::com.torvinex.wolf.commands.RespRequestMembership Read(glo
 /// </summary>
 private static void Write(global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus __enumValue, global::ProtoBuf.ProtoWriter writer)
 {
-	ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+	ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 	switch(__enumValue)
 	{
 		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_SUCCESS:

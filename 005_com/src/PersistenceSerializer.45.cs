@@ -19,7 +19,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             int num = (int)obj.id;
             // Field 1 is a plain varint. A negative id written through WriteInt32 takes ten bytes
             // on the wire, because the value is sign-extended to 64 bits.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
             // The request type is also written unconditionally. Its wire number comes from the
             // case table below, not from the enum's own integer value. Renumbering or reordering
@@ -28,7 +28,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             // The header is written before the switch. If the value is unknown, the exception
             // leaves a header with no value in the output, so the writer's buffer must be
             // discarded.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             // Wire numbers are sparse. For example, 6, 13, 20, 21, 28, 32, 42 and 62 to 66 are
             // never produced, so no member maps to them. When adding a type, pick a number the
             // peer decodes to the same meaning and never reuse one of these gaps for something
@@ -344,7 +344,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             if(status != com.torvinex.wolf.commands.RespStatus.FINE) {
                 // Field 3 is written only for non-FINE statuses. Its header is emitted before the
                 // value is validated, as with field 2.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 switch(status) {
                 // This case maps FINE to 0. The enclosing condition already excludes FINE.
                 case com.torvinex.wolf.commands.RespStatus.FINE:
@@ -400,7 +400,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             // A negative error code is non-zero and is written. Like the id, it takes ten bytes as
             // a varint.
             if(num2 != 0) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
             }
             // The error message is optional text.

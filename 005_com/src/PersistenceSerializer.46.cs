@@ -32,7 +32,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			List<AbilityTargets>.Enumerator enumerator7 = targetss.GetEnumerator();
 			while(enumerator7.MoveNext())
 			{
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				AbilityTargets oen3 = enumerator7.Current;
 				if(oen3 == global::com.torvinex.wolf.config.AbilityTargets.Self)
 				{
@@ -102,7 +102,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			List<AbilityTag>.Enumerator enumerator5 = tagss.GetEnumerator();
 			while(enumerator5.MoveNext())
 			{
-				ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
 				AbilityTag oen2 = enumerator5.Current;
 				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.DirectDamage)
 				{
@@ -165,13 +165,13 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		uint maxTargetss = obj.maxTargets;
 		if(maxTargetss != (uint)0)
 		{
-			ProtoWriter.WriteFieldHeader((int)14, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader((int)14, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(maxTargetss, dest);
 		}
 		AbilityAnimationType troopAnimations = obj.troopAnimation;
 		if(troopAnimations != global::com.torvinex.wolf.config.AbilityAnimationType.None)
 		{
-			ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
 			AbilityAnimationType oen1 = troopAnimations;
 			if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.None)
 			{
@@ -253,7 +253,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		ManaBarMode manaBars = obj.manaBar;
 		if(manaBars != global::com.torvinex.wolf.config.ManaBarMode.Always)
 		{
-			ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
 			ManaBarMode oen0 = manaBars;
 			if(oen0 == global::com.torvinex.wolf.config.ManaBarMode.Always)
 			{

@@ -14,7 +14,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         // (1 << 3) | 0 = 8, which fits in one byte.
         int tmp0 = default(int);
         tmp0 = obj.id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp0, dest);
         // The type is written before the result blocks, so a reader can know the kind of response
         // before reaching its payload.
@@ -22,7 +22,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         tmp1 = obj.type;
         // The header for field 2 is always written, even for the default enum value. If a case
         // below threw after this line, the header would be left without a value in the output.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         com.torvinex.wolf.admin.AdminReqRepType tmp2 = tmp1;
         // Only named members of AdminReqRepType are written. Any other number cast to the enum
         // reaches the default branch and throws. A new member needs its own case here, or every
@@ -251,7 +251,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         // value.
         com.torvinex.wolf.admin.AdminRespStatus tmp3 = default(com.torvinex.wolf.admin.AdminRespStatus);
         tmp3 = obj.status;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         com.torvinex.wolf.admin.AdminRespStatus tmp4 = tmp3;
         // Only the default value and Success, Unauthorized and Error are accepted. Any other value
         // throws. A new status needs a case here.
@@ -280,7 +280,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         tmp5 = obj.errorCode;
         if(tmp5 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp5, dest);
         }
         // Null and empty messages are both left out, so a reader cannot tell them apart. When the

@@ -324,7 +324,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         // followed by value byte 0x11.
         if (buildingType != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             switch (buildingType)
             {
                 case (com.torvinex.wolf.config.BuildingType)0:
@@ -603,7 +603,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         bool onCanvas = obj.onCanvas;
         if (onCanvas)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(onCanvas, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -785,7 +785,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         // rather than being written.
         if (underConstruction != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             switch (underConstruction)
             {
                 case (com.torvinex.wolf.config.BooleanOrDontCare)0:
@@ -817,7 +817,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         // Same rule as underConstruction: only 1 and 2 reach the output, under field 5.
         if (readyToFinish != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             switch (readyToFinish)
             {
                 case (com.torvinex.wolf.config.BooleanOrDontCare)0:

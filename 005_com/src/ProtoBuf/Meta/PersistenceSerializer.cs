@@ -1,6 +1,6 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBuf.Meta
-{
+using ProtoBuf;
+using ProtoBuf.Meta;
     using ReportReason = global::com.torvinex.wolf.commands.ReportReason;
 
     public sealed partial class PersistenceSerializer : TypeModel
@@ -566,5 +566,5 @@ namespace ProtoBuf.Meta
             return obj;
         }
     }
-}
+
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

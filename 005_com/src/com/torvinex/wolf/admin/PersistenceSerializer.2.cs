@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
-namespace com.torvinex.wolf.admin
-{
+using com.torvinex.wolf.admin;
     public sealed partial class PersistenceSerializer : TypeModel
     {
         /// <summary>
@@ -894,4 +893,4 @@ namespace com.torvinex.wolf.admin
             return obj;
         }
     }
-}
+

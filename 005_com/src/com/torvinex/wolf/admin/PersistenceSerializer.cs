@@ -1,5 +1,4 @@
-namespace com.torvinex.wolf.admin
-{
+using com.torvinex.wolf.admin;
     public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -762,4 +761,4 @@ namespace com.torvinex.wolf.admin
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         } // end Write(com.torvinex.wolf.admin.ReqCancelWaiting obj, ProtoBuf.ProtoWriter dest)
     } // end class PersistenceSerializer
-} // end Namespace
+// end Namespace

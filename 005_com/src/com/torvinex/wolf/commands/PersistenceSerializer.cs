@@ -4,8 +4,7 @@
 //  the code is regenerated.
 //------------------------------------------------------------------------------
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace com.torvinex.wolf.commands
-{
+using com.torvinex.wolf.commands;
     public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
     {
 #if !NO_RUNTIME
@@ -705,6 +704,6 @@ global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(
 #endif
     }
     
-}
+
 
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

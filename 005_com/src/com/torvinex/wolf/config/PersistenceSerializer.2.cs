@@ -1,6 +1,5 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace com.torvinex.wolf.config
-{
+using com.torvinex.wolf.config;
     public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
     {
     /// <summary>
@@ -699,5 +698,5 @@ namespace com.torvinex.wolf.config
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }
     }
-}
+
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace com.torvinex.wolf.config {
+using com.torvinex.wolf.config;
 
   public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     private static void Write(LayoutEntityTO value, ProtoBuf.ProtoWriter writer) {
@@ -701,4 +701,4 @@ namespace com.torvinex.wolf.config {
       }
     }
   }
-}
+

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace com.torvinex.wolf.config {
+using com.torvinex.wolf.config;
 	public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 		private static void Write(TroopTemplateTO template, ProtoWriter writer) {
 			// Only the exact type is accepted, because a subclass's extra members would be
@@ -680,4 +680,4 @@ namespace com.torvinex.wolf.config {
 			ProtoWriter.AppendExtensionData((IExtensible)slide, writer);
 		}
 	}
-}
+

@@ -1,7 +1,6 @@
 #pragma warning disable CS1591, CS0612, CS3021
 
-namespace com.torvinex.wolf.config
-{
+using com.torvinex.wolf.config;
     public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
     {
         private static void Write(com.torvinex.wolf.config.AbilityAnimationType value, global::ProtoBuf.ProtoWriter dest)
@@ -427,6 +426,6 @@ namespace com.torvinex.wolf.config
         }
 
     }
-}
+
 
 #pragma warning restore CS1591, CS0612, CS3021

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace com.torvinex.wolf.model {
+using com.torvinex.wolf.model;
 public sealed partial class PersistenceSerializer : TypeModel {
 	private static void Write(com.torvinex.wolf.model.AllianceTO instance, ProtoWriter writer) {
 		// Only the exact type is accepted. A subclass would carry members that this field layout
@@ -833,4 +833,4 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 }
-}
+

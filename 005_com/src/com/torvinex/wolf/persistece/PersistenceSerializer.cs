@@ -4,8 +4,7 @@ using com.torvinex.wolf.config;
 using ProtoBuf.Meta;
 using System.Collections.Generic;
 
-namespace com.torvinex.wolf.persistece
-{
+
 	public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 		private static void Write(global::com.torvinex.wolf.config.BaseBoostTO obj, global::ProtoBuf.ProtoWriter writer) {
 			// Only the exact type is accepted; a subclass would otherwise be written as its base
@@ -568,4 +567,4 @@ namespace com.torvinex.wolf.persistece
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 		}
 	}
-}
+

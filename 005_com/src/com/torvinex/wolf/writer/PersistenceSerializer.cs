@@ -1,4 +1,4 @@
-namespace com.torvinex.wolf.writer {
+
     using ProtoBuf;
     using ProtoBuf.Meta;
     using com.torvinex.wolf.commands;
@@ -2202,4 +2202,4 @@ namespace com.torvinex.wolf.writer {
 
     }
     #pragma warning restore CS1591, CS0612, CS3021
-}
+

@@ -1,4 +1,4 @@
-namespace com.torvinex.wolf.server.persistence.@base { using ProtoBuf;
+using ProtoBuf;
 using global::System;
 using global::System.Data;
 using global::System.Diagnostics;
@@ -535,4 +535,4 @@ ProtoWriter.WriteBoolean(val, dest);
 ProtoWriter.AppendExtensionData(ser, dest);
 }
 }
-}
+
