@@ -113,9 +113,9 @@ public sealed partial class PersistenceSerializer : TypeModel
                 // value outside these three names throws instead of being written.
                 switch (tmp)
                 {
-                    case AbilityTargets.own: ProtoWriter.WriteInt32((int)0, writer); break;
-                    case AbilityTargets.enemy: ProtoWriter.WriteInt32((int)1, writer); break;
-                    case AbilityTargets.enemybuilding: ProtoWriter.WriteInt32((int)2, writer); break;
+                    case AbilityTargets.Enemy: ProtoWriter.WriteInt32((int)0, writer); break;
+                    case AbilityTargets.Friendly: ProtoWriter.WriteInt32((int)1, writer); break;
+                    case AbilityTargets.Self: ProtoWriter.WriteInt32((int)2, writer); break;
                     default:
                         ProtoWriter.ThrowEnumException(writer, tmp);
                         break;
@@ -167,9 +167,9 @@ public sealed partial class PersistenceSerializer : TypeModel
                         // producing an undefined enum value.
                         switch (raw)
                         {
-                            case 0: value.caster = AbilityTargets.own; break;
-                            case 1: value.caster = AbilityTargets.enemy; break;
-                            case 2: value.caster = AbilityTargets.enemybuilding; break;
+                            case 0: value.caster = AbilityTargets.Enemy; break;
+                            case 1: value.caster = AbilityTargets.Friendly; break;
+                            case 2: value.caster = AbilityTargets.Self; break;
                             default:
                                 reader.ThrowEnumException(typeof(AbilityTargets), raw);
                                 break;
@@ -264,16 +264,16 @@ public sealed partial class PersistenceSerializer : TypeModel
             BooleanOrDontCare tmp = value.loseIfNoTroopsLeft;
             // A dont_care value is skipped, so a missing field means dont_care only if the
             // instance already holds dont_care. The same rule applies to fields 2 and 3 below.
-            if (tmp != BooleanOrDontCare.dont_care)
+            if (tmp != BooleanOrDontCare.DontCare)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // Each branch writes the same numbers 0, 1 and 2 as the reader expects. The
                 // dont_care branch is unreachable here because that value is filtered out above.
                 switch (tmp)
                 {
-                    case BooleanOrDontCare.no: ProtoWriter.WriteInt32((int)0, writer); break;
-                    case BooleanOrDontCare.yes: ProtoWriter.WriteInt32((int)1, writer); break;
-                    case BooleanOrDontCare.dont_care: ProtoWriter.WriteInt32((int)2, writer); break;
+                    case BooleanOrDontCare.False: ProtoWriter.WriteInt32((int)0, writer); break;
+                    case BooleanOrDontCare.True: ProtoWriter.WriteInt32((int)1, writer); break;
+                    case BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32((int)2, writer); break;
                     default:
                         ProtoWriter.ThrowEnumException(writer, tmp);
                         break;
@@ -282,14 +282,14 @@ public sealed partial class PersistenceSerializer : TypeModel
         }
         {
             BooleanOrDontCare tmp = value.showResultScreen;
-            if (tmp != BooleanOrDontCare.dont_care)
+            if (tmp != BooleanOrDontCare.DontCare)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 switch (tmp)
                 {
-                    case BooleanOrDontCare.no: ProtoWriter.WriteInt32((int)0, writer); break;
-                    case BooleanOrDontCare.yes: ProtoWriter.WriteInt32((int)1, writer); break;
-                    case BooleanOrDontCare.dont_care: ProtoWriter.WriteInt32((int)2, writer); break;
+                    case BooleanOrDontCare.False: ProtoWriter.WriteInt32((int)0, writer); break;
+                    case BooleanOrDontCare.True: ProtoWriter.WriteInt32((int)1, writer); break;
+                    case BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32((int)2, writer); break;
                     default:
                         ProtoWriter.ThrowEnumException(writer, tmp);
                         break;
@@ -298,14 +298,14 @@ public sealed partial class PersistenceSerializer : TypeModel
         }
         {
             BooleanOrDontCare tmp = value.winFromCastleDestroy;
-            if (tmp != BooleanOrDontCare.dont_care)
+            if (tmp != BooleanOrDontCare.DontCare)
             {
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 switch (tmp)
                 {
-                    case BooleanOrDontCare.no: ProtoWriter.WriteInt32((int)0, writer); break;
-                    case BooleanOrDontCare.yes: ProtoWriter.WriteInt32((int)1, writer); break;
-                    case BooleanOrDontCare.dont_care: ProtoWriter.WriteInt32((int)2, writer); break;
+                    case BooleanOrDontCare.False: ProtoWriter.WriteInt32((int)0, writer); break;
+                    case BooleanOrDontCare.True: ProtoWriter.WriteInt32((int)1, writer); break;
+                    case BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32((int)2, writer); break;
                     default:
                         ProtoWriter.ThrowEnumException(writer, tmp);
                         break;
@@ -327,9 +327,9 @@ public sealed partial class PersistenceSerializer : TypeModel
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
-                            case 0: value.loseIfNoTroopsLeft = BooleanOrDontCare.no; break;
-                            case 1: value.loseIfNoTroopsLeft = BooleanOrDontCare.yes; break;
-                            case 2: value.loseIfNoTroopsLeft = BooleanOrDontCare.dont_care; break;
+                            case 0: value.loseIfNoTroopsLeft = BooleanOrDontCare.False; break;
+                            case 1: value.loseIfNoTroopsLeft = BooleanOrDontCare.True; break;
+                            case 2: value.loseIfNoTroopsLeft = BooleanOrDontCare.DontCare; break;
                             default:
                                 reader.ThrowEnumException(typeof(BooleanOrDontCare), raw);
                                 break;
@@ -342,9 +342,9 @@ public sealed partial class PersistenceSerializer : TypeModel
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
-                            case 0: value.showResultScreen = BooleanOrDontCare.no; break;
-                            case 1: value.showResultScreen = BooleanOrDontCare.yes; break;
-                            case 2: value.showResultScreen = BooleanOrDontCare.dont_care; break;
+                            case 0: value.showResultScreen = BooleanOrDontCare.False; break;
+                            case 1: value.showResultScreen = BooleanOrDontCare.True; break;
+                            case 2: value.showResultScreen = BooleanOrDontCare.DontCare; break;
                             default:
                                 reader.ThrowEnumException(typeof(BooleanOrDontCare), raw);
                                 break;
@@ -357,9 +357,9 @@ public sealed partial class PersistenceSerializer : TypeModel
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
-                            case 0: value.winFromCastleDestroy = BooleanOrDontCare.no; break;
-                            case 1: value.winFromCastleDestroy = BooleanOrDontCare.yes; break;
-                            case 2: value.winFromCastleDestroy = BooleanOrDontCare.dont_care; break;
+                            case 0: value.winFromCastleDestroy = BooleanOrDontCare.False; break;
+                            case 1: value.winFromCastleDestroy = BooleanOrDontCare.True; break;
+                            case 2: value.winFromCastleDestroy = BooleanOrDontCare.DontCare; break;
                             default:
                                 reader.ThrowEnumException(typeof(BooleanOrDontCare), raw);
                                 break;
@@ -430,14 +430,14 @@ public sealed partial class PersistenceSerializer : TypeModel
             // Here the skipped value is no, not dont_care as in WorldBattleParamsActionTO. Each
             // field has its own default, so a missing field 1 leaves isSpell at whatever the
             // instance already holds.
-            if (tmp != BooleanOrDontCare.no)
+            if (tmp != BooleanOrDontCare.False)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 switch (tmp)
                 {
-                    case BooleanOrDontCare.no: ProtoWriter.WriteInt32((int)0, writer); break;
-                    case BooleanOrDontCare.yes: ProtoWriter.WriteInt32((int)1, writer); break;
-                    case BooleanOrDontCare.dont_care: ProtoWriter.WriteInt32((int)2, writer); break;
+                    case BooleanOrDontCare.False: ProtoWriter.WriteInt32((int)0, writer); break;
+                    case BooleanOrDontCare.True: ProtoWriter.WriteInt32((int)1, writer); break;
+                    case BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32((int)2, writer); break;
                     default:
                         ProtoWriter.ThrowEnumException(writer, tmp);
                         break;
@@ -479,9 +479,9 @@ public sealed partial class PersistenceSerializer : TypeModel
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
-                            case 0: value.isSpell = BooleanOrDontCare.no; break;
-                            case 1: value.isSpell = BooleanOrDontCare.yes; break;
-                            case 2: value.isSpell = BooleanOrDontCare.dont_care; break;
+                            case 0: value.isSpell = BooleanOrDontCare.False; break;
+                            case 1: value.isSpell = BooleanOrDontCare.True; break;
+                            case 2: value.isSpell = BooleanOrDontCare.DontCare; break;
                             default:
                                 reader.ThrowEnumException(typeof(BooleanOrDontCare), raw);
                                 break;
@@ -518,13 +518,13 @@ public sealed partial class PersistenceSerializer : TypeModel
             EntityEventType tmp = value.type;
             // The value clicked is treated as the default and omitted, so only mapped is written
             // as 1.
-            if (tmp != EntityEventType.clicked)
+            if (tmp != EntityEventType.Killed)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 switch (tmp)
                 {
-                    case EntityEventType.clicked: ProtoWriter.WriteInt32((int)0, writer); break;
-                    case EntityEventType.mapped: ProtoWriter.WriteInt32((int)1, writer); break;
+                    case EntityEventType.Killed: ProtoWriter.WriteInt32((int)0, writer); break;
+                    case EntityEventType.Selected: ProtoWriter.WriteInt32((int)1, writer); break;
                     // Values other than clicked and mapped cannot be encoded and throw.
                     default:
                         ProtoWriter.ThrowEnumException(writer, tmp);
@@ -558,8 +558,8 @@ public sealed partial class PersistenceSerializer : TypeModel
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
-                            case 0: value.type = EntityEventType.clicked; break;
-                            case 1: value.type = EntityEventType.mapped; break;
+                            case 0: value.type = EntityEventType.Killed; break;
+                            case 1: value.type = EntityEventType.Selected; break;
                             // Only 0 and 1 are defined. Any other number throws instead of being
                             // kept as extension data.
                             default:

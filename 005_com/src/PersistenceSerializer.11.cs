@@ -465,7 +465,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         // that finds no field 3 leaves backupType as it was. So eBackupUser survives a round trip
         // only if a new ReqCreateBackup already holds it. Merging into an instance that holds
         // another backup type keeps that other type.
-        if(backupType != global::com.torvinex.wolf.admin.BackupType.eBackupUser)
+        if(backupType != global::com.torvinex.wolf.admin.BackupType.PlayerExport)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             // The wire numbers 0 to 6 are the contract, not the C# enum's underlying values. A new
@@ -473,37 +473,37 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // is reached on both sides.
             switch(backupType)
             {
-                case global::com.torvinex.wolf.admin.BackupType.eBackupNone:
+                case global::com.torvinex.wolf.admin.BackupType.Unknown:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
                 }
-                case global::com.torvinex.wolf.admin.BackupType.eBackupUser:
+                case global::com.torvinex.wolf.admin.BackupType.PlayerExport:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
                 }
-                case global::com.torvinex.wolf.admin.BackupType.eBackupEvent:
+                case global::com.torvinex.wolf.admin.BackupType.TopPlayers:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
                 }
-                case global::com.torvinex.wolf.admin.BackupType.eBackupSeasonReset:
+                case global::com.torvinex.wolf.admin.BackupType.SamplePlayers:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
                 }
-                case global::com.torvinex.wolf.admin.BackupType.eBackupGameSetting:
+                case global::com.torvinex.wolf.admin.BackupType.PlayerSnapshot:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
                 }
-                case global::com.torvinex.wolf.admin.BackupType.eBackupThirdEvent:
+                case global::com.torvinex.wolf.admin.BackupType.AllianceExport:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                     break;
                 }
-                case global::com.torvinex.wolf.admin.BackupType.eBackupSelectionEvent:
+                case global::com.torvinex.wolf.admin.BackupType.TopAlliances:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                     break;
@@ -575,25 +575,25 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     switch(@enum)
                     {
                         case 0:
-                            backupType = global::com.torvinex.wolf.admin.BackupType.eBackupNone;
+                            backupType = global::com.torvinex.wolf.admin.BackupType.Unknown;
                             break;
                         case 1:
-                            backupType = global::com.torvinex.wolf.admin.BackupType.eBackupUser;
+                            backupType = global::com.torvinex.wolf.admin.BackupType.PlayerExport;
                             break;
                         case 2:
-                            backupType = global::com.torvinex.wolf.admin.BackupType.eBackupEvent;
+                            backupType = global::com.torvinex.wolf.admin.BackupType.TopPlayers;
                             break;
                         case 3:
-                            backupType = global::com.torvinex.wolf.admin.BackupType.eBackupSeasonReset;
+                            backupType = global::com.torvinex.wolf.admin.BackupType.SamplePlayers;
                             break;
                         case 4:
-                            backupType = global::com.torvinex.wolf.admin.BackupType.eBackupGameSetting;
+                            backupType = global::com.torvinex.wolf.admin.BackupType.PlayerSnapshot;
                             break;
                         case 5:
-                            backupType = global::com.torvinex.wolf.admin.BackupType.eBackupThirdEvent;
+                            backupType = global::com.torvinex.wolf.admin.BackupType.AllianceExport;
                             break;
                         case 6:
-                            backupType = global::com.torvinex.wolf.admin.BackupType.eBackupSelectionEvent;
+                            backupType = global::com.torvinex.wolf.admin.BackupType.TopAlliances;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::com.torvinex.wolf.admin.BackupType), @enum);
@@ -783,12 +783,12 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch(storeType)
         {
-            case global::com.torvinex.wolf.commands.StoreType.eGoogleStore:
+            case global::com.torvinex.wolf.commands.StoreType.GOOGLE_PLAY:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
             }
-            case global::com.torvinex.wolf.commands.StoreType.eAppleStore:
+            case global::com.torvinex.wolf.commands.StoreType.APP_STORE:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;

@@ -229,17 +229,17 @@ private static void Write(com.torvinex.wolf.model.AllianceMembershipRequestTO in
 		// The status is written on every call, even for NORMAL, so field 6 always appears; the
 		// wire numbers skip 4, and any value outside the listed members throws rather than being
 		// written as its raw number.
-		if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.NORMAL) ProtoWriter.WriteInt32(0, dest);
-		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.PENDING) ProtoWriter.WriteInt32(1, dest);
-		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.REJECTED) ProtoWriter.WriteInt32(2, dest);
-		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.ALLIANCE_FULL) ProtoWriter.WriteInt32(3, dest);
-		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.AUTO_REJECTED) ProtoWriter.WriteInt32(5, dest);
-		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.CANCELLED) ProtoWriter.WriteInt32(6, dest);
-		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.EXPIRED) ProtoWriter.WriteInt32(7, dest);
-		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.CLIDE_PREVIOUS_ALLIANCE_FULL) ProtoWriter.WriteInt32(8, dest);
-		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.ALLIANCE_RESTRICTION) ProtoWriter.WriteInt32(9, dest);
-		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.SYSTEM_FAIL) ProtoWriter.WriteInt32(10, dest);
-		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.START_TIMEOUT) ProtoWriter.WriteInt32(11, dest);
+		if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Unknown) ProtoWriter.WriteInt32(0, dest);
+		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Requested) ProtoWriter.WriteInt32(1, dest);
+		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Approved) ProtoWriter.WriteInt32(2, dest);
+		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Joined) ProtoWriter.WriteInt32(3, dest);
+		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Declined) ProtoWriter.WriteInt32(5, dest);
+		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Cancelled) ProtoWriter.WriteInt32(6, dest);
+		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Left) ProtoWriter.WriteInt32(7, dest);
+		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Invited) ProtoWriter.WriteInt32(8, dest);
+		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull) ProtoWriter.WriteInt32(9, dest);
+		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked) ProtoWriter.WriteInt32(10, dest);
+		else if (enum_l == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged) ProtoWriter.WriteInt32(11, dest);
 		else ProtoWriter.ThrowEnumException(dest, enum_l);
 		// From here on, empty text is skipped; field 8 is not written and, when read, goes to
 		// extension data.
@@ -337,17 +337,17 @@ private static com.torvinex.wolf.model.AllianceMembershipRequestTO Read(com.torv
 						// integer value, so reordering or renumbering the enum in C# does not
 						// change the format. A value of 4 or above 11 hits ThrowEnumException and
 						// aborts the whole read.
-						if (val_l == 0) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.NORMAL;
-						else if (val_l == 1) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.PENDING;
-						else if (val_l == 2) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.REJECTED;
-						else if (val_l == 3) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.ALLIANCE_FULL;
-						else if (val_l == 5) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.AUTO_REJECTED;
-						else if (val_l == 6) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.CANCELLED;
-						else if (val_l == 7) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.EXPIRED;
-						else if (val_l == 8) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.CLIDE_PREVIOUS_ALLIANCE_FULL;
-						else if (val_l == 9) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.ALLIANCE_RESTRICTION;
-						else if (val_l == 10) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.SYSTEM_FAIL;
-						else if (val_l == 11) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.START_TIMEOUT;
+						if (val_l == 0) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Unknown;
+						else if (val_l == 1) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Requested;
+						else if (val_l == 2) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Approved;
+						else if (val_l == 3) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Joined;
+						else if (val_l == 5) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Declined;
+						else if (val_l == 6) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Cancelled;
+						else if (val_l == 7) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Left;
+						else if (val_l == 8) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Invited;
+						else if (val_l == 9) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull;
+						else if (val_l == 10) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked;
+						else if (val_l == 11) status_v = com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged;
 						else source.ThrowEnumException(typeof(com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus), val_l);
 						// Assigned only after the mapping succeeds, so an unknown value leaves the
 						// previous status untouched when the exception propagates.
@@ -421,17 +421,17 @@ private static void Write(com.torvinex.wolf.model.AllianceMembershipRequestTO.Al
 			// This standalone form writes the enum as field 1 of its own message, using the same
 			// number table as field 6 of AllianceMembershipRequestTO; the two tables must be kept
 			// in step or values will not round-trip.
-			if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.NORMAL) ProtoWriter.WriteInt32(0, dest);
-			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.PENDING) ProtoWriter.WriteInt32(1, dest);
-			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.REJECTED) ProtoWriter.WriteInt32(2, dest);
-			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.ALLIANCE_FULL) ProtoWriter.WriteInt32(3, dest);
-			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.AUTO_REJECTED) ProtoWriter.WriteInt32(5, dest);
-			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.CANCELLED) ProtoWriter.WriteInt32(6, dest);
-			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.EXPIRED) ProtoWriter.WriteInt32(7, dest);
-			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.CLIDE_PREVIOUS_ALLIANCE_FULL) ProtoWriter.WriteInt32(8, dest);
-			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.ALLIANCE_RESTRICTION) ProtoWriter.WriteInt32(9, dest);
-			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.SYSTEM_FAIL) ProtoWriter.WriteInt32(10, dest);
-			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.START_TIMEOUT) ProtoWriter.WriteInt32(11, dest);
+			if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Unknown) ProtoWriter.WriteInt32(0, dest);
+			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Requested) ProtoWriter.WriteInt32(1, dest);
+			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Approved) ProtoWriter.WriteInt32(2, dest);
+			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Joined) ProtoWriter.WriteInt32(3, dest);
+			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Declined) ProtoWriter.WriteInt32(5, dest);
+			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Cancelled) ProtoWriter.WriteInt32(6, dest);
+			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Left) ProtoWriter.WriteInt32(7, dest);
+			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Invited) ProtoWriter.WriteInt32(8, dest);
+			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull) ProtoWriter.WriteInt32(9, dest);
+			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked) ProtoWriter.WriteInt32(10, dest);
+			else if (value == com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged) ProtoWriter.WriteInt32(11, dest);
 			else ProtoWriter.ThrowEnumException(dest, value);
 }
 }

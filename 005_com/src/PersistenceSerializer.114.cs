@@ -15,25 +15,25 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
   /// </summary>
   private static void Write(ChatTO.Scope obj, ProtoWriter dest) {
     ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-    if(obj == ChatTO.Scope.World) {
+    if(obj == ChatTO.Scope.Unknown) {
       ProtoWriter.WriteInt32(0, dest);
-    } else if(obj == ChatTO.Scope.Guild) {
+    } else if(obj == ChatTO.Scope.Global) {
       ProtoWriter.WriteInt32(1, dest);
-    } else if(obj == ChatTO.Scope.Admin) {
+    } else if(obj == ChatTO.Scope.Alliance) {
       ProtoWriter.WriteInt32(2, dest);
-    } else if(obj == ChatTO.Scope.Report) {
+    } else if(obj == ChatTO.Scope.KingdomRaid) {
       ProtoWriter.WriteInt32(3, dest);
-    } else if(obj == ChatTO.Scope.LFG) {
+    } else if(obj == ChatTO.Scope.PersonalTournament) {
       ProtoWriter.WriteInt32(4, dest);
-    } else if(obj == ChatTO.Scope.Room) {
+    } else if(obj == ChatTO.Scope.Whisper) {
       ProtoWriter.WriteInt32(5, dest);
-    } else if(obj == ChatTO.Scope.PrivateRoom) {
+    } else if(obj == ChatTO.Scope.Lords) {
       ProtoWriter.WriteInt32(6, dest);
-    } else if(obj == ChatTO.Scope.System) {
+    } else if(obj == ChatTO.Scope.KingdomLeague) {
       ProtoWriter.WriteInt32(7, dest);
-    } else if(obj == ChatTO.Scope.GlobalRoom) {
+    } else if(obj == ChatTO.Scope.RelicLeague) {
       ProtoWriter.WriteInt32(9, dest);
-    } else if(obj == ChatTO.Scope.GlobalPrivate) {
+    } else if(obj == ChatTO.Scope.RelicWar) {
       ProtoWriter.WriteInt32(10, dest);
     } else {
       ProtoWriter.ThrowEnumException(dest, obj);
@@ -49,25 +49,25 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     ChatTO.Scope result = default(ChatTO.Scope);
     int value = source.ReadInt32();
     if(value == (int)0) {
-      result = ChatTO.Scope.World;
+      result = ChatTO.Scope.Unknown;
     } else if(value == (int)1) {
-      result = ChatTO.Scope.Guild;
+      result = ChatTO.Scope.Global;
     } else if(value == (int)2) {
-      result = ChatTO.Scope.Admin;
+      result = ChatTO.Scope.Alliance;
     } else if(value == (int)3) {
-      result = ChatTO.Scope.Report;
+      result = ChatTO.Scope.KingdomRaid;
     } else if(value == (int)4) {
-      result = ChatTO.Scope.LFG;
+      result = ChatTO.Scope.PersonalTournament;
     } else if(value == (int)5) {
-      result = ChatTO.Scope.Room;
+      result = ChatTO.Scope.Whisper;
     } else if(value == (int)6) {
-      result = ChatTO.Scope.PrivateRoom;
+      result = ChatTO.Scope.Lords;
     } else if(value == (int)7) {
-      result = ChatTO.Scope.System;
+      result = ChatTO.Scope.KingdomLeague;
     } else if(value == (int)9) {
-      result = ChatTO.Scope.GlobalRoom;
+      result = ChatTO.Scope.RelicLeague;
     } else if(value == (int)10) {
-      result = ChatTO.Scope.GlobalPrivate;
+      result = ChatTO.Scope.RelicWar;
     } else {
       source.ThrowEnumException(typeof(ChatTO.Scope), value);
     }
@@ -510,23 +510,23 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     ContestType val_contestType = obj.contestType;
     // ContestType.None is never written, so a reader that finds no field 15 must treat the contest
     // type as None. The None branch inside this block is therefore never reached.
-    if(val_contestType != ContestType.None) {
+    if(val_contestType != ContestType.ContestTypeUnknown) {
       ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, dest);
-      if(val_contestType == ContestType.None) {
+      if(val_contestType == ContestType.ContestTypeUnknown) {
         ProtoWriter.WriteInt32(0, dest);
       } else if(val_contestType == ContestType.War) {
         ProtoWriter.WriteInt32(1, dest);
-      } else if(val_contestType == ContestType.PT) {
+      } else if(val_contestType == ContestType.PersonalTournament) {
         ProtoWriter.WriteInt32(2, dest);
-      } else if(val_contestType == ContestType.KL) {
+      } else if(val_contestType == ContestType.KingdomLeague) {
         ProtoWriter.WriteInt32(3, dest);
-      } else if(val_contestType == ContestType.Elite) {
+      } else if(val_contestType == ContestType.EliteMode) {
         ProtoWriter.WriteInt32(4, dest);
-      } else if(val_contestType == ContestType.Tournament) {
+      } else if(val_contestType == ContestType.RelicWar) {
         ProtoWriter.WriteInt32(5, dest);
-      } else if(val_contestType == ContestType.Event) {
+      } else if(val_contestType == ContestType.RelicLeague) {
         ProtoWriter.WriteInt32(6, dest);
-      } else if(val_contestType == ContestType.Raid) {
+      } else if(val_contestType == ContestType.ContestTypeUnused5) {
         ProtoWriter.WriteInt32(7, dest);
       } else {
         ProtoWriter.ThrowEnumException(dest, val_contestType);

@@ -151,14 +151,14 @@ public sealed partial class PersistenceSerializer : TypeModel
                     int val99 = source.ReadInt32();
                     com.torvinex.wolf.config.ContestType obj99;
                     switch (val99) {
-                        case 0: obj99 = com.torvinex.wolf.config.ContestType.ARENA; break;
-                        case 1: obj99 = com.torvinex.wolf.config.ContestType.DIVISION; break;
-                        case 2: obj99 = com.torvinex.wolf.config.ContestType.ELITE_CONTEST; break;
-                        case 3: obj99 = com.torvinex.wolf.config.ContestType.KING_LEAGUE; break;
-                        case 4: obj99 = com.torvinex.wolf.config.ContestType.POWER_TOURNEY; break;
-                        case 5: obj99 = com.torvinex.wolf.config.ContestType.QUARTERFINALS; break;
-                        case 6: obj99 = com.torvinex.wolf.config.ContestType.TOP_128; break;
-                        case 7: obj99 = com.torvinex.wolf.config.ContestType.WAR; break;
+                        case 0: obj99 = com.torvinex.wolf.config.ContestType.ContestTypeUnknown; break;
+                        case 1: obj99 = com.torvinex.wolf.config.ContestType.War; break;
+                        case 2: obj99 = com.torvinex.wolf.config.ContestType.PersonalTournament; break;
+                        case 3: obj99 = com.torvinex.wolf.config.ContestType.KingdomLeague; break;
+                        case 4: obj99 = com.torvinex.wolf.config.ContestType.EliteMode; break;
+                        case 5: obj99 = com.torvinex.wolf.config.ContestType.RelicWar; break;
+                        case 6: obj99 = com.torvinex.wolf.config.ContestType.RelicLeague; break;
+                        case 7: obj99 = com.torvinex.wolf.config.ContestType.ContestTypeUnused5; break;
                         // Only wire values 0 through 7 are accepted. Any other number throws
                         // through ThrowEnumException, and the default assignment after that call
                         // exists only to satisfy definite assignment.

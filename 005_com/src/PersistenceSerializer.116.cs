@@ -572,10 +572,10 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     private static void Write(com.torvinex.wolf.model.LogLevel obj, ProtoWriter writer) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (obj) {
-            case global::com.torvinex.wolf.model.LogLevel.Debug:
+            case global::com.torvinex.wolf.model.LogLevel.Log_None:
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::com.torvinex.wolf.model.LogLevel.Critical:
+            case global::com.torvinex.wolf.model.LogLevel.Log_Debug:
                 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
             default:
@@ -591,9 +591,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         int value = reader.ReadInt32();
         switch (value) {
             case 0:
-                return global::com.torvinex.wolf.model.LogLevel.Debug;
+                return global::com.torvinex.wolf.model.LogLevel.Log_None;
             case 1:
-                return global::com.torvinex.wolf.model.LogLevel.Critical;
+                return global::com.torvinex.wolf.model.LogLevel.Log_Debug;
             default:
                 // Any value other than 0 or 1 throws instead of producing an undefined LogLevel.
                 reader.ThrowEnumException(typeof(global::com.torvinex.wolf.model.LogLevel), value);

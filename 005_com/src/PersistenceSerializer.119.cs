@@ -11,43 +11,43 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         int number = reader.ReadInt32();
         switch (number) {
             case 0:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.ACTIVE_EFFECT;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Unknown;
                 break;
             case 1:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.CHAT_MESSAGE;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.DeploySquad;
                 break;
             case 2:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.TROOP_DONATION;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.DeployBuilding;
                 break;
             case 3:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.ALLIANCE_MEMBERSHIP_REQUEST;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.CastSpell;
                 break;
             case 4:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.PURCHASE_INVENTORY_SHOP_ITEM;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Ended;
                 break;
             case 5:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.CONSUME_INVENTORY_ITEM;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Camera;
                 break;
             case 6:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.LEAGUE_REWARD;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.CommandUnit;
                 break;
             case 7:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.LEADERBOARD_SCORES;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Unused7;
                 break;
             case 8:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.LEADERBOARD_ALLIANCE_SCORES;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Unused8;
                 break;
             case 9:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.ALLIANCE_TROPHIES;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Unused9;
                 break;
             case 10:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.BUY_EXTRA_INBOX_SLOTS;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Unused10;
                 break;
             case 11:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.LINK_PLAYER_FROM_CLIENT;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Unused11;
                 break;
             case 12:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.USER_SEGMENT;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Unused12;
                 break;
             default:
                 // Any number outside 0 to 12 throws rather than falling back to a default kind, so

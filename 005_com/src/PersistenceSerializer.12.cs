@@ -24,10 +24,10 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
           switch (num2)
           {
             case 0:
-              storeType = global::com.torvinex.wolf.commands.StoreType.APPLE;
+              storeType = global::com.torvinex.wolf.commands.StoreType.GOOGLE_PLAY;
               break;
             case 1:
-              storeType = global::com.torvinex.wolf.commands.StoreType.GOOGLE;
+              storeType = global::com.torvinex.wolf.commands.StoreType.APP_STORE;
               break;
             default:
               source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.StoreType), num2);
@@ -107,16 +107,16 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
     switch (instance.reason)
     {
-      case global::com.torvinex.wolf.commands.ReportReason.HARASSMENT:
+      case global::com.torvinex.wolf.commands.ReportReason.ReportReasonUnknown:
         global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
         break;
-      case global::com.torvinex.wolf.commands.ReportReason.GANGING_UP:
+      case global::com.torvinex.wolf.commands.ReportReason.OffensiveChat:
         global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
         break;
-      case global::com.torvinex.wolf.commands.ReportReason.NAME_ISSUE:
+      case global::com.torvinex.wolf.commands.ReportReason.OffensivePlayerName:
         global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
         break;
-      case global::com.torvinex.wolf.commands.ReportReason.OTHER:
+      case global::com.torvinex.wolf.commands.ReportReason.OffensiveAllianceName:
         global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
         break;
       default:
@@ -154,16 +154,16 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
           switch (num2)
           {
             case 0:
-              reason = global::com.torvinex.wolf.commands.ReportReason.HARASSMENT;
+              reason = global::com.torvinex.wolf.commands.ReportReason.ReportReasonUnknown;
               break;
             case 1:
-              reason = global::com.torvinex.wolf.commands.ReportReason.GANGING_UP;
+              reason = global::com.torvinex.wolf.commands.ReportReason.OffensiveChat;
               break;
             case 2:
-              reason = global::com.torvinex.wolf.commands.ReportReason.NAME_ISSUE;
+              reason = global::com.torvinex.wolf.commands.ReportReason.OffensivePlayerName;
               break;
             case 3:
-              reason = global::com.torvinex.wolf.commands.ReportReason.OTHER;
+              reason = global::com.torvinex.wolf.commands.ReportReason.OffensiveAllianceName;
               break;
             default:
               source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.ReportReason), num2);
@@ -319,15 +319,15 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     }
     // INFO is omitted from the output. DEBUG becomes header 0x38 (field 7, varint) followed by
     // 0x01.
-    if (instance.logLevel != global::com.torvinex.wolf.model.LogLevel.INFO)
+    if (instance.logLevel != global::com.torvinex.wolf.model.LogLevel.Log_None)
     {
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
       switch (instance.logLevel)
       {
-        case global::com.torvinex.wolf.model.LogLevel.INFO:
+        case global::com.torvinex.wolf.model.LogLevel.Log_None:
           global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
           break;
-        case global::com.torvinex.wolf.model.LogLevel.DEBUG:
+        case global::com.torvinex.wolf.model.LogLevel.Log_Debug:
           global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
           break;
         default:
@@ -377,10 +377,10 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
           switch (num2)
           {
             case 0:
-              logLevel = global::com.torvinex.wolf.model.LogLevel.INFO;
+              logLevel = global::com.torvinex.wolf.model.LogLevel.Log_None;
               break;
             case 1:
-              logLevel = global::com.torvinex.wolf.model.LogLevel.DEBUG;
+              logLevel = global::com.torvinex.wolf.model.LogLevel.Log_Debug;
               break;
             default:
               source.ThrowEnumException(typeof(global::com.torvinex.wolf.model.LogLevel), num2);
@@ -456,30 +456,30 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     global::ProtoBuf.ProtoWriter.WriteInt64(instance.aroundBackupDate, dest);
     // STATISTICS (wire 0) is not written at all. An absent field 4 leaves backupType as the
     // instance already holds it, so both sides must treat "missing" as STATISTICS.
-    if (instance.backupType != global::com.torvinex.wolf.admin.BackupType.STATISTICS)
+    if (instance.backupType != global::com.torvinex.wolf.admin.BackupType.Unknown)
     {
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
       switch (instance.backupType)
       {
-        case global::com.torvinex.wolf.admin.BackupType.STATISTICS:
+        case global::com.torvinex.wolf.admin.BackupType.Unknown:
           global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
           break;
-        case global::com.torvinex.wolf.admin.BackupType.ECONOMY:
+        case global::com.torvinex.wolf.admin.BackupType.PlayerExport:
           global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
           break;
-        case global::com.torvinex.wolf.admin.BackupType.STEEL:
+        case global::com.torvinex.wolf.admin.BackupType.TopPlayers:
           global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
           break;
-        case global::com.torvinex.wolf.admin.BackupType.MECHA_CLASSES:
+        case global::com.torvinex.wolf.admin.BackupType.SamplePlayers:
           global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
           break;
-        case global::com.torvinex.wolf.admin.BackupType.CHEMICAL:
+        case global::com.torvinex.wolf.admin.BackupType.PlayerSnapshot:
           global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
           break;
-        case global::com.torvinex.wolf.admin.BackupType.COMPONENTS:
+        case global::com.torvinex.wolf.admin.BackupType.AllianceExport:
           global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
           break;
-        case global::com.torvinex.wolf.admin.BackupType.MECHANIZE:
+        case global::com.torvinex.wolf.admin.BackupType.TopAlliances:
           global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
           break;
         default:
@@ -514,25 +514,25 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
           switch (num2)
           {
             case 0:
-              backupType = global::com.torvinex.wolf.admin.BackupType.STATISTICS;
+              backupType = global::com.torvinex.wolf.admin.BackupType.Unknown;
               break;
             case 1:
-              backupType = global::com.torvinex.wolf.admin.BackupType.ECONOMY;
+              backupType = global::com.torvinex.wolf.admin.BackupType.PlayerExport;
               break;
             case 2:
-              backupType = global::com.torvinex.wolf.admin.BackupType.STEEL;
+              backupType = global::com.torvinex.wolf.admin.BackupType.TopPlayers;
               break;
             case 3:
-              backupType = global::com.torvinex.wolf.admin.BackupType.MECHA_CLASSES;
+              backupType = global::com.torvinex.wolf.admin.BackupType.SamplePlayers;
               break;
             case 4:
-              backupType = global::com.torvinex.wolf.admin.BackupType.CHEMICAL;
+              backupType = global::com.torvinex.wolf.admin.BackupType.PlayerSnapshot;
               break;
             case 5:
-              backupType = global::com.torvinex.wolf.admin.BackupType.COMPONENTS;
+              backupType = global::com.torvinex.wolf.admin.BackupType.AllianceExport;
               break;
             case 6:
-              backupType = global::com.torvinex.wolf.admin.BackupType.MECHANIZE;
+              backupType = global::com.torvinex.wolf.admin.BackupType.TopAlliances;
               break;
             default:
               source.ThrowEnumException(typeof(global::com.torvinex.wolf.admin.BackupType), num2);

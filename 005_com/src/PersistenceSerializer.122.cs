@@ -97,12 +97,12 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 																										}
 																										else
 																										{
-																											enumValue = global::com.torvinex.wolf.model.LogLevel.DEBUG;
+																											enumValue = global::com.torvinex.wolf.model.LogLevel.Log_Debug;
 																										}
 																									}
 																									else
 																									{
-																										enumValue = global::com.torvinex.wolf.model.LogLevel.INFO;
+																										enumValue = global::com.torvinex.wolf.model.LogLevel.Log_None;
 																									}
 																									obj2.logLevel = enumValue;
 																								}
@@ -675,19 +675,19 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		// DAMAGE 3 and SPEED 4; the numbers are fixed by the format and do not depend on the
 		// enum's own values.
 		global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType type = obj.type;
-		if (type != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.RANDOM)
+		if (type != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unknown)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 			global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType type2 = type;
-			if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.RANDOM)
+			if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unknown)
 			{
-				if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.WORKSHOP)
+				if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Mine)
 				{
-					if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.HEALTH)
+					if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Storage)
 					{
-						if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.DAMAGE)
+						if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unused1)
 						{
-							if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.SPEED)
+							if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unused2)
 							{
 								// An enum value outside the five named ones cannot be encoded and
 								// makes the writer throw, so no bad number is stored.
@@ -777,27 +777,27 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 											}
 											else
 											{
-												enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.SPEED;
+												enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unused2;
 											}
 										}
 										else
 										{
-											enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.DAMAGE;
+											enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unused1;
 										}
 									}
 									else
 									{
-										enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.HEALTH;
+										enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Storage;
 									}
 								}
 								else
 								{
-									enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.WORKSHOP;
+									enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Mine;
 								}
 							}
 							else
 							{
-								enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.RANDOM;
+								enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unknown;
 							}
 							obj2.type = enumValue;
 						}
@@ -886,15 +886,15 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 	private static void Write(global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType obj, global::ProtoBuf.ProtoWriter writer)
 	{
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-		if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.RANDOM)
+		if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unknown)
 		{
-			if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.WORKSHOP)
+			if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Mine)
 			{
-				if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.HEALTH)
+				if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Storage)
 				{
-					if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.DAMAGE)
+					if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unused1)
 					{
-						if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.SPEED)
+						if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unused2)
 						{
 							global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
 						}
@@ -948,27 +948,27 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						}
 						else
 						{
-							result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.SPEED;
+							result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unused2;
 						}
 					}
 					else
 					{
-						result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.DAMAGE;
+						result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unused1;
 					}
 				}
 				else
 				{
-					result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.HEALTH;
+					result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Storage;
 				}
 			}
 			else
 			{
-				result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.WORKSHOP;
+				result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Mine;
 			}
 		}
 		else
 		{
-			result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.RANDOM;
+			result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unknown;
 		}
 		return result;
 	}

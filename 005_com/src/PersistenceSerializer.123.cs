@@ -635,16 +635,16 @@ public sealed partial class PersistenceSerializer : TypeModel
 			case TimelineStatusTO.Status.Inactive:
 				ProtoWriter.WriteInt32(0, dest);
 				break;
-			case TimelineStatusTO.Status.Step:
+			case TimelineStatusTO.Status.Countdown:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case TimelineStatusTO.Status.Waiting:
+			case TimelineStatusTO.Status.InProgress:
 				ProtoWriter.WriteInt32(2, dest);
 				break;
-			case TimelineStatusTO.Status.Succeeded:
+			case TimelineStatusTO.Status.Cooldown:
 				ProtoWriter.WriteInt32(3, dest);
 				break;
-			case TimelineStatusTO.Status.Failed:
+			case TimelineStatusTO.Status.Finished:
 				ProtoWriter.WriteInt32(4, dest);
 				break;
 			// Any value outside the five named members throws instead of writing an undefined
@@ -710,10 +710,10 @@ public sealed partial class PersistenceSerializer : TypeModel
                     switch(val)
                     {
                     case 0: local2.status = TimelineStatusTO.Status.Inactive; break;
-                    case 1: local2.status = TimelineStatusTO.Status.Step; break;
-                    case 2: local2.status = TimelineStatusTO.Status.Waiting; break;
-                    case 3: local2.status = TimelineStatusTO.Status.Succeeded; break;
-                    case 4: local2.status = TimelineStatusTO.Status.Failed; break;
+                    case 1: local2.status = TimelineStatusTO.Status.Countdown; break;
+                    case 2: local2.status = TimelineStatusTO.Status.InProgress; break;
+                    case 3: local2.status = TimelineStatusTO.Status.Cooldown; break;
+                    case 4: local2.status = TimelineStatusTO.Status.Finished; break;
                     // This throws for any wire value outside 0–4.
                     default: reader.ThrowEnumException(typeof(TimelineStatusTO.Status), val); break;
                     }
@@ -767,16 +767,16 @@ public sealed partial class PersistenceSerializer : TypeModel
             case TimelineStatusTO.Status.Inactive:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-            case TimelineStatusTO.Status.Step:
+            case TimelineStatusTO.Status.Countdown:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case TimelineStatusTO.Status.Waiting:
+            case TimelineStatusTO.Status.InProgress:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case TimelineStatusTO.Status.Succeeded:
+            case TimelineStatusTO.Status.Cooldown:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
-            case TimelineStatusTO.Status.Failed:
+            case TimelineStatusTO.Status.Finished:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
             default:

@@ -7,11 +7,11 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         global::com.torvinex.wolf.model.TimelineStatusTO.Status result = default(global::com.torvinex.wolf.model.TimelineStatusTO.Status);
         int i = source.ReadInt32();
         switch(i) {
-            case 0: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.NOT_AVAILABLE; break;
-            case 1: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.AVAILABLE; break;
-            case 2: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.OFFLINE; break;
-            case 3: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.ARRIVING; break;
-            case 4: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.TEMPORARY_OFFLINE; break;
+            case 0: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.Inactive; break;
+            case 1: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.Countdown; break;
+            case 2: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.InProgress; break;
+            case 3: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.Cooldown; break;
+            case 4: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.Finished; break;
             // A number outside 0 to 4 throws, so it is never silently read as the default member.
             default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.model.TimelineStatusTO.Status), i); break;
         }
@@ -469,9 +469,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     private static void Write(global::com.torvinex.wolf.model.VerificationType value, global::ProtoBuf.ProtoWriter dest) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch(value) {
-            case global::com.torvinex.wolf.model.VerificationType.NORMAL: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-            case global::com.torvinex.wolf.model.VerificationType.MYSTERY_SOLVE: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-            case global::com.torvinex.wolf.model.VerificationType.PLANED: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+            case global::com.torvinex.wolf.model.VerificationType.NotVerified: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+            case global::com.torvinex.wolf.model.VerificationType.Verified: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+            case global::com.torvinex.wolf.model.VerificationType.TorviNex: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
@@ -482,9 +482,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         global::com.torvinex.wolf.model.VerificationType result = default(global::com.torvinex.wolf.model.VerificationType);
         int i = source.ReadInt32();
         switch(i) {
-            case 0: result = global::com.torvinex.wolf.model.VerificationType.NORMAL; break;
-            case 1: result = global::com.torvinex.wolf.model.VerificationType.MYSTERY_SOLVE; break;
-            case 2: result = global::com.torvinex.wolf.model.VerificationType.PLANED; break;
+            case 0: result = global::com.torvinex.wolf.model.VerificationType.NotVerified; break;
+            case 1: result = global::com.torvinex.wolf.model.VerificationType.Verified; break;
+            case 2: result = global::com.torvinex.wolf.model.VerificationType.TorviNex; break;
             // A stored number outside 0 to 2 throws instead of becoming the default member.
             default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.model.VerificationType), i); break;
         }

@@ -474,17 +474,17 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(com.torvinex.wolf.newsconfig.NewsFeedStoryStatus a, ProtoBuf.ProtoWriter b) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
-        if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.None) {
+        if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Draft) {
             ProtoBuf.ProtoWriter.WriteInt32(1, b);
-        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.New) {
+        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Preview) {
             ProtoBuf.ProtoWriter.WriteInt32(2, b);
-        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Daily) {
+        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Live) {
             ProtoBuf.ProtoWriter.WriteInt32(3, b);
-        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Weekly) {
+        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Stopped) {
             ProtoBuf.ProtoWriter.WriteInt32(4, b);
-        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Monthly) {
+        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Trashed) {
             ProtoBuf.ProtoWriter.WriteInt32(5, b);
-        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Seasonal) {
+        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Hidden) {
             ProtoBuf.ProtoWriter.WriteInt32(6, b);
         } else {
             ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
@@ -499,17 +499,17 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         // The value is read as a 32-bit varint, matching the WriteInt32 calls on the write side.
         int num = b.ReadInt32();
         if (num == 1) {
-            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.None;
+            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Draft;
         } else if (num == 2) {
-            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.New;
+            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Preview;
         } else if (num == 3) {
-            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Daily;
+            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Live;
         } else if (num == 4) {
-            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Weekly;
+            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Stopped;
         } else if (num == 5) {
-            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Monthly;
+            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Trashed;
         } else if (num == 6) {
-            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Seasonal;
+            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Hidden;
         } else {
             b.ThrowEnumException(typeof(com.torvinex.wolf.newsconfig.NewsFeedStoryStatus), num);
         }

@@ -49,17 +49,17 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                             }
                             else
                             {
-                                reportType = com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.TypeFalseReport;
+                                reportType = com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.MostReportedAllianceName;
                             }
                         }
                         else
                         {
-                            reportType = com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.TypeAbusiveReport;
+                            reportType = com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.MostReportedPlayerChat;
                         }
                     }
                     else
                     {
-                        reportType = com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.TypeBooting;
+                        reportType = com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.MostReportedPlayerName;
                     }
                     reportTarget.reportType = reportType;
                     continue;
@@ -94,37 +94,37 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                                             }
                                             else
                                             {
-                                                timeSpan = com.torvinex.wolf.admin.TimeSpan.WEEKLY;
+                                                timeSpan = com.torvinex.wolf.admin.TimeSpan.LastYear;
                                             }
                                         }
                                         else
                                         {
-                                            timeSpan = com.torvinex.wolf.admin.TimeSpan.ONEWEEK;
+                                            timeSpan = com.torvinex.wolf.admin.TimeSpan.LastSixMonths;
                                         }
                                     }
                                     else
                                     {
-                                        timeSpan = com.torvinex.wolf.admin.TimeSpan.TWOWEEKS;
+                                        timeSpan = com.torvinex.wolf.admin.TimeSpan.LastTwoMonths;
                                     }
                                 }
                                 else
                                 {
-                                    timeSpan = com.torvinex.wolf.admin.TimeSpan.FOURWEEKS;
+                                    timeSpan = com.torvinex.wolf.admin.TimeSpan.LastMonth;
                                 }
                             }
                             else
                             {
-                                timeSpan = com.torvinex.wolf.admin.TimeSpan.THREEMONTHS;
+                                timeSpan = com.torvinex.wolf.admin.TimeSpan.LastWeek;
                             }
                         }
                         else
                         {
-                            timeSpan = com.torvinex.wolf.admin.TimeSpan.ONEMONTH;
+                            timeSpan = com.torvinex.wolf.admin.TimeSpan.LastTwoDays;
                         }
                     }
                     else
                     {
-                        timeSpan = com.torvinex.wolf.admin.TimeSpan.ONEDAY;
+                        timeSpan = com.torvinex.wolf.admin.TimeSpan.LastDay;
                     }
                     spanTarget.timeSpan = timeSpan;
                     continue;
@@ -188,17 +188,17 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // These numbers must match the readers: TypeBooting 1, TypeAbusiveReport 2,
         // TypeFalseReport 3.
-        if (value == com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.TypeBooting)
+        if (value == com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.MostReportedPlayerName)
         {
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             return;
         }
-        if (value == com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.TypeAbusiveReport)
+        if (value == com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.MostReportedPlayerChat)
         {
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             return;
         }
-        if (value != com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.TypeFalseReport)
+        if (value != com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.MostReportedAllianceName)
         {
             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
             return;
@@ -223,17 +223,17 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 }
                 else
                 {
-                    result = com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.TypeFalseReport;
+                    result = com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.MostReportedAllianceName;
                 }
             }
             else
             {
-                result = com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.TypeAbusiveReport;
+                result = com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.MostReportedPlayerChat;
             }
         }
         else
         {
-            result = com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.TypeBooting;
+            result = com.torvinex.wolf.admin.ReqGetOffenceReport.OffenceReportType.MostReportedPlayerName;
         }
         return result;
     }
@@ -578,15 +578,15 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         com.torvinex.wolf.admin.PromoCodeTO.RedemptionType redemptionType = obj.redemptionType;
         // Wire numbers are ONE_PER_ACCOUNT 1, UNLIMITED 2 and ONE_PER_DEVICE 3. Any other value
         // throws, and the extension data is then not written.
-        if (redemptionType == com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_PER_ACCOUNT)
+        if (redemptionType == com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.MultiUse)
         {
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
         }
-        else if (redemptionType == com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.UNLIMITED)
+        else if (redemptionType == com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleUse)
         {
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
         }
-        else if (redemptionType == com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_PER_DEVICE)
+        else if (redemptionType == com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleGroupUse)
         {
             ProtoBuf.ProtoWriter.WriteInt32(3, writer);
         }
@@ -622,7 +622,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     {
                         if (value == 3)
                         {
-                            redemptionType = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_PER_DEVICE;
+                            redemptionType = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleGroupUse;
                         }
                         else
                         {
@@ -631,12 +631,12 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     }
                     else
                     {
-                        redemptionType = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.UNLIMITED;
+                        redemptionType = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleUse;
                     }
                 }
                 else
                 {
-                    redemptionType = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_PER_ACCOUNT;
+                    redemptionType = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.MultiUse;
                 }
                 target.redemptionType = redemptionType;
             }

@@ -389,22 +389,22 @@ public sealed partial class PersistenceSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case MatchMakingType.Undefined:
+            case MatchMakingType.NA:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case MatchMakingType.Arch:
+            case MatchMakingType.PowerPoolMatch:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case MatchMakingType.Skill:
+            case MatchMakingType.CampaignMatch:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case MatchMakingType.Top3:
+            case MatchMakingType.NotUsed1:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case MatchMakingType.Tribe:
+            case MatchMakingType.NotUsed2:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
-            case MatchMakingType.Pick5Arch:
+            case MatchMakingType.NotUsed3:
                 ProtoWriter.WriteInt32(5, writer);
                 break;
             default:
@@ -420,22 +420,22 @@ public sealed partial class PersistenceSerializer : TypeModel
         switch (raw)
         {
             case 0:
-                result = MatchMakingType.Undefined;
+                result = MatchMakingType.NA;
                 break;
             case 1:
-                result = MatchMakingType.Arch;
+                result = MatchMakingType.PowerPoolMatch;
                 break;
             case 2:
-                result = MatchMakingType.Skill;
+                result = MatchMakingType.CampaignMatch;
                 break;
             case 3:
-                result = MatchMakingType.Top3;
+                result = MatchMakingType.NotUsed1;
                 break;
             case 4:
-                result = MatchMakingType.Tribe;
+                result = MatchMakingType.NotUsed2;
                 break;
             case 5:
-                result = MatchMakingType.Pick5Arch;
+                result = MatchMakingType.NotUsed3;
                 break;
             default:
                 reader.ThrowEnumException(typeof(MatchMakingType), raw);

@@ -398,9 +398,9 @@ public sealed partial class PersistenceSerializer : TypeModel
         // the enum's underlying values. A value not listed here, for example an int cast to
         // VerificationType, throws instead of being written.
         switch (instance.verification) {
-            case com.torvinex.wolf.model.VerificationType.VT_OK: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
-            case com.torvinex.wolf.model.VerificationType.VT_CHANGED: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-            case com.torvinex.wolf.model.VerificationType.VT_INVALID: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case com.torvinex.wolf.model.VerificationType.NotVerified: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case com.torvinex.wolf.model.VerificationType.Verified: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case com.torvinex.wolf.model.VerificationType.TorviNex: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, instance.verification); break;
         }
         // Unknown fields captured during Read are written back last.
@@ -427,9 +427,9 @@ public sealed partial class PersistenceSerializer : TypeModel
                         // This must mirror the mapping in Write. Both sides have to change
                         // together when a member is added.
                         switch (value) {
-                            case 0: instance.verification = com.torvinex.wolf.model.VerificationType.VT_OK; break;
-                            case 1: instance.verification = com.torvinex.wolf.model.VerificationType.VT_CHANGED; break;
-                            case 2: instance.verification = com.torvinex.wolf.model.VerificationType.VT_INVALID; break;
+                            case 0: instance.verification = com.torvinex.wolf.model.VerificationType.NotVerified; break;
+                            case 1: instance.verification = com.torvinex.wolf.model.VerificationType.Verified; break;
+                            case 2: instance.verification = com.torvinex.wolf.model.VerificationType.TorviNex; break;
                             // A wire number outside 0..2 throws here. It is not kept as an unknown
                             // field, so a sender with more members than this code fails the whole
                             // read.
@@ -563,13 +563,13 @@ public sealed partial class PersistenceSerializer : TypeModel
         // values. Any value not listed, including one added to StartStatus later, throws until it
         // gets a case here.
         switch (instance.status) {
-            case com.torvinex.wolf.commands.StartStatus.SS_OVERLAP: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
-            case com.torvinex.wolf.commands.StartStatus.SS_CREATED: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-            case com.torvinex.wolf.commands.StartStatus.SS_NOT_OBSOLETE: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
-            case com.torvinex.wolf.commands.StartStatus.SS_NOT_WON_FIFTH: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
-            case com.torvinex.wolf.commands.StartStatus.SS_CENTER_NOT_DEVELOPED: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
-            case com.torvinex.wolf.commands.StartStatus.SS_NO_CANDIDATE: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
-            case com.torvinex.wolf.commands.StartStatus.SS_NOT_ENOUGH_CANDIDATES: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
+            case com.torvinex.wolf.commands.StartStatus.UnknownStartStatus: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case com.torvinex.wolf.commands.StartStatus.Ok: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case com.torvinex.wolf.commands.StartStatus.AlreadyStarted: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case com.torvinex.wolf.commands.StartStatus.NotAllowed: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+            case com.torvinex.wolf.commands.StartStatus.Unavailable: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+            case com.torvinex.wolf.commands.StartStatus.Unused5: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
+            case com.torvinex.wolf.commands.StartStatus.Unused6: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, instance.status); break;
         }
         var contest = instance.contest;

@@ -47,32 +47,32 @@ public sealed partial class PersistenceSerializer : TypeModel
 											}
 											else
 											{
-												value = com.torvinex.wolf.commands.StartStatus.STARTED;
+												value = com.torvinex.wolf.commands.StartStatus.Unused6;
 											}
 										}
 										else
 										{
-											value = com.torvinex.wolf.commands.StartStatus.QUEUED;
+											value = com.torvinex.wolf.commands.StartStatus.Unused5;
 										}
 									}
 									else
 									{
-										value = com.torvinex.wolf.commands.StartStatus.ALREADY_STARTED;
+										value = com.torvinex.wolf.commands.StartStatus.Unavailable;
 									}
 								}
 								else
 								{
-									value = com.torvinex.wolf.commands.StartStatus.NOT_ENOUGH_PARTICIPANTS;
+									value = com.torvinex.wolf.commands.StartStatus.NotAllowed;
 								}
 							}
 							else
 							{
-								value = com.torvinex.wolf.commands.StartStatus.INVALID_STATE;
+								value = com.torvinex.wolf.commands.StartStatus.AlreadyStarted;
 							}
 						}
 						else
 						{
-							value = com.torvinex.wolf.commands.StartStatus.NOT_FOUND;
+							value = com.torvinex.wolf.commands.StartStatus.Ok;
 						}
 					}
 					else
@@ -438,10 +438,10 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// incomplete.
 		switch (result)
 		{
-			case com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.SUCCESS:
+			case com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.Ok:
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.DUPLICATION:
+			case com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.Duplicate:
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
 			default:
@@ -468,7 +468,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						com.torvinex.wolf.admin.RespCreatePromoCode respCreatePromoCode = instance;
 						// SUCCESS is only a placeholder; every path assigns the decoded value or
 						// throws, so a wire 0 is rejected rather than read as SUCCESS.
-						com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult value = com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.SUCCESS;
+						com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult value = com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.Ok;
 						int num = source.ReadInt32();
 						if (num != 1)
 						{
@@ -479,12 +479,12 @@ public sealed partial class PersistenceSerializer : TypeModel
 							}
 							else
 							{
-								value = com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.DUPLICATION;
+								value = com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.Duplicate;
 							}
 						}
 						else
 						{
-							value = com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.SUCCESS;
+							value = com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.Ok;
 						}
 						respCreatePromoCode.result = value;
 						break;
@@ -514,9 +514,9 @@ public sealed partial class PersistenceSerializer : TypeModel
     private static void Write(com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult value, ProtoBuf.ProtoWriter dest)
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-		if (value != com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.SUCCESS)
+		if (value != com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.Ok)
 		{
-			if (value != com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.DUPLICATION)
+			if (value != com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.Duplicate)
 			{
 				ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
 			}
@@ -537,7 +537,7 @@ public sealed partial class PersistenceSerializer : TypeModel
     /// </summary>
     private static com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult Read(com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult value, ProtoBuf.ProtoReader source)
     {
-        com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult value2 = com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.SUCCESS;
+        com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult value2 = com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.Ok;
 		int num = source.ReadInt32();
 		if (num != 1)
 		{
@@ -547,12 +547,12 @@ public sealed partial class PersistenceSerializer : TypeModel
 			}
 			else
 			{
-				value2 = com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.DUPLICATION;
+				value2 = com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.Duplicate;
 			}
 		}
 		else
 		{
-			value2 = com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.SUCCESS;
+			value2 = com.torvinex.wolf.admin.RespCreatePromoCode.CreatePromoCodeResult.Ok;
 		}
 		return value2;
     }

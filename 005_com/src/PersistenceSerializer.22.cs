@@ -50,37 +50,37 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			// ERR_AUTH goes out as varint 401, which is the bytes 0x91 0x03.
 			switch (status)
 			{
-				case global::com.torvinex.wolf.commands.RespStatus.REQ_NOT_PROCESSED:
+				case global::com.torvinex.wolf.commands.RespStatus.UNKNOWN_RESP:
 					global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.SUCC:
+				case global::com.torvinex.wolf.commands.RespStatus.OK:
 					global::ProtoBuf.ProtoWriter.WriteInt32(200, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_AUTH:
+				case global::com.torvinex.wolf.commands.RespStatus.NOT_AUTHORIZED:
 					global::ProtoBuf.ProtoWriter.WriteInt32(401, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_INVALID_STATE:
+				case global::com.torvinex.wolf.commands.RespStatus.RELOAD:
 					global::ProtoBuf.ProtoWriter.WriteInt32(409, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_SRV:
+				case global::com.torvinex.wolf.commands.RespStatus.SERVER_ERROR:
 					global::ProtoBuf.ProtoWriter.WriteInt32(500, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_BAD_GW:
+				case global::com.torvinex.wolf.commands.RespStatus.SERVER_BUSY:
 					global::ProtoBuf.ProtoWriter.WriteInt32(502, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_NA:
+				case global::com.torvinex.wolf.commands.RespStatus.PLAYING_ON_ANOTHER_DEVICE:
 					global::ProtoBuf.ProtoWriter.WriteInt32(503, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_TIMEOUT:
+				case global::com.torvinex.wolf.commands.RespStatus.UNUSED1:
 					global::ProtoBuf.ProtoWriter.WriteInt32(504, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_NO_RESP:
+				case global::com.torvinex.wolf.commands.RespStatus.UNUSED2:
 					global::ProtoBuf.ProtoWriter.WriteInt32(505, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_MIDDLEWARE_UNHANDLED_EXCEPTION:
+				case global::com.torvinex.wolf.commands.RespStatus.UNUSED3:
 					global::ProtoBuf.ProtoWriter.WriteInt32(506, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_PLATFORM_ERROR:
+				case global::com.torvinex.wolf.commands.RespStatus.UNUSED4:
 					global::ProtoBuf.ProtoWriter.WriteInt32(507, writer);
 					break;
 				default:
@@ -155,7 +155,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 	{
 		// This default applies only until a field 2 arrives. If none arrives, obj.status is never
 		// assigned.
-		global::com.torvinex.wolf.commands.RespStatus status = global::com.torvinex.wolf.commands.RespStatus.REQ_NOT_PROCESSED;
+		global::com.torvinex.wolf.commands.RespStatus status = global::com.torvinex.wolf.commands.RespStatus.UNKNOWN_RESP;
 		int fieldNumber;
 		while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 		{
@@ -212,37 +212,37 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					switch (rawStatus)
 					{
 						case 0:
-							status = global::com.torvinex.wolf.commands.RespStatus.REQ_NOT_PROCESSED;
+							status = global::com.torvinex.wolf.commands.RespStatus.UNKNOWN_RESP;
 							break;
 						case 200:
-							status = global::com.torvinex.wolf.commands.RespStatus.SUCC;
+							status = global::com.torvinex.wolf.commands.RespStatus.OK;
 							break;
 						case 401:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_AUTH;
+							status = global::com.torvinex.wolf.commands.RespStatus.NOT_AUTHORIZED;
 							break;
 						case 409:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_INVALID_STATE;
+							status = global::com.torvinex.wolf.commands.RespStatus.RELOAD;
 							break;
 						case 500:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_SRV;
+							status = global::com.torvinex.wolf.commands.RespStatus.SERVER_ERROR;
 							break;
 						case 502:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_BAD_GW;
+							status = global::com.torvinex.wolf.commands.RespStatus.SERVER_BUSY;
 							break;
 						case 503:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_NA;
+							status = global::com.torvinex.wolf.commands.RespStatus.PLAYING_ON_ANOTHER_DEVICE;
 							break;
 						case 504:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_TIMEOUT;
+							status = global::com.torvinex.wolf.commands.RespStatus.UNUSED1;
 							break;
 						case 505:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_NO_RESP;
+							status = global::com.torvinex.wolf.commands.RespStatus.UNUSED2;
 							break;
 						case 506:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_MIDDLEWARE_UNHANDLED_EXCEPTION;
+							status = global::com.torvinex.wolf.commands.RespStatus.UNUSED3;
 							break;
 						case 507:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_PLATFORM_ERROR;
+							status = global::com.torvinex.wolf.commands.RespStatus.UNUSED4;
 							break;
 						default:
 							// An unknown status number fails the whole read. It is not kept as

@@ -199,10 +199,10 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // 0 on the wire therefore means Apple, not "unset".
             switch(tmpValue)
             {
-                case global::com.torvinex.wolf.commands.StoreType.STORE_TYPE_APPLE:
+                case global::com.torvinex.wolf.commands.StoreType.GOOGLE_PLAY:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
                     break;
-                case global::com.torvinex.wolf.commands.StoreType.STORE_TYPE_GOOGLE:
+                case global::com.torvinex.wolf.commands.StoreType.APP_STORE:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                     break;
                 // Any StoreType value other than the two mapped here throws instead of writing a
@@ -240,10 +240,10 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         switch(tmpValue)
                         {
                             case (int)0:
-                                ((global::com.torvinex.wolf.commands.ReqConsumePurchase)__typed).storeType = global::com.torvinex.wolf.commands.StoreType.STORE_TYPE_APPLE;
+                                ((global::com.torvinex.wolf.commands.ReqConsumePurchase)__typed).storeType = global::com.torvinex.wolf.commands.StoreType.GOOGLE_PLAY;
                                 break;
                             case (int)1:
-                                ((global::com.torvinex.wolf.commands.ReqConsumePurchase)__typed).storeType = global::com.torvinex.wolf.commands.StoreType.STORE_TYPE_GOOGLE;
+                                ((global::com.torvinex.wolf.commands.ReqConsumePurchase)__typed).storeType = global::com.torvinex.wolf.commands.StoreType.APP_STORE;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.StoreType), tmpValue);

@@ -46,34 +46,34 @@ public sealed partial class PersistenceSerializer : TypeModel
           switch (scopeValue)
           {
             case 0:
-              scope = ChatTO.Scope.MODERATOR;
+              scope = ChatTO.Scope.Unknown;
               break;
             case 1:
-              scope = ChatTO.Scope.COUNCIL;
+              scope = ChatTO.Scope.Global;
               break;
             case 2:
-              scope = ChatTO.Scope.ALLIANCE;
+              scope = ChatTO.Scope.Alliance;
               break;
             case 3:
-              scope = ChatTO.Scope.STATE;
+              scope = ChatTO.Scope.KingdomRaid;
               break;
             case 4:
-              scope = ChatTO.Scope.WORLD;
+              scope = ChatTO.Scope.PersonalTournament;
               break;
             case 5:
-              scope = ChatTO.Scope.PRIVATEG;
+              scope = ChatTO.Scope.Whisper;
               break;
             case 6:
-              scope = ChatTO.Scope.LOYALITY;
+              scope = ChatTO.Scope.Lords;
               break;
             case 7:
-              scope = ChatTO.Scope.ACTIVE_GAME;
+              scope = ChatTO.Scope.KingdomLeague;
               break;
             case 9:
-              scope = ChatTO.Scope.ADMIN;
+              scope = ChatTO.Scope.RelicLeague;
               break;
             case 10:
-              scope = ChatTO.Scope.PRIVATE;
+              scope = ChatTO.Scope.RelicWar;
               break;
             default:
               reader.ThrowEnumException(typeof (ChatTO.Scope), scopeValue);

@@ -144,16 +144,16 @@ public sealed partial class PersistenceSerializer : TypeModel {
     // PVP_BOT counts as the default and never goes on the wire. A reader that sees no field 3
     // leaves battleType at whatever a new instance starts with, so a PVP_BOT round trip depends on
     // that starting value.
-    if(enu != com.torvinex.wolf.config.BattleType.PVP_BOT) {
+    if(enu != com.torvinex.wolf.config.BattleType.BTPvP) {
       ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       switch (enu)
       {
-      case com.torvinex.wolf.config.BattleType.RANKED: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.RANKED, dest); break;
-      case com.torvinex.wolf.config.BattleType.PVP_BOT: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.PVP_BOT, dest); break;
-      case com.torvinex.wolf.config.BattleType.PRE_ELITE: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.PRE_ELITE, dest); break;
-      case com.torvinex.wolf.config.BattleType.REWARD_PLAYING: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.REWARD_PLAYING, dest); break;
-      case com.torvinex.wolf.config.BattleType.ARENA: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.ARENA, dest); break;
-      case com.torvinex.wolf.config.BattleType.TUTORIAL_3RD: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.TUTORIAL_3RD, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTUnknown: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTUnknown, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTPvP: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTPvP, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTCampaign: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTCampaign, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTWar: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTWar, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTDailyCampaign: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTDailyCampaign, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTGuardian: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTGuardian, dest); break;
       default: ProtoWriter.ThrowEnumException(dest, enu); break;
     }
     }
@@ -203,12 +203,12 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 default:
                     source.ThrowEnumException(typeof(com.torvinex.wolf.config.BattleType), value);
                     break;
-                case 0: battleType = com.torvinex.wolf.config.BattleType.RANKED; break;
-                case 1: battleType = com.torvinex.wolf.config.BattleType.PVP_BOT; break;
-                case 2: battleType = com.torvinex.wolf.config.BattleType.PRE_ELITE; break;
-                case 3: battleType = com.torvinex.wolf.config.BattleType.REWARD_PLAYING; break;
-                case 4: battleType = com.torvinex.wolf.config.BattleType.ARENA; break;
-                case 5: battleType = com.torvinex.wolf.config.BattleType.TUTORIAL_3RD; break;
+                case 0: battleType = com.torvinex.wolf.config.BattleType.BTUnknown; break;
+                case 1: battleType = com.torvinex.wolf.config.BattleType.BTPvP; break;
+                case 2: battleType = com.torvinex.wolf.config.BattleType.BTCampaign; break;
+                case 3: battleType = com.torvinex.wolf.config.BattleType.BTWar; break;
+                case 4: battleType = com.torvinex.wolf.config.BattleType.BTDailyCampaign; break;
+                case 5: battleType = com.torvinex.wolf.config.BattleType.BTGuardian; break;
                 }
                 instance.battleType = battleType;
                 break;
@@ -240,16 +240,16 @@ public sealed partial class PersistenceSerializer : TypeModel {
     com.torvinex.wolf.config.BattleType enu = instance.battleType;
     // Same default rule as in ReqRecordOngoingBattleInput: PVP_BOT is omitted and any unlisted
     // value throws.
-    if(enu != com.torvinex.wolf.config.BattleType.PVP_BOT) {
+    if(enu != com.torvinex.wolf.config.BattleType.BTPvP) {
       ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       switch (enu)
       {
-      case com.torvinex.wolf.config.BattleType.RANKED: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.RANKED, dest); break;
-      case com.torvinex.wolf.config.BattleType.PVP_BOT: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.PVP_BOT, dest); break;
-      case com.torvinex.wolf.config.BattleType.PRE_ELITE: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.PRE_ELITE, dest); break;
-      case com.torvinex.wolf.config.BattleType.REWARD_PLAYING: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.REWARD_PLAYING, dest); break;
-      case com.torvinex.wolf.config.BattleType.ARENA: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.ARENA, dest); break;
-      case com.torvinex.wolf.config.BattleType.TUTORIAL_3RD: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.TUTORIAL_3RD, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTUnknown: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTUnknown, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTPvP: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTPvP, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTCampaign: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTCampaign, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTWar: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTWar, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTDailyCampaign: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTDailyCampaign, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTGuardian: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTGuardian, dest); break;
       default: ProtoWriter.ThrowEnumException(dest, enu); break;
     }
     }
@@ -288,12 +288,12 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 default:
                     source.ThrowEnumException(typeof(com.torvinex.wolf.config.BattleType), value);
                     break;
-                case 0: battleType = com.torvinex.wolf.config.BattleType.RANKED; break;
-                case 1: battleType = com.torvinex.wolf.config.BattleType.PVP_BOT; break;
-                case 2: battleType = com.torvinex.wolf.config.BattleType.PRE_ELITE; break;
-                case 3: battleType = com.torvinex.wolf.config.BattleType.REWARD_PLAYING; break;
-                case 4: battleType = com.torvinex.wolf.config.BattleType.ARENA; break;
-                case 5: battleType = com.torvinex.wolf.config.BattleType.TUTORIAL_3RD; break;
+                case 0: battleType = com.torvinex.wolf.config.BattleType.BTUnknown; break;
+                case 1: battleType = com.torvinex.wolf.config.BattleType.BTPvP; break;
+                case 2: battleType = com.torvinex.wolf.config.BattleType.BTCampaign; break;
+                case 3: battleType = com.torvinex.wolf.config.BattleType.BTWar; break;
+                case 4: battleType = com.torvinex.wolf.config.BattleType.BTDailyCampaign; break;
+                case 5: battleType = com.torvinex.wolf.config.BattleType.BTGuardian; break;
                 }
                 instance.battleType = battleType;
                 break;
@@ -400,16 +400,16 @@ public sealed partial class PersistenceSerializer : TypeModel {
     com.torvinex.wolf.config.BattleType enu = instance.battleType;
     // Same default rule: PVP_BOT is omitted, and an enum value not listed below throws instead of
     // being written.
-    if(enu != com.torvinex.wolf.config.BattleType.PVP_BOT) {
+    if(enu != com.torvinex.wolf.config.BattleType.BTPvP) {
       ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       switch (enu)
       {
-      case com.torvinex.wolf.config.BattleType.RANKED: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.RANKED, dest); break;
-      case com.torvinex.wolf.config.BattleType.PVP_BOT: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.PVP_BOT, dest); break;
-      case com.torvinex.wolf.config.BattleType.PRE_ELITE: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.PRE_ELITE, dest); break;
-      case com.torvinex.wolf.config.BattleType.REWARD_PLAYING: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.REWARD_PLAYING, dest); break;
-      case com.torvinex.wolf.config.BattleType.ARENA: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.ARENA, dest); break;
-      case com.torvinex.wolf.config.BattleType.TUTORIAL_3RD: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.TUTORIAL_3RD, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTUnknown: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTUnknown, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTPvP: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTPvP, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTCampaign: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTCampaign, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTWar: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTWar, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTDailyCampaign: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTDailyCampaign, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTGuardian: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTGuardian, dest); break;
       default: ProtoWriter.ThrowEnumException(dest, enu); break;
     }
     }
@@ -443,12 +443,12 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 default:
                     source.ThrowEnumException(typeof(com.torvinex.wolf.config.BattleType), value);
                     break;
-                case 0: battleType = com.torvinex.wolf.config.BattleType.RANKED; break;
-                case 1: battleType = com.torvinex.wolf.config.BattleType.PVP_BOT; break;
-                case 2: battleType = com.torvinex.wolf.config.BattleType.PRE_ELITE; break;
-                case 3: battleType = com.torvinex.wolf.config.BattleType.REWARD_PLAYING; break;
-                case 4: battleType = com.torvinex.wolf.config.BattleType.ARENA; break;
-                case 5: battleType = com.torvinex.wolf.config.BattleType.TUTORIAL_3RD; break;
+                case 0: battleType = com.torvinex.wolf.config.BattleType.BTUnknown; break;
+                case 1: battleType = com.torvinex.wolf.config.BattleType.BTPvP; break;
+                case 2: battleType = com.torvinex.wolf.config.BattleType.BTCampaign; break;
+                case 3: battleType = com.torvinex.wolf.config.BattleType.BTWar; break;
+                case 4: battleType = com.torvinex.wolf.config.BattleType.BTDailyCampaign; break;
+                case 5: battleType = com.torvinex.wolf.config.BattleType.BTGuardian; break;
                 }
                 instance.battleType = battleType;
                 break;

@@ -36,34 +36,34 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     switch (value)
                     {
                         case 0:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.GLOBAL;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.Unknown;
                             break;
                         case 1:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.ALLIANCE;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.Global;
                             break;
                         case 2:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.PERSONAL;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.Alliance;
                             break;
                         case 3:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.CONTEST;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.KingdomRaid;
                             break;
                         case 4:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.ONLINE;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.PersonalTournament;
                             break;
                         case 5:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.WEBTEXT;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.Whisper;
                             break;
                         case 6:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.SYSTEM;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.Lords;
                             break;
                         case 7:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.ALLI_LIGA;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.KingdomLeague;
                             break;
                         case 9:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.CANCEL_DATING;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.RelicLeague;
                             break;
                         case 10:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.REJECT_DATING;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.RelicWar;
                             break;
                         default:
                             // The exception ends the whole read, so the caller gets no partly
@@ -466,10 +466,10 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             switch (tmp)
             {
-                case global::com.torvinex.wolf.commands.StoreType.ANDROID:
+                case global::com.torvinex.wolf.commands.StoreType.GOOGLE_PLAY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
-                case global::com.torvinex.wolf.commands.StoreType.IOS:
+                case global::com.torvinex.wolf.commands.StoreType.APP_STORE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
                 default:
@@ -510,10 +510,10 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     switch (value)
                     {
                         case 0:
-                            tmp.storeType = global::com.torvinex.wolf.commands.StoreType.ANDROID;
+                            tmp.storeType = global::com.torvinex.wolf.commands.StoreType.GOOGLE_PLAY;
                             break;
                         case 1:
-                            tmp.storeType = global::com.torvinex.wolf.commands.StoreType.IOS;
+                            tmp.storeType = global::com.torvinex.wolf.commands.StoreType.APP_STORE;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.StoreType), value);

@@ -265,20 +265,20 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         com.torvinex.wolf.model.AllianceTO.AllianceType allianceType = instance.type;
         // OPEN is the implied default and is never written. A reader that sees no field 1 leaves
         // type at its current value, which is OPEN on a new instance.
-        if (allianceType != com.torvinex.wolf.model.AllianceTO.AllianceType.OPEN)
+        if (allianceType != com.torvinex.wolf.model.AllianceTO.AllianceType.Open)
         {
             // The wire numbers OPEN=0, APPROVAL_REQUIRED=1 and INVITE_ONLY=2 form the contract
             // with the reader's switch below. Changing one side alone breaks the round trip.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (allianceType)
             {
-                case com.torvinex.wolf.model.AllianceTO.AllianceType.OPEN:
+                case com.torvinex.wolf.model.AllianceTO.AllianceType.Open:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case com.torvinex.wolf.model.AllianceTO.AllianceType.APPROVAL_REQUIRED:
+                case com.torvinex.wolf.model.AllianceTO.AllianceType.Closed:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case com.torvinex.wolf.model.AllianceTO.AllianceType.INVITE_ONLY:
+                case com.torvinex.wolf.model.AllianceTO.AllianceType.ByRequest:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -325,13 +325,13 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 switch (value)
                 {
                     case 0:
-                        type = com.torvinex.wolf.model.AllianceTO.AllianceType.OPEN;
+                        type = com.torvinex.wolf.model.AllianceTO.AllianceType.Open;
                         break;
                     case 1:
-                        type = com.torvinex.wolf.model.AllianceTO.AllianceType.APPROVAL_REQUIRED;
+                        type = com.torvinex.wolf.model.AllianceTO.AllianceType.Closed;
                         break;
                     case 2:
-                        type = com.torvinex.wolf.model.AllianceTO.AllianceType.INVITE_ONLY;
+                        type = com.torvinex.wolf.model.AllianceTO.AllianceType.ByRequest;
                         break;
                     default:
                         // There is no fallback for unknown numbers. A peer that sends a new

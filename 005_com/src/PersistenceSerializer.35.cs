@@ -635,26 +635,26 @@ public sealed partial class PersistenceSerializer : TypeModel
         RespApproveMembership.ApproveMembershipStatus status = instance.status;
         // ok maps to wire value 0 and is not written. A reader that finds no field 1 therefore
         // never assigns status.
-        if (status != RespApproveMembership.ApproveMembershipStatus.ok)
+        if (status != RespApproveMembership.ApproveMembershipStatus.Unknown)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             // The mapping is by name, not by the enum's numeric value. For example, allies_full is
             // always sent as 1 whatever number the enum gives it, so reordering the enum members
             // does not change the wire format.
             RespApproveMembership.ApproveMembershipStatus status2 = status;
-            if (status2 == RespApproveMembership.ApproveMembershipStatus.ok)
+            if (status2 == RespApproveMembership.ApproveMembershipStatus.Unknown)
             {
                 ProtoWriter.WriteInt32(0, writer);
             }
-            else if (status2 == RespApproveMembership.ApproveMembershipStatus.allies_full)
+            else if (status2 == RespApproveMembership.ApproveMembershipStatus.Ok)
             {
                 ProtoWriter.WriteInt32(1, writer);
             }
-            else if (status2 == RespApproveMembership.ApproveMembershipStatus.not_a_member)
+            else if (status2 == RespApproveMembership.ApproveMembershipStatus.Full)
             {
                 ProtoWriter.WriteInt32(2, writer);
             }
-            else if (status2 == RespApproveMembership.ApproveMembershipStatus.application_full)
+            else if (status2 == RespApproveMembership.ApproveMembershipStatus.OutOfDate)
             {
                 ProtoWriter.WriteInt32(3, writer);
             }
@@ -692,19 +692,19 @@ public sealed partial class PersistenceSerializer : TypeModel
                         int num = reader.ReadInt32();
                         if (num == 0)
                         {
-                            status = RespApproveMembership.ApproveMembershipStatus.ok;
+                            status = RespApproveMembership.ApproveMembershipStatus.Unknown;
                         }
                         else if (num == 1)
                         {
-                            status = RespApproveMembership.ApproveMembershipStatus.allies_full;
+                            status = RespApproveMembership.ApproveMembershipStatus.Ok;
                         }
                         else if (num == 2)
                         {
-                            status = RespApproveMembership.ApproveMembershipStatus.not_a_member;
+                            status = RespApproveMembership.ApproveMembershipStatus.Full;
                         }
                         else if (num == 3)
                         {
-                            status = RespApproveMembership.ApproveMembershipStatus.application_full;
+                            status = RespApproveMembership.ApproveMembershipStatus.OutOfDate;
                         }
                         else
                         {
@@ -743,19 +743,19 @@ public sealed partial class PersistenceSerializer : TypeModel
     private static void Write(RespApproveMembership.ApproveMembershipStatus instance, ProtoWriter writer)
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        if (instance == RespApproveMembership.ApproveMembershipStatus.ok)
+        if (instance == RespApproveMembership.ApproveMembershipStatus.Unknown)
         {
             ProtoWriter.WriteInt32(0, writer);
         }
-        else if (instance == RespApproveMembership.ApproveMembershipStatus.allies_full)
+        else if (instance == RespApproveMembership.ApproveMembershipStatus.Ok)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
-        else if (instance == RespApproveMembership.ApproveMembershipStatus.not_a_member)
+        else if (instance == RespApproveMembership.ApproveMembershipStatus.Full)
         {
             ProtoWriter.WriteInt32(2, writer);
         }
-        else if (instance == RespApproveMembership.ApproveMembershipStatus.application_full)
+        else if (instance == RespApproveMembership.ApproveMembershipStatus.OutOfDate)
         {
             ProtoWriter.WriteInt32(3, writer);
         }
@@ -775,19 +775,19 @@ public sealed partial class PersistenceSerializer : TypeModel
         int num = reader.ReadInt32();
         if (num == 0)
         {
-            status = RespApproveMembership.ApproveMembershipStatus.ok;
+            status = RespApproveMembership.ApproveMembershipStatus.Unknown;
         }
         else if (num == 1)
         {
-            status = RespApproveMembership.ApproveMembershipStatus.allies_full;
+            status = RespApproveMembership.ApproveMembershipStatus.Ok;
         }
         else if (num == 2)
         {
-            status = RespApproveMembership.ApproveMembershipStatus.not_a_member;
+            status = RespApproveMembership.ApproveMembershipStatus.Full;
         }
         else if (num == 3)
         {
-            status = RespApproveMembership.ApproveMembershipStatus.application_full;
+            status = RespApproveMembership.ApproveMembershipStatus.OutOfDate;
         }
         else
         {

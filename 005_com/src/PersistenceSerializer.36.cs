@@ -171,19 +171,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			// these, and both Read tables must stay in step with this one.
 			switch (status)
 			{
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.NOT_ENOUGH_GEM:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.Unknown:
 				ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.OPEN_NEW_CONTEST:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.Ok:
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.REQUEST_SENDED:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.TargetAlreadyInContest:
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.WAITING_FOR_OTHER_OPPONENTS:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.AlreadyInContest:
 				ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.TIMEOUT:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.NotAllowed:
 				ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 				break;
 			default:
@@ -235,27 +235,27 @@ public sealed partial class PersistenceSerializer : TypeModel {
 									}
 									else
 									{
-										status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.TIMEOUT;
+										status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.NotAllowed;
 									}
 								}
 								else
 								{
-									status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.WAITING_FOR_OTHER_OPPONENTS;
+									status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.AlreadyInContest;
 								}
 							}
 							else
 							{
-								status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.REQUEST_SENDED;
+								status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.TargetAlreadyInContest;
 							}
 						}
 						else
 						{
-							status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.OPEN_NEW_CONTEST;
+							status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.Ok;
 						}
 					}
 					else
 					{
-						status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.NOT_ENOUGH_GEM;
+						status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.Unknown;
 					}
 					value.status = status;
 				}
@@ -294,19 +294,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			switch (value)
 			{
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.NOT_ENOUGH_GEM:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.Unknown:
 				ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.OPEN_NEW_CONTEST:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.Ok:
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.REQUEST_SENDED:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.TargetAlreadyInContest:
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.WAITING_FOR_OTHER_OPPONENTS:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.AlreadyInContest:
 				ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.TIMEOUT:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.NotAllowed:
 				ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 				break;
 			default:
@@ -338,27 +338,27 @@ public sealed partial class PersistenceSerializer : TypeModel {
 							}
 							else
 							{
-								result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.TIMEOUT;
+								result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.NotAllowed;
 							}
 						}
 						else
 						{
-							result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.WAITING_FOR_OTHER_OPPONENTS;
+							result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.AlreadyInContest;
 						}
 					}
 					else
 					{
-						result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.REQUEST_SENDED;
+						result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.TargetAlreadyInContest;
 					}
 				}
 				else
 				{
-					result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.OPEN_NEW_CONTEST;
+					result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.Ok;
 				}
 			}
 			else
 			{
-				result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.NOT_ENOUGH_GEM;
+				result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.Unknown;
 			}
 			return result;
 		}
@@ -400,13 +400,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			switch (status)
 			{
-			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NOT_ENOUGH:
+			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.Unknown:
 				ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.SUCCESS:
+			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.Ok:
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NOT_IN_ENOUGH_LEVEL:
+			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NotAllowed:
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
 			default:
@@ -444,17 +444,17 @@ public sealed partial class PersistenceSerializer : TypeModel {
 							}
 							else
 							{
-								status = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NOT_IN_ENOUGH_LEVEL;
+								status = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NotAllowed;
 							}
 						}
 						else
 						{
-							status = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.SUCCESS;
+							status = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.Ok;
 						}
 					}
 					else
 					{
-						status = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NOT_ENOUGH;
+						status = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.Unknown;
 					}
 					value.status = status;
 				}
@@ -484,13 +484,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			switch (value)
 			{
-			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NOT_ENOUGH:
+			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.Unknown:
 				ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.SUCCESS:
+			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.Ok:
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NOT_IN_ENOUGH_LEVEL:
+			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NotAllowed:
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
 			default:
@@ -514,17 +514,17 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					}
 					else
 					{
-						result = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NOT_IN_ENOUGH_LEVEL;
+						result = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NotAllowed;
 					}
 				}
 				else
 				{
-					result = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.SUCCESS;
+					result = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.Ok;
 				}
 			}
 			else
 			{
-				result = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NOT_ENOUGH;
+				result = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.Unknown;
 			}
 			return result;
 		}

@@ -34,13 +34,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			int num2 = source.ReadInt32();
 			switch (num2) {
 			case 0:
-				status = com.torvinex.wolf.commands.RespKickMember.KickStatus.Successful;
+				status = com.torvinex.wolf.commands.RespKickMember.KickStatus.Unknown;
 				break;
 			case 1:
-				status = com.torvinex.wolf.commands.RespKickMember.KickStatus.InBattle;
+				status = com.torvinex.wolf.commands.RespKickMember.KickStatus.Ok;
 				break;
 			case 2:
-				status = com.torvinex.wolf.commands.RespKickMember.KickStatus.InRefractoryPeriod;
+				status = com.torvinex.wolf.commands.RespKickMember.KickStatus.NotAllowed;
 				break;
 			default:
 				// An unlisted wire number throws, so the assignment below is never reached with a
@@ -66,13 +66,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
 	private static void Write(com.torvinex.wolf.commands.RespKickMember.KickStatus value, global::ProtoBuf.ProtoWriter dest) {
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (value) {
-		case com.torvinex.wolf.commands.RespKickMember.KickStatus.Successful:
+		case com.torvinex.wolf.commands.RespKickMember.KickStatus.Unknown:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 			break;
-		case com.torvinex.wolf.commands.RespKickMember.KickStatus.InBattle:
+		case com.torvinex.wolf.commands.RespKickMember.KickStatus.Ok:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 			break;
-		case com.torvinex.wolf.commands.RespKickMember.KickStatus.InRefractoryPeriod:
+		case com.torvinex.wolf.commands.RespKickMember.KickStatus.NotAllowed:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			break;
 		default:
@@ -90,11 +90,11 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		int num = source.ReadInt32();
 		switch (num) {
 		case 0:
-			return com.torvinex.wolf.commands.RespKickMember.KickStatus.Successful;
+			return com.torvinex.wolf.commands.RespKickMember.KickStatus.Unknown;
 		case 1:
-			return com.torvinex.wolf.commands.RespKickMember.KickStatus.InBattle;
+			return com.torvinex.wolf.commands.RespKickMember.KickStatus.Ok;
 		case 2:
-			return com.torvinex.wolf.commands.RespKickMember.KickStatus.InRefractoryPeriod;
+			return com.torvinex.wolf.commands.RespKickMember.KickStatus.NotAllowed;
 		default:
 			source.ThrowEnumException(typeof(com.torvinex.wolf.commands.RespKickMember.KickStatus), num);
 			return default(com.torvinex.wolf.commands.RespKickMember.KickStatus);
@@ -251,19 +251,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		// Success is treated as the default and left off the wire. The reader only assigns result
 		// when field 1 is present, so an omitted Success reads back as Success only if a new
 		// RespNameVillage starts with result equal to Success.
-		if (result != com.torvinex.wolf.commands.SetNameResult.Success) {
+		if (result != com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult) {
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			switch (result) {
-			case com.torvinex.wolf.commands.SetNameResult.Success:
+			case com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult:
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
-			case com.torvinex.wolf.commands.SetNameResult.UnknownError:
+			case com.torvinex.wolf.commands.SetNameResult.NameChangeOk:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case com.torvinex.wolf.commands.SetNameResult.Forbidden:
+			case com.torvinex.wolf.commands.SetNameResult.NoPermissionsToChangeName:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
-			case com.torvinex.wolf.commands.SetNameResult.AlreadyExists:
+			case com.torvinex.wolf.commands.SetNameResult.NoNameChangesAvailable:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
 			default:
@@ -295,16 +295,16 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			int num2 = source.ReadInt32();
 			switch (num2) {
 			case 0:
-				result = com.torvinex.wolf.commands.SetNameResult.Success;
+				result = com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult;
 				break;
 			case 1:
-				result = com.torvinex.wolf.commands.SetNameResult.UnknownError;
+				result = com.torvinex.wolf.commands.SetNameResult.NameChangeOk;
 				break;
 			case 2:
-				result = com.torvinex.wolf.commands.SetNameResult.Forbidden;
+				result = com.torvinex.wolf.commands.SetNameResult.NoPermissionsToChangeName;
 				break;
 			case 3:
-				result = com.torvinex.wolf.commands.SetNameResult.AlreadyExists;
+				result = com.torvinex.wolf.commands.SetNameResult.NoNameChangesAvailable;
 				break;
 			default:
 				source.ThrowEnumException(typeof(com.torvinex.wolf.commands.SetNameResult), num2);

@@ -77,37 +77,37 @@ private static void Write(global::com.torvinex.wolf.commands.RespRedeemPromoCode
 	// cases' numbers does change it. The table must stay identical to the one in Read.
 	switch(__enumValue)
 	{
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_SUCCESS:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unknown:
 			ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INVALID:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Ok:
 			ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_USER_ALREADY_REDEEMED:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Expired:
 			ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_MAX_REDEMPTION:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeAlreadyRedeemed:
 			ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INCOMPLETE_TUTORIAL:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeTypeAlreadyRedeemed:
 			ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_CUSTOMERS_LEVEL:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.InvalidCode:
 			ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_MACHINE_LEVEL:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.NotActiveYet:
 			ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_TOTAL_GAMES_PLAYED:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused1:
 			ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_TOTAL_GAMES_WON:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused2:
 			ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INVALID_TIME:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused3:
 			ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_FAILED:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused4:
 			ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 			break;
 		default:
@@ -135,37 +135,37 @@ private static global::com.torvinex.wolf.commands.RespRedeemPromoCode Read(globa
 				switch(__temp)
 				{
 					case 0:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_SUCCESS;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unknown;
 						break;
 					case 1:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INVALID;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Ok;
 						break;
 					case 2:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_USER_ALREADY_REDEEMED;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Expired;
 						break;
 					case 3:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_MAX_REDEMPTION;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeAlreadyRedeemed;
 						break;
 					case 4:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INCOMPLETE_TUTORIAL;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeTypeAlreadyRedeemed;
 						break;
 					case 5:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_CUSTOMERS_LEVEL;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.InvalidCode;
 						break;
 					case 6:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_MACHINE_LEVEL;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.NotActiveYet;
 						break;
 					case 7:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_TOTAL_GAMES_PLAYED;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused1;
 						break;
 					case 8:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_TOTAL_GAMES_WON;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused2;
 						break;
 					case 9:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INVALID_TIME;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused3;
 						break;
 					case 10:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_FAILED;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused4;
 						break;
 					default:
 						// Any result code outside 0 to 10 throws instead of going into extension
@@ -206,37 +206,37 @@ private static void Write(global::com.torvinex.wolf.commands.RespRedeemPromoCode
 	ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 	switch(__enumValue)
 	{
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_SUCCESS:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unknown:
 			ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INVALID:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Ok:
 			ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_USER_ALREADY_REDEEMED:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Expired:
 			ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_MAX_REDEMPTION:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeAlreadyRedeemed:
 			ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INCOMPLETE_TUTORIAL:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeTypeAlreadyRedeemed:
 			ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_CUSTOMERS_LEVEL:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.InvalidCode:
 			ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_MACHINE_LEVEL:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.NotActiveYet:
 			ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_TOTAL_GAMES_PLAYED:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused1:
 			ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_TOTAL_GAMES_WON:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused2:
 			ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INVALID_TIME:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused3:
 			ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_FAILED:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused4:
 			ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 			break;
 		default:
@@ -256,37 +256,37 @@ private static global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemProm
 	switch(__temp)
 	{
 		case 0:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_SUCCESS;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unknown;
 			break;
 		case 1:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INVALID;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Ok;
 			break;
 		case 2:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_USER_ALREADY_REDEEMED;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Expired;
 			break;
 		case 3:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_MAX_REDEMPTION;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeAlreadyRedeemed;
 			break;
 		case 4:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INCOMPLETE_TUTORIAL;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeTypeAlreadyRedeemed;
 			break;
 		case 5:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_CUSTOMERS_LEVEL;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.InvalidCode;
 			break;
 		case 6:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_MACHINE_LEVEL;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.NotActiveYet;
 			break;
 		case 7:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_TOTAL_GAMES_PLAYED;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused1;
 			break;
 		case 8:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_TOTAL_GAMES_WON;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused2;
 			break;
 		case 9:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INVALID_TIME;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused3;
 			break;
 		case 10:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_FAILED;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused4;
 			break;
 		default:
 			reader.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult), __temp);
@@ -452,28 +452,28 @@ private static void Write(global::com.torvinex.wolf.commands.RespRequestMembersh
 		// order, and a status with no case throws here rather than writing a bad value.
 		switch(__enumValue)
 		{
-			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_SUCCESS:
+			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unknown:
 				ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
-			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_EXISTS:
+			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Ok:
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
-			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_VALIDATION_FAIELD:
+			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Full:
 				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
-			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_POSSIBLY_OFFENSIVE:
+			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.TooManyRequests:
 				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
-			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_NOT_UNIQUE:
+			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Empty:
 				ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 				break;
-			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_EMPTY:
+			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Closed:
 				ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 				break;
-			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_NULL:
+			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unused2:
 				ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 				break;
-			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_CHANGED_RECENTLY:
+			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unused3:
 				ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 				break;
 			default:
@@ -502,28 +502,28 @@ private static global::com.torvinex.wolf.commands.RespRequestMembership Read(glo
 				switch(__temp)
 				{
 					case 0:
-						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_SUCCESS;
+						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unknown;
 						break;
 					case 1:
-						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_EXISTS;
+						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Ok;
 						break;
 					case 2:
-						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_VALIDATION_FAIELD;
+						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Full;
 						break;
 					case 3:
-						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_POSSIBLY_OFFENSIVE;
+						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.TooManyRequests;
 						break;
 					case 4:
-						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_NOT_UNIQUE;
+						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Empty;
 						break;
 					case 5:
-						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_EMPTY;
+						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Closed;
 						break;
 					case 6:
-						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_NULL;
+						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unused2;
 						break;
 					case 7:
-						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_CHANGED_RECENTLY;
+						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unused3;
 						break;
 					default:
 						// An unknown status number throws, matching the promo-code reader, so
@@ -560,28 +560,28 @@ private static void Write(global::com.torvinex.wolf.commands.RespRequestMembersh
 	ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 	switch(__enumValue)
 	{
-		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_SUCCESS:
+		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unknown:
 			ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_EXISTS:
+		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Ok:
 			ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_VALIDATION_FAIELD:
+		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Full:
 			ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_POSSIBLY_OFFENSIVE:
+		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.TooManyRequests:
 			ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_NOT_UNIQUE:
+		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Empty:
 			ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_EMPTY:
+		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Closed:
 			ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_NULL:
+		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unused2:
 			ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_CHANGED_RECENTLY:
+		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unused3:
 			ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 			break;
 		default:

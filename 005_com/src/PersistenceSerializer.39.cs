@@ -15,14 +15,14 @@ public sealed partial class PersistenceSerializer : TypeModel
         int key =  source.ReadInt32();
         switch (key)
         {
-            case 0: result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.PENDING; break;
-            case 1: result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.ACCEPTED_FROM_INVITE; break;
-            case 2: result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.ALREADY_GUILD_MEMBER; break;
-            case 3: result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.GUILD_FULL; break;
-            case 4: result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.ALREADY_MEMBER; break;
-            case 5: result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REJECT_INVITE; break;
-            case 6: result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.APPLY_MEMBERSHIP_ERROR; break;
-            case 7: result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.GUILD_DELETED; break;
+            case 0: result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unknown; break;
+            case 1: result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Ok; break;
+            case 2: result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Full; break;
+            case 3: result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.TooManyRequests; break;
+            case 4: result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Empty; break;
+            case 5: result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Closed; break;
+            case 6: result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unused2; break;
+            case 7: result = com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unused3; break;
             // Any integer outside 0 to 7, negative ones included, throws instead of being cast
             // through. An unknown status from a newer peer fails the whole read rather than
             // arriving as an undefined enum value.
@@ -260,10 +260,10 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             // These wire numbers must stay identical to the cases in the matching Read below. A
             // value written here that Read does not list makes the reply unreadable.
-            case com.torvinex.wolf.commands.SetNameResult.OK: ProtoWriter.WriteInt32((int)0, dest); break;
-            case com.torvinex.wolf.commands.SetNameResult.BAD_WORD: ProtoWriter.WriteInt32((int)1, dest); break;
-            case com.torvinex.wolf.commands.SetNameResult.ALREADY_USED: ProtoWriter.WriteInt32((int)2, dest); break;
-            case com.torvinex.wolf.commands.SetNameResult.INVALID_NAME: ProtoWriter.WriteInt32((int)3, dest); break;
+            case com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult: ProtoWriter.WriteInt32((int)0, dest); break;
+            case com.torvinex.wolf.commands.SetNameResult.NameChangeOk: ProtoWriter.WriteInt32((int)1, dest); break;
+            case com.torvinex.wolf.commands.SetNameResult.NoPermissionsToChangeName: ProtoWriter.WriteInt32((int)2, dest); break;
+            case com.torvinex.wolf.commands.SetNameResult.NoNameChangesAvailable: ProtoWriter.WriteInt32((int)3, dest); break;
             // An enum value with no case here, such as one cast from an unlisted integer, throws
             // before any number follows the header already written. The output is then incomplete.
             default: ProtoWriter.ThrowEnumException(dest, enumVal); break;
@@ -293,10 +293,10 @@ public sealed partial class PersistenceSerializer : TypeModel
                         int key =  source.ReadInt32();
                         switch (key)
                         {
-                            case 0: value = com.torvinex.wolf.commands.SetNameResult.OK; break;
-                            case 1: value = com.torvinex.wolf.commands.SetNameResult.BAD_WORD; break;
-                            case 2: value = com.torvinex.wolf.commands.SetNameResult.ALREADY_USED; break;
-                            case 3: value = com.torvinex.wolf.commands.SetNameResult.INVALID_NAME; break;
+                            case 0: value = com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult; break;
+                            case 1: value = com.torvinex.wolf.commands.SetNameResult.NameChangeOk; break;
+                            case 2: value = com.torvinex.wolf.commands.SetNameResult.NoPermissionsToChangeName; break;
+                            case 3: value = com.torvinex.wolf.commands.SetNameResult.NoNameChangesAvailable; break;
                             default: source.ThrowEnumException(typeof(com.torvinex.wolf.commands.SetNameResult), key); break;
                         }
                         // Assigned only when field 1 is present. A message without field 1 leaves
@@ -439,13 +439,13 @@ public sealed partial class PersistenceSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (enumVal)
         {
-            case com.torvinex.wolf.commands.StartStatus.UNKNOWN: ProtoWriter.WriteInt32((int)0, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.BAD_REQUEST: ProtoWriter.WriteInt32((int)1, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.NOT_ENOUGH_GEMS: ProtoWriter.WriteInt32((int)2, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.LOCKED: ProtoWriter.WriteInt32((int)3, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.NO_LIVES_LEFT: ProtoWriter.WriteInt32((int)4, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.DUPLICATE_CONTEST: ProtoWriter.WriteInt32((int)5, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.CONTEST_COMPLETED: ProtoWriter.WriteInt32((int)6, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.UnknownStartStatus: ProtoWriter.WriteInt32((int)0, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.Ok: ProtoWriter.WriteInt32((int)1, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.AlreadyStarted: ProtoWriter.WriteInt32((int)2, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.NotAllowed: ProtoWriter.WriteInt32((int)3, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.Unavailable: ProtoWriter.WriteInt32((int)4, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.Unused5: ProtoWriter.WriteInt32((int)5, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.Unused6: ProtoWriter.WriteInt32((int)6, dest); break;
             default: ProtoWriter.ThrowEnumException(dest, enumVal); break;
         }
         // Contest is optional. When it is null, field 2 is left out entirely and a reader keeps
@@ -490,13 +490,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                         int key =  source.ReadInt32();
                         switch (key)
                         {
-                            case 0: value = com.torvinex.wolf.commands.StartStatus.UNKNOWN; break;
-                            case 1: value = com.torvinex.wolf.commands.StartStatus.BAD_REQUEST; break;
-                            case 2: value = com.torvinex.wolf.commands.StartStatus.NOT_ENOUGH_GEMS; break;
-                            case 3: value = com.torvinex.wolf.commands.StartStatus.LOCKED; break;
-                            case 4: value = com.torvinex.wolf.commands.StartStatus.NO_LIVES_LEFT; break;
-                            case 5: value = com.torvinex.wolf.commands.StartStatus.DUPLICATE_CONTEST; break;
-                            case 6: value = com.torvinex.wolf.commands.StartStatus.CONTEST_COMPLETED; break;
+                            case 0: value = com.torvinex.wolf.commands.StartStatus.UnknownStartStatus; break;
+                            case 1: value = com.torvinex.wolf.commands.StartStatus.Ok; break;
+                            case 2: value = com.torvinex.wolf.commands.StartStatus.AlreadyStarted; break;
+                            case 3: value = com.torvinex.wolf.commands.StartStatus.NotAllowed; break;
+                            case 4: value = com.torvinex.wolf.commands.StartStatus.Unavailable; break;
+                            case 5: value = com.torvinex.wolf.commands.StartStatus.Unused5; break;
+                            case 6: value = com.torvinex.wolf.commands.StartStatus.Unused6; break;
                             default: source.ThrowEnumException(typeof(com.torvinex.wolf.commands.StartStatus), key); break;
                         }
                         typedObj.status = value;
@@ -562,13 +562,13 @@ public sealed partial class PersistenceSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (enumVal)
         {
-            case com.torvinex.wolf.commands.StartStatus.UNKNOWN: ProtoWriter.WriteInt32((int)0, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.BAD_REQUEST: ProtoWriter.WriteInt32((int)1, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.NOT_ENOUGH_GEMS: ProtoWriter.WriteInt32((int)2, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.LOCKED: ProtoWriter.WriteInt32((int)3, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.NO_LIVES_LEFT: ProtoWriter.WriteInt32((int)4, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.DUPLICATE_CONTEST: ProtoWriter.WriteInt32((int)5, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.CONTEST_COMPLETED: ProtoWriter.WriteInt32((int)6, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.UnknownStartStatus: ProtoWriter.WriteInt32((int)0, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.Ok: ProtoWriter.WriteInt32((int)1, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.AlreadyStarted: ProtoWriter.WriteInt32((int)2, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.NotAllowed: ProtoWriter.WriteInt32((int)3, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.Unavailable: ProtoWriter.WriteInt32((int)4, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.Unused5: ProtoWriter.WriteInt32((int)5, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.Unused6: ProtoWriter.WriteInt32((int)6, dest); break;
             default: ProtoWriter.ThrowEnumException(dest, enumVal); break;
         }
         com.torvinex.wolf.model.ContestTO typedObj = obj.contest;
@@ -606,13 +606,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                         int key =  source.ReadInt32();
                         switch (key)
                         {
-                            case 0: value = com.torvinex.wolf.commands.StartStatus.UNKNOWN; break;
-                            case 1: value = com.torvinex.wolf.commands.StartStatus.BAD_REQUEST; break;
-                            case 2: value = com.torvinex.wolf.commands.StartStatus.NOT_ENOUGH_GEMS; break;
-                            case 3: value = com.torvinex.wolf.commands.StartStatus.LOCKED; break;
-                            case 4: value = com.torvinex.wolf.commands.StartStatus.NO_LIVES_LEFT; break;
-                            case 5: value = com.torvinex.wolf.commands.StartStatus.DUPLICATE_CONTEST; break;
-                            case 6: value = com.torvinex.wolf.commands.StartStatus.CONTEST_COMPLETED; break;
+                            case 0: value = com.torvinex.wolf.commands.StartStatus.UnknownStartStatus; break;
+                            case 1: value = com.torvinex.wolf.commands.StartStatus.Ok; break;
+                            case 2: value = com.torvinex.wolf.commands.StartStatus.AlreadyStarted; break;
+                            case 3: value = com.torvinex.wolf.commands.StartStatus.NotAllowed; break;
+                            case 4: value = com.torvinex.wolf.commands.StartStatus.Unavailable; break;
+                            case 5: value = com.torvinex.wolf.commands.StartStatus.Unused5; break;
+                            case 6: value = com.torvinex.wolf.commands.StartStatus.Unused6; break;
                             default: source.ThrowEnumException(typeof(com.torvinex.wolf.commands.StartStatus), key); break;
                         }
                         typedObj.status = value;
@@ -669,13 +669,13 @@ public sealed partial class PersistenceSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (enumVal)
         {
-            case com.torvinex.wolf.commands.StartStatus.UNKNOWN: ProtoWriter.WriteInt32((int)0, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.BAD_REQUEST: ProtoWriter.WriteInt32((int)1, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.NOT_ENOUGH_GEMS: ProtoWriter.WriteInt32((int)2, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.LOCKED: ProtoWriter.WriteInt32((int)3, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.NO_LIVES_LEFT: ProtoWriter.WriteInt32((int)4, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.DUPLICATE_CONTEST: ProtoWriter.WriteInt32((int)5, dest); break;
-            case com.torvinex.wolf.commands.StartStatus.CONTEST_COMPLETED: ProtoWriter.WriteInt32((int)6, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.UnknownStartStatus: ProtoWriter.WriteInt32((int)0, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.Ok: ProtoWriter.WriteInt32((int)1, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.AlreadyStarted: ProtoWriter.WriteInt32((int)2, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.NotAllowed: ProtoWriter.WriteInt32((int)3, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.Unavailable: ProtoWriter.WriteInt32((int)4, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.Unused5: ProtoWriter.WriteInt32((int)5, dest); break;
+            case com.torvinex.wolf.commands.StartStatus.Unused6: ProtoWriter.WriteInt32((int)6, dest); break;
             default: ProtoWriter.ThrowEnumException(dest, enumVal); break;
         }
         com.torvinex.wolf.model.ContestTO typedObj = obj.contest;

@@ -51,214 +51,214 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				case 0:
 					// Wire value 0 means PING. It is also the default value of the local, so a
 					// message that never sends field 3 on a new instance looks like a PING.
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.PING;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.UnknownAdminReqRepType;
 					break;
 				case 100:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.GET_PLAYER;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.CreateFakePlayer;
 					break;
 				case 20010:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.MATCHING_STATS;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.MatchingStats;
 					break;
 				case 20011:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.PUBLISH_DEBUG_CMS;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.PublishDebugCMS;
 					break;
 				case 20012:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.LOOKUP_PLAYERS;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.LookupPlayers;
 					break;
 				case 20013:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.CREATE_BACKUP;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.CreateBackup;
 					break;
 				case 20014:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.RESTORE_BACKUP;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.RestoreBackup;
 					break;
 				case 20015:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.FIND_BACKUPS;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.FindBackups;
 					break;
 				case 20016:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.GET_PLAYER_DETAIL;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.GetPlayerDetail;
 					break;
 				case 20017:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.GET_JOBS;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.GetJobs;
 					break;
 				case 20018:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.START_JOB;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.StartJob;
 					break;
 				case 20019:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.GET_ERROR_REPORT;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.ErrorReport;
 					break;
 				case 20020:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.GET_BATTLE_INFO;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.BattleInfo;
 					break;
 				case 20021:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.GET_CMS_VERSION;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.CmsVersion;
 					break;
 				case 20022:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.SIMULATE_ATTACK;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.SimulateAttack;
 					break;
 				case 20023:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.SCHEDULE_DEBUG_ATTACK;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.ScheduleDebugAttack;
 					break;
 				case 20024:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.GIVE_REWARD;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.GiveReward;
 					break;
 				case 20025:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.GET_VERSIONS;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.GetVersions;
 					break;
 				case 20026:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.SET_VERSIONS;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.SetVersions;
 					break;
 				case 20027:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.GET_ALLIANCE_DETAIL;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.GetAllianceDetail;
 					break;
 				case 20028:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.ADD_PERKS;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.AddPerks;
 					break;
 				case 20029:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.REMOVE_PERK;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.RemovePerk;
 					break;
 				case 20030:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.GET_ALL_PERKS;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.GetAllPerks;
 					break;
 				case 20031:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.SHIFT_CONTEST_STAGE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.ShiftContestStage;
 					break;
 				case 20032:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.ADJUST_SERVER_TIME;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.AdjustServerTime;
 					break;
 				case 20033:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.SAVE_TEST_BATTLE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.SaveTestBattle;
 					break;
 				case 20034:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.LOAD_TEST_BATTLE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.LoadTestBattle;
 					break;
 				case 20035:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.SEND_MESSAGE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.SendMessage;
 					break;
 				case 20036:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.SET_MAINTENANCE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.SetMaintenance;
 					break;
 				case 20037:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.GET_MAINTENANCE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.GetMaintenance;
 					break;
 				case 20038:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.CANCEL_WAITING;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.CancelWaiting;
 					break;
 				case 20039:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.GET_CONTEST;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.GetContest;
 					break;
 				case 20040:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.GET_RECENT_CONTESTS;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.GetRecentContests;
 					break;
 				case 20041:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.ABORT_CONTEST;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.AbortContest;
 					break;
 				case 20042:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.RENAME_PLAYER;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.RenamePlayer;
 					break;
 				case 20043:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.RENAME_ALLIANCE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.RenameAlliance;
 					break;
 				case 20044:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.NUDGE_CONTEST;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.NudgeContest;
 					break;
 				case 20045:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.EDIT_PLAYER_INFO;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.EditPlayerInfo;
 					break;
 				case 20046:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.FIND_MATCHING_QUEUES;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.FindMatchingQueues;
 					break;
 				case 20047:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.CHANGE_TITAN;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.ChangeTitan;
 					break;
 				case 20048:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.CHANGE_STAT;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.ChangeStat;
 					break;
 				case 20049:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.DEBUG_CONSUME_PURCHASE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.DebugConsumePurchase;
 					break;
 				case 20050:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.SET_LEAGUE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.SetLeague;
 					break;
 				case 20051:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.CLAIM_REWARD;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.ClaimReward;
 					break;
 				case 20052:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.DELETE_REWARD;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.DeleteReward;
 					break;
 				case 20053:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.ABORT_JOB;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.AbortJob;
 					break;
 				case 20054:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.GET_PAYMENT_HISTORY;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.GetPaymentHistory;
 					break;
 				case 20055:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.START_KINGDOM_LEAGUE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.AdminStartKingdomLeague;
 					break;
 				case 20056:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.GET_AUDITS;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.GetAudits;
 					break;
 				case 20057:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.STASH_REWARD;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.StashReward;
 					break;
 				case 20058:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.COMPLETE_PROJECT;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.CompleteProject;
 					break;
 				case 20059:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.GET_OFFENCE_REPORT;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.GetOffenceReport;
 					break;
 				case 20060:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.DELETE_REPORTS;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.DeleteReports;
 					break;
 				case 20061:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.EDIT_ALLIANCE_INFO;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.EditAllianceInfo;
 					break;
 				case 20062:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.SET_TIMELINE_STEP_EXPIRY;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.SetTimelineStepExpiry;
 					break;
 				case 20063:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.ADMIN_CHANGE_ROLE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.AdminChangeRole;
 					break;
 				case 20064:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.PEEK_MATCHING_QUEUE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.PeekMatchingQueue;
 					break;
 				case 20065:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.RECONFIGURE_MATCHING_QUEUES;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.ReconfigureMatchingQueues;
 					break;
 				case 20066:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.SPLIT_MATCHING_QUEUE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.SplitMatchingQueue;
 					break;
 				case 20067:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.REINDEX_PLAYER;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.ReindexPlayer;
 					break;
 				case 20068:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.RESET_PLAYER_SKILL;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.ResetPlayerSkill;
 					break;
 				case 20069:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.MERGE_MATCHING_QUEUE_UP;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.MergeMatchingQueueUp;
 					break;
 				case 20070:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.CREATE_PROMOCODE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.CreatePromoCode;
 					break;
 				case 20071:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.VERIFY_ALLIANCE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.VerifyAlliance;
 					break;
 				case 20072:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.SEARCH_PROMOCODE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.SearchPromoCode;
 					break;
 				case 20073:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.LIST_PROMOCODEFILES;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.ListPromoCodeFiles;
 					break;
 				case 20074:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.LIST_PROMOCODES;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.ListPromoCodes;
 					break;
 				case 20075:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.EXPIRE_PROMOCODES;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.ExpirePromoCodes;
 					break;
 				case 20076:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.SHARE_MESSAGE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.ShareMessage;
 					break;
 				case 20077:
-					requestType = com.torvinex.wolf.admin.AdminReqRepType.DELETE_ALLIANCE;
+					requestType = com.torvinex.wolf.admin.AdminReqRepType.DeleteAlliance;
 					break;
 				default:
 					// An unknown kind number throws, so the whole request is rejected. The

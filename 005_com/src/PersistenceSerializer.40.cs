@@ -263,37 +263,37 @@ public sealed partial class PersistenceSerializer : TypeModel {
                                                     source.ThrowEnumException(typeof (RespStatus), num);
                                                 }
                                                 else
-                                                    respStatus = RespStatus.ServerShutDown;
+                                                    respStatus = RespStatus.UNUSED4;
                                             }
                                             else
-                                                respStatus = RespStatus.UserFrozen;
+                                                respStatus = RespStatus.UNUSED3;
                                         }
                                         else
-                                            respStatus = RespStatus.OutdatedUserData;
+                                            respStatus = RespStatus.UNUSED2;
                                     }
                                     else
-                                        respStatus = RespStatus.PlayerHasNoKingdom;
+                                        respStatus = RespStatus.UNUSED1;
                                 }
                                 else
-                                    respStatus = RespStatus.PlayerIsInAnotherKingdom;
+                                    respStatus = RespStatus.PLAYING_ON_ANOTHER_DEVICE;
                             }
                             else
-                                respStatus = RespStatus.PlayerHasNoAlliance;
+                                respStatus = RespStatus.SERVER_BUSY;
                         }
                         else
-                            respStatus = RespStatus.PlayerIsInAnotherAlliance;
+                            respStatus = RespStatus.SERVER_ERROR;
                     }
                     else
-                        respStatus = RespStatus.InvalidOfferedResource;
+                        respStatus = RespStatus.RELOAD;
                 }
                 else
-                    respStatus = RespStatus.PlayerHasNoEnoughResources;
+                    respStatus = RespStatus.NOT_AUTHORIZED;
             }
             else
-                respStatus = RespStatus.Success;
+                respStatus = RespStatus.OK;
         }
         else
-            respStatus = RespStatus.Failure;
+            respStatus = RespStatus.UNKNOWN_RESP;
         return respStatus;
     }
 
@@ -418,17 +418,17 @@ public sealed partial class PersistenceSerializer : TypeModel {
     /// </summary>
     private static void Write(RespStatus value, ProtoWriter dest) {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        if (value != RespStatus.Failure) {
-            if (value != RespStatus.Success) {
-                if (value != RespStatus.PlayerHasNoEnoughResources) {
-                    if (value != RespStatus.InvalidOfferedResource) {
-                        if (value != RespStatus.PlayerIsInAnotherAlliance) {
-                            if (value != RespStatus.PlayerHasNoAlliance) {
-                                if (value != RespStatus.PlayerIsInAnotherKingdom) {
-                                    if (value != RespStatus.PlayerHasNoKingdom) {
-                                        if (value != RespStatus.OutdatedUserData) {
-                                            if (value != RespStatus.UserFrozen) {
-                                                if (value != RespStatus.ServerShutDown) {
+        if (value != RespStatus.UNKNOWN_RESP) {
+            if (value != RespStatus.OK) {
+                if (value != RespStatus.NOT_AUTHORIZED) {
+                    if (value != RespStatus.RELOAD) {
+                        if (value != RespStatus.SERVER_ERROR) {
+                            if (value != RespStatus.SERVER_BUSY) {
+                                if (value != RespStatus.PLAYING_ON_ANOTHER_DEVICE) {
+                                    if (value != RespStatus.UNUSED1) {
+                                        if (value != RespStatus.UNUSED2) {
+                                            if (value != RespStatus.UNUSED3) {
+                                                if (value != RespStatus.UNUSED4) {
                                                     // A RespStatus value outside this table, such as one
                                                     // produced by a cast, throws instead of writing an
                                                     // unmapped code.
@@ -549,13 +549,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
         // StartStatus is mapped by explicit table to 0 through 6 in this order. It must match the
         // table in the Read below and both tables for RespStartKingdomLeague, since all four
         // encode the same enum.
-        if (startStatus != StartStatus.ContestedAddressBookPageAlreadyRented) {
-            if (startStatus != StartStatus.CurrentLeaguePeriodStarted) {
-                if (startStatus != StartStatus.LastLeaguePeriodFinished) {
-                    if (startStatus != StartStatus.ContestAlreadyCounted) {
-                        if (startStatus != StartStatus.WeeklyAttackLimitReached) {
-                            if (startStatus != StartStatus.PlayerHasTooManyClans) {
-                                if (startStatus != StartStatus.FreshContest)
+        if (startStatus != StartStatus.UnknownStartStatus) {
+            if (startStatus != StartStatus.Ok) {
+                if (startStatus != StartStatus.AlreadyStarted) {
+                    if (startStatus != StartStatus.NotAllowed) {
+                        if (startStatus != StartStatus.Unavailable) {
+                            if (startStatus != StartStatus.Unused5) {
+                                if (startStatus != StartStatus.Unused6)
                                     ProtoWriter.ThrowEnumException(destination, recordValue);
                                 else
                                     ProtoWriter.WriteInt32(6, destination);
@@ -617,25 +617,25 @@ public sealed partial class PersistenceSerializer : TypeModel {
                                             source.ThrowEnumException(typeof (StartStatus), num);
                                         }
                                         else
-                                            startStatus = StartStatus.FreshContest;
+                                            startStatus = StartStatus.Unused6;
                                     }
                                     else
-                                        startStatus = StartStatus.PlayerHasTooManyClans;
+                                        startStatus = StartStatus.Unused5;
                                 }
                                 else
-                                    startStatus = StartStatus.WeeklyAttackLimitReached;
+                                    startStatus = StartStatus.Unavailable;
                             }
                             else
-                                startStatus = StartStatus.ContestAlreadyCounted;
+                                startStatus = StartStatus.NotAllowed;
                         }
                         else
-                            startStatus = StartStatus.LastLeaguePeriodFinished;
+                            startStatus = StartStatus.AlreadyStarted;
                     }
                     else
-                        startStatus = StartStatus.CurrentLeaguePeriodStarted;
+                        startStatus = StartStatus.Ok;
                 }
                 else
-                    startStatus = StartStatus.ContestedAddressBookPageAlreadyRented;
+                    startStatus = StartStatus.UnknownStartStatus;
                 recordInstance.status = startStatus;
                 continue;
             }
@@ -682,13 +682,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
         StartStatus startStatus1 = startStatus;
         // This table must match the other three StartStatus tables, so that any StartStatus value
         // is written with the same number here as in the tournament writer.
-        if (startStatus1 != StartStatus.ContestedAddressBookPageAlreadyRented) {
-            if (startStatus1 != StartStatus.CurrentLeaguePeriodStarted) {
-                if (startStatus1 != StartStatus.LastLeaguePeriodFinished) {
-                    if (startStatus1 != StartStatus.ContestAlreadyCounted) {
-                        if (startStatus1 != StartStatus.WeeklyAttackLimitReached) {
-                            if (startStatus1 != StartStatus.PlayerHasTooManyClans) {
-                                if (startStatus1 != StartStatus.FreshContest)
+        if (startStatus1 != StartStatus.UnknownStartStatus) {
+            if (startStatus1 != StartStatus.Ok) {
+                if (startStatus1 != StartStatus.AlreadyStarted) {
+                    if (startStatus1 != StartStatus.NotAllowed) {
+                        if (startStatus1 != StartStatus.Unavailable) {
+                            if (startStatus1 != StartStatus.Unused5) {
+                                if (startStatus1 != StartStatus.Unused6)
                                     ProtoWriter.ThrowEnumException(destination, startStatus);
                                 else
                                     ProtoWriter.WriteInt32(6, destination);
@@ -746,25 +746,25 @@ public sealed partial class PersistenceSerializer : TypeModel {
                                             source.ThrowEnumException(typeof (StartStatus), num);
                                         }
                                         else
-                                            startStatus = StartStatus.FreshContest;
+                                            startStatus = StartStatus.Unused6;
                                     }
                                     else
-                                        startStatus = StartStatus.PlayerHasTooManyClans;
+                                        startStatus = StartStatus.Unused5;
                                 }
                                 else
-                                    startStatus = StartStatus.WeeklyAttackLimitReached;
+                                    startStatus = StartStatus.Unavailable;
                             }
                             else
-                                startStatus = StartStatus.ContestAlreadyCounted;
+                                startStatus = StartStatus.NotAllowed;
                         }
                         else
-                            startStatus = StartStatus.LastLeaguePeriodFinished;
+                            startStatus = StartStatus.AlreadyStarted;
                     }
                     else
-                        startStatus = StartStatus.CurrentLeaguePeriodStarted;
+                        startStatus = StartStatus.Ok;
                 }
                 else
-                    startStatus = StartStatus.ContestedAddressBookPageAlreadyRented;
+                    startStatus = StartStatus.UnknownStartStatus;
                 recordInstance.status = startStatus;
                 continue;
             }

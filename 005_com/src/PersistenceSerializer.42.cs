@@ -144,13 +144,13 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		// be renumbered. For example, NAME_EXISTS is written as header byte 8 (field 1 << 3 |
 		// varint 0) followed by 2.
 		ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-		if (value != global::com.torvinex.wolf.commands.SetNameResult.SUCCESS)
+		if (value != global::com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult)
 		{
-			if (value != global::com.torvinex.wolf.commands.SetNameResult.INVALID_NAME)
+			if (value != global::com.torvinex.wolf.commands.SetNameResult.NameChangeOk)
 			{
-				if (value != global::com.torvinex.wolf.commands.SetNameResult.NAME_EXISTS)
+				if (value != global::com.torvinex.wolf.commands.SetNameResult.NoPermissionsToChangeName)
 				{
-					if (value != global::com.torvinex.wolf.commands.SetNameResult.USER_NAME_IN_USE)
+					if (value != global::com.torvinex.wolf.commands.SetNameResult.NoNameChangesAvailable)
 					{
 						ProtoWriter.ThrowEnumException(dest, value);
 					}
@@ -184,16 +184,16 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		switch (num)
 		{
 			case 0:
-				result = global::com.torvinex.wolf.commands.SetNameResult.SUCCESS;
+				result = global::com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult;
 				break;
 			case 1:
-				result = global::com.torvinex.wolf.commands.SetNameResult.INVALID_NAME;
+				result = global::com.torvinex.wolf.commands.SetNameResult.NameChangeOk;
 				break;
 			case 2:
-				result = global::com.torvinex.wolf.commands.SetNameResult.NAME_EXISTS;
+				result = global::com.torvinex.wolf.commands.SetNameResult.NoPermissionsToChangeName;
 				break;
 			case 3:
-				result = global::com.torvinex.wolf.commands.SetNameResult.USER_NAME_IN_USE;
+				result = global::com.torvinex.wolf.commands.SetNameResult.NoNameChangesAvailable;
 				break;
 			default:
 				source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.SetNameResult), num);
@@ -261,19 +261,19 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		// The wire values 0..6 follow the order of the checks below and must match the switch in
 		// the StartStatus Read.
 		ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-		if (value != global::com.torvinex.wolf.commands.StartStatus.SUCCESS)
+		if (value != global::com.torvinex.wolf.commands.StartStatus.UnknownStartStatus)
 		{
-			if (value != global::com.torvinex.wolf.commands.StartStatus.FAIL_LEVEL_REQ)
+			if (value != global::com.torvinex.wolf.commands.StartStatus.Ok)
 			{
-				if (value != global::com.torvinex.wolf.commands.StartStatus.FAIL_WEAPON_REQ)
+				if (value != global::com.torvinex.wolf.commands.StartStatus.AlreadyStarted)
 				{
-					if (value != global::com.torvinex.wolf.commands.StartStatus.FAIL_PARTY_REQ)
+					if (value != global::com.torvinex.wolf.commands.StartStatus.NotAllowed)
 					{
-						if (value != global::com.torvinex.wolf.commands.StartStatus.FAIL_UNLOCK_REQ)
+						if (value != global::com.torvinex.wolf.commands.StartStatus.Unavailable)
 						{
-							if (value != global::com.torvinex.wolf.commands.StartStatus.FAIL_WRONG_LOCATION)
+							if (value != global::com.torvinex.wolf.commands.StartStatus.Unused5)
 							{
-								if (value != global::com.torvinex.wolf.commands.StartStatus.FAIL_NO_ENERGY)
+								if (value != global::com.torvinex.wolf.commands.StartStatus.Unused6)
 								{
 									ProtoWriter.ThrowEnumException(dest, value);
 								}
@@ -320,25 +320,25 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		switch (num)
 		{
 			case 0:
-				result = global::com.torvinex.wolf.commands.StartStatus.SUCCESS;
+				result = global::com.torvinex.wolf.commands.StartStatus.UnknownStartStatus;
 				break;
 			case 1:
-				result = global::com.torvinex.wolf.commands.StartStatus.FAIL_LEVEL_REQ;
+				result = global::com.torvinex.wolf.commands.StartStatus.Ok;
 				break;
 			case 2:
-				result = global::com.torvinex.wolf.commands.StartStatus.FAIL_WEAPON_REQ;
+				result = global::com.torvinex.wolf.commands.StartStatus.AlreadyStarted;
 				break;
 			case 3:
-				result = global::com.torvinex.wolf.commands.StartStatus.FAIL_PARTY_REQ;
+				result = global::com.torvinex.wolf.commands.StartStatus.NotAllowed;
 				break;
 			case 4:
-				result = global::com.torvinex.wolf.commands.StartStatus.FAIL_UNLOCK_REQ;
+				result = global::com.torvinex.wolf.commands.StartStatus.Unavailable;
 				break;
 			case 5:
-				result = global::com.torvinex.wolf.commands.StartStatus.FAIL_WRONG_LOCATION;
+				result = global::com.torvinex.wolf.commands.StartStatus.Unused5;
 				break;
 			case 6:
-				result = global::com.torvinex.wolf.commands.StartStatus.FAIL_NO_ENERGY;
+				result = global::com.torvinex.wolf.commands.StartStatus.Unused6;
 				break;
 			default:
 				source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.StartStatus), num);
@@ -353,9 +353,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		// Only DEFAULT (0) and AVATAR_ITEMS (1) are mapped. Any other StoreType value throws when
 		// written.
 		ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-		if (value != global::com.torvinex.wolf.commands.StoreType.DEFAULT)
+		if (value != global::com.torvinex.wolf.commands.StoreType.GOOGLE_PLAY)
 		{
-			if (value != global::com.torvinex.wolf.commands.StoreType.AVATAR_ITEMS)
+			if (value != global::com.torvinex.wolf.commands.StoreType.APP_STORE)
 			{
 				ProtoWriter.ThrowEnumException(dest, value);
 			}
@@ -377,10 +377,10 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		switch (num)
 		{
 			case 0:
-				result = global::com.torvinex.wolf.commands.StoreType.DEFAULT;
+				result = global::com.torvinex.wolf.commands.StoreType.GOOGLE_PLAY;
 				break;
 			case 1:
-				result = global::com.torvinex.wolf.commands.StoreType.AVATAR_ITEMS;
+				result = global::com.torvinex.wolf.commands.StoreType.APP_STORE;
 				break;
 			default:
 				source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.StoreType), num);

@@ -53,59 +53,59 @@ public sealed partial class PersistenceSerializer : TypeModel
                             // request type, not an "unset" marker.
                             case 0:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerCreate;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.UnknownReqRepType;
                                     break;
                                 }
                             case 1:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerSync;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.Batch;
                                     break;
                                 }
                             case 2:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerConnectSocial;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.Sync;
                                     break;
                                 }
                             case 3:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerQueryCountersAndLevels;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.FindPlayerToAttack;
                                     break;
                                 }
                             case 4:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerQueryLevels;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.GetCMS;
                                     break;
                                 }
                             case 5:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerUpgradeStarport;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.EditVillage;
                                     break;
                                 }
                             // Code 6 has no case, so a message carrying it is rejected by the
                             // default branch.
                             case 7:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCMS;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.SaveBattle;
                                     break;
                                 }
                             case 8:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerQueryFullDetails;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.AttackMe;
                                     break;
                                 }
                             case 9:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerDebugSetCounters;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.BuyBuilding;
                                     break;
                                 }
                             case 10:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerGetStatementOfAccount;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.UpgradeBuilding;
                                     break;
                                 }
                             case 11:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerGetCountersAndLevels;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.FinishBuilding;
                                     break;
                                 }
                             case 12:
@@ -116,412 +116,412 @@ public sealed partial class PersistenceSerializer : TypeModel
                             // Code 13 has no case and is rejected.
                             case 14:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerUpdateAvatar;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.PayToSkipBuilding;
                                     break;
                                 }
                             case 15:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerGetLevels;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.BuyResource;
                                     break;
                                 }
                             case 16:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerGetRank;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.HarvestResource;
                                     break;
                                 }
                             case 17:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerProfile;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.SendChat;
                                     break;
                                 }
                             case 18:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerDebugQueryState;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.GetChat;
                                     break;
                                 }
                             case 19:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqResourceQueryAll;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.Poll;
                                     break;
                                 }
                             // Codes 20 and 21 have no case and are rejected.
                             case 22:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqBuildingBuy;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.HarvestStones;
                                     break;
                                 }
                             case 23:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqBuildingUpgrade;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.UpgradeTitan;
                                     break;
                                 }
                             case 24:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqBuildingFinish;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.ReconcileAttacks;
                                     break;
                                 }
                             case 25:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqBuildingBuyPack;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.FetchVillageLayout;
                                     break;
                                 }
                             case 26:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqBuildingQueryAll;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.ClaimReward;
                                     break;
                                 }
                             case 27:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqBuildingDebugFinishAll;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.CreateAlliance;
                                     break;
                                 }
                             case 29:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerUpdateOptions;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.LeaveAlliance;
                                     break;
                                 }
                             // Code 28 has no case and is rejected.
                             case 30:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqSDSAuthenticate;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.GetAllianceMembers;
                                     break;
                                 }
                             case 31:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqSDSFetchStash;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.FindAlliance;
                                     break;
                                 }
                             // Code 32 has no case and is rejected.
                             case 33:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqTroopStart;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.ChangeRole;
                                     break;
                                 }
                             case 34:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqTroopFinish;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.KickMember;
                                     break;
                                 }
                             case 35:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqTroopPayToSkip;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.SyncAllianceMembership;
                                     break;
                                 }
                             case 36:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqTroopQuery;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.ContributeToAllianceProject;
                                     break;
                                 }
                             case 37:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqTroopSpeedup;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.GetAllianceProjects;
                                     break;
                                 }
                             case 38:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqTroopUpgrade;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.StartContest;
                                     break;
                                 }
                             case 39:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqTroopCancel;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.NudgeContest;
                                     break;
                                 }
                             case 40:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqTroopBuyPack;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.GetWarProgress;
                                     break;
                                 }
                             case 41:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqTroopQueryAll;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.AttackContestNode;
                                     break;
                                 }
                             case 43:
                                 {
                                     // Code 42 has no case and is rejected.
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqTitanUpgrade;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.ChallengeToContest;
                                     break;
                                 }
                             case 44:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqTitanGetProgress;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.ClaimChest;
                                     break;
                                 }
                             case 45:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqBattleCreate;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.LeaderboardDashboard;
                                     break;
                                 }
                             case 46:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqBattleSave;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.Replay;
                                     break;
                                 }
                             case 47:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqBattleGetHistory;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.Leaderboard;
                                     break;
                                 }
                             case 48:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqBattleResume;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.SetPersonalFlag;
                                     break;
                                 }
                             case 49:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqBattleEnd;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.SetAllianceFlag;
                                     break;
                                 }
                             case 50:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqGetCMS;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.VisitPlayer;
                                     break;
                                 }
                             case 51:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqStarportRefresh;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.GetAllianceContestHistory;
                                     break;
                                 }
                             case 52:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCRONRecordTaskHash;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.NameVillage;
                                     break;
                                 }
                             case 53:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqFindRandomPlayers;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.PayToSkipContest;
                                     break;
                                 }
                             case 54:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqGetFlagLeaderboard;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.SelectAdvisor;
                                     break;
                                 }
                             case 55:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqOpponentCreate;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.OnlineStatus;
                                     break;
                                 }
                             case 56:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqOpponentQueryPlayerState;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.CompleteQuest;
                                     break;
                                 }
                             case 57:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqOpponentConvertPlayerState;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.RegisterDevice;
                                     break;
                                 }
                             case 58:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqOpponentSave;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.UpdateAllianceSettings;
                                     break;
                                 }
                             case 59:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqOpponentQuery;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.RequestMembership;
                                     break;
                                 }
                             case 60:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqOpponentSaveFromPlayerState;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.ClaimMembership;
                                     break;
                                 }
                             case 61:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqInboxQueryAttacks;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.ApproveMembership;
                                     break;
                                 }
                             // Codes 62 through 66 have no case and are rejected.
                             case 67:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCakeInit;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.BuyChest;
                                     break;
                                 }
                             case 68:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCakeSetKingdom;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.PayForBattle;
                                     break;
                                 }
                             case 69:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCakeGetProvince;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.CancelWaitingContest;
                                     break;
                                 }
                             case 70:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCakeFindOpponent;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.ChargeBuilding;
                                     break;
                                 }
                             case 71:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCakeSubmitBattle;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.SetAllianceName;
                                     break;
                                 }
                             case 72:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCakeCrownRanking;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.ReconcileEliteStage;
                                     break;
                                 }
                             case 73:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCakePlayerRanking;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.ChangeBuilding;
                                     break;
                                 }
                             case 74:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCakeProvinceRanking;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.UpgradeTroop;
                                     break;
                                 }
                             case 75:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCakePlayerRewards;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.StartPurchase;
                                     break;
                                 }
                             case 76:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCakeProvinceRewards;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.ConsumePurchase;
                                     break;
                                 }
                             case 77:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCakeOverview;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.FreeTopup;
                                     break;
                                 }
                             case 78:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCakeProvinceDetails;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.FinishTroop;
                                     break;
                                 }
                             case 79:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCakeAnnouncement;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.PayToSkipTroop;
                                     break;
                                 }
                             case 80:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCakeKingdomRanking;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.StartCampaignBattle;
                                     break;
                                 }
                             case 81:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqCakeProvinceForestId;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.SaveCampaignBattle;
                                     break;
                                 }
                             case 82:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqRangeCrashTest;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.SetInAppPurchaseTimelines;
                                     break;
                                 }
                             case 83:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqFetchDonationBuckets;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.StashReward;
                                     break;
                                 }
                             case 84:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqFetchDonationHistory;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.ConsumeInventory;
                                     break;
                                 }
                             case 85:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqFetchCachedPlayers;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.PayToSkipProjectDonation;
                                     break;
                                 }
                             case 86:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqFetchCachedPlayersMini;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.EnhanceTitan;
                                     break;
                                 }
                             case 87:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerQueryEliteState;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.UpdateRoosters;
                                     break;
                                 }
                             case 88:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqStreakQueryState;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.ReportOffence;
                                     break;
                                 }
                             case 89:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqStreakOptOut;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.GetAllianceRecommendations;
                                     break;
                                 }
                             case 90:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqKdRankCheck;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.RecordOngoingBattleStart;
                                     break;
                                 }
                             case 91:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqKdRankCheckRejoin;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.RecordOngoingBattleInput;
                                     break;
                                 }
                             case 92:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqKdRankLeaveKingdom;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.RequestTroopDonation;
                                     break;
                                 }
                             case 93:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqKdRankConfirmJoinFreshKingdom;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.DonateTroop;
                                     break;
                                 }
                             case 94:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqKdRankJoinMigratedKingdom;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.RedeemPromoCode;
                                     break;
                                 }
                             case 95:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqKdRankQuerySettings;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.UpdateAdviserTitan;
                                     break;
                                 }
                             case 96:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqKdRankGetLeaderboard;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.UpdatePreviousBattleSetup;
                                     break;
                                 }
                             case 97:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqKdRankGetMetal;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.UpdateDisabledNotifications;
                                     break;
                                 }
                             case 98:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqKdRankChestUpdate;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.UpdateSwitches;
                                     break;
                                 }
                             case 99:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqKdRankBattleClaim;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.UpdatePushNotificationTimes;
                                     break;
                                 }
                             case 100:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqKdRankBattleComplete;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.UpdateRateGame;
                                     break;
                                 }
                             case 101:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqKdRankBattleChange;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.StartKingdomLeague;
                                     break;
                                 }
                             case 102:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqKdRankClaimHybridReward;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.StartPersonalTournament;
                                     break;
                                 }
                             case 103:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqKdRankMigrateHausenToJungle;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.StartEliteMode;
                                     break;
                                 }
                             case 104:
                                 {
-                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.reqKdRankMigrateJungleToHausen;
+                                    tmp173 = com.torvinex.wolf.commands.ReqRepType.ClaimLoginReward;
                                     break;
                                 }
                             default:

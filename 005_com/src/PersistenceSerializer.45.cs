@@ -36,295 +36,295 @@ public sealed partial class PersistenceSerializer : TypeModel {
             switch(type) {
             // USER_REGISTER maps to 0, the varint default. It is still written, because field 2 is
             // never skipped.
-            case com.torvinex.wolf.commands.ReqRepType.USER_REGISTER:
+            case com.torvinex.wolf.commands.ReqRepType.UnknownReqRepType:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
                 break;
             // GET_ALLIANCE_FLAG is 1 on the wire. Each case writes exactly one varint and breaks,
             // so exactly one value follows the header.
-            case com.torvinex.wolf.commands.ReqRepType.GET_ALLIANCE_FLAG:
+            case com.torvinex.wolf.commands.ReqRepType.Batch:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.CREATE_VILLAGE:
+            case com.torvinex.wolf.commands.ReqRepType.Sync:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SHIELD_INFO:
+            case com.torvinex.wolf.commands.ReqRepType.FindPlayerToAttack:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.APP_START:
+            case com.torvinex.wolf.commands.ReqRepType.GetCMS:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UPDATE_PROFILE:
+            case com.torvinex.wolf.commands.ReqRepType.EditVillage:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
                 break;
             // GET_CMS is 7. The number 6 is skipped, so the table is not a simple running index.
-            case com.torvinex.wolf.commands.ReqRepType.GET_CMS:
+            case com.torvinex.wolf.commands.ReqRepType.SaveBattle:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SYNC:
+            case com.torvinex.wolf.commands.ReqRepType.AttackMe:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.FIND_PLAYER_TO_ATTACK:
+            case com.torvinex.wolf.commands.ReqRepType.BuyBuilding:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.EDIT_VILLAGE:
+            case com.torvinex.wolf.commands.ReqRepType.UpgradeBuilding:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SAVE_BATTLE:
+            case com.torvinex.wolf.commands.ReqRepType.FinishBuilding:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)11, writer);
                 break;
             case com.torvinex.wolf.commands.ReqRepType.ATTACK_ME:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)12, writer);
                 break;
             // BUY_BUILDING is 14, after ATTACK_ME at 12. The number 13 is left unused.
-            case com.torvinex.wolf.commands.ReqRepType.BUY_BUILDING:
+            case com.torvinex.wolf.commands.ReqRepType.PayToSkipBuilding:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)14, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UPGRADE_BUILDING:
+            case com.torvinex.wolf.commands.ReqRepType.BuyResource:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)15, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.FINISH_BUILDING:
+            case com.torvinex.wolf.commands.ReqRepType.HarvestResource:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)16, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UPDATE_PROFILE_EXTRA:
+            case com.torvinex.wolf.commands.ReqRepType.SendChat:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)17, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.PAY_TO_SKIP_BUILDING:
+            case com.torvinex.wolf.commands.ReqRepType.GetChat:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)18, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.BUY_RESOURCE:
+            case com.torvinex.wolf.commands.ReqRepType.Poll:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)19, writer);
                 break;
             // HARVEST_RESOURCE is 22, after BUY_RESOURCE at 19. Numbers 20 and 21 are left unused.
-            case com.torvinex.wolf.commands.ReqRepType.HARVEST_RESOURCE:
+            case com.torvinex.wolf.commands.ReqRepType.HarvestStones:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)22, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SEND_CHAT:
+            case com.torvinex.wolf.commands.ReqRepType.UpgradeTitan:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)23, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.GET_CHAT:
+            case com.torvinex.wolf.commands.ReqRepType.ReconcileAttacks:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)24, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.POLL:
+            case com.torvinex.wolf.commands.ReqRepType.FetchVillageLayout:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)25, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.HARVEST_STONES:
+            case com.torvinex.wolf.commands.ReqRepType.ClaimReward:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)26, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UPGRADE_TITAN:
+            case com.torvinex.wolf.commands.ReqRepType.CreateAlliance:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)27, writer);
                 break;
             // RECONCILE_ATTACKS is 29. The number 28 is left unused.
-            case com.torvinex.wolf.commands.ReqRepType.RECONCILE_ATTACKS:
+            case com.torvinex.wolf.commands.ReqRepType.LeaveAlliance:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)29, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.FETCH_VILLAGE_LAYOUT:
+            case com.torvinex.wolf.commands.ReqRepType.GetAllianceMembers:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)30, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.CLAIM_REWARD:
+            case com.torvinex.wolf.commands.ReqRepType.FindAlliance:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)31, writer);
                 break;
             // CREATE_ALLIANCE is 33. The number 32 is left unused.
-            case com.torvinex.wolf.commands.ReqRepType.CREATE_ALLIANCE:
+            case com.torvinex.wolf.commands.ReqRepType.ChangeRole:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)33, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.LEAVE_ALLIANCE:
+            case com.torvinex.wolf.commands.ReqRepType.KickMember:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)34, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.GET_ALLIANCE_MEMBERS:
+            case com.torvinex.wolf.commands.ReqRepType.SyncAllianceMembership:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)35, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.FIND_ALLIANCE:
+            case com.torvinex.wolf.commands.ReqRepType.ContributeToAllianceProject:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)36, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.CHANGE_ROLE:
+            case com.torvinex.wolf.commands.ReqRepType.GetAllianceProjects:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)37, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.KICK_MEMBER:
+            case com.torvinex.wolf.commands.ReqRepType.StartContest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)38, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SYNC_ALLIANCE_MEMBERSHIP:
+            case com.torvinex.wolf.commands.ReqRepType.NudgeContest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)39, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.CONTRIBUTE_TO_ALLIANCE_PROJECT:
+            case com.torvinex.wolf.commands.ReqRepType.GetWarProgress:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)40, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.GET_ALLIANCE_PROJECTS:
+            case com.torvinex.wolf.commands.ReqRepType.AttackContestNode:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)41, writer);
                 break;
             // START_CONTEST is 43. The number 42 is left unused.
-            case com.torvinex.wolf.commands.ReqRepType.START_CONTEST:
+            case com.torvinex.wolf.commands.ReqRepType.ChallengeToContest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)43, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.NUDGE_CONTEST:
+            case com.torvinex.wolf.commands.ReqRepType.ClaimChest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)44, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.GET_WAR_PROGRESS:
+            case com.torvinex.wolf.commands.ReqRepType.LeaderboardDashboard:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)45, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ATTACK_CONTEST_NODE:
+            case com.torvinex.wolf.commands.ReqRepType.Replay:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)46, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.CHALLENGE_TO_CONTEST:
+            case com.torvinex.wolf.commands.ReqRepType.Leaderboard:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)47, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.CLAIM_CHEST:
+            case com.torvinex.wolf.commands.ReqRepType.SetPersonalFlag:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)48, writer);
                 break;
             // The member name LEADERBOARD_DASHBAORD is used as declared. Renaming it changes only
             // source code, not the wire value 49.
-            case com.torvinex.wolf.commands.ReqRepType.LEADERBOARD_DASHBAORD:
+            case com.torvinex.wolf.commands.ReqRepType.SetAllianceFlag:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)49, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.REPLAY:
+            case com.torvinex.wolf.commands.ReqRepType.VisitPlayer:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)50, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.LEADERBOARD:
+            case com.torvinex.wolf.commands.ReqRepType.GetAllianceContestHistory:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)51, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SET_PERSONAL_FLAG:
+            case com.torvinex.wolf.commands.ReqRepType.NameVillage:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)52, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SET_ALLIANCE_FLAG:
+            case com.torvinex.wolf.commands.ReqRepType.PayToSkipContest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)53, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.VISIT_PLAYER:
+            case com.torvinex.wolf.commands.ReqRepType.SelectAdvisor:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)54, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ALLIANCE_CONTEST_HISTORY:
+            case com.torvinex.wolf.commands.ReqRepType.OnlineStatus:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)55, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.NAME_VILLAGE:
+            case com.torvinex.wolf.commands.ReqRepType.CompleteQuest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)56, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.PAY_TO_SKIP_CONTEST:
+            case com.torvinex.wolf.commands.ReqRepType.RegisterDevice:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)57, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SELECT_ADVISOR:
+            case com.torvinex.wolf.commands.ReqRepType.UpdateAllianceSettings:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)58, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ON_LINE_STATUS:
+            case com.torvinex.wolf.commands.ReqRepType.RequestMembership:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)59, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.COMPLETE_QUEST:
+            case com.torvinex.wolf.commands.ReqRepType.ClaimMembership:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)60, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.REGISTER_DEVICE:
+            case com.torvinex.wolf.commands.ReqRepType.ApproveMembership:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)61, writer);
                 break;
             // UPDATE_ALLIANCE_SETTINGS is 67, after REGISTER_DEVICE at 61. Numbers 62 to 66 are
             // left unused.
-            case com.torvinex.wolf.commands.ReqRepType.UPDATE_ALLIANCE_SETTINGS:
+            case com.torvinex.wolf.commands.ReqRepType.BuyChest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)67, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.REQUEST_MEMBERSHIP:
+            case com.torvinex.wolf.commands.ReqRepType.PayForBattle:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)68, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.CLAIM_MEMBERSHIP:
+            case com.torvinex.wolf.commands.ReqRepType.CancelWaitingContest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)69, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.APPROVE_MEMBERSHIP:
+            case com.torvinex.wolf.commands.ReqRepType.ChargeBuilding:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)70, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.BUY_CHEST:
+            case com.torvinex.wolf.commands.ReqRepType.SetAllianceName:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)71, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.PAY_FOR_BATTLE:
+            case com.torvinex.wolf.commands.ReqRepType.ReconcileEliteStage:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)72, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.CANCEL_WAITING_CONTEST:
+            case com.torvinex.wolf.commands.ReqRepType.ChangeBuilding:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)73, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.CHARGE_BUILDING:
+            case com.torvinex.wolf.commands.ReqRepType.UpgradeTroop:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)74, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SET_ALLIANCE_NAME:
+            case com.torvinex.wolf.commands.ReqRepType.StartPurchase:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)75, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.RECONCILE_ELITE_STAGE:
+            case com.torvinex.wolf.commands.ReqRepType.ConsumePurchase:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)76, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.CHANGE_BUILDING:
+            case com.torvinex.wolf.commands.ReqRepType.FreeTopup:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)77, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UPGRADE_TROOP:
+            case com.torvinex.wolf.commands.ReqRepType.FinishTroop:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)78, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.START_PURCHASE:
+            case com.torvinex.wolf.commands.ReqRepType.PayToSkipTroop:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)79, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.CONSUME_PURCHASE:
+            case com.torvinex.wolf.commands.ReqRepType.StartCampaignBattle:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)80, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.FREE_TOPUP:
+            case com.torvinex.wolf.commands.ReqRepType.SaveCampaignBattle:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)81, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.FINISH_TROOP:
+            case com.torvinex.wolf.commands.ReqRepType.SetInAppPurchaseTimelines:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)82, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.PAY_TO_SKIP_TROOP:
+            case com.torvinex.wolf.commands.ReqRepType.StashReward:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)83, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.START_CAMPAIGN_BATTLE:
+            case com.torvinex.wolf.commands.ReqRepType.ConsumeInventory:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)84, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SAVE_CAMPAIGN_BATTLE:
+            case com.torvinex.wolf.commands.ReqRepType.PayToSkipProjectDonation:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)85, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SET_INAPP_PURCHASE_TIMELINES:
+            case com.torvinex.wolf.commands.ReqRepType.EnhanceTitan:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)86, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.STASH_REWARD:
+            case com.torvinex.wolf.commands.ReqRepType.UpdateRoosters:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)87, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.CONSUME_INVENTORY:
+            case com.torvinex.wolf.commands.ReqRepType.ReportOffence:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)88, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.PAY_TO_SKIP_PROJECT_DONATION:
+            case com.torvinex.wolf.commands.ReqRepType.GetAllianceRecommendations:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)89, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ENHANCE_TITAN:
+            case com.torvinex.wolf.commands.ReqRepType.RecordOngoingBattleStart:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)90, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UPDATE_ROOSTERS:
+            case com.torvinex.wolf.commands.ReqRepType.RecordOngoingBattleInput:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)91, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.REPORT_OFFENCE:
+            case com.torvinex.wolf.commands.ReqRepType.RequestTroopDonation:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)92, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.GET_ALLIANCE_RECOMMENDATIONS:
+            case com.torvinex.wolf.commands.ReqRepType.DonateTroop:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)93, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.RECORD_ONGOING_BATTLE_START:
+            case com.torvinex.wolf.commands.ReqRepType.RedeemPromoCode:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)94, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.RECORD_ONGOING_BATTLE_INPUT:
+            case com.torvinex.wolf.commands.ReqRepType.UpdateAdviserTitan:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)95, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.REQUEST_TROOP_DONATION:
+            case com.torvinex.wolf.commands.ReqRepType.UpdatePreviousBattleSetup:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)96, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.DONATE_TROOP:
+            case com.torvinex.wolf.commands.ReqRepType.UpdateDisabledNotifications:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)97, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.REDEEM_PROMO_CODE:
+            case com.torvinex.wolf.commands.ReqRepType.UpdateSwitches:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)98, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UPDATE_ADVISER_TITAN:
+            case com.torvinex.wolf.commands.ReqRepType.UpdatePushNotificationTimes:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)99, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UPDATE_PREVIOUS_BATTLE_SETUP:
+            case com.torvinex.wolf.commands.ReqRepType.UpdateRateGame:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)100, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UPDATE_DISABLED_NOTIFICATIONS:
+            case com.torvinex.wolf.commands.ReqRepType.StartKingdomLeague:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)101, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UPDATE_SWITCHES:
+            case com.torvinex.wolf.commands.ReqRepType.StartPersonalTournament:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)102, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UPDATE_PUSH_NOTIFICATION_TIMES:
+            case com.torvinex.wolf.commands.ReqRepType.StartEliteMode:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)103, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UPDATE_RATE_GAME:
+            case com.torvinex.wolf.commands.ReqRepType.ClaimLoginReward:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)104, writer);
                 break;
             // Any value without a case, including an integer cast into the enum, aborts
@@ -341,13 +341,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
             com.torvinex.wolf.commands.RespStatus status = (com.torvinex.wolf.commands.RespStatus)obj.status;
             // FINE is treated as the default and omitted, so an absent field 3 means FINE. Any
             // other status gets its header and one varint value.
-            if(status != com.torvinex.wolf.commands.RespStatus.FINE) {
+            if(status != com.torvinex.wolf.commands.RespStatus.UNKNOWN_RESP) {
                 // Field 3 is written only for non-FINE statuses. Its header is emitted before the
                 // value is validated, as with field 2.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 switch(status) {
                 // This case maps FINE to 0. The enclosing condition already excludes FINE.
-                case com.torvinex.wolf.commands.RespStatus.FINE:
+                case com.torvinex.wolf.commands.RespStatus.UNKNOWN_RESP:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
                     break;
                 // Statuses use three-digit wire numbers. For example, OK is 200 and UNAUTHORIZED
@@ -356,34 +356,34 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 case com.torvinex.wolf.commands.RespStatus.OK:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)200, writer);
                     break;
-                case com.torvinex.wolf.commands.RespStatus.UNAUTHORIZED:
+                case com.torvinex.wolf.commands.RespStatus.NOT_AUTHORIZED:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)401, writer);
                     break;
-                case com.torvinex.wolf.commands.RespStatus.CONFLICT:
+                case com.torvinex.wolf.commands.RespStatus.RELOAD:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)409, writer);
                     break;
-                case com.torvinex.wolf.commands.RespStatus.INTERNAL_SERVER_ERROR:
+                case com.torvinex.wolf.commands.RespStatus.SERVER_ERROR:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)500, writer);
                     break;
-                case com.torvinex.wolf.commands.RespStatus.BAD_GATEWAY:
+                case com.torvinex.wolf.commands.RespStatus.SERVER_BUSY:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)502, writer);
                     break;
-                case com.torvinex.wolf.commands.RespStatus.SERVICE_UNAVAILABLE:
+                case com.torvinex.wolf.commands.RespStatus.PLAYING_ON_ANOTHER_DEVICE:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)503, writer);
                     break;
-                case com.torvinex.wolf.commands.RespStatus.GATEWAY_TIMEOUT:
+                case com.torvinex.wolf.commands.RespStatus.UNUSED1:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)504, writer);
                     break;
                 // MAINTENANCE, EXPIRED and VALIDATION_ERROR continue the 50x series as 505, 506
                 // and 507. Their meaning here comes from the enum names, not from any outside
                 // numbering.
-                case com.torvinex.wolf.commands.RespStatus.MAINTENANCE:
+                case com.torvinex.wolf.commands.RespStatus.UNUSED2:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)505, writer);
                     break;
-                case com.torvinex.wolf.commands.RespStatus.EXPIRED:
+                case com.torvinex.wolf.commands.RespStatus.UNUSED3:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)506, writer);
                     break;
-                case com.torvinex.wolf.commands.RespStatus.VALIDATION_ERROR:
+                case com.torvinex.wolf.commands.RespStatus.UNUSED4:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)507, writer);
                     break;
                 // An unmapped status throws just like an unmapped request type, after field 3's

@@ -39,7 +39,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					ProtoWriter.WriteInt32(0, dest);
 					continue;
 				}
-				if(oen3 == global::com.torvinex.wolf.config.AbilityTargets.Enemies)
+				if(oen3 == global::com.torvinex.wolf.config.AbilityTargets.Friendly)
 				{
 					ProtoWriter.WriteInt32(1, dest);
 					continue;
@@ -104,22 +104,22 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			{
 				ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
 				AbilityTag oen2 = enumerator5.Current;
-				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.DirectDamage)
+				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.Primary)
 				{
 					ProtoWriter.WriteInt32(1, dest);
 					continue;
 				}
-				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.DamageOverTime)
+				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.SpawnAnyDir)
 				{
 					ProtoWriter.WriteInt32(2, dest);
 					continue;
 				}
-				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.Healing)
+				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.SpawnOnTarget)
 				{
 					ProtoWriter.WriteInt32(3, dest);
 					continue;
 				}
-				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.HealingOverTime)
+				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.PreferenceOnly)
 				{
 					ProtoWriter.WriteInt32(4, dest);
 					continue;
@@ -169,79 +169,79 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			ProtoWriter.WriteUInt32(maxTargetss, dest);
 		}
 		AbilityAnimationType troopAnimations = obj.troopAnimation;
-		if(troopAnimations != global::com.torvinex.wolf.config.AbilityAnimationType.None)
+		if(troopAnimations != global::com.torvinex.wolf.config.AbilityAnimationType.Attack)
 		{
 			ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
 			AbilityAnimationType oen1 = troopAnimations;
-			if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.None)
+			if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Attack)
 			{
 				ProtoWriter.WriteInt32(0, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.PullIn)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.SecondaryAttack)
 			{
 				ProtoWriter.WriteInt32(1, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.PullOut)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Idle)
 			{
 				ProtoWriter.WriteInt32(2, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.CallOut)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Celebrate)
 			{
 				ProtoWriter.WriteInt32(3, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Ward)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Yawn)
 			{
 				ProtoWriter.WriteInt32(4, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Deploy)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Prey)
 			{
 				ProtoWriter.WriteInt32(5, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Shield)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Talk)
 			{
 				ProtoWriter.WriteInt32(6, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Bloodlust)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Sleep)
 			{
 				ProtoWriter.WriteInt32(7, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Revenge)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Awake)
 			{
 				ProtoWriter.WriteInt32(8, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Advance)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Travel)
 			{
 				ProtoWriter.WriteInt32(9, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.SpectreWeb)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.UnsetAnimation)
 			{
 				ProtoWriter.WriteInt32(10, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.GemPowerUp)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType11)
 			{
 				ProtoWriter.WriteInt32(11, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.GemBattleCry)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType12)
 			{
 				ProtoWriter.WriteInt32(12, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.GemPush)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType13)
 			{
 				ProtoWriter.WriteInt32(13, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.GemAltar)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType14)
 			{
 				ProtoWriter.WriteInt32(14, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Slap)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType15)
 			{
 				ProtoWriter.WriteInt32(15, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.GemChronoshift)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType16)
 			{
 				ProtoWriter.WriteInt32(16, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Weaponize)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType17)
 			{
 				ProtoWriter.WriteInt32(17, dest);
 			}

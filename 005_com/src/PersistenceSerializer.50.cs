@@ -291,13 +291,13 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
-		case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.NONE:
+		case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AllowOnRaidMap:
 			global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 			break;
-		case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.JOINER:
+		case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.NeverOnRaidMap:
 			global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 			break;
-		case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.INVITER:
+		case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AlwaysOnRaidMap:
 			global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 			break;
 		// A value outside the three known members is rejected rather than written as its raw
@@ -318,13 +318,13 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		switch (num)
 		{
 		case 0:
-			result = com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.NONE;
+			result = com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AllowOnRaidMap;
 			break;
 		case 1:
-			result = com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.JOINER;
+			result = com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.NeverOnRaidMap;
 			break;
 		case 2:
-			result = com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.INVITER;
+			result = com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AlwaysOnRaidMap;
 			break;
 		default:
 			source.ThrowEnumException(typeof(com.torvinex.wolf.config.AllianceRoleKingdomRaidMode), num);
@@ -580,18 +580,18 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		var tmp12 = value.kingdomRaidMode;
 		// NONE is omitted, and JOINER and INVITER are written as 1 and 2, matching the standalone
 		// enum writer above.
-		if (tmp12 != com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.NONE)
+		if (tmp12 != com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AllowOnRaidMap)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Variant, dest);
 			switch (tmp12)
 			{
-			case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.NONE:
+			case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AllowOnRaidMap:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 				break;
-			case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.JOINER:
+			case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.NeverOnRaidMap:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 				break;
-			case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.INVITER:
+			case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AlwaysOnRaidMap:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 				break;
 			default:

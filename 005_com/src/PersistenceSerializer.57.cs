@@ -795,19 +795,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoWriter.ThrowEnumException(writer, value);
                 break;
             }
-            case com.torvinex.wolf.config.BattleDirectorStage.Start: {
+            case com.torvinex.wolf.config.BattleDirectorStage.NotStarted: {
                 ProtoWriter.WriteInt32(0, writer);
                 break;
             }
-            case com.torvinex.wolf.config.BattleDirectorStage.Battle: {
+            case com.torvinex.wolf.config.BattleDirectorStage.Started: {
                 ProtoWriter.WriteInt32(1, writer);
                 break;
             }
-            case com.torvinex.wolf.config.BattleDirectorStage.Complete: {
+            case com.torvinex.wolf.config.BattleDirectorStage.Finished: {
                 ProtoWriter.WriteInt32(2, writer);
                 break;
             }
-            case com.torvinex.wolf.config.BattleDirectorStage.BattleEndArena: {
+            case com.torvinex.wolf.config.BattleDirectorStage.Any: {
                 ProtoWriter.WriteInt32(3, writer);
                 break;
             }
@@ -828,19 +828,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 break;
             }
             case 0: {
-                result = com.torvinex.wolf.config.BattleDirectorStage.Start;
+                result = com.torvinex.wolf.config.BattleDirectorStage.NotStarted;
                 break;
             }
             case 1: {
-                result = com.torvinex.wolf.config.BattleDirectorStage.Battle;
+                result = com.torvinex.wolf.config.BattleDirectorStage.Started;
                 break;
             }
             case 2: {
-                result = com.torvinex.wolf.config.BattleDirectorStage.Complete;
+                result = com.torvinex.wolf.config.BattleDirectorStage.Finished;
                 break;
             }
             case 3: {
-                result = com.torvinex.wolf.config.BattleDirectorStage.BattleEndArena;
+                result = com.torvinex.wolf.config.BattleDirectorStage.Any;
                 break;
             }
         }
@@ -859,19 +859,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoWriter.ThrowEnumException(writer, value);
                 break;
             }
-            case com.torvinex.wolf.config.BattleDraggingState.BattleSpell: {
+            case com.torvinex.wolf.config.BattleDraggingState.AnyDraggingState: {
                 ProtoWriter.WriteInt32(0, writer);
                 break;
             }
-            case com.torvinex.wolf.config.BattleDraggingState.BuildingMove: {
+            case com.torvinex.wolf.config.BattleDraggingState.NotDragging: {
                 ProtoWriter.WriteInt32(1, writer);
                 break;
             }
-            case com.torvinex.wolf.config.BattleDraggingState.BuildingPurchase: {
+            case com.torvinex.wolf.config.BattleDraggingState.DraggingTroop: {
                 ProtoWriter.WriteInt32(2, writer);
                 break;
             }
-            case com.torvinex.wolf.config.BattleDraggingState.HomeTroopPurchase: {
+            case com.torvinex.wolf.config.BattleDraggingState.DraggingSpell: {
                 ProtoWriter.WriteInt32(3, writer);
                 break;
             }
@@ -891,19 +891,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 break;
             }
             case 0: {
-                result = com.torvinex.wolf.config.BattleDraggingState.BattleSpell;
+                result = com.torvinex.wolf.config.BattleDraggingState.AnyDraggingState;
                 break;
             }
             case 1: {
-                result = com.torvinex.wolf.config.BattleDraggingState.BuildingMove;
+                result = com.torvinex.wolf.config.BattleDraggingState.NotDragging;
                 break;
             }
             case 2: {
-                result = com.torvinex.wolf.config.BattleDraggingState.BuildingPurchase;
+                result = com.torvinex.wolf.config.BattleDraggingState.DraggingTroop;
                 break;
             }
             case 3: {
-                result = com.torvinex.wolf.config.BattleDraggingState.HomeTroopPurchase;
+                result = com.torvinex.wolf.config.BattleDraggingState.DraggingSpell;
                 break;
             }
         }

@@ -361,17 +361,17 @@ public sealed partial class PersistenceSerializer : TypeModel
     // Each member is mapped by name to a fixed wire number from 0 (TitanPurge) to 5 (MovieMode).
     // Adding a member needs a new branch here and a matching case in Read; otherwise writing it
     // throws.
-    if (obj != BattleType.TitanPurge)
+    if (obj != BattleType.BTUnknown)
     {
-      if (obj != BattleType.Raid)
+      if (obj != BattleType.BTPvP)
       {
-        if (obj != BattleType.Farming)
+        if (obj != BattleType.BTCampaign)
         {
-          if (obj != BattleType.ArenaDefense)
+          if (obj != BattleType.BTWar)
           {
-            if (obj != BattleType.ClanBossDefense)
+            if (obj != BattleType.BTDailyCampaign)
             {
-              if (obj == BattleType.MovieMode)
+              if (obj == BattleType.BTGuardian)
                 ProtoWriter.WriteInt32(5, writer);
               else
                 ProtoWriter.ThrowEnumException(writer, (object) obj);
@@ -398,27 +398,27 @@ public sealed partial class PersistenceSerializer : TypeModel
   /// </summary>
   private static BattleType Read(BattleType obj, ProtoReader reader)
   {
-    BattleType battleType = BattleType.TitanPurge;
+    BattleType battleType = BattleType.BTUnknown;
     int num = reader.ReadInt32();
     switch (num)
     {
       case 0:
-        battleType = BattleType.TitanPurge;
+        battleType = BattleType.BTUnknown;
         break;
       case 1:
-        battleType = BattleType.Raid;
+        battleType = BattleType.BTPvP;
         break;
       case 2:
-        battleType = BattleType.Farming;
+        battleType = BattleType.BTCampaign;
         break;
       case 3:
-        battleType = BattleType.ArenaDefense;
+        battleType = BattleType.BTWar;
         break;
       case 4:
-        battleType = BattleType.ClanBossDefense;
+        battleType = BattleType.BTDailyCampaign;
         break;
       case 5:
-        battleType = BattleType.MovieMode;
+        battleType = BattleType.BTGuardian;
         break;
       default:
         reader.ThrowEnumException(typeof (BattleType), num);

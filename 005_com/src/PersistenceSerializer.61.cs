@@ -62,8 +62,8 @@ public sealed partial class PersistenceSerializer : TypeModel {
           // other number throws, so no out-of-range value reaches the field.
           switch (tmpvalue_2) {
             case 0: tmpBoolean = 0; break;
-            case 1: tmpBoolean = com.torvinex.wolf.config.BooleanOrDontCare.TRUE; break;
-            case 2: tmpBoolean = com.torvinex.wolf.config.BooleanOrDontCare.FALSE; break;
+            case 1: tmpBoolean = com.torvinex.wolf.config.BooleanOrDontCare.True; break;
+            case 2: tmpBoolean = com.torvinex.wolf.config.BooleanOrDontCare.DontCare; break;
             default:
               source.ThrowEnumException(typeof(com.torvinex.wolf.config.BooleanOrDontCare), tmpvalue_2);
               break;
@@ -92,8 +92,8 @@ public sealed partial class PersistenceSerializer : TypeModel {
           // This uses the same 0/1/2 mapping as field 3, and other values throw.
           switch (tmpvalue_4) {
             case 0: tmpBoolean = 0; break;
-            case 1: tmpBoolean = com.torvinex.wolf.config.BooleanOrDontCare.TRUE; break;
-            case 2: tmpBoolean = com.torvinex.wolf.config.BooleanOrDontCare.FALSE; break;
+            case 1: tmpBoolean = com.torvinex.wolf.config.BooleanOrDontCare.True; break;
+            case 2: tmpBoolean = com.torvinex.wolf.config.BooleanOrDontCare.DontCare; break;
             default:
               source.ThrowEnumException(typeof(com.torvinex.wolf.config.BooleanOrDontCare), tmpvalue_4);
               break;
@@ -492,58 +492,58 @@ public sealed partial class PersistenceSerializer : TypeModel {
     if (tmpvalue_24 != (com.torvinex.wolf.config.BuildingType)0) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(32, ProtoBuf.WireType.Variant, dest);
       switch (tmpvalue_24) {
-        case com.torvinex.wolf.config.BuildingType.GOLD_MINE:
+        case com.torvinex.wolf.config.BuildingType.UndefinedBuildingType:
           ProtoBuf.ProtoWriter.WriteInt32(0, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.BARRACKS:
+        case com.torvinex.wolf.config.BuildingType.Default:
           ProtoBuf.ProtoWriter.WriteInt32(1, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.TOWER:
+        case com.torvinex.wolf.config.BuildingType.Production:
           ProtoBuf.ProtoWriter.WriteInt32(2, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.WALL:
+        case com.torvinex.wolf.config.BuildingType.Storage:
           ProtoBuf.ProtoWriter.WriteInt32(3, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.FOUNTAIN:
+        case com.torvinex.wolf.config.BuildingType.Titan:
           ProtoBuf.ProtoWriter.WriteInt32(4, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.FIREWORK:
+        case com.torvinex.wolf.config.BuildingType.TroopUnlock:
           ProtoBuf.ProtoWriter.WriteInt32(5, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.DECO:
+        case com.torvinex.wolf.config.BuildingType.TroopUpgrade:
           ProtoBuf.ProtoWriter.WriteInt32(6, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.STATUE_OF_CAMPAIGN:
+        case com.torvinex.wolf.config.BuildingType.TroopPortal:
           ProtoBuf.ProtoWriter.WriteInt32(7, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.TREASURE_CHEST:
+        case com.torvinex.wolf.config.BuildingType.TitanDefence:
           ProtoBuf.ProtoWriter.WriteInt32(8, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.OWL_DECO:
+        case com.torvinex.wolf.config.BuildingType.Castle:
           ProtoBuf.ProtoWriter.WriteInt32(9, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.LEPRECHAUN_HOARD:
+        case com.torvinex.wolf.config.BuildingType.Chargable:
           ProtoBuf.ProtoWriter.WriteInt32(10, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.CHRISTMAS_TREE:
+        case com.torvinex.wolf.config.BuildingType.Obstacle:
           ProtoBuf.ProtoWriter.WriteInt32(11, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.DAILY_SPIN:
+        case com.torvinex.wolf.config.BuildingType.TitanBattleTroop:
           ProtoBuf.ProtoWriter.WriteInt32(12, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.EXPANSION:
+        case com.torvinex.wolf.config.BuildingType.AlliancePortal:
           ProtoBuf.ProtoWriter.WriteInt32(13, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.QUEST_BOARD:
+        case com.torvinex.wolf.config.BuildingType.Chargeable:
           ProtoBuf.ProtoWriter.WriteInt32(14, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.BUILDER:
+        case com.torvinex.wolf.config.BuildingType.Tavern:
           ProtoBuf.ProtoWriter.WriteInt32(15, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.ALTAR:
+        case com.torvinex.wolf.config.BuildingType.StatuePlinth:
           ProtoBuf.ProtoWriter.WriteInt32(16, dest);
           break;
-        case com.torvinex.wolf.config.BuildingType.LIMITED_TIME_OFFER:
+        case com.torvinex.wolf.config.BuildingType.Decoration:
           ProtoBuf.ProtoWriter.WriteInt32(17, dest);
           break;
         default:

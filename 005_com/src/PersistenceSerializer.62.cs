@@ -350,46 +350,46 @@ public sealed partial class PersistenceSerializer : TypeModel
 				int raw = source.ReadInt32();
 				com.torvinex.wolf.config.BuildingType type;
 				if (raw == 0) {
-					type = com.torvinex.wolf.config.BuildingType.RESOURCE;
+					type = com.torvinex.wolf.config.BuildingType.UndefinedBuildingType;
 				} else if (raw == 1) {
-					type = com.torvinex.wolf.config.BuildingType.PRODUCTION;
+					type = com.torvinex.wolf.config.BuildingType.Default;
 				} else if (raw == 2) {
-					type = com.torvinex.wolf.config.BuildingType.MILITARY;
+					type = com.torvinex.wolf.config.BuildingType.Production;
 				} else if (raw == 3) {
-					type = com.torvinex.wolf.config.BuildingType.RESEARCH;
+					type = com.torvinex.wolf.config.BuildingType.Storage;
 				} else if (raw == 4) {
-					type = com.torvinex.wolf.config.BuildingType.ENERGISER;
+					type = com.torvinex.wolf.config.BuildingType.Titan;
 				} else if (raw == 5) {
-					type = com.torvinex.wolf.config.BuildingType.DEFENSIVE;
+					type = com.torvinex.wolf.config.BuildingType.TroopUnlock;
 				} else if (raw == 6) {
-					type = com.torvinex.wolf.config.BuildingType.BUILDER;
+					type = com.torvinex.wolf.config.BuildingType.TroopUpgrade;
 				} else if (raw == 7) {
-					type = com.torvinex.wolf.config.BuildingType.INFLUENCE;
+					type = com.torvinex.wolf.config.BuildingType.TroopPortal;
 				} else if (raw == 8) {
-					type = com.torvinex.wolf.config.BuildingType.STORAGE;
+					type = com.torvinex.wolf.config.BuildingType.TitanDefence;
 				} else if (raw == 9) {
-					type = com.torvinex.wolf.config.BuildingType.SHOP;
+					type = com.torvinex.wolf.config.BuildingType.Castle;
 				} else if (raw == 10) {
-					type = com.torvinex.wolf.config.BuildingType.WORLD_WONDER;
+					type = com.torvinex.wolf.config.BuildingType.Chargable;
 				} else if (raw == 11) {
-					type = com.torvinex.wolf.config.BuildingType.DISTORTION;
+					type = com.torvinex.wolf.config.BuildingType.Obstacle;
 				} else if (raw == 12) {
-					type = com.torvinex.wolf.config.BuildingType.TITAN_MASTER;
+					type = com.torvinex.wolf.config.BuildingType.TitanBattleTroop;
 				} else if (raw == 13) {
-					type = com.torvinex.wolf.config.BuildingType.ENERGY;
+					type = com.torvinex.wolf.config.BuildingType.AlliancePortal;
 				} else if (raw == 14) {
-					type = com.torvinex.wolf.config.BuildingType.GEM_FIELD;
+					type = com.torvinex.wolf.config.BuildingType.Chargeable;
 				} else if (raw == 15) {
-					type = com.torvinex.wolf.config.BuildingType.EXCHANGE;
+					type = com.torvinex.wolf.config.BuildingType.Tavern;
 				} else if (raw == 16) {
-					type = com.torvinex.wolf.config.BuildingType.BATTLE_TOWER;
+					type = com.torvinex.wolf.config.BuildingType.StatuePlinth;
 				} else if (raw == 17) {
-					type = com.torvinex.wolf.config.BuildingType.DRAGON_SANCTUARY;
+					type = com.torvinex.wolf.config.BuildingType.Decoration;
 				} else {
 					// A number above 17 or below 0 throws. The RESOURCE assignment below only
 					// satisfies the compiler.
 					source.ThrowEnumException(typeof(com.torvinex.wolf.config.BuildingType), raw);
-					type = com.torvinex.wolf.config.BuildingType.RESOURCE;
+					type = com.torvinex.wolf.config.BuildingType.UndefinedBuildingType;
 				}
 				value.type = type;
 				continue;
@@ -447,75 +447,75 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// The header is written before the value is checked. An unmapped value therefore throws
 		// after the header is already in dest.
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-		if (value == com.torvinex.wolf.config.BuildingType.RESOURCE) {
+		if (value == com.torvinex.wolf.config.BuildingType.UndefinedBuildingType) {
 			ProtoWriter.WriteInt32(0, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.PRODUCTION) {
+		if (value == com.torvinex.wolf.config.BuildingType.Default) {
 			ProtoWriter.WriteInt32(1, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.MILITARY) {
+		if (value == com.torvinex.wolf.config.BuildingType.Production) {
 			ProtoWriter.WriteInt32(2, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.RESEARCH) {
+		if (value == com.torvinex.wolf.config.BuildingType.Storage) {
 			ProtoWriter.WriteInt32(3, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.ENERGISER) {
+		if (value == com.torvinex.wolf.config.BuildingType.Titan) {
 			ProtoWriter.WriteInt32(4, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.DEFENSIVE) {
+		if (value == com.torvinex.wolf.config.BuildingType.TroopUnlock) {
 			ProtoWriter.WriteInt32(5, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.BUILDER) {
+		if (value == com.torvinex.wolf.config.BuildingType.TroopUpgrade) {
 			ProtoWriter.WriteInt32(6, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.INFLUENCE) {
+		if (value == com.torvinex.wolf.config.BuildingType.TroopPortal) {
 			ProtoWriter.WriteInt32(7, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.STORAGE) {
+		if (value == com.torvinex.wolf.config.BuildingType.TitanDefence) {
 			ProtoWriter.WriteInt32(8, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.SHOP) {
+		if (value == com.torvinex.wolf.config.BuildingType.Castle) {
 			ProtoWriter.WriteInt32(9, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.WORLD_WONDER) {
+		if (value == com.torvinex.wolf.config.BuildingType.Chargable) {
 			ProtoWriter.WriteInt32(10, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.DISTORTION) {
+		if (value == com.torvinex.wolf.config.BuildingType.Obstacle) {
 			ProtoWriter.WriteInt32(11, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.TITAN_MASTER) {
+		if (value == com.torvinex.wolf.config.BuildingType.TitanBattleTroop) {
 			ProtoWriter.WriteInt32(12, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.ENERGY) {
+		if (value == com.torvinex.wolf.config.BuildingType.AlliancePortal) {
 			ProtoWriter.WriteInt32(13, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.GEM_FIELD) {
+		if (value == com.torvinex.wolf.config.BuildingType.Chargeable) {
 			ProtoWriter.WriteInt32(14, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.EXCHANGE) {
+		if (value == com.torvinex.wolf.config.BuildingType.Tavern) {
 			ProtoWriter.WriteInt32(15, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.BATTLE_TOWER) {
+		if (value == com.torvinex.wolf.config.BuildingType.StatuePlinth) {
 			ProtoWriter.WriteInt32(16, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.DRAGON_SANCTUARY) {
+		if (value == com.torvinex.wolf.config.BuildingType.Decoration) {
 			ProtoWriter.WriteInt32(17, dest);
 			return;
 		}
@@ -533,41 +533,41 @@ public sealed partial class PersistenceSerializer : TypeModel
 		com.torvinex.wolf.config.BuildingType result = default(com.torvinex.wolf.config.BuildingType);
 		int raw = source.ReadInt32();
 		if (raw == 0) {
-			result = com.torvinex.wolf.config.BuildingType.RESOURCE;
+			result = com.torvinex.wolf.config.BuildingType.UndefinedBuildingType;
 		} else if (raw == 1) {
-			result = com.torvinex.wolf.config.BuildingType.PRODUCTION;
+			result = com.torvinex.wolf.config.BuildingType.Default;
 		} else if (raw == 2) {
-			result = com.torvinex.wolf.config.BuildingType.MILITARY;
+			result = com.torvinex.wolf.config.BuildingType.Production;
 		} else if (raw == 3) {
-			result = com.torvinex.wolf.config.BuildingType.RESEARCH;
+			result = com.torvinex.wolf.config.BuildingType.Storage;
 		} else if (raw == 4) {
-			result = com.torvinex.wolf.config.BuildingType.ENERGISER;
+			result = com.torvinex.wolf.config.BuildingType.Titan;
 		} else if (raw == 5) {
-			result = com.torvinex.wolf.config.BuildingType.DEFENSIVE;
+			result = com.torvinex.wolf.config.BuildingType.TroopUnlock;
 		} else if (raw == 6) {
-			result = com.torvinex.wolf.config.BuildingType.BUILDER;
+			result = com.torvinex.wolf.config.BuildingType.TroopUpgrade;
 		} else if (raw == 7) {
-			result = com.torvinex.wolf.config.BuildingType.INFLUENCE;
+			result = com.torvinex.wolf.config.BuildingType.TroopPortal;
 		} else if (raw == 8) {
-			result = com.torvinex.wolf.config.BuildingType.STORAGE;
+			result = com.torvinex.wolf.config.BuildingType.TitanDefence;
 		} else if (raw == 9) {
-			result = com.torvinex.wolf.config.BuildingType.SHOP;
+			result = com.torvinex.wolf.config.BuildingType.Castle;
 		} else if (raw == 10) {
-			result = com.torvinex.wolf.config.BuildingType.WORLD_WONDER;
+			result = com.torvinex.wolf.config.BuildingType.Chargable;
 		} else if (raw == 11) {
-			result = com.torvinex.wolf.config.BuildingType.DISTORTION;
+			result = com.torvinex.wolf.config.BuildingType.Obstacle;
 		} else if (raw == 12) {
-			result = com.torvinex.wolf.config.BuildingType.TITAN_MASTER;
+			result = com.torvinex.wolf.config.BuildingType.TitanBattleTroop;
 		} else if (raw == 13) {
-			result = com.torvinex.wolf.config.BuildingType.ENERGY;
+			result = com.torvinex.wolf.config.BuildingType.AlliancePortal;
 		} else if (raw == 14) {
-			result = com.torvinex.wolf.config.BuildingType.GEM_FIELD;
+			result = com.torvinex.wolf.config.BuildingType.Chargeable;
 		} else if (raw == 15) {
-			result = com.torvinex.wolf.config.BuildingType.EXCHANGE;
+			result = com.torvinex.wolf.config.BuildingType.Tavern;
 		} else if (raw == 16) {
-			result = com.torvinex.wolf.config.BuildingType.BATTLE_TOWER;
+			result = com.torvinex.wolf.config.BuildingType.StatuePlinth;
 		} else if (raw == 17) {
-			result = com.torvinex.wolf.config.BuildingType.DRAGON_SANCTUARY;
+			result = com.torvinex.wolf.config.BuildingType.Decoration;
 		} else {
 			source.ThrowEnumException(typeof(com.torvinex.wolf.config.BuildingType), raw);
 		}

@@ -156,13 +156,13 @@ public sealed partial class PersistenceSerializer : TypeModel
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, aWriter);
     switch (aFrequency)
     {
-      case ChestFrequency.Daily:
+      case ChestFrequency.Common:
         ProtoWriter.WriteInt32(0, aWriter);
         break;
-      case ChestFrequency.Weekly:
+      case ChestFrequency.Uncommon:
         ProtoWriter.WriteInt32(1, aWriter);
         break;
-      case ChestFrequency.Monthly:
+      case ChestFrequency.Rare:
         ProtoWriter.WriteInt32(2, aWriter);
         break;
       default:
@@ -180,13 +180,13 @@ public sealed partial class PersistenceSerializer : TypeModel
     switch (rawValue)
     {
       case 0:
-        chestFrequency = ChestFrequency.Daily;
+        chestFrequency = ChestFrequency.Common;
         break;
       case 1:
-        chestFrequency = ChestFrequency.Weekly;
+        chestFrequency = ChestFrequency.Uncommon;
         break;
       case 2:
-        chestFrequency = ChestFrequency.Monthly;
+        chestFrequency = ChestFrequency.Rare;
         break;
       default:
         // A wire value outside 0 to 2 throws instead of producing an undefined enum.
@@ -310,13 +310,13 @@ public sealed partial class PersistenceSerializer : TypeModel
       ProtoWriter.WriteFieldHeader(7, WireType.Variant, aWriter);
       switch (chestFrequency)
       {
-        case ChestFrequency.Daily:
+        case ChestFrequency.Common:
           ProtoWriter.WriteInt32(0, aWriter);
           break;
-        case ChestFrequency.Weekly:
+        case ChestFrequency.Uncommon:
           ProtoWriter.WriteInt32(1, aWriter);
           break;
-        case ChestFrequency.Monthly:
+        case ChestFrequency.Rare:
           ProtoWriter.WriteInt32(2, aWriter);
           break;
         default:

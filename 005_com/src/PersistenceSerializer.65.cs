@@ -63,28 +63,28 @@ public sealed partial class PersistenceSerializer : TypeModel
 					switch (__enum1)
 					{
 						case 0:
-						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.DailyContest;
+						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.ContestTypeUnknown;
 						break;
 						case 1:
-						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.DraftContest;
+						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.War;
 						break;
 						case 2:
-						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.DailyWerewolfNoRevive;
+						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.PersonalTournament;
 						break;
 						case 3:
-						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.SoulMate;
+						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.KingdomLeague;
 						break;
 						case 4:
-						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.NightmareNormal;
+						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.EliteMode;
 						break;
 						case 5:
-						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.NightmareDLC;
+						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.RelicWar;
 						break;
 						case 6:
-						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.CompeteDepositHunter;
+						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.RelicLeague;
 						break;
 						case 7:
-						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.CompeteVampireConquest;
+						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.ContestTypeUnused5;
 						break;
 						default:
 						reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.ContestType), __enum1);
@@ -116,34 +116,34 @@ public sealed partial class PersistenceSerializer : TypeModel
 							switch (__enum2)
 							{
 								case 0:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown);
 								break;
 								case 1:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestDefaultStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageNone);
 								break;
 								case 2:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestPlayingStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageWaiting);
 								break;
 								case 3:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestLoseStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStagePre);
 								break;
 								case 4:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestFinalStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageInProgress);
 								break;
 								case 5:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestHubStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStagePost);
 								break;
 								case 6:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestDleStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageFinished);
 								break;
 								case 7:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestGoldenBloodDrawStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved1);
 								break;
 								case 8:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestNightmareHubStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved2);
 								break;
 								case 9:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestClaimRewardStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved3);
 								break;
 								default:
 								reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.ContestStageType), __enum2);
@@ -165,34 +165,34 @@ public sealed partial class PersistenceSerializer : TypeModel
 							switch (__enum2)
 							{
 								case 0:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown);
 								break;
 								case 1:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestDefaultStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageNone);
 								break;
 								case 2:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestPlayingStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageWaiting);
 								break;
 								case 3:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestLoseStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStagePre);
 								break;
 								case 4:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestFinalStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageInProgress);
 								break;
 								case 5:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestHubStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStagePost);
 								break;
 								case 6:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestDleStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageFinished);
 								break;
 								case 7:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestGoldenBloodDrawStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved1);
 								break;
 								case 8:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestNightmareHubStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved2);
 								break;
 								case 9:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestClaimRewardStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved3);
 								break;
 								default:
 								reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.ContestStageType), __enum2);
@@ -235,7 +235,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		global::com.torvinex.wolf.config.ContestStageType __typestage = value.type;
 		// ContestUninitialisedStage (0) is treated as the default and never written. Reading back
 		// leaves type at its initial value.
-		if (__typestage != global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage)
+		if (__typestage != global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 			var __enum1 = __typestage;
@@ -244,35 +244,35 @@ public sealed partial class PersistenceSerializer : TypeModel
 			// reject.
 			switch (__enum1)
 			{
-				case global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestDefaultStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestDefaultStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStageNone:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageNone, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestPlayingStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestPlayingStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStageWaiting:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageWaiting, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestLoseStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestLoseStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStagePre:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStagePre, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestFinalStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestFinalStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStageInProgress:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageInProgress, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestHubStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestHubStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStagePost:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStagePost, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestDleStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestDleStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStageFinished:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageFinished, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestGoldenBloodDrawStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestGoldenBloodDrawStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved1:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved1, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestNightmareHubStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestNightmareHubStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved2:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved2, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestClaimRewardStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestClaimRewardStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved3:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved3, writer);
 				break;
 				default:
 				global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, __typestage);
@@ -409,34 +409,34 @@ public sealed partial class PersistenceSerializer : TypeModel
 					switch (__enum1)
 					{
 						case 0:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown;
 						break;
 						case 1:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestDefaultStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStageNone;
 						break;
 						case 2:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestPlayingStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStageWaiting;
 						break;
 						case 3:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestLoseStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStagePre;
 						break;
 						case 4:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestFinalStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStageInProgress;
 						break;
 						case 5:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestHubStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStagePost;
 						break;
 						case 6:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestDleStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStageFinished;
 						break;
 						case 7:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestGoldenBloodDrawStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved1;
 						break;
 						case 8:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestNightmareHubStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved2;
 						break;
 						case 9:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestClaimRewardStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved3;
 						break;
 						default:
 						reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.ContestStageType), __enum1);
@@ -587,35 +587,35 @@ public sealed partial class PersistenceSerializer : TypeModel
 		var __enum2 = value;
 		switch (__enum2)
 		{
-			case global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestDefaultStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestDefaultStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStageNone:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageNone, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestPlayingStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestPlayingStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStageWaiting:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageWaiting, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestLoseStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestLoseStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStagePre:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStagePre, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestFinalStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestFinalStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStageInProgress:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageInProgress, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestHubStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestHubStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStagePost:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStagePost, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestDleStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestDleStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStageFinished:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageFinished, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestGoldenBloodDrawStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestGoldenBloodDrawStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved1:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved1, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestNightmareHubStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestNightmareHubStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved2:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved2, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestClaimRewardStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestClaimRewardStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved3:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved3, writer);
 			break;
 			default:
 			global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -634,34 +634,34 @@ public sealed partial class PersistenceSerializer : TypeModel
 		switch (__enum3)
 		{
 			case 0:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown;
 			break;
 			case 1:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestDefaultStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStageNone;
 			break;
 			case 2:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestPlayingStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStageWaiting;
 			break;
 			case 3:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestLoseStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStagePre;
 			break;
 			case 4:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestFinalStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStageInProgress;
 			break;
 			case 5:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestHubStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStagePost;
 			break;
 			case 6:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestDleStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStageFinished;
 			break;
 			case 7:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestGoldenBloodDrawStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved1;
 			break;
 			case 8:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestNightmareHubStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved2;
 			break;
 			case 9:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestClaimRewardStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved3;
 			break;
 			default:
 			reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.ContestStageType), __enum3);

@@ -25,7 +25,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		// name
 		do { string tmp = values.name; if(tmp==null) {} else if(tmp=="") {} else { ProtoWriter.WriteFieldHeader(4, WireType.String, writer); ProtoWriter.WriteString(tmp, writer); } } while(false);
 		// type
-		{com.torvinex.wolf.config.ContestType tmp = values.type; if(tmp==com.torvinex.wolf.config.ContestType.TROY_COIN) {} else { ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer); { com.torvinex.wolf.config.ContestType en = tmp; if(en==com.torvinex.wolf.config.ContestType.TROY_COIN) { ProtoWriter.WriteInt32((int) 0, writer); } else if(en==com.torvinex.wolf.config.ContestType.AENEID_COIN) { ProtoWriter.WriteInt32((int) 1, writer); } else if(en==com.torvinex.wolf.config.ContestType.VIRGIL_COIN) { ProtoWriter.WriteInt32((int) 2, writer); } else if(en==com.torvinex.wolf.config.ContestType.ANCHISES_COIN) { ProtoWriter.WriteInt32((int) 3, writer); } else if(en==com.torvinex.wolf.config.ContestType.MELISSUS_COIN) { ProtoWriter.WriteInt32((int) 4, writer); } else if(en==com.torvinex.wolf.config.ContestType.ACHATES_COIN) { ProtoWriter.WriteInt32((int) 5, writer); } else if(en==com.torvinex.wolf.config.ContestType.PRESIDENT_COIN) { ProtoWriter.WriteInt32((int) 6, writer); } else if(en==com.torvinex.wolf.config.ContestType.GOLDEN_KEY) { ProtoWriter.WriteInt32((int) 7, writer); } else ProtoWriter.ThrowEnumException(writer, en); }}}
+		{com.torvinex.wolf.config.ContestType tmp = values.type; if(tmp==com.torvinex.wolf.config.ContestType.ContestTypeUnknown) {} else { ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer); { com.torvinex.wolf.config.ContestType en = tmp; if(en==com.torvinex.wolf.config.ContestType.ContestTypeUnknown) { ProtoWriter.WriteInt32((int) 0, writer); } else if(en==com.torvinex.wolf.config.ContestType.War) { ProtoWriter.WriteInt32((int) 1, writer); } else if(en==com.torvinex.wolf.config.ContestType.PersonalTournament) { ProtoWriter.WriteInt32((int) 2, writer); } else if(en==com.torvinex.wolf.config.ContestType.KingdomLeague) { ProtoWriter.WriteInt32((int) 3, writer); } else if(en==com.torvinex.wolf.config.ContestType.EliteMode) { ProtoWriter.WriteInt32((int) 4, writer); } else if(en==com.torvinex.wolf.config.ContestType.RelicWar) { ProtoWriter.WriteInt32((int) 5, writer); } else if(en==com.torvinex.wolf.config.ContestType.RelicLeague) { ProtoWriter.WriteInt32((int) 6, writer); } else if(en==com.torvinex.wolf.config.ContestType.ContestTypeUnused5) { ProtoWriter.WriteInt32((int) 7, writer); } else ProtoWriter.ThrowEnumException(writer, en); }}}
 		// enrollRequirements
 		do { string tmp = values.enrollRequirements; if(tmp==null) {} else if(tmp=="") {} else { ProtoWriter.WriteFieldHeader(6, WireType.String, writer); ProtoWriter.WriteString(tmp, writer); } } while(false);
 		// contestConfig
@@ -72,7 +72,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			// name
 			case 4: { if(values==null) { com.torvinex.wolf.config.ContestTemplateTO tmpvalues = new com.torvinex.wolf.config.ContestTemplateTO(); ProtoReader.NoteObject(tmpvalues, reader); values = tmpvalues; } { com.torvinex.wolf.config.ContestTemplateTO tmpvalues = values; { string tmpValue2 = reader.ReadString(); if(tmpValue2 != null) tmpvalues.name = tmpValue2; }}} break;
 			// type
-			case 5: { if(values==null) { com.torvinex.wolf.config.ContestTemplateTO tmpvalues = new com.torvinex.wolf.config.ContestTemplateTO(); ProtoReader.NoteObject(tmpvalues, reader); values = tmpvalues; } { com.torvinex.wolf.config.ContestTemplateTO tmpvalues = values; { com.torvinex.wolf.config.ContestType tmpValue2; int tmpValue3 = reader.ReadInt32(); if(tmpValue3==((int) 0)) tmpValue2=com.torvinex.wolf.config.ContestType.TROY_COIN; else if(tmpValue3==((int) 1)) tmpValue2=com.torvinex.wolf.config.ContestType.AENEID_COIN; else if(tmpValue3==((int) 2)) tmpValue2=com.torvinex.wolf.config.ContestType.VIRGIL_COIN; else if(tmpValue3==((int) 3)) tmpValue2=com.torvinex.wolf.config.ContestType.ANCHISES_COIN; else if(tmpValue3==((int) 4)) tmpValue2=com.torvinex.wolf.config.ContestType.MELISSUS_COIN; else if(tmpValue3==((int) 5)) tmpValue2=com.torvinex.wolf.config.ContestType.ACHATES_COIN; else if(tmpValue3==((int) 6)) tmpValue2=com.torvinex.wolf.config.ContestType.PRESIDENT_COIN; else if(tmpValue3==((int) 7)) tmpValue2=com.torvinex.wolf.config.ContestType.GOLDEN_KEY; else { reader.ThrowEnumException(typeof(com.torvinex.wolf.config.ContestType), tmpValue3); tmpValue2=default(com.torvinex.wolf.config.ContestType); } tmpvalues.type=tmpValue2; }}} break;
+			case 5: { if(values==null) { com.torvinex.wolf.config.ContestTemplateTO tmpvalues = new com.torvinex.wolf.config.ContestTemplateTO(); ProtoReader.NoteObject(tmpvalues, reader); values = tmpvalues; } { com.torvinex.wolf.config.ContestTemplateTO tmpvalues = values; { com.torvinex.wolf.config.ContestType tmpValue2; int tmpValue3 = reader.ReadInt32(); if(tmpValue3==((int) 0)) tmpValue2=com.torvinex.wolf.config.ContestType.ContestTypeUnknown; else if(tmpValue3==((int) 1)) tmpValue2=com.torvinex.wolf.config.ContestType.War; else if(tmpValue3==((int) 2)) tmpValue2=com.torvinex.wolf.config.ContestType.PersonalTournament; else if(tmpValue3==((int) 3)) tmpValue2=com.torvinex.wolf.config.ContestType.KingdomLeague; else if(tmpValue3==((int) 4)) tmpValue2=com.torvinex.wolf.config.ContestType.EliteMode; else if(tmpValue3==((int) 5)) tmpValue2=com.torvinex.wolf.config.ContestType.RelicWar; else if(tmpValue3==((int) 6)) tmpValue2=com.torvinex.wolf.config.ContestType.RelicLeague; else if(tmpValue3==((int) 7)) tmpValue2=com.torvinex.wolf.config.ContestType.ContestTypeUnused5; else { reader.ThrowEnumException(typeof(com.torvinex.wolf.config.ContestType), tmpValue3); tmpValue2=default(com.torvinex.wolf.config.ContestType); } tmpvalues.type=tmpValue2; }}} break;
 			// enrollRequirements
 			case 6: { if(values==null) { com.torvinex.wolf.config.ContestTemplateTO tmpvalues = new com.torvinex.wolf.config.ContestTemplateTO(); ProtoReader.NoteObject(tmpvalues, reader); values = tmpvalues; } { com.torvinex.wolf.config.ContestTemplateTO tmpvalues = values; { string tmpValue2 = reader.ReadString(); if(tmpValue2 != null) tmpvalues.enrollRequirements = tmpValue2; }}} break;
 			// The existing contestConfig is passed in, so a second field 7 merges into the same
@@ -118,17 +118,17 @@ public sealed partial class PersistenceSerializer : TypeModel {
 	/// </summary>
 	private static void Write(com.torvinex.wolf.config.ContestType value, ProtoBuf.ProtoWriter writer){
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		{ switch((int) value) { case (int)com.torvinex.wolf.config.ContestType.TROY_COIN: ProtoWriter.WriteInt32((int) 0, writer); break;
+		{ switch((int) value) { case (int)com.torvinex.wolf.config.ContestType.ContestTypeUnknown: ProtoWriter.WriteInt32((int) 0, writer); break;
 			// The case labels use the enum's own values, while the written number is the wire
 			// number. The two can be changed independently without breaking stored data, as long
 			// as this table and Read stay in step.
-			case (int)com.torvinex.wolf.config.ContestType.AENEID_COIN: ProtoWriter.WriteInt32((int) 1, writer); break;
-			case (int)com.torvinex.wolf.config.ContestType.VIRGIL_COIN: ProtoWriter.WriteInt32((int) 2, writer); break;
-			case (int)com.torvinex.wolf.config.ContestType.ANCHISES_COIN: ProtoWriter.WriteInt32((int) 3, writer); break;
-			case (int)com.torvinex.wolf.config.ContestType.MELISSUS_COIN: ProtoWriter.WriteInt32((int) 4, writer); break;
-			case (int)com.torvinex.wolf.config.ContestType.ACHATES_COIN: ProtoWriter.WriteInt32((int) 5, writer); break;
-			case (int)com.torvinex.wolf.config.ContestType.PRESIDENT_COIN: ProtoWriter.WriteInt32((int) 6, writer); break;
-			case (int)com.torvinex.wolf.config.ContestType.GOLDEN_KEY: ProtoWriter.WriteInt32((int) 7, writer); break;
+			case (int)com.torvinex.wolf.config.ContestType.War: ProtoWriter.WriteInt32((int) 1, writer); break;
+			case (int)com.torvinex.wolf.config.ContestType.PersonalTournament: ProtoWriter.WriteInt32((int) 2, writer); break;
+			case (int)com.torvinex.wolf.config.ContestType.KingdomLeague: ProtoWriter.WriteInt32((int) 3, writer); break;
+			case (int)com.torvinex.wolf.config.ContestType.EliteMode: ProtoWriter.WriteInt32((int) 4, writer); break;
+			case (int)com.torvinex.wolf.config.ContestType.RelicWar: ProtoWriter.WriteInt32((int) 5, writer); break;
+			case (int)com.torvinex.wolf.config.ContestType.RelicLeague: ProtoWriter.WriteInt32((int) 6, writer); break;
+			case (int)com.torvinex.wolf.config.ContestType.ContestTypeUnused5: ProtoWriter.WriteInt32((int) 7, writer); break;
 			default:
 				// A value with no wire number, for example an integer cast to ContestType, throws.
 				// The field header above has already been written by the time this happens.
@@ -145,14 +145,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		// Wire 0 is TROY_COIN. This is the same value ContestTemplateTO's writer skips when type
 		// is a field there, so an absent field and an explicit 0 decode differently: absent leaves
 		// the existing value, while 0 sets TROY_COIN.
-		if(token==((int) 0)) trg=com.torvinex.wolf.config.ContestType.TROY_COIN;
-		else if(token==((int) 1)) trg=com.torvinex.wolf.config.ContestType.AENEID_COIN;
-		else if(token==((int) 2)) trg=com.torvinex.wolf.config.ContestType.VIRGIL_COIN;
-		else if(token==((int) 3)) trg=com.torvinex.wolf.config.ContestType.ANCHISES_COIN;
-		else if(token==((int) 4)) trg=com.torvinex.wolf.config.ContestType.MELISSUS_COIN;
-		else if(token==((int) 5)) trg=com.torvinex.wolf.config.ContestType.ACHATES_COIN;
-		else if(token==((int) 6)) trg=com.torvinex.wolf.config.ContestType.PRESIDENT_COIN;
-		else if(token==((int) 7)) trg=com.torvinex.wolf.config.ContestType.GOLDEN_KEY;
+		if(token==((int) 0)) trg=com.torvinex.wolf.config.ContestType.ContestTypeUnknown;
+		else if(token==((int) 1)) trg=com.torvinex.wolf.config.ContestType.War;
+		else if(token==((int) 2)) trg=com.torvinex.wolf.config.ContestType.PersonalTournament;
+		else if(token==((int) 3)) trg=com.torvinex.wolf.config.ContestType.KingdomLeague;
+		else if(token==((int) 4)) trg=com.torvinex.wolf.config.ContestType.EliteMode;
+		else if(token==((int) 5)) trg=com.torvinex.wolf.config.ContestType.RelicWar;
+		else if(token==((int) 6)) trg=com.torvinex.wolf.config.ContestType.RelicLeague;
+		else if(token==((int) 7)) trg=com.torvinex.wolf.config.ContestType.ContestTypeUnused5;
 		else { reader.ThrowEnumException(typeof(com.torvinex.wolf.config.ContestType), token); return default(com.torvinex.wolf.config.ContestType); }
 		return trg;
 	}

@@ -190,9 +190,9 @@ public sealed partial class PersistenceSerializer : PBM.TypeModel
         // Members are mapped to explicit wire numbers, so reordering or renumbering the C# enum
         // does not change the encoding. Any value outside these three, such as a cast from 7,
         // throws.
-        if (obj == com.torvinex.wolf.config.DamageModifierDirection.Self) PBW.WriteInt32((int)0, dest);
-        else if (obj == com.torvinex.wolf.config.DamageModifierDirection.Target) PBW.WriteInt32((int)1, dest);
-        else if (obj == com.torvinex.wolf.config.DamageModifierDirection.Both) PBW.WriteInt32((int)2, dest);
+        if (obj == com.torvinex.wolf.config.DamageModifierDirection.DamageOnly) PBW.WriteInt32((int)0, dest);
+        else if (obj == com.torvinex.wolf.config.DamageModifierDirection.HealOnly) PBW.WriteInt32((int)1, dest);
+        else if (obj == com.torvinex.wolf.config.DamageModifierDirection.DamageOrHeal) PBW.WriteInt32((int)2, dest);
         else PBW.ThrowEnumException(dest, obj);
     }
     /// <summary>
@@ -204,9 +204,9 @@ public sealed partial class PersistenceSerializer : PBM.TypeModel
         int enumValue = source.ReadInt32();
         switch (enumValue)
         {
-            case 0: result = com.torvinex.wolf.config.DamageModifierDirection.Self; break;
-            case 1: result = com.torvinex.wolf.config.DamageModifierDirection.Target; break;
-            case 2: result = com.torvinex.wolf.config.DamageModifierDirection.Both; break;
+            case 0: result = com.torvinex.wolf.config.DamageModifierDirection.DamageOnly; break;
+            case 1: result = com.torvinex.wolf.config.DamageModifierDirection.HealOnly; break;
+            case 2: result = com.torvinex.wolf.config.DamageModifierDirection.DamageOrHeal; break;
             default:
                 // ThrowEnumException throws, so the default assignment exists only to satisfy
                 // definite assignment.
@@ -239,9 +239,9 @@ public sealed partial class PersistenceSerializer : PBM.TypeModel
         if (regField3 != default(com.torvinex.wolf.config.DamageModifierDirection))
         {
             PBW.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-            if (regField3 == com.torvinex.wolf.config.DamageModifierDirection.Self) PBW.WriteInt32((int)0, dest);
-            else if (regField3 == com.torvinex.wolf.config.DamageModifierDirection.Target) PBW.WriteInt32((int)1, dest);
-            else if (regField3 == com.torvinex.wolf.config.DamageModifierDirection.Both) PBW.WriteInt32((int)2, dest);
+            if (regField3 == com.torvinex.wolf.config.DamageModifierDirection.DamageOnly) PBW.WriteInt32((int)0, dest);
+            else if (regField3 == com.torvinex.wolf.config.DamageModifierDirection.HealOnly) PBW.WriteInt32((int)1, dest);
+            else if (regField3 == com.torvinex.wolf.config.DamageModifierDirection.DamageOrHeal) PBW.WriteInt32((int)2, dest);
             else PBW.ThrowEnumException(dest, regField3);
         }
 
@@ -290,9 +290,9 @@ public sealed partial class PersistenceSerializer : PBM.TypeModel
                         int enumValue = source.ReadInt32();
                         switch (enumValue)
                         {
-                            case 0: obj.direction = com.torvinex.wolf.config.DamageModifierDirection.Self; break;
-                            case 1: obj.direction = com.torvinex.wolf.config.DamageModifierDirection.Target; break;
-                            case 2: obj.direction = com.torvinex.wolf.config.DamageModifierDirection.Both; break;
+                            case 0: obj.direction = com.torvinex.wolf.config.DamageModifierDirection.DamageOnly; break;
+                            case 1: obj.direction = com.torvinex.wolf.config.DamageModifierDirection.HealOnly; break;
+                            case 2: obj.direction = com.torvinex.wolf.config.DamageModifierDirection.DamageOrHeal; break;
                             default:
                                 // Wire numbers other than 0–2 throw instead of being stored as a
                                 // raw integer.

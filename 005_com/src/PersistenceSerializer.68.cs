@@ -375,11 +375,11 @@ public sealed partial class PersistenceSerializer : TypeModel
     {
         // The value is wrapped as field 1 of its own message, encoded as a varint.
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        if (value == global::com.torvinex.wolf.config.DevicePlatform.NONE)
+        if (value == global::com.torvinex.wolf.config.DevicePlatform.UnknownPlatform)
         {
             ProtoWriter.WriteInt32(0, writer);
         }
-        else if (value == global::com.torvinex.wolf.config.DevicePlatform.iOS)
+        else if (value == global::com.torvinex.wolf.config.DevicePlatform.IOS)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
@@ -387,7 +387,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             ProtoWriter.WriteInt32(2, writer);
         }
-        else if (value == global::com.torvinex.wolf.config.DevicePlatform.Simulator)
+        else if (value == global::com.torvinex.wolf.config.DevicePlatform.StandAlone)
         {
             ProtoWriter.WriteInt32(3, writer);
         }
@@ -406,11 +406,11 @@ public sealed partial class PersistenceSerializer : TypeModel
         int num = source.ReadInt32();
         if (num == 0)
         {
-            result = global::com.torvinex.wolf.config.DevicePlatform.NONE;
+            result = global::com.torvinex.wolf.config.DevicePlatform.UnknownPlatform;
         }
         else if (num == 1)
         {
-            result = global::com.torvinex.wolf.config.DevicePlatform.iOS;
+            result = global::com.torvinex.wolf.config.DevicePlatform.IOS;
         }
         else if (num == 2)
         {
@@ -418,7 +418,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         }
         else if (num == 3)
         {
-            result = global::com.torvinex.wolf.config.DevicePlatform.Simulator;
+            result = global::com.torvinex.wolf.config.DevicePlatform.StandAlone;
         }
         else
         {
@@ -432,15 +432,15 @@ public sealed partial class PersistenceSerializer : TypeModel
     private static void Write(global::com.torvinex.wolf.config.DialogChoice value, ProtoWriter writer)
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        if (value == global::com.torvinex.wolf.config.DialogChoice.CANCEL)
+        if (value == global::com.torvinex.wolf.config.DialogChoice.NoDialog)
         {
             ProtoWriter.WriteInt32(0, writer);
         }
-        else if (value == global::com.torvinex.wolf.config.DialogChoice.CONFIRM)
+        else if (value == global::com.torvinex.wolf.config.DialogChoice.NameVillage)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
-        else if (value == global::com.torvinex.wolf.config.DialogChoice.OTHER)
+        else if (value == global::com.torvinex.wolf.config.DialogChoice.PersonalFlag)
         {
             ProtoWriter.WriteInt32(2, writer);
         }
@@ -459,15 +459,15 @@ public sealed partial class PersistenceSerializer : TypeModel
         int num = source.ReadInt32();
         if (num == 0)
         {
-            result = global::com.torvinex.wolf.config.DialogChoice.CANCEL;
+            result = global::com.torvinex.wolf.config.DialogChoice.NoDialog;
         }
         else if (num == 1)
         {
-            result = global::com.torvinex.wolf.config.DialogChoice.CONFIRM;
+            result = global::com.torvinex.wolf.config.DialogChoice.NameVillage;
         }
         else if (num == 2)
         {
-            result = global::com.torvinex.wolf.config.DialogChoice.OTHER;
+            result = global::com.torvinex.wolf.config.DialogChoice.PersonalFlag;
         }
         else
         {

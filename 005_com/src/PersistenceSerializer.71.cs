@@ -299,9 +299,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 // throws here until it gets its own case.
                 switch(val)
                 {
-                    case global::com.torvinex.wolf.config.BooleanOrDontCare.No: ProtoWriter.WriteInt32(0, dest); break;
+                    case global::com.torvinex.wolf.config.BooleanOrDontCare.False: ProtoWriter.WriteInt32(0, dest); break;
                     case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32(1, dest); break;
-                    case global::com.torvinex.wolf.config.BooleanOrDontCare.Yes: ProtoWriter.WriteInt32(2, dest); break;
+                    case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32(2, dest); break;
                     default: ProtoWriter.ThrowEnumException(dest, val); break;
                 }
             }
@@ -319,9 +319,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     // Unknown wire numbers throw instead of being kept. Data written with a member
                     // that this model lacks cannot be read.
                     case 1: int enumValue; if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EndBattleActionTO(), source); switch(enumValue = source.ReadInt32()) {
-                        case 0: val = global::com.torvinex.wolf.config.BooleanOrDontCare.No; break;
+                        case 0: val = global::com.torvinex.wolf.config.BooleanOrDontCare.False; break;
                         case 1: val = global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare; break;
-                        case 2: val = global::com.torvinex.wolf.config.BooleanOrDontCare.Yes; break;
+                        case 2: val = global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare; break;
                         default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.BooleanOrDontCare), enumValue); break;
                     }
                     obj.attackerWon = val;
@@ -503,14 +503,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             // The value left out here is No, unlike attackerWon, which leaves out DontCare. A
             // canClickEnhance of No is never written, so reading gives whatever a new
             // EnhanceTitanContextTO holds for it.
-            if((val != global::com.torvinex.wolf.config.BooleanOrDontCare.No))
+            if((val != global::com.torvinex.wolf.config.BooleanOrDontCare.False))
             {
                 ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 switch(val)
                 {
-                    case global::com.torvinex.wolf.config.BooleanOrDontCare.No: ProtoWriter.WriteInt32(0, dest); break;
+                    case global::com.torvinex.wolf.config.BooleanOrDontCare.False: ProtoWriter.WriteInt32(0, dest); break;
                     case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32(1, dest); break;
-                    case global::com.torvinex.wolf.config.BooleanOrDontCare.Yes: ProtoWriter.WriteInt32(2, dest); break;
+                    case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32(2, dest); break;
                     default: ProtoWriter.ThrowEnumException(dest, val); break;
                 }
             }

@@ -96,9 +96,9 @@ public sealed partial class PersistenceSerializer : TypeModel
         // AddLootToCamp is written as 0 and RemoveLootFromCamp as 1, and any other value throws.
         // The field header is always written, even for 0, because this enum is the whole message
         // here rather than a defaulted member.
-        if (enumValueToBeSerialized != EntityEventType.AddLootToCamp)
+        if (enumValueToBeSerialized != EntityEventType.Killed)
         {
-            if (enumValueToBeSerialized != EntityEventType.RemoveLootFromCamp)
+            if (enumValueToBeSerialized != EntityEventType.Selected)
             {
                 ProtoWriter.ThrowEnumException(writer, obj);
             }
@@ -122,10 +122,10 @@ public sealed partial class PersistenceSerializer : TypeModel
         switch (value)
         {
             case 0:
-                result = EntityEventType.AddLootToCamp;
+                result = EntityEventType.Killed;
                 break;
             case 1:
-                result = EntityEventType.RemoveLootFromCamp;
+                result = EntityEventType.Selected;
                 break;
             default:
                 reader.ThrowEnumException(typeof(EntityEventType), value);
@@ -305,7 +305,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         EntityStatType type = obj.type;
         // PrimarySpecialization is the value left off the wire, so a missing field 6 stands for
         // it. The case for it in the switch below is never reached from this branch.
-        if (type != EntityStatType.PrimarySpecialization)
+        if (type != EntityStatType.Number)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             EntityStatType enumValueToBeSerialized = type;
@@ -314,25 +314,25 @@ public sealed partial class PersistenceSerializer : TypeModel
             // standalone Write for this enum. Any value outside the seven throws.
             switch (enumValueToBeSerialized)
             {
-                case EntityStatType.PrimarySpecialization:
+                case EntityStatType.Number:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case EntityStatType.Specialization:
+                case EntityStatType.Seconds:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case EntityStatType.MetaPerk:
+                case EntityStatType.EntityStatType3:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
                 case EntityStatType.Number:
                     ProtoWriter.WriteInt32(4, writer);
                     break;
-                case EntityStatType.PrimarySpecializationFixed:
+                case EntityStatType.EntityStatType5:
                     ProtoWriter.WriteInt32(5, writer);
                     break;
-                case EntityStatType.SpecializationFixed:
+                case EntityStatType.EntityStatType6:
                     ProtoWriter.WriteInt32(6, writer);
                     break;
-                case EntityStatType.MetaPerkFixed:
+                case EntityStatType.EntityStatType7:
                     ProtoWriter.WriteInt32(7, writer);
                     break;
                 default:
@@ -487,7 +487,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                                         {
                                             if (tag == 7)
                                             {
-                                                tmpEntityStatType = EntityStatType.MetaPerkFixed;
+                                                tmpEntityStatType = EntityStatType.EntityStatType7;
                                             }
                                             else
                                             {
@@ -496,12 +496,12 @@ public sealed partial class PersistenceSerializer : TypeModel
                                         }
                                         else
                                         {
-                                            tmpEntityStatType = EntityStatType.SpecializationFixed;
+                                            tmpEntityStatType = EntityStatType.EntityStatType6;
                                         }
                                     }
                                     else
                                     {
-                                        tmpEntityStatType = EntityStatType.PrimarySpecializationFixed;
+                                        tmpEntityStatType = EntityStatType.EntityStatType5;
                                     }
                                 }
                                 else
@@ -511,17 +511,17 @@ public sealed partial class PersistenceSerializer : TypeModel
                             }
                             else
                             {
-                                tmpEntityStatType = EntityStatType.MetaPerk;
+                                tmpEntityStatType = EntityStatType.EntityStatType3;
                             }
                         }
                         else
                         {
-                            tmpEntityStatType = EntityStatType.Specialization;
+                            tmpEntityStatType = EntityStatType.Seconds;
                         }
                     }
                     else
                     {
-                        tmpEntityStatType = EntityStatType.PrimarySpecialization;
+                        tmpEntityStatType = EntityStatType.Number;
                     }
                     typeTarget.type = tmpEntityStatType;
                     continue;
@@ -625,25 +625,25 @@ public sealed partial class PersistenceSerializer : TypeModel
         EntityStatType enumValueToBeSerialized = obj;
         switch (enumValueToBeSerialized)
         {
-            case EntityStatType.PrimarySpecialization:
+            case EntityStatType.Number:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case EntityStatType.Specialization:
+            case EntityStatType.Seconds:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case EntityStatType.MetaPerk:
+            case EntityStatType.EntityStatType3:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
             case EntityStatType.Number:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
-            case EntityStatType.PrimarySpecializationFixed:
+            case EntityStatType.EntityStatType5:
                 ProtoWriter.WriteInt32(5, writer);
                 break;
-            case EntityStatType.SpecializationFixed:
+            case EntityStatType.EntityStatType6:
                 ProtoWriter.WriteInt32(6, writer);
                 break;
-            case EntityStatType.MetaPerkFixed:
+            case EntityStatType.EntityStatType7:
                 ProtoWriter.WriteInt32(7, writer);
                 break;
             default:
@@ -663,25 +663,25 @@ public sealed partial class PersistenceSerializer : TypeModel
         switch (value)
         {
             case 1:
-                result = EntityStatType.PrimarySpecialization;
+                result = EntityStatType.Number;
                 break;
             case 2:
-                result = EntityStatType.Specialization;
+                result = EntityStatType.Seconds;
                 break;
             case 3:
-                result = EntityStatType.MetaPerk;
+                result = EntityStatType.EntityStatType3;
                 break;
             case 4:
                 result = EntityStatType.Number;
                 break;
             case 5:
-                result = EntityStatType.PrimarySpecializationFixed;
+                result = EntityStatType.EntityStatType5;
                 break;
             case 6:
-                result = EntityStatType.SpecializationFixed;
+                result = EntityStatType.EntityStatType6;
                 break;
             case 7:
-                result = EntityStatType.MetaPerkFixed;
+                result = EntityStatType.EntityStatType7;
                 break;
             default:
                 reader.ThrowEnumException(typeof(EntityStatType), value);

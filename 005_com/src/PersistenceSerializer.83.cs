@@ -396,13 +396,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
     private static void Write(com.torvinex.wolf.config.HudType obj, ProtoBuf.ProtoWriter dest) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch(obj) {
-            case com.torvinex.wolf.config.HudType.TYPE_PLAY:
+            case com.torvinex.wolf.config.HudType.NoHud:
                 ProtoBuf.ProtoWriter.WriteInt32((int)(0), dest);
                 break;
-            case com.torvinex.wolf.config.HudType.TYPE_MAP:
+            case com.torvinex.wolf.config.HudType.Battle:
                 ProtoBuf.ProtoWriter.WriteInt32((int)(1), dest);
                 break;
-            case com.torvinex.wolf.config.HudType.TYPE_BATTLE:
+            case com.torvinex.wolf.config.HudType.Selectable:
                 ProtoBuf.ProtoWriter.WriteInt32((int)(2), dest);
                 break;
             default:
@@ -421,13 +421,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
         com.torvinex.wolf.config.HudType result = default(com.torvinex.wolf.config.HudType);
         switch(token) {
             case 0:
-                result = com.torvinex.wolf.config.HudType.TYPE_PLAY;
+                result = com.torvinex.wolf.config.HudType.NoHud;
                 break;
             case 1:
-                result = com.torvinex.wolf.config.HudType.TYPE_MAP;
+                result = com.torvinex.wolf.config.HudType.Battle;
                 break;
             case 2:
-                result = com.torvinex.wolf.config.HudType.TYPE_BATTLE;
+                result = com.torvinex.wolf.config.HudType.Selectable;
                 break;
             default:
                 // Unknown wire numbers throw; there is no fallback to a default member.

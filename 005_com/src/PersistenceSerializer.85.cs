@@ -187,10 +187,10 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             int stage = reader.ReadInt32();
             switch(stage)
 				{
-					case 0: value.inBattleStage = global::com.torvinex.wolf.config.BattleDirectorStage.NONE; break;
-					case 1: value.inBattleStage = global::com.torvinex.wolf.config.BattleDirectorStage.RUNNING; break;
-					case 2: value.inBattleStage = global::com.torvinex.wolf.config.BattleDirectorStage.SUCCESS; break;
-					case 3: value.inBattleStage = global::com.torvinex.wolf.config.BattleDirectorStage.FAIL; break;
+					case 0: value.inBattleStage = global::com.torvinex.wolf.config.BattleDirectorStage.NotStarted; break;
+					case 1: value.inBattleStage = global::com.torvinex.wolf.config.BattleDirectorStage.Started; break;
+					case 2: value.inBattleStage = global::com.torvinex.wolf.config.BattleDirectorStage.Finished; break;
+					case 3: value.inBattleStage = global::com.torvinex.wolf.config.BattleDirectorStage.Any; break;
 					// An unknown number throws instead of being stored, so data carrying a stage
 					// outside 0 to 3 fails to load.
 					default: reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.BattleDirectorStage), stage); break;
@@ -201,10 +201,10 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             int dragging = reader.ReadInt32();
             switch(dragging)
 				{
-					case 0: value.draggingDeploy = global::com.torvinex.wolf.config.BattleDraggingState.NONE; break;
-					case 1: value.draggingDeploy = global::com.torvinex.wolf.config.BattleDraggingState.DRAGGING; break;
-					case 2: value.draggingDeploy = global::com.torvinex.wolf.config.BattleDraggingState.GOT_CARD; break;
-					case 3: value.draggingDeploy = global::com.torvinex.wolf.config.BattleDraggingState.DEPLOYED; break;
+					case 0: value.draggingDeploy = global::com.torvinex.wolf.config.BattleDraggingState.AnyDraggingState; break;
+					case 1: value.draggingDeploy = global::com.torvinex.wolf.config.BattleDraggingState.NotDragging; break;
+					case 2: value.draggingDeploy = global::com.torvinex.wolf.config.BattleDraggingState.DraggingTroop; break;
+					case 3: value.draggingDeploy = global::com.torvinex.wolf.config.BattleDraggingState.DraggingSpell; break;
 					// As with the stage, an unknown dragging state throws rather than being kept.
 					default: reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.BattleDraggingState), dragging); break;
 				}

@@ -82,25 +82,25 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				int value = reader.ReadInt32();
 				switch (value) {
 				case 0:
-					target.backupType = com.torvinex.wolf.admin.BackupType.BT_KING;
+					target.backupType = com.torvinex.wolf.admin.BackupType.Unknown;
 					break;
 				case 1:
-					target.backupType = com.torvinex.wolf.admin.BackupType.BT_PLAYER;
+					target.backupType = com.torvinex.wolf.admin.BackupType.PlayerExport;
 					break;
 				case 2:
-					target.backupType = com.torvinex.wolf.admin.BackupType.BT_PLAYER_CITY;
+					target.backupType = com.torvinex.wolf.admin.BackupType.TopPlayers;
 					break;
 				case 3:
-					target.backupType = com.torvinex.wolf.admin.BackupType.BT_PLAYER_BATTLE;
+					target.backupType = com.torvinex.wolf.admin.BackupType.SamplePlayers;
 					break;
 				case 4:
-					target.backupType = com.torvinex.wolf.admin.BackupType.BT_CUSTOM;
+					target.backupType = com.torvinex.wolf.admin.BackupType.PlayerSnapshot;
 					break;
 				case 5:
-					target.backupType = com.torvinex.wolf.admin.BackupType.BT_MANUAL;
+					target.backupType = com.torvinex.wolf.admin.BackupType.AllianceExport;
 					break;
 				case 6:
-					target.backupType = com.torvinex.wolf.admin.BackupType.BT_CASINO;
+					target.backupType = com.torvinex.wolf.admin.BackupType.TopAlliances;
 					break;
 				default:
 					// A number outside 0 to 6 throws instead of storing the raw value, so unknown
@@ -156,28 +156,28 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		// BT_PLAYER (wire value 1) is treated as the default and omitted. A reader therefore gets
 		// BT_PLAYER only if a new BackupTO already starts with that value. BT_KING, wire value 0,
 		// is always written explicitly.
-		if (backupType != com.torvinex.wolf.admin.BackupType.BT_PLAYER) {
+		if (backupType != com.torvinex.wolf.admin.BackupType.PlayerExport) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			switch (backupType) {
-			case com.torvinex.wolf.admin.BackupType.BT_KING:
+			case com.torvinex.wolf.admin.BackupType.Unknown:
 				ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
-			case com.torvinex.wolf.admin.BackupType.BT_PLAYER:
+			case com.torvinex.wolf.admin.BackupType.PlayerExport:
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
-			case com.torvinex.wolf.admin.BackupType.BT_PLAYER_CITY:
+			case com.torvinex.wolf.admin.BackupType.TopPlayers:
 				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
-			case com.torvinex.wolf.admin.BackupType.BT_PLAYER_BATTLE:
+			case com.torvinex.wolf.admin.BackupType.SamplePlayers:
 				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
-			case com.torvinex.wolf.admin.BackupType.BT_CUSTOM:
+			case com.torvinex.wolf.admin.BackupType.PlayerSnapshot:
 				ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 				break;
-			case com.torvinex.wolf.admin.BackupType.BT_MANUAL:
+			case com.torvinex.wolf.admin.BackupType.AllianceExport:
 				ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 				break;
-			case com.torvinex.wolf.admin.BackupType.BT_CASINO:
+			case com.torvinex.wolf.admin.BackupType.TopAlliances:
 				ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 				break;
 			default:
@@ -228,25 +228,25 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				int value = reader.ReadInt32();
 				switch (value) {
 				case 0:
-					target.backupType = com.torvinex.wolf.admin.BackupType.BT_KING;
+					target.backupType = com.torvinex.wolf.admin.BackupType.Unknown;
 					break;
 				case 1:
-					target.backupType = com.torvinex.wolf.admin.BackupType.BT_PLAYER;
+					target.backupType = com.torvinex.wolf.admin.BackupType.PlayerExport;
 					break;
 				case 2:
-					target.backupType = com.torvinex.wolf.admin.BackupType.BT_PLAYER_CITY;
+					target.backupType = com.torvinex.wolf.admin.BackupType.TopPlayers;
 					break;
 				case 3:
-					target.backupType = com.torvinex.wolf.admin.BackupType.BT_PLAYER_BATTLE;
+					target.backupType = com.torvinex.wolf.admin.BackupType.SamplePlayers;
 					break;
 				case 4:
-					target.backupType = com.torvinex.wolf.admin.BackupType.BT_CUSTOM;
+					target.backupType = com.torvinex.wolf.admin.BackupType.PlayerSnapshot;
 					break;
 				case 5:
-					target.backupType = com.torvinex.wolf.admin.BackupType.BT_MANUAL;
+					target.backupType = com.torvinex.wolf.admin.BackupType.AllianceExport;
 					break;
 				case 6:
-					target.backupType = com.torvinex.wolf.admin.BackupType.BT_CASINO;
+					target.backupType = com.torvinex.wolf.admin.BackupType.TopAlliances;
 					break;
 				default:
 					reader.ThrowEnumException(typeof(com.torvinex.wolf.admin.BackupType), value);
@@ -280,25 +280,25 @@ public sealed partial class PersistenceSerializer : TypeModel {
 	private static void Write(com.torvinex.wolf.admin.BackupType obj, ProtoBuf.ProtoWriter writer) {
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch (obj) {
-		case com.torvinex.wolf.admin.BackupType.BT_KING:
+		case com.torvinex.wolf.admin.BackupType.Unknown:
 			ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			break;
-		case com.torvinex.wolf.admin.BackupType.BT_PLAYER:
+		case com.torvinex.wolf.admin.BackupType.PlayerExport:
 			ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case com.torvinex.wolf.admin.BackupType.BT_PLAYER_CITY:
+		case com.torvinex.wolf.admin.BackupType.TopPlayers:
 			ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
-		case com.torvinex.wolf.admin.BackupType.BT_PLAYER_BATTLE:
+		case com.torvinex.wolf.admin.BackupType.SamplePlayers:
 			ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			break;
-		case com.torvinex.wolf.admin.BackupType.BT_CUSTOM:
+		case com.torvinex.wolf.admin.BackupType.PlayerSnapshot:
 			ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			break;
-		case com.torvinex.wolf.admin.BackupType.BT_MANUAL:
+		case com.torvinex.wolf.admin.BackupType.AllianceExport:
 			ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 			break;
-		case com.torvinex.wolf.admin.BackupType.BT_CASINO:
+		case com.torvinex.wolf.admin.BackupType.TopAlliances:
 			ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 			break;
 		default:
@@ -311,25 +311,25 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		int value = reader.ReadInt32();
 		switch (value) {
 		case 0:
-			obj = com.torvinex.wolf.admin.BackupType.BT_KING;
+			obj = com.torvinex.wolf.admin.BackupType.Unknown;
 			break;
 		case 1:
-			obj = com.torvinex.wolf.admin.BackupType.BT_PLAYER;
+			obj = com.torvinex.wolf.admin.BackupType.PlayerExport;
 			break;
 		case 2:
-			obj = com.torvinex.wolf.admin.BackupType.BT_PLAYER_CITY;
+			obj = com.torvinex.wolf.admin.BackupType.TopPlayers;
 			break;
 		case 3:
-			obj = com.torvinex.wolf.admin.BackupType.BT_PLAYER_BATTLE;
+			obj = com.torvinex.wolf.admin.BackupType.SamplePlayers;
 			break;
 		case 4:
-			obj = com.torvinex.wolf.admin.BackupType.BT_CUSTOM;
+			obj = com.torvinex.wolf.admin.BackupType.PlayerSnapshot;
 			break;
 		case 5:
-			obj = com.torvinex.wolf.admin.BackupType.BT_MANUAL;
+			obj = com.torvinex.wolf.admin.BackupType.AllianceExport;
 			break;
 		case 6:
-			obj = com.torvinex.wolf.admin.BackupType.BT_CASINO;
+			obj = com.torvinex.wolf.admin.BackupType.TopAlliances;
 			break;
 		default:
 			reader.ThrowEnumException(typeof(com.torvinex.wolf.admin.BackupType), value);

@@ -244,18 +244,18 @@ public sealed partial class PersistenceSerializer : TypeModel
 		HudType type = obj.type;
 		// HudType.Hud is the default and is omitted; the case for Hud inside the switch below is
 		// therefore never reached while this guard stays.
-		if (type != HudType.Hud)
+		if (type != HudType.NoHud)
 		{
 			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			switch (type)
 			{
-			case HudType.Hud:
+			case HudType.NoHud:
 				ProtoWriter.WriteInt32(0, dest);
 				break;
-			case HudType.LevelWipe:
+			case HudType.Battle:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case HudType.GameOver:
+			case HudType.Selectable:
 				ProtoWriter.WriteInt32(2, dest);
 				break;
 			default:
@@ -336,19 +336,19 @@ public sealed partial class PersistenceSerializer : TypeModel
 				switch (field)
 				{
 				case 0:
-					type = HudType.Hud;
+					type = HudType.NoHud;
 					break;
 				case 1:
-					type = HudType.LevelWipe;
+					type = HudType.Battle;
 					break;
 				case 2:
-					type = HudType.GameOver;
+					type = HudType.Selectable;
 					break;
 				default:
 					// Unknown HUD values throw; the assignment below only gives the compiler a
 					// value on that path.
 					r.ThrowEnumException(typeof(HudType), field);
-					type = HudType.Hud;
+					type = HudType.NoHud;
 					break;
 				}
 				setHudActionTO5.type = type;

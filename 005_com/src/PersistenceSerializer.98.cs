@@ -424,7 +424,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		com.torvinex.wolf.config.BattleType battleType = value.battleType;
 		// EPIC_BATTLE is not written at all. A reader that finds no field 3 never touches
 		// battleType, so the object keeps whatever its constructor set.
-		if (battleType != com.torvinex.wolf.config.BattleType.EPIC_BATTLE)
+		if (battleType != com.torvinex.wolf.config.BattleType.BTUnknown)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			// Wire numbers are mapped by name, 0 to 5, so the bytes do not depend on the enum's
@@ -432,22 +432,22 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			// case here and in Read.
 			switch (battleType)
 			{
-			case com.torvinex.wolf.config.BattleType.EPIC_BATTLE:
+			case com.torvinex.wolf.config.BattleType.BTUnknown:
 				ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
-			case com.torvinex.wolf.config.BattleType.REVENGE_BATTLE:
+			case com.torvinex.wolf.config.BattleType.BTPvP:
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
-			case com.torvinex.wolf.config.BattleType.SCOUTING_BATTLE:
+			case com.torvinex.wolf.config.BattleType.BTCampaign:
 				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
-			case com.torvinex.wolf.config.BattleType.MOPUP_BATTLE:
+			case com.torvinex.wolf.config.BattleType.BTWar:
 				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
-			case com.torvinex.wolf.config.BattleType.TEST_BATTLE:
+			case com.torvinex.wolf.config.BattleType.BTDailyCampaign:
 				ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 				break;
-			case com.torvinex.wolf.config.BattleType.RANDOMTOWN_BATTLE:
+			case com.torvinex.wolf.config.BattleType.BTGuardian:
 				ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 				break;
 			default:
@@ -511,22 +511,22 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				switch (num2)
 				{
 				case 0:
-					battleType = com.torvinex.wolf.config.BattleType.EPIC_BATTLE;
+					battleType = com.torvinex.wolf.config.BattleType.BTUnknown;
 					break;
 				case 1:
-					battleType = com.torvinex.wolf.config.BattleType.REVENGE_BATTLE;
+					battleType = com.torvinex.wolf.config.BattleType.BTPvP;
 					break;
 				case 2:
-					battleType = com.torvinex.wolf.config.BattleType.SCOUTING_BATTLE;
+					battleType = com.torvinex.wolf.config.BattleType.BTCampaign;
 					break;
 				case 3:
-					battleType = com.torvinex.wolf.config.BattleType.MOPUP_BATTLE;
+					battleType = com.torvinex.wolf.config.BattleType.BTWar;
 					break;
 				case 4:
-					battleType = com.torvinex.wolf.config.BattleType.TEST_BATTLE;
+					battleType = com.torvinex.wolf.config.BattleType.BTDailyCampaign;
 					break;
 				case 5:
-					battleType = com.torvinex.wolf.config.BattleType.RANDOMTOWN_BATTLE;
+					battleType = com.torvinex.wolf.config.BattleType.BTGuardian;
 					break;
 				default:
 					// An unknown wire number throws rather than being kept as extension data,

@@ -431,31 +431,31 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 		// values. Reordering the enum members does not change what is written, but changing these
 		// numbers breaks data already written.
 		switch (value) {
-			case com.torvinex.wolf.admin.TimeSpan.HOURLY: {
+			case com.torvinex.wolf.admin.TimeSpan.LastDay: {
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 			}
 			break;
-			case com.torvinex.wolf.admin.TimeSpan.DAILY: {
+			case com.torvinex.wolf.admin.TimeSpan.LastTwoDays: {
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			}
 			break;
-			case com.torvinex.wolf.admin.TimeSpan.WEEKLY: {
+			case com.torvinex.wolf.admin.TimeSpan.LastWeek: {
 				ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 			}
 			break;
-			case com.torvinex.wolf.admin.TimeSpan.MONTHLY: {
+			case com.torvinex.wolf.admin.TimeSpan.LastMonth: {
 				ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 			}
 			break;
-			case com.torvinex.wolf.admin.TimeSpan.YEARLY: {
+			case com.torvinex.wolf.admin.TimeSpan.LastTwoMonths: {
 				ProtoBuf.ProtoWriter.WriteInt32(5, dest);
 			}
 			break;
-			case com.torvinex.wolf.admin.TimeSpan.NONE: {
+			case com.torvinex.wolf.admin.TimeSpan.LastSixMonths: {
 				ProtoBuf.ProtoWriter.WriteInt32(6, dest);
 			}
 			break;
-			case com.torvinex.wolf.admin.TimeSpan.NOW: {
+			case com.torvinex.wolf.admin.TimeSpan.LastYear: {
 				ProtoBuf.ProtoWriter.WriteInt32(7, dest);
 			}
 			break;
@@ -474,31 +474,31 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 		// example, 8 reaches ThrowEnumException.
 		switch (wireValue) {
 			case 1: {
-				result = com.torvinex.wolf.admin.TimeSpan.HOURLY;
+				result = com.torvinex.wolf.admin.TimeSpan.LastDay;
 			}
 			break;
 			case 2: {
-				result = com.torvinex.wolf.admin.TimeSpan.DAILY;
+				result = com.torvinex.wolf.admin.TimeSpan.LastTwoDays;
 			}
 			break;
 			case 3: {
-				result = com.torvinex.wolf.admin.TimeSpan.WEEKLY;
+				result = com.torvinex.wolf.admin.TimeSpan.LastWeek;
 			}
 			break;
 			case 4: {
-				result = com.torvinex.wolf.admin.TimeSpan.MONTHLY;
+				result = com.torvinex.wolf.admin.TimeSpan.LastMonth;
 			}
 			break;
 			case 5: {
-				result = com.torvinex.wolf.admin.TimeSpan.YEARLY;
+				result = com.torvinex.wolf.admin.TimeSpan.LastTwoMonths;
 			}
 			break;
 			case 6: {
-				result = com.torvinex.wolf.admin.TimeSpan.NONE;
+				result = com.torvinex.wolf.admin.TimeSpan.LastSixMonths;
 			}
 			break;
 			case 7: {
-				result = com.torvinex.wolf.admin.TimeSpan.NOW;
+				result = com.torvinex.wolf.admin.TimeSpan.LastYear;
 			}
 			break;
 			default: {

@@ -158,7 +158,7 @@ using ProtoBuf.Meta;
                 ReportReason val = obj.reason;
                 // AGGRESSIVE maps to 0, the wire default, so it is left out. A reader that sees no
                 // field 2 keeps its current reason, which is AGGRESSIVE on a fresh instance.
-                if (val != ReportReason.AGGRESSIVE)
+                if (val != ReportReason.ReportReasonUnknown)
                 {
                     ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                     // The wire numbers 0 to 3 are fixed per member and are not taken from the
@@ -166,16 +166,16 @@ using ProtoBuf.Meta;
                     // changing these numbers does.
                     switch (val)
                     {
-                        case ReportReason.AGGRESSIVE:
+                        case ReportReason.ReportReasonUnknown:
                             ProtoWriter.WriteInt32(0, writer);
                             break;
-                        case ReportReason.DISRESPECTFUL:
+                        case ReportReason.OffensiveChat:
                             ProtoWriter.WriteInt32(1, writer);
                             break;
-                        case ReportReason.SPAM:
+                        case ReportReason.OffensivePlayerName:
                             ProtoWriter.WriteInt32(2, writer);
                             break;
-                        case ReportReason.ABUSIVE_LANGUAGE:
+                        case ReportReason.OffensiveAllianceName:
                             ProtoWriter.WriteInt32(3, writer);
                             break;
                         default:
@@ -257,16 +257,16 @@ using ProtoBuf.Meta;
                                 switch ((fieldNumber = reader.ReadInt32()))
                                 {
                                     case 0:
-                                        val = ReportReason.AGGRESSIVE;
+                                        val = ReportReason.ReportReasonUnknown;
                                         break;
                                     case 1:
-                                        val = ReportReason.DISRESPECTFUL;
+                                        val = ReportReason.OffensiveChat;
                                         break;
                                     case 2:
-                                        val = ReportReason.SPAM;
+                                        val = ReportReason.OffensivePlayerName;
                                         break;
                                     case 3:
-                                        val = ReportReason.ABUSIVE_LANGUAGE;
+                                        val = ReportReason.OffensiveAllianceName;
                                         break;
                                     default:
                                         // Wire numbers other than 0 to 3 throw. The default

@@ -42,9 +42,9 @@ using com.torvinex.wolf.admin;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 switch (_e)
                 {
-                    case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-                    case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME_PER_USER: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-                    case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME_PER_ALLIANCE: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+                    case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.MultiUse: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                    case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleUse: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                    case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleGroupUse: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
                     // Any value other than the three members throws, so a PromoCodeTO whose
                     // redemptionType holds none of them cannot be written at all.
                     default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, _e); break;
@@ -176,9 +176,9 @@ using com.torvinex.wolf.admin;
                             int _ix = source.ReadInt32();
                             switch (_ix)
                             {
-                                case 1: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME; break;
-                                case 2: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME_PER_USER; break;
-                                case 3: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME_PER_ALLIANCE; break;
+                                case 1: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.MultiUse; break;
+                                case 2: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleUse; break;
+                                case 3: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleGroupUse; break;
                                 default: source.ThrowEnumException(typeof(com.torvinex.wolf.admin.PromoCodeTO.RedemptionType), _ix); break; // throws
                             }
                             _ref.redemptionType = _tmpenum;
@@ -268,9 +268,9 @@ using com.torvinex.wolf.admin;
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (obj)
             {
-                case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-                case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME_PER_USER: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-                case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME_PER_ALLIANCE: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+                case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.MultiUse: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleUse: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleGroupUse: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
                 default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj); break;
             }
         } // end Write(com.torvinex.wolf.admin.PromoCodeTO.RedemptionType obj, ProtoBuf.ProtoWriter dest)
@@ -284,9 +284,9 @@ using com.torvinex.wolf.admin;
             int _ix = source.ReadInt32();
             switch (_ix)
             {
-                case 1: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME; break;
-                case 2: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME_PER_USER; break;
-                case 3: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME_PER_ALLIANCE; break;
+                case 1: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.MultiUse; break;
+                case 2: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleUse; break;
+                case 3: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleGroupUse; break;
                 // The assignment after the throw only satisfies definite assignment for _tmpenum;
                 // this line never completes normally.
                 default: source.ThrowEnumException(typeof(com.torvinex.wolf.admin.PromoCodeTO.RedemptionType), _ix); _tmpenum = default(com.torvinex.wolf.admin.PromoCodeTO.RedemptionType); break; // throws

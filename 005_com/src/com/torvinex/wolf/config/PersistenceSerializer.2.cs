@@ -619,7 +619,7 @@ using com.torvinex.wolf.config;
             var tmp = value.type;
             // CONDITION is the default and is never written, so a missing field 3 must read back
             // as CONDITION.
-            if(tmp != com.torvinex.wolf.config.CampaignNodeType.CONDITION)
+            if(tmp != com.torvinex.wolf.config.CampaignNodeType.UnknownCampaignNodeType)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 // The wire numbers come from this switch, not from the enum's underlying values.
@@ -628,19 +628,19 @@ using com.torvinex.wolf.config;
                 // A value outside the listed members, such as a cast integer, throws instead of
                 // being written.
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp); break;
-                case com.torvinex.wolf.config.CampaignNodeType.CONDITION: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.REWARD: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.VICTORY: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.VILLAGE: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.OVERVIEW: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.WAIT_FOR_S2S: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.WORLD_MAP: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.CAMPAIGN: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.DEFEAT: global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.GROUP: global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.RESCUE_CONFIRMATION: global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.SHOW_MESSAGE: global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.TROOP_SELECTION: global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnknownCampaignNodeType: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.PvE_Attack: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.PvP: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.Story: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.PvE_Defense: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnusedCampaignNodeType1: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnusedCampaignNodeType2: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnusedCampaignNodeType3: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnusedCampaignNodeType4: global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnusedCampaignNodeType5: global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnusedCampaignNodeType6: global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnusedCampaignNodeType7: global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnusedCampaignNodeType8: global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest); break;
                 }
             }
         }

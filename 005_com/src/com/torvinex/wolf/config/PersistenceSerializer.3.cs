@@ -11,19 +11,19 @@ using com.torvinex.wolf.config;
       LayoutEntityType type = value.type;
       // BUILDING, at wire value 0, is treated as the default and is never written. A record with
       // no field 1 reads back with whatever type a new LayoutEntityTO starts with.
-      if (type != LayoutEntityType.BUILDING) {
+      if (type != LayoutEntityType.UnknownEntityType) {
         // Wire values come from this mapping, not from the enum's numeric values. Reordering the
         // enum members changes nothing on the wire, but changing these numbers breaks saved data.
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         LayoutEntityType layoutEntityType = type;
         switch (layoutEntityType) {
-          case LayoutEntityType.BUILDING:
+          case LayoutEntityType.UnknownEntityType:
             ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             break;
-          case LayoutEntityType.DERBIS:
+          case LayoutEntityType.Building:
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             break;
-          case LayoutEntityType.OBSTACLE:
+          case LayoutEntityType.Troop:
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             break;
           default:
@@ -98,13 +98,13 @@ using com.torvinex.wolf.config;
             int num1 = reader.ReadInt32();
             switch (num1) {
               case 0:
-                layoutEntityType = LayoutEntityType.BUILDING;
+                layoutEntityType = LayoutEntityType.UnknownEntityType;
                 break;
               case 1:
-                layoutEntityType = LayoutEntityType.DERBIS;
+                layoutEntityType = LayoutEntityType.Building;
                 break;
               case 2:
-                layoutEntityType = LayoutEntityType.OBSTACLE;
+                layoutEntityType = LayoutEntityType.Troop;
                 break;
               default:
                 // An unknown wire value such as 3 throws, so this code cannot load records holding
@@ -214,13 +214,13 @@ using com.torvinex.wolf.config;
     private static void Write(LayoutEntityType value, ProtoBuf.ProtoWriter writer) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
       switch (value) {
-        case LayoutEntityType.BUILDING:
+        case LayoutEntityType.UnknownEntityType:
           ProtoBuf.ProtoWriter.WriteInt32(0, writer);
           break;
-        case LayoutEntityType.DERBIS:
+        case LayoutEntityType.Building:
           ProtoBuf.ProtoWriter.WriteInt32(1, writer);
           break;
-        case LayoutEntityType.OBSTACLE:
+        case LayoutEntityType.Troop:
           ProtoBuf.ProtoWriter.WriteInt32(2, writer);
           break;
         default:
@@ -238,13 +238,13 @@ using com.torvinex.wolf.config;
       int num = reader.ReadInt32();
       switch (num) {
         case 0:
-          layoutEntityType = LayoutEntityType.BUILDING;
+          layoutEntityType = LayoutEntityType.UnknownEntityType;
           break;
         case 1:
-          layoutEntityType = LayoutEntityType.DERBIS;
+          layoutEntityType = LayoutEntityType.Building;
           break;
         case 2:
-          layoutEntityType = LayoutEntityType.OBSTACLE;
+          layoutEntityType = LayoutEntityType.Troop;
           break;
         default:
           reader.ThrowEnumException(typeof (LayoutEntityType), num);

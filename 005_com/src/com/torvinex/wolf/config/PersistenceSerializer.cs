@@ -9,24 +9,24 @@ using com.torvinex.wolf.config;
             // name, so reordering or renumbering the C# enum does not change the encoding. A new
             // member needs a branch here and in Read, or it throws.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-            if (value == com.torvinex.wolf.config.AbilityAnimationType.CAST_FINISH) { global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.ACTIVE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.MOVE_TO_TARGET) { global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.TARGET_HIT_ONCE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.END) { global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.START) { global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.CHANNELING_FINISH) { global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.CHANNELING_INTERRUPT) { global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.CHARGING) { global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.CRITICAL_HIT_ONCE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.EVADE_ONCE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.FIRE_GUIDED_ONCE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.FIRE_LINEAR_PROJECTILE_ONCE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.FIRE_PASSIVE_PROJECTILE_ONCE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)13, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.HIT_ONCE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)14, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.SOURCE_HIT_ONCE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)15, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.SPLASH_HIT_ONCE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)16, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityAnimationType.SUCCESSFUL_HIT_ONCE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)17, dest); }
+            if (value == com.torvinex.wolf.config.AbilityAnimationType.Attack) { global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.SecondaryAttack) { global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.Idle) { global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.Celebrate) { global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.Yawn) { global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.Prey) { global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.Talk) { global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.Sleep) { global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.Awake) { global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.Travel) { global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.UnsetAnimation) { global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType11) { global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType12) { global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType13) { global::ProtoBuf.ProtoWriter.WriteInt32((int)13, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType14) { global::ProtoBuf.ProtoWriter.WriteInt32((int)14, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType15) { global::ProtoBuf.ProtoWriter.WriteInt32((int)15, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType16) { global::ProtoBuf.ProtoWriter.WriteInt32((int)16, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType17) { global::ProtoBuf.ProtoWriter.WriteInt32((int)17, dest); }
             else global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
         }
 
@@ -36,24 +36,24 @@ using com.torvinex.wolf.config;
             {
                 // Keys 0 to 17 mirror the numbers used in Write. Any other key, including a
                 // negative one, throws rather than producing an undefined enum value.
-                if (key == 0) { value = com.torvinex.wolf.config.AbilityAnimationType.CAST_FINISH; }
-                else if (key == 1) { value = com.torvinex.wolf.config.AbilityAnimationType.ACTIVE; }
-                else if (key == 2) { value = com.torvinex.wolf.config.AbilityAnimationType.MOVE_TO_TARGET; }
-                else if (key == 3) { value = com.torvinex.wolf.config.AbilityAnimationType.TARGET_HIT_ONCE; }
-                else if (key == 4) { value = com.torvinex.wolf.config.AbilityAnimationType.END; }
-                else if (key == 5) { value = com.torvinex.wolf.config.AbilityAnimationType.START; }
-                else if (key == 6) { value = com.torvinex.wolf.config.AbilityAnimationType.CHANNELING_FINISH; }
-                else if (key == 7) { value = com.torvinex.wolf.config.AbilityAnimationType.CHANNELING_INTERRUPT; }
-                else if (key == 8) { value = com.torvinex.wolf.config.AbilityAnimationType.CHARGING; }
-                else if (key == 9) { value = com.torvinex.wolf.config.AbilityAnimationType.CRITICAL_HIT_ONCE; }
-                else if (key == 10) { value = com.torvinex.wolf.config.AbilityAnimationType.EVADE_ONCE; }
-                else if (key == 11) { value = com.torvinex.wolf.config.AbilityAnimationType.FIRE_GUIDED_ONCE; }
-                else if (key == 12) { value = com.torvinex.wolf.config.AbilityAnimationType.FIRE_LINEAR_PROJECTILE_ONCE; }
-                else if (key == 13) { value = com.torvinex.wolf.config.AbilityAnimationType.FIRE_PASSIVE_PROJECTILE_ONCE; }
-                else if (key == 14) { value = com.torvinex.wolf.config.AbilityAnimationType.HIT_ONCE; }
-                else if (key == 15) { value = com.torvinex.wolf.config.AbilityAnimationType.SOURCE_HIT_ONCE; }
-                else if (key == 16) { value = com.torvinex.wolf.config.AbilityAnimationType.SPLASH_HIT_ONCE; }
-                else if (key == 17) { value = com.torvinex.wolf.config.AbilityAnimationType.SUCCESSFUL_HIT_ONCE; }
+                if (key == 0) { value = com.torvinex.wolf.config.AbilityAnimationType.Attack; }
+                else if (key == 1) { value = com.torvinex.wolf.config.AbilityAnimationType.SecondaryAttack; }
+                else if (key == 2) { value = com.torvinex.wolf.config.AbilityAnimationType.Idle; }
+                else if (key == 3) { value = com.torvinex.wolf.config.AbilityAnimationType.Celebrate; }
+                else if (key == 4) { value = com.torvinex.wolf.config.AbilityAnimationType.Yawn; }
+                else if (key == 5) { value = com.torvinex.wolf.config.AbilityAnimationType.Prey; }
+                else if (key == 6) { value = com.torvinex.wolf.config.AbilityAnimationType.Talk; }
+                else if (key == 7) { value = com.torvinex.wolf.config.AbilityAnimationType.Sleep; }
+                else if (key == 8) { value = com.torvinex.wolf.config.AbilityAnimationType.Awake; }
+                else if (key == 9) { value = com.torvinex.wolf.config.AbilityAnimationType.Travel; }
+                else if (key == 10) { value = com.torvinex.wolf.config.AbilityAnimationType.UnsetAnimation; }
+                else if (key == 11) { value = com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType11; }
+                else if (key == 12) { value = com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType12; }
+                else if (key == 13) { value = com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType13; }
+                else if (key == 14) { value = com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType14; }
+                else if (key == 15) { value = com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType15; }
+                else if (key == 16) { value = com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType16; }
+                else if (key == 17) { value = com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType17; }
                 else source.ThrowEnumException(typeof(com.torvinex.wolf.config.AbilityAnimationType), key);
             }
             return value;
@@ -379,11 +379,11 @@ using com.torvinex.wolf.config;
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             // Wire numbers start at 1. No member maps to 0, so a 0 read back throws.
-            if (value == com.torvinex.wolf.config.AbilityTag.Geometry) { global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityTag.Melee) { global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityTag.Projectile) { global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityTag.Stealth) { global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityTag.Weapon) { global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); }
+            if (value == com.torvinex.wolf.config.AbilityTag.Primary) { global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityTag.SpawnAnyDir) { global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityTag.SpawnOnTarget) { global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityTag.PreferenceOnly) { global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityTag.ManualCast) { global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); }
             else global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
         }
 
@@ -392,11 +392,11 @@ using com.torvinex.wolf.config;
             int key = source.ReadInt32();
             {
                 // Keys 1 to 5 mirror Write. A 0 or any other key throws.
-                if (key == 1) { value = com.torvinex.wolf.config.AbilityTag.Geometry; }
-                else if (key == 2) { value = com.torvinex.wolf.config.AbilityTag.Melee; }
-                else if (key == 3) { value = com.torvinex.wolf.config.AbilityTag.Projectile; }
-                else if (key == 4) { value = com.torvinex.wolf.config.AbilityTag.Stealth; }
-                else if (key == 5) { value = com.torvinex.wolf.config.AbilityTag.Weapon; }
+                if (key == 1) { value = com.torvinex.wolf.config.AbilityTag.Primary; }
+                else if (key == 2) { value = com.torvinex.wolf.config.AbilityTag.SpawnAnyDir; }
+                else if (key == 3) { value = com.torvinex.wolf.config.AbilityTag.SpawnOnTarget; }
+                else if (key == 4) { value = com.torvinex.wolf.config.AbilityTag.PreferenceOnly; }
+                else if (key == 5) { value = com.torvinex.wolf.config.AbilityTag.ManualCast; }
                 else source.ThrowEnumException(typeof(com.torvinex.wolf.config.AbilityTag), key);
             }
             return value;
@@ -406,9 +406,9 @@ using com.torvinex.wolf.config;
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             // Wire numbers 0 to 2, matched by name. A new member needs a branch here and in Read.
-            if (value == com.torvinex.wolf.config.AbilityTargets.POSITION) { global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityTargets.ENTITY) { global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); }
-            else if (value == com.torvinex.wolf.config.AbilityTargets.NONE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); }
+            if (value == com.torvinex.wolf.config.AbilityTargets.Enemy) { global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityTargets.Friendly) { global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); }
+            else if (value == com.torvinex.wolf.config.AbilityTargets.Self) { global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); }
             else global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
         }
 
@@ -417,9 +417,9 @@ using com.torvinex.wolf.config;
             int key = source.ReadInt32();
             {
                 // Keys 0 to 2 mirror Write. Anything else throws.
-                if (key == 0) { value = com.torvinex.wolf.config.AbilityTargets.POSITION; }
-                else if (key == 1) { value = com.torvinex.wolf.config.AbilityTargets.ENTITY; }
-                else if (key == 2) { value = com.torvinex.wolf.config.AbilityTargets.NONE; }
+                if (key == 0) { value = com.torvinex.wolf.config.AbilityTargets.Enemy; }
+                else if (key == 1) { value = com.torvinex.wolf.config.AbilityTargets.Friendly; }
+                else if (key == 2) { value = com.torvinex.wolf.config.AbilityTargets.Self; }
                 else source.ThrowEnumException(typeof(com.torvinex.wolf.config.AbilityTargets), key);
             }
             return value;

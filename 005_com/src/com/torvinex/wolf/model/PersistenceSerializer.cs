@@ -28,18 +28,18 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		// The NORMAL member is not written, so a reader gets whatever default the type holds when
 		// field 3 is absent. Any value outside the three listed members throws rather than writing
 		// a raw number.
-		if (type != com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_NORMAL) {
+		if (type != com.torvinex.wolf.model.AllianceTO.AllianceType.Open) {
 			// Tag byte is (3 << 3) | 0 = 0x18, with the varint wire type.
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			com.torvinex.wolf.model.AllianceTO.AllianceType typeValue = type;
 			switch (typeValue) {
-				case com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_NORMAL:
+				case com.torvinex.wolf.model.AllianceTO.AllianceType.Open:
 					ProtoWriter.WriteInt32((int)(0), writer);
 					break;
-				case com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_TITAN_DIED:
+				case com.torvinex.wolf.model.AllianceTO.AllianceType.Closed:
 					ProtoWriter.WriteInt32((int)(1), writer);
 					break;
-				case com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_TITAN_ALIVE:
+				case com.torvinex.wolf.model.AllianceTO.AllianceType.ByRequest:
 					ProtoWriter.WriteInt32((int)(2), writer);
 					break;
 				default:
@@ -164,17 +164,17 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		}
 		com.torvinex.wolf.model.VerificationType verification = default(com.torvinex.wolf.model.VerificationType);
 		verification = instance.verification;
-		if (verification != com.torvinex.wolf.model.VerificationType.VERIFICATION_TYPE_AUTO) {
+		if (verification != com.torvinex.wolf.model.VerificationType.NotVerified) {
 			ProtoWriter.WriteFieldHeader(20, WireType.Variant, writer);
 			com.torvinex.wolf.model.VerificationType verificationValue = verification;
 			switch (verificationValue) {
-				case com.torvinex.wolf.model.VerificationType.VERIFICATION_TYPE_AUTO:
+				case com.torvinex.wolf.model.VerificationType.NotVerified:
 					ProtoWriter.WriteInt32((int)(0), writer);
 					break;
-				case com.torvinex.wolf.model.VerificationType.VERIFICATION_TYPE_MANUAL:
+				case com.torvinex.wolf.model.VerificationType.Verified:
 					ProtoWriter.WriteInt32((int)(1), writer);
 					break;
-				case com.torvinex.wolf.model.VerificationType.VERIFICATION_TYPE_CLOSED:
+				case com.torvinex.wolf.model.VerificationType.TorviNex:
 					ProtoWriter.WriteInt32((int)(2), writer);
 					break;
 				default:
@@ -258,13 +258,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					wireValue = reader.ReadInt32();
 					switch (wireValue) {
 						case 0:
-							typeValue = com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_NORMAL;
+							typeValue = com.torvinex.wolf.model.AllianceTO.AllianceType.Open;
 							break;
 						case 1:
-							typeValue = com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_TITAN_DIED;
+							typeValue = com.torvinex.wolf.model.AllianceTO.AllianceType.Closed;
 							break;
 						case 2:
-							typeValue = com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_TITAN_ALIVE;
+							typeValue = com.torvinex.wolf.model.AllianceTO.AllianceType.ByRequest;
 							break;
 						default:
 							// Wire values outside 0..2 throw. The assignment after the call is
@@ -466,13 +466,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					wireValue = reader.ReadInt32();
 					switch (wireValue) {
 						case 0:
-							verificationValue = com.torvinex.wolf.model.VerificationType.VERIFICATION_TYPE_AUTO;
+							verificationValue = com.torvinex.wolf.model.VerificationType.NotVerified;
 							break;
 						case 1:
-							verificationValue = com.torvinex.wolf.model.VerificationType.VERIFICATION_TYPE_MANUAL;
+							verificationValue = com.torvinex.wolf.model.VerificationType.Verified;
 							break;
 						case 2:
-							verificationValue = com.torvinex.wolf.model.VerificationType.VERIFICATION_TYPE_CLOSED;
+							verificationValue = com.torvinex.wolf.model.VerificationType.TorviNex;
 							break;
 						default:
 							reader.ThrowEnumException(typeof(com.torvinex.wolf.model.VerificationType), wireValue);
@@ -545,13 +545,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		com.torvinex.wolf.model.AllianceTO.AllianceType typeValue = value;
 		switch (typeValue) {
-			case com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_NORMAL:
+			case com.torvinex.wolf.model.AllianceTO.AllianceType.Open:
 				ProtoWriter.WriteInt32((int)(0), writer);
 				break;
-			case com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_TITAN_DIED:
+			case com.torvinex.wolf.model.AllianceTO.AllianceType.Closed:
 				ProtoWriter.WriteInt32((int)(1), writer);
 				break;
-			case com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_TITAN_ALIVE:
+			case com.torvinex.wolf.model.AllianceTO.AllianceType.ByRequest:
 				ProtoWriter.WriteInt32((int)(2), writer);
 				break;
 			default:
@@ -567,11 +567,11 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		wireValue = reader.ReadInt32();
 		switch (wireValue) {
 			case 0:
-				return com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_NORMAL;
+				return com.torvinex.wolf.model.AllianceTO.AllianceType.Open;
 			case 1:
-				return com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_TITAN_DIED;
+				return com.torvinex.wolf.model.AllianceTO.AllianceType.Closed;
 			case 2:
-				return com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_TITAN_ALIVE;
+				return com.torvinex.wolf.model.AllianceTO.AllianceType.ByRequest;
 			default:
 				reader.ThrowEnumException(typeof(com.torvinex.wolf.model.AllianceTO.AllianceType), wireValue);
 				return default(com.torvinex.wolf.model.AllianceTO.AllianceType);
