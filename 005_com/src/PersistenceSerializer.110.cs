@@ -295,7 +295,6 @@ private static void Write(com.torvinex.wolf.model.AllianceMembershipRequestTO in
 			Write(val_l11, dest);
 			ProtoWriter.EndSubItem(val_tok, dest);
 		}
-		ProtoWriter.AppendExtensionData(instance, dest);
 }
 private static com.torvinex.wolf.model.AllianceMembershipRequestTO Read(com.torvinex.wolf.model.AllianceMembershipRequestTO instance, global::ProtoBuf.ProtoReader source){
 			int fieldNumber;
@@ -409,7 +408,7 @@ private static com.torvinex.wolf.model.AllianceMembershipRequestTO Read(com.torv
 						}
 					default: {
 					if (instance == null) { instance = new com.torvinex.wolf.model.AllianceMembershipRequestTO(); ProtoReader.NoteObject(instance, source); }
-					source.AppendExtensionData(instance);
+					source.SkipField();
 						continue;
 					}
 				}

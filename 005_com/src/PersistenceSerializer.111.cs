@@ -90,7 +90,6 @@ using ProtoBuf.Meta;
 			}
 			// Unknown fields captured while reading are written last, so data from a newer schema
 			// passes through unchanged.
-			ProtoWriter.AppendExtensionData(obj, dest);
 		}
 		/// <summary>
 		/// The loop runs until ReadFieldHeader returns 0, which marks the end of the enclosing
@@ -150,7 +149,7 @@ using ProtoBuf.Meta;
 				break;
 				// Unrecognised field numbers are stored, not dropped, so they can be written back.
 				default: if(obj == null) { obj = new global::com.torvinex.wolf.model.AllianceMemberTO(); ProtoReader.NoteObject(obj, source); }
-				source.AppendExtensionData(obj); break;
+				source.SkipField(); break;
 			}
 		}
 			// A message with no fields still produces an instance, so callers never get null for a
@@ -191,7 +190,6 @@ using ProtoBuf.Meta;
 				ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest);
 				ProtoWriter.WriteString(obj.playerName, dest);
 			}
-			ProtoWriter.AppendExtensionData(obj, dest);
 		}
 		private static global::com.torvinex.wolf.model.AllianceProjectDonationTO Read(global::com.torvinex.wolf.model.AllianceProjectDonationTO obj, ProtoReader source) { while(source.ReadFieldHeader() > 0) {
 			switch(source.FieldNumber) {
@@ -220,7 +218,7 @@ using ProtoBuf.Meta;
 				if(playerName != null) obj.playerName = playerName;
 				break;
 				default: if(obj == null) { obj = new global::com.torvinex.wolf.model.AllianceProjectDonationTO(); ProtoReader.NoteObject(obj, source); }
-				source.AppendExtensionData(obj); break;
+				source.SkipField(); break;
 			}
 		}
 			if(obj == null) { obj = new global::com.torvinex.wolf.model.AllianceProjectDonationTO(); ProtoReader.NoteObject(obj, source); }
@@ -252,7 +250,6 @@ using ProtoBuf.Meta;
 					ProtoWriter.WriteString(item, dest);
 				}
 			}
-			ProtoWriter.AppendExtensionData(obj, dest);
 		}
 		private static global::com.torvinex.wolf.model.AllianceProjectStatusTO Read(global::com.torvinex.wolf.model.AllianceProjectStatusTO obj, ProtoReader source) { while(source.ReadFieldHeader() > 0) {
 			switch(source.FieldNumber) {
@@ -294,7 +291,7 @@ using ProtoBuf.Meta;
 				}
 				break;
 				default: if(obj == null) { obj = new global::com.torvinex.wolf.model.AllianceProjectStatusTO(); ProtoReader.NoteObject(obj, source); }
-				source.AppendExtensionData(obj); break;
+				source.SkipField(); break;
 			}
 		}
 			if(obj == null) { obj = new global::com.torvinex.wolf.model.AllianceProjectStatusTO(); ProtoReader.NoteObject(obj, source); }
@@ -318,7 +315,6 @@ using ProtoBuf.Meta;
 				ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
 				ProtoWriter.WriteInt32(obj.score, dest);
 			}
-			ProtoWriter.AppendExtensionData(obj, dest);
 		}
 		private static global::com.torvinex.wolf.model.AllianceSearchTO Read(global::com.torvinex.wolf.model.AllianceSearchTO obj, ProtoReader source) { while(source.ReadFieldHeader() > 0) {
 			switch(source.FieldNumber) {
@@ -339,7 +335,7 @@ using ProtoBuf.Meta;
 				obj.score = source.ReadInt32();
 				break;
 				default: if(obj == null) { obj = new global::com.torvinex.wolf.model.AllianceSearchTO(); ProtoReader.NoteObject(obj, source); }
-				source.AppendExtensionData(obj); break;
+				source.SkipField(); break;
 			}
 		}
 			if(obj == null) { obj = new global::com.torvinex.wolf.model.AllianceSearchTO(); ProtoReader.NoteObject(obj, source); }

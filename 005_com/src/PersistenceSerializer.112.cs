@@ -65,7 +65,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     // Unknown field numbers are stored on obj so that AppendExtensionData can
                     // write them back out, letting fields this code does not know survive a round
                     // trip.
-                    source.AppendExtensionData(obj);
+                    source.SkipField();
                     continue;
                 }
             }
@@ -183,7 +183,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteInt32(engineVersion, dest);
         }
         // Unknown fields captured on read are written last, after all known fields.
-        ProtoWriter.AppendExtensionData(obj, dest);
     }
     /// <summary>
     /// Reads a BattleReplayTO, merging into obj when given. A scalar field that appears more than
@@ -377,7 +376,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(created, source);
                         obj = created;
                     }
-                    source.AppendExtensionData(obj);
+                    source.SkipField();
                     continue;
                 }
             }
@@ -645,6 +644,5 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(36, global::ProtoBuf.WireType.String, dest);
             ProtoWriter.WriteString(chestWon, dest);
         }
-        ProtoWriter.AppendExtensionData(obj, dest);
     }
 }

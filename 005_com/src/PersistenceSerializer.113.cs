@@ -492,7 +492,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				value = new com.torvinex.wolf.model.BattleResultTO();
 				ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData(value);
+			source.SkipField();
 		}
 		if (object.ReferenceEquals(value, null))
 		{
@@ -541,7 +541,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		// Re-emits fields captured as extension data during a read, after all known fields.
-		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	
 	private static com.torvinex.wolf.model.BattleSetupTO Read(com.torvinex.wolf.model.BattleSetupTO value, ProtoBuf.ProtoReader source)
@@ -594,7 +593,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				value = new com.torvinex.wolf.model.BattleSetupTO();
 				ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData(value);
+			source.SkipField();
 		}
 		if (object.ReferenceEquals(value, null))
 		{
@@ -772,6 +771,5 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		}
 		// Extension data goes last, after field 9, keeping unknown fields from an earlier read in
 		// the output.
-		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 }

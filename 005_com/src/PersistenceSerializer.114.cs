@@ -90,7 +90,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         }
       }
     }
-    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   /// <summary>
@@ -127,7 +126,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         obj = new CompletedQuestCollectionTO();
         ProtoReader.NoteObject(obj, source);
       }
-      source.AppendExtensionData(obj);
+      source.SkipField();
     }
     // An empty message still yields an instance, never null, so callers get an empty collection
     // and not a missing one.
@@ -156,7 +155,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
       ProtoWriter.WriteInt64(val_completedTime, dest);
     }
     
-    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   private static com.torvinex.wolf.model.CompletedQuestTO Read(CompletedQuestTO obj, ProtoReader source) {
@@ -187,7 +185,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         obj = new CompletedQuestTO();
         ProtoReader.NoteObject(obj, source);
       }
-      source.AppendExtensionData(obj);
+      source.SkipField();
     }
     if(obj == null) {
       obj = new CompletedQuestTO();
@@ -227,7 +225,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
       ProtoWriter.WriteInt32(val_lastScore, dest);
     }
     
-    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   /// <summary>
@@ -288,7 +285,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         obj = new ContestHistoryTO();
         ProtoReader.NoteObject(obj, source);
       }
-      source.AppendExtensionData(obj);
+      source.SkipField();
     }
     if(obj == null) {
       obj = new ContestHistoryTO();
@@ -337,7 +334,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
       ProtoWriter.EndSubItem(val_2, dest);
     }
     
-    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   private static com.torvinex.wolf.model.ContestParticipantUpdateTO Read(ContestParticipantUpdateTO obj, ProtoReader source) {
@@ -410,7 +406,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         obj = new ContestParticipantUpdateTO();
         ProtoReader.NoteObject(obj, source);
       }
-      source.AppendExtensionData(obj);
+      source.SkipField();
     }
     if(obj == null) {
       obj = new ContestParticipantUpdateTO();
@@ -541,6 +537,5 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     }
     
     // Unknown fields captured at read time are emitted last, after all known fields.
-    ProtoWriter.AppendExtensionData(obj, dest);
   }
 }

@@ -183,7 +183,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 instance = new global::com.torvinex.wolf.model.ContestTO();
                 ProtoReader.NoteObject(instance, source);
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         // An empty message never enters the loop. This block still returns a fresh instance, so
         // callers get a non-null result even for zero bytes of input.
@@ -210,7 +210,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         }
         // Extension data gathered by Read goes out after the known fields, so unknown fields from
         // newer data are written back unchanged. Protobuf readers accept fields in any order.
-        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.model.EliteProgressTO Read(global::com.torvinex.wolf.model.EliteProgressTO instance, global::ProtoBuf.ProtoReader source)
@@ -232,7 +231,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 instance = new global::com.torvinex.wolf.model.EliteProgressTO();
                 ProtoReader.NoteObject(instance, source);
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         if (instance == null) {
             instance = new global::com.torvinex.wolf.model.EliteProgressTO();
@@ -268,7 +267,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
-        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.model.FixtureListTO Read(global::com.torvinex.wolf.model.FixtureListTO instance, global::ProtoBuf.ProtoReader source)
@@ -312,7 +310,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 instance = new global::com.torvinex.wolf.model.FixtureListTO();
                 ProtoReader.NoteObject(instance, source);
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         if (instance == null) {
             instance = new global::com.torvinex.wolf.model.FixtureListTO();
@@ -343,7 +341,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num90, dest);
         }
-        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.model.FixturesTO Read(global::com.torvinex.wolf.model.FixturesTO instance, global::ProtoBuf.ProtoReader source)
@@ -382,7 +379,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 instance = new global::com.torvinex.wolf.model.FixturesTO();
                 ProtoReader.NoteObject(instance, source);
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         if (instance == null) {
             instance = new global::com.torvinex.wolf.model.FixturesTO();
@@ -426,7 +423,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
             ProtoWriter.WriteString(val95, dest);
         }
-        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.model.FixtureTO Read(global::com.torvinex.wolf.model.FixtureTO instance, global::ProtoBuf.ProtoReader source)
@@ -496,7 +492,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 instance = new global::com.torvinex.wolf.model.FixtureTO();
                 ProtoReader.NoteObject(instance, source);
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         if (instance == null) {
             instance = new global::com.torvinex.wolf.model.FixtureTO();
@@ -533,7 +529,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             Write(val98, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
-        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.model.FullReplayTO Read(global::com.torvinex.wolf.model.FullReplayTO instance, global::ProtoBuf.ProtoReader source)
@@ -587,7 +582,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 instance = new global::com.torvinex.wolf.model.FullReplayTO();
                 ProtoReader.NoteObject(instance, source);
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         if (instance == null) {
             instance = new global::com.torvinex.wolf.model.FullReplayTO();
@@ -613,7 +608,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
-        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.model.InventoryCollectionTO Read(global::com.torvinex.wolf.model.InventoryCollectionTO instance, global::ProtoBuf.ProtoReader source)
@@ -646,7 +640,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 instance = new global::com.torvinex.wolf.model.InventoryCollectionTO();
                 ProtoReader.NoteObject(instance, source);
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         if (instance == null) {
             instance = new global::com.torvinex.wolf.model.InventoryCollectionTO();
@@ -678,6 +672,5 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt64(val101, dest);
         }
-        ProtoWriter.AppendExtensionData(instance, dest);
     }
 }

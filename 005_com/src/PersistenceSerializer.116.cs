@@ -54,7 +54,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     // Unknown field numbers are stored on the object, and the writers emit them
                     // again through AppendExtensionData. This way, data from a newer format
                     // survives a read, modify and write cycle.
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     continue;
             }
         }
@@ -106,7 +106,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(secondsToAchieveScore, writer);
         // Unknown fields kept from an earlier read are written last, after every known field.
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Same rules as the inventory reader: the object is created on the first header, field 1
@@ -176,7 +175,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         obj = new global::com.torvinex.wolf.model.KLProgressItemTO();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     continue;
             }
         }
@@ -207,7 +206,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             Write(obj.fixtures, writer);
             ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     private static global::com.torvinex.wolf.model.KLProgressTO Read(com.torvinex.wolf.model.KLProgressTO obj, global::ProtoBuf.ProtoReader reader) {
         for (int fieldNumber; ( fieldNumber = reader.ReadFieldHeader() ) > 0; ) {
@@ -261,7 +259,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         obj = new global::com.torvinex.wolf.model.KLProgressTO();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     continue;
             }
         }
@@ -383,7 +381,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             Write(obj.myAllianceItem, writer);
             ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     private static global::com.torvinex.wolf.model.LeaderboardDataTO Read(com.torvinex.wolf.model.LeaderboardDataTO obj, global::ProtoBuf.ProtoReader reader) {
         for (int fieldNumber; ( fieldNumber = reader.ReadFieldHeader() ) > 0; ) {
@@ -555,7 +552,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         obj = new global::com.torvinex.wolf.model.LeaderboardDataTO();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     continue;
             }
         }
@@ -625,6 +622,5 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed32, writer);
         ProtoBuf.ProtoWriter.WriteSingle(newY, writer);
         // Unknown fields from an earlier read are written after the five known fields.
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 }

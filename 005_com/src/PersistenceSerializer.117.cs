@@ -68,7 +68,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			}
 			// Any field number other than 1 to 5 is stored as extension data on the object, not
 			// dropped, so it can be re-emitted on write.
-			source.AppendExtensionData(obj);
+			source.SkipField();
 		}
 		// An empty message still yields a new instance with default members rather than null.
 		if (obj == null)
@@ -154,7 +154,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 		}
 		// Unknown fields captured on read are written back after the known ones, so data from
 		// newer versions survives a read-write round trip.
-		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
 	private static com.torvinex.wolf.model.NotificationPrefCollectionTO Read(com.torvinex.wolf.model.NotificationPrefCollectionTO obj, ProtoBuf.ProtoReader source)
@@ -171,7 +170,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoBuf.ProtoReader.NoteObject(created, source);
 					obj = created;
 				}
-				source.AppendExtensionData(obj);
+				source.SkipField();
 				continue;
 			}
 			if (obj == null)
@@ -296,7 +295,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 		int count = obj.count;
 		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteInt32(count, dest);
-		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
 	private static com.torvinex.wolf.model.OwnedBoostTO Read(com.torvinex.wolf.model.OwnedBoostTO obj, ProtoBuf.ProtoReader source)
@@ -337,7 +335,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoReader.NoteObject(created, source);
 				obj = created;
 			}
-			source.AppendExtensionData(obj);
+			source.SkipField();
 		}
 		if (obj == null)
 		{
@@ -375,7 +373,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
 	private static com.torvinex.wolf.model.PlayedCampaignGroupTO Read(com.torvinex.wolf.model.PlayedCampaignGroupTO obj, ProtoBuf.ProtoReader source)
@@ -434,7 +431,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoReader.NoteObject(created, source);
 				obj = created;
 			}
-			source.AppendExtensionData(obj);
+			source.SkipField();
 		}
 		if (obj == null)
 		{
@@ -466,7 +463,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
 	private static com.torvinex.wolf.model.PlayedCampaignNodeCollectionTO Read(com.torvinex.wolf.model.PlayedCampaignNodeCollectionTO obj, ProtoBuf.ProtoReader source)
@@ -484,7 +480,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoBuf.ProtoReader.NoteObject(created, source);
 					obj = created;
 				}
-				source.AppendExtensionData(obj);
+				source.SkipField();
 				continue;
 			}
 			if (obj == null)
@@ -565,7 +561,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
 	private static com.torvinex.wolf.model.PlayedCampaignNodeTO Read(com.torvinex.wolf.model.PlayedCampaignNodeTO obj, ProtoBuf.ProtoReader source)
@@ -653,7 +648,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoReader.NoteObject(created, source);
 				obj = created;
 			}
-			source.AppendExtensionData(obj);
+			source.SkipField();
 		}
 		if (obj == null)
 		{
@@ -686,7 +681,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 		uint tickCount = obj.tickCount;
 		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteUInt32(tickCount, dest);
-		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
 	private static com.torvinex.wolf.model.PlayerInputCameraTO Read(com.torvinex.wolf.model.PlayerInputCameraTO obj, ProtoBuf.ProtoReader source)
@@ -739,7 +733,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoReader.NoteObject(created, source);
 				obj = created;
 			}
-			source.AppendExtensionData(obj);
+			source.SkipField();
 		}
 		if (obj == null)
 		{
@@ -774,6 +768,5 @@ public sealed partial class PersistenceSerializer : TypeModel
 		int spellLevel = obj.spellLevel;
 		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteInt32(spellLevel, dest);
-		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 }

@@ -67,7 +67,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				value = new PlayerInputCastSpellTO();
 				ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData(value);
+			source.SkipField();
 		}
 		// An empty message, with no fields at all, still yields a fresh default object and never
 		// null.
@@ -113,7 +113,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, dest);
 			ProtoWriter.WriteSingle(num2, dest);
 		}
-		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	/// <summary>
@@ -160,7 +159,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				value = new PlayerInputCommandUnitTO();
 				ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData(value);
+			source.SkipField();
 		}
 		if (value == null)
 		{
@@ -192,7 +191,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
 			ProtoWriter.WriteString(buildingConfigId, dest);
 		}
-		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	private static PlayerInputDeployBuildingTO Read(PlayerInputDeployBuildingTO value, ProtoReader source)
@@ -236,7 +234,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				value = new PlayerInputDeployBuildingTO();
 				ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData(value);
+			source.SkipField();
 		}
 		if (value == null)
 		{
@@ -267,7 +265,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(squardId, dest);
 		}
-		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	private static PlayerInputDeploySquadTO Read(PlayerInputDeploySquadTO value, ProtoReader source)
@@ -307,7 +304,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				value = new PlayerInputDeploySquadTO();
 				ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData(value);
+			source.SkipField();
 		}
 		if (value == null)
 		{
@@ -497,7 +494,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			PersistenceSerializer.Write(commandUnit, dest);
 			ProtoWriter.EndSubItem(token5, dest);
 		}
-		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	private static PlayerInputTO Read(PlayerInputTO value, ProtoReader source)
@@ -648,7 +644,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				value = new PlayerInputTO();
 				ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData(value);
+			source.SkipField();
 		}
 		if (value == null)
 		{

@@ -129,7 +129,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 
         // Extension data goes last, after all known fields, so unknown fields captured on reading
         // are written back.
-        ProtoWriter.AppendExtensionData(item, writer);
     }
 
     private static com.torvinex.wolf.model.PlayerLeaderBoardItemTO Read(com.torvinex.wolf.model.PlayerLeaderBoardItemTO item, ProtoReader reader) {
@@ -229,7 +228,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoReader.NoteObject(item, reader);
                 }
 
-                reader.AppendExtensionData(item);
+                reader.SkipField();
             }
         }
 
@@ -372,7 +371,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             }
         }
 
-        ProtoWriter.AppendExtensionData(player, writer);
     }
 
     /// <summary>
@@ -589,7 +587,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoReader.NoteObject(player, reader);
                 }
 
-                reader.AppendExtensionData(player);
+                reader.SkipField();
             }
         }
 

@@ -424,7 +424,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         // Extension data is appended last so that fields this type does not declare, but which
         // were captured when the message was read, are written back out. A save/load round trip
         // then keeps them.
-        ProtoBuf.ProtoWriter.AppendExtensionData(((ProtoBuf.IExtensible)publicInstance), writer);
     }
 }
 

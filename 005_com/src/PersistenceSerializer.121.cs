@@ -265,7 +265,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     // as extension data rather than dropped, so they survive a read followed by a
                     // write. This requires ProfileExtraTO to implement IExtensible, or the cast
                     // throws.
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+                    source.SkipField();
                     break;
             }
         }
@@ -466,7 +466,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         }
         // Extension data is appended after the known fields, so unknown fields picked up on read
         // are written back. This requires ProfileTO to implement IExtensible.
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
     }
 }
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -74,7 +74,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 																									// extension store; the matching writer appends them
 																									// again, so data from a newer schema survives a
 																									// load-save round trip.
-																									reader.AppendExtensionData(obj);
+																									reader.SkipField();
 																								}
 																								else
 																								{
@@ -438,7 +438,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(secondsToAchieveScore, writer);
 		// Extension data captured on read is appended last, after the known fields.
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -465,7 +464,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 								global::ProtoBuf.ProtoReader.NoteObject(_new, reader);
 								obj = _new;
 							}
-							reader.AppendExtensionData(obj);
+							reader.SkipField();
 						}
 						else
 						{
@@ -556,7 +555,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				}
 			}
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -577,7 +575,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					global::ProtoBuf.ProtoReader.NoteObject(_new, reader);
 					obj = _new;
 				}
-				reader.AppendExtensionData(obj);
+				reader.SkipField();
 			}
 			else
 			{
@@ -719,7 +717,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			}
 		}
 		// Unknown fields from the last read are written back after the known ones.
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -749,7 +746,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 								global::ProtoBuf.ProtoReader.NoteObject(_new, reader);
 								obj = _new;
 							}
-							reader.AppendExtensionData(obj);
+							reader.SkipField();
 						}
 						else
 						{
@@ -998,7 +995,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				}
 			}
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -1019,7 +1015,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					global::ProtoBuf.ProtoReader.NoteObject(_new, reader);
 					obj = _new;
 				}
-				reader.AppendExtensionData(obj);
+				reader.SkipField();
 			}
 			else
 			{

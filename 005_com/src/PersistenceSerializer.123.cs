@@ -33,7 +33,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 		}
 		// Unknown fields captured on read are appended after the known ones. This lets data from
 		// newer layouts survive a read-then-write round trip.
-		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
     /// <summary>
@@ -84,7 +83,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new RoosterCollectionTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         // Reached when the message had no fields at all.
@@ -119,7 +118,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 		}
-		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
     /// <summary>
@@ -160,7 +158,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new RoosterDataTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         if (obj == null)
@@ -189,7 +187,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.EndSubItem(token3, dest);
             }
         }
-        ProtoWriter.AppendExtensionData(obj, dest);
     }
 
     /// <summary>
@@ -229,7 +226,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new StatCollectionTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         if (obj == null)
@@ -258,7 +255,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.EndSubItem(token3, dest);
             }
         }
-        ProtoWriter.AppendExtensionData(obj, dest);
     }
 
     /// <summary>
@@ -299,7 +295,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new StatsByTimeCollectionTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         if (obj == null)
@@ -336,7 +332,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.EndSubItem(token3, dest);
             }
 		}
-        ProtoWriter.AppendExtensionData(obj, dest);
     }
 
     /// <summary>
@@ -386,7 +381,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new StatsByTimeTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         if (obj == null)
@@ -417,7 +412,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 		}
-		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
     /// <summary>
@@ -457,7 +451,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new StatTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         if (obj == null)
@@ -491,7 +485,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
             ProtoWriter.WriteSingle(val, dest);
         }
-        ProtoWriter.AppendExtensionData(obj, dest);
     }
 
     /// <summary>
@@ -530,7 +523,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new SurvivingBuildingTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         if (obj == null)
@@ -559,7 +552,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.EndSubItem(token3, dest);
             }
 		}
-        ProtoWriter.AppendExtensionData(obj, dest);
     }
 
     /// <summary>
@@ -599,7 +591,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new TimelineStatusesTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         if (obj == null)
@@ -671,7 +663,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(val, dest);
 		}
-		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
     /// <summary>
@@ -745,7 +736,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new TimelineStatusTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         if (obj == null)

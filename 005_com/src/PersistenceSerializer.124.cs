@@ -40,7 +40,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         }
         // Unknown fields kept from an earlier read are written again after the known ones. This
         // lets data from field numbers this code does not handle survive a load and save cycle.
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     /// <summary>
     /// obj may be null. It is created on the first field, or at the end, so an empty message still
@@ -77,7 +76,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // Field numbers not handled above drop out of the switch and are stored as extension
             // data on the object rather than skipped.
             if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TitanLevelsTO(), source);
-            source.AppendExtensionData(obj);
+            source.SkipField();
         }
         if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TitanLevelsTO(), source);
         return (global::com.torvinex.wolf.model.TitanLevelsTO) obj;
@@ -114,7 +113,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32((int) def_experience, dest);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     /// <summary>
     /// Fields may arrive in any order. If a scalar field repeats, the last value read wins.
@@ -155,7 +153,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
             }
             if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TitanLevelTO(), source);
-            source.AppendExtensionData(obj);
+            source.SkipField();
         }
         if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TitanLevelTO(), source);
         return (global::com.torvinex.wolf.model.TitanLevelTO) obj;
@@ -177,7 +175,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.EndSubItem(token_, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::com.torvinex.wolf.model.TroopDonationCollectionTO Read(global::com.torvinex.wolf.model.TroopDonationCollectionTO obj, global::ProtoBuf.ProtoReader source) {
         int num;
@@ -202,7 +199,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
             }
             if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopDonationCollectionTO(), source);
-            source.AppendExtensionData(obj);
+            source.SkipField();
         }
         if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopDonationCollectionTO(), source);
         return (global::com.torvinex.wolf.model.TroopDonationCollectionTO) obj;
@@ -248,7 +245,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             PersistenceSerializer.Write(tmp_2, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(token_, dest);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::com.torvinex.wolf.model.TroopDonationTO Read(global::com.torvinex.wolf.model.TroopDonationTO obj, global::ProtoBuf.ProtoReader source) {
         int num;
@@ -307,7 +303,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
             }
             if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopDonationTO(), source);
-            source.AppendExtensionData(obj);
+            source.SkipField();
         }
         if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopDonationTO(), source);
         return (global::com.torvinex.wolf.model.TroopDonationTO) obj;
@@ -329,7 +325,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.EndSubItem(token_, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::com.torvinex.wolf.model.TroopLevelsTO Read(global::com.torvinex.wolf.model.TroopLevelsTO obj, global::ProtoBuf.ProtoReader source) {
         int num;
@@ -354,7 +349,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
             }
             if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopLevelsTO(), source);
-            source.AppendExtensionData(obj);
+            source.SkipField();
         }
         if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopLevelsTO(), source);
         return (global::com.torvinex.wolf.model.TroopLevelsTO) obj;
@@ -400,7 +395,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64((long) def_upgradeStartTime, dest);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     /// <summary>
     /// Missing fields keep the starting values of the TroopLevelTO being filled.
@@ -455,7 +449,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
             }
             if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopLevelTO(), source);
-            source.AppendExtensionData(obj);
+            source.SkipField();
         }
         if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopLevelTO(), source);
         return (global::com.torvinex.wolf.model.TroopLevelTO) obj;
@@ -517,7 +511,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             PersistenceSerializer.Write(tmp_titanLevels, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(token_, dest);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::com.torvinex.wolf.model.VillageSnapshotTO Read(global::com.torvinex.wolf.model.VillageSnapshotTO obj, global::ProtoBuf.ProtoReader source) {
         int num;
@@ -569,7 +562,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // Unknown snapshot fields are kept as extension data and written again by the Write
             // overload.
             if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.VillageSnapshotTO(), source);
-            source.AppendExtensionData(obj);
+            source.SkipField();
         }
         if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.VillageSnapshotTO(), source);
         return (global::com.torvinex.wolf.model.VillageSnapshotTO) obj;

@@ -56,7 +56,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
             ProtoWriter.WriteString(lastBattleId, writer);
         }
-        ProtoWriter.AppendExtensionData(value, writer);
     }
 
     private static WarNodeProgressTO Read(WarNodeProgressTO value, ProtoReader reader)
@@ -121,7 +120,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // writes it out again. Fields 6 and 9 here, field 2 in the update type and field 1 in
             // the item type are not handled by name, so reusing those numbers would change what
             // older stored data decodes to.
-            reader.AppendExtensionData(value);
+            reader.SkipField();
         }
         // An empty message, with no fields at all, still yields a new instance, so a caller never
         // gets null back for a present sub-item.
@@ -246,7 +245,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
             ProtoWriter.WriteInt32(castleLevel, writer);
         }
-        ProtoWriter.AppendExtensionData(value, writer);
     }
 
     private static WarNodeTO Read(WarNodeTO value, ProtoReader reader)
@@ -342,7 +340,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 value.castleLevel = reader.ReadInt32();
                 continue;
             }
-            reader.AppendExtensionData(value);
+            reader.SkipField();
         }
         if (value == null)
         {
@@ -423,7 +421,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             Write(flag, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
-        ProtoWriter.AppendExtensionData(value, writer);
     }
 
     private static WarPlayerProgressTO Read(WarPlayerProgressTO value, ProtoReader reader)
@@ -518,7 +515,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
                 continue;
             }
-            reader.AppendExtensionData(value);
+            reader.SkipField();
         }
         if (value == null)
         {
@@ -554,7 +551,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
             ProtoWriter.WriteString(participantId, writer);
         }
-        ProtoWriter.AppendExtensionData(value, writer);
     }
 
     private static WarPlayerProgressUpdateTO Read(WarPlayerProgressUpdateTO value, ProtoReader reader)
@@ -595,7 +591,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
                 continue;
             }
-            reader.AppendExtensionData(value);
+            reader.SkipField();
         }
         if (value == null)
         {
@@ -664,6 +660,5 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(forfeited, writer);
         }
-        ProtoWriter.AppendExtensionData(value, writer);
     }
 }

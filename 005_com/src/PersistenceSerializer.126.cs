@@ -100,7 +100,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             }
             // Fields this model does not know are stored on the object. The matching Write emits
             // them again through AppendExtensionData, so they survive a read/write round trip.
-            b.AppendExtensionData((ProtoBuf.IExtensible) a);
+            b.SkipField();
         }
         // A message with no fields at all still produces an object, so this method never returns
         // null.
@@ -139,7 +139,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.ProtoWriter.WriteString(associatedContestId, b);
         }
         // Unknown fields captured on read are written after the known ones.
-        ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) a, b);
     }
     /// <summary>
     /// Inverse of the Write above; a null a is replaced by a new instance, and a non-null a has
@@ -183,7 +182,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             if ((object) a == null) {
                 ProtoBuf.ProtoReader.NoteObject((object) (a = new com.torvinex.wolf.model.WarProgressTO()), b);
             }
-            b.AppendExtensionData((ProtoBuf.IExtensible) a);
+            b.SkipField();
         }
         if ((object) a == null) {
             ProtoBuf.ProtoReader.NoteObject((object) (a = new com.torvinex.wolf.model.WarProgressTO()), b);

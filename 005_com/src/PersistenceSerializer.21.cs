@@ -189,7 +189,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             }
         }
         // Extension data captured during Read is written after the known fields.
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
     private static com.torvinex.wolf.commands.AllianceLeagueChangeTO Read(com.torvinex.wolf.commands.AllianceLeagueChangeTO instance, ProtoReader source)
     {
@@ -216,7 +215,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     instance = new com.torvinex.wolf.commands.AllianceLeagueChangeTO();
                     ProtoReader.NoteObject(instance, source);
                 }
-                source.AppendExtensionData((IExtensible)instance);
+                source.SkipField();
                 break;
         }
         if((object)instance == null) {
@@ -270,7 +269,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.WriteString(value, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
     private static com.torvinex.wolf.commands.AllianceProjectDonationNotifcationTO Read(com.torvinex.wolf.commands.AllianceProjectDonationNotifcationTO instance, ProtoReader source)
     {
@@ -321,7 +319,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     instance = new com.torvinex.wolf.commands.AllianceProjectDonationNotifcationTO();
                     ProtoReader.NoteObject(instance, source);
                 }
-                source.AppendExtensionData((IExtensible)instance);
+                source.SkipField();
                 break;
         }
         if((object)instance == null) {
@@ -469,7 +467,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 }
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
     private static com.torvinex.wolf.commands.BatchReq Read(com.torvinex.wolf.commands.BatchReq instance, ProtoReader source)
     {
@@ -611,7 +608,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     instance = new com.torvinex.wolf.commands.BatchReq();
                     ProtoReader.NoteObject(instance, source);
                 }
-                source.AppendExtensionData((IExtensible)instance);
+                source.SkipField();
                 break;
         }
         if((object)instance == null) {

@@ -143,7 +143,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		}
 		// Unknown fields captured by Read go after the known ones, so a message from a newer
 		// schema round-trips without loss.
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -331,7 +330,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					}
 					// Field numbers this type does not know are stored on obj rather than skipped,
 					// so Write can emit them again.
-					reader.AppendExtensionData(obj);
+					reader.SkipField();
 					break;
 			}
 		}
@@ -367,7 +366,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
 			global::ProtoBuf.ProtoWriter.WriteString(titanId, writer);
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -414,7 +412,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						global::ProtoBuf.ProtoReader.NoteObject(changeBuildingTO, reader);
 						obj = changeBuildingTO;
 					}
-					reader.AppendExtensionData(obj);
+					reader.SkipField();
 					break;
 			}
 		}
@@ -449,7 +447,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt64(eliteExpiryDate, writer);
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -495,7 +492,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						global::ProtoBuf.ProtoReader.NoteObject(eliteChangeTO, reader);
 						obj = eliteChangeTO;
 					}
-					reader.AppendExtensionData(obj);
+					reader.SkipField();
 					break;
 			}
 		}
@@ -645,7 +642,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(attackerOffensiveScore, writer);
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -856,7 +852,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						global::ProtoBuf.ProtoReader.NoteObject(matchMakingPickStats, reader);
 						obj = matchMakingPickStats;
 					}
-					reader.AppendExtensionData(obj);
+					reader.SkipField();
 					break;
 			}
 		}
@@ -884,6 +880,5 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
 			global::ProtoBuf.ProtoWriter.WriteString(lastGlobalChatId, writer);
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 }

@@ -38,7 +38,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         ProtoReader.NoteObject(local3, reader);
         obj = local3;
       }
-      reader.AppendExtensionData(obj);
+      reader.SkipField();
     }
     // obj is still null here only when no fields were read and no instance was passed in.
     if (obj == null) {
@@ -323,7 +323,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
     }
     // Written last, this writes back the unknown fields kept on obj from an earlier read, so they
     // survive a read-write round trip.
-    ProtoWriter.AppendExtensionData(obj, writer);
   }
 
 }

@@ -377,7 +377,7 @@ using ProtoBuf.Meta;
                 // away, so data written by a newer schema survives a read followed by a write.
                 // This relies on NotificationTO implementing IExtensible; the cast throws if it
                 // does not.
-                reader.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                reader.SkipField();
             }
             // An empty message, or one with no fields at all, still yields a fresh NotificationTO,
             // so callers never receive null.
@@ -504,7 +504,6 @@ using ProtoBuf.Meta;
             }
             // Fields kept from an earlier read are appended after the known fields, which
             // preserves data this build does not understand.
-            ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) instance, writer);
         }
         
         /// <summary>
@@ -547,7 +546,7 @@ using ProtoBuf.Meta;
                 }
                 // Fields other than 1 and 2 are kept as extension data so they can be written back
                 // out later.
-                reader.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                reader.SkipField();
             }
             // With no fields present, a new empty PlayerOnlineTO is returned, never null.
             if ((object)instance == null) {

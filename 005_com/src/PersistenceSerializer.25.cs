@@ -119,7 +119,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         }
         // This writes back any unknown fields captured by AppendExtensionData on read. Fields from
         // a peer with a newer layout survive a read-then-write round trip.
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Reads fields until ReadFieldHeader returns 0, which marks the end of the message or of the
@@ -315,7 +314,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;}
-                reader.AppendExtensionData(obj);break;
+                reader.SkipField();break;
             }
         // An empty message still yields a new instance, so this method never returns null.
         if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
@@ -459,7 +458,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
                 ProtoBuf.ProtoWriter.WriteString(value, writer);}
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Same lazy-create pattern as the other readers. Unknown fields go to extension data, and
@@ -496,7 +494,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqApproveMembership created = new com.torvinex.wolf.commands.ReqApproveMembership();
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;}
-                reader.AppendExtensionData(obj);break;
+                reader.SkipField();break;
             }
         if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqApproveMembership created = new com.torvinex.wolf.commands.ReqApproveMembership();
             ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -514,7 +512,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
                 ProtoBuf.ProtoWriter.WriteString(value, writer);}
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// A null string from the reader leaves contestNodeId unchanged. Anything besides field 1 is
@@ -536,7 +533,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqAttackContestNode created = new com.torvinex.wolf.commands.ReqAttackContestNode();
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;}
-                reader.AppendExtensionData(obj);break;
+                reader.SkipField();break;
             }
         if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqAttackContestNode created = new com.torvinex.wolf.commands.ReqAttackContestNode();
             ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -549,7 +546,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(com.torvinex.wolf.commands.ReqAttackMe obj, ProtoBuf.ProtoWriter writer){
         if((Object)obj.GetType() != typeof(com.torvinex.wolf.commands.ReqAttackMe)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqAttackMe), obj.GetType());
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Every field header lands in extension data, since no field number is mapped. Empty input
@@ -563,7 +559,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqAttackMe created = new com.torvinex.wolf.commands.ReqAttackMe();
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;}
-                reader.AppendExtensionData(obj);break;
+                reader.SkipField();break;
             }
         if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqAttackMe created = new com.torvinex.wolf.commands.ReqAttackMe();
             ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -605,6 +601,5 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         }
         // Extension data is appended after the known fields, so unknown fields from a newer peer
         // are passed through unchanged.
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 }

@@ -72,7 +72,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqBuyBuilding();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     // A message with no fields still yields a fresh default instance, never null.
@@ -96,7 +96,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
     }
     // Appends any unknown fields captured by Read, so data from newer senders survives a
     // read-write cycle.
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqBuyChest Read(com.torvinex.wolf.commands.ReqBuyChest instance, pb::ProtoReader reader) {
@@ -116,7 +115,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqBuyChest();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -143,7 +142,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       Write(typedInstance.purchaseResource, writer);
       pb::ProtoWriter.EndSubItem(token, writer);
     }
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   /// <summary>
@@ -186,7 +184,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqBuyResource();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -204,7 +202,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.String, writer);
       pb::ProtoWriter.WriteString(typedInstance.contestId, writer);
     }
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqCancelWaitingContest Read(com.torvinex.wolf.commands.ReqCancelWaitingContest instance, pb::ProtoReader reader) {
@@ -224,7 +221,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqCancelWaitingContest();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -247,7 +244,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.String, writer);
       pb::ProtoWriter.WriteString(typedInstance.contestTemplateId, writer);
     }
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqChallengeToContest Read(com.torvinex.wolf.commands.ReqChallengeToContest instance, pb::ProtoReader reader) {
@@ -276,7 +272,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqChallengeToContest();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -301,7 +297,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         pb::ProtoWriter.EndSubItem(token, writer);
       }
     }
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqChangeBuilding Read(com.torvinex.wolf.commands.ReqChangeBuilding instance, pb::ProtoReader reader) {
@@ -331,7 +326,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqChangeBuilding();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -353,7 +348,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.String, writer);
       pb::ProtoWriter.WriteString(typedInstance.newRole, writer);
     }
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqChangeRole Read(com.torvinex.wolf.commands.ReqChangeRole instance, pb::ProtoReader reader) {
@@ -382,7 +376,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqChangeRole();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -405,7 +399,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
     // startTime is a 64-bit varint. The reader must use ReadInt64 for field 3, or the value would
     // be cut to 32 bits.
     pb::ProtoWriter.WriteInt64(typedInstance.startTime, writer);
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqChargeBuilding Read(com.torvinex.wolf.commands.ReqChargeBuilding instance, pb::ProtoReader reader) {
@@ -440,7 +433,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqChargeBuilding();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -461,7 +454,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       Write(typedInstance.reward, writer);
       pb::ProtoWriter.EndSubItem(token, writer);
     }
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqClaimChest Read(com.torvinex.wolf.commands.ReqClaimChest instance, pb::ProtoReader reader) {
@@ -484,7 +476,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqClaimChest();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -500,7 +492,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
     // claimTime is always written, even when it is zero.
     pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, writer);
     pb::ProtoWriter.WriteInt64(typedInstance.claimTime, writer);
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqClaimLoginReward Read(com.torvinex.wolf.commands.ReqClaimLoginReward instance, pb::ProtoReader reader) {
@@ -519,7 +510,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqClaimLoginReward();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -537,7 +528,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.String, writer);
       pb::ProtoWriter.WriteString(typedInstance.allianceId, writer);
     }
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqClaimMembership Read(com.torvinex.wolf.commands.ReqClaimMembership instance, pb::ProtoReader reader) {
@@ -557,7 +547,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqClaimMembership();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -582,6 +572,5 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       Write(typedInstance.data, writer);
       pb::ProtoWriter.EndSubItem(token, writer);
     }
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 }

@@ -53,7 +53,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 // write.
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqClaimReward(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         // An empty message (no fields at all) still yields a new object, so this method never
@@ -84,7 +84,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         }
         // Extension data goes after the known fields. Protobuf readers accept fields in any order,
         // so this placement doesn't change how the message decodes.
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.commands.ReqCompleteQuest Read(global::com.torvinex.wolf.commands.ReqCompleteQuest instance, global::ProtoBuf.ProtoReader source)
@@ -103,7 +102,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqCompleteQuest(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqCompleteQuest(), source);
@@ -143,7 +142,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.EndSubItem(__token, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.commands.ReqConsumeInventory Read(global::com.torvinex.wolf.commands.ReqConsumeInventory instance, global::ProtoBuf.ProtoReader source)
@@ -176,7 +174,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqConsumeInventory(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqConsumeInventory(), source);
@@ -221,7 +219,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteString(propValue, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.commands.ReqConsumePurchase Read(global::com.torvinex.wolf.commands.ReqConsumePurchase instance, global::ProtoBuf.ProtoReader source)
@@ -261,7 +258,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqConsumePurchase(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqConsumePurchase(), source);
@@ -302,7 +299,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteInt64(propValue, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     /// <summary>
@@ -341,7 +337,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqContributeToAllianceProject(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqContributeToAllianceProject(), source);
@@ -366,7 +362,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteString(propValue, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.commands.ReqCreateAlliance Read(global::com.torvinex.wolf.commands.ReqCreateAlliance instance, global::ProtoBuf.ProtoReader source)
@@ -385,7 +380,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqCreateAlliance(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqCreateAlliance(), source);
@@ -440,7 +435,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     /// <summary>
@@ -498,7 +492,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqDonateTroop(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqDonateTroop(), source);
@@ -530,7 +524,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     /// <summary>
@@ -563,7 +556,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqEditVillage(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqEditVillage(), source);
@@ -603,7 +596,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     /// <summary>
@@ -644,7 +636,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqEnhanceTitan(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqEnhanceTitan(), source);
@@ -679,7 +671,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteString(propValue, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     /// <summary>
@@ -710,7 +701,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqFetchVillageLayout(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqFetchVillageLayout(), source);

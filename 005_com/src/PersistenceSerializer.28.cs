@@ -27,7 +27,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 		}
 		// Unknown fields captured by Read are written back last, so a message that passes through
 		// this client keeps fields the client does not know.
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	/// <summary>
@@ -50,7 +49,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoReader.NoteObject(ermmm, b);
 					a = ermmm;
 				}
-				b.AppendExtensionData(a);
+				b.SkipField();
 				continue;
 			}
 			if (a == null)
@@ -93,7 +92,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt32(battleStage, b);
 		}
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	private static global::com.torvinex.wolf.commands.ReqFindPlayerToAttack Read(global::com.torvinex.wolf.commands.ReqFindPlayerToAttack a, ProtoReader b)
@@ -108,7 +106,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoReader.NoteObject(ermmm, b);
 					a = ermmm;
 				}
-				b.AppendExtensionData(a);
+				b.SkipField();
 				continue;
 			}
 			if (a == null)
@@ -146,7 +144,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(2, WireType.String, b);
 			ProtoWriter.WriteString(upgradeTargetTemplateId, b);
 		}
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	private static global::com.torvinex.wolf.commands.ReqFinishBuilding Read(global::com.torvinex.wolf.commands.ReqFinishBuilding a, ProtoReader b)
@@ -163,7 +160,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						ProtoReader.NoteObject(ermmm, b);
 						a = ermmm;
 					}
-					b.AppendExtensionData(a);
+					b.SkipField();
 					continue;
 				}
 				if (a == null)
@@ -209,7 +206,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.String, b);
 			ProtoWriter.WriteString(troopId, b);
 		}
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	private static global::com.torvinex.wolf.commands.ReqFinishTroop Read(global::com.torvinex.wolf.commands.ReqFinishTroop a, ProtoReader b)
@@ -224,7 +220,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoReader.NoteObject(ermmm, b);
 					a = ermmm;
 				}
-				b.AppendExtensionData(a);
+				b.SkipField();
 				continue;
 			}
 			if (a == null)
@@ -282,7 +278,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		// A negative amount goes out as a ten-byte varint and still reads back as the same int.
 		ProtoWriter.WriteInt32(amount, b);
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	private static global::com.torvinex.wolf.commands.ReqFreeTopup Read(global::com.torvinex.wolf.commands.ReqFreeTopup a, ProtoReader b)
@@ -300,7 +295,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						ProtoReader.NoteObject(ermmm, b);
 						a = ermmm;
 					}
-					b.AppendExtensionData(a);
+					b.SkipField();
 					continue;
 				}
 				if (a == null)
@@ -388,7 +383,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.String, b);
 			ProtoWriter.WriteString(allianceId, b);
 		}
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	private static global::com.torvinex.wolf.commands.ReqGetAllianceContestHistory Read(global::com.torvinex.wolf.commands.ReqGetAllianceContestHistory a, ProtoReader b)
@@ -403,7 +397,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoReader.NoteObject(ermmm, b);
 					a = ermmm;
 				}
-				b.AppendExtensionData(a);
+				b.SkipField();
 				continue;
 			}
 			if (a == null)
@@ -440,7 +434,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.String, b);
 			ProtoWriter.WriteString(allianceId, b);
 		}
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	private static global::com.torvinex.wolf.commands.ReqGetAllianceMembers Read(global::com.torvinex.wolf.commands.ReqGetAllianceMembers a, ProtoReader b)
@@ -455,7 +448,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoReader.NoteObject(ermmm, b);
 					a = ermmm;
 				}
-				b.AppendExtensionData(a);
+				b.SkipField();
 				continue;
 			}
 			if (a == null)
@@ -504,7 +497,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteBoolean(leaderboard, b);
 		}
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	private static global::com.torvinex.wolf.commands.ReqGetAllianceProjects Read(global::com.torvinex.wolf.commands.ReqGetAllianceProjects a, ProtoReader b)
@@ -523,7 +515,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 							ProtoReader.NoteObject(ermmm, b);
 							a = ermmm;
 						}
-						b.AppendExtensionData(a);
+						b.SkipField();
 						continue;
 					}
 					if (a == null)
@@ -582,7 +574,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.ReqGetAllianceRecommendations), a.GetType());
 		}
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	private static global::com.torvinex.wolf.commands.ReqGetAllianceRecommendations Read(global::com.torvinex.wolf.commands.ReqGetAllianceRecommendations a, ProtoReader b)
@@ -597,7 +588,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoReader.NoteObject(ermmm, b);
 				a = ermmm;
 			}
-			b.AppendExtensionData(a);
+			b.SkipField();
 		}
 		if (a == null)
 		{
@@ -660,6 +651,5 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(4, WireType.String, b);
 			ProtoWriter.WriteString(contestId, b);
 		}
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 }

@@ -98,7 +98,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject(obj = new ReqGetChat(), reader);
           // Fields this type does not know are kept on the object as extension data, so Write can
           // emit them again and a round trip keeps them.
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.SkipField();
           continue;
       }
     }
@@ -116,7 +116,6 @@ public sealed partial class PersistenceSerializer : TypeModel
     if (((object) obj).GetType() != typeof (ReqGetCMS))
       TypeModel.ThrowUnexpectedSubtype(typeof (ReqGetCMS), ((object) obj).GetType());
     // With no known fields, the stored unknown fields are the whole message body.
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   /// <summary>
@@ -129,7 +128,7 @@ public sealed partial class PersistenceSerializer : TypeModel
     {
       if (obj == null)
         ProtoReader.NoteObject(obj = new ReqGetCMS(), reader);
-      reader.AppendExtensionData((IExtensible) obj);
+      reader.SkipField();
     }
     if (obj == null)
       ProtoReader.NoteObject(obj = new ReqGetCMS(), reader);
@@ -140,7 +139,6 @@ public sealed partial class PersistenceSerializer : TypeModel
   {
     if (((object) obj).GetType() != typeof (ReqGetWarProgress))
       TypeModel.ThrowUnexpectedSubtype(typeof (ReqGetWarProgress), ((object) obj).GetType());
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   private static ReqGetWarProgress Read(ReqGetWarProgress obj, ProtoReader reader)
@@ -150,7 +148,7 @@ public sealed partial class PersistenceSerializer : TypeModel
     {
       if (obj == null)
         ProtoReader.NoteObject(obj = new ReqGetWarProgress(), reader);
-      reader.AppendExtensionData((IExtensible) obj);
+      reader.SkipField();
     }
     if (obj == null)
       ProtoReader.NoteObject(obj = new ReqGetWarProgress(), reader);
@@ -180,7 +178,6 @@ public sealed partial class PersistenceSerializer : TypeModel
     long harvestTime = obj.harvestTime;
     ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt64(harvestTime, writer);
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   private static ReqHarvestResource Read(ReqHarvestResource obj, ProtoReader reader)
@@ -219,7 +216,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         default:
           if (obj == null)
             ProtoReader.NoteObject(obj = new ReqHarvestResource(), reader);
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.SkipField();
           continue;
       }
     }
@@ -239,7 +236,6 @@ public sealed partial class PersistenceSerializer : TypeModel
     long harvestTime = obj.harvestTime;
     ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt64(harvestTime, writer);
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   private static ReqHarvestStones Read(ReqHarvestStones obj, ProtoReader reader)
@@ -262,7 +258,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         default:
           if (obj == null)
             ProtoReader.NoteObject(obj = new ReqHarvestStones(), reader);
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.SkipField();
           continue;
       }
     }
@@ -289,7 +285,6 @@ public sealed partial class PersistenceSerializer : TypeModel
       ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
       ProtoWriter.WriteString(comment, writer);
     }
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   private static ReqKickMember Read(ReqKickMember obj, ProtoReader reader)
@@ -324,7 +319,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         default:
           if (obj == null)
             ProtoReader.NoteObject(obj = new ReqKickMember(), reader);
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.SkipField();
           continue;
       }
     }
@@ -427,7 +422,6 @@ public sealed partial class PersistenceSerializer : TypeModel
       ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
       ProtoWriter.WriteInt32(count, writer);
     }
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   private static ReqLeaderboard Read(ReqLeaderboard obj, ProtoReader reader)
@@ -526,7 +520,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         default:
           if (obj == null)
             ProtoReader.NoteObject(obj = new ReqLeaderboard(), reader);
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.SkipField();
           continue;
       }
     }
@@ -539,7 +533,6 @@ public sealed partial class PersistenceSerializer : TypeModel
   {
     if (((object) obj).GetType() != typeof (ReqLeaderboardDashboard))
       TypeModel.ThrowUnexpectedSubtype(typeof (ReqLeaderboardDashboard), ((object) obj).GetType());
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   private static ReqLeaderboardDashboard Read(ReqLeaderboardDashboard obj, ProtoReader reader)
@@ -549,7 +542,7 @@ public sealed partial class PersistenceSerializer : TypeModel
     {
       if (obj == null)
         ProtoReader.NoteObject(obj = new ReqLeaderboardDashboard(), reader);
-      reader.AppendExtensionData((IExtensible) obj);
+      reader.SkipField();
     }
     if (obj == null)
       ProtoReader.NoteObject(obj = new ReqLeaderboardDashboard(), reader);
@@ -568,7 +561,6 @@ public sealed partial class PersistenceSerializer : TypeModel
       ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
       ProtoWriter.WriteString(newKing, writer);
     }
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   private static ReqLeaveAlliance Read(ReqLeaveAlliance obj, ProtoReader reader)
@@ -592,7 +584,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         default:
           if (obj == null)
             ProtoReader.NoteObject(obj = new ReqLeaveAlliance(), reader);
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.SkipField();
           continue;
       }
     }
@@ -617,7 +609,6 @@ public sealed partial class PersistenceSerializer : TypeModel
       ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       ProtoWriter.WriteBoolean(autoGenerated, writer);
     }
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   private static ReqNameVillage Read(ReqNameVillage obj, ProtoReader reader)
@@ -646,7 +637,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         default:
           if (obj == null)
             ProtoReader.NoteObject(obj = new ReqNameVillage(), reader);
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.SkipField();
           continue;
       }
     }

@@ -15,7 +15,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
     if(instance.GetType() != typeof(com.torvinex.wolf.commands.ReqPoll)) TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqPoll), instance.GetType());
     // Unknown fields buffered by Read are written back unchanged, after any known fields, so they
     // survive a read-then-write round trip.
-    ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
   }
   private static com.torvinex.wolf.commands.ReqPoll Read(com.torvinex.wolf.commands.ReqPoll instance, ProtoBuf.ProtoReader source) {
     int fieldNumber;
@@ -23,7 +22,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
       // The instance is created lazily on the first field, so a caller-supplied instance is merged
       // into rather than replaced. NoteObject registers the new object with the reader.
       if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqPoll(), source);
-      source.AppendExtensionData((ProtoBuf.IExtensible)instance);
+      source.SkipField();
     }
     // An empty message still yields a fresh instance, so Read never returns null.
     if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqPoll(), source);
@@ -42,7 +41,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
         ProtoWriter.WriteString(s, dest);
     } }
 
-    ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
   }
   private static com.torvinex.wolf.commands.ReqReconcileAttacks Read(com.torvinex.wolf.commands.ReqReconcileAttacks instance, ProtoBuf.ProtoReader source) {
     int fieldNumber;
@@ -52,7 +50,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqReconcileAttacks(), source);
             // Unrecognised field numbers are buffered on the instance instead of skipped, which is
             // what lets Write re-emit them.
-            source.AppendExtensionData((ProtoBuf.IExtensible)instance);
+            source.SkipField();
             break;
         case 1:
             // Each id arrives as its own field 1 entry. The loop consumes a whole adjacent run of
@@ -91,7 +89,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
       ProtoWriter.WriteString(s, dest);
     }
 
-    ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
   }
   private static com.torvinex.wolf.commands.ReqReconcileEliteStage Read(com.torvinex.wolf.commands.ReqReconcileEliteStage instance, ProtoBuf.ProtoReader source) {
     int fieldNumber;
@@ -99,7 +96,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         switch (fieldNumber) {
         default:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqReconcileEliteStage(), source);
-            source.AppendExtensionData((ProtoBuf.IExtensible)instance);
+            source.SkipField();
             break;
         case 1:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqReconcileEliteStage(), source);
@@ -158,7 +155,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
     }
     }
 
-    ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
   }
   private static com.torvinex.wolf.commands.ReqRecordOngoingBattleInput Read(com.torvinex.wolf.commands.ReqRecordOngoingBattleInput instance, ProtoBuf.ProtoReader source) {
     // Holds the most recently decoded field 3. If the field appears more than once, the later
@@ -169,7 +165,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         switch (fieldNumber) {
         default:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRecordOngoingBattleInput(), source);
-            source.AppendExtensionData((ProtoBuf.IExtensible)instance);
+            source.SkipField();
             break;
         case 1:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRecordOngoingBattleInput(), source);
@@ -254,7 +250,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
     }
     }
 
-    ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
   }
   private static com.torvinex.wolf.commands.ReqRecordOngoingBattleStart Read(com.torvinex.wolf.commands.ReqRecordOngoingBattleStart instance, ProtoBuf.ProtoReader source) {
     com.torvinex.wolf.config.BattleType battleType = default(com.torvinex.wolf.config.BattleType);
@@ -263,7 +258,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         switch (fieldNumber) {
         default:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRecordOngoingBattleStart(), source);
-            source.AppendExtensionData((ProtoBuf.IExtensible)instance);
+            source.SkipField();
             break;
         case 1:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRecordOngoingBattleStart(), source);
@@ -316,7 +311,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
       ProtoWriter.WriteString(s, dest);
     }
 
-    ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
   }
   private static com.torvinex.wolf.commands.ReqRedeemPromoCode Read(com.torvinex.wolf.commands.ReqRedeemPromoCode instance, ProtoBuf.ProtoReader source) {
     int fieldNumber;
@@ -324,7 +318,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         switch (fieldNumber) {
         default:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRedeemPromoCode(), source);
-            source.AppendExtensionData((ProtoBuf.IExtensible)instance);
+            source.SkipField();
             break;
         case 1:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRedeemPromoCode(), source);
@@ -356,7 +350,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
       ProtoWriter.WriteString(s, dest);
     }
 
-    ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
   }
   private static com.torvinex.wolf.commands.ReqRegisterDevice Read(com.torvinex.wolf.commands.ReqRegisterDevice instance, ProtoBuf.ProtoReader source) {
     int fieldNumber;
@@ -364,7 +357,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         switch (fieldNumber) {
         default:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRegisterDevice(), source);
-            source.AppendExtensionData((ProtoBuf.IExtensible)instance);
+            source.SkipField();
             break;
         case 1:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRegisterDevice(), source);
@@ -414,7 +407,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
     }
     }
 
-    ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
   }
   private static com.torvinex.wolf.commands.ReqReplay Read(com.torvinex.wolf.commands.ReqReplay instance, ProtoBuf.ProtoReader source) {
     com.torvinex.wolf.config.BattleType battleType = default(com.torvinex.wolf.config.BattleType);
@@ -423,7 +415,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         switch (fieldNumber) {
         default:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqReplay(), source);
-            source.AppendExtensionData((ProtoBuf.IExtensible)instance);
+            source.SkipField();
             break;
         case 1:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqReplay(), source);

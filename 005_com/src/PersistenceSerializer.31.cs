@@ -51,7 +51,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
     while ((num = b.ReadFieldHeader()) > 0) switch (num) {
       default:
         if (a == null) pb::ProtoReader.NoteObject(a = new global::com.torvinex.wolf.commands.ReqReportOffence(), b);
-        b.AppendExtensionData(a);
+        b.SkipField();
         break;
       case 1:
         if (a == null) pb::ProtoReader.NoteObject(a = new global::com.torvinex.wolf.commands.ReqReportOffence(), b);

@@ -138,7 +138,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         {
             ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
             ProtoWriter.WriteString(__typed_valuecomment, dest);
-        }ProtoWriter.AppendExtensionData(value, dest);
+        }
     }
 
     /// <summary>
@@ -173,7 +173,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					// AppendExtensionData in Write emits them again, so they survive a decode and
 					// re-encode.
 					if (value == null) { value = new global::com.torvinex.wolf.commands.ReqRequestMembership(); ProtoReader.NoteObject(value, source); }
-					source.AppendExtensionData(value);
+					source.SkipField();
 					break;
 			}
 		// A message with no fields still returns a fresh instance, so callers never get null back.
@@ -201,7 +201,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // length-delimited. That is why the header uses WireType.String.
             var tok = ProtoWriter.StartSubItem(__typed_valuespent, dest);Write(__typed_valuespent, dest);
             ProtoWriter.EndSubItem(tok, dest);
-        }ProtoWriter.AppendExtensionData(value, dest);
+        }
     }
 
     /// <summary>
@@ -234,7 +234,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					break;
 				default:
 					if (value == null) { value = new global::com.torvinex.wolf.commands.ReqRequestTroopDonation(); ProtoReader.NoteObject(value, source); }
-					source.AppendExtensionData(value);
+					source.SkipField();
 					break;
 			}
 		if (value == null) { value = new global::com.torvinex.wolf.commands.ReqRequestTroopDonation(); ProtoReader.NoteObject(value, source); }
@@ -254,7 +254,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
             var tok = ProtoWriter.StartSubItem(__typed_valuebattleResult, dest);Write(__typed_valuebattleResult, dest);
             ProtoWriter.EndSubItem(tok, dest);
-        }ProtoWriter.AppendExtensionData(value, dest);
+        }
     }
 
     /// <summary>
@@ -277,7 +277,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					break;
 				default:
 					if (value == null) { value = new global::com.torvinex.wolf.commands.ReqSaveBattle(); ProtoReader.NoteObject(value, source); }
-					source.AppendExtensionData(value);
+					source.SkipField();
 					break;
 			}
 		if (value == null) { value = new global::com.torvinex.wolf.commands.ReqSaveBattle(); ProtoReader.NoteObject(value, source); }
@@ -296,7 +296,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
             var tok = ProtoWriter.StartSubItem(__typed_valuebattleLog, dest);Write(__typed_valuebattleLog, dest);
             ProtoWriter.EndSubItem(tok, dest);
-        }ProtoWriter.AppendExtensionData(value, dest);
+        }
     }
 
     /// <summary>
@@ -318,7 +318,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					break;
 				default:
 					if (value == null) { value = new global::com.torvinex.wolf.commands.ReqSaveCampaignBattle(); ProtoReader.NoteObject(value, source); }
-					source.AppendExtensionData(value);
+					source.SkipField();
 					break;
 			}
 		if (value == null) { value = new global::com.torvinex.wolf.commands.ReqSaveCampaignBattle(); ProtoReader.NoteObject(value, source); }
@@ -338,7 +338,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         {
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
             ProtoWriter.WriteString(__typed_valuetitanId, dest);
-        }ProtoWriter.AppendExtensionData(value, dest);
+        }
     }
 
     /// <summary>
@@ -358,7 +358,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					break;
 				default:
 					if (value == null) { value = new global::com.torvinex.wolf.commands.ReqSelectAdvisor(); ProtoReader.NoteObject(value, source); }
-					source.AppendExtensionData(value);
+					source.SkipField();
 					break;
 			}
 		if (value == null) { value = new global::com.torvinex.wolf.commands.ReqSelectAdvisor(); ProtoReader.NoteObject(value, source); }
@@ -418,6 +418,6 @@ default: ProtoWriter.ThrowEnumException(dest, __typed_valuescope); break;
                 var tok = ProtoWriter.StartSubItem(item, dest);Write(item, dest);
                 ProtoWriter.EndSubItem(tok, dest);
             }
-        }ProtoWriter.AppendExtensionData(value, dest);
+        }
     }
 }

@@ -108,7 +108,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     // Unknown field numbers are kept as extension data instead of being dropped.
                     // That way fields from a newer sender survive being read and written again by
                     // this code.
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -138,7 +138,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             }
             // Extension data collected on read is written after the known fields, which completes
             // the round trip of unknown fields.
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqSetAllianceFlag Read(global::com.torvinex.wolf.commands.ReqSetAllianceFlag instance, global::ProtoBuf.ProtoReader source)
         {
@@ -159,7 +158,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      if(val != null) tmp.flag = val;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetAllianceFlag(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -174,7 +173,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // A null name writes no field. An empty name writes field 1 with length 0, as 0x0A
             // 0x00.
             if (tmp != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest); global::ProtoBuf.ProtoWriter.WriteString(tmp, dest); }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqSetAllianceName Read(global::com.torvinex.wolf.commands.ReqSetAllianceName instance, global::ProtoBuf.ProtoReader source)
         {
@@ -192,7 +190,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      if(prop != null) tmp.name = prop;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetAllianceName(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -213,7 +211,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 Write(obj, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }}}}
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqSetInAppPurchaseTimelines Read(global::com.torvinex.wolf.commands.ReqSetInAppPurchaseTimelines instance, global::ProtoBuf.ProtoReader source)
         {
@@ -236,7 +233,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      } while (source.TryReadFieldHeader(fieldNumber)); }continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetInAppPurchaseTimelines(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -255,7 +252,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 Write(tmp, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqSetPersonalFlag Read(global::com.torvinex.wolf.commands.ReqSetPersonalFlag instance, global::ProtoBuf.ProtoReader source)
         {
@@ -274,7 +270,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      if(val != null) tmp.flag = val;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetPersonalFlag(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -292,7 +288,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             {string tmp;
             tmp = instance.campaignNodeId;
             if (tmp != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest); global::ProtoBuf.ProtoWriter.WriteString(tmp, dest); }}
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqStartCampaignBattle Read(global::com.torvinex.wolf.commands.ReqStartCampaignBattle instance, global::ProtoBuf.ProtoReader source)
         {
@@ -316,7 +311,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      if(prop != null) tmp.campaignNodeId = prop;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqStartCampaignBattle(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -334,7 +329,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             string tmp;
             tmp = instance.contestTemplateId;
             if (tmp != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest); global::ProtoBuf.ProtoWriter.WriteString(tmp, dest); }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqStartContest Read(global::com.torvinex.wolf.commands.ReqStartContest instance, global::ProtoBuf.ProtoReader source)
         {
@@ -352,7 +346,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      if(prop != null) tmp.contestTemplateId = prop;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqStartContest(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -365,7 +359,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             string tmp;
             tmp = instance.contestTemplateId;
             if (tmp != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest); global::ProtoBuf.ProtoWriter.WriteString(tmp, dest); }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqStartEliteMode Read(global::com.torvinex.wolf.commands.ReqStartEliteMode instance, global::ProtoBuf.ProtoReader source)
         {
@@ -383,7 +376,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      if(prop != null) tmp.contestTemplateId = prop;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqStartEliteMode(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -396,7 +389,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             string tmp;
             tmp = instance.contestTemplateId;
             if (tmp != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest); global::ProtoBuf.ProtoWriter.WriteString(tmp, dest); }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqStartKingdomLeague Read(global::com.torvinex.wolf.commands.ReqStartKingdomLeague instance, global::ProtoBuf.ProtoReader source)
         {
@@ -414,7 +406,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      if(prop != null) tmp.contestTemplateId = prop;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqStartKingdomLeague(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -427,7 +419,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             string tmp;
             tmp = instance.contestTemplateId;
             if (tmp != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest); global::ProtoBuf.ProtoWriter.WriteString(tmp, dest); }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqStartPersonalTournament Read(global::com.torvinex.wolf.commands.ReqStartPersonalTournament instance, global::ProtoBuf.ProtoReader source)
         {
@@ -445,7 +436,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      if(prop != null) tmp.contestTemplateId = prop;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqStartPersonalTournament(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -484,7 +475,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // is 0 for a newly created instance. A value of 1 encodes as 0x18 0x01. A negative
             // value takes ten bytes as a varint.
             if(tmp != (long)0L) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteInt64(tmp, dest); }}
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqStartPurchase Read(global::com.torvinex.wolf.commands.ReqStartPurchase instance, global::ProtoBuf.ProtoReader source)
         {
@@ -530,7 +520,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      instance.purchaseTime=tmp;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqStartPurchase(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }

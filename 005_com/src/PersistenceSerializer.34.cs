@@ -22,7 +22,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         }
         // Unknown fields captured by Read are written back after the known fields. This lets a
         // message from a peer with more fields pass through without losing data.
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
     /// <summary>
     /// Merges the stream into an instance, which may be null. Fields missing from the stream keep
@@ -61,7 +60,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 instance = created;
             }
-            reader.AppendExtensionData(instance);
+            reader.SkipField();
         }
         // An empty stream still returns a new object, never null, so callers always get an
         // instance.
@@ -100,7 +99,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(countryCode, writer);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
     
     private static com.torvinex.wolf.commands.ReqSync Read(com.torvinex.wolf.commands.ReqSync instance, global::ProtoBuf.ProtoReader reader)
@@ -159,7 +157,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 instance = created;
             }
-            reader.AppendExtensionData(instance);
+            reader.SkipField();
         }
         if (instance == null)
         {
@@ -178,7 +176,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     {
         if (instance.GetType() != typeof(com.torvinex.wolf.commands.ReqSyncAllianceMembership))
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqSyncAllianceMembership), instance.GetType());
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
     
     private static com.torvinex.wolf.commands.ReqSyncAllianceMembership Read(com.torvinex.wolf.commands.ReqSyncAllianceMembership instance, global::ProtoBuf.ProtoReader reader)
@@ -194,7 +191,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 instance = created;
             }
-            reader.AppendExtensionData(instance);
+            reader.SkipField();
         }
         if (instance == null)
         {
@@ -217,7 +214,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(adviserTitanId, writer);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
     
     private static com.torvinex.wolf.commands.ReqUpdateAdviserTitan Read(com.torvinex.wolf.commands.ReqUpdateAdviserTitan instance, global::ProtoBuf.ProtoReader reader)
@@ -247,7 +243,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 instance = created;
             }
-            reader.AppendExtensionData(instance);
+            reader.SkipField();
         }
         if (instance == null)
         {
@@ -301,7 +297,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(moto, writer);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
     
     private static com.torvinex.wolf.commands.ReqUpdateAllianceSettings Read(com.torvinex.wolf.commands.ReqUpdateAllianceSettings instance, global::ProtoBuf.ProtoReader reader)
@@ -380,7 +375,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 instance = created;
             }
-            reader.AppendExtensionData(instance);
+            reader.SkipField();
         }
         if (instance == null)
         {
@@ -436,7 +431,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     private static com.torvinex.wolf.commands.ReqUpdateDisabledNotifications Read(com.torvinex.wolf.commands.ReqUpdateDisabledNotifications instance, global::ProtoBuf.ProtoReader reader)
@@ -552,7 +546,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 instance = created;
             }
-            reader.AppendExtensionData(instance);
+            reader.SkipField();
         }
         if (instance == null)
         {
@@ -577,7 +571,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             Write(battleSetup, writer);
             global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
     
     private static com.torvinex.wolf.commands.ReqUpdatePreviousBattleSetup Read(com.torvinex.wolf.commands.ReqUpdatePreviousBattleSetup instance, global::ProtoBuf.ProtoReader reader)
@@ -614,7 +607,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 instance = created;
             }
-            reader.AppendExtensionData(instance);
+            reader.SkipField();
         }
         if (instance == null)
         {
@@ -703,7 +696,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(dismissedTime, writer);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
     
     private static com.torvinex.wolf.commands.ReqUpdatePushNotificationTimes Read(com.torvinex.wolf.commands.ReqUpdatePushNotificationTimes instance, global::ProtoBuf.ProtoReader reader)
@@ -743,7 +735,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
                 // Unknown fields are kept here as in the other readers, so Write re-emits them
                 // after fields 1 and 2.
-                reader.AppendExtensionData(instance);
+                reader.SkipField();
             }
         }
         if (instance == null)
@@ -781,6 +773,5 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(clientVersion, writer);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
 }

@@ -76,7 +76,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     // Unknown field numbers are stored on the instance as extension data rather
                     // than dropped. The matching Write appends them again, so fields this model
                     // does not know survive a read/write round trip.
-                    reader.AppendExtensionData(instance);
+                    reader.SkipField();
                     break;
             }
         }
@@ -117,7 +117,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     /// <summary>
@@ -169,7 +168,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(reqUpdateRoosters2, reader);
                             instance = reqUpdateRoosters2;
                         }
-                        reader.AppendExtensionData(instance);
+                        reader.SkipField();
                         break;
                     }
             }
@@ -201,7 +200,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.WriteString(str, writer);
             }
         }
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     /// <summary>
@@ -245,7 +243,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(reqUpdateSwitches2, reader);
                             instance = reqUpdateSwitches2;
                         }
-                        reader.AppendExtensionData(instance);
+                        reader.SkipField();
                         break;
                     }
             }
@@ -288,7 +286,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         // byte.
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt64(startTime, writer);
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     /// <summary>
@@ -345,7 +342,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(reqUpgradeBuilding4, reader);
                         instance = reqUpgradeBuilding4;
                     }
-                    reader.AppendExtensionData(instance);
+                    reader.SkipField();
                     break;
             }
         }
@@ -378,7 +375,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         int upgradeLevel = instance.upgradeLevel;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(upgradeLevel, writer);
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     /// <summary>
@@ -424,7 +420,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(reqUpgradeTitan3, reader);
                         instance = reqUpgradeTitan3;
                     }
-                    reader.AppendExtensionData(instance);
+                    reader.SkipField();
                     break;
             }
         }
@@ -462,7 +458,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         long startTime = instance.startTime;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt64(startTime, writer);
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     /// <summary>
@@ -524,7 +519,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(reqUpgradeTroop4, reader);
                         instance = reqUpgradeTroop4;
                     }
-                    reader.AppendExtensionData(instance);
+                    reader.SkipField();
                     break;
             }
         }
@@ -558,7 +553,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
             ProtoWriter.WriteString(contestNodeId, writer);
         }
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     /// <summary>
@@ -610,7 +604,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(reqVisitPlayer3, reader);
                         instance = reqVisitPlayer3;
                     }
-                    reader.AppendExtensionData(instance);
+                    reader.SkipField();
                     break;
             }
         }
@@ -665,7 +659,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.ThrowEnumException(writer, status2);
             }
         }
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     /// <summary>
@@ -723,7 +716,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(respApproveMembership2, reader);
                         instance = respApproveMembership2;
                     }
-                    reader.AppendExtensionData(instance);
+                    reader.SkipField();
                     break;
             }
         }
@@ -816,7 +809,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             Write(playerToAttack, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     private static RespAttackContestNode Read(RespAttackContestNode instance, ProtoReader reader)
@@ -857,7 +849,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(respAttackContestNode2, reader);
                         instance = respAttackContestNode2;
                     }
-                    reader.AppendExtensionData(instance);
+                    reader.SkipField();
                     break;
             }
         }
@@ -879,7 +871,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(RespAttackMe), instance.GetType());
         }
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     /// <summary>
@@ -897,7 +888,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoReader.NoteObject(respAttackMe, reader);
                 instance = respAttackMe;
             }
-            reader.AppendExtensionData(instance);
+            reader.SkipField();
         }
         if (instance == null)
         {
@@ -918,6 +909,5 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(RespBuyBuilding), instance.GetType());
         }
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 }

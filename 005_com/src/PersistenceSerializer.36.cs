@@ -21,7 +21,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespBuyBuilding();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.SkipField();
 			}
 			// A message with zero fields still yields a new instance, so this method never returns
 			// null.
@@ -55,7 +55,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					ProtoBuf.ProtoWriter.WriteString(text, dest);
 				}
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		private static com.torvinex.wolf.commands.RespBuyChest Read(com.torvinex.wolf.commands.RespBuyChest value, ProtoBuf.ProtoReader source) {
 			int num;
@@ -82,7 +81,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						value = new com.torvinex.wolf.commands.RespBuyChest();
 						ProtoBuf.ProtoReader.NoteObject(value, source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.SkipField();
 				}
 			}
 			if (value == null)
@@ -102,7 +101,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			{
 				TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespBuyResource), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		private static com.torvinex.wolf.commands.RespBuyResource Read(com.torvinex.wolf.commands.RespBuyResource value, ProtoBuf.ProtoReader source) {
 			int num;
@@ -113,7 +111,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespBuyResource();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.SkipField();
 			}
 			if (value == null)
 			{
@@ -132,7 +130,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			{
 				TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespCancelWaitingContest), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		private static com.torvinex.wolf.commands.RespCancelWaitingContest Read(com.torvinex.wolf.commands.RespCancelWaitingContest value, ProtoBuf.ProtoReader source) {
 			int num;
@@ -143,7 +140,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespCancelWaitingContest();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.SkipField();
 			}
 			if (value == null)
 			{
@@ -198,7 +195,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt64(availableTime, dest);
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		/// <summary>
 		/// Reads fields 1 and 2 into value, creating it on the first field. All other fields are
@@ -275,7 +271,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						value = new com.torvinex.wolf.commands.RespChallengeToContest();
 						ProtoBuf.ProtoReader.NoteObject(value, source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.SkipField();
 				}
 			}
 			if (value == null)
@@ -368,7 +364,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			{
 				TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespChangeBuilding), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		private static com.torvinex.wolf.commands.RespChangeBuilding Read(com.torvinex.wolf.commands.RespChangeBuilding value, ProtoBuf.ProtoReader source) {
 			int num;
@@ -379,7 +374,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespChangeBuilding();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.SkipField();
 			}
 			if (value == null)
 			{
@@ -413,7 +408,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)status);
 				break;
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		/// <summary>
 		/// Reads field 1 as the status. All other fields are kept as extension data, and an empty
@@ -465,7 +459,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						value = new com.torvinex.wolf.commands.RespChangeRole();
 						ProtoBuf.ProtoReader.NoteObject(value, source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.SkipField();
 				}
 			}
 			if (value == null)
@@ -534,7 +528,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			{
 				TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespChargeBuilding), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		private static com.torvinex.wolf.commands.RespChargeBuilding Read(com.torvinex.wolf.commands.RespChargeBuilding value, ProtoBuf.ProtoReader source) {
 			int num;
@@ -545,7 +538,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespChargeBuilding();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.SkipField();
 			}
 			if (value == null)
 			{
@@ -560,7 +553,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			{
 				TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespClaimChest), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		private static com.torvinex.wolf.commands.RespClaimChest Read(com.torvinex.wolf.commands.RespClaimChest value, ProtoBuf.ProtoReader source) {
 			int num;
@@ -571,7 +563,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespClaimChest();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.SkipField();
 			}
 			if (value == null)
 			{
@@ -586,7 +578,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			{
 				TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespClaimLoginReward), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		private static com.torvinex.wolf.commands.RespClaimLoginReward Read(com.torvinex.wolf.commands.RespClaimLoginReward value, ProtoBuf.ProtoReader source) {
 			int num;
@@ -597,7 +588,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespClaimLoginReward();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.SkipField();
 			}
 			if (value == null)
 			{
@@ -654,7 +645,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			}
 			// Extension data goes after the known fields 2–4, so re-written unknown fields follow
 			// them in the stream.
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		/// <summary>
 		/// Fields 2 to 4 are decoded and every other number goes to extension data. An empty
@@ -747,7 +737,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						value = new com.torvinex.wolf.commands.RespClaimMembership();
 						ProtoBuf.ProtoReader.NoteObject(value, source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.SkipField();
 				}
 			}
 			if (value == null)
@@ -763,7 +753,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			{
 				TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespClaimReward), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		private static com.torvinex.wolf.commands.RespClaimReward Read(com.torvinex.wolf.commands.RespClaimReward value, ProtoBuf.ProtoReader source) {
 			int num;
@@ -774,7 +763,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespClaimReward();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.SkipField();
 			}
 			if (value == null)
 			{
@@ -793,6 +782,5 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			{
 				TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespCompleteQuest), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 }

@@ -21,7 +21,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				}
 				// Unknown fields are stored on the object rather than skipped. The matching Write
 				// can then emit them again, so a round trip keeps fields this model does not know.
-				source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+				source.SkipField();
 				continue;
 			}
 			if (value == null) {
@@ -119,7 +119,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		}
 		// Extension data goes after the known fields, writing back the unknown fields captured
 		// when the message was read.
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespLeaderboard Read(com.torvinex.wolf.commands.RespLeaderboard value, global::ProtoBuf.ProtoReader source) {
@@ -130,7 +129,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespLeaderboard();
 					global::ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+				source.SkipField();
 				continue;
 			}
 			if (value == null) {
@@ -171,7 +170,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespLeaderboardDashboard Read(com.torvinex.wolf.commands.RespLeaderboardDashboard value, global::ProtoBuf.ProtoReader source) {
@@ -182,7 +180,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespLeaderboardDashboard();
 					global::ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+				source.SkipField();
 				continue;
 			}
 			if (value == null) {
@@ -220,7 +218,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespLeaveAlliance)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespLeaveAlliance), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	/// <summary>
@@ -234,7 +231,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespLeaveAlliance();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespLeaveAlliance();
@@ -271,7 +268,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				break;
 			}
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespNameVillage Read(com.torvinex.wolf.commands.RespNameVillage value, global::ProtoBuf.ProtoReader source) {
@@ -283,7 +279,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespNameVillage();
 					global::ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+				source.SkipField();
 				continue;
 			}
 			if (value == null) {
@@ -323,7 +319,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespNewPlayer)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespNewPlayer), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespNewPlayer Read(com.torvinex.wolf.commands.RespNewPlayer value, global::ProtoBuf.ProtoReader source) {
@@ -333,7 +328,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespNewPlayer();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespNewPlayer();
@@ -349,7 +344,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespNudgeContest)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespNudgeContest), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespNudgeContest Read(com.torvinex.wolf.commands.RespNudgeContest value, global::ProtoBuf.ProtoReader source) {
@@ -359,7 +353,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespNudgeContest();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespNudgeContest();
@@ -384,7 +378,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespOnlineStatus Read(com.torvinex.wolf.commands.RespOnlineStatus value, global::ProtoBuf.ProtoReader source) {
@@ -395,7 +388,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespOnlineStatus();
 					global::ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+				source.SkipField();
 				continue;
 			}
 			if (value == null) {
@@ -430,7 +423,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespPayForBattle)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespPayForBattle), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespPayForBattle Read(com.torvinex.wolf.commands.RespPayForBattle value, global::ProtoBuf.ProtoReader source) {
@@ -440,7 +432,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespPayForBattle();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespPayForBattle();
@@ -453,7 +445,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespPayToSkipBuilding)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespPayToSkipBuilding), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespPayToSkipBuilding Read(com.torvinex.wolf.commands.RespPayToSkipBuilding value, global::ProtoBuf.ProtoReader source) {
@@ -463,7 +454,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespPayToSkipBuilding();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespPayToSkipBuilding();
@@ -476,7 +467,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespPayToSkipContest)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespPayToSkipContest), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespPayToSkipContest Read(com.torvinex.wolf.commands.RespPayToSkipContest value, global::ProtoBuf.ProtoReader source) {
@@ -486,7 +476,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespPayToSkipContest();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespPayToSkipContest();
@@ -499,7 +489,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespPayToSkipProjectDonation)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespPayToSkipProjectDonation), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespPayToSkipProjectDonation Read(com.torvinex.wolf.commands.RespPayToSkipProjectDonation value, global::ProtoBuf.ProtoReader source) {
@@ -509,7 +498,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespPayToSkipProjectDonation();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespPayToSkipProjectDonation();
@@ -522,7 +511,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespPayToSkipTroop)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespPayToSkipTroop), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespPayToSkipTroop Read(com.torvinex.wolf.commands.RespPayToSkipTroop value, global::ProtoBuf.ProtoReader source) {
@@ -532,7 +520,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespPayToSkipTroop();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespPayToSkipTroop();
@@ -545,7 +533,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespPoll)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespPoll), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	/// <summary>
@@ -559,7 +546,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespPoll();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespPoll();
@@ -572,7 +559,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespReconcileAttacks)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespReconcileAttacks), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespReconcileAttacks Read(com.torvinex.wolf.commands.RespReconcileAttacks value, global::ProtoBuf.ProtoReader source) {
@@ -582,7 +568,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespReconcileAttacks();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespReconcileAttacks();
@@ -595,7 +581,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespReconcileEliteStage)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespReconcileEliteStage), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespReconcileEliteStage Read(com.torvinex.wolf.commands.RespReconcileEliteStage value, global::ProtoBuf.ProtoReader source) {
@@ -605,7 +590,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespReconcileEliteStage();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespReconcileEliteStage();

@@ -11,7 +11,6 @@ private static void Write(global::com.torvinex.wolf.commands.RespRecordOngoingBa
 	if((object)((object)obj).GetType() != (object)typeof(global::com.torvinex.wolf.commands.RespRecordOngoingBattleInput)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.RespRecordOngoingBattleInput), ((object)obj).GetType());
 	// Unknown fields captured on read are written after the known ones. For this type they are the
 	// whole message.
-	ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 }
 private static global::com.torvinex.wolf.commands.RespRecordOngoingBattleInput Read(global::com.torvinex.wolf.commands.RespRecordOngoingBattleInput obj, global::ProtoBuf.ProtoReader reader)
 {
@@ -29,7 +28,7 @@ private static global::com.torvinex.wolf.commands.RespRecordOngoingBattleInput R
 			// These replies define no fields of their own, so every field that arrives is stored
 			// as extension data. Write appends it back, so a decode followed by an encode keeps
 			// the bytes the server sent.
-			reader.AppendExtensionData(obj);
+			reader.SkipField();
 	}
 
 	// An empty message still yields a non-null instance, so callers always get an object back,
@@ -44,7 +43,6 @@ private static global::com.torvinex.wolf.commands.RespRecordOngoingBattleInput R
 private static void Write(global::com.torvinex.wolf.commands.RespRecordOngoingBattleStart obj, global::ProtoBuf.ProtoWriter writer)
 {
 	if((object)((object)obj).GetType() != (object)typeof(global::com.torvinex.wolf.commands.RespRecordOngoingBattleStart)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.RespRecordOngoingBattleStart), ((object)obj).GetType());
-	ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 }
 private static global::com.torvinex.wolf.commands.RespRecordOngoingBattleStart Read(global::com.torvinex.wolf.commands.RespRecordOngoingBattleStart obj, global::ProtoBuf.ProtoReader reader)
 {
@@ -55,7 +53,7 @@ private static global::com.torvinex.wolf.commands.RespRecordOngoingBattleStart R
 				global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
 				obj = tmp;
 			}
-			reader.AppendExtensionData(obj);
+			reader.SkipField();
 	}
 
 	if(obj == null) {
@@ -116,7 +114,6 @@ private static void Write(global::com.torvinex.wolf.commands.RespRedeemPromoCode
 	}
 	// Extension data goes last, after field 1, so fields kept from a read are re-emitted unchanged
 	// after the known field.
-	ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 }
 private static global::com.torvinex.wolf.commands.RespRedeemPromoCode Read(global::com.torvinex.wolf.commands.RespRedeemPromoCode obj, global::ProtoBuf.ProtoReader reader)
 {
@@ -186,7 +183,7 @@ private static global::com.torvinex.wolf.commands.RespRedeemPromoCode Read(globa
 				global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
 				obj = tmp;
 			}
-			reader.AppendExtensionData(obj);
+			reader.SkipField();
 			break;
 	}
 
@@ -297,7 +294,6 @@ private static global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemProm
 private static void Write(global::com.torvinex.wolf.commands.RespRegisterDevice obj, global::ProtoBuf.ProtoWriter writer)
 {
 	if((object)((object)obj).GetType() != (object)typeof(global::com.torvinex.wolf.commands.RespRegisterDevice)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.RespRegisterDevice), ((object)obj).GetType());
-	ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 }
 private static global::com.torvinex.wolf.commands.RespRegisterDevice Read(global::com.torvinex.wolf.commands.RespRegisterDevice obj, global::ProtoBuf.ProtoReader reader)
 {
@@ -308,7 +304,7 @@ private static global::com.torvinex.wolf.commands.RespRegisterDevice Read(global
 				global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
 				obj = tmp;
 			}
-			reader.AppendExtensionData(obj);
+			reader.SkipField();
 	}
 
 	if(obj == null) {
@@ -343,7 +339,6 @@ private static void Write(global::com.torvinex.wolf.commands.RespReplay obj, glo
 		Write(obj.titanLevels, writer);
 		ProtoBuf.ProtoWriter.EndSubItem(__sub, writer);
 	}
-	ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 }
 private static global::com.torvinex.wolf.commands.RespReplay Read(global::com.torvinex.wolf.commands.RespReplay obj, global::ProtoBuf.ProtoReader reader)
 {
@@ -404,7 +399,7 @@ private static global::com.torvinex.wolf.commands.RespReplay Read(global::com.to
 			}
 			// Field numbers other than 1 to 3 are kept as extension data rather than dropped, and
 			// are re-emitted by Write after the three known sub-messages.
-			reader.AppendExtensionData(obj);
+			reader.SkipField();
 			break;
 	}
 
@@ -418,7 +413,6 @@ private static global::com.torvinex.wolf.commands.RespReplay Read(global::com.to
 private static void Write(global::com.torvinex.wolf.commands.RespReportOffence obj, global::ProtoBuf.ProtoWriter writer)
 {
 	if((object)((object)obj).GetType() != (object)typeof(global::com.torvinex.wolf.commands.RespReportOffence)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.RespReportOffence), ((object)obj).GetType());
-	ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 }
 private static global::com.torvinex.wolf.commands.RespReportOffence Read(global::com.torvinex.wolf.commands.RespReportOffence obj, global::ProtoBuf.ProtoReader reader)
 {
@@ -429,7 +423,7 @@ private static global::com.torvinex.wolf.commands.RespReportOffence Read(global:
 				global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
 				obj = tmp;
 			}
-			reader.AppendExtensionData(obj);
+			reader.SkipField();
 	}
 
 	if(obj == null) {
@@ -481,7 +475,6 @@ private static void Write(global::com.torvinex.wolf.commands.RespRequestMembersh
 				break;
 		}
 	}
-	ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 }
 private static global::com.torvinex.wolf.commands.RespRequestMembership Read(global::com.torvinex.wolf.commands.RespRequestMembership obj, global::ProtoBuf.ProtoReader reader)
 {
@@ -540,7 +533,7 @@ private static global::com.torvinex.wolf.commands.RespRequestMembership Read(glo
 				global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
 				obj = tmp;
 			}
-			reader.AppendExtensionData(obj);
+			reader.SkipField();
 			break;
 	}
 

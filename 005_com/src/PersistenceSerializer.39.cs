@@ -45,7 +45,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         }
         // Re-emits fields that an earlier Read did not recognise, so a read-then-write round trip
         // keeps them. It comes last, after any known fields.
-        ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
     }
 
     /// <summary>
@@ -70,7 +69,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoReader.NoteObject(newobj, source);
                 obj = newobj;
             }
-            source.AppendExtensionData((IExtensible)obj);
+            source.SkipField();
         }
         // An empty message still produces an instance, so this method never returns null.
         if (obj == null)
@@ -92,7 +91,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespSaveBattle), obj.GetType());
         }
-        ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
     }
 
     /// <summary>
@@ -110,7 +108,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoReader.NoteObject(newobj, source);
                 obj = newobj;
             }
-            source.AppendExtensionData((IExtensible)obj);
+            source.SkipField();
         }
         if (obj == null)
         {
@@ -127,7 +125,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespSaveCampaignBattle), obj.GetType());
         }
-        ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
     }
 
     private static com.torvinex.wolf.commands.RespSaveCampaignBattle Read(com.torvinex.wolf.commands.RespSaveCampaignBattle obj, ProtoReader source)
@@ -141,7 +138,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoReader.NoteObject(newobj, source);
                 obj = newobj;
             }
-            source.AppendExtensionData((IExtensible)obj);
+            source.SkipField();
         }
         if (obj == null)
         {
@@ -158,7 +155,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespSelectAdvisor), obj.GetType());
         }
-        ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
     }
 
     private static com.torvinex.wolf.commands.RespSelectAdvisor Read(com.torvinex.wolf.commands.RespSelectAdvisor obj, ProtoReader source)
@@ -172,7 +168,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoReader.NoteObject(newobj, source);
                 obj = newobj;
             }
-            source.AppendExtensionData((IExtensible)obj);
+            source.SkipField();
         }
         if (obj == null)
         {
@@ -189,7 +185,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespSendChat), obj.GetType());
         }
-        ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
     }
 
     private static com.torvinex.wolf.commands.RespSendChat Read(com.torvinex.wolf.commands.RespSendChat obj, ProtoReader source)
@@ -203,7 +198,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoReader.NoteObject(newobj, source);
                 obj = newobj;
             }
-            source.AppendExtensionData((IExtensible)obj);
+            source.SkipField();
         }
         if (obj == null)
         {
@@ -220,7 +215,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespSetAllianceFlag), obj.GetType());
         }
-        ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
     }
 
     private static com.torvinex.wolf.commands.RespSetAllianceFlag Read(com.torvinex.wolf.commands.RespSetAllianceFlag obj, ProtoReader source)
@@ -234,7 +228,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoReader.NoteObject(newobj, source);
                 obj = newobj;
             }
-            source.AppendExtensionData((IExtensible)obj);
+            source.SkipField();
         }
         if (obj == null)
         {
@@ -268,7 +262,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             // before any number follows the header already written. The output is then incomplete.
             default: ProtoWriter.ThrowEnumException(dest, enumVal); break;
         }
-        ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
     }
 
     private static com.torvinex.wolf.commands.RespSetAllianceName Read(com.torvinex.wolf.commands.RespSetAllianceName obj, ProtoReader source)
@@ -314,7 +307,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(newobj, source);
                             obj = newobj;
                         }
-                        source.AppendExtensionData((IExtensible)obj);
+                        source.SkipField();
                     }
                     break;
             }
@@ -339,7 +332,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespSetInAppPurchaseTimelines), obj.GetType());
         }
-        ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
     }
 
     private static com.torvinex.wolf.commands.RespSetInAppPurchaseTimelines Read(com.torvinex.wolf.commands.RespSetInAppPurchaseTimelines obj, ProtoReader source)
@@ -353,7 +345,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoReader.NoteObject(newobj, source);
                 obj = newobj;
             }
-            source.AppendExtensionData((IExtensible)obj);
+            source.SkipField();
         }
         if (obj == null)
         {
@@ -370,7 +362,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespSetPersonalFlag), obj.GetType());
         }
-        ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
     }
 
     private static com.torvinex.wolf.commands.RespSetPersonalFlag Read(com.torvinex.wolf.commands.RespSetPersonalFlag obj, ProtoReader source)
@@ -384,7 +375,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoReader.NoteObject(newobj, source);
                 obj = newobj;
             }
-            source.AppendExtensionData((IExtensible)obj);
+            source.SkipField();
         }
         if (obj == null)
         {
@@ -401,7 +392,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespStartCampaignBattle), obj.GetType());
         }
-        ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
     }
 
     private static com.torvinex.wolf.commands.RespStartCampaignBattle Read(com.torvinex.wolf.commands.RespStartCampaignBattle obj, ProtoReader source)
@@ -415,7 +405,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoReader.NoteObject(newobj, source);
                 obj = newobj;
             }
-            source.AppendExtensionData((IExtensible)obj);
+            source.SkipField();
         }
         if (obj == null)
         {
@@ -462,7 +452,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             Write((com.torvinex.wolf.model.ContestTO)typedObj, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
     }
 
     /// <summary>
@@ -534,7 +523,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(newobj, source);
                             obj = newobj;
                         }
-                        source.AppendExtensionData((IExtensible)obj);
+                        source.SkipField();
                     }
                     break;
             }
@@ -579,7 +568,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             Write((com.torvinex.wolf.model.ContestTO)typedObj, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
     }
 
     /// <summary>
@@ -642,7 +630,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(newobj, source);
                             obj = newobj;
                         }
-                        source.AppendExtensionData((IExtensible)obj);
+                        source.SkipField();
                     }
                     break;
             }
@@ -686,6 +674,5 @@ public sealed partial class PersistenceSerializer : TypeModel
             Write((com.torvinex.wolf.model.ContestTO)typedObj, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
     }
 }

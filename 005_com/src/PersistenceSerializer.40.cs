@@ -227,7 +227,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoReader.NoteObject(player, source);
                 instance = player;
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         // An empty message still yields a new RespSync, never null, so callers get an object with
         // all defaults.
@@ -408,7 +408,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
         }
         // Extension data goes last, after all known fields, and carries back any unknown fields
         // collected by Read.
-        ProtoWriter.AppendExtensionData(playerSyncWithClient, destination);
     }
 
     /// <summary>
@@ -477,7 +476,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(RespStashReward), playerOpensStashWithClient.GetType());
         // With nothing stored, this produces an empty message, which Read turns back into a new
         // RespStashReward.
-        ProtoWriter.AppendExtensionData(playerOpensStashWithClient, destination);
     }
 
     /// <summary>
@@ -492,7 +490,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoReader.NoteObject(player, source);
                 instance = player;
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         if (instance == null) {
             RespStashReward respStashReward = new RespStashReward();
@@ -509,7 +507,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
     private static void Write(RespStartPurchase purchase, ProtoWriter destination) {
         if (purchase.GetType() != typeof (RespStartPurchase))
             TypeModel.ThrowUnexpectedSubtype(typeof (RespStartPurchase), purchase.GetType());
-        ProtoWriter.AppendExtensionData(purchase, destination);
     }
 
     /// <summary>
@@ -524,7 +521,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoReader.NoteObject(player, source);
                 instance = player;
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         if (instance == null) {
             RespStartPurchase respStartPurchase = new RespStartPurchase();
@@ -584,7 +581,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
             PersistenceSerializer.Write(contest, destination);
             ProtoWriter.EndSubItem(token, destination);
         }
-        ProtoWriter.AppendExtensionData(instance, destination);
     }
 
     /// <summary>
@@ -659,7 +655,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoReader.NoteObject(player, source);
                 instance = player;
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         // An empty message still yields a new object.
         if (instance == null) {
@@ -717,7 +713,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
             PersistenceSerializer.Write(contest, destination);
             ProtoWriter.EndSubItem(token, destination);
         }
-        ProtoWriter.AppendExtensionData(recordToWrite, destination);
     }
 
     /// <summary>
@@ -788,7 +783,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoReader.NoteObject(league, source);
                 instance = league;
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         // An empty message still returns a new RespStartKingdomLeague, never null.
         if (instance == null) {

@@ -36,7 +36,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
         }
         // Unknown fields captured by an earlier read are written last, after the known fields, so
         // data from a newer schema survives a load and save.
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     /// <summary>
     /// When an instance is passed in, fields are merged into it. Otherwise an instance is created
@@ -82,7 +81,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         instance = new com.torvinex.wolf.commands.RespSyncAllianceMembership();
                         ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -103,7 +102,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
         if (( (object)( (instance).GetType() ) != (object)( typeof (com.torvinex.wolf.commands.RespUpdateAdviserTitan) ) )) {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (com.torvinex.wolf.commands.RespUpdateAdviserTitan), (instance).GetType());
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     /// <summary>
     /// Every field number goes to the default case, so any content is preserved as extension data.
@@ -117,7 +115,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         instance = new com.torvinex.wolf.commands.RespUpdateAdviserTitan();
                         ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -132,7 +130,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
         if (( (object)( (instance).GetType() ) != (object)( typeof (com.torvinex.wolf.commands.RespUpdateAllianceSettings) ) )) {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (com.torvinex.wolf.commands.RespUpdateAllianceSettings), (instance).GetType());
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static com.torvinex.wolf.commands.RespUpdateAllianceSettings Read(com.torvinex.wolf.commands.RespUpdateAllianceSettings instance, ProtoBuf.ProtoReader source) {
         int num;
@@ -143,7 +140,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         instance = new com.torvinex.wolf.commands.RespUpdateAllianceSettings();
                         ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -158,7 +155,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
         if (( (object)( (instance).GetType() ) != (object)( typeof (com.torvinex.wolf.commands.RespUpdateDisabledNotifications) ) )) {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (com.torvinex.wolf.commands.RespUpdateDisabledNotifications), (instance).GetType());
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static com.torvinex.wolf.commands.RespUpdateDisabledNotifications Read(com.torvinex.wolf.commands.RespUpdateDisabledNotifications instance, ProtoBuf.ProtoReader source) {
         int num;
@@ -169,7 +165,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         instance = new com.torvinex.wolf.commands.RespUpdateDisabledNotifications();
                         ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -184,7 +180,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
         if (( (object)( (instance).GetType() ) != (object)( typeof (com.torvinex.wolf.commands.RespUpdatePreviousBattleSetup) ) )) {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (com.torvinex.wolf.commands.RespUpdatePreviousBattleSetup), (instance).GetType());
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static com.torvinex.wolf.commands.RespUpdatePreviousBattleSetup Read(com.torvinex.wolf.commands.RespUpdatePreviousBattleSetup instance, ProtoBuf.ProtoReader source) {
         int num;
@@ -195,7 +190,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         instance = new com.torvinex.wolf.commands.RespUpdatePreviousBattleSetup();
                         ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -236,7 +231,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
         if (( (object)( (instance).GetType() ) != (object)( typeof (com.torvinex.wolf.commands.RespUpdatePushNotificationTimes) ) )) {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (com.torvinex.wolf.commands.RespUpdatePushNotificationTimes), (instance).GetType());
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static com.torvinex.wolf.commands.RespUpdatePushNotificationTimes Read(com.torvinex.wolf.commands.RespUpdatePushNotificationTimes instance, ProtoBuf.ProtoReader source) {
         int num;
@@ -247,7 +241,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         instance = new com.torvinex.wolf.commands.RespUpdatePushNotificationTimes();
                         ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -262,7 +256,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
         if (( (object)( (instance).GetType() ) != (object)( typeof (com.torvinex.wolf.commands.RespUpdateRateGame) ) )) {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (com.torvinex.wolf.commands.RespUpdateRateGame), (instance).GetType());
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static com.torvinex.wolf.commands.RespUpdateRateGame Read(com.torvinex.wolf.commands.RespUpdateRateGame instance, ProtoBuf.ProtoReader source) {
         int num;
@@ -273,7 +266,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         instance = new com.torvinex.wolf.commands.RespUpdateRateGame();
                         ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -288,7 +281,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
         if (( (object)( (instance).GetType() ) != (object)( typeof (com.torvinex.wolf.commands.RespUpdateRoosters) ) )) {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (com.torvinex.wolf.commands.RespUpdateRoosters), (instance).GetType());
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static com.torvinex.wolf.commands.RespUpdateRoosters Read(com.torvinex.wolf.commands.RespUpdateRoosters instance, ProtoBuf.ProtoReader source) {
         int num;
@@ -299,7 +291,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         instance = new com.torvinex.wolf.commands.RespUpdateRoosters();
                         ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -314,7 +306,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
         if (( (object)( (instance).GetType() ) != (object)( typeof (com.torvinex.wolf.commands.RespUpdateSwitches) ) )) {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (com.torvinex.wolf.commands.RespUpdateSwitches), (instance).GetType());
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static com.torvinex.wolf.commands.RespUpdateSwitches Read(com.torvinex.wolf.commands.RespUpdateSwitches instance, ProtoBuf.ProtoReader source) {
         int num;
@@ -325,7 +316,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         instance = new com.torvinex.wolf.commands.RespUpdateSwitches();
                         ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -340,7 +331,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
         if (( (object)( (instance).GetType() ) != (object)( typeof (com.torvinex.wolf.commands.RespUpgradeBuilding) ) )) {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (com.torvinex.wolf.commands.RespUpgradeBuilding), (instance).GetType());
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static com.torvinex.wolf.commands.RespUpgradeBuilding Read(com.torvinex.wolf.commands.RespUpgradeBuilding instance, ProtoBuf.ProtoReader source) {
         int num;
@@ -351,7 +341,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         instance = new com.torvinex.wolf.commands.RespUpgradeBuilding();
                         ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -366,7 +356,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
         if (( (object)( (instance).GetType() ) != (object)( typeof (com.torvinex.wolf.commands.RespUpgradeTitan) ) )) {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (com.torvinex.wolf.commands.RespUpgradeTitan), (instance).GetType());
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static com.torvinex.wolf.commands.RespUpgradeTitan Read(com.torvinex.wolf.commands.RespUpgradeTitan instance, ProtoBuf.ProtoReader source) {
         int num;
@@ -377,7 +366,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         instance = new com.torvinex.wolf.commands.RespUpgradeTitan();
                         ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -392,7 +381,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
         if (( (object)( (instance).GetType() ) != (object)( typeof (com.torvinex.wolf.commands.RespUpgradeTroop) ) )) {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (com.torvinex.wolf.commands.RespUpgradeTroop), (instance).GetType());
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static com.torvinex.wolf.commands.RespUpgradeTroop Read(com.torvinex.wolf.commands.RespUpgradeTroop instance, ProtoBuf.ProtoReader source) {
         int num;
@@ -403,7 +391,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         instance = new com.torvinex.wolf.commands.RespUpgradeTroop();
                         ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -438,7 +426,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 }
             }
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static com.torvinex.wolf.commands.RespVisitPlayer Read(com.torvinex.wolf.commands.RespVisitPlayer instance, ProtoBuf.ProtoReader source) {
         int num;
@@ -468,7 +455,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         instance = new com.torvinex.wolf.commands.RespVisitPlayer();
                         ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }

@@ -1087,7 +1087,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
             // Extension data is appended after all known fields, so unknown fields captured on
             // read are re-emitted unchanged. The cast requires WolfServiceResp to implement
             // IExtensible, or it throws at run time.
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
         }
     }
 }

@@ -20,7 +20,7 @@ using com.torvinex.wolf.commands;
                     global::ProtoBuf.ProtoReader.NoteObject(__newInstance, source);
                     value = __newInstance;
                 }
-                source.AppendExtensionData(value);
+                source.SkipField();
             }
             if(value == null)
             {
@@ -34,7 +34,6 @@ using com.torvinex.wolf.commands;
         {
             if(value.GetType() != typeof(global::com.torvinex.wolf.commands.RespConsumeInventory)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.RespConsumeInventory                                                ), value.GetType());
             
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
         }
         
         private static global::com.torvinex.wolf.commands.RespConsumeInventory Read(global::com.torvinex.wolf.commands.RespConsumeInventory value, global::ProtoBuf.ProtoReader source)
@@ -48,7 +47,7 @@ using com.torvinex.wolf.commands;
                     global::ProtoBuf.ProtoReader.NoteObject(__newInstance, source);
                     value = __newInstance;
                 }
-                source.AppendExtensionData(value);
+                source.SkipField();
             }
             if(value == null)
             {
@@ -101,7 +100,6 @@ using com.torvinex.wolf.commands;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
                 global::ProtoBuf.ProtoWriter.WriteString(bundleId, dest);
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
         }
         
         private static global::com.torvinex.wolf.commands.RespConsumePurchase Read(global::com.torvinex.wolf.commands.RespConsumePurchase value, global::ProtoBuf.ProtoReader source)
@@ -187,7 +185,7 @@ using com.torvinex.wolf.commands;
                             global::ProtoBuf.ProtoReader.NoteObject(__newInstance, source);
                             value = __newInstance;
                         }
-                        source.AppendExtensionData(value);
+                        source.SkipField();
                         break;
                 }
             }
@@ -203,7 +201,6 @@ using com.torvinex.wolf.commands;
         {
             if(value.GetType() != typeof(global::com.torvinex.wolf.commands.RespContributeToAllianceProject)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.RespContributeToAllianceProject                                ), value.GetType());
             
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
         }
         
         private static global::com.torvinex.wolf.commands.RespContributeToAllianceProject Read(global::com.torvinex.wolf.commands.RespContributeToAllianceProject value, global::ProtoBuf.ProtoReader source)
@@ -217,7 +214,7 @@ using com.torvinex.wolf.commands;
                     global::ProtoBuf.ProtoReader.NoteObject(__newInstance, source);
                     value = __newInstance;
                 }
-                source.AppendExtensionData(value);
+                source.SkipField();
             }
             if(value == null)
             {
@@ -247,7 +244,6 @@ using com.torvinex.wolf.commands;
                 Write(alliance, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
         }
         
         private static global::com.torvinex.wolf.commands.RespCreateAlliance Read(global::com.torvinex.wolf.commands.RespCreateAlliance value, global::ProtoBuf.ProtoReader source)
@@ -294,7 +290,7 @@ using com.torvinex.wolf.commands;
                             global::ProtoBuf.ProtoReader.NoteObject(__newInstance, source);
                             value = __newInstance;
                         }
-                        source.AppendExtensionData(value);
+                        source.SkipField();
                         break;
                 }
             }
@@ -339,7 +335,6 @@ using com.torvinex.wolf.commands;
                         break;
                 }
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
         }
         
         private static global::com.torvinex.wolf.commands.RespDonateTroop Read(global::com.torvinex.wolf.commands.RespDonateTroop value, global::ProtoBuf.ProtoReader source)
@@ -391,7 +386,7 @@ using com.torvinex.wolf.commands;
                             global::ProtoBuf.ProtoReader.NoteObject(__newInstance, source);
                             value = __newInstance;
                         }
-                        source.AppendExtensionData(value);
+                        source.SkipField();
                         break;
                 }
             }
@@ -466,7 +461,6 @@ using com.torvinex.wolf.commands;
         {
             if(value.GetType() != typeof(global::com.torvinex.wolf.commands.RespEditVillage)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.RespEditVillage                                       ), value.GetType());
             
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
         }
         
         private static global::com.torvinex.wolf.commands.RespEditVillage Read(global::com.torvinex.wolf.commands.RespEditVillage value, global::ProtoBuf.ProtoReader source)
@@ -480,7 +474,7 @@ using com.torvinex.wolf.commands;
                     global::ProtoBuf.ProtoReader.NoteObject(__newInstance, source);
                     value = __newInstance;
                 }
-                source.AppendExtensionData(value);
+                source.SkipField();
             }
             if(value == null)
             {
@@ -503,7 +497,6 @@ using com.torvinex.wolf.commands;
                 Write(titan, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
         }
         
         private static global::com.torvinex.wolf.commands.RespEnhanceTitan Read(global::com.torvinex.wolf.commands.RespEnhanceTitan value, global::ProtoBuf.ProtoReader source)
@@ -537,7 +530,7 @@ using com.torvinex.wolf.commands;
                             global::ProtoBuf.ProtoReader.NoteObject(__newInstance, source);
                             value = __newInstance;
                         }
-                        source.AppendExtensionData(value);
+                        source.SkipField();
                         break;
                 }
             }
@@ -562,7 +555,6 @@ using com.torvinex.wolf.commands;
                 Write(villageSnapshot, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
         }
         
         private static global::com.torvinex.wolf.commands.RespFetchVillageLayout Read(global::com.torvinex.wolf.commands.RespFetchVillageLayout value, global::ProtoBuf.ProtoReader source)
@@ -596,7 +588,7 @@ using com.torvinex.wolf.commands;
                             global::ProtoBuf.ProtoReader.NoteObject(__newInstance, source);
                             value = __newInstance;
                         }
-                        source.AppendExtensionData(value);
+                        source.SkipField();
                         break;
                 }
             }
@@ -629,7 +621,6 @@ global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Strin
             
             }
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
         }
         
         private static global::com.torvinex.wolf.commands.RespFindAlliance Read(global::com.torvinex.wolf.commands.RespFindAlliance value, global::ProtoBuf.ProtoReader source)
@@ -673,7 +664,7 @@ global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(
                             global::ProtoBuf.ProtoReader.NoteObject(__newInstance, source);
                             value = __newInstance;
                         }
-                        source.AppendExtensionData(value);
+                        source.SkipField();
                         break;
                 }
             }
@@ -698,7 +689,6 @@ global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(
                 Write(playerToAttack, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
         }
         
 #endif

@@ -202,7 +202,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		}
 		// Re-emits fields that Read kept as extension data, so unknown fields survive a read-write
 		// cycle. Protobuf allows any field order, so appending them last is valid.
-		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 	/// <summary>
 	/// Merges into the instance passed in, or creates one on the first field seen. Each creation
@@ -525,7 +524,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						ProtoReader.NoteObject(extensionTarget, reader);
 						instance = extensionTarget;
 					}
-					reader.AppendExtensionData(instance);
+					reader.SkipField();
 					break;
 			}
 		}
@@ -595,7 +594,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
 			ProtoWriter.WriteString(username, writer);
 		}
-		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 	/// <summary>
 	/// Same lazy-create and merge pattern as the AllianceTO reader. Unknown fields go to extension
@@ -641,7 +639,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						ProtoReader.NoteObject(extensionTarget, reader);
 						instance = extensionTarget;
 					}
-					reader.AppendExtensionData(instance);
+					reader.SkipField();
 					break;
 			}
 		}
@@ -669,7 +667,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
 			ProtoWriter.WriteString(troopId, writer);
 		}
-		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 	private static com.torvinex.wolf.model.BattleBannerSetupTO Read(com.torvinex.wolf.model.BattleBannerSetupTO instance, ProtoReader reader) {
 		int num;
@@ -711,7 +708,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						ProtoReader.NoteObject(extensionTarget, reader);
 						instance = extensionTarget;
 					}
-					reader.AppendExtensionData(instance);
+					reader.SkipField();
 					break;
 			}
 		}
@@ -748,7 +745,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				enumerator.Dispose();
 			}
 		}
-		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 	/// <summary>
 	/// Same lazy-create and merge pattern as the other readers.
@@ -793,7 +789,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						ProtoReader.NoteObject(extensionTarget, reader);
 						instance = extensionTarget;
 					}
-					reader.AppendExtensionData(instance);
+					reader.SkipField();
 					break;
 			}
 		}
@@ -830,7 +826,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				enumerator.Dispose();
 			}
 		}
-		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 }
 

@@ -2184,7 +2184,7 @@
                         }
                         // AppendExtensionData consumes the whole field, whatever its wire type, so
                         // the loop resumes at the next field header.
-                        source.AppendExtensionData(instance);
+                        source.SkipField();
                         break;
                 }
             }
