@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -164,7 +165,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		if (instance.stars != null)
 		{
 			List<TitanStarTemplateTO> list;
-			for (int i = 0; i < (list = instance.stars).Count; ++i)
+			for (int i = 0; i < (list = instance.stars?.ToList()).Count; ++i)
 			{
 				// Each star is written as its own length-prefixed field 2, not as one packed
 				// block. StartSubItem and EndSubItem supply the length prefix around the nested
@@ -179,7 +180,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		if (instance.extensions != null)
 		{
 			List<StringKeyStringValuePair> list2;
-			for (int i = 0; i < (list2 = instance.extensions).Count; ++i)
+			for (int i = 0; i < (list2 = instance.extensions?.ToList()).Count; ++i)
 			{
 				// Field 100 carries key-value extension pairs. It is written after fields 1 and 2
 				// but before any preserved unknown fields.
@@ -211,7 +212,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			{
 				if (instance == null) { instance = new TitanMasteryPathTO(); ProtoReader.NoteObject(instance, source); }
 				
-				List<StringKeyStringValuePair> list5 = instance.extensions;
+				List<StringKeyStringValuePair> list5 = instance.extensions?.ToList();
 				if (list5 == null) { list5 = new List<StringKeyStringValuePair>(); }
 				// The loop keeps reading while the next header repeats this field number, which
 				// consumes a run of adjacent items in one go. A later, non-adjacent run comes back
@@ -226,13 +227,14 @@ public sealed partial class PersistenceSerializer : TypeModel
 					list5.Add(item);
 				}
 				while (source.TryReadFieldHeader(i));
+				if (list5 != null) instance.extensions = list5.ToArray();
 				break;
 			}
 			case 2:
 			{
 				if (instance == null) { instance = new TitanMasteryPathTO(); ProtoReader.NoteObject(instance, source); }
 				
-				List<TitanStarTemplateTO> list6 = instance.stars;
+				List<TitanStarTemplateTO> list6 = instance.stars?.ToList();
 				if (list6 == null) { list6 = new List<TitanStarTemplateTO>(); }
 				int i = source.FieldNumber;
 				do
@@ -243,6 +245,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					list6.Add(item2);
 				}
 				while (source.TryReadFieldHeader(i));
+				if (list6 != null) instance.stars = list6.ToArray();
 				break;
 			}
 			case 1:
@@ -394,7 +397,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		if (instance.rewards != null)
 		{
 			List<BaseRewardTO> list;
-			for (int i = 0; i < (list = instance.rewards).Count; ++i)
+			for (int i = 0; i < (list = instance.rewards?.ToList()).Count; ++i)
 			{
 				ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
 				SubItemToken value;
@@ -424,7 +427,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			{
 				if (instance == null) { instance = new TitanStarTemplateTO(); ProtoReader.NoteObject(instance, source); }
 				
-				List<BaseRewardTO> list5 = instance.rewards;
+				List<BaseRewardTO> list5 = instance.rewards?.ToList();
 				if (list5 == null) { list5 = new List<BaseRewardTO>(); }
 				int i = source.FieldNumber;
 				do
@@ -435,6 +438,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					list5.Add(item);
 				}
 				while (source.TryReadFieldHeader(i));
+				if (list5 != null) instance.rewards = list5.ToArray();
 				break;
 			}
 			case 4:

@@ -1,3 +1,4 @@
+using System.Linq;
 public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeModel
 {
 	/// <summary>
@@ -62,7 +63,7 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 		// both write nothing and read back the same way.
 		if(@this.spells != null)
 		{
-			global::System.Collections.Generic.List<string> list = @this.spells;
+			global::System.Collections.Generic.List<string> list = @this.spells?.ToList();
 			foreach(global::System.String item in list)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, writer);
@@ -78,7 +79,7 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 		{
 			// Each pair becomes its own length-prefixed message under field 10, one per entry. A
 			// null list writes nothing.
-			global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list0 = @this.extensions;
+			global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list0 = @this.extensions?.ToList();
 			foreach(global::com.torvinex.wolf.config.StringKeyStringValuePair item0 in list0)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, writer);
@@ -116,7 +117,7 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 		}
 		if(@this.tags != null)
 		{
-			global::System.Collections.Generic.List<string> list1 = @this.tags;
+			global::System.Collections.Generic.List<string> list1 = @this.tags?.ToList();
 			foreach(global::System.String item1 in list1)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.String, writer);
@@ -224,7 +225,7 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 		}
 		if(@this.allTroopEffects != null)
 		{
-			global::System.Collections.Generic.List<string> list2 = @this.allTroopEffects;
+			global::System.Collections.Generic.List<string> list2 = @this.allTroopEffects?.ToList();
 			foreach(global::System.String item2 in list2)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(28, global::ProtoBuf.WireType.String, writer);
@@ -371,7 +372,7 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 				}
 				// Items are added to any list the object already holds, so reading into a
 				// populated instance adds to its entries rather than replacing them.
-				list = value.spells;
+				list = value.spells?.ToList();
 				if(list == null)
 				{
 					list = new global::System.Collections.Generic.List<string>();
@@ -385,6 +386,7 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 					list.Add(reader.ReadString());
 				}
 				while(reader.TryReadFieldHeader(num3));
+				if (list != null) value.spells = list.ToArray();
 				continue;
 			}
 			if(num2 == 9) 
@@ -411,7 +413,7 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 					global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
 					value = tmp;
 				}
-				global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> obj8 = value.extensions;
+				global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> obj8 = value.extensions?.ToList();
 				if(obj8 == null)
 				{
 					obj8 = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -429,6 +431,7 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 					obj8.Add(pair);
 				}
 				while(reader.TryReadFieldHeader(num4));
+				if (obj8 != null) value.extensions = obj8.ToArray();
 				continue;
 			}
 			if(num2 == 11) 
@@ -517,7 +520,7 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 					global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
 					value = tmp;
 				}
-				list14 = value.tags;
+				list14 = value.tags?.ToList();
 				if(list14 == null)
 				{
 					list14 = new global::System.Collections.Generic.List<string>();
@@ -528,6 +531,7 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 					list14.Add(reader.ReadString());
 				}
 				while(reader.TryReadFieldHeader(num5));
+				if (list14 != null) value.tags = list14.ToArray();
 				continue;
 			}
 			if(num2 == 17) 
@@ -754,7 +758,7 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 					global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
 					value = tmp;
 				}
-				list15 = value.allTroopEffects;
+				list15 = value.allTroopEffects?.ToList();
 				if(list15 == null)
 				{
 					list15 = new global::System.Collections.Generic.List<string>();
@@ -765,6 +769,7 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 					list15.Add(reader.ReadString());
 				}
 				while(reader.TryReadFieldHeader(num6));
+				if (list15 != null) value.allTroopEffects = list15.ToArray();
 				continue;
 			}
 			// Any field number not handled above is stored as extension data on the object. The
@@ -817,7 +822,7 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 		}
 		if(@this.spellLevels != null)
 		{
-			global::System.Collections.Generic.List<uint> list = @this.spellLevels;
+			global::System.Collections.Generic.List<uint> list = @this.spellLevels?.ToList();
 			foreach(global::System.UInt32 item in list)
 			{
 				// Unsigned values use a plain varint, not zigzag, because they cannot be negative.
@@ -845,7 +850,7 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 		// them apart is what lets a reader rebuild each list separately.
 		if(@this.defenceBuildingEffects != null)
 		{
-			global::System.Collections.Generic.List<string> list0 = @this.defenceBuildingEffects;
+			global::System.Collections.Generic.List<string> list0 = @this.defenceBuildingEffects?.ToList();
 			foreach(global::System.String item0 in list0)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, writer);
@@ -854,7 +859,7 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 		}
 		if(@this.battleTroopEffects != null)
 		{
-			global::System.Collections.Generic.List<string> list1 = @this.battleTroopEffects;
+			global::System.Collections.Generic.List<string> list1 = @this.battleTroopEffects?.ToList();
 			foreach(global::System.String item1 in list1)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, writer);
@@ -863,7 +868,7 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 		}
 		if(@this.battleSquadEffects != null)
 		{
-			global::System.Collections.Generic.List<string> list2 = @this.battleSquadEffects;
+			global::System.Collections.Generic.List<string> list2 = @this.battleSquadEffects?.ToList();
 			foreach(global::System.String item2 in list2)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, writer);

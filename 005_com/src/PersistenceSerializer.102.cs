@@ -1,3 +1,4 @@
+using System.Linq;
 using com.torvinex.wolf.config;
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -63,7 +64,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject(levelTo, source);
             instance = levelTo;
           }
-          List<uint> spellLevels = instance.spellLevels;
+          List<uint> spellLevels = instance.spellLevels?.ToList();
           if (spellLevels == null)
             spellLevels = new List<uint>();
           // Field 3 may arrive packed or unpacked. Wire type String marks a single
@@ -86,6 +87,7 @@ public sealed partial class PersistenceSerializer : TypeModel
           // HasSubValue turns false at the end of the packed block. An empty block adds nothing.
           while (ProtoReader.HasSubValue(WireType.Variant, source))
             spellLevels.Add(source.ReadUInt32());
+          if (spellLevels != null) instance.spellLevels = spellLevels.ToArray();
           ProtoReader.EndSubItem(token2, source);
           continue;
         case 4:
@@ -123,7 +125,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject(levelTo, source);
             instance = levelTo;
           }
-          List<string> buildingEffects = instance.defenceBuildingEffects;
+          List<string> buildingEffects = instance.defenceBuildingEffects?.ToList();
           if (buildingEffects == null)
             buildingEffects = new List<string>();
           // Strings are never packed. Each entry carries its own header, and consecutive entries
@@ -134,6 +136,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             buildingEffects.Add(source.ReadString());
           }
           while (source.TryReadFieldHeader(fieldNumber1));
+          if (buildingEffects != null) instance.defenceBuildingEffects = buildingEffects.ToArray();
           continue;
         case 7:
           if (instance == null)
@@ -142,7 +145,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject(levelTo, source);
             instance = levelTo;
           }
-          List<string> battleTroopEffects = instance.battleTroopEffects;
+          List<string> battleTroopEffects = instance.battleTroopEffects?.ToList();
           if (battleTroopEffects == null)
             battleTroopEffects = new List<string>();
           int fieldNumber2 = source.FieldNumber;
@@ -151,6 +154,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             battleTroopEffects.Add(source.ReadString());
           }
           while (source.TryReadFieldHeader(fieldNumber2));
+          if (battleTroopEffects != null) instance.battleTroopEffects = battleTroopEffects.ToArray();
           continue;
         case 8:
           if (instance == null)
@@ -159,7 +163,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject(levelTo, source);
             instance = levelTo;
           }
-          List<string> battleSquadEffects = instance.battleSquadEffects;
+          List<string> battleSquadEffects = instance.battleSquadEffects?.ToList();
           if (battleSquadEffects == null)
             battleSquadEffects = new List<string>();
           int fieldNumber3 = source.FieldNumber;
@@ -168,6 +172,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             battleSquadEffects.Add(source.ReadString());
           }
           while (source.TryReadFieldHeader(fieldNumber3));
+          if (battleSquadEffects != null) instance.battleSquadEffects = battleSquadEffects.ToArray();
           continue;
         case 9:
           if (instance == null)
@@ -228,7 +233,7 @@ public sealed partial class PersistenceSerializer : TypeModel
       ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
       ProtoWriter.WriteString(str1, dest);
     }
-    List<TitanUpgradePathLevelTO> levels = instance.levels;
+    List<TitanUpgradePathLevelTO> levels = instance.levels?.ToList();
     if (levels != null)
     {
       foreach (TitanUpgradePathLevelTO upgradePathLevelTo in levels)
@@ -241,7 +246,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         ProtoWriter.EndSubItem(token, dest);
       }
     }
-    List<StringKeyStringValuePair> extensions = instance.extensions;
+    List<StringKeyStringValuePair> extensions = instance.extensions?.ToList();
     if (extensions != null)
     {
       foreach (StringKeyStringValuePair stringKeyStringValuePair in extensions)
@@ -288,7 +293,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject(upgradePathTo, source);
             instance = upgradePathTo;
           }
-          List<TitanUpgradePathLevelTO> levels = instance.levels;
+          List<TitanUpgradePathLevelTO> levels = instance.levels?.ToList();
           if (levels == null)
             levels = new List<TitanUpgradePathLevelTO>();
           int fieldNumber1 = source.FieldNumber;
@@ -303,6 +308,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             upgradePathLevelToList.Add(upgradePathLevelTo);
           }
           while (source.TryReadFieldHeader(fieldNumber1));
+          if (levels != null) instance.levels = levels.ToArray();
           continue;
         case 100:
           if (instance == null)
@@ -311,7 +317,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject(upgradePathTo, source);
             instance = upgradePathTo;
           }
-          List<StringKeyStringValuePair> extensions = instance.extensions;
+          List<StringKeyStringValuePair> extensions = instance.extensions?.ToList();
           if (extensions == null)
             extensions = new List<StringKeyStringValuePair>();
           int fieldNumber2 = source.FieldNumber;
@@ -324,6 +330,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             stringKeyStringValuePairList.Add(stringKeyStringValuePair);
           }
           while (source.TryReadFieldHeader(fieldNumber2));
+          if (extensions != null) instance.extensions = extensions.ToArray();
           continue;
         default:
           if (instance == null)
@@ -371,7 +378,7 @@ public sealed partial class PersistenceSerializer : TypeModel
       ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
       ProtoWriter.WriteString(str3, dest);
     }
-    List<BaseActionTO> actions = instance.actions;
+    List<BaseActionTO> actions = instance.actions?.ToList();
     if (actions != null)
     {
       // Each action is written through the BaseActionTO writer as its own length-prefixed field 4
@@ -396,7 +403,7 @@ public sealed partial class PersistenceSerializer : TypeModel
       ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
       ProtoWriter.WriteString(str5, dest);
     }
-    List<StringKeyStringValuePair> extensions = instance.extensions;
+    List<StringKeyStringValuePair> extensions = instance.extensions?.ToList();
     if (extensions != null)
     {
       foreach (StringKeyStringValuePair stringKeyStringValuePair in extensions)
@@ -467,7 +474,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject(tooltipConfigTo, source);
             instance = tooltipConfigTo;
           }
-          List<BaseActionTO> actions = instance.actions;
+          List<BaseActionTO> actions = instance.actions?.ToList();
           if (actions == null)
             actions = new List<BaseActionTO>();
           int fieldNumber1 = source.FieldNumber;
@@ -481,6 +488,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             baseActionToList.Add(baseActionTo);
           }
           while (source.TryReadFieldHeader(fieldNumber1));
+          if (actions != null) instance.actions = actions.ToArray();
           continue;
         case 5:
           if (instance == null)
@@ -515,7 +523,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject(tooltipConfigTo, source);
             instance = tooltipConfigTo;
           }
-          List<StringKeyStringValuePair> extensions = instance.extensions;
+          List<StringKeyStringValuePair> extensions = instance.extensions?.ToList();
           if (extensions == null)
             extensions = new List<StringKeyStringValuePair>();
           int fieldNumber2 = source.FieldNumber;
@@ -528,6 +536,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             stringKeyStringValuePairList.Add(stringKeyStringValuePair);
           }
           while (source.TryReadFieldHeader(fieldNumber2));
+          if (extensions != null) instance.extensions = extensions.ToArray();
           continue;
         default:
           if (instance == null)
@@ -558,7 +567,7 @@ public sealed partial class PersistenceSerializer : TypeModel
   {
     if (instance.GetType() != typeof (TroopDonationTemplateTO))
       TypeModel.ThrowUnexpectedSubtype(typeof (TroopDonationTemplateTO), instance.GetType());
-    List<ResourceTO> costs = instance.costs;
+    List<ResourceTO> costs = instance.costs?.ToList();
     if (costs != null)
     {
       foreach (ResourceTO resourceTo in costs)
@@ -577,7 +586,7 @@ public sealed partial class PersistenceSerializer : TypeModel
       ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
       ProtoWriter.WriteString(str, dest);
     }
-    List<BaseRewardTO> donationRewards = instance.donationRewards;
+    List<BaseRewardTO> donationRewards = instance.donationRewards?.ToList();
     if (donationRewards != null)
     {
       foreach (BaseRewardTO baseRewardTo in donationRewards)
@@ -609,7 +618,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject(donationTemplateTo, source);
             instance = donationTemplateTo;
           }
-          List<ResourceTO> costs = instance.costs;
+          List<ResourceTO> costs = instance.costs?.ToList();
           if (costs == null)
             costs = new List<ResourceTO>();
           int fieldNumber1 = source.FieldNumber;
@@ -623,6 +632,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             resourceToList.Add(resourceTo);
           }
           while (source.TryReadFieldHeader(fieldNumber1));
+          if (costs != null) instance.costs = costs.ToArray();
           continue;
         case 3:
           if (instance == null)
@@ -644,7 +654,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject(donationTemplateTo, source);
             instance = donationTemplateTo;
           }
-          List<BaseRewardTO> donationRewards = instance.donationRewards;
+          List<BaseRewardTO> donationRewards = instance.donationRewards?.ToList();
           if (donationRewards == null)
             donationRewards = new List<BaseRewardTO>();
           int fieldNumber2 = source.FieldNumber;
@@ -658,6 +668,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             baseRewardToList.Add(baseRewardTo);
           }
           while (source.TryReadFieldHeader(fieldNumber2));
+          if (donationRewards != null) instance.donationRewards = donationRewards.ToArray();
           continue;
         default:
           if (instance == null)

@@ -1,3 +1,4 @@
+using System.Linq;
 using global::System;
 using global::ProtoBuf;
 using global::ProtoBuf.Meta;
@@ -121,7 +122,7 @@ public sealed partial class PersistenceSerializer : TypeModel
       ProtoWriter.WriteString(cta, dest);
     }
     SubItemToken token;
-    List<global::com.torvinex.wolf.config.TutorialSlideItemTO> items = instance.items;
+    List<global::com.torvinex.wolf.config.TutorialSlideItemTO> items = instance.items?.ToList();
     if(items != null)
     {
       // Each item gets its own field 6 header and a length-prefixed sub-item, so list order is
@@ -134,7 +135,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         ProtoWriter.EndSubItem(token, dest);
       }
     }
-    List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions;
+    List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
     if(extensions != null)
     {
       foreach(global::com.torvinex.wolf.config.StringKeyStringValuePair pair in extensions)
@@ -235,7 +236,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject(instanceType, source);
             instance =instanceType;
           }
-          List<global::com.torvinex.wolf.config.TutorialSlideItemTO> items = instance.items;
+          List<global::com.torvinex.wolf.config.TutorialSlideItemTO> items = instance.items?.ToList();
           if(items == null)
             items = new List<global::com.torvinex.wolf.config.TutorialSlideItemTO>();
           // Repeated entries with the same field number that arrive back to back are read in this
@@ -250,6 +251,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.EndSubItem(itemToken, source);
             items.Add(item);
           } while (source.TryReadFieldHeader(itemsField));
+          if (items != null) instance.items = items.ToArray();
           continue;
         case 7:
           if(instance == null)
@@ -258,7 +260,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject(instanceType, source);
             instance =instanceType;
           }
-          List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions;
+          List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
           if(extensions == null)
             extensions = new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
           int extensionsField = source.FieldNumber;
@@ -269,6 +271,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.EndSubItem(pairToken, source);
             extensions.Add(pair);
           } while (source.TryReadFieldHeader(extensionsField));
+          if (extensions != null) instance.extensions = extensions.ToArray();
           continue;
         case 8:
           if(instance == null)

@@ -1,3 +1,4 @@
+using System.Linq;
 using com.torvinex.wolf.config;
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -80,7 +81,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
     // Repeated strings are written unpacked, with one header per element; length-delimited values
     // cannot be packed. The list order is kept on the wire. Duplicates are written as separate
     // entries. An empty list writes nothing, so a reader sees the same thing as for a null list.
-    List<string> guildHallRoles = instance.guildHallRoles;
+    List<string> guildHallRoles = instance.guildHallRoles?.ToList();
     if (guildHallRoles != null) {
       // Unlike the single-string fields, list elements have no null or empty filter. Whatever
       // ProtoWriter.WriteString does with such an element applies here.
@@ -89,7 +90,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         ProtoWriter.WriteString(str, dest);
       }
     }
-    List<string> throneRoomRoles = instance.throneRoomRoles;
+    List<string> throneRoomRoles = instance.throneRoomRoles?.ToList();
     if (throneRoomRoles != null) {
       foreach (string str in throneRoomRoles) {
         ProtoWriter.WriteFieldHeader(15, WireType.String, dest);
@@ -233,7 +234,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
       ProtoWriter.WriteFieldHeader(83, WireType.String, dest);
       ProtoWriter.WriteString(instance.removingOverlayUI, dest);
     }
-    List<string> kingdomLeagueIcons = instance.kingdomLeagueIcons;
+    List<string> kingdomLeagueIcons = instance.kingdomLeagueIcons?.ToList();
     if (kingdomLeagueIcons != null) {
       foreach (string str in kingdomLeagueIcons) {
         ProtoWriter.WriteFieldHeader(84, WireType.String, dest);
@@ -271,7 +272,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
     // Same per-element sub-record pattern, with an explicit enumerator; the using block disposes
     // it even if a write throws. Each action is a separate field 92 entry with its own length
     // prefix. Modifying the list during the write makes MoveNext throw.
-    List<BaseActionTO> baseActionTOList1 = instance.resumeBattleActions;
+    List<BaseActionTO> baseActionTOList1 = instance.resumeBattleActions?.ToList();
     if (baseActionTOList1 != null) {
       using (List<BaseActionTO>.Enumerator enumerator = baseActionTOList1.GetEnumerator()) {
         while (enumerator.MoveNext()) {
@@ -374,7 +375,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
     }
     // Each range name is its own length-delimited entry under field 115. A null element is passed
     // to StartSubItem as it stands.
-    List<StatRangeNameTO> statRangeNameTOList = instance.statRangeNames;
+    List<StatRangeNameTO> statRangeNameTOList = instance.statRangeNames?.ToList();
     if (statRangeNameTOList != null) {
       foreach (StatRangeNameTO statRangeNameTO in statRangeNameTOList) {
         ProtoWriter.WriteFieldHeader(115, WireType.String, dest);
@@ -477,7 +478,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
       ProtoWriter.WriteFieldHeader(139, WireType.String, dest);
       ProtoWriter.WriteString(instance.allianceHubMenu, dest);
     }
-    List<RewardDialogByTypeTO> rewardDialogByTypeTOList = instance.rewardDialogsByType;
+    List<RewardDialogByTypeTO> rewardDialogByTypeTOList = instance.rewardDialogsByType?.ToList();
     if (rewardDialogByTypeTOList != null) {
       foreach (RewardDialogByTypeTO rewardDialogByTypeTO in rewardDialogByTypeTOList) {
         ProtoWriter.WriteFieldHeader(140, WireType.String, dest);
@@ -506,7 +507,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
       ProtoWriter.WriteFieldHeader(145, WireType.String, dest);
       ProtoWriter.WriteString(instance.duplicateTitanDialog, dest);
     }
-    List<ElementSpriteByTypeTO> elementSpriteByTypeTOList = instance.elementSpritesByType;
+    List<ElementSpriteByTypeTO> elementSpriteByTypeTOList = instance.elementSpritesByType?.ToList();
     if (elementSpriteByTypeTOList != null) {
       foreach (ElementSpriteByTypeTO elementSpriteByTypeTO in elementSpriteByTypeTOList) {
         ProtoWriter.WriteFieldHeader(146, WireType.String, dest);
@@ -620,7 +621,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
     }
     // The field is named defaultUIFonts; only the local variable is spelled defaultUiFonts. Field
     // 171 can repeat, one entry per font, in list order.
-    List<string> defaultUiFonts = instance.defaultUIFonts;
+    List<string> defaultUiFonts = instance.defaultUIFonts?.ToList();
     if (defaultUiFonts != null) {
       foreach (string str in defaultUiFonts) {
         ProtoWriter.WriteFieldHeader(171, WireType.String, dest);
@@ -661,7 +662,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
     }
     // Key/value pairs under field 200, which sits well above the other numbers. Each pair is a
     // sub-record. Order is kept and duplicate keys are not merged here.
-    List<StringKeyStringValuePair> keyStringValuePairList = instance.extensions;
+    List<StringKeyStringValuePair> keyStringValuePairList = instance.extensions?.ToList();
     if (keyStringValuePairList != null) {
       foreach (StringKeyStringValuePair keyStringValuePair in keyStringValuePairList) {
         ProtoWriter.WriteFieldHeader(200, WireType.String, dest);

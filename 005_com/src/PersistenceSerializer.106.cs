@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -139,7 +140,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.SignedVariant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(priority, writer);
 		}
-		List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions;
+		List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
 		if (extensions == null)
 		{
 		}
@@ -228,7 +229,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					global::ProtoBuf.ProtoReader.NoteObject(created, reader);
 					obj = created;
 				}
-				List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list = obj.extensions;
+				List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list = obj.extensions?.ToList();
 				if (list == null)
 				{
 					list = new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -247,6 +248,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					items.Add(item);
 				}
 				while (reader.TryReadFieldHeader(listField));
+				if (list != null) obj.extensions = list.ToArray();
 				continue;
 			}
 			if ((object)obj == null)
@@ -305,7 +307,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
 			global::ProtoBuf.ProtoWriter.WriteString(bundle, writer);
 		}
-		List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions;
+		List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
 		if (extensions == null)
 		{
 		}
@@ -396,7 +398,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					global::ProtoBuf.ProtoReader.NoteObject(created, reader);
 					obj = created;
 				}
-				List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list = obj.extensions;
+				List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list = obj.extensions?.ToList();
 				if (list == null)
 				{
 					list = new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -411,6 +413,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					items.Add(item);
 				}
 				while (reader.TryReadFieldHeader(listField));
+				if (list != null) obj.extensions = list.ToArray();
 				continue;
 			}
 			if ((object)obj == null)
@@ -450,7 +453,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
 			global::ProtoBuf.ProtoWriter.WriteString(id, writer);
 		}
-		List<int> maxPerLevel = obj.maximumPerCastleLevel;
+		List<int> maxPerLevel = obj.maximumPerCastleLevel?.ToList();
 		if (maxPerLevel == null)
 		{
 		}
@@ -513,7 +516,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.String, writer);
 				global::ProtoBuf.ProtoWriter.WriteString(specialityText, writer);
 			}
-			extensions = obj.extensions;
+			extensions = obj.extensions?.ToList();
 			if (extensions == null)
 			{
 			}
@@ -569,7 +572,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					global::ProtoBuf.ProtoReader.NoteObject(created, reader);
 					obj = created;
 				}
-				levels = obj.maximumPerCastleLevel;
+				levels = obj.maximumPerCastleLevel?.ToList();
 				if (levels == null)
 				{
 					levels = new List<int>();
@@ -714,7 +717,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					global::ProtoBuf.ProtoReader.NoteObject(created, reader);
 					obj = created;
 				}
-				List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions;
+				List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
 				if (extensions == null)
 				{
 					extensions = new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -729,6 +732,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					items.Add(item);
 				}
 				while (reader.TryReadFieldHeader(listField));
+				if (extensions != null) obj.extensions = extensions.ToArray();
 				continue;
 			}
 			if ((object)obj == null)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -142,7 +143,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             // Each string gets its own header with tag 5, so an empty list writes nothing. After
             // reading, an empty list cannot be told apart from a null one.
-            List<string> scratch = value.abilities;
+            List<string> scratch = value.abilities?.ToList();
             foreach (string tmp in scratch)
             {
                 ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
@@ -186,7 +187,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     break;
                 case 5:
                     if (value == null) { value = new WorldAbilityActionTO(); ProtoReader.NoteObject(value, reader); }
-                    List<string> list = value.abilities;
+                    List<string> list = value.abilities?.ToList();
                     if (list == null) list = new List<string>();
                     // The first item's header was already consumed by the switch.
                     // TryReadFieldHeader consumes only further headers with tag 5, so a different
@@ -196,6 +197,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         list.Add(reader.ReadString());
                     }
                     while (reader.TryReadFieldHeader(5));
+                    if (list != null) value.abilities = list.ToArray();
                     break;
                 default:
                     if (value == null) { value = new WorldAbilityActionTO(); ProtoReader.NoteObject(value, reader); }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf.Meta;
 
@@ -585,7 +586,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             }
         }
         {
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.WorldEventTO> list = instance.events;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.WorldEventTO> list = instance.events?.ToList();
             if(list != null)
             {
                 // Every item gets its own field-5 header, so entries are not packed. A null or
@@ -609,7 +610,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             }
         }
         {
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> list = instance.actions;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> list = instance.actions?.ToList();
             if(list != null)
             {
                 // Every action gets its own field-7 header, in list order, which is the order they

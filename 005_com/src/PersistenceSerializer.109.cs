@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 using global::System;
 
@@ -213,7 +214,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(seconds, writer);
         }
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> actions = obj.actions;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> actions = obj.actions?.ToList();
         if (actions != null)
         {
             // Each element gets its own field 2 header and a length-prefixed body. An empty list
@@ -250,7 +251,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 case 2:
                     if (obj == null) { global::com.torvinex.wolf.config.WorldWaitActionTO created = new global::com.torvinex.wolf.config.WorldWaitActionTO(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> actions = obj.actions;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> actions = obj.actions?.ToList();
                     if (actions == null) actions = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO>();
                     int actionsField = reader.FieldNumber;
                     // TryReadFieldHeader consumes the next header only when it carries the same
@@ -268,6 +269,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             list.Add(item);
                         }
                     } while (reader.TryReadFieldHeader(actionsField));
+                    if (actions != null) obj.actions = actions.ToArray();
                     continue;
                 case 3:
                     if (obj == null) { global::com.torvinex.wolf.config.WorldWaitActionTO created = new global::com.torvinex.wolf.config.WorldWaitActionTO(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
@@ -333,7 +335,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     {
         if ((object)(((object)obj).GetType()) != (object)typeof(global::com.torvinex.wolf.langconfig.LangConfigTO)) ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.langconfig.LangConfigTO), ((object)obj).GetType());
         
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.TranslationTO> translations = obj.translations;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.TranslationTO> translations = obj.translations?.ToList();
         if (translations != null)
         {
             foreach (global::com.torvinex.wolf.langconfig.TranslationTO translation in translations)
@@ -346,7 +348,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
         }
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.LanguageConfigTO> languages = obj.languages;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.LanguageConfigTO> languages = obj.languages?.ToList();
         if (languages != null)
         {
             foreach (global::com.torvinex.wolf.langconfig.LanguageConfigTO language in languages)
@@ -394,7 +396,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             {
                 case 1:
                     if (obj == null) { global::com.torvinex.wolf.langconfig.LangConfigTO created = new global::com.torvinex.wolf.langconfig.LangConfigTO(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.TranslationTO> translations = obj.translations;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.TranslationTO> translations = obj.translations?.ToList();
                     if (translations == null) translations = new global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.TranslationTO>();
                     // The field number is captured once so that the loop accepts only further
                     // translation entries.
@@ -409,10 +411,11 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             list.Add(item);
                         }
                     } while (reader.TryReadFieldHeader(translationsField));
+                    if (translations != null) obj.translations = translations.ToArray();
                     continue;
                 case 2:
                     if (obj == null) { global::com.torvinex.wolf.langconfig.LangConfigTO created = new global::com.torvinex.wolf.langconfig.LangConfigTO(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.LanguageConfigTO> languages = obj.languages;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.LanguageConfigTO> languages = obj.languages?.ToList();
                     if (languages == null) languages = new global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.LanguageConfigTO>();
                     int languagesField = reader.FieldNumber;
                     do
@@ -425,6 +428,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             list.Add(item);
                         }
                     } while (reader.TryReadFieldHeader(languagesField));
+                    if (languages != null) obj.languages = languages.ToArray();
                     continue;
                 case 100:
                     if (obj == null) { global::com.torvinex.wolf.langconfig.LangConfigTO created = new global::com.torvinex.wolf.langconfig.LangConfigTO(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
@@ -467,7 +471,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     {
         if ((object)(((object)obj).GetType()) != (object)typeof(global::com.torvinex.wolf.langconfig.LangSettingsTO)) ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.langconfig.LangSettingsTO), ((object)obj).GetType());
         
-        global::System.Collections.Generic.List<string> bakedTexts = obj.bakedTexts;
+        global::System.Collections.Generic.List<string> bakedTexts = obj.bakedTexts?.ToList();
         if (bakedTexts != null)
         {
             // Each string goes under its own field 2 header, and list order is kept on the wire.
@@ -477,7 +481,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteString(bakedText, writer);
             }
         }
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.StringKeyStringValuePair> extensions = obj.extensions;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
         if (extensions != null)
         {
             foreach (global::com.torvinex.wolf.langconfig.StringKeyStringValuePair extension in extensions)
@@ -501,7 +505,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 // extension data and are written back after bakedTexts and extensions.
                 case 2:
                     if (obj == null) { global::com.torvinex.wolf.langconfig.LangSettingsTO created = new global::com.torvinex.wolf.langconfig.LangSettingsTO(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
-                    global::System.Collections.Generic.List<string> bakedTexts = obj.bakedTexts;
+                    global::System.Collections.Generic.List<string> bakedTexts = obj.bakedTexts?.ToList();
                     if (bakedTexts == null) bakedTexts = new global::System.Collections.Generic.List<string>();
                     int bakedTextsField = reader.FieldNumber;
                     do
@@ -509,10 +513,11 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         // Strings are appended in wire order, one per field 2 entry.
                         bakedTexts.Add(reader.ReadString());
                     } while (reader.TryReadFieldHeader(bakedTextsField));
+                    if (bakedTexts != null) obj.bakedTexts = bakedTexts.ToArray();
                     continue;
                 case 5:
                     if (obj == null) { global::com.torvinex.wolf.langconfig.LangSettingsTO created = new global::com.torvinex.wolf.langconfig.LangSettingsTO(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.StringKeyStringValuePair> extensions = obj.extensions;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
                     if (extensions == null) extensions = new global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.StringKeyStringValuePair>();
                     int extensionsField = reader.FieldNumber;
                     do
@@ -525,6 +530,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             list.Add(item);
                         }
                     } while (reader.TryReadFieldHeader(extensionsField));
+                    if (extensions != null) obj.extensions = extensions.ToArray();
                     continue;
                 default:
                     if (obj == null) { global::com.torvinex.wolf.langconfig.LangSettingsTO created = new global::com.torvinex.wolf.langconfig.LangSettingsTO(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
@@ -566,7 +572,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(defaultCulture, writer);
         }
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.StringKeyStringValuePair> extensions = obj.extensions;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
         if (extensions != null)
         {
             foreach (global::com.torvinex.wolf.langconfig.StringKeyStringValuePair extension in extensions)

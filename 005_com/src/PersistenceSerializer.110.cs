@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -46,7 +47,7 @@ private static com.torvinex.wolf.langconfig.LanguageConfigTO Read(com.torvinex.w
 						}
 					case 100: {
 						if (instance == null) { instance = new com.torvinex.wolf.langconfig.LanguageConfigTO(); ProtoReader.NoteObject(instance, source); }
-						List<com.torvinex.wolf.langconfig.StringKeyStringValuePair> extensions_l = instance.extensions;
+						List<com.torvinex.wolf.langconfig.StringKeyStringValuePair> extensions_l = instance.extensions?.ToList();
 						// A fresh list is created when the instance has none, but only the local
 						// variable holds it; entries are added to instance.extensions only when
 						// that list already exists.
@@ -64,6 +65,7 @@ private static com.torvinex.wolf.langconfig.LanguageConfigTO Read(com.torvinex.w
 							ProtoReader.EndSubItem(extensions_tok, source);
 							extensions_l.Add(extensions_item);
 						} while (source.TryReadFieldHeader(extensions_fieldNum));
+						if (extensions_l != null) instance.extensions = extensions_l.ToArray();
 						continue;
 						}
 					default: {
@@ -140,7 +142,7 @@ private static void Write(com.torvinex.wolf.langconfig.TranslationTO instance, g
 			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
 			ProtoWriter.WriteString(val, dest);
 		}
-     System.Collections.Generic.List<com.torvinex.wolf.langconfig.StringKeyStringValuePair> val_l = instance.extensions;
+     System.Collections.Generic.List<com.torvinex.wolf.langconfig.StringKeyStringValuePair> val_l = instance.extensions?.ToList();
         if(val_l != null)
         {
             foreach (com.torvinex.wolf.langconfig.StringKeyStringValuePair val_3 in val_l)
@@ -172,7 +174,7 @@ private static com.torvinex.wolf.langconfig.TranslationTO Read(com.torvinex.wolf
 						if (instance == null) { instance = new com.torvinex.wolf.langconfig.TranslationTO(); ProtoReader.NoteObject(instance, source); }
 						// Same rule as the language config: new entries land on the instance only
 						// if extensions was already non-null.
-						List<com.torvinex.wolf.langconfig.StringKeyStringValuePair> extensions_l = instance.extensions;
+						List<com.torvinex.wolf.langconfig.StringKeyStringValuePair> extensions_l = instance.extensions?.ToList();
 						if (extensions_l == null) extensions_l = new List<com.torvinex.wolf.langconfig.StringKeyStringValuePair>();
 						int extensions_fieldNum = source.FieldNumber;
 						do {
@@ -181,6 +183,7 @@ private static com.torvinex.wolf.langconfig.TranslationTO Read(com.torvinex.wolf
 							ProtoReader.EndSubItem(extensions_tok, source);
 							extensions_l.Add(extensions_item);
 						} while (source.TryReadFieldHeader(extensions_fieldNum));
+						if (extensions_l != null) instance.extensions = extensions_l.ToArray();
 						continue;
 						}
 					default: {

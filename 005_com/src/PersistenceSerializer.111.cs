@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -265,7 +266,7 @@ using ProtoBuf.Meta;
 				break;
 				case 4: if(obj==null) { obj = new global::com.torvinex.wolf.model.AllianceProjectStatusTO(); ProtoReader.NoteObject(obj, source); }
 				{
-					List<global::com.torvinex.wolf.model.AllianceProjectDonationTO> _donations = obj.donations;
+					List<global::com.torvinex.wolf.model.AllianceProjectDonationTO> _donations = obj.donations?.ToList();
 					if(_donations == null)
 						_donations = new List<global::com.torvinex.wolf.model.AllianceProjectDonationTO>();
 					int fieldNumber = source.FieldNumber;
@@ -276,11 +277,12 @@ using ProtoBuf.Meta;
 						_donations.Add(donation);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
+					if (_donations != null) obj.donations = _donations.ToArray();
 				}
 				break;
 				case 5: if(obj==null) { obj = new global::com.torvinex.wolf.model.AllianceProjectStatusTO(); ProtoReader.NoteObject(obj, source); }
 				{
-					List<string> _currentPerkIds = obj.currentPerkIds;
+					List<string> _currentPerkIds = obj.currentPerkIds?.ToList();
 					if(_currentPerkIds == null)
 						_currentPerkIds = new List<string>();
 					int fieldNumber = source.FieldNumber;
@@ -288,6 +290,7 @@ using ProtoBuf.Meta;
 					// written in.
 					do { _currentPerkIds.Add(source.ReadString()); }
 					while (source.TryReadFieldHeader(fieldNumber));
+					if (_currentPerkIds != null) obj.currentPerkIds = _currentPerkIds.ToArray();
 				}
 				break;
 				default: if(obj == null) { obj = new global::com.torvinex.wolf.model.AllianceProjectStatusTO(); ProtoReader.NoteObject(obj, source); }

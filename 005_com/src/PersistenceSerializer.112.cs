@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -92,7 +93,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.model.BattleReplayTO), obj.GetType());
         }
-        System.Collections.Generic.List<com.torvinex.wolf.model.PlayerInputTO> inputs = obj.inputs;
+        System.Collections.Generic.List<com.torvinex.wolf.model.PlayerInputTO> inputs = obj.inputs?.ToList();
         if ((inputs != null))
         {
             System.Collections.Generic.List<com.torvinex.wolf.model.PlayerInputTO> list = inputs;
@@ -106,7 +107,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
-        System.Collections.Generic.List<com.torvinex.wolf.model.BattleSquadTO> squads = obj.squads;
+        System.Collections.Generic.List<com.torvinex.wolf.model.BattleSquadTO> squads = obj.squads?.ToList();
         if ((squads != null))
         {
             System.Collections.Generic.List<com.torvinex.wolf.model.BattleSquadTO> list = squads;
@@ -136,7 +137,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             // bytes, while a value of 1 takes a single byte.
             ProtoWriter.WriteInt32(randomSeed, dest);
         }
-        System.Collections.Generic.List<string> boostsUsed = obj.boostsUsed;
+        System.Collections.Generic.List<string> boostsUsed = obj.boostsUsed?.ToList();
         if ((boostsUsed != null))
         {
             System.Collections.Generic.List<string> list = boostsUsed;
@@ -164,7 +165,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(configVersion, dest);
         }
-        System.Collections.Generic.List<com.torvinex.wolf.model.SurvivingBuildingTO> survivingBuildings = obj.survivingBuildings;
+        System.Collections.Generic.List<com.torvinex.wolf.model.SurvivingBuildingTO> survivingBuildings = obj.survivingBuildings?.ToList();
         if ((survivingBuildings != null))
         {
             System.Collections.Generic.List<com.torvinex.wolf.model.SurvivingBuildingTO> list = survivingBuildings;
@@ -203,7 +204,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(created, source);
                         obj = created;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.model.PlayerInputTO> inputs = obj.inputs;
+                    System.Collections.Generic.List<com.torvinex.wolf.model.PlayerInputTO> inputs = obj.inputs?.ToList();
                     if ((inputs == null))
                     {
                         inputs = new System.Collections.Generic.List<com.torvinex.wolf.model.PlayerInputTO>();
@@ -219,6 +220,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     }
                     while (source.TryReadFieldHeader(read))
                         ;
+                    if (inputs != null) obj.inputs = inputs.ToArray();
                     continue;
                 }
                 case 2:
@@ -229,7 +231,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(created, source);
                         obj = created;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.model.BattleSquadTO> squads = obj.squads;
+                    System.Collections.Generic.List<com.torvinex.wolf.model.BattleSquadTO> squads = obj.squads?.ToList();
                     if ((squads == null))
                     {
                         squads = new System.Collections.Generic.List<com.torvinex.wolf.model.BattleSquadTO>();
@@ -245,6 +247,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     }
                     while (source.TryReadFieldHeader(read))
                         ;
+                    if (squads != null) obj.squads = squads.ToArray();
                     continue;
                 }
                 case 3:
@@ -282,7 +285,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(created, source);
                         obj = created;
                     }
-                    System.Collections.Generic.List<string> boostsUsed = obj.boostsUsed;
+                    System.Collections.Generic.List<string> boostsUsed = obj.boostsUsed?.ToList();
                     if ((boostsUsed == null))
                     {
                         boostsUsed = new System.Collections.Generic.List<string>();
@@ -296,6 +299,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     }
                     while (source.TryReadFieldHeader(read))
                         ;
+                    if (boostsUsed != null) obj.boostsUsed = boostsUsed.ToArray();
                     continue;
                 }
                 case 6:
@@ -339,7 +343,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(created, source);
                         obj = created;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.model.SurvivingBuildingTO> survivingBuildings = obj.survivingBuildings;
+                    System.Collections.Generic.List<com.torvinex.wolf.model.SurvivingBuildingTO> survivingBuildings = obj.survivingBuildings?.ToList();
                     if ((survivingBuildings == null))
                     {
                         survivingBuildings = new System.Collections.Generic.List<com.torvinex.wolf.model.SurvivingBuildingTO>();
@@ -355,6 +359,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     }
                     while (source.TryReadFieldHeader(read))
                         ;
+                    if (survivingBuildings != null) obj.survivingBuildings = survivingBuildings.ToArray();
                     continue;
                 }
                 case 11:
@@ -491,7 +496,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(attackerHonourChange, dest);
         }
-        System.Collections.Generic.List<string> defenderPerkIds = obj.defenderPerkIds;
+        System.Collections.Generic.List<string> defenderPerkIds = obj.defenderPerkIds?.ToList();
         if ((defenderPerkIds != null))
         {
             System.Collections.Generic.List<string> list = defenderPerkIds;
@@ -503,7 +508,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.WriteString(perkId, dest);
             }
         }
-        System.Collections.Generic.List<string> attackerPerkIds = obj.attackerPerkIds;
+        System.Collections.Generic.List<string> attackerPerkIds = obj.attackerPerkIds?.ToList();
         if ((attackerPerkIds != null))
         {
             System.Collections.Generic.List<string> list = attackerPerkIds;

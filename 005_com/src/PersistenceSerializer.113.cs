@@ -1,3 +1,4 @@
+using System.Linq;
 public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 {
 	/// <summary>
@@ -214,7 +215,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					value = new com.torvinex.wolf.model.BattleResultTO();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				list = value.defenderPerkIds;
+				list = value.defenderPerkIds?.ToList();
 				if (list == null)
 				{
 					list = new System.Collections.Generic.List<string>();
@@ -228,6 +229,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					list.Add(source.ReadString());
 				}
 				while (source.TryReadFieldHeader(fieldNumber2));
+				if (list != null) value.defenderPerkIds = list.ToArray();
 				continue;
 			}
 			if (fieldNumber == 21)
@@ -237,7 +239,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					value = new com.torvinex.wolf.model.BattleResultTO();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				list = value.attackerPerkIds;
+				list = value.attackerPerkIds?.ToList();
 				if (list == null)
 				{
 					list = new System.Collections.Generic.List<string>();
@@ -248,6 +250,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					list.Add(source.ReadString());
 				}
 				while (source.TryReadFieldHeader(fieldNumber2));
+				if (list != null) value.attackerPerkIds = list.ToArray();
 				continue;
 			}
 			if (fieldNumber == 22)
@@ -518,7 +521,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
 			ProtoBuf.ProtoWriter.WriteString(titanId, dest);
 		}
-		System.Collections.Generic.List<com.torvinex.wolf.model.BattleBannerSetupTO> squads = value.squads;
+		System.Collections.Generic.List<com.torvinex.wolf.model.BattleBannerSetupTO> squads = value.squads?.ToList();
 		if (squads != null)
 		{
 			System.Collections.Generic.List<com.torvinex.wolf.model.BattleBannerSetupTO>.Enumerator enumerator2 = squads.GetEnumerator();
@@ -570,7 +573,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					value = new com.torvinex.wolf.model.BattleSetupTO();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				System.Collections.Generic.List<com.torvinex.wolf.model.BattleBannerSetupTO> list = value.squads;
+				System.Collections.Generic.List<com.torvinex.wolf.model.BattleBannerSetupTO> list = value.squads?.ToList();
 				if (list == null)
 				{
 					list = new System.Collections.Generic.List<com.torvinex.wolf.model.BattleBannerSetupTO>();
@@ -586,6 +589,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					list.Add(squad);
 				}
 				while (source.TryReadFieldHeader(fieldNumber2));
+				if (list != null) value.squads = list.ToArray();
 				continue;
 			}
 			if (object.ReferenceEquals(value, null))
@@ -649,7 +653,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(titanTroopLevel, dest);
 		}
-		System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO> donatedTroops = value.donatedTroops;
+		System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO> donatedTroops = value.donatedTroops?.ToList();
 		if (donatedTroops != null)
 		{
 			System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO>.Enumerator enumerator2 = donatedTroops.GetEnumerator();

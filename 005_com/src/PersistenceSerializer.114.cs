@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.model;
@@ -78,7 +79,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     // Subclasses are rejected because only this type's fields are written. A derived type's extra
     // state would be silently lost.
     if(obj.GetType() != typeof(CompletedQuestCollectionTO)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CompletedQuestCollectionTO), obj.GetType());
-    List<CompletedQuestTO> val_quests = obj.quests;
+    List<CompletedQuestTO> val_quests = obj.quests?.ToList();
     if(val_quests != null) {
       using(var enumerator = val_quests.GetEnumerator()) {
         while(enumerator.MoveNext()) {
@@ -104,7 +105,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
           obj = new CompletedQuestCollectionTO();
           ProtoReader.NoteObject(obj, source);
         }
-        List<CompletedQuestTO> val_quests = obj.quests;
+        List<CompletedQuestTO> val_quests = obj.quests?.ToList();
         // A freshly created list is filled but never assigned to obj.quests, so items read while
         // quests is null end up only in that local list. Items read into an existing list
         // accumulate on each merge.
@@ -120,6 +121,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
           ProtoReader.EndSubItem(val_token, source);
           val_quests.Add(val_item);
         } while(source.TryReadFieldHeader(val_fieldNumber));
+        if (val_quests != null) obj.quests = val_quests.ToArray();
         continue;
       }
       if(obj == null) {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -287,7 +288,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         instance = new global::com.torvinex.wolf.model.FixtureListTO();
                         ProtoReader.NoteObject(instance, source);
                     }
-                    List<global::com.torvinex.wolf.model.FixtureTO> list94 = instance.fixtures;
+                    List<global::com.torvinex.wolf.model.FixtureTO> list94 = instance.fixtures?.ToList();
                     if (list94 == null)
                         list94 = new List<global::com.torvinex.wolf.model.FixtureTO>();
                     // Consecutive entries with the same field number are drained in this loop.
@@ -303,6 +304,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.EndSubItem(token, source);
                         obj94.Add(importValue94);
                     } while (source.TryReadFieldHeader(tagNum));
+                    if (list94 != null) instance.fixtures = list94.ToArray();
                     continue;
                 }
             }
@@ -353,7 +355,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         instance = new global::com.torvinex.wolf.model.FixturesTO();
                         ProtoReader.NoteObject(instance, source);
                     }
-                    List<global::com.torvinex.wolf.model.FixtureListTO> list93 = instance.fixtureList;
+                    List<global::com.torvinex.wolf.model.FixtureListTO> list93 = instance.fixtureList?.ToList();
                     if (list93 == null)
                         list93 = new List<global::com.torvinex.wolf.model.FixtureListTO>();
                     int tagNum = source.FieldNumber;
@@ -364,6 +366,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.EndSubItem(token, source);
                         obj93.Add(importValue93);
                     } while (source.TryReadFieldHeader(tagNum));
+                    if (list93 != null) instance.fixtureList = list93.ToArray();
                     continue;
                 }
                 case 2: {
@@ -620,7 +623,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         instance = new global::com.torvinex.wolf.model.InventoryCollectionTO();
                         ProtoReader.NoteObject(instance, source);
                     }
-                    List<global::com.torvinex.wolf.model.InventoryItemTO> list102 = instance.items;
+                    List<global::com.torvinex.wolf.model.InventoryItemTO> list102 = instance.items?.ToList();
                     if (list102 == null)
                         list102 = new List<global::com.torvinex.wolf.model.InventoryItemTO>();
                     int tagNum = source.FieldNumber;
@@ -633,6 +636,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.EndSubItem(token, source);
                         obj105.Add(importValue105);
                     } while (source.TryReadFieldHeader(tagNum));
+                    if (list102 != null) instance.items = list102.ToArray();
                     continue;
                 }
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ProtoBuf;
 using ProtoBuf.Meta;
 public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel {
@@ -215,7 +216,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         obj = new global::com.torvinex.wolf.model.KLProgressTO();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.model.KLProgressItemTO> items = obj.klProgressItems;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.model.KLProgressItemTO> items = obj.klProgressItems?.ToList();
                     // The list is created only when missing. Entries are appended to any list
                     // already present, so reading into a populated object adds to it rather than
                     // replacing it.
@@ -237,6 +238,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         itemList.Add(item);
                     }
                     while (reader.TryReadFieldHeader(itemsField));
+                    if (items != null) obj.klProgressItems = items.ToArray();
                     continue;
                 case 2:
                     if (object.ReferenceEquals(obj, null)) {
@@ -472,7 +474,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         obj = new global::com.torvinex.wolf.model.LeaderboardDataTO();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PlayerLeaderBoardItemTO> items = obj.items;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PlayerLeaderBoardItemTO> items = obj.items?.ToList();
                     if (( items == null )) {
                         items = ( obj.items = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PlayerLeaderBoardItemTO>() );
                     }
@@ -487,13 +489,14 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         itemList.Add(item);
                     }
                     while (reader.TryReadFieldHeader(itemsField));
+                    if (items != null) obj.items = items.ToArray();
                     continue;
                 case 3:
                     if (object.ReferenceEquals(obj, null)) {
                         obj = new global::com.torvinex.wolf.model.LeaderboardDataTO();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.model.AllianceSearchTO> allianceItems = obj.allianceItems;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.model.AllianceSearchTO> allianceItems = obj.allianceItems?.ToList();
                     if (( allianceItems == null )) {
                         allianceItems = ( obj.allianceItems = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.AllianceSearchTO>() );
                     }
@@ -508,6 +511,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         allianceList.Add(allianceItem);
                     }
                     while (reader.TryReadFieldHeader(allianceItemsField));
+                    if (allianceItems != null) obj.allianceItems = allianceItems.ToArray();
                     continue;
                 case 4:
                     if (object.ReferenceEquals(obj, null)) {

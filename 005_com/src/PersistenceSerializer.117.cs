@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
@@ -358,7 +359,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
 			ProtoBuf.ProtoWriter.WriteString(groupId, dest);
 		}
-		global::System.Collections.Generic.List<com.torvinex.wolf.model.PlayedCampaignNodeTO> playedNodes = obj.playedNodes;
+		global::System.Collections.Generic.List<com.torvinex.wolf.model.PlayedCampaignNodeTO> playedNodes = obj.playedNodes?.ToList();
 		if (playedNodes != null)
 		{
 			global::System.Collections.Generic.List<com.torvinex.wolf.model.PlayedCampaignNodeTO>.Enumerator enumerator = playedNodes.GetEnumerator();
@@ -405,7 +406,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				}
 				// As with the preferences, a new list created here is filled but not stored back
 				// on obj.playedNodes.
-				List<com.torvinex.wolf.model.PlayedCampaignNodeTO> list = obj.playedNodes;
+				List<com.torvinex.wolf.model.PlayedCampaignNodeTO> list = obj.playedNodes?.ToList();
 				if (list == null)
 				{
 					list = new global::System.Collections.Generic.List<com.torvinex.wolf.model.PlayedCampaignNodeTO>();
@@ -422,6 +423,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					target.Add(item);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
+				if (list != null) obj.playedNodes = list.ToArray();
 				continue;
 			}
 			}
@@ -448,7 +450,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.model.PlayedCampaignNodeCollectionTO), ((object)obj).GetType());
 		}
-		global::System.Collections.Generic.List<com.torvinex.wolf.model.PlayedCampaignNodeTO> playedNodes = obj.playedNodes;
+		global::System.Collections.Generic.List<com.torvinex.wolf.model.PlayedCampaignNodeTO> playedNodes = obj.playedNodes?.ToList();
 		if (playedNodes != null)
 		{
 			global::System.Collections.Generic.List<com.torvinex.wolf.model.PlayedCampaignNodeTO>.Enumerator enumerator = playedNodes.GetEnumerator();
@@ -489,7 +491,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoReader.NoteObject(created, source);
 				obj = created;
 			}
-			List<com.torvinex.wolf.model.PlayedCampaignNodeTO> list = obj.playedNodes;
+			List<com.torvinex.wolf.model.PlayedCampaignNodeTO> list = obj.playedNodes?.ToList();
 			if (list == null)
 			{
 				list = new global::System.Collections.Generic.List<com.torvinex.wolf.model.PlayedCampaignNodeTO>();
@@ -504,6 +506,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				target.Add(item);
 			}
 			while (source.TryReadFieldHeader(fieldNumber));
+			if (list != null) obj.playedNodes = list.ToArray();
 		}
 		if (obj == null)
 		{

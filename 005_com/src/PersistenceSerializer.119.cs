@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf;
 
@@ -288,7 +289,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoWriter.EndSubItem(token, writer);
         }
 
-        global::System.Collections.Generic.List<com.torvinex.wolf.model.ContestHistoryTO> contestHistory = player.contestHistory;
+        global::System.Collections.Generic.List<com.torvinex.wolf.model.ContestHistoryTO> contestHistory = player.contestHistory?.ToList();
         if (contestHistory == null) {
         } else {
             // Each list element gets its own field 10 header, so a list of three contests produces
@@ -305,7 +306,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             }
         }
 
-        global::System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO> donatedTroops = player.donatedTroops;
+        global::System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO> donatedTroops = player.donatedTroops?.ToList();
         if (donatedTroops == null) {
         } else {
             global::System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO>.Enumerator donationEnumerator = donatedTroops.GetEnumerator();
@@ -345,7 +346,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoWriter.EndSubItem(token, writer);
         }
 
-        global::System.Collections.Generic.List<com.torvinex.wolf.model.StatTO> stats = player.stats;
+        global::System.Collections.Generic.List<com.torvinex.wolf.model.StatTO> stats = player.stats?.ToList();
         if (stats == null) {
         } else {
             global::System.Collections.Generic.List<com.torvinex.wolf.model.StatTO>.Enumerator statEnumerator = stats.GetEnumerator();
@@ -358,7 +359,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             }
         }
 
-        global::System.Collections.Generic.List<com.torvinex.wolf.model.StatsByTimeTO> statsByTime = player.statsByTime;
+        global::System.Collections.Generic.List<com.torvinex.wolf.model.StatsByTimeTO> statsByTime = player.statsByTime?.ToList();
         if (statsByTime == null) {
         } else {
             global::System.Collections.Generic.List<com.torvinex.wolf.model.StatsByTimeTO>.Enumerator statsByTimeEnumerator = statsByTime.GetEnumerator();
@@ -449,7 +450,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoReader.NoteObject(player, reader);
                 }
 
-                global::System.Collections.Generic.List<com.torvinex.wolf.model.ContestHistoryTO> contestHistory = player.contestHistory;
+                global::System.Collections.Generic.List<com.torvinex.wolf.model.ContestHistoryTO> contestHistory = player.contestHistory?.ToList();
                 if (contestHistory == null) {
                     contestHistory = new global::System.Collections.Generic.List<com.torvinex.wolf.model.ContestHistoryTO>();
                 }
@@ -466,13 +467,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoReader.EndSubItem(token, reader);
                     list.Add(contest);
                 } while (reader.TryReadFieldHeader(fieldNumber));
+                if (contestHistory != null) player.contestHistory = contestHistory.ToArray();
             } else if (field == 11) {
                 if (player == null) {
                     player = new com.torvinex.wolf.model.PlayerTO();
                     ProtoReader.NoteObject(player, reader);
                 }
 
-                global::System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO> donatedTroops = player.donatedTroops;
+                global::System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO> donatedTroops = player.donatedTroops?.ToList();
                 if (donatedTroops == null) {
                     donatedTroops = new global::System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO>();
                 }
@@ -489,6 +491,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoReader.EndSubItem(token, reader);
                     list.Add(donation);
                 } while (reader.TryReadFieldHeader(fieldNumber));
+                if (donatedTroops != null) player.donatedTroops = donatedTroops.ToArray();
             } else if (field == 12) {
                 if (player == null) {
                     player = new com.torvinex.wolf.model.PlayerTO();
@@ -545,7 +548,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoReader.NoteObject(player, reader);
                 }
 
-                global::System.Collections.Generic.List<com.torvinex.wolf.model.StatTO> stats = player.stats;
+                global::System.Collections.Generic.List<com.torvinex.wolf.model.StatTO> stats = player.stats?.ToList();
                 if (stats == null) {
                     stats = new global::System.Collections.Generic.List<com.torvinex.wolf.model.StatTO>();
                 }
@@ -559,13 +562,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoReader.EndSubItem(token, reader);
                     list.Add(stat);
                 } while (reader.TryReadFieldHeader(fieldNumber));
+                if (stats != null) player.stats = stats.ToArray();
             } else if (field == 16) {
                 if (player == null) {
                     player = new com.torvinex.wolf.model.PlayerTO();
                     ProtoReader.NoteObject(player, reader);
                 }
 
-                global::System.Collections.Generic.List<com.torvinex.wolf.model.StatsByTimeTO> statsByTime = player.statsByTime;
+                global::System.Collections.Generic.List<com.torvinex.wolf.model.StatsByTimeTO> statsByTime = player.statsByTime?.ToList();
                 if (statsByTime == null) {
                     statsByTime = new global::System.Collections.Generic.List<com.torvinex.wolf.model.StatsByTimeTO>();
                 }
@@ -579,6 +583,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoReader.EndSubItem(token, reader);
                     list.Add(entry);
                 } while (reader.TryReadFieldHeader(fieldNumber));
+                if (statsByTime != null) player.statsByTime = statsByTime.ToArray();
             } else {
                 // Field numbers this reader does not know, including 3, 4, 5, 8 and 9, are kept as
                 // extension data on the player.

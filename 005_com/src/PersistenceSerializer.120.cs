@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable 1591
 #region Designer generated code
 
@@ -45,7 +46,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         }
         scg::List<string> list;
         {
-            list = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).switches;
+            list = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).switches?.ToList();
             // A null list and an empty list produce the same bytes. Neither writes any field 3
             // entries, so a reader cannot tell them apart.
             if(list != null)
@@ -62,7 +63,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         }
         scg::List<com.torvinex.wolf.model.TimelineStatusTO> list2;
         {
-            list2 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).timelineStatuses;
+            list2 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).timelineStatuses?.ToList();
             if(list2 != null)
             {
                 scg::IEnumerator<com.torvinex.wolf.model.TimelineStatusTO> enumerator2 = list2.GetEnumerator();
@@ -229,7 +230,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         }
         scg::List<com.torvinex.wolf.model.RoosterDataTO> list7;
         {
-            list7 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).roosterData;
+            list7 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).roosterData?.ToList();
             if (list7 != null)
             {
                 scg::IEnumerator<com.torvinex.wolf.model.RoosterDataTO> enumerator7 = list7.GetEnumerator();

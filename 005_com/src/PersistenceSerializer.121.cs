@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
 {
@@ -37,7 +38,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         // already present rather than replacing them. A new list built here is not
                         // assigned back to obj, so entries read into it are reachable only if
                         // obj.switches was already non-null.
-                        global::System.Collections.Generic.List<string> switches = obj.switches;
+                        global::System.Collections.Generic.List<string> switches = obj.switches?.ToList();
                         if (switches == null) switches = new global::System.Collections.Generic.List<string>();
                         int field = source.FieldNumber;
                         // The first element's header has already been consumed by ReadFieldHeader,
@@ -48,6 +49,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         {
                             switches.Add(source.ReadString());
                         } while (source.TryReadFieldHeader(field));
+                        if (switches != null) obj.switches = switches.ToArray();
                         break;
                     }
                 case 4:
@@ -56,7 +58,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         // Same append rule as the other list fields: elements are read into
                         // obj.timelineStatuses only when that list already exists; a freshly
                         // created list is filled and then dropped.
-                        global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TimelineStatusTO> timelineStatuses = obj.timelineStatuses;
+                        global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TimelineStatusTO> timelineStatuses = obj.timelineStatuses?.ToList();
                         if (timelineStatuses == null) timelineStatuses = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TimelineStatusTO>();
                         int field = source.FieldNumber;
                         do
@@ -68,6 +70,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             timelineStatuses.Add(item);
                         } while (source.TryReadFieldHeader(field));
+                        if (timelineStatuses != null) obj.timelineStatuses = timelineStatuses.ToArray();
                         break;
                     }
                 case 6:
@@ -173,7 +176,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 22:
                     {
                         if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);}
-                        global::System.Collections.Generic.List<global::com.torvinex.wolf.model.RoosterDataTO> roosterData = obj.roosterData;
+                        global::System.Collections.Generic.List<global::com.torvinex.wolf.model.RoosterDataTO> roosterData = obj.roosterData?.ToList();
                         if (roosterData == null) roosterData = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.RoosterDataTO>();
                         int field = source.FieldNumber;
                         do
@@ -183,6 +186,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             roosterData.Add(item);
                         } while (source.TryReadFieldHeader(field));
+                        if (roosterData != null) obj.roosterData = roosterData.ToArray();
                         break;
                     }
                 case 23:

@@ -1,3 +1,4 @@
+using System.Linq;
 public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
 {
 	/// <summary>
@@ -540,7 +541,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.model.PTProgressTO), obj.GetType());
 		}
 		// The list is read once into a local so the loop runs over one consistent instance.
-		global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PTProgressItemTO> ptProgressItems = obj.ptProgressItems;
+		global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PTProgressItemTO> ptProgressItems = obj.ptProgressItems?.ToList();
 		if (ptProgressItems != null)
 		{
 			using (global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PTProgressItemTO>.Enumerator enumerator = ptProgressItems.GetEnumerator())
@@ -585,7 +586,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					global::ProtoBuf.ProtoReader.NoteObject(_new2, reader);
 					obj = _new2;
 				}
-				list = obj.ptProgressItems;
+				list = obj.ptProgressItems?.ToList();
 				if (list == null)
 				{
 					list = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PTProgressItemTO>();
@@ -608,6 +609,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					obj2.Add(ptprogressItemTO);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
+				if (list != null) obj.ptProgressItems = list.ToArray();
 			}
 		}
 		// An empty message, with no field headers at all, still yields a new instance rather than
@@ -980,7 +982,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		{
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.model.RaidableTO), obj.GetType());
 		}
-		global::System.Collections.Generic.List<global::com.torvinex.wolf.model.RaidableBuildingTO> buildings = obj.buildings;
+		global::System.Collections.Generic.List<global::com.torvinex.wolf.model.RaidableBuildingTO> buildings = obj.buildings?.ToList();
 		if (buildings != null)
 		{
 			using (global::System.Collections.Generic.List<global::com.torvinex.wolf.model.RaidableBuildingTO>.Enumerator enumerator = buildings.GetEnumerator())
@@ -1025,7 +1027,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					global::ProtoBuf.ProtoReader.NoteObject(_new2, reader);
 					obj = _new2;
 				}
-				list = obj.buildings;
+				list = obj.buildings?.ToList();
 				if (list == null)
 				{
 					list = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.RaidableBuildingTO>();
@@ -1042,6 +1044,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					obj2.Add(raidableBuildingTO);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
+				if (list != null) obj.buildings = list.ToArray();
 			}
 		}
 		if (obj == null)

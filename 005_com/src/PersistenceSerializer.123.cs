@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -54,7 +55,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new RoosterCollectionTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    List<RoosterDataTO> list2 = obj.roosters;
+                    List<RoosterDataTO> list2 = obj.roosters?.ToList();
 					if(list2 == null)
 					{
 						list2 = new List<RoosterDataTO>();
@@ -74,6 +75,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         local4.Add(local5);
                     }
                     while (reader.TryReadFieldHeader(listfield2));
+                    if (list2 != null) obj.roosters = list2.ToArray();
                     break;
                 // Unrecognised field numbers are stored on the object rather than skipped, so the
                 // matching Write can emit them again.
@@ -204,7 +206,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new StatCollectionTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    List<StatTO> list2 = obj.stats;
+                    List<StatTO> list2 = obj.stats?.ToList();
 					if(list2 == null)
 					{
 						list2 = new List<StatTO>();
@@ -219,6 +221,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         local4.Add(local5);
                     }
                     while (reader.TryReadFieldHeader(listfield2));
+                    if (list2 != null) obj.stats = list2.ToArray();
                     break;
                 default:
                     if (obj == null)
@@ -273,7 +276,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new StatsByTimeCollectionTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    List<StatsByTimeTO> list2 = obj.stats;
+                    List<StatsByTimeTO> list2 = obj.stats?.ToList();
 					if(list2 == null)
 					{
 						list2 = new List<StatsByTimeTO>();
@@ -288,6 +291,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         local4.Add(local5);
                     }
                     while (reader.TryReadFieldHeader(listfield2));
+                    if (list2 != null) obj.stats = list2.ToArray();
                     break;
                 default:
                     if (obj == null)
@@ -359,7 +363,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new StatsByTimeTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    List<StatTO> list2 = obj.stat;
+                    List<StatTO> list2 = obj.stat?.ToList();
 					if(list2 == null)
 					{
 						list2 = new List<StatTO>();
@@ -374,6 +378,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         local4.Add(local5);
                     }
                     while (reader.TryReadFieldHeader(listfield2));
+                    if (list2 != null) obj.stat = list2.ToArray();
                     break;
                 default:
                     if (obj == null)
@@ -569,7 +574,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new TimelineStatusesTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    List<TimelineStatusTO> list2 = obj.statuses;
+                    List<TimelineStatusTO> list2 = obj.statuses?.ToList();
 					if(list2 == null)
 					{
 						list2 = new List<TimelineStatusTO>();
@@ -584,6 +589,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         local4.Add(local5);
                     }
                     while (reader.TryReadFieldHeader(listfield2));
+                    if (list2 != null) obj.statuses = list2.ToArray();
                     break;
                 default:
                     if (obj == null)

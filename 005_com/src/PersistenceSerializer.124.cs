@@ -1,3 +1,4 @@
+using System.Linq;
 public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Maps stored numbers to Status members. The numbers 0 to 4 are what sits in saved data, so
@@ -26,7 +27,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         // write, so it is refused.
         if(obj.GetType() != typeof(global::com.torvinex.wolf.model.TitanLevelsTO)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.model.TitanLevelsTO),obj.GetType());
         global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TitanLevelTO> tmp_levels;
-        if((tmp_levels = obj.levels /* field:levels */) != null) {
+        if((tmp_levels = obj.levels?.ToList() /* field:levels */) != null) {
             global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TitanLevelTO>.Enumerator enumerator;
             for (enumerator = tmp_levels.GetEnumerator(); enumerator.MoveNext(); ) {
                 global::com.torvinex.wolf.model.TitanLevelTO item = enumerator.Current;
@@ -54,7 +55,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     // filled.
                     if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TitanLevelsTO(), source);
                     global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TitanLevelTO> tmp_levels;
-                    if((tmp_levels = obj.levels /* field:levels */) == null) tmp_levels = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TitanLevelTO>();
+                    if((tmp_levels = obj.levels?.ToList() /* field:levels */) == null) tmp_levels = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TitanLevelTO>();
                     // The field number is kept so the do/while takes a whole run of back-to-back
                     // field-1 entries in one pass. If another field breaks the run, the next
                     // field-1 entry comes back through case 1.
@@ -70,6 +71,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         global::ProtoBuf.ProtoReader.EndSubItem(token_0, source);
                         if(null != (item=tmp_levels)) { item.Add(tmp_0); }
                     } while(source.TryReadFieldHeader(num1));
+                    if (tmp_levels != null) obj.levels = tmp_levels.ToArray();
                     continue;
                 }
             }
@@ -165,7 +167,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     private static void Write(global::com.torvinex.wolf.model.TroopDonationCollectionTO obj, global::ProtoBuf.ProtoWriter dest) {
         if(obj.GetType() != typeof(global::com.torvinex.wolf.model.TroopDonationCollectionTO)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.model.TroopDonationCollectionTO),obj.GetType());
         global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopDonationTO> tmp_donations;
-        if((tmp_donations = obj.donations /* field:donations */) != null) {
+        if((tmp_donations = obj.donations?.ToList() /* field:donations */) != null) {
             global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopDonationTO>.Enumerator enumerator;
             for (enumerator = tmp_donations.GetEnumerator(); enumerator.MoveNext(); ) {
                 global::com.torvinex.wolf.model.TroopDonationTO item = enumerator.Current;
@@ -183,7 +185,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 1: {
                     if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopDonationCollectionTO(), source);
                     global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopDonationTO> tmp_donations;
-                    if((tmp_donations = obj.donations /* field:donations */) == null) tmp_donations = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopDonationTO>();
+                    if((tmp_donations = obj.donations?.ToList() /* field:donations */) == null) tmp_donations = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopDonationTO>();
                     int num1 = source.FieldNumber;
                     do {
                         global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopDonationTO> item;
@@ -195,6 +197,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         global::ProtoBuf.ProtoReader.EndSubItem(token_0, source);
                         if(null != (item=tmp_donations)) { item.Add(tmp_0); }
                     } while(source.TryReadFieldHeader(num1));
+                    if (tmp_donations != null) obj.donations = tmp_donations.ToArray();
                     continue;
                 }
             }
@@ -315,7 +318,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     private static void Write(global::com.torvinex.wolf.model.TroopLevelsTO obj, global::ProtoBuf.ProtoWriter dest) {
         if(obj.GetType() != typeof(global::com.torvinex.wolf.model.TroopLevelsTO)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.model.TroopLevelsTO),obj.GetType());
         global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopLevelTO> tmp_levels;
-        if((tmp_levels = obj.levels /* field:levels */) != null) {
+        if((tmp_levels = obj.levels?.ToList() /* field:levels */) != null) {
             global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopLevelTO>.Enumerator enumerator;
             for (enumerator = tmp_levels.GetEnumerator(); enumerator.MoveNext(); ) {
                 global::com.torvinex.wolf.model.TroopLevelTO item = enumerator.Current;
@@ -333,7 +336,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 1: {
                     if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopLevelsTO(), source);
                     global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopLevelTO> tmp_levels;
-                    if((tmp_levels = obj.levels /* field:levels */) == null) tmp_levels = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopLevelTO>();
+                    if((tmp_levels = obj.levels?.ToList() /* field:levels */) == null) tmp_levels = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopLevelTO>();
                     int num1 = source.FieldNumber;
                     do {
                         global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopLevelTO> item;
@@ -345,6 +348,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         global::ProtoBuf.ProtoReader.EndSubItem(token_0, source);
                         if(null != (item=tmp_levels)) { item.Add(tmp_0); }
                     } while(source.TryReadFieldHeader(num1));
+                    if (tmp_levels != null) obj.levels = tmp_levels.ToArray();
                     continue;
                 }
             }

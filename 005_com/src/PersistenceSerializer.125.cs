@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
@@ -210,7 +211,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(rewardPoints, writer);
         }
-        List<string> defenderPerkIds = value.defenderPerkIds;
+        List<string> defenderPerkIds = value.defenderPerkIds?.ToList();
         if (defenderPerkIds != null)
         {
             // Each perk is a separate field-7 entry, not a packed block. An empty list writes
@@ -296,7 +297,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             }
             if (field == 7)
             {
-                List<string> defenderPerkIds = value.defenderPerkIds;
+                List<string> defenderPerkIds = value.defenderPerkIds?.ToList();
                 if (defenderPerkIds == null)
                 {
                     defenderPerkIds = new List<string>();
@@ -310,6 +311,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     defenderPerkIds.Add(reader.ReadString());
                 }
                 while (reader.TryReadFieldHeader(fieldNumber));
+                if (defenderPerkIds != null) value.defenderPerkIds = defenderPerkIds.ToArray();
                 continue;
             }
             if (field == 8)
@@ -363,7 +365,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteString(clide, writer);
         }
         SubItemToken token;
-        List<WarNodeProgressTO> progress = value.progress;
+        List<WarNodeProgressTO> progress = value.progress?.ToList();
         if (progress != null)
         {
             foreach (WarNodeProgressTO nodeProgress in progress)
@@ -444,7 +446,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             }
             if (field == 2)
             {
-                List<WarNodeProgressTO> progress = value.progress;
+                List<WarNodeProgressTO> progress = value.progress?.ToList();
                 if (progress == null)
                 {
                     progress = new List<WarNodeProgressTO>();
@@ -460,6 +462,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     progress.Add(nodeProgress);
                 }
                 while (reader.TryReadFieldHeader(fieldNumber));
+                if (progress != null) value.progress = progress.ToArray();
                 continue;
             }
             if (field == 3)
@@ -608,7 +611,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ThrowUnexpectedSubtype(typeof(WarProgressItemTO), value.GetType());
         }
         SubItemToken token;
-        List<WarNodeTO> nodes = value.nodes;
+        List<WarNodeTO> nodes = value.nodes?.ToList();
         if (nodes != null)
         {
             foreach (WarNodeTO node in nodes)
@@ -619,7 +622,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
-        List<WarPlayerProgressTO> playerProgress = value.playerProgress;
+        List<WarPlayerProgressTO> playerProgress = value.playerProgress?.ToList();
         // Each player record is a separate length-delimited field-3 entry, written in list order.
         // The reader sees them in that same order.
         if (playerProgress != null)

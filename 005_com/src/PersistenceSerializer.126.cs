@@ -1,3 +1,4 @@
+using System.Linq;
 public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Reads one war progress item. Fields 2 and 3 are repeated sub-messages, 4 is a nested
@@ -14,7 +15,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if ((object) a == null) {
                     ProtoBuf.ProtoReader.NoteObject((object) (a = new com.torvinex.wolf.model.WarProgressItemTO()), b);
                 }
-                list = a.nodes;
+                list = a.nodes?.ToList();
                 if (list == null) {
                     list = new System.Collections.Generic.List<com.torvinex.wolf.model.WarNodeTO>();
                 }
@@ -35,13 +36,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.EndSubItem(sub, b);
                     __target.Add(node);
                 } while (b.TryReadFieldHeader(read));
+                if (list != null) a.nodes = list.ToArray();
                 continue;
             }
             if (key == 3) {
                 if ((object) a == null) {
                     ProtoBuf.ProtoReader.NoteObject((object) (a = new com.torvinex.wolf.model.WarProgressItemTO()), b);
                 }
-                System.Collections.Generic.List<com.torvinex.wolf.model.WarPlayerProgressTO> list2 = a.playerProgress;
+                System.Collections.Generic.List<com.torvinex.wolf.model.WarPlayerProgressTO> list2 = a.playerProgress?.ToList();
                 if (list2 == null) {
                     list2 = new System.Collections.Generic.List<com.torvinex.wolf.model.WarPlayerProgressTO>();
                 }
@@ -53,6 +55,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.EndSubItem(sub, b);
                     __target.Add(progress);
                 } while (b.TryReadFieldHeader(read));
+                if (list2 != null) a.playerProgress = list2.ToArray();
                 continue;
             }
             if (key == 4) {
@@ -119,7 +122,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         if (((object) a).GetType() != typeof(com.torvinex.wolf.model.WarProgressTO)) {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.model.WarProgressTO), ((object) a).GetType());
         }
-        System.Collections.Generic.List<com.torvinex.wolf.model.WarProgressItemTO> warProgressItems = a.warProgressItems;
+        System.Collections.Generic.List<com.torvinex.wolf.model.WarProgressItemTO> warProgressItems = a.warProgressItems?.ToList();
         if (warProgressItems != null) {
             System.Collections.Generic.List<com.torvinex.wolf.model.WarProgressItemTO> list = warProgressItems;
             // Each item becomes its own field 1 entry. A null list and an empty list both write
@@ -151,7 +154,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if ((object) a == null) {
                     ProtoBuf.ProtoReader.NoteObject((object) (a = new com.torvinex.wolf.model.WarProgressTO()), b);
                 }
-                System.Collections.Generic.List<com.torvinex.wolf.model.WarProgressItemTO> list = a.warProgressItems;
+                System.Collections.Generic.List<com.torvinex.wolf.model.WarProgressItemTO> list = a.warProgressItems?.ToList();
                 if (list == null) {
                     list = new System.Collections.Generic.List<com.torvinex.wolf.model.WarProgressItemTO>();
                 }
@@ -164,6 +167,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.EndSubItem(sub, b);
                     __target.Add(item);
                 } while (b.TryReadFieldHeader(read));
+                if (list != null) a.warProgressItems = list.ToArray();
                 continue;
             }
             if (key == 2) {
@@ -197,7 +201,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         if (((object) a).GetType() != typeof(com.torvinex.wolf.newsconfig.NewsConfigTO)) {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.newsconfig.NewsConfigTO), ((object) a).GetType());
         }
-        System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO> stories = a.stories;
+        System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO> stories = a.stories?.ToList();
         if (stories != null) {
             System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO> list = stories;
             foreach (com.torvinex.wolf.newsconfig.NewsFeedStoryTO item in list) {
@@ -227,7 +231,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if ((object) a == null) {
                     ProtoBuf.ProtoReader.NoteObject((object) (a = new com.torvinex.wolf.newsconfig.NewsConfigTO()), b);
                 }
-                System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO> list = a.stories;
+                System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO> list = a.stories?.ToList();
                 if (list == null) {
                     list = new System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO>();
                 }
@@ -239,6 +243,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.EndSubItem(sub, b);
                     __target.Add(story);
                 } while (b.TryReadFieldHeader(read));
+                if (list != null) a.stories = list.ToArray();
                 continue;
             }
             // Must stay equal to the field number used for version in Write.
@@ -308,7 +313,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteBoolean(enabled, b);
         }
-        System.Collections.Generic.List<com.torvinex.wolf.config.BaseActionTO> ctaActions = a.ctaActions;
+        System.Collections.Generic.List<com.torvinex.wolf.config.BaseActionTO> ctaActions = a.ctaActions?.ToList();
         if (ctaActions != null) {
             System.Collections.Generic.List<com.torvinex.wolf.config.BaseActionTO> list = ctaActions;
             foreach (com.torvinex.wolf.config.BaseActionTO item in list) {
@@ -418,7 +423,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if ((object) a == null) {
                     ProtoBuf.ProtoReader.NoteObject((object) (a = new com.torvinex.wolf.newsconfig.NewsFeedStoryItemTO()), b);
                 }
-                System.Collections.Generic.List<com.torvinex.wolf.config.BaseActionTO> list = a.ctaActions;
+                System.Collections.Generic.List<com.torvinex.wolf.config.BaseActionTO> list = a.ctaActions?.ToList();
                 if (list == null) {
                     list = new System.Collections.Generic.List<com.torvinex.wolf.config.BaseActionTO>();
                 }
@@ -432,6 +437,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.EndSubItem(sub, b);
                     __target.Add(action);
                 } while (b.TryReadFieldHeader(read));
+                if (list != null) a.ctaActions = list.ToArray();
                 continue;
             }
             if (key == 20) {

@@ -1,3 +1,4 @@
+using System.Linq;
 using ProtoBuf.Meta;
 
 public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
@@ -15,7 +16,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		{
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.BatchResp), obj.GetType());
 		}
-		global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.WolfServiceResp> responses = obj.responses;
+		global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.WolfServiceResp> responses = obj.responses?.ToList();
 		if (responses != null)
 		{
 			global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.WolfServiceResp>.Enumerator enumerator = responses.GetEnumerator();
@@ -113,7 +114,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt64(serverTime, writer);
 		}
-		global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.NotificationTO> onlineNotifications = obj.onlineNotifications;
+		global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.NotificationTO> onlineNotifications = obj.onlineNotifications?.ToList();
 		if (onlineNotifications != null)
 		{
 			global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.NotificationTO>.Enumerator enumerator = onlineNotifications.GetEnumerator();
@@ -171,7 +172,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						global::ProtoBuf.ProtoReader.NoteObject(batchResp, reader);
 						obj = batchResp;
 					}
-					global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.WolfServiceResp> responses = obj.responses;
+					global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.WolfServiceResp> responses = obj.responses?.ToList();
 					if (responses == null)
 					{
 						responses = new global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.WolfServiceResp>();
@@ -193,6 +194,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						responses.Add(item);
 					}
 					while (reader.TryReadFieldHeader(field));
+					if (responses != null) obj.responses = responses.ToArray();
 					break;
 				}
 				case 2:
@@ -295,7 +297,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						global::ProtoBuf.ProtoReader.NoteObject(batchResp, reader);
 						obj = batchResp;
 					}
-					global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.NotificationTO> onlineNotifications = obj.onlineNotifications;
+					global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.NotificationTO> onlineNotifications = obj.onlineNotifications?.ToList();
 					if (onlineNotifications == null)
 					{
 						onlineNotifications = new global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.NotificationTO>();
@@ -310,6 +312,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						onlineNotifications.Add(item);
 					}
 					while (reader.TryReadFieldHeader(field));
+					if (onlineNotifications != null) obj.onlineNotifications = onlineNotifications.ToArray();
 					break;
 				}
 				case 7:

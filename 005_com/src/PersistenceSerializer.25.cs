@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 
@@ -31,12 +32,12 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             // Strings are written as repeated fields, not packed: each item gets its own header (4
             // << 3 | 2 = 0x22). A null list and an empty list both write nothing, so the reader
             // cannot tell them apart.
-            System.Collections.Generic.List<string> list = obj.attackerPerkIds; if(list != null) foreach(string item in list) {
+            System.Collections.Generic.List<string> list = obj.attackerPerkIds?.ToList(); if(list != null) foreach(string item in list) {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
                     ProtoBuf.ProtoWriter.WriteString(item, writer);}
         }
         {
-            System.Collections.Generic.List<string> list = obj.defenderPerkIds; if(list != null) foreach(string item in list) {
+            System.Collections.Generic.List<string> list = obj.defenderPerkIds?.ToList(); if(list != null) foreach(string item in list) {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
                     ProtoBuf.ProtoWriter.WriteString(item, writer);}
         }
@@ -178,12 +179,13 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 {
                     // Items are appended to the existing list, not replacing it, so reading into a
                     // prefilled object adds to it.
-                    System.Collections.Generic.List<string> list = obj.attackerPerkIds; if(list == null) list = new System.Collections.Generic.List<string>();
+                    System.Collections.Generic.List<string> list = obj.attackerPerkIds?.ToList(); if(list == null) list = new System.Collections.Generic.List<string>();
                     // TryReadFieldHeader consumes the next header only when it has the same
                     // number. Otherwise it leaves it for the outer switch. Entries for field 4
                     // that are not adjacent re-enter this case and append again.
                     int fieldNumber = reader.FieldNumber; do {list.Add(reader.ReadString());
                     } while(reader.TryReadFieldHeader(fieldNumber));
+                    if (list != null) obj.attackerPerkIds = list.ToArray();
                 }
                 break;
             case 5:
@@ -191,9 +193,10 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;}
                 {
-                    System.Collections.Generic.List<string> list = obj.defenderPerkIds; if(list == null) list = new System.Collections.Generic.List<string>();
+                    System.Collections.Generic.List<string> list = obj.defenderPerkIds?.ToList(); if(list == null) list = new System.Collections.Generic.List<string>();
                     int fieldNumber = reader.FieldNumber; do {list.Add(reader.ReadString());
                     } while(reader.TryReadFieldHeader(fieldNumber));
+                    if (list != null) obj.defenderPerkIds = list.ToArray();
                 }
                 break;
             case 6:

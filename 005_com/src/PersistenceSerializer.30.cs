@@ -1,3 +1,4 @@
+using System.Linq;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
@@ -33,7 +34,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
     if(instance.GetType() != typeof(com.torvinex.wolf.commands.ReqReconcileAttacks)) TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqReconcileAttacks), instance.GetType());
     // Each id gets its own field 1 header rather than a packed block. A null list and an empty
     // list both write nothing, so the reader cannot tell them apart.
-    List<string> list = instance.battleIds;
+    List<string> list = instance.battleIds?.ToList();
     if (list != null) {
         SCG.List<string> l = list;
         foreach(string s in l) {
@@ -57,11 +58,12 @@ public sealed partial class PersistenceSerializer : TypeModel {
             // them before returning to the outer switch.
             int field = source.FieldNumber;
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqReconcileAttacks(), source);
-            List<string> list = instance.battleIds;
+            List<string> list = instance.battleIds?.ToList();
             if(list == null) list = new SCG.List<string>();
             do {
                 list.Add(source.ReadString());
             } while (source.TryReadFieldHeader(field));
+            if (list != null) instance.battleIds = list.ToArray();
             break;
         }
     };
@@ -126,7 +128,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
       ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
       ProtoWriter.WriteString(s, dest);
     }
-    List<com.torvinex.wolf.model.PlayerInputTO> list = instance.inputs;
+    List<com.torvinex.wolf.model.PlayerInputTO> list = instance.inputs?.ToList();
     if (list != null) {
         SCG.List<com.torvinex.wolf.model.PlayerInputTO> l = list;
         foreach(com.torvinex.wolf.model.PlayerInputTO inputs in l) {
@@ -176,7 +178,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             // with this same number. A later, non-adjacent run of field 2 enters this case again.
             int field = source.FieldNumber;
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRecordOngoingBattleInput(), source);
-            List<com.torvinex.wolf.model.PlayerInputTO> list = instance.inputs;
+            List<com.torvinex.wolf.model.PlayerInputTO> list = instance.inputs?.ToList();
             if(list == null) list = new SCG.List<com.torvinex.wolf.model.PlayerInputTO>();
             do {
                 SCG.List<com.torvinex.wolf.model.PlayerInputTO> l = list;
@@ -187,6 +189,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoReader.EndSubItem(token, source);
                 l.Add(inputs);
             } while (source.TryReadFieldHeader(field));
+            if (list != null) instance.inputs = list.ToArray();
             break;
         case 3:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRecordOngoingBattleInput(), source);

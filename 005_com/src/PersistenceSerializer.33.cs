@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel {
         /// <summary>
@@ -201,7 +202,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         {
             if((object)instance.GetType() != (object)typeof(global::com.torvinex.wolf.commands.ReqSetInAppPurchaseTimelines)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.ReqSetInAppPurchaseTimelines), instance.GetType());
             {global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TimelineStatusTO> tmp;
-            tmp = instance.timers;
+            tmp = instance.timers?.ToList();
             // A null list and an empty list both write nothing, so a reader cannot tell them
             // apart. Each element goes under field 2, and the reader must use the same number.
             if (tmp != null && tmp.Count != 0) { foreach(var obj in tmp) {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -102,7 +103,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqUpdateRoosters), instance.GetType());
         }
-        List<RoosterDataTO> roosters = instance.roosters;
+        List<RoosterDataTO> roosters = instance.roosters?.ToList();
         if (roosters != null)
         {
             // Each element gets its own field header, not packed encoding. A null list and an
@@ -138,7 +139,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(reqUpdateRoosters, reader);
                             instance = reqUpdateRoosters;
                         }
-                        List<RoosterDataTO> roosters = instance.roosters;
+                        List<RoosterDataTO> roosters = instance.roosters?.ToList();
                         if (roosters == null)
                         {
                             roosters = new List<RoosterDataTO>();
@@ -157,6 +158,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             list2.Add(item);
                         }
                         while (reader.TryReadFieldHeader(fieldNumber));
+                        if (roosters != null) instance.roosters = roosters.ToArray();
                         break;
                     }
                     
@@ -191,7 +193,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqUpdateSwitches), instance.GetType());
         }
-        List<string> switches = instance.switches;
+        List<string> switches = instance.switches?.ToList();
         if (switches != null)
         {
             foreach (string str in switches)
@@ -221,7 +223,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(reqUpdateSwitches, reader);
                             instance = reqUpdateSwitches;
                         }
-                        List<string> switches = instance.switches;
+                        List<string> switches = instance.switches?.ToList();
                         if (switches == null)
                         {
                             switches = new List<string>();
@@ -232,6 +234,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             switches.Add(reader.ReadString());
                         }
                         while (reader.TryReadFieldHeader(fieldNumber));
+                        if (switches != null) instance.switches = switches.ToArray();
                         break;
                     }
                     

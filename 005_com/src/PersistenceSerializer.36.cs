@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
@@ -615,7 +616,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				Write(alliance, dest);
 				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
-			List<com.torvinex.wolf.model.AllianceMemberTO> members = obj.members;
+			List<com.torvinex.wolf.model.AllianceMemberTO> members = obj.members?.ToList();
 			// Repeated fields are written unpacked, one header per element. A null list and an
 			// empty list both write nothing, so a reader cannot tell them apart.
 			if (members != null)
@@ -630,7 +631,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 				}
 			}
-			List<com.torvinex.wolf.model.ContestTO> contests = obj.contests;
+			List<com.torvinex.wolf.model.ContestTO> contests = obj.contests?.ToList();
 			if (contests != null)
 			{
 				List<com.torvinex.wolf.model.ContestTO>.Enumerator enumerator2 = contests.GetEnumerator();
@@ -681,7 +682,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						value = new com.torvinex.wolf.commands.RespClaimMembership();
 						ProtoBuf.ProtoReader.NoteObject(value, source);
 					}
-					List<com.torvinex.wolf.model.AllianceMemberTO> list = value.members;
+					List<com.torvinex.wolf.model.AllianceMemberTO> list = value.members?.ToList();
 					if (list == null)
 					{
 						list = new List<com.torvinex.wolf.model.AllianceMemberTO>();
@@ -701,6 +702,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						list2.Add(item);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
+					if (list != null) value.members = list.ToArray();
 				}
 				else if (num == 4)
 				{
@@ -709,7 +711,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						value = new com.torvinex.wolf.commands.RespClaimMembership();
 						ProtoBuf.ProtoReader.NoteObject(value, source);
 					}
-					List<com.torvinex.wolf.model.ContestTO> list3 = value.contests;
+					List<com.torvinex.wolf.model.ContestTO> list3 = value.contests?.ToList();
 					if (list3 == null)
 					{
 						list3 = new List<com.torvinex.wolf.model.ContestTO>();
@@ -729,6 +731,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						list4.Add(item2);
 					}
 					while (source.TryReadFieldHeader(fieldNumber2));
+					if (list3 != null) value.contests = list3.ToArray();
 				}
 				else
 				{

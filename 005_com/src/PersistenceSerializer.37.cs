@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf.Meta;
 public sealed partial class PersistenceSerializer : TypeModel {
@@ -158,7 +159,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespLeaderboardDashboard)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespLeaderboardDashboard), value.GetType());
 		}
-		System.Collections.Generic.List<com.torvinex.wolf.model.LeaderboardDataTO> leaderboards = value.leaderboards;
+		System.Collections.Generic.List<com.torvinex.wolf.model.LeaderboardDataTO> leaderboards = value.leaderboards?.ToList();
 		if (leaderboards != null) {
 			System.Collections.Generic.List<com.torvinex.wolf.model.LeaderboardDataTO> obj = leaderboards;
 			foreach (com.torvinex.wolf.model.LeaderboardDataTO item in obj) {
@@ -187,7 +188,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespLeaderboardDashboard();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			System.Collections.Generic.List<com.torvinex.wolf.model.LeaderboardDataTO> leaderboards = value.leaderboards;
+			System.Collections.Generic.List<com.torvinex.wolf.model.LeaderboardDataTO> leaderboards = value.leaderboards?.ToList();
 			if (leaderboards == null) {
 				leaderboards = new System.Collections.Generic.List<com.torvinex.wolf.model.LeaderboardDataTO>();
 			}
@@ -203,6 +204,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				leaderboards.Add(item);
 			}
 			while (source.TryReadFieldHeader(fieldNumber));
+			if (leaderboards != null) value.leaderboards = leaderboards.ToArray();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespLeaderboardDashboard();
@@ -366,7 +368,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespOnlineStatus)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespOnlineStatus), value.GetType());
 		}
-		System.Collections.Generic.List<com.torvinex.wolf.commands.PlayerOnlineTO> onlineStatus = value.onlineStatus;
+		System.Collections.Generic.List<com.torvinex.wolf.commands.PlayerOnlineTO> onlineStatus = value.onlineStatus?.ToList();
 		if (onlineStatus != null) {
 			System.Collections.Generic.List<com.torvinex.wolf.commands.PlayerOnlineTO> obj = onlineStatus;
 			foreach (com.torvinex.wolf.commands.PlayerOnlineTO item in obj) {
@@ -395,7 +397,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespOnlineStatus();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			System.Collections.Generic.List<com.torvinex.wolf.commands.PlayerOnlineTO> onlineStatus = value.onlineStatus;
+			System.Collections.Generic.List<com.torvinex.wolf.commands.PlayerOnlineTO> onlineStatus = value.onlineStatus?.ToList();
 			if (onlineStatus == null) {
 				onlineStatus = new System.Collections.Generic.List<com.torvinex.wolf.commands.PlayerOnlineTO>();
 			}
@@ -411,6 +413,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				onlineStatus.Add(item);
 			}
 			while (source.TryReadFieldHeader(fieldNumber));
+			if (onlineStatus != null) value.onlineStatus = onlineStatus.ToArray();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespOnlineStatus();

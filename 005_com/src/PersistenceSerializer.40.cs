@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
@@ -57,7 +58,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     ProtoReader.NoteObject(player, source);
                     instance = player;
                 }
-                List<AllianceMembershipRequestTO> recentMembershipNotifications = instance.recentMembershipNotifications;
+                List<AllianceMembershipRequestTO> recentMembershipNotifications = instance.recentMembershipNotifications?.ToList();
                 if (recentMembershipNotifications == null) recentMembershipNotifications = new List<AllianceMembershipRequestTO>();
                 // The field number is kept so TryReadFieldHeader can take in the whole run of
                 // adjacent entries with this number in one pass. It consumes the next header only
@@ -75,6 +76,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     requestTos.Add(req);
                 }
                 while (source.TryReadFieldHeader(num));
+                if (recentMembershipNotifications != null) instance.recentMembershipNotifications = recentMembershipNotifications.ToArray();
                 continue;
             }
             if (fieldNumber == 4) {
@@ -83,7 +85,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     ProtoReader.NoteObject(player, source);
                     instance = player;
                 }
-                List<NotificationTO> notificationTos1 = instance.historicNotifications;
+                List<NotificationTO> notificationTos1 = instance.historicNotifications?.ToList();
                 if (notificationTos1 == null) notificationTos1 = new List<NotificationTO>();
                 // Same run-reading pattern as field 3: adjacent field-4 entries are read in one
                 // pass.
@@ -97,6 +99,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     notificationTos2.Add(notification);
                 }
                 while (source.TryReadFieldHeader(num));
+                if (notificationTos1 != null) instance.historicNotifications = notificationTos1.ToArray();
                 continue;
             }
             if (fieldNumber == 5) {
@@ -105,7 +108,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     ProtoReader.NoteObject(player, source);
                     instance = player;
                 }
-                List<NotificationTO> notificationTos1 = instance.missedNotifications;
+                List<NotificationTO> notificationTos1 = instance.missedNotifications?.ToList();
                 if (notificationTos1 == null) notificationTos1 = new List<NotificationTO>();
                 // Same run-reading pattern as field 3. Fields 4 and 5 share the NotificationTO
                 // layout but fill separate lists.
@@ -119,6 +122,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     notificationTos2.Add(notification);
                 }
                 while (source.TryReadFieldHeader(num));
+                if (notificationTos1 != null) instance.missedNotifications = notificationTos1.ToArray();
                 continue;
             }
             if (fieldNumber == 6) {
@@ -127,7 +131,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     ProtoReader.NoteObject(player, source);
                     instance = player;
                 }
-                List<BattleResultTO> battleResultTos1 = instance.attackLog;
+                List<BattleResultTO> battleResultTos1 = instance.attackLog?.ToList();
                 if (battleResultTos1 == null) battleResultTos1 = new List<BattleResultTO>();
                 // Same run-reading pattern as field 3, applied to the battle log.
                 int num = source.FieldNumber;
@@ -140,6 +144,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     battleResultTos2.Add(battleResult);
                 }
                 while (source.TryReadFieldHeader(num));
+                if (battleResultTos1 != null) instance.attackLog = battleResultTos1.ToArray();
                 continue;
             }
             if (fieldNumber == 7) {
@@ -148,7 +153,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     ProtoReader.NoteObject(player, source);
                     instance = player;
                 }
-                List<ContestTO> contestTos1 = instance.contest;
+                List<ContestTO> contestTos1 = instance.contest?.ToList();
                 if (contestTos1 == null) contestTos1 = new List<ContestTO>();
                 // Same run-reading pattern as field 3, applied to the contest list.
                 int num = source.FieldNumber;
@@ -161,6 +166,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     contestTos2.Add(contest);
                 }
                 while (source.TryReadFieldHeader(num));
+                if (contestTos1 != null) instance.contest = contestTos1.ToArray();
                 continue;
             }
             if (fieldNumber == 8) {
@@ -323,7 +329,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             PersistenceSerializer.Write(gameConfig, destination);
             ProtoWriter.EndSubItem(token, destination);
         }
-        List<AllianceMembershipRequestTO> membershipNotifications = playerSyncWithClient.recentMembershipNotifications;
+        List<AllianceMembershipRequestTO> membershipNotifications = playerSyncWithClient.recentMembershipNotifications?.ToList();
         if (membershipNotifications != null) {
             // Each element gets its own field header, in the repeated (not packed) form that the
             // reader's run loop expects. An empty list writes nothing, just like a null list, so a
@@ -336,7 +342,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoWriter.EndSubItem(token, destination);
             }
         }
-        List<NotificationTO> historicNotifications = playerSyncWithClient.historicNotifications;
+        List<NotificationTO> historicNotifications = playerSyncWithClient.historicNotifications?.ToList();
         if (historicNotifications != null) {
             // Written in list order. The reader appends in wire order, so element order survives a
             // round trip.
@@ -348,7 +354,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoWriter.EndSubItem(token, destination);
             }
         }
-        List<NotificationTO> missedNotifications = playerSyncWithClient.missedNotifications;
+        List<NotificationTO> missedNotifications = playerSyncWithClient.missedNotifications?.ToList();
         if (missedNotifications != null) {
             foreach (NotificationTO to in missedNotifications)
             {
@@ -358,7 +364,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoWriter.EndSubItem(token, destination);
             }
         }
-        List<BattleResultTO> attackLog = playerSyncWithClient.attackLog;
+        List<BattleResultTO> attackLog = playerSyncWithClient.attackLog?.ToList();
         if (attackLog != null) {
             foreach (BattleResultTO battleResultTo in attackLog)
             {
@@ -368,7 +374,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoWriter.EndSubItem(token, destination);
             }
         }
-        List<ContestTO> contest = playerSyncWithClient.contest;
+        List<ContestTO> contest = playerSyncWithClient.contest?.ToList();
         if (contest != null) {
             foreach (ContestTO contestTo in contest)
             {

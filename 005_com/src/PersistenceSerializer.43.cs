@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 
@@ -75,7 +76,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         {
             // A null preResources list and an empty one produce identical output: no field 3 at
             // all. The server cannot tell the two apart.
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO> val = obj.preResources;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO> val = obj.preResources?.ToList();
             if (val != null)
             {
                 global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO> col = val;
@@ -110,7 +111,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             // postResources follows the same rules as preResources but uses field 4. Keeping the
             // two field numbers distinct is what lets the server tell the before and after
             // snapshots apart, since both lists carry the same ResourceTO type.
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO> val = obj.postResources;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO> val = obj.postResources?.ToList();
             if (val != null)
             {
                 global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO> col = val;
@@ -128,7 +129,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         {
             // updatedStates is written as repeated field 5, one length-delimited StatTO record per
             // element. A null list or an empty list writes nothing.
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.model.StatTO> val = obj.updatedStates;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.model.StatTO> val = obj.updatedStates?.ToList();
             if (val != null)
             {
                 global::System.Collections.Generic.List<global::com.torvinex.wolf.model.StatTO> col = val;

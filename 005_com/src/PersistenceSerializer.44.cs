@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Serializers;
@@ -544,7 +545,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         // Resource items decoded here are added to this list. When the message
                         // already held items, the new ones are appended rather than replacing
                         // them.
-                        List<com.torvinex.wolf.config.ResourceTO> list2 = value.preResources;
+                        List<com.torvinex.wolf.config.ResourceTO> list2 = value.preResources?.ToList();
                         if (list2 == null) list2 = new List<com.torvinex.wolf.config.ResourceTO>();
                         // Remembers this field number so that consecutive repeats of the same
                         // field can be read in one pass. For example, three field-3 entries in a
@@ -563,6 +564,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.EndSubItem(token1, source);
                             list1.Add(resourceTO1);
                         } while (source.TryReadFieldHeader(num2));
+                        if (list2 != null) value.preResources = list2.ToArray();
                         continue;
                     }
                 case 4:
@@ -570,7 +572,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
                         // Same pattern as field 3, but for the resource list after the action.
                         // Repeated elements are appended in wire order.
-                        List<com.torvinex.wolf.config.ResourceTO> list4 = value.postResources;
+                        List<com.torvinex.wolf.config.ResourceTO> list4 = value.postResources?.ToList();
                         if (list4 == null) list4 = new List<com.torvinex.wolf.config.ResourceTO>();
                         int num2 = source.FieldNumber;
                         do
@@ -581,13 +583,14 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.EndSubItem(token1, source);
                             list3.Add(resourceTO1);
                         } while (source.TryReadFieldHeader(num2));
+                        if (list4 != null) value.postResources = list4.ToArray();
                         continue;
                     }
                 case 5:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
                         // Same repeated-element pattern for StatTO entries.
-                        List<com.torvinex.wolf.model.StatTO> list6 = value.updatedStates;
+                        List<com.torvinex.wolf.model.StatTO> list6 = value.updatedStates?.ToList();
                         if (list6 == null) list6 = new List<com.torvinex.wolf.model.StatTO>();
                         int num2 = source.FieldNumber;
                         do
@@ -598,6 +601,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.EndSubItem(token1, source);
                             list5.Add(statTO1);
                         } while (source.TryReadFieldHeader(num2));
+                        if (list6 != null) value.updatedStates = list6.ToArray();
                         continue;
                     }
                 // Field numbers 6 through 49 and 51 through 99 have no case here, so they are kept

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -26,7 +27,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			ProtoWriter.WriteFieldHeader((int)2, WireType.Fixed32, dest);
 			ProtoWriter.WriteSingle(chances, dest);
 		}
-		List<AbilityTargets> targetss = obj.targets;
+		List<AbilityTargets> targetss = obj.targets?.ToList();
 		if(targetss != null)
 		{
 			List<AbilityTargets>.Enumerator enumerator7 = targetss.GetEnumerator();
@@ -86,7 +87,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			Write(areaRanges, dest);
 			ProtoWriter.EndSubItem(sit8, dest);
 		}
-		List<string> preferencess = obj.preferences;
+		List<string> preferencess = obj.preferences?.ToList();
 		if(preferencess != null)
 		{
 			List<string>.Enumerator enumerator6 = preferencess.GetEnumerator();
@@ -96,7 +97,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				ProtoWriter.WriteString(enumerator6.Current, dest);
 			}
 		}
-		List<AbilityTag> tagss = obj.tags;
+		List<AbilityTag> tagss = obj.tags?.ToList();
 		if(tagss != null)
 		{
 			List<AbilityTag>.Enumerator enumerator5 = tagss.GetEnumerator();
@@ -144,7 +145,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				ProtoWriter.EndSubItem(sit7, dest);
 			}
 		}
-		List<StringKeyStringValuePair> extensionss = obj.extensions;
+		List<StringKeyStringValuePair> extensionss = obj.extensions?.ToList();
 		if(extensionss != null)
 		{
 			List<StringKeyStringValuePair>.Enumerator enumerator3 = extensionss.GetEnumerator();
@@ -280,7 +281,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(20, WireType.String, dest);
             ProtoWriter.WriteString(castOverlays, dest);
         }
-		List<string> targetableFlagss = obj.targetableFlags;
+		List<string> targetableFlagss = obj.targetableFlags?.ToList();
         if(targetableFlagss != null)
         {
             List<string>.Enumerator enumerator2 = targetableFlagss.GetEnumerator();
@@ -298,7 +299,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			Write(damages, dest);
 			ProtoWriter.EndSubItem(sit5, dest);
 		}
-		List<string> effectss = obj.effects;
+		List<string> effectss = obj.effects?.ToList();
 		if(effectss != null)
 		{
 			List<string>.Enumerator enumerator = effectss.GetEnumerator();
@@ -308,7 +309,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				ProtoWriter.WriteString(enumerator.Current, dest);
 			}
 		}
-		List<string> spawnTroopss = obj.spawnTroops;
+		List<string> spawnTroopss = obj.spawnTroops?.ToList();
 		if(spawnTroopss != null)
 		{
 			List<string>.Enumerator enumerator0 = spawnTroopss.GetEnumerator();
@@ -318,7 +319,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				ProtoWriter.WriteString(enumerator0.Current, dest);
 			}
 		}
-		List<string> spawnProjectiless = obj.spawnProjectiles;
+		List<string> spawnProjectiless = obj.spawnProjectiles?.ToList();
 		if(spawnProjectiless != null)
 		{
 			List<string>.Enumerator enumerator1 = spawnProjectiless.GetEnumerator();
@@ -334,7 +335,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			ProtoWriter.WriteFieldHeader((int)104, WireType.Fixed32, dest);
 			ProtoWriter.WriteSingle(spawnDistances, dest);
 		}
-		List<string> childAbilitiess = obj.childAbilities;
+		List<string> childAbilitiess = obj.childAbilities?.ToList();
 		if(childAbilitiess != null)
 		{
 			List<string>.Enumerator enumerator8 = childAbilitiess.GetEnumerator();

@@ -1,3 +1,4 @@
+using System.Linq;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
@@ -63,7 +64,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             }
         }
         {
-            global::System.Collections.Generic.List<string> newAbilities = obj.newAbilities;
+            global::System.Collections.Generic.List<string> newAbilities = obj.newAbilities?.ToList();
             // A null list writes nothing, and so does an empty one. On reading, neither case
             // produces a field 6.
             if (newAbilities != null)
@@ -124,7 +125,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             case 3:
                 if ((object)obj == null) ProtoReader.NoteObject(obj = new com.torvinex.wolf.config.AbilityTemplateTO(), source);
                 {
-                    global::System.Collections.Generic.List<com.torvinex.wolf.config.AbilityTargets> targets = obj.targets;
+                    global::System.Collections.Generic.List<com.torvinex.wolf.config.AbilityTargets> targets = obj.targets?.ToList();
                     if (targets == null)
                         targets = new global::System.Collections.Generic.List<com.torvinex.wolf.config.AbilityTargets>();
                     // A repeated enum field can be encoded two ways. A non-String wire type means
@@ -234,7 +235,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             case 9:
                 if ((object)obj == null) ProtoReader.NoteObject(obj = new com.torvinex.wolf.config.AbilityTemplateTO(), source);
                 {
-                    global::System.Collections.Generic.List<string> preferences = obj.preferences;
+                    global::System.Collections.Generic.List<string> preferences = obj.preferences?.ToList();
                     if (preferences == null)
                         preferences = new global::System.Collections.Generic.List<string>();
                     int fieldNumber;
@@ -246,12 +247,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         preferences.Add(source.ReadString());
                     } while (source.TryReadFieldHeader(fieldNumber));
+                    if (preferences != null) obj.preferences = preferences.ToArray();
                 }
                 break;
             case 10:
                 if ((object)obj == null) ProtoReader.NoteObject(obj = new com.torvinex.wolf.config.AbilityTemplateTO(), source);
                 {
-                    global::System.Collections.Generic.List<com.torvinex.wolf.config.AbilityTag> tags = obj.tags;
+                    global::System.Collections.Generic.List<com.torvinex.wolf.config.AbilityTag> tags = obj.tags?.ToList();
                     if (tags == null)
                         tags = new global::System.Collections.Generic.List<com.torvinex.wolf.config.AbilityTag>();
                     if (source.WireType != WireType.String)
@@ -344,7 +346,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             case 12:
                 if ((object)obj == null) ProtoReader.NoteObject(obj = new com.torvinex.wolf.config.AbilityTemplateTO(), source);
                 {
-                    global::System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions;
+                    global::System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
                     if (extensions == null)
                         extensions = new global::System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                     int fieldNumber;
@@ -358,6 +360,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.EndSubItem(token, source);
                         extensions.Add(extension);
                     } while (source.TryReadFieldHeader(fieldNumber));
+                    if (extensions != null) obj.extensions = extensions.ToArray();
                 }
                 break;
             case 13:
@@ -483,7 +486,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             case 21:
                 if ((object)obj == null) ProtoReader.NoteObject(obj = new com.torvinex.wolf.config.AbilityTemplateTO(), source);
                 {
-                    global::System.Collections.Generic.List<string> targetableFlags = obj.targetableFlags;
+                    global::System.Collections.Generic.List<string> targetableFlags = obj.targetableFlags?.ToList();
                     if (targetableFlags == null)
                         targetableFlags = new global::System.Collections.Generic.List<string>();
                     int fieldNumber;
@@ -492,6 +495,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         targetableFlags.Add(source.ReadString());
                     } while (source.TryReadFieldHeader(fieldNumber));
+                    if (targetableFlags != null) obj.targetableFlags = targetableFlags.ToArray();
                 }
                 break;
             case 100:
@@ -509,7 +513,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             case 101:
                 if ((object)obj == null) ProtoReader.NoteObject(obj = new com.torvinex.wolf.config.AbilityTemplateTO(), source);
                 {
-                    global::System.Collections.Generic.List<string> effects = obj.effects;
+                    global::System.Collections.Generic.List<string> effects = obj.effects?.ToList();
                     if (effects == null)
                         effects = new global::System.Collections.Generic.List<string>();
                     int fieldNumber;
@@ -518,12 +522,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         effects.Add(source.ReadString());
                     } while (source.TryReadFieldHeader(fieldNumber));
+                    if (effects != null) obj.effects = effects.ToArray();
                 }
                 break;
             case 102:
                 if ((object)obj == null) ProtoReader.NoteObject(obj = new com.torvinex.wolf.config.AbilityTemplateTO(), source);
                 {
-                    global::System.Collections.Generic.List<string> spawnTroops = obj.spawnTroops;
+                    global::System.Collections.Generic.List<string> spawnTroops = obj.spawnTroops?.ToList();
                     if (spawnTroops == null)
                         spawnTroops = new global::System.Collections.Generic.List<string>();
                     int fieldNumber;
@@ -532,12 +537,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         spawnTroops.Add(source.ReadString());
                     } while (source.TryReadFieldHeader(fieldNumber));
+                    if (spawnTroops != null) obj.spawnTroops = spawnTroops.ToArray();
                 }
                 break;
             case 103:
                 if ((object)obj == null) ProtoReader.NoteObject(obj = new com.torvinex.wolf.config.AbilityTemplateTO(), source);
                 {
-                    global::System.Collections.Generic.List<string> spawnProjectiles = obj.spawnProjectiles;
+                    global::System.Collections.Generic.List<string> spawnProjectiles = obj.spawnProjectiles?.ToList();
                     if (spawnProjectiles == null)
                         spawnProjectiles = new global::System.Collections.Generic.List<string>();
                     int fieldNumber;
@@ -546,6 +552,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         spawnProjectiles.Add(source.ReadString());
                     } while (source.TryReadFieldHeader(fieldNumber));
+                    if (spawnProjectiles != null) obj.spawnProjectiles = spawnProjectiles.ToArray();
                 }
                 break;
             case 104:
@@ -555,7 +562,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             case 105:
                 if ((object)obj == null) ProtoReader.NoteObject(obj = new com.torvinex.wolf.config.AbilityTemplateTO(), source);
                 {
-                    global::System.Collections.Generic.List<string> childAbilities = obj.childAbilities;
+                    global::System.Collections.Generic.List<string> childAbilities = obj.childAbilities?.ToList();
                     if (childAbilities == null)
                         childAbilities = new global::System.Collections.Generic.List<string>();
                     int fieldNumber;
@@ -564,6 +571,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         childAbilities.Add(source.ReadString());
                     } while (source.TryReadFieldHeader(fieldNumber));
+                    if (childAbilities != null) obj.childAbilities = childAbilities.ToArray();
                 }
                 break;
             case 106:
@@ -652,7 +660,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 {
                     // Field 6 entries are appended to the list already on obj, so reading into an
                     // existing object extends its list instead of replacing it.
-                    global::System.Collections.Generic.List<string> newAbilities = obj.newAbilities;
+                    global::System.Collections.Generic.List<string> newAbilities = obj.newAbilities?.ToList();
                     if (newAbilities == null)
                         newAbilities = new global::System.Collections.Generic.List<string>();
                     int fieldNumber;
@@ -661,6 +669,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         newAbilities.Add(source.ReadString());
                     } while (source.TryReadFieldHeader(fieldNumber));
+                    if (newAbilities != null) obj.newAbilities = newAbilities.ToArray();
                 }
                 break;
             case 7:

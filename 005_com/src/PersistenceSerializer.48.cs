@@ -1,3 +1,4 @@
+using System.Linq;
 public sealed partial class PersistenceSerializer:global::ProtoBuf.Meta.TypeModel
 {
 static void Write(global::com.torvinex.wolf.config.ActionGroupTO obj,global::ProtoBuf.ProtoWriter writer){
@@ -21,7 +22,7 @@ global::ProtoBuf.ProtoWriter.WriteString(ctx2,writer);
 // The loop runs once; break lets a null list skip the field entirely. A null list and an empty
 // list produce the same bytes.
 while(true){
-global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ActionItemTO> seq=obj.actionItems;
+global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ActionItemTO> seq=obj.actionItems?.ToList();
 if(seq==null)break;
 // Count is taken once before the loop. Each element gets its own field 3 header, so the list is a
 // run of repeated length-prefixed entries rather than one block.
@@ -37,7 +38,7 @@ global::ProtoBuf.ProtoWriter.EndSubItem(token,writer);
 break;
 }
 while(true){
-global::System.Collections.Generic.List<uint> seq=obj.abGroups;
+global::System.Collections.Generic.List<uint> seq=obj.abGroups?.ToList();
 if(seq==null)break;
 for(int index=0,count=seq.Count;index<count;index++){
 uint elem=seq[index];
@@ -47,7 +48,7 @@ global::ProtoBuf.ProtoWriter.WriteUInt32(elem,writer);
 break;
 }
 while(true){
-global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> seq=obj.extensions;
+global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> seq=obj.extensions?.ToList();
 if(seq==null)break;
 for(int index=0,count=seq.Count;index<count;index++){
 global::com.torvinex.wolf.config.StringKeyStringValuePair elem=seq[index];
@@ -89,7 +90,7 @@ case 3:
 if(obj==null)global::ProtoBuf.ProtoReader.NoteObject(obj=new global::com.torvinex.wolf.config.ActionGroupTO(),reader);
 {
 // When the object already holds a list, items are appended to it rather than replacing it.
-global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ActionItemTO> ctx=obj.actionItems;
+global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ActionItemTO> ctx=obj.actionItems?.ToList();
 if(ctx==null)ctx=new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ActionItemTO>();
 // The field number is kept so that TryReadFieldHeader takes the next header only if it repeats
 // field 3. Consecutive entries are read here in one pass; a later, separate field 3 re-enters this
@@ -102,12 +103,13 @@ global::com.torvinex.wolf.config.ActionItemTO ctx1=Read(null,reader);
 global::ProtoBuf.ProtoReader.EndSubItem(token,reader);
 ctx0.Add(ctx1);
 } while(reader.TryReadFieldHeader(field2));
+if (ctx != null) obj.actionItems = ctx.ToArray();
 }
 continue;
 case 4:
 if(obj==null)global::ProtoBuf.ProtoReader.NoteObject(obj=new global::com.torvinex.wolf.config.ActionGroupTO(),reader);
 {
-global::System.Collections.Generic.List<uint> ctx=obj.abGroups;
+global::System.Collections.Generic.List<uint> ctx=obj.abGroups?.ToList();
 if(ctx==null)ctx=new global::System.Collections.Generic.List<uint>();
 // Wire type String means a packed block holding several varints; anything else is a single
 // unpacked value, followed by any repeats.
@@ -128,7 +130,7 @@ continue;
 case 1000:
 if(obj==null)global::ProtoBuf.ProtoReader.NoteObject(obj=new global::com.torvinex.wolf.config.ActionGroupTO(),reader);
 {
-global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> ctx=obj.extensions;
+global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> ctx=obj.extensions?.ToList();
 if(ctx==null)ctx=new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
 int field2=reader.FieldNumber;
 do {global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> ctx0=ctx;
@@ -137,6 +139,7 @@ global::com.torvinex.wolf.config.StringKeyStringValuePair ctx1=Read(null,reader)
 global::ProtoBuf.ProtoReader.EndSubItem(token,reader);
 ctx0.Add(ctx1);
 } while(reader.TryReadFieldHeader(field2));
+if (ctx != null) obj.extensions = ctx.ToArray();
 }
 continue;
 default:
@@ -158,7 +161,7 @@ if(ctx!=null && ctx!=""){
 global::ProtoBuf.ProtoWriter.WriteString(ctx,writer);
 }
 while(true){
-global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> seq=obj.actions;
+global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> seq=obj.actions?.ToList();
 if(seq==null)break;
 for(int index=0,count=seq.Count;index<count;index++){
 global::com.torvinex.wolf.config.BaseActionTO elem=seq[index];
@@ -192,7 +195,7 @@ continue;
 case 2:
 if(obj==null)global::ProtoBuf.ProtoReader.NoteObject(obj=new global::com.torvinex.wolf.config.ActionItemTO(),reader);
 {
-global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> ctx=obj.actions;
+global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> ctx=obj.actions?.ToList();
 if(ctx==null)ctx=new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO>();
 int field2=reader.FieldNumber;
 do {global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> ctx0=ctx;
@@ -202,6 +205,7 @@ global::com.torvinex.wolf.config.BaseActionTO ctx1=Read(null,reader);
 global::ProtoBuf.ProtoReader.EndSubItem(token,reader);
 ctx0.Add(ctx1);
 } while(reader.TryReadFieldHeader(field2));
+if (ctx != null) obj.actions = ctx.ToArray();
 }
 continue;
 case 3:
@@ -320,7 +324,7 @@ global::ProtoBuf.ProtoWriter.EndSubItem(token,writer);
 break;
 }
 while(true){
-global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> seq=obj.extensions;
+global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> seq=obj.extensions?.ToList();
 if(seq==null)break;
 for(int index=0,count=seq.Count;index<count;index++){
 global::com.torvinex.wolf.config.StringKeyStringValuePair elem=seq[index];
@@ -361,7 +365,7 @@ continue;
 case 100:
 if(obj==null)global::ProtoBuf.ProtoReader.NoteObject(obj=new global::com.torvinex.wolf.config.AdjustEventTemplateTO(),reader);
 {
-global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> ctx=obj.extensions;
+global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> ctx=obj.extensions?.ToList();
 if(ctx==null)ctx=new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
 int field2=reader.FieldNumber;
 do {global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> ctx0=ctx;
@@ -370,6 +374,7 @@ global::com.torvinex.wolf.config.StringKeyStringValuePair ctx1=Read(null,reader)
 global::ProtoBuf.ProtoReader.EndSubItem(token,reader);
 ctx0.Add(ctx1);
 } while(reader.TryReadFieldHeader(field2));
+if (ctx != null) obj.extensions = ctx.ToArray();
 }
 continue;
 default:

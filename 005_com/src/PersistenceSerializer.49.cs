@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -256,7 +257,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             }
         }
 
-        System.Collections.Generic.List<com.torvinex.wolf.config.TroopDonationTemplateTO> troops = obj.troops;
+        System.Collections.Generic.List<com.torvinex.wolf.config.TroopDonationTemplateTO> troops = obj.troops?.ToList();
         if (troops != null)
         {
             // Each troop is written as its own field-4 record rather than as a packed block.
@@ -270,7 +271,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             }
         }
 
-        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions;
+        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
         if (extensions != null)
         {
             foreach (var extension in extensions)
@@ -359,7 +360,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             obj = created;
                         }
 
-                        System.Collections.Generic.List<com.torvinex.wolf.config.TroopDonationTemplateTO> troops = obj.troops;
+                        System.Collections.Generic.List<com.torvinex.wolf.config.TroopDonationTemplateTO> troops = obj.troops?.ToList();
                         if (troops == null)
                         {
                             troops = new System.Collections.Generic.List<com.torvinex.wolf.config.TroopDonationTemplateTO>();
@@ -380,6 +381,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             list.Add(troop);
                         }
                         while (source.TryReadFieldHeader(listField));
+                        if (troops != null) obj.troops = troops.ToArray();
 
                         break;
                     }
@@ -393,7 +395,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             obj = created;
                         }
 
-                        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions;
+                        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
                         if (extensions == null)
                         {
                             extensions = new System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -410,6 +412,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             list.Add(extension);
                         }
                         while (source.TryReadFieldHeader(listField));
+                        if (extensions != null) obj.extensions = extensions.ToArray();
 
                         break;
                     }
@@ -562,7 +565,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             }
         }
 
-        System.Collections.Generic.List<String> perks = obj.perks;
+        System.Collections.Generic.List<String> perks = obj.perks?.ToList();
         if (perks != null)
         {
             // Each perk is written as its own field-5 string. Unlike the single string fields,
@@ -643,7 +646,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteInt32(cooldownSeconds, dest);
         }
 
-        System.Collections.Generic.List<com.torvinex.wolf.config.RewardsPerResourceTO> donationRewards = obj.donationRewards;
+        System.Collections.Generic.List<com.torvinex.wolf.config.RewardsPerResourceTO> donationRewards = obj.donationRewards?.ToList();
         if (donationRewards != null)
         {
             foreach (var reward in donationRewards)
@@ -701,7 +704,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteBoolean(mainProject, dest);
         }
 
-        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions;
+        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
         if (extensions != null)
         {
             foreach (var extension in extensions)

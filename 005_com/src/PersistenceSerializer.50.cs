@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
@@ -67,7 +68,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					value = obj;
 				}
 				{
-					List<string> obj = value.perks;
+					List<string> obj = value.perks?.ToList();
 					if (obj == null)
 					{
 						obj = new global::System.Collections.Generic.List<string>();
@@ -80,6 +81,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					{
 						obj.Add(source.ReadString());
 					} while (source.TryReadFieldHeader(fieldNumber));
+					if (obj != null) value.perks = obj.ToArray();
 				}
 				break;
 			case 6:
@@ -170,7 +172,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					value = obj;
 				}
 				{
-					List<RewardsPerResourceTO> obj = value.donationRewards;
+					List<RewardsPerResourceTO> obj = value.donationRewards?.ToList();
 					if (obj == null)
 					{
 						obj = new global::System.Collections.Generic.List<RewardsPerResourceTO>();
@@ -187,6 +189,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 						obj.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
+					if (obj != null) value.donationRewards = obj.ToArray();
 				}
 				break;
 			case 14:
@@ -245,7 +248,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					value = obj;
 				}
 				{
-					List<StringKeyStringValuePair> obj = value.extensions;
+					List<StringKeyStringValuePair> obj = value.extensions?.ToList();
 					if (obj == null)
 					{
 						obj = new global::System.Collections.Generic.List<StringKeyStringValuePair>();
@@ -258,6 +261,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 						obj.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
+					if (obj != null) value.extensions = obj.ToArray();
 				}
 				break;
 			// Unknown field numbers are stored on the object rather than dropped, so a later write

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 
@@ -115,7 +116,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 											ProtoBuf.ProtoReader.NoteObject(_new, b);
 											a = _new;
 										}
-										List<string> list = a.changeRoles;
+										List<string> list = a.changeRoles?.ToList();
 										if (list == null)
 										{
 											list = new List<string>();
@@ -130,6 +131,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 											list.Add(b.ReadString());
 										}
 										while (b.TryReadFieldHeader(fieldNumber));
+										if (list != null) a.changeRoles = list.ToArray();
 									}
 									else
 									{
@@ -417,7 +419,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 																			ProtoBuf.ProtoReader.NoteObject(_new, b);
 																			a = _new;
 																		}
-																		List<com.torvinex.wolf.config.StringKeyStringValuePair> list2 = a.extensions;
+																		List<com.torvinex.wolf.config.StringKeyStringValuePair> list2 = a.extensions?.ToList();
 																		if (list2 == null)
 																		{
 																			list2 = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -431,6 +433,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 																			list2.Add(pair);
 																		}
 																		while (b.TryReadFieldHeader(fieldNumber2));
+																		if (list2 != null) a.extensions = list2.ToArray();
 																	}
 																	else
 																	{
@@ -638,7 +641,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
 			ProtoBuf.ProtoWriter.WriteString(text, b);
 		}
-		List<com.torvinex.wolf.config.KeyValuePairTO> parameters = a.parameters;
+		List<com.torvinex.wolf.config.KeyValuePairTO> parameters = a.parameters?.ToList();
 		bool flag2 = parameters != null;
 		if (flag2)
 		{
@@ -692,7 +695,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoBuf.ProtoReader.NoteObject(_new, b);
 						a = _new;
 					}
-					List<com.torvinex.wolf.config.KeyValuePairTO> list = a.parameters;
+					List<com.torvinex.wolf.config.KeyValuePairTO> list = a.parameters?.ToList();
 					if (list == null) {
 						list = new List<com.torvinex.wolf.config.KeyValuePairTO>();
 					}
@@ -705,6 +708,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoBuf.ProtoReader.EndSubItem(subItemToken, b);
 						list.Add(keyValuePairTO);
 					} while (b.TryReadFieldHeader(fieldNumber));
+					if (list != null) a.parameters = list.ToArray();
 				} else {
 					if (a == null) {
 						com.torvinex.wolf.config.AnalyticActionTO _new = new com.torvinex.wolf.config.AnalyticActionTO();
@@ -729,7 +733,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
 			ProtoBuf.ProtoWriter.WriteString(text, b);
 		}
-		List<string> validTransitions = a.validTransitions;
+		List<string> validTransitions = a.validTransitions?.ToList();
 		bool flag2 = validTransitions != null;
 		if (flag2)
 		{
@@ -780,7 +784,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoBuf.ProtoReader.NoteObject(_new, b);
 						a = _new;
 					}
-					List<string> list = a.validTransitions;
+					List<string> list = a.validTransitions?.ToList();
 					if (list == null) {
 						list = new List<string>();
 					}
@@ -788,6 +792,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					do {
 						list.Add(b.ReadString());
 					} while (b.TryReadFieldHeader(fieldNumber));
+					if (list != null) a.validTransitions = list.ToArray();
 				} else {
 					if (a == null) {
 						com.torvinex.wolf.config.AnimationTransitionTO _new = new com.torvinex.wolf.config.AnimationTransitionTO();
@@ -807,7 +812,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.AreaEffectTO), a.GetType());
 		}
-		List<string> effect = a.effect;
+		List<string> effect = a.effect?.ToList();
 		bool flag2 = effect != null;
 		if (flag2)
 		{
@@ -826,7 +831,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, b);
 			ProtoBuf.ProtoWriter.WriteSingle(num, b);
 		}
-		List<com.torvinex.wolf.config.AbilityTargets> targets = a.targets;
+		List<com.torvinex.wolf.config.AbilityTargets> targets = a.targets?.ToList();
 		bool flag4 = targets != null;
 		if (flag4)
 		{
@@ -865,7 +870,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				}
 			}
 		}
-		List<string> targetableFlags = a.targetableFlags;
+		List<string> targetableFlags = a.targetableFlags?.ToList();
 		bool flag8 = targetableFlags != null;
 		if (flag8)
 		{
@@ -906,7 +911,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					ProtoBuf.ProtoReader.NoteObject(_new, b);
 					a = _new;
 				}
-				List<string> list = a.effect;
+				List<string> list = a.effect?.ToList();
 				if (list == null) {
 					list = new List<string>();
 				}
@@ -914,6 +919,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				do {
 					list.Add(b.ReadString());
 				} while (b.TryReadFieldHeader(fieldNumber));
+				if (list != null) a.effect = list.ToArray();
 			} else {
 				bool flag2 = num == 2;
 				if (flag2) {
@@ -933,7 +939,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 							ProtoBuf.ProtoReader.NoteObject(_new, b);
 							a = _new;
 						}
-						List<com.torvinex.wolf.config.AbilityTargets> list = a.targets;
+						List<com.torvinex.wolf.config.AbilityTargets> list = a.targets?.ToList();
 						if (list == null) {
 							list = new List<com.torvinex.wolf.config.AbilityTargets>();
 						}
@@ -1005,7 +1011,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 								ProtoBuf.ProtoReader.NoteObject(_new, b);
 								a = _new;
 							}
-							List<string> list = a.targetableFlags;
+							List<string> list = a.targetableFlags?.ToList();
 							if (list == null) {
 								list = new List<string>();
 							}
@@ -1013,6 +1019,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 							do {
 								list.Add(b.ReadString());
 							} while (b.TryReadFieldHeader(fieldNumber));
+							if (list != null) a.targetableFlags = list.ToArray();
 						} else {
 							if (a == null) {
 								com.torvinex.wolf.config.AreaEffectTO _new = new com.torvinex.wolf.config.AreaEffectTO();

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
@@ -59,7 +60,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.SignedVariant, dest);
             ProtoWriter.WriteInt32(val1, dest);
         }
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> local1 = instance.extensions;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> local1 = instance.extensions?.ToList();
         if (local1 != null)
         {
             global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair
@@ -122,7 +123,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 1000:
                     // be lazy
                     if (instance == null) { instance = new global::com.torvinex.wolf.config.AssetPoolConfigTO(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val7 = instance.extensions;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val7 = instance.extensions?.ToList();
                     if (val7 == null) { val7 = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>(); }
                     {
                         // Consecutive entries share field number 1000 and are read in one pass.
@@ -143,6 +144,7 @@ source);
                         }
                         while (source.TryReadFieldHeader(lastFieldNumber));
                     }
+                    if (val7 != null) instance.extensions = val7.ToArray();
                     continue;
             }
             // be lazy
@@ -191,7 +193,7 @@ source);
             ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteBoolean(val1, dest);
         }
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> local2 = instance.extensions;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> local2 = instance.extensions?.ToList();
         if (local2 != null)
         {
             global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair
@@ -248,7 +250,7 @@ source);
                 case 1000:
                     // be lazy
                     if (instance == null) { instance = new global::com.torvinex.wolf.config.AvatarTemplateTO(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val9 = instance.extensions;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val9 = instance.extensions?.ToList();
                     if (val9 == null) { val9 = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>(); }
                     {
                         int lastFieldNumber = source.FieldNumber;
@@ -264,6 +266,7 @@ source);
                         }
                         while (source.TryReadFieldHeader(lastFieldNumber));
                     }
+                    if (val9 != null) instance.extensions = val9.ToArray();
                     continue;
             }
             // be lazy
@@ -316,7 +319,7 @@ source);
             ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
             ProtoWriter.WriteString(local2, dest);
         }
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> local3 = instance.extensions;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> local3 = instance.extensions?.ToList();
         if (local3 != null)
         {
             global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair
@@ -332,7 +335,7 @@ source);
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
-        global::System.Collections.Generic.List<string> local4 = instance.spawnEffects;
+        global::System.Collections.Generic.List<string> local4 = instance.spawnEffects?.ToList();
         if (local4 != null)
         {
             global::System.Collections.Generic.List<string> collVal1 = local4;
@@ -480,7 +483,7 @@ source);
                 case 9:
                     // be lazy
                     if (instance == null) { instance = new global::com.torvinex.wolf.config.BannerTemplateTO(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val9 = instance.extensions;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val9 = instance.extensions?.ToList();
                     if (val9 == null) { val9 = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>(); }
                     {
                         int lastFieldNumber = source.FieldNumber;
@@ -496,11 +499,12 @@ source);
                         }
                         while (source.TryReadFieldHeader(lastFieldNumber));
                     }
+                    if (val9 != null) instance.extensions = val9.ToArray();
                     continue;
                 case 10:
                     // be lazy
                     if (instance == null) { instance = new global::com.torvinex.wolf.config.BannerTemplateTO(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    global::System.Collections.Generic.List<string> val12 = instance.spawnEffects;
+                    global::System.Collections.Generic.List<string> val12 = instance.spawnEffects?.ToList();
                     if (val12 == null) { val12 = new global::System.Collections.Generic.List<string>(); }
                     {
                         int lastFieldNumber = source.FieldNumber;
@@ -512,6 +516,7 @@ source);
                         }
                         while (source.TryReadFieldHeader(lastFieldNumber));
                     }
+                    if (val12 != null) instance.spawnEffects = val12.ToArray();
                     continue;
                 case 11:
                     // be lazy

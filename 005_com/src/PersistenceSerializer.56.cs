@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -136,14 +137,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader((int) 63, ProtoBuf.WireType.SignedVariant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(num9, dest);
 		}
-		List<float> list1 = obj.@collidableRadiusRanges;
+		List<float> list1 = obj.@collidableRadiusRanges?.ToList();
 		if (list1 != null) {
 			foreach (float num10 in list1) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader((int) 64, ProtoBuf.WireType.Fixed32, dest);
 				ProtoBuf.ProtoWriter.WriteSingle(num10, dest);
 			}
 		}
-		List<float> list2 = obj.@collidableRadiusRangesCanvas;
+		List<float> list2 = obj.@collidableRadiusRangesCanvas?.ToList();
 		if (list2 != null) {
 			foreach (float num10 in list2) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader((int) 65, ProtoBuf.WireType.Fixed32, dest);
@@ -245,14 +246,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader((int) 85, ProtoBuf.WireType.Fixed32, dest);
 			ProtoBuf.ProtoWriter.WriteSingle(num19, dest);
 		}
-		List<string> list3 = obj.@targetedOverlays;
+		List<string> list3 = obj.@targetedOverlays?.ToList();
 		if (list3 != null) {
 			foreach (string s in list3) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader((int) 86, ProtoBuf.WireType.String, dest);
 				ProtoBuf.ProtoWriter.WriteString(s, dest);
 			}
 		}
-		List<string> list4 = obj.@targetableOverlays;
+		List<string> list4 = obj.@targetableOverlays?.ToList();
 		if (list4 != null) {
 			foreach (string s in list4) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader((int) 87, ProtoBuf.WireType.String, dest);
@@ -269,21 +270,21 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader((int) 89, ProtoBuf.WireType.Fixed32, dest);
 			ProtoBuf.ProtoWriter.WriteSingle(num20, dest);
 		}
-		List<string> list5 = obj.@troopTargetedOverlays;
+		List<string> list5 = obj.@troopTargetedOverlays?.ToList();
 		if (list5 != null) {
 			foreach (string s in list5) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader((int) 90, ProtoBuf.WireType.String, dest);
 				ProtoBuf.ProtoWriter.WriteString(s, dest);
 			}
 		}
-		List<string> list6 = obj.@troopTargetableOverlays;
+		List<string> list6 = obj.@troopTargetableOverlays?.ToList();
 		if (list6 != null) {
 			foreach (string s in list6) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader((int) 91, ProtoBuf.WireType.String, dest);
 				ProtoBuf.ProtoWriter.WriteString(s, dest);
 			}
 		}
-		List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list7 = obj.@extensions;
+		List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list7 = obj.@extensions?.ToList();
 		if (list7 != null) {
 			foreach (global::com.torvinex.wolf.config.StringKeyStringValuePair item in list7) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader((int) 200, ProtoBuf.WireType.String, dest);

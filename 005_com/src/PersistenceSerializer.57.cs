@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -354,7 +355,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     }
                     // Values are appended to whatever the list already holds, so merging into an
                     // existing instance grows the list rather than resetting it.
-                    List<float> list = instance.collidableRadiusRanges;
+                    List<float> list = instance.collidableRadiusRanges?.ToList();
                     if (list == null) {
                         list = new List<float>();
                     }
@@ -393,7 +394,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     }
                     // This follows the same rules as collidableRadiusRanges: values are appended,
                     // and both packed and unpacked forms are accepted.
-                    List<float> list = instance.collidableRadiusRangesCanvas;
+                    List<float> list = instance.collidableRadiusRangesCanvas?.ToList();
                     if (list == null) {
                         list = new List<float>();
                     }
@@ -646,7 +647,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     }
                     // String lists have only the unpacked form, because length-delimited strings
                     // cannot be packed. Each entry carries its own field header.
-                    List<string> list = instance.targetedOverlays;
+                    List<string> list = instance.targetedOverlays?.ToList();
                     if (list == null) {
                         list = new List<string>();
                     }
@@ -658,6 +659,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         // kept as they are.
                         list.Add(reader.ReadString());
                     } while (reader.TryReadFieldHeader(fieldNumber));
+                    if (list != null) instance.targetedOverlays = list.ToArray();
                     continue;
                 }
                 case 87: {
@@ -666,7 +668,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         ProtoReader.NoteObject(created, reader);
                         instance = created;
                     }
-                    List<string> list = instance.targetableOverlays;
+                    List<string> list = instance.targetableOverlays?.ToList();
                     if (list == null) {
                         list = new List<string>();
                     }
@@ -674,6 +676,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     do {
                         list.Add(reader.ReadString());
                     } while (reader.TryReadFieldHeader(fieldNumber));
+                    if (list != null) instance.targetableOverlays = list.ToArray();
                     continue;
                 }
                 case 88: {
@@ -706,7 +709,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         instance = created;
                     }
                     // Same as field 86: unpacked strings appended in stream order.
-                    List<string> list = instance.troopTargetedOverlays;
+                    List<string> list = instance.troopTargetedOverlays?.ToList();
                     if (list == null) {
                         list = new List<string>();
                     }
@@ -714,6 +717,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     do {
                         list.Add(reader.ReadString());
                     } while (reader.TryReadFieldHeader(fieldNumber));
+                    if (list != null) instance.troopTargetedOverlays = list.ToArray();
                     continue;
                 }
                 case 91: {
@@ -722,7 +726,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         ProtoReader.NoteObject(created, reader);
                         instance = created;
                     }
-                    List<string> list = instance.troopTargetableOverlays;
+                    List<string> list = instance.troopTargetableOverlays?.ToList();
                     if (list == null) {
                         list = new List<string>();
                     }
@@ -730,6 +734,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     do {
                         list.Add(reader.ReadString());
                     } while (reader.TryReadFieldHeader(fieldNumber));
+                    if (list != null) instance.troopTargetableOverlays = list.ToArray();
                     continue;
                 }
                 case 200: {
@@ -740,7 +745,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     }
                     // Extension pairs are appended to any existing entries. Keys are not
                     // deduplicated, so a repeated key gives two entries.
-                    List<com.torvinex.wolf.config.StringKeyStringValuePair> pairs = instance.extensions;
+                    List<com.torvinex.wolf.config.StringKeyStringValuePair> pairs = instance.extensions?.ToList();
                     if (pairs == null) {
                         pairs = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                     }
@@ -758,6 +763,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         // Read returns a new object in that case.
                         targetPairs.Add(pair);
                     } while (reader.TryReadFieldHeader(fieldNumber));
+                    if (pairs != null) instance.extensions = pairs.ToArray();
                     continue;
                 }
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -197,7 +198,7 @@ public sealed partial class PersistenceSerializer : TypeModel
   {
     if (((object) obj).GetType() != typeof (BattleStageConfigTO))
       ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (BattleStageConfigTO), ((object) obj).GetType());
-    List<ResourceTO> attackSuccessResources = obj.attackSuccessResources;
+    List<ResourceTO> attackSuccessResources = obj.attackSuccessResources?.ToList();
     // A null list and an empty list both write nothing, so a reader cannot tell them apart. Each
     // element is length-delimited (WireType.String) with its own sub-item token, and the token
     // must be ended before the next header.
@@ -211,7 +212,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         ProtoWriter.EndSubItem(subItemToken, writer);
       }
     }
-    List<ResourceTO> attackFailureResources = obj.attackFailureResources;
+    List<ResourceTO> attackFailureResources = obj.attackFailureResources?.ToList();
     if (attackFailureResources != null)
     {
       foreach (ResourceTO instance in attackFailureResources)
@@ -222,7 +223,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         ProtoWriter.EndSubItem(subItemToken, writer);
       }
     }
-    List<ResourceTO> defendSuccessfulResources = obj.defendSuccessfulResources;
+    List<ResourceTO> defendSuccessfulResources = obj.defendSuccessfulResources?.ToList();
     if (defendSuccessfulResources != null)
     {
       foreach (ResourceTO instance in defendSuccessfulResources)
@@ -233,7 +234,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         ProtoWriter.EndSubItem(subItemToken, writer);
       }
     }
-    List<ResourceTO> defendFailureResources = obj.defendFailureResources;
+    List<ResourceTO> defendFailureResources = obj.defendFailureResources?.ToList();
     if (defendFailureResources != null)
     {
       foreach (ResourceTO instance in defendFailureResources)
@@ -488,7 +489,7 @@ public sealed partial class PersistenceSerializer : TypeModel
       ProtoWriter.WriteFieldHeader(9, WireType.Fixed32, writer);
       ProtoWriter.WriteSingle(outroSeconds, writer);
     }
-    List<string> activeEffects = obj.activeEffects;
+    List<string> activeEffects = obj.activeEffects?.ToList();
     // Each string goes out as its own field-10 entry in list order; a packed form is not used.
     if (activeEffects != null)
     {

@@ -1,3 +1,4 @@
+using System.Linq;
 using com.torvinex.wolf.config;
 using System;
 using System.Collections.Generic;
@@ -229,7 +230,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
     }
 	private static void Write(global::com.torvinex.wolf.config.BuildingChargeAdjacentEffectTO obj, global::ProtoBuf.ProtoWriter dest) {
 		if(obj.GetType() != typeof(global::com.torvinex.wolf.config.BuildingChargeAdjacentEffectTO)) TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.config.BuildingChargeAdjacentEffectTO), obj.GetType());
-		global::System.Collections.Generic.List<global::System.String> list = obj.effects;
+		global::System.Collections.Generic.List<global::System.String> list = obj.effects?.ToList();
 		if(list != null) {
 			global::System.Collections.Generic.List<global::System.String>.Enumerator enumerator = list.GetEnumerator();
 			while(enumerator.MoveNext()) {
@@ -240,7 +241,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				global::ProtoBuf.ProtoWriter.WriteString(str, dest);
 			}
 		}
-		global::System.Collections.Generic.List<global::System.String> list3 = obj.targetableFlags;
+		global::System.Collections.Generic.List<global::System.String> list3 = obj.targetableFlags?.ToList();
 		if(list3 != null) {
 			global::System.Collections.Generic.List<global::System.String>.Enumerator enumerator2 = list3.GetEnumerator();
 			while(enumerator2.MoveNext()) {
@@ -262,7 +263,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         value = new global::com.torvinex.wolf.config.BuildingChargeAdjacentEffectTO();
                         global::ProtoBuf.ProtoReader.NoteObject(value, source);
                     }
-                    l = value.effects;
+                    l = value.effects?.ToList();
                     if (l == null) {
                         l = new global::System.Collections.Generic.List<global::System.String>();
                     }
@@ -274,13 +275,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     do {
                         l.Add(source.ReadString());
                     } while (source.TryReadFieldHeader(num2));
+                    if (l != null) value.effects = l.ToArray();
                     continue;
                 case 2:
                     if (value == null) {
                         value = new global::com.torvinex.wolf.config.BuildingChargeAdjacentEffectTO();
                         global::ProtoBuf.ProtoReader.NoteObject(value, source);
                     }
-                    l = value.targetableFlags;
+                    l = value.targetableFlags?.ToList();
                     if (l == null) {
                         l = new global::System.Collections.Generic.List<global::System.String>();
                     }
@@ -288,6 +290,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     do {
                         l.Add(source.ReadString());
                     } while (source.TryReadFieldHeader(num2));
+                    if (l != null) value.targetableFlags = l.ToArray();
                     continue;
             }
             if (value == null) {
@@ -312,7 +315,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.SignedVariant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
         }
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO> list = obj.costs;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO> list = obj.costs?.ToList();
         if (list != null) {
             global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO>.Enumerator enumerator = list.GetEnumerator();
             while (enumerator.MoveNext()) {
@@ -354,7 +357,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         value = new global::com.torvinex.wolf.config.BuildingChargeTO();
                         global::ProtoBuf.ProtoReader.NoteObject(value, source);
                     }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO> list = value.costs;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO> list = value.costs?.ToList();
                     if (list == null) {
                         list = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO>();
                     }
@@ -367,6 +370,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         global::ProtoBuf.ProtoReader.EndSubItem(costToken, source);
                         list.Add(resourceTO);
                     } while (source.TryReadFieldHeader(num2));
+                    if (list != null) value.costs = list.ToArray();
                     continue;
                 // Field numbers 3 and 4 have no case. If present, they go to extension data and
                 // are written back after field 5.
@@ -495,7 +499,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, dest);
 			global::ProtoBuf.ProtoWriter.WriteString(str40, dest);
 		}
-		global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list2 = obj.extensions;
+		global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list2 = obj.extensions?.ToList();
 		if(list2 != null) {
 			global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>.Enumerator enumerator = list2.GetEnumerator();
 			while(enumerator.MoveNext()) {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -243,7 +244,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(created, source);
                             instance = created;
                         }
-                        List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions;
+                        List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
                         if (extensions == null)
                         {
                             extensions = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -266,6 +267,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             target.Add(item);
                         }
                         while (source.TryReadFieldHeader(listFieldNumber));
+                        if (extensions != null) instance.extensions = extensions.ToArray();
                         continue;
                     }
             }
@@ -411,7 +413,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         // Each list entry is written as its own field-100 record rather than one combined block,
         // which is the shape the reader's do/while loop consumes. Field 100 with wire type 2 gives
         // tag (100 << 3) | 2 = 802, encoded as the two-byte varint 0xA2 0x06.
-        List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions;
+        List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
         if (extensions != null)
         {
             List<com.torvinex.wolf.config.StringKeyStringValuePair>.Enumerator enumerator = extensions.GetEnumerator();
@@ -538,7 +540,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(created, source);
                             instance = created;
                         }
-                        List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions;
+                        List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
                         if (extensions == null)
                         {
                             extensions = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -553,6 +555,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             target.Add(item);
                         }
                         while (source.TryReadFieldHeader(listFieldNumber));
+                        if (extensions != null) instance.extensions = extensions.ToArray();
                         continue;
                     }
             }

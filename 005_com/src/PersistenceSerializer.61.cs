@@ -1,3 +1,4 @@
+using System.Linq;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
@@ -350,7 +351,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
       ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.SignedVariant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(tmpvalue_5, dest);
     } 
-    System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> listValue = instance.extensions;
+    System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> listValue = instance.extensions?.ToList();
     // A null or empty list writes nothing. Each element gets its own field-10 header; the list is
     // not packed.
     if (listValue != null) {
@@ -423,7 +424,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
       ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.SignedVariant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(tmpvalue_14, dest);
     } 
-    System.Collections.Generic.List<string> listValue_1 = instance.sprites;
+    System.Collections.Generic.List<string> listValue_1 = instance.sprites?.ToList();
     if (listValue_1 != null) {
       System.Collections.Generic.List<string> tmpvalue_15 = listValue_1;
       foreach (string tmpitem_1 in tmpvalue_15) {
@@ -472,7 +473,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
       ProtoBuf.ProtoWriter.WriteFieldHeader(29, ProtoBuf.WireType.String, dest);
       ProtoBuf.ProtoWriter.WriteString(tmpvalue_22, dest);
     } 
-    System.Collections.Generic.List<com.torvinex.wolf.config.BuildingChargeTO> listValue_2 = instance.charges;
+    System.Collections.Generic.List<com.torvinex.wolf.config.BuildingChargeTO> listValue_2 = instance.charges?.ToList();
     if (listValue_2 != null) {
       System.Collections.Generic.List<com.torvinex.wolf.config.BuildingChargeTO> tmpvalue_23 = listValue_2;
       foreach (com.torvinex.wolf.config.BuildingChargeTO tmpitem_2 in tmpvalue_23) {

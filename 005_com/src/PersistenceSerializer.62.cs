@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -95,7 +96,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoReader.NoteObject(created, source);
 					value = created;
 				}
-				List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions;
+				List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions?.ToList();
 				if (extensions == null) {
 					extensions = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
 				}
@@ -110,6 +111,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					extensions.Add(stringKeyStringValuePair);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
+				if (extensions != null) value.extensions = extensions.ToArray();
 				continue;
 			}
 			if (num == 11) {
@@ -236,7 +238,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoReader.NoteObject(created, source);
 					value = created;
 				}
-				List<string> sprites = value.sprites;
+				List<string> sprites = value.sprites?.ToList();
 				if (sprites == null) {
 					sprites = new List<string>();
 				}
@@ -245,6 +247,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					sprites.Add(source.ReadString());
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
+				if (sprites != null) value.sprites = sprites.ToArray();
 				continue;
 			}
 			if (num == 23) {
@@ -324,7 +327,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoReader.NoteObject(created, source);
 					value = created;
 				}
-				List<com.torvinex.wolf.config.BuildingChargeTO> charges = value.charges;
+				List<com.torvinex.wolf.config.BuildingChargeTO> charges = value.charges?.ToList();
 				if (charges == null) {
 					charges = new List<com.torvinex.wolf.config.BuildingChargeTO>();
 				}
@@ -336,6 +339,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					charges.Add(item);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
+				if (charges != null) value.charges = charges.ToArray();
 				continue;
 			}
 			if (num == 32) {
@@ -594,7 +598,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
 			ProtoWriter.WriteString(requirements, dest);
 		}
-		List<com.torvinex.wolf.config.CampaignNodeTO> campaignNodes = obj.campaignNodes;
+		List<com.torvinex.wolf.config.CampaignNodeTO> campaignNodes = obj.campaignNodes?.ToList();
 		if (campaignNodes != null) {
 			using (List<com.torvinex.wolf.config.CampaignNodeTO>.Enumerator enumerator = campaignNodes.GetEnumerator()) {
 				while (enumerator.MoveNext()) {
@@ -660,7 +664,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(13, WireType.String, dest);
 			ProtoWriter.WriteString(mapPrefab, dest);
 		}
-		List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions;
+		List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
 		if (extensions != null) {
 			using (List<com.torvinex.wolf.config.StringKeyStringValuePair>.Enumerator enumerator2 = extensions.GetEnumerator()) {
 				while (enumerator2.MoveNext()) {

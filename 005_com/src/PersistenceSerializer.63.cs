@@ -1,3 +1,4 @@
+using System.Linq;
 public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     // Campaign
 
@@ -29,7 +30,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     value = created;
                 }
-                System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO> rewards = value.winRewards;
+                System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO> rewards = value.winRewards?.ToList();
                 if (rewards == null) {
                     rewards = new System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO>();
                 }
@@ -44,6 +45,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     rewards.Add(reward);
                 } while (reader.TryReadFieldHeader(rewardField));
+                if (rewards != null) value.winRewards = rewards.ToArray();
                 continue;
             }
             if (field == 3) {
@@ -194,7 +196,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
         }
-        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions;
+        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions?.ToList();
         if (extensions != null) {
             foreach (com.torvinex.wolf.config.StringKeyStringValuePair extension in extensions) {
                 // Extensions use field 100, well clear of the ordinary field numbers.
@@ -263,7 +265,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     value = created;
                 }
-                System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions;
+                System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions?.ToList();
                 if (extensions == null) {
                     extensions = new System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                 }
@@ -274,6 +276,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     extensions.Add(extension);
                 } while (reader.TryReadFieldHeader(listField));
+                if (extensions != null) value.extensions = extensions.ToArray();
                 continue;
             }
             if (value == null) {
@@ -297,7 +300,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(com.torvinex.wolf.config.CanvasHudConfigTO value, ProtoBuf.ProtoWriter writer) {
         if (value.GetType() != typeof(com.torvinex.wolf.config.CanvasHudConfigTO)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.CanvasHudConfigTO), value.GetType());
-        System.Collections.Generic.List<com.torvinex.wolf.config.DefaultNotificationTO> notifications = value.notifications;
+        System.Collections.Generic.List<com.torvinex.wolf.config.DefaultNotificationTO> notifications = value.notifications?.ToList();
         if (notifications != null) {
             foreach (com.torvinex.wolf.config.DefaultNotificationTO notification in notifications) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
@@ -319,7 +322,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     value = created;
                 }
-                System.Collections.Generic.List<com.torvinex.wolf.config.DefaultNotificationTO> notifications = value.notifications;
+                System.Collections.Generic.List<com.torvinex.wolf.config.DefaultNotificationTO> notifications = value.notifications?.ToList();
                 if (notifications == null) {
                     notifications = new System.Collections.Generic.List<com.torvinex.wolf.config.DefaultNotificationTO>();
                 }
@@ -330,6 +333,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     notifications.Add(notification);
                 } while (reader.TryReadFieldHeader(listField));
+                if (notifications != null) value.notifications = notifications.ToArray();
                 continue;
             }
             if (value == null) {
@@ -412,7 +416,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Fixed32, writer);
             ProtoBuf.ProtoWriter.WriteSingle(effectTimeMultiplier, writer);
         }
-        System.Collections.Generic.List<string> overrideSpawnTroops = value.overrideSpawnTroops;
+        System.Collections.Generic.List<string> overrideSpawnTroops = value.overrideSpawnTroops?.ToList();
         if (overrideSpawnTroops != null) {
             // Entries are written one header each, and empty strings in the list are written too.
             // A single empty tag above is omitted.
@@ -421,7 +425,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoWriter.WriteString(troop, writer);
             }
         }
-        System.Collections.Generic.List<string> passiveEffects = value.troopSpawnPassiveEffects;
+        System.Collections.Generic.List<string> passiveEffects = value.troopSpawnPassiveEffects?.ToList();
         if (passiveEffects != null) {
             foreach (string effect in passiveEffects) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
@@ -474,7 +478,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     value = created;
                 }
-                strings = value.overrideSpawnTroops;
+                strings = value.overrideSpawnTroops?.ToList();
                 if (strings == null) {
                     strings = new System.Collections.Generic.List<string>();
                 }
@@ -484,6 +488,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     // here without returning to the outer loop.
                     strings.Add(reader.ReadString());
                 } while (reader.TryReadFieldHeader(listField));
+                if (strings != null) value.overrideSpawnTroops = strings.ToArray();
                 continue;
             }
             if (field == 6) {
@@ -492,7 +497,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     value = created;
                 }
-                strings = value.troopSpawnPassiveEffects;
+                strings = value.troopSpawnPassiveEffects?.ToList();
                 if (strings == null) {
                     strings = new System.Collections.Generic.List<string>();
                 }
@@ -500,6 +505,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 do {
                     strings.Add(reader.ReadString());
                 } while (reader.TryReadFieldHeader(listField));
+                if (strings != null) value.troopSpawnPassiveEffects = strings.ToArray();
                 continue;
             }
             if (value == null) {
@@ -523,7 +529,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         // Derived chest configs are rejected for the same reason as the other writers: only this
         // type's fields are known.
         if (value.GetType() != typeof(com.torvinex.wolf.config.ChestContentConfigTO)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.ChestContentConfigTO), value.GetType());
-        System.Collections.Generic.List<com.torvinex.wolf.config.ElementSpriteByTypeTO> elementAssets = value.EnhanceElementAssets;
+        System.Collections.Generic.List<com.torvinex.wolf.config.ElementSpriteByTypeTO> elementAssets = value.EnhanceElementAssets?.ToList();
         ProtoBuf.SubItemToken token;
         if (elementAssets != null) {
             foreach (com.torvinex.wolf.config.ElementSpriteByTypeTO elementAsset in elementAssets) {
@@ -542,7 +548,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
             ProtoBuf.ProtoWriter.WriteString(titanAsset, writer);
         }
-        System.Collections.Generic.List<com.torvinex.wolf.config.ResourceAssetTO> resourceAssets = value.resourceAssets;
+        System.Collections.Generic.List<com.torvinex.wolf.config.ResourceAssetTO> resourceAssets = value.resourceAssets?.ToList();
         if (resourceAssets != null) {
             foreach (com.torvinex.wolf.config.ResourceAssetTO resourceAsset in resourceAssets) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);

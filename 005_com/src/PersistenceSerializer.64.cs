@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -58,7 +59,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             aObj = new ChestContentConfigTO();
             ProtoReader.NoteObject(aObj, aReader);
           }
-          List<ElementSpriteByTypeTO> elementAssets = aObj.EnhanceElementAssets;
+          List<ElementSpriteByTypeTO> elementAssets = aObj.EnhanceElementAssets?.ToList();
           if (elementAssets == null)
             elementAssets = new List<ElementSpriteByTypeTO>();
           int tagNumber = aReader.FieldNumber;
@@ -76,6 +77,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             targetList.Add(item);
           }
           while (aReader.TryReadFieldHeader(tagNumber));
+          if (elementAssets != null) aObj.EnhanceElementAssets = elementAssets.ToArray();
           continue;
         }
         case 2:
@@ -98,7 +100,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             aObj = new ChestContentConfigTO();
             ProtoReader.NoteObject(aObj, aReader);
           }
-          List<ResourceAssetTO> resourceAssets = aObj.resourceAssets;
+          List<ResourceAssetTO> resourceAssets = aObj.resourceAssets?.ToList();
           if (resourceAssets == null)
             resourceAssets = new List<ResourceAssetTO>();
           int tagNumber = aReader.FieldNumber;
@@ -111,6 +113,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             targetList.Add(item);
           }
           while (aReader.TryReadFieldHeader(tagNumber));
+          if (resourceAssets != null) aObj.resourceAssets = resourceAssets.ToArray();
           continue;
         }
         case 4:
@@ -436,7 +439,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             aObj = new ClientChestTemplateTO();
             ProtoReader.NoteObject(aObj, aReader);
           }
-          List<StringKeyStringValuePair> list = aObj.extensions;
+          List<StringKeyStringValuePair> list = aObj.extensions?.ToList();
           if (list == null)
             list = new List<StringKeyStringValuePair>();
           int tagNumber = aReader.FieldNumber;
@@ -449,6 +452,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             kvpList.Add(kvp);
           }
           while (aReader.TryReadFieldHeader(tagNumber));
+          if (list != null) aObj.extensions = list.ToArray();
           continue;
         }
         default:

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -99,7 +100,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						value = new global::com.torvinex.wolf.config.ContestRequirementTO();
 						global::ProtoBuf.ProtoReader.NoteObject(value, reader);
 					}
-					List<global::com.torvinex.wolf.config.ContestStageType> __typedRef2 = value.requiredStages;
+					List<global::com.torvinex.wolf.config.ContestStageType> __typedRef2 = value.requiredStages?.ToList();
 					if (__typedRef2 == null) __typedRef2 = new List<global::com.torvinex.wolf.config.ContestStageType>();
 					// Repeated enums may arrive packed (one length-delimited block of varints) or
 					// unpacked (one field header per value). Both are valid protobuf, so both
@@ -288,7 +289,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				global::ProtoBuf.ProtoWriter.WriteString(__canvasHudPanel, writer);
 			}
 		}
-		List<global::com.torvinex.wolf.config.BaseRewardTO> __stageSuccessfulRewards = value.stageSuccessfulRewards;
+		List<global::com.torvinex.wolf.config.BaseRewardTO> __stageSuccessfulRewards = value.stageSuccessfulRewards?.ToList();
 		if (__stageSuccessfulRewards != null)
 		{
 			// Repeated messages are written unpacked, one header and length-prefixed sub-item per
@@ -320,7 +321,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.SignedVariant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(__postHonourAdjust, writer);
 		}
-		List<string> __perks = value.perks;
+		List<string> __perks = value.perks?.ToList();
 		if (__perks != null)
 		{
 			var __x = __perks;
@@ -342,7 +343,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				global::ProtoBuf.ProtoWriter.EndSubItem(__tokenitem, writer);
 			}
 		}
-		List<global::com.torvinex.wolf.config.StringKeyStringValuePair> __extensions = value.extensions;
+		List<global::com.torvinex.wolf.config.StringKeyStringValuePair> __extensions = value.extensions?.ToList();
 		if (__extensions != null)
 		{
 			var __x = __extensions;
@@ -463,7 +464,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						value = new global::com.torvinex.wolf.config.ContestStageTO();
 						global::ProtoBuf.ProtoReader.NoteObject(value, reader);
 					}
-					List<global::com.torvinex.wolf.config.BaseRewardTO> __typedRef4 = value.stageSuccessfulRewards;
+					List<global::com.torvinex.wolf.config.BaseRewardTO> __typedRef4 = value.stageSuccessfulRewards?.ToList();
 					if (__typedRef4 == null) __typedRef4 = new List<global::com.torvinex.wolf.config.BaseRewardTO>();
 					int __enum1 = reader.FieldNumber;
 					// Each reward is a nested length-delimited message. The loop keeps going while
@@ -477,6 +478,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						__x.Add(__typeditem1);
 					}
 					while (reader.TryReadFieldHeader(__enum1));
+					if (__typedRef4 != null) value.stageSuccessfulRewards = __typedRef4.ToArray();
 					break;
 				}
 				case 8:
@@ -512,7 +514,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						value = new global::com.torvinex.wolf.config.ContestStageTO();
 						global::ProtoBuf.ProtoReader.NoteObject(value, reader);
 					}
-					List<string> __typedRef7 = value.perks;
+					List<string> __typedRef7 = value.perks?.ToList();
 					if (__typedRef7 == null) __typedRef7 = new List<string>();
 					int __enum1 = reader.FieldNumber;
 					do
@@ -522,6 +524,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						__typedRef7.Add(reader.ReadString());
 					}
 					while (reader.TryReadFieldHeader(__enum1));
+					if (__typedRef7 != null) value.perks = __typedRef7.ToArray();
 					break;
 				}
 				case 12:
@@ -552,7 +555,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						value = new global::com.torvinex.wolf.config.ContestStageTO();
 						global::ProtoBuf.ProtoReader.NoteObject(value, reader);
 					}
-					List<global::com.torvinex.wolf.config.StringKeyStringValuePair> __typedRef9 = value.extensions;
+					List<global::com.torvinex.wolf.config.StringKeyStringValuePair> __typedRef9 = value.extensions?.ToList();
 					if (__typedRef9 == null) __typedRef9 = new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
 					int __enum1 = reader.FieldNumber;
 					do
@@ -564,6 +567,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						__x.Add(__typeditem3);
 					}
 					while (reader.TryReadFieldHeader(__enum1));
+					if (__typedRef9 != null) value.extensions = __typedRef9.ToArray();
 					break;
 				}
 			}

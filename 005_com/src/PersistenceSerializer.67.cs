@@ -1,3 +1,4 @@
+using System.Linq;
 using PBR = ProtoBuf.ProtoReader;
 using PBW = ProtoBuf.ProtoWriter;
 using PBM = ProtoBuf.Meta;
@@ -58,10 +59,10 @@ public sealed partial class PersistenceSerializer : PBM.TypeModel
         }
         // Each element gets its own field-2 header and length prefix. A null list and an empty
         // list both write nothing.
-        if (obj.rewards != null) { System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO> list = obj.rewards; System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO> cat = list; foreach (com.torvinex.wolf.config.BaseRewardTO oneItem in cat) { PBW.WriteFieldHeader(2, ProtoBuf.WireType.String, dest); var tok = PBW.StartSubItem(oneItem, dest); Write(oneItem, dest); PBW.EndSubItem(tok, dest); } }
+        if (obj.rewards != null) { System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO> list = obj.rewards?.ToList(); System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO> cat = list; foreach (com.torvinex.wolf.config.BaseRewardTO oneItem in cat) { PBW.WriteFieldHeader(2, ProtoBuf.WireType.String, dest); var tok = PBW.StartSubItem(oneItem, dest); Write(oneItem, dest); PBW.EndSubItem(tok, dest); } }
         // Field 100 with wire type String gives tag (100 << 3) | 2 = 802, a two-byte varint
         // header, where fields 1–15 need one byte.
-        if (obj.extensions != null) { System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list = obj.extensions; System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> cat = list; foreach (com.torvinex.wolf.config.StringKeyStringValuePair oneItem in cat) { PBW.WriteFieldHeader(100, ProtoBuf.WireType.String, dest); var tok = PBW.StartSubItem(oneItem, dest); Write(oneItem, dest); PBW.EndSubItem(tok, dest); } }
+        if (obj.extensions != null) { System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list = obj.extensions?.ToList(); System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> cat = list; foreach (com.torvinex.wolf.config.StringKeyStringValuePair oneItem in cat) { PBW.WriteFieldHeader(100, ProtoBuf.WireType.String, dest); var tok = PBW.StartSubItem(oneItem, dest); Write(oneItem, dest); PBW.EndSubItem(tok, dest); } }
         // Unknown fields captured on read are written back after the known fields, so they survive
         // a round trip, although their position in the stream can change.
         PBW.AppendExtensionData(obj, dest);
@@ -87,14 +88,14 @@ public sealed partial class PersistenceSerializer : PBM.TypeModel
                         // do-while reads at least one element. TryReadFieldHeader then keeps
                         // consuming only while the next field number is the same, here 2. Each
                         // element is read into a fresh instance, because null is passed.
-                        if (obj == null) PBR.NoteObject(obj = new com.torvinex.wolf.config.DailyRewardScheduleTO(), source); System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO> field2 = obj.rewards; if (field2 == null) field2 = new System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO>(); int categoryCount = source.FieldNumber; do { var tok = PBR.StartSubItem(source); field2.Add(Read((com.torvinex.wolf.config.BaseRewardTO)null, source)); PBR.EndSubItem(tok, source); } while (source.TryReadFieldHeader(categoryCount));
+                        if (obj == null) PBR.NoteObject(obj = new com.torvinex.wolf.config.DailyRewardScheduleTO(), source); System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO> field2 = obj.rewards?.ToList(); if (field2 == null) field2 = new System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO>(); int categoryCount = source.FieldNumber; do { var tok = PBR.StartSubItem(source); field2.Add(Read((com.torvinex.wolf.config.BaseRewardTO)null, source)); PBR.EndSubItem(tok, source); } while (source.TryReadFieldHeader(categoryCount));
                     }
                     break;
                 case 100:
                     {
                         // Same pattern as field 2: consecutive field-100 entries are consumed in
                         // one pass.
-                        if (obj == null) PBR.NoteObject(obj = new com.torvinex.wolf.config.DailyRewardScheduleTO(), source); System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> field2 = obj.extensions; if (field2 == null) field2 = new System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>(); int categoryCount = source.FieldNumber; do { var tok = PBR.StartSubItem(source); field2.Add(Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, source)); PBR.EndSubItem(tok, source); } while (source.TryReadFieldHeader(categoryCount));
+                        if (obj == null) PBR.NoteObject(obj = new com.torvinex.wolf.config.DailyRewardScheduleTO(), source); System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> field2 = obj.extensions?.ToList(); if (field2 == null) field2 = new System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>(); int categoryCount = source.FieldNumber; do { var tok = PBR.StartSubItem(source); field2.Add(Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, source)); PBR.EndSubItem(tok, source); } while (source.TryReadFieldHeader(categoryCount));
                     }
                     break;
                 default:
@@ -231,8 +232,8 @@ public sealed partial class PersistenceSerializer : PBM.TypeModel
         }
         // Unlike the scalar string fields, list entries are written even when empty, so "" entries
         // survive a round trip.
-        if (obj.damageTypes != null) { System.Collections.Generic.List<string> list = obj.damageTypes; System.Collections.Generic.List<string> cat = list; foreach (string oneItem in cat) { PBW.WriteFieldHeader(3, ProtoBuf.WireType.String, dest); PBW.WriteString(oneItem, dest); } }
-        if (obj.targetTypes != null) { System.Collections.Generic.List<string> list = obj.targetTypes; System.Collections.Generic.List<string> cat = list; foreach (string oneItem in cat) { PBW.WriteFieldHeader(4, ProtoBuf.WireType.String, dest); PBW.WriteString(oneItem, dest); } }
+        if (obj.damageTypes != null) { System.Collections.Generic.List<string> list = obj.damageTypes?.ToList(); System.Collections.Generic.List<string> cat = list; foreach (string oneItem in cat) { PBW.WriteFieldHeader(3, ProtoBuf.WireType.String, dest); PBW.WriteString(oneItem, dest); } }
+        if (obj.targetTypes != null) { System.Collections.Generic.List<string> list = obj.targetTypes?.ToList(); System.Collections.Generic.List<string> cat = list; foreach (string oneItem in cat) { PBW.WriteFieldHeader(4, ProtoBuf.WireType.String, dest); PBW.WriteString(oneItem, dest); } }
         com.torvinex.wolf.config.DamageModifierDirection regField3 = obj.direction;
         // The member whose underlying value is zero is not written. A reader that never sees field
         // 5 leaves direction as the new object's initial value.
@@ -247,7 +248,7 @@ public sealed partial class PersistenceSerializer : PBM.TypeModel
 
         // Fields 6–9 are not used by this type. If they appear on read, they fall to the default
         // case and are kept as extension data.
-        if (obj.triggerAbilities != null) { System.Collections.Generic.List<string> list = obj.triggerAbilities; System.Collections.Generic.List<string> cat = list; foreach (string oneItem in cat) { PBW.WriteFieldHeader(10, ProtoBuf.WireType.String, dest); PBW.WriteString(oneItem, dest); } }
+        if (obj.triggerAbilities != null) { System.Collections.Generic.List<string> list = obj.triggerAbilities?.ToList(); System.Collections.Generic.List<string> cat = list; foreach (string oneItem in cat) { PBW.WriteFieldHeader(10, ProtoBuf.WireType.String, dest); PBW.WriteString(oneItem, dest); } }
         PBW.AppendExtensionData(obj, dest);
     }
     private static com.torvinex.wolf.config.DamageModifierEffectTO Read(com.torvinex.wolf.config.DamageModifierEffectTO obj, PBR source)
@@ -271,7 +272,7 @@ public sealed partial class PersistenceSerializer : PBM.TypeModel
                 case 3:
                     {
                         if (obj == null) PBR.NoteObject(obj = new com.torvinex.wolf.config.DamageModifierEffectTO(), source);
-                        System.Collections.Generic.List<string> field4 = obj.damageTypes; if (field4 == null) field4 = new System.Collections.Generic.List<string>(); int categoryCount = source.FieldNumber;
+                        System.Collections.Generic.List<string> field4 = obj.damageTypes?.ToList(); if (field4 == null) field4 = new System.Collections.Generic.List<string>(); int categoryCount = source.FieldNumber;
                         // Reads consecutive field-3 strings in one pass. The loop stops at the
                         // first header with a different number, which the outer switch then
                         // handles.
@@ -280,7 +281,7 @@ public sealed partial class PersistenceSerializer : PBM.TypeModel
                     break;
                 case 4:
                     {
-                        if (obj == null) PBR.NoteObject(obj = new com.torvinex.wolf.config.DamageModifierEffectTO(), source); System.Collections.Generic.List<string> field4 = obj.targetTypes; if (field4 == null) field4 = new System.Collections.Generic.List<string>(); int categoryCount = source.FieldNumber;
+                        if (obj == null) PBR.NoteObject(obj = new com.torvinex.wolf.config.DamageModifierEffectTO(), source); System.Collections.Generic.List<string> field4 = obj.targetTypes?.ToList(); if (field4 == null) field4 = new System.Collections.Generic.List<string>(); int categoryCount = source.FieldNumber;
                         do { field4.Add((string)source.ReadString()); } while (source.TryReadFieldHeader(categoryCount));
                     }
                     break;
@@ -302,7 +303,7 @@ public sealed partial class PersistenceSerializer : PBM.TypeModel
                     break;
                 case 10:
                     {
-                        if (obj == null) PBR.NoteObject(obj = new com.torvinex.wolf.config.DamageModifierEffectTO(), source); System.Collections.Generic.List<string> field4 = obj.triggerAbilities; if (field4 == null) field4 = new System.Collections.Generic.List<string>(); int categoryCount = source.FieldNumber;
+                        if (obj == null) PBR.NoteObject(obj = new com.torvinex.wolf.config.DamageModifierEffectTO(), source); System.Collections.Generic.List<string> field4 = obj.triggerAbilities?.ToList(); if (field4 == null) field4 = new System.Collections.Generic.List<string>(); int categoryCount = source.FieldNumber;
                         do { field4.Add((string)source.ReadString()); } while (source.TryReadFieldHeader(categoryCount));
                     }
                     break;
@@ -475,13 +476,13 @@ public sealed partial class PersistenceSerializer : PBM.TypeModel
             PBW.WriteFieldHeader(7, ProtoBuf.WireType.String, dest);
             PBW.WriteString(regField7, dest);
         }
-        if (obj.displayDamages != null) { System.Collections.Generic.List<com.torvinex.wolf.config.DamageInfoTO> list = obj.displayDamages; System.Collections.Generic.List<com.torvinex.wolf.config.DamageInfoTO> cat = list; foreach (com.torvinex.wolf.config.DamageInfoTO oneItem in cat) { PBW.WriteFieldHeader(8, ProtoBuf.WireType.String, dest); var tok = PBW.StartSubItem(oneItem, dest); Write(oneItem, dest); PBW.EndSubItem(tok, dest); } }
+        if (obj.displayDamages != null) { System.Collections.Generic.List<com.torvinex.wolf.config.DamageInfoTO> list = obj.displayDamages?.ToList(); System.Collections.Generic.List<com.torvinex.wolf.config.DamageInfoTO> cat = list; foreach (com.torvinex.wolf.config.DamageInfoTO oneItem in cat) { PBW.WriteFieldHeader(8, ProtoBuf.WireType.String, dest); var tok = PBW.StartSubItem(oneItem, dest); Write(oneItem, dest); PBW.EndSubItem(tok, dest); } }
         // Each float gets its own one-byte header, tag (9 << 3) | 5 = 77, plus four fixed bytes.
         // Three durations therefore take 15 bytes, and 0F entries are written like any other
         // value.
-        if (obj.displayDurations != null) { System.Collections.Generic.List<float> list = obj.displayDurations; System.Collections.Generic.List<float> cat = list; foreach (float oneItem in cat) { PBW.WriteFieldHeader(9, ProtoBuf.WireType.Fixed32, dest); PBW.WriteSingle(oneItem, dest); } }
+        if (obj.displayDurations != null) { System.Collections.Generic.List<float> list = obj.displayDurations?.ToList(); System.Collections.Generic.List<float> cat = list; foreach (float oneItem in cat) { PBW.WriteFieldHeader(9, ProtoBuf.WireType.Fixed32, dest); PBW.WriteSingle(oneItem, dest); } }
         // Extension pairs go under field 100, each as its own length-prefixed sub-item.
-        if (obj.extensions != null) { System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list = obj.extensions; System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> cat = list; foreach (com.torvinex.wolf.config.StringKeyStringValuePair oneItem in cat) { PBW.WriteFieldHeader(100, ProtoBuf.WireType.String, dest); var tok = PBW.StartSubItem(oneItem, dest); Write(oneItem, dest); PBW.EndSubItem(tok, dest); } }
+        if (obj.extensions != null) { System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list = obj.extensions?.ToList(); System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> cat = list; foreach (com.torvinex.wolf.config.StringKeyStringValuePair oneItem in cat) { PBW.WriteFieldHeader(100, ProtoBuf.WireType.String, dest); var tok = PBW.StartSubItem(oneItem, dest); Write(oneItem, dest); PBW.EndSubItem(tok, dest); } }
         PBW.AppendExtensionData(obj, dest);
     }
 }

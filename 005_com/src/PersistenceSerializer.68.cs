@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -500,7 +501,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteString(text2, dest);
         }
         List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list;
-        if ((list = value.extensions) != null)
+        if ((list = value.extensions?.ToList()) != null)
         {
             // Each pair gets its own header and length prefix; the list is not packed, which is
             // what the matching Read's do/while expects. An empty list writes nothing, so nothing
@@ -678,7 +679,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.config.DisruptEffectTO), value.GetType());
         }
         List<string> list;
-        if ((list = value.abilitiesOnFinish) != null)
+        if ((list = value.abilitiesOnFinish?.ToList()) != null)
         {
             foreach (string text in list)
             {

@@ -1,3 +1,4 @@
+using System.Linq;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using com.torvinex.wolf.config;
@@ -68,7 +69,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             ProtoWriter.WriteString(soundKey, writer);
         }
 
-        System.Collections.Generic.List<StringKeyStringValuePair> extensions = template.extensions;
+        System.Collections.Generic.List<StringKeyStringValuePair> extensions = template.extensions?.ToList();
         if (extensions != null) {
             // Each pair becomes its own occurrence of field 10, in list order. An empty list
             // writes nothing, the same as a null one.

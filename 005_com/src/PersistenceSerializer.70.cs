@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -106,7 +107,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         obj = new com.torvinex.wolf.config.EffectTemplateTO();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                     }
-                    global::System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> tmp = obj.extensions;
+                    global::System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> tmp = obj.extensions?.ToList();
                     if (tmp == null) tmp = new global::System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                     // Repeated message entries arrive as separate field-10 records. The loop keeps
                     // consuming them while the next header carries the same field number.
@@ -123,6 +124,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						// correctly even if a later entry fails.
 						global::ProtoBuf.ProtoReader.EndSubItem(token, source);tmpLocal.Add(listItem);
 					} while (source.TryReadFieldHeader(field));
+					if (tmp != null) obj.extensions = tmp.ToArray();
                     continue;
                 }
                 case 20: {
@@ -463,7 +465,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         }
         // The string lists are written unpacked, with a header for every element. A null or empty
         // list writes nothing, and on read the two cases cannot be told apart.
-        global::System.Collections.Generic.List<string> variableFullManaEffect = obj.fullManaEffect;
+        global::System.Collections.Generic.List<string> variableFullManaEffect = obj.fullManaEffect?.ToList();
         if (variableFullManaEffect != null) {
             // Element order is kept on the wire. The reader appends entries in the order they
             // arrive.
@@ -473,7 +475,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.WriteString(niceFullManaEffect, dest);
             }
         }
-        global::System.Collections.Generic.List<string> variableFullManaDeathAbility = obj.fullManaDeathAbility;
+        global::System.Collections.Generic.List<string> variableFullManaDeathAbility = obj.fullManaDeathAbility?.ToList();
         if (variableFullManaDeathAbility != null) {
             foreach (string niceFullManaDeathAbility in variableFullManaDeathAbility)
             {
@@ -481,7 +483,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.WriteString(niceFullManaDeathAbility, dest);
             }
         }
-        global::System.Collections.Generic.List<string> variableNormalManaDeathAbility = obj.normalManaDeathAbility;
+        global::System.Collections.Generic.List<string> variableNormalManaDeathAbility = obj.normalManaDeathAbility?.ToList();
         if (variableNormalManaDeathAbility != null) {
             foreach (string niceNormalManaDeathAbility in variableNormalManaDeathAbility)
             {
@@ -545,7 +547,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     // New strings are appended to any existing list on a merged instance rather
                     // than replacing it. Reading the same data twice into one object therefore
                     // duplicates the entries.
-                    global::System.Collections.Generic.List<string> tmp = obj.fullManaEffect;
+                    global::System.Collections.Generic.List<string> tmp = obj.fullManaEffect?.ToList();
                     if (tmp == null) tmp = new global::System.Collections.Generic.List<string>();
                     int field = source.FieldNumber;
 					// The loop collects consecutive field-10 strings. If the same field appears
@@ -554,6 +556,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					do {
                         tmp.Add(source.ReadString());
 					} while (source.TryReadFieldHeader(field));
+					if (tmp != null) obj.fullManaEffect = tmp.ToArray();
                     continue;
                 }
                 case 11: {
@@ -561,12 +564,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         obj = new com.torvinex.wolf.config.ElementalEffectTO();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                     }
-                    global::System.Collections.Generic.List<string> tmp = obj.fullManaDeathAbility;
+                    global::System.Collections.Generic.List<string> tmp = obj.fullManaDeathAbility?.ToList();
                     if (tmp == null) tmp = new global::System.Collections.Generic.List<string>();
                     int field = source.FieldNumber;
 					do {
                         tmp.Add(source.ReadString());
 					} while (source.TryReadFieldHeader(field));
+					if (tmp != null) obj.fullManaDeathAbility = tmp.ToArray();
                     continue;
                 }
                 case 12: {
@@ -574,12 +578,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         obj = new com.torvinex.wolf.config.ElementalEffectTO();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                     }
-                    global::System.Collections.Generic.List<string> tmp = obj.normalManaDeathAbility;
+                    global::System.Collections.Generic.List<string> tmp = obj.normalManaDeathAbility?.ToList();
                     if (tmp == null) tmp = new global::System.Collections.Generic.List<string>();
                     int field = source.FieldNumber;
 					do {
                         tmp.Add(source.ReadString());
 					} while (source.TryReadFieldHeader(field));
+					if (tmp != null) obj.normalManaDeathAbility = tmp.ToArray();
                     continue;
                 }
                 // Unknown fields, such as 3, 4 and 7 to 9, are kept in extension data so that

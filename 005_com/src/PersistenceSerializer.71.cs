@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 using ProtoBuf;
 
@@ -208,7 +209,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             val = default(string);
         }
         {
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val = obj.extensions;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val = obj.extensions?.ToList();
             if (val != null)
             {
                 {
@@ -256,7 +257,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     case 1000:
                     int lenptr;
                     global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> tmpman;
-                    if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EmblemLayerTO(), source); tmpman = obj.extensions;
+                    if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EmblemLayerTO(), source); tmpman = obj.extensions?.ToList();
                     if(tmpman == null) tmpman = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
                     // The current field number is kept so that the loop below keeps consuming
                     // consecutive items with the same number, as in 1000, 1000, 1000, without
@@ -274,6 +275,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         tmpman.Add(item);
                     }
                     while (source.TryReadFieldHeader(lenptr));
+                    if (tmpman != null) obj.extensions = tmpman.ToArray();
                     continue;
                 default:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EmblemLayerTO(), source);
@@ -408,7 +410,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             val = default(uint);
         }
         {
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val = obj.extensions;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val = obj.extensions?.ToList();
             if (val != null)
             {
                 {
@@ -475,7 +477,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     case 1000:
                     int lenptr;
                     global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> tmpman;
-                    if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EnhanceMaterialTemplateTO(), source); tmpman = obj.extensions;
+                    if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EnhanceMaterialTemplateTO(), source); tmpman = obj.extensions?.ToList();
                     if(tmpman == null) tmpman = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
                     lenptr = source.FieldNumber;
                     do
@@ -486,6 +488,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         tmpman.Add(item);
                     }
                     while (source.TryReadFieldHeader(lenptr));
+                    if (tmpman != null) obj.extensions = tmpman.ToArray();
                     continue;
                 default:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EnhanceMaterialTemplateTO(), source);

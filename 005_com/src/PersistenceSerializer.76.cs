@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using ProtoBuf;
 using System.Reflection.Emit;
@@ -738,7 +739,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         value = fcTO;
                     }
                     {
-                        List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions;
+                        List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions?.ToList();
                         if (extensions == null)
                         {
                             extensions = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -759,6 +760,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                             skcL16.Add(prd);
                         }
                         while (source.TryReadFieldHeader(fieldNumber31 ));
+                        if (extensions != null) value.extensions = extensions.ToArray();
                     }
                     break;
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 
@@ -25,7 +26,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         // Each element goes out as its own field-2 entry rather than as one packed block. A null
         // list and an empty list both produce no bytes, so the two cannot be told apart after a
         // round trip.
-        System.Collections.Generic.List<com.torvinex.wolf.config.FeedbackItemTO> feedbacks1 = obj.feedbacks;
+        System.Collections.Generic.List<com.torvinex.wolf.config.FeedbackItemTO> feedbacks1 = obj.feedbacks?.ToList();
         if ((feedbacks1 != null)) {
             System.Collections.Generic.List<com.torvinex.wolf.config.FeedbackItemTO>.Enumerator en1 = feedbacks1.GetEnumerator();
             for (
@@ -43,7 +44,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 }
             }
         }
-        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions1 = obj.extensions;
+        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions1 = obj.extensions?.ToList();
         if ((extensions1 != null)) {
             System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>.Enumerator en2 = extensions1.GetEnumerator();
             for (
@@ -102,7 +103,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                             global::ProtoBuf.ProtoReader.NoteObject(obj4, reader);
                             obj = obj4;
                         }
-                        System.Collections.Generic.List<com.torvinex.wolf.config.FeedbackItemTO> feedbacks1 = obj.feedbacks;
+                        System.Collections.Generic.List<com.torvinex.wolf.config.FeedbackItemTO> feedbacks1 = obj.feedbacks?.ToList();
                         if ((feedbacks1 == null)) {
                             feedbacks1 = new System.Collections.Generic.List<com.torvinex.wolf.config.FeedbackItemTO>();
                         }
@@ -119,6 +120,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                             feedbacks1.Add(obj5);
                         }
                         while (reader.TryReadFieldHeader(fieldNumber2));
+                        if (feedbacks1 != null) obj.feedbacks = feedbacks1.ToArray();
                     }
                     break;
                 case 10:
@@ -128,7 +130,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                             global::ProtoBuf.ProtoReader.NoteObject(obj6, reader);
                             obj = obj6;
                         }
-                        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions1 = obj.extensions;
+                        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions1 = obj.extensions?.ToList();
                         if ((extensions1 == null)) {
                             extensions1 = new System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                         }
@@ -140,6 +142,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                             extensions1.Add(obj7);
                         }
                         while (reader.TryReadFieldHeader(fieldNumber3));
+                        if (extensions1 != null) obj.extensions = extensions1.ToArray();
                     }
                     break;
                 // Any field number this type does not know is stored on the object as extension
@@ -287,7 +290,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 global::ProtoBuf.ProtoWriter.WriteString(id1, writer);
             }
         }
-        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions1 = obj.extensions;
+        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions1 = obj.extensions?.ToList();
         if ((extensions1 != null)) {
             System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>.Enumerator en1 = extensions1.GetEnumerator();
             for (
@@ -338,7 +341,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                             global::ProtoBuf.ProtoReader.NoteObject(obj4, reader);
                             obj = obj4;
                         }
-                        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions1 = obj.extensions;
+                        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions1 = obj.extensions?.ToList();
                         if ((extensions1 == null)) {
                             extensions1 = new System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                         }
@@ -350,6 +353,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                             extensions1.Add(obj5);
                         }
                         while (reader.TryReadFieldHeader(fieldNumber2));
+                        if (extensions1 != null) obj.extensions = extensions1.ToArray();
                     }
                     break;
                 default:
@@ -396,7 +400,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 global::ProtoBuf.ProtoWriter.WriteString(colour1, writer);
             }
         }
-        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions1 = obj.extensions;
+        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions1 = obj.extensions?.ToList();
         if ((extensions1 != null)) {
             System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>.Enumerator en1 = extensions1.GetEnumerator();
             for (
@@ -462,7 +466,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                             global::ProtoBuf.ProtoReader.NoteObject(obj6, reader);
                             obj = obj6;
                         }
-                        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions1 = obj.extensions;
+                        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions1 = obj.extensions?.ToList();
                         if ((extensions1 == null)) {
                             extensions1 = new System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                         }
@@ -474,6 +478,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                             extensions1.Add(obj7);
                         }
                         while (reader.TryReadFieldHeader(fieldNumber2));
+                        if (extensions1 != null) obj.extensions = extensions1.ToArray();
                     }
                     break;
                 default:
@@ -603,7 +608,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         }
         // Style entries are written one field each, with no empty-string check. An empty style is
         // kept as an element of length zero, so element count and order survive.
-        System.Collections.Generic.List<string> styles1 = obj.styles;
+        System.Collections.Generic.List<string> styles1 = obj.styles?.ToList();
         if ((styles1 != null)) {
             System.Collections.Generic.List<string>.Enumerator en1 = styles1.GetEnumerator();
             for (
@@ -616,7 +621,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 }
             }
         }
-        System.Collections.Generic.List<int> sizes1 = obj.sizes;
+        System.Collections.Generic.List<int> sizes1 = obj.sizes?.ToList();
         if ((sizes1 != null)) {
             System.Collections.Generic.List<int>.Enumerator en2 = sizes1.GetEnumerator();
             for (
@@ -632,7 +637,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 }
             }
         }
-        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions1 = obj.extensions;
+        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions1 = obj.extensions?.ToList();
         if ((extensions1 != null)) {
             System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>.Enumerator en3 = extensions1.GetEnumerator();
             for (
@@ -711,7 +716,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                             global::ProtoBuf.ProtoReader.NoteObject(obj8, reader);
                             obj = obj8;
                         }
-                        System.Collections.Generic.List<string> styles1 = obj.styles;
+                        System.Collections.Generic.List<string> styles1 = obj.styles?.ToList();
                         if ((styles1 == null)) {
                             styles1 = new System.Collections.Generic.List<string>();
                         }
@@ -722,6 +727,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                             styles1.Add(reader.ReadString());
                         }
                         while (reader.TryReadFieldHeader(fieldNumber2));
+                        if (styles1 != null) obj.styles = styles1.ToArray();
                     }
                     break;
                 case 5:
@@ -731,7 +737,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                             global::ProtoBuf.ProtoReader.NoteObject(obj9, reader);
                             obj = obj9;
                         }
-                        System.Collections.Generic.List<int> sizes1 = obj.sizes;
+                        System.Collections.Generic.List<int> sizes1 = obj.sizes?.ToList();
                         if ((sizes1 == null)) {
                             sizes1 = new System.Collections.Generic.List<int>();
                         }
@@ -769,7 +775,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                             global::ProtoBuf.ProtoReader.NoteObject(obj10, reader);
                             obj = obj10;
                         }
-                        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions1 = obj.extensions;
+                        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions1 = obj.extensions?.ToList();
                         if ((extensions1 == null)) {
                             extensions1 = new System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                         }
@@ -781,6 +787,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                             extensions1.Add(obj11);
                         }
                         while (reader.TryReadFieldHeader(fieldNumber4));
+                        if (extensions1 != null) obj.extensions = extensions1.ToArray();
                     }
                     break;
                 default:

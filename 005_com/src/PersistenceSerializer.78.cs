@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable 1591, 0612
 using pb = global::ProtoBuf;
 
@@ -21,7 +22,7 @@ public sealed partial class PersistenceSerializer: ProtoBuf.Meta.TypeModel
         }
         System.Collections.Generic.List < global::com.torvinex.wolf.config.FormationPositionTO > list20;
         pb::SubItemToken token22;
-        if ((list20 = obj.positions) != null)
+        if ((list20 = obj.positions?.ToList()) != null)
         {
             System.Collections.Generic.IEnumerator < global::com.torvinex.wolf.config.FormationPositionTO > en20 = list20.GetEnumerator();
             while (en20.MoveNext())
@@ -36,7 +37,7 @@ public sealed partial class PersistenceSerializer: ProtoBuf.Meta.TypeModel
             }
         }
         System.Collections.Generic.List < global::com.torvinex.wolf.config.StringKeyStringValuePair > list21;
-        if ((list21 = obj.extensions) != null)
+        if ((list21 = obj.extensions?.ToList()) != null)
         {
             System.Collections.Generic.IEnumerator < global::com.torvinex.wolf.config.StringKeyStringValuePair > en21 = list21.GetEnumerator();
             while (en21.MoveNext())
@@ -79,7 +80,7 @@ public sealed partial class PersistenceSerializer: ProtoBuf.Meta.TypeModel
                 {
                     pb::ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.FormationTO(), reader);
                 }
-                System.Collections.Generic.List < global::com.torvinex.wolf.config.FormationPositionTO > list20 = obj.positions;
+                System.Collections.Generic.List < global::com.torvinex.wolf.config.FormationPositionTO > list20 = obj.positions?.ToList();
                 if (list20 == null)
                 {
                     list20 = new System.Collections.Generic.List < global::com.torvinex.wolf.config.FormationPositionTO >();
@@ -95,13 +96,14 @@ public sealed partial class PersistenceSerializer: ProtoBuf.Meta.TypeModel
                     list20.Add(Read((global::com.torvinex.wolf.config.FormationPositionTO)null, reader));
                     pb::ProtoReader.EndSubItem(token22, reader);
                 } while (reader.TryReadFieldHeader(num));
+                if (list20 != null) obj.positions = list20.ToArray();
                 break;
             case (int)10:
                 if (obj == null)
                 {
                     pb::ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.FormationTO(), reader);
                 }
-                System.Collections.Generic.List < global::com.torvinex.wolf.config.StringKeyStringValuePair > list21 = obj.extensions;
+                System.Collections.Generic.List < global::com.torvinex.wolf.config.StringKeyStringValuePair > list21 = obj.extensions?.ToList();
                 if (list21 == null)
                 {
                     list21 = new System.Collections.Generic.List < global::com.torvinex.wolf.config.StringKeyStringValuePair >();
@@ -113,6 +115,7 @@ public sealed partial class PersistenceSerializer: ProtoBuf.Meta.TypeModel
                     list21.Add(Read((global::com.torvinex.wolf.config.StringKeyStringValuePair)null, reader));
                     pb::ProtoReader.EndSubItem(token22, reader);
                 } while (reader.TryReadFieldHeader(num));
+                if (list21 != null) obj.extensions = list21.ToArray();
                 break;
             default:
                 if (obj == null)

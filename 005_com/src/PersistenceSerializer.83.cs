@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -453,7 +454,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         }
         // This key/value list is an ordinary field 100, separate from the protobuf extension data
         // appended at the end.
-        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> tmp73 = obj.extensions;
+        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> tmp73 = obj.extensions?.ToList();
         if(tmp73 != null) {
             foreach(var tmp72 in tmp73) {
                 // Field 100 header is (100 << 3) | 2 = 802, which needs two varint bytes per
@@ -510,7 +511,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         obj = tmp52;
                     }
                     {
-                        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> tmp67 = obj.extensions;
+                        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> tmp67 = obj.extensions?.ToList();
                         if(tmp67 == null) tmp67 = new System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                         {
                             int fieldNumber = source.FieldNumber;
@@ -523,6 +524,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                                 tmp67.Add(tmp68);
                             } while(source.TryReadFieldHeader(fieldNumber));
                         }
+                        if (tmp67 != null) obj.extensions = tmp67.ToArray();
                     }
                     break;
                 default:
@@ -588,7 +590,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         // List entries are not filtered. An empty string in items is still written as its own
         // field 9, so empty entries keep their position. A null list and an empty list both write
         // nothing.
-        System.Collections.Generic.List<string> tmp89 = obj.items;
+        System.Collections.Generic.List<string> tmp89 = obj.items?.ToList();
         if(tmp89 != null) {
             foreach(var tmp90 in tmp89) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, dest);
@@ -617,7 +619,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.String, dest);
             ProtoBuf.ProtoWriter.WriteString(tmp94, dest);
         }
-        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> tmp95 = obj.extensions;
+        System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> tmp95 = obj.extensions?.ToList();
         if(tmp95 != null) {
             foreach(var tmp96 in tmp95) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(100, ProtoBuf.WireType.String, dest);

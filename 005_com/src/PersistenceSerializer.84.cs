@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -160,7 +161,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					List<String> items = instance.items;
+					List<String> items = instance.items?.ToList();
 					if (items == null)
 					{
 						items = new List<String>();
@@ -173,6 +174,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					{
 						items.Add(source.ReadString());
 					} while (source.TryReadFieldHeader(fieldNumber));
+					if (items != null) instance.items = items.ToArray();
 					break;
 				}
 			// Field numbers jump from 9 to 16. Headers for fields 16 and above take two bytes on
@@ -251,7 +253,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions;
+					List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
 					if (extensions == null)
 					{
 						extensions = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -267,6 +269,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
+					if (extensions != null) instance.extensions = extensions.ToArray();
 					break;
 				}
 			default:
@@ -362,7 +365,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.SignedVariant, dest);
 			ProtoWriter.WriteInt32(nominalUsdCentsValue, dest);
 		}
-		List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions;
+		List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
 		if (extensions != null)
 		{
 			List<com.torvinex.wolf.config.StringKeyStringValuePair>.Enumerator enumerator = extensions.GetEnumerator();
@@ -494,7 +497,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions;
+					List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
 					if (extensions == null)
 					{
 						extensions = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -508,6 +511,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
+					if (extensions != null) instance.extensions = extensions.ToArray();
 					break;
 				}
 			default:
@@ -678,7 +682,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			Write(inAppPurchaseTimelineStepWait, dest);
 			ProtoWriter.EndSubItem(token, dest);
 		}
-		List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions;
+		List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
 		if (extensions != null)
 		{
 			List<com.torvinex.wolf.config.StringKeyStringValuePair>.Enumerator enumerator = extensions.GetEnumerator();
@@ -812,7 +816,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions;
+					List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
 					if (extensions == null)
 					{
 						extensions = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -826,6 +830,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
+					if (extensions != null) instance.extensions = extensions.ToArray();
 					break;
 				}
 			default:

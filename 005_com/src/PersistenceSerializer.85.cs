@@ -1,3 +1,4 @@
+using System.Linq;
 public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 {
     /// <summary>
@@ -44,7 +45,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(s3, writer);
         }
-        System.Collections.Generic.List<string> s5 = value.steps;
+        System.Collections.Generic.List<string> s5 = value.steps?.ToList();
         // Each step goes out as its own field-4 entry, in list order. A null list and an empty
         // list both write nothing.
         if (s5 != null)
@@ -57,7 +58,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteBoolean(b, writer);
         }
-        System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> s7 = value.extensions;
+        System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> s7 = value.extensions?.ToList();
         if (s7 != null)
           { System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> l = s7; foreach(global::com.torvinex.wolf.config.StringKeyStringValuePair s in l)
           { global::ProtoBuf.ProtoWriter.WriteFieldHeader(100, global::ProtoBuf.WireType.String, writer);
@@ -415,7 +416,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(s7, writer);
         }
-        System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> s9 = value.extensions;
+        System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> s9 = value.extensions?.ToList();
         if (s9 != null)
           { System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> l = s9; foreach(global::com.torvinex.wolf.config.StringKeyStringValuePair s in l)
           { global::ProtoBuf.ProtoWriter.WriteFieldHeader(100, global::ProtoBuf.WireType.String, writer);

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -90,7 +91,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
          ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
          ProtoWriter.WriteString(alertPrefab, dest);
       }
-      List<StringKeyStringValuePair> extensions = instance.extensions;
+      List<StringKeyStringValuePair> extensions = instance.extensions?.ToList();
       if (extensions != null) {
          List<StringKeyStringValuePair>.Enumerator enumerator = extensions.GetEnumerator();
          while (enumerator.MoveNext()) {
@@ -131,7 +132,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                break;
             case 1000:
                if (instance == null) { instance = new NewsFeedTemplateTO(); ProtoReader.NoteObject(instance, source); }
-               List<StringKeyStringValuePair> extensions = instance.extensions;
+               List<StringKeyStringValuePair> extensions = instance.extensions?.ToList();
                if (extensions == null) {
                   extensions = new List<StringKeyStringValuePair>();
                }
@@ -147,6 +148,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                   ProtoReader.EndSubItem(token, source);
                   obj7.Add(obj8);
                } while (source.TryReadFieldHeader(fieldNumber2));
+               if (extensions != null) instance.extensions = extensions.ToArray();
                break;
             default:
                if (instance == null) { instance = new NewsFeedTemplateTO(); ProtoReader.NoteObject(instance, source); }
@@ -171,7 +173,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
          ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
          ProtoWriter.WriteString(image, dest);
       }
-      List<NotificationParameterTO> parameters = instance.parameters;
+      List<NotificationParameterTO> parameters = instance.parameters?.ToList();
       if (parameters != null) {
          List<NotificationParameterTO>.Enumerator enumerator = parameters.GetEnumerator();
          while (enumerator.MoveNext()) {
@@ -202,7 +204,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                break;
             case 4:
                if (instance == null) { instance = new NotificationActionTO(); ProtoReader.NoteObject(instance, source); }
-               List<NotificationParameterTO> parameters = instance.parameters;
+               List<NotificationParameterTO> parameters = instance.parameters?.ToList();
                if (parameters == null) {
                   parameters = new List<NotificationParameterTO>();
                }
@@ -214,6 +216,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                   ProtoReader.EndSubItem(token, source);
                   obj5.Add(obj6);
                } while (source.TryReadFieldHeader(fieldNumber2));
+               if (parameters != null) instance.parameters = parameters.ToArray();
                break;
             default:
                if (instance == null) { instance = new NotificationActionTO(); ProtoReader.NoteObject(instance, source); }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
@@ -129,7 +130,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(text2, writer);
         }
-        List<global::com.torvinex.wolf.config.StringKeyStringValuePair> text3 = instance.extensions;
+        List<global::com.torvinex.wolf.config.StringKeyStringValuePair> text3 = instance.extensions?.ToList();
         if (text3 != null)
         {
             List<global::com.torvinex.wolf.config.StringKeyStringValuePair> obj = text3;
@@ -177,7 +178,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             instance = new global::com.torvinex.wolf.config.PatternLayerTO();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         }
-                        List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list = instance.extensions;
+                        List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list = instance.extensions?.ToList();
                         if (list == null)
                         {
                             list = new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -198,6 +199,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             list2.Add(item);
                         }
                         while (reader.TryReadFieldHeader(field));
+                        if (list != null) instance.extensions = list.ToArray();
                     }
                 }
                 else
@@ -622,7 +624,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             global::PersistenceSerializer.Write(valueModifierPerk, writer);
             global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
-        List<global::com.torvinex.wolf.config.StringKeyStringValuePair> text3 = instance.extensions;
+        List<global::com.torvinex.wolf.config.StringKeyStringValuePair> text3 = instance.extensions?.ToList();
         if (text3 != null)
         {
             List<global::com.torvinex.wolf.config.StringKeyStringValuePair> obj = text3;
@@ -670,7 +672,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                                 instance = new global::com.torvinex.wolf.config.PerkTemplateTO();
                                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
                             }
-                            List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list = instance.extensions;
+                            List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list = instance.extensions?.ToList();
                             if (list == null)
                             {
                                 list = new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -687,6 +689,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                                 list2.Add(item);
                             }
                             while (reader.TryReadFieldHeader(field));
+                            if (list != null) instance.extensions = list.ToArray();
                         }
                     }
                     else

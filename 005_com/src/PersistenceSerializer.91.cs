@@ -1,3 +1,4 @@
+using System.Linq;
 using global::System;
 using global::System.Collections.Generic;
 using global::System.IO;
@@ -204,7 +205,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					global::ProtoBuf.ProtoReader.NoteObject(__newabl, source);
 					instance = __newabl;
 				}
-				List<global::com.torvinex.wolf.config.StringKeyStringValuePair> __editIVal0 = instance.extensions;
+				List<global::com.torvinex.wolf.config.StringKeyStringValuePair> __editIVal0 = instance.extensions?.ToList();
 				if (__editIVal0 == null)
 				{
 					__editIVal0 = new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -223,6 +224,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					__editIVal0.Add(__item0);
 				}
 				while (source.TryReadFieldHeader(__current));
+				if (__editIVal0 != null) instance.extensions = __editIVal0.ToArray();
 				continue;
 			}
 			// Unknown field numbers are kept as extension data rather than dropped, so newer
@@ -472,7 +474,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.SignedVariant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(__valCopy3, dest);
 		}
-		System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseRewardTO> __memberCopy4 = instance.rewards;
+		System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseRewardTO> __memberCopy4 = instance.rewards?.ToList();
 		// A null list and an empty list both write nothing, so the reader cannot tell them apart.
 		if (__memberCopy4 != null)
 		{
@@ -502,7 +504,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(__optVal6, dest);
 		}
-		System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> __memberCopy8 = instance.showActions;
+		System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> __memberCopy8 = instance.showActions?.ToList();
 		if (__memberCopy8 != null)
 		{
 			foreach (global::com.torvinex.wolf.config.BaseActionTO __curItem1 in __memberCopy8)
@@ -561,7 +563,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				global::ProtoBuf.ProtoWriter.EndSubItem(__token4, dest);
 			}
 		}
-		System.Collections.Generic.List<uint> __memberCopy14 = instance.abGroups;
+		System.Collections.Generic.List<uint> __memberCopy14 = instance.abGroups?.ToList();
 		if (__memberCopy14 != null)
 		{
 			foreach (uint __curItem4 in __memberCopy14)
@@ -593,7 +595,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				global::ProtoBuf.ProtoWriter.WriteString(__optVal16, dest);
 			}
 		}
-		System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> __memberCopy17 = instance.extensions;
+		System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> __memberCopy17 = instance.extensions?.ToList();
 		if (__memberCopy17 != null)
 		{
 			foreach (global::com.torvinex.wolf.config.StringKeyStringValuePair __curItem5 in __memberCopy17)

@@ -1,3 +1,4 @@
+using System.Linq;
 public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 	
 	/// <summary>
@@ -72,7 +73,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 					if (((object)(obj)) is null) {
 						ProtoBuf.ProtoReader.NoteObject(((object)(obj = new global::com.torvinex.wolf.config.QuestTemplateTO())), source);
 					}
-					global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseRewardTO> list = obj.rewards;
+					global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseRewardTO> list = obj.rewards?.ToList();
 					if (list is null) {
 						list = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseRewardTO>();
 					}
@@ -90,6 +91,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 						list.Add(item);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
+					if (list != null) obj.rewards = list.ToArray();
 					break;
 				}
 				case 6:
@@ -118,7 +120,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 					if (((object)(obj)) is null) {
 						ProtoBuf.ProtoReader.NoteObject(((object)(obj = new global::com.torvinex.wolf.config.QuestTemplateTO())), source);
 					}
-					global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> list = obj.showActions;
+					global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> list = obj.showActions?.ToList();
 					if (list is null) {
 						list = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO>();
 					}
@@ -131,6 +133,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 						list.Add(item);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
+					if (list != null) obj.showActions = list.ToArray();
 					break;
 				}
 				case 9:
@@ -222,7 +225,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 					if (((object)(obj)) is null) {
 						ProtoBuf.ProtoReader.NoteObject(((object)(obj = new global::com.torvinex.wolf.config.QuestTemplateTO())), source);
 					}
-					global::System.Collections.Generic.List<uint> list = obj.abGroups;
+					global::System.Collections.Generic.List<uint> list = obj.abGroups?.ToList();
 					if (list is null) {
 						list = new global::System.Collections.Generic.List<uint>();
 					}
@@ -281,7 +284,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 					if (((object)(obj)) is null) {
 						ProtoBuf.ProtoReader.NoteObject(((object)(obj = new global::com.torvinex.wolf.config.QuestTemplateTO())), source);
 					}
-					global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list = obj.extensions;
+					global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list = obj.extensions?.ToList();
 					if (list is null) {
 						list = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
 					}
@@ -294,6 +297,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 						list.Add(item);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
+					if (list != null) obj.extensions = list.ToArray();
 					break;
 				}
 				default:
@@ -379,7 +383,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
 			ProtoBuf.ProtoWriter.WriteString(name, dest);
 		}
-		global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions;
+		global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
 		// Each pair is a separate field-100 record. A null list and an empty list both write
 		// nothing.
 		if(((extensions) != null)) {
@@ -463,7 +467,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 					if (((object)(obj)) is null) {
 						ProtoBuf.ProtoReader.NoteObject(((object)(obj = new global::com.torvinex.wolf.config.RarityTO())), source);
 					}
-					global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list = obj.extensions;
+					global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list = obj.extensions?.ToList();
 					if (list is null) {
 						list = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
 					}
@@ -476,6 +480,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 						list.Add(item);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
+					if (list != null) obj.extensions = list.ToArray();
 					break;
 				}
 				default:
@@ -506,7 +511,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Fixed32, dest);
 			ProtoBuf.ProtoWriter.WriteSingle(percentage, dest);
 		}
-		global::System.Collections.Generic.List<string> damageTypes = obj.damageTypes;
+		global::System.Collections.Generic.List<string> damageTypes = obj.damageTypes?.ToList();
 		if(((damageTypes) != null)) {
 			global::System.Collections.Generic.List<string> list = damageTypes;
 			// One field-2 record per string, not packed. A null list and an empty list both write
@@ -543,7 +548,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 					if (((object)(obj)) is null) {
 						ProtoBuf.ProtoReader.NoteObject(((object)(obj = new global::com.torvinex.wolf.config.ReflectDmgEffectTO())), source);
 					}
-					global::System.Collections.Generic.List<string> damageTypes = obj.damageTypes;
+					global::System.Collections.Generic.List<string> damageTypes = obj.damageTypes?.ToList();
 					if (damageTypes is null) {
 						damageTypes = new global::System.Collections.Generic.List<string>();
 					}
@@ -554,6 +559,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 						damageTypes.Add(source.ReadString());
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
+					if (damageTypes != null) obj.damageTypes = damageTypes.ToArray();
 					break;
 				}
 				case 3:
@@ -659,7 +665,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 				break;
 			}
 		}
-		global::System.Collections.Generic.List<string> requirements = obj.requirements;
+		global::System.Collections.Generic.List<string> requirements = obj.requirements?.ToList();
 		if(((requirements) != null)) {
 			global::System.Collections.Generic.List<string> list = requirements;
 			foreach (string item in list) {
@@ -725,7 +731,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 					if (((object)(obj)) is null) {
 						ProtoBuf.ProtoReader.NoteObject(((object)(obj = new global::com.torvinex.wolf.config.RequirementCombinatorTO())), source);
 					}
-					global::System.Collections.Generic.List<string> requirements = obj.requirements;
+					global::System.Collections.Generic.List<string> requirements = obj.requirements?.ToList();
 					if (requirements is null) {
 						requirements = new global::System.Collections.Generic.List<string>();
 					}
@@ -736,6 +742,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 						requirements.Add(source.ReadString());
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
+					if (requirements != null) obj.requirements = requirements.ToArray();
 					break;
 				}
 				case 3:

@@ -1,3 +1,4 @@
+using System.Linq;
 using ProtoBuf;
 using Config = com.torvinex.wolf.config;
 
@@ -106,7 +107,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         }
         // A null list and an empty list both write nothing. Each entry becomes a separate field 2
         // record, in list order, and reading appends entries in that same order.
-        System.Collections.Generic.List<Config.StringKeyStringValuePair> list1 = obj.extensions;
+        System.Collections.Generic.List<Config.StringKeyStringValuePair> list1 = obj.extensions?.ToList();
         if(list1 != null)
         {
             foreach(Config.StringKeyStringValuePair item1 in list1)

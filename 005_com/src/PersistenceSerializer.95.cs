@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf.Meta;
 
@@ -104,7 +105,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.config.ResistEffectTO), value.GetType());
       if (value.resistTypes != null)
       {
-        System.Collections.Generic.List<string> resistTypes = value.resistTypes;
+        System.Collections.Generic.List<string> resistTypes = value.resistTypes?.ToList();
         int index = 0;
         int count = resistTypes.Count;
         for (; index < count; ++index)
@@ -132,7 +133,7 @@ public sealed partial class PersistenceSerializer : TypeModel
       }
       if (value.effectStackKeys != null)
       {
-        System.Collections.Generic.List<string> effectStackKeys = value.effectStackKeys;
+        System.Collections.Generic.List<string> effectStackKeys = value.effectStackKeys?.ToList();
         int index = 0;
         int count = effectStackKeys.Count;
         for (; index < count; ++index)
@@ -159,7 +160,7 @@ public sealed partial class PersistenceSerializer : TypeModel
           case 1:
             if (value == null)
               global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.ResistEffectTO(), source);
-            System.Collections.Generic.List<string> resistTypes = value.resistTypes;
+            System.Collections.Generic.List<string> resistTypes = value.resistTypes?.ToList();
             if (resistTypes == null)
               resistTypes = new global::System.Collections.Generic.List<string>();
             int resistFieldNumber = source.FieldNumber;
@@ -171,6 +172,7 @@ public sealed partial class PersistenceSerializer : TypeModel
               resistTypes.Add(source.ReadString());
             }
             while (source.TryReadFieldHeader(resistFieldNumber));
+            if (resistTypes != null) value.resistTypes = resistTypes.ToArray();
             continue;
           case 2:
             if (value == null)
@@ -185,7 +187,7 @@ public sealed partial class PersistenceSerializer : TypeModel
           case 4:
             if (value == null)
               global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.ResistEffectTO(), source);
-            System.Collections.Generic.List<string> effectStackKeys = value.effectStackKeys;
+            System.Collections.Generic.List<string> effectStackKeys = value.effectStackKeys?.ToList();
             if (effectStackKeys == null)
               effectStackKeys = new global::System.Collections.Generic.List<string>();
             int keysFieldNumber = source.FieldNumber;
@@ -194,6 +196,7 @@ public sealed partial class PersistenceSerializer : TypeModel
               effectStackKeys.Add(source.ReadString());
             }
             while (source.TryReadFieldHeader(keysFieldNumber));
+            if (effectStackKeys != null) value.effectStackKeys = effectStackKeys.ToArray();
             continue;
           default:
             if (value == null)
@@ -435,7 +438,7 @@ public sealed partial class PersistenceSerializer : TypeModel
       }
       if (value.extensions != null)
       {
-        System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions;
+        System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions?.ToList();
         int index = 0;
         int count = extensions.Count;
         for (; index < count; ++index)
@@ -571,7 +574,7 @@ public sealed partial class PersistenceSerializer : TypeModel
           case 100:
             if (value == null)
               global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.ResourceBundleTO(), source);
-            System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions;
+            System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions?.ToList();
             if (extensions == null)
               extensions = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
             int extensionFieldNumber = source.FieldNumber;
@@ -586,6 +589,7 @@ public sealed partial class PersistenceSerializer : TypeModel
               pairList.Add(pair);
             }
             while (source.TryReadFieldHeader(extensionFieldNumber));
+            if (extensions != null) value.extensions = extensions.ToArray();
             continue;
           default:
             if (value == null)

@@ -1,3 +1,4 @@
+using System.Linq;
 public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel {
 
   /// <summary>
@@ -441,7 +442,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
           // list.
           int num = source.FieldNumber;
           do {
-            global::System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO> list = value.rewardsPerFraction;
+            global::System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO> list = value.rewardsPerFraction?.ToList();
             global::ProtoBuf.SubItemToken token_list = global::ProtoBuf.ProtoReader.StartSubItem(source);
             // Each element is read into a fresh instance because null is passed, so elements never
             // merge with each other.
@@ -555,7 +556,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
           // entries, and later ones rejoin through the outer switch.
           int num = source.FieldNumber;
           do {
-            global::System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list = value.extensions;
+            global::System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list = value.extensions?.ToList();
             global::ProtoBuf.SubItemToken token_list = global::ProtoBuf.ProtoReader.StartSubItem(source);
             com.torvinex.wolf.config.StringKeyStringValuePair listitem = Read((com.torvinex.wolf.config.StringKeyStringValuePair) null, source);
             global::ProtoBuf.ProtoReader.EndSubItem(token_list, source);

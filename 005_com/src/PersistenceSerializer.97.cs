@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
@@ -780,7 +781,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		}
 		// A null list writes nothing. An empty list also writes nothing, so after reading the two
 		// cannot be told apart.
-		List<ShopCategoryItemTO> list = obj.items;
+		List<ShopCategoryItemTO> list = obj.items?.ToList();
 		if (list != null)
 		{
 			using (List<ShopCategoryItemTO>.Enumerator enumerator = list.GetEnumerator())
@@ -797,7 +798,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				}
 			}
 		}
-		List<StringKeyStringValuePair> list2 = obj.extensions;
+		List<StringKeyStringValuePair> list2 = obj.extensions?.ToList();
 		if (list2 != null)
 		{
 			using (List<StringKeyStringValuePair>.Enumerator enumerator2 = list2.GetEnumerator())

@@ -1,3 +1,4 @@
+using System.Linq;
 public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 {
 	/// <summary>
@@ -62,7 +63,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					ProtoBuf.ProtoReader.NoteObject(shopCategoryTO7, reader);
 					value = shopCategoryTO7;
 				}
-				System.Collections.Generic.List<com.torvinex.wolf.config.ShopCategoryItemTO> list = value.items;
+				System.Collections.Generic.List<com.torvinex.wolf.config.ShopCategoryItemTO> list = value.items?.ToList();
 				if (list == null)
 				{
 					list = new System.Collections.Generic.List<com.torvinex.wolf.config.ShopCategoryItemTO>();
@@ -86,6 +87,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					list2.Add(shopCategoryItemTO);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
+				if (list != null) value.items = list.ToArray();
 				break;
 			// Extensions use field 10 here but field 100 for chest offers. These numbers are part
 			// of the wire format and must match the writer.
@@ -97,7 +99,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					ProtoBuf.ProtoReader.NoteObject(shopCategoryTO8, reader);
 					value = shopCategoryTO8;
 				}
-				System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list3 = value.extensions;
+				System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list3 = value.extensions?.ToList();
 				if (list3 == null)
 				{
 					list3 = new System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -112,6 +114,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					list4.Add(stringKeyStringValuePair);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber2));
+				if (list3 != null) value.extensions = list3.ToArray();
 				break;
 			}
 			// Unrecognized field numbers go into the object's extension data instead of being
@@ -186,7 +189,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
 			ProtoBuf.ProtoWriter.WriteString(text4, writer);
 		}
-		System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list = value.extensions;
+		System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list = value.extensions?.ToList();
 		if (list != null)
 		{
 			foreach (com.torvinex.wolf.config.StringKeyStringValuePair current in list)
@@ -300,7 +303,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					ProtoBuf.ProtoReader.NoteObject(shopChestItemTO10, reader);
 					value = shopChestItemTO10;
 				}
-				System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list = value.extensions;
+				System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list = value.extensions?.ToList();
 				if (list == null)
 				{
 					list = new System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -315,6 +318,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					list2.Add(stringKeyStringValuePair);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
+				if (list != null) value.extensions = list.ToArray();
 				break;
 			}
 			default:
@@ -665,7 +669,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.SpawnCanvasEnvironmentalVfxActionTO), value.GetType());
 		}
-		System.Collections.Generic.List<string> list = value.vfxPrefabs;
+		System.Collections.Generic.List<string> list = value.vfxPrefabs?.ToList();
 		if (list != null)
 		{
 			foreach (string current in list)
@@ -692,7 +696,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					ProtoBuf.ProtoReader.NoteObject(spawnCanvasEnvironmentalVfxActionTO, reader);
 					value = spawnCanvasEnvironmentalVfxActionTO;
 				}
-				System.Collections.Generic.List<string> list = value.vfxPrefabs;
+				System.Collections.Generic.List<string> list = value.vfxPrefabs?.ToList();
 				if (list == null)
 				{
 					list = new System.Collections.Generic.List<string>();
@@ -705,6 +709,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					list.Add(reader.ReadString());
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
+				if (list != null) value.vfxPrefabs = list.ToArray();
 				break;
 			}
 			default:
@@ -807,7 +812,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.SpellLevelTO), value.GetType());
 		}
-		System.Collections.Generic.List<string> list = value.abilities;
+		System.Collections.Generic.List<string> list = value.abilities?.ToList();
 		if (list != null)
 		{
 			foreach (string current in list)
@@ -844,7 +849,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					ProtoBuf.ProtoReader.NoteObject(spellLevelTO, reader);
 					value = spellLevelTO;
 				}
-				System.Collections.Generic.List<string> list = value.abilities;
+				System.Collections.Generic.List<string> list = value.abilities?.ToList();
 				if (list == null)
 				{
 					list = new System.Collections.Generic.List<string>();
@@ -856,6 +861,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					list.Add(reader.ReadString());
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
+				if (list != null) value.abilities = list.ToArray();
 				break;
 			}
 			case 2:

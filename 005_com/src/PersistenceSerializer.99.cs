@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 using global::System;
 
@@ -28,7 +29,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.SignedVariant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(__f_mana, writer);
             }
-            global::System.Collections.Generic.List<string> __f_abilities = obj.abilities;
+            global::System.Collections.Generic.List<string> __f_abilities = obj.abilities?.ToList();
             // Repeated strings are written unpacked, with one field header per element. A null
             // list and an empty list both produce no bytes, so they cannot be told apart after
             // reading.
@@ -49,7 +50,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.ProtoWriter.WriteString(__f_uiImage, writer);
             }
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.SpellLevelTO> __f_levels = obj.levels;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.SpellLevelTO> __f_levels = obj.levels?.ToList();
             if (__f_levels != null) foreach(var item in __f_levels)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, writer);
@@ -59,7 +60,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 PersistenceSerializer.Write(item, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(tok, writer);
             }
-            global::System.Collections.Generic.List<string> __f_tags = obj.tags;
+            global::System.Collections.Generic.List<string> __f_tags = obj.tags?.ToList();
             if (__f_tags != null) foreach(var item in __f_tags)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, writer);
@@ -77,7 +78,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.ProtoWriter.WriteString(__f_detailText, writer);
             }
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> __f_extensions = obj.extensions;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> __f_extensions = obj.extensions?.ToList();
             if (__f_extensions != null) foreach(var item in __f_extensions)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, writer);
@@ -85,7 +86,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 PersistenceSerializer.Write(item, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(tok, writer);
             }
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.DamageInfoTO> __f_displayDamages = obj.displayDamages;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.DamageInfoTO> __f_displayDamages = obj.displayDamages?.ToList();
             if (__f_displayDamages != null) foreach(var item in __f_displayDamages)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, writer);
@@ -93,7 +94,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 PersistenceSerializer.Write(item, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(tok, writer);
             }
-            global::System.Collections.Generic.List<float> __f_displayDurations = obj.displayDurations;
+            global::System.Collections.Generic.List<float> __f_displayDurations = obj.displayDurations?.ToList();
             if (__f_displayDurations != null) foreach(var item in __f_displayDurations)
             {
                 // Each duration is written as a separate Fixed32 entry: one tag byte plus four

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -210,7 +211,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ThrowUnexpectedSubtype(typeof (com.torvinex.wolf.config.VillageLayoutTO), tmp.GetType());
         }
         {
-            List<com.torvinex.wolf.config.LayoutEntityTO> vec = tmp.entities;
+            List<com.torvinex.wolf.config.LayoutEntityTO> vec = tmp.entities?.ToList();
             if(vec != null) {
                 var a0 = vec;
                 foreach (var el in a0) {
@@ -332,7 +333,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         {
             // Extension pairs use field 200, well away from the numbered settings. They are
             // written in list order, each as its own length-prefixed record.
-            List<com.torvinex.wolf.config.StringKeyStringValuePair> vec = tmp.extensions;
+            List<com.torvinex.wolf.config.StringKeyStringValuePair> vec = tmp.extensions?.ToList();
             if(vec != null) {
                 foreach (var el in vec) {
                     ProtoWriter.WriteFieldHeader(200, WireType.String, dest);
@@ -541,7 +542,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         {
             // Links go out as one field 6 record per element, in list order. They are not a packed
             // block. A null list writes nothing.
-            List<string> vec = tmp.links;
+            List<string> vec = tmp.links?.ToList();
             if(vec != null) {
                 foreach (string el in vec) {
                     ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
@@ -571,7 +572,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteSingle(a6, dest);
         }
         {
-            List<string> vec = tmp.abilities;
+            List<string> vec = tmp.abilities?.ToList();
             if(vec != null) {
                 foreach (string el in vec) {
                     ProtoWriter.WriteFieldHeader(10, WireType.String, dest);
@@ -598,7 +599,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteSingle(a9, dest);
         }
         {
-            List<com.torvinex.wolf.config.StringKeyStringValuePair> vec = tmp.extensions;
+            List<com.torvinex.wolf.config.StringKeyStringValuePair> vec = tmp.extensions?.ToList();
             if(vec != null) {
                 foreach (var el in vec) {
                     ProtoWriter.WriteFieldHeader(200, WireType.String, dest);

@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable 169
 #pragma warning disable 627
 #pragma warning disable 1591
@@ -335,7 +336,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             PersistenceSerializer.Write(damageInfoTo, b);
             ProtoBuf.ProtoWriter.EndSubItem(subItemToken, b);
         }
-        List<string> abilities = a.abilities;
+        List<string> abilities = a.abilities?.ToList();
         if(abilities != null)
         {
             // Each element gets its own header, so the list is not packed. A null list and an
@@ -388,7 +389,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         if(a == null)
                             ProtoBuf.ProtoReader.NoteObject((object)(a = new com.torvinex.wolf.config.TickingEffectTO()), b);
-                        List<string> abilities = a.abilities;
+                        List<string> abilities = a.abilities?.ToList();
                         if(abilities == null)
                             abilities = new List<string>();
                         // The field number is kept so that TryReadFieldHeader consumes the run of
@@ -401,6 +402,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             abilities.Add(str);
                         }
                         while(b.TryReadFieldHeader(fieldNumber));
+                        if (abilities != null) a.abilities = abilities.ToArray();
                     }
                 }
                 else
@@ -445,7 +447,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, b);
             ProtoBuf.ProtoWriter.WriteSingle(minTime, b);
         }
-        List<string> abilities = a.abilities;
+        List<string> abilities = a.abilities?.ToList();
         if(abilities != null)
         {
             using(List<string>.Enumerator enumerator = abilities.GetEnumerator())
@@ -459,7 +461,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             }
         }
         // The flags use field 3 with one header per string, the same way abilities use field 2.
-        List<string> targetableFlags = a.targetableFlags;
+        List<string> targetableFlags = a.targetableFlags?.ToList();
         if(targetableFlags != null)
         {
             using(List<string>.Enumerator enumerator = targetableFlags.GetEnumerator())
@@ -531,7 +533,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         if(a == null)
                             ProtoBuf.ProtoReader.NoteObject((object)(a = new com.torvinex.wolf.config.TimedAbilityEffectTimingTO()), b);
-                        stringList1 = a.targetableFlags;
+                        stringList1 = a.targetableFlags?.ToList();
                         if(stringList1 == null)
                             stringList1 = new List<string>();
                         // Consecutive field 3 entries are read in one pass; see the abilities
@@ -543,13 +545,14 @@ public sealed partial class PersistenceSerializer : TypeModel
                             stringList1.Add(str);
                         }
                         while(b.TryReadFieldHeader(fieldNumber));
+                        if (stringList1 != null) a.targetableFlags = stringList1.ToArray();
                     }
                 }
                 else
                 {
                     if(a == null)
                         ProtoBuf.ProtoReader.NoteObject((object)(a = new com.torvinex.wolf.config.TimedAbilityEffectTimingTO()), b);
-                    stringList1 = a.abilities;
+                    stringList1 = a.abilities?.ToList();
                     if(stringList1 == null)
                         stringList1 = new List<string>();
                     fieldNumber = b.FieldNumber;
@@ -559,6 +562,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         stringList1.Add(str);
                     }
                     while(b.TryReadFieldHeader(fieldNumber));
+                    if (stringList1 != null) a.abilities = stringList1.ToArray();
                 }
             }
             else
@@ -578,7 +582,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         if(!((object)a).GetType().Equals((object)typeof(com.torvinex.wolf.config.TimedAbilityEffectTO)))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.TimedAbilityEffectTO), ((object)a).GetType());
         // Each timing becomes its own length-prefixed field 1 entry, in list order.
-        List<com.torvinex.wolf.config.TimedAbilityEffectTimingTO> timings = a.timings;
+        List<com.torvinex.wolf.config.TimedAbilityEffectTimingTO> timings = a.timings?.ToList();
         if(timings != null)
         {
             using(List<com.torvinex.wolf.config.TimedAbilityEffectTimingTO>.Enumerator enumerator = timings.GetEnumerator())
@@ -597,7 +601,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             }
         }
         // fallbackAbility is written as repeated field 2, one string per header.
-        List<string> fallbackAbility = a.fallbackAbility;
+        List<string> fallbackAbility = a.fallbackAbility?.ToList();
         if(fallbackAbility != null)
         {
             using(List<string>.Enumerator enumerator = fallbackAbility.GetEnumerator())
@@ -631,7 +635,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 {
                     if(a == null)
                         ProtoBuf.ProtoReader.NoteObject((object)(a = new com.torvinex.wolf.config.TimedAbilityEffectTO()), b);
-                    List<string> fallbackAbility = a.fallbackAbility;
+                    List<string> fallbackAbility = a.fallbackAbility?.ToList();
                     if(fallbackAbility == null)
                         fallbackAbility = new List<string>();
                     fieldNumber = b.FieldNumber;
@@ -641,13 +645,14 @@ public sealed partial class PersistenceSerializer : TypeModel
                         fallbackAbility.Add(str);
                     }
                     while(b.TryReadFieldHeader(fieldNumber));
+                    if (fallbackAbility != null) a.fallbackAbility = fallbackAbility.ToArray();
                 }
             }
             else
             {
                 if(a == null)
                     ProtoBuf.ProtoReader.NoteObject((object)(a = new com.torvinex.wolf.config.TimedAbilityEffectTO()), b);
-                List<com.torvinex.wolf.config.TimedAbilityEffectTimingTO> timings = a.timings;
+                List<com.torvinex.wolf.config.TimedAbilityEffectTimingTO> timings = a.timings?.ToList();
                 if(timings == null)
                     timings = new List<com.torvinex.wolf.config.TimedAbilityEffectTimingTO>();
                 int fieldNumber = b.FieldNumber;
@@ -662,6 +667,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     timings.Add(abilityEffectTimingTo);
                 }
                 while(b.TryReadFieldHeader(fieldNumber));
+                if (timings != null) a.timings = timings.ToArray();
             }
         }
         if(a == null)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 
 using com.torvinex.wolf.config;
@@ -530,7 +531,7 @@ using com.torvinex.wolf.config;
     private static void Write(LeaderboardsDashboardConfigTO value, ProtoBuf.ProtoWriter writer) {
       if ((object) value.GetType() != (object) typeof (LeaderboardsDashboardConfigTO))
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (LeaderboardsDashboardConfigTO), value.GetType());
-      List<LeaderboardDashboardConfigTO> leaderboards = value.leaderboards;
+      List<LeaderboardDashboardConfigTO> leaderboards = value.leaderboards?.ToList();
       if (leaderboards != null) {
         using (List<LeaderboardDashboardConfigTO>.Enumerator enumerator = leaderboards.GetEnumerator()) {
           while (enumerator.MoveNext()) {
@@ -544,7 +545,7 @@ using com.torvinex.wolf.config;
           }
         }
       }
-      List<StringKeyStringValuePair> extensions = value.extensions;
+      List<StringKeyStringValuePair> extensions = value.extensions?.ToList();
       if (extensions != null) {
         using (List<StringKeyStringValuePair>.Enumerator enumerator = extensions.GetEnumerator()) {
           while (enumerator.MoveNext()) {
@@ -571,7 +572,7 @@ using com.torvinex.wolf.config;
               ProtoBuf.ProtoReader.NoteObject((object) newObj, reader);
               value = newObj;
             }
-            List<LeaderboardDashboardConfigTO> leaderboards = value.leaderboards;
+            List<LeaderboardDashboardConfigTO> leaderboards = value.leaderboards?.ToList();
             if (leaderboards == null) {
               leaderboards = new List<LeaderboardDashboardConfigTO>();
             }
@@ -588,6 +589,7 @@ using com.torvinex.wolf.config;
               collection.Add(newObj);
             }
             while (reader.TryReadFieldHeader(fieldNumber1));
+            if (leaderboards != null) value.leaderboards = leaderboards.ToArray();
             continue;
           case 1000:
             if (value == null) {
@@ -595,7 +597,7 @@ using com.torvinex.wolf.config;
               ProtoBuf.ProtoReader.NoteObject((object) newObj, reader);
               value = newObj;
             }
-            List<StringKeyStringValuePair> extensions = value.extensions;
+            List<StringKeyStringValuePair> extensions = value.extensions?.ToList();
             if (extensions == null) {
               extensions = new List<StringKeyStringValuePair>();
             }
@@ -609,6 +611,7 @@ using com.torvinex.wolf.config;
               collection.Add(newObj);
             }
             while (reader.TryReadFieldHeader(fieldNumber2));
+            if (extensions != null) value.extensions = extensions.ToArray();
             continue;
           default:
             if (value == null) {

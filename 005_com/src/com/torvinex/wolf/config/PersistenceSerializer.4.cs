@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -60,7 +61,7 @@ using com.torvinex.wolf.config;
 				ProtoWriter.WriteFieldHeader(9, WireType.Fixed32, writer);
 				ProtoWriter.WriteSingle(buildingPathPointHealth, writer);
 			}
-			List<StringKeyStringValuePair> extensions=template.extensions;
+			List<StringKeyStringValuePair> extensions=template.extensions?.ToList();
 			if(extensions!=null) {
 				// Each list element gets its own field header and length-prefixed body. A null or
 				// empty list writes nothing, and on read both come back as absent.
@@ -90,7 +91,7 @@ using com.torvinex.wolf.config;
 				ProtoWriter.WriteFieldHeader(13, WireType.String, writer);
 				ProtoWriter.WriteString(spawnFx, writer);
 			}
-			List<AnimationTransitionTO> animations=template.uiDetailAnimations;
+			List<AnimationTransitionTO> animations=template.uiDetailAnimations?.ToList();
 			if(animations!=null) {
 				List<AnimationTransitionTO>.Enumerator enumerator=animations.GetEnumerator();
 				while(enumerator.MoveNext()) {
@@ -209,7 +210,7 @@ using com.torvinex.wolf.config;
 						ProtoReader.NoteObject(created, reader);
 						template=created;
 					}
-					List<StringKeyStringValuePair> extensions=template.extensions;
+					List<StringKeyStringValuePair> extensions=template.extensions?.ToList();
 					if(extensions==null)
 						extensions=new List<StringKeyStringValuePair>();
 					// This loop consumes consecutive entries that carry the same field number in
@@ -224,6 +225,7 @@ using com.torvinex.wolf.config;
 						ProtoReader.EndSubItem(token, reader);
 						extensions.Add(pair);
 					} while(reader.TryReadFieldHeader(fieldNumber));
+					if (extensions != null) template.extensions = extensions.ToArray();
 					break;
 				case 11:
 					if((object)template==null) {
@@ -259,7 +261,7 @@ using com.torvinex.wolf.config;
 						ProtoReader.NoteObject(created, reader);
 						template=created;
 					}
-					List<AnimationTransitionTO> animations=template.uiDetailAnimations;
+					List<AnimationTransitionTO> animations=template.uiDetailAnimations?.ToList();
 					if(animations==null)
 						animations=new List<AnimationTransitionTO>();
 					fieldNumber=reader.FieldNumber;
@@ -269,6 +271,7 @@ using com.torvinex.wolf.config;
 						ProtoReader.EndSubItem(token, reader);
 						animations.Add(animation);
 					} while(reader.TryReadFieldHeader(fieldNumber));
+					if (animations != null) template.uiDetailAnimations = animations.ToArray();
 					break;
 				case 20:
 					if((object)template==null) {
@@ -352,7 +355,7 @@ using com.torvinex.wolf.config;
 				ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(forceTransition, writer);
 			}
-			List<int> maxInHomeCanvas=troopView.maxInHomeCanvas;
+			List<int> maxInHomeCanvas=troopView.maxInHomeCanvas?.ToList();
 			if(maxInHomeCanvas!=null) {
 				List<int>.Enumerator enumerator=maxInHomeCanvas.GetEnumerator();
 				while(enumerator.MoveNext()) {
@@ -363,7 +366,7 @@ using com.torvinex.wolf.config;
 					ProtoWriter.WriteInt32(value, writer);
 				}
 			}
-			List<int> maxPerSquadYard=troopView.maxPerSquadYard;
+			List<int> maxPerSquadYard=troopView.maxPerSquadYard?.ToList();
 			if(maxPerSquadYard!=null) {
 				List<int>.Enumerator enumerator=maxPerSquadYard.GetEnumerator();
 				while(enumerator.MoveNext()) {
@@ -372,7 +375,7 @@ using com.torvinex.wolf.config;
 					ProtoWriter.WriteInt32(value, writer);
 				}
 			}
-			List<StringKeyStringValuePair> extensions=troopView.extensions;
+			List<StringKeyStringValuePair> extensions=troopView.extensions?.ToList();
 			if(extensions!=null) {
 				List<StringKeyStringValuePair>.Enumerator enumerator=extensions.GetEnumerator();
 				while(enumerator.MoveNext()) {
@@ -487,7 +490,7 @@ using com.torvinex.wolf.config;
 						ProtoReader.NoteObject(created, reader);
 						troopView=created;
 					}
-					values=troopView.maxInHomeCanvas;
+					values=troopView.maxInHomeCanvas?.ToList();
 					if(values==null)
 						values=new List<int>();
 					// Both encodings of a repeated int are accepted. Unpacked data uses one header
@@ -515,7 +518,7 @@ using com.torvinex.wolf.config;
 						ProtoReader.NoteObject(created, reader);
 						troopView=created;
 					}
-					values=troopView.maxPerSquadYard;
+					values=troopView.maxPerSquadYard?.ToList();
 					if(values==null)
 						values=new List<int>();
 					if(reader.WireType!=WireType.String) {
@@ -539,7 +542,7 @@ using com.torvinex.wolf.config;
 						ProtoReader.NoteObject(created, reader);
 						troopView=created;
 					}
-					List<StringKeyStringValuePair> extensions=troopView.extensions;
+					List<StringKeyStringValuePair> extensions=troopView.extensions?.ToList();
 					if(extensions==null)
 						extensions=new List<StringKeyStringValuePair>();
 					fieldNumber=reader.FieldNumber;
@@ -549,6 +552,7 @@ using com.torvinex.wolf.config;
 						ProtoReader.EndSubItem(token, reader);
 						extensions.Add(pair);
 					} while(reader.TryReadFieldHeader(fieldNumber));
+					if (extensions != null) troopView.extensions = extensions.ToArray();
 					break;
 				case 11:
 					if((object)troopView==null) {

@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable CS1591, CS0612, CS3021
 
 using com.torvinex.wolf.config;
@@ -69,7 +70,7 @@ using com.torvinex.wolf.config;
             // with just the base fields.
             if(data.GetType() != typeof(com.torvinex.wolf.config.AbilityOnDestroyEffectTO)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.AbilityOnDestroyEffectTO), data.GetType());
             {
-                System.Collections.Generic.List<string> tmp = data.abilities;
+                System.Collections.Generic.List<string> tmp = data.abilities?.ToList();
                 if(tmp != null)
                 {
                 for(int i = 0; i < tmp.Count; ++i)
@@ -139,7 +140,7 @@ using com.torvinex.wolf.config;
                             // assigned.
                             global::ProtoBuf.ProtoReader.NoteObject(value = new com.torvinex.wolf.config.AbilityOnDestroyEffectTO(), source);
                         }
-                        System.Collections.Generic.List<string> tmp = value.abilities;
+                        System.Collections.Generic.List<string> tmp = value.abilities?.ToList();
                         if (tmp == null)
                         {
                             tmp = new System.Collections.Generic.List<string>();
@@ -153,6 +154,7 @@ using com.torvinex.wolf.config;
                             string obj = source.ReadString();
                             tmp.Add(obj);
                         } while (source.TryReadFieldHeader(field1));
+                        if (tmp != null) value.abilities = tmp.ToArray();
                     }
                     continue;
                 }
@@ -241,7 +243,7 @@ using com.torvinex.wolf.config;
                 }
             }
             {
-				System.Collections.Generic.List<string> tmp = data.abilities;
+				System.Collections.Generic.List<string> tmp = data.abilities?.ToList();
                 if(tmp != null)
                 {
                 for(int i = 0; i < tmp.Count; ++i)
@@ -328,7 +330,7 @@ using com.torvinex.wolf.config;
                         {
                             global::ProtoBuf.ProtoReader.NoteObject(value = new com.torvinex.wolf.config.AbilityOnHealthEffectTO(), source);
                         }
-                        System.Collections.Generic.List<string> tmp = value.abilities;
+                        System.Collections.Generic.List<string> tmp = value.abilities?.ToList();
                         if (tmp == null)
                         {
                             tmp = new System.Collections.Generic.List<string>();
@@ -341,6 +343,7 @@ using com.torvinex.wolf.config;
                             string obj = source.ReadString();
                             tmp.Add(obj);
                         } while (source.TryReadFieldHeader(field4));
+                        if (tmp != null) value.abilities = tmp.ToArray();
                     }
                     continue;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -58,7 +59,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		// Each perk id gets its own field-5 header; the list is not packed. A null list writes
 		// nothing, and so does an empty one, so the two look alike to a reader.
 		List<string> perkIds = default(List<string>);
-		perkIds = instance.perkIds;
+		perkIds = instance.perkIds?.ToList();
 		if (perkIds != null) {
 			List<string>.Enumerator enumerator;
 			enumerator = perkIds.GetEnumerator();
@@ -294,7 +295,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						instance = created;
 					}
 					List<string> perkIds;
-					perkIds = instance.perkIds;
+					perkIds = instance.perkIds?.ToList();
 					if (perkIds == null) {
 						perkIds = new List<string>();
 					}
@@ -305,6 +306,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					do {
 						perkIds.Add(reader.ReadString());
 					} while (reader.TryReadFieldHeader(fieldNumber));
+					if (perkIds != null) instance.perkIds = perkIds.ToArray();
 					break;
 				}
 				case 6:
@@ -726,7 +728,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 	private static void Write(com.torvinex.wolf.model.BattleBoostCollectionTO instance, ProtoWriter writer) {
 		if (instance.GetType() != typeof(com.torvinex.wolf.model.BattleBoostCollectionTO)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.model.BattleBoostCollectionTO), instance.GetType());
 		List<com.torvinex.wolf.model.OwnedBoostTO> boosts = default(List<com.torvinex.wolf.model.OwnedBoostTO>);
-		boosts = instance.boosts;
+		boosts = instance.boosts?.ToList();
 		if (boosts != null) {
 			List<com.torvinex.wolf.model.OwnedBoostTO>.Enumerator enumerator;
 			enumerator = boosts.GetEnumerator();
@@ -761,7 +763,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						instance = created;
 					}
 					List<com.torvinex.wolf.model.OwnedBoostTO> boosts;
-					boosts = instance.boosts;
+					boosts = instance.boosts?.ToList();
 					if (boosts == null) {
 						boosts = new List<com.torvinex.wolf.model.OwnedBoostTO>();
 					}
@@ -781,6 +783,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						target = boosts;
 						target.Add(item);
 					} while (reader.TryReadFieldHeader(num));
+					if (boosts != null) instance.boosts = boosts.ToArray();
 					break;
 				}
 				default:

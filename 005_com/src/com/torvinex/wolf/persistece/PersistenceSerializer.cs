@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf;
 using com.torvinex.wolf.config;
@@ -123,7 +124,7 @@ using System.Collections.Generic;
 						writer);
 				}
 			}
-			List<global::com.torvinex.wolf.config.StringKeyStringValuePair> tmp10 = obj.extensions;
+			List<global::com.torvinex.wolf.config.StringKeyStringValuePair> tmp10 = obj.extensions?.ToList();
 			if (tmp10 != null)
 			{
 			// Each pair is written as its own field 100 entry rather than as one packed block; an
@@ -288,7 +289,7 @@ using System.Collections.Generic;
 				case 100:
 					if (obj == null) { global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.BaseBoostTO(), reader); }
 
-					List<global::com.torvinex.wolf.config.StringKeyStringValuePair> tmp31 = obj.extensions;
+					List<global::com.torvinex.wolf.config.StringKeyStringValuePair> tmp31 = obj.extensions?.ToList();
 					// A new list is created when none exists, but it is assigned to obj only in
 					// the shown lines if obj.extensions was already set.
 					if (tmp31 == null) { tmp31 = new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>(); }
@@ -310,6 +311,7 @@ using System.Collections.Generic;
 					  }
 					}
 					while (reader.TryReadFieldHeader(num3));
+					if (tmp31 != null) obj.extensions = tmp31.ToArray();
 					break;
 				default:
 					if (obj == null) { global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.BaseBoostTO(), reader); }
