@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -137,7 +138,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     // Repeated string field. The list is taken from instance.guildHallRoles, or a
                     // new list is used when that is null, and entries are added to it in stream
                     // order.
-                    var __tmp25 = instance.guildHallRoles;
+                    var __tmp25 = instance.guildHallRoles?.ToList();
                     if (__tmp25 == null) __tmp25 = new List<string>();
                     // The field number is captured before the loop because TryReadFieldHeader
                     // compares the next header against it. A run of entries such as 14, 14, 14 is
@@ -153,20 +154,20 @@ public sealed partial class PersistenceSerializer : TypeModel
                         // ReadString is added as returned, with no null filter, unlike the
                         // single-string fields above.
                         __tmp25.Add(source.ReadString());
-                    } while (source.TryReadFieldHeader(fieldNumber4));
+                    } while (source.TryReadFieldHeader(fieldNumber4)); if (__tmp25 != null) instance.guildHallRoles = __tmp25.ToArray();
                 }
                 break;
 
                 case 15:
                 if (instance == null) { instance = new global::com.torvinex.wolf.config.UIConfigTO(); ProtoReader.NoteObject(instance, source); };
                 {
-                    var __tmp26 = instance.throneRoomRoles;
+                    var __tmp26 = instance.throneRoomRoles?.ToList();
                     if (__tmp26 == null) __tmp26 = new List<string>();
                     int fieldNumber5 = source.FieldNumber;
                     do
                     {
                         __tmp26.Add(source.ReadString());
-                    } while (source.TryReadFieldHeader(fieldNumber5));
+                    } while (source.TryReadFieldHeader(fieldNumber5)); if (__tmp26 != null) instance.throneRoomRoles = __tmp26.ToArray();
                 }
                 break;
 
@@ -467,13 +468,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                 case 84:
                 if (instance == null) { instance = new global::com.torvinex.wolf.config.UIConfigTO(); ProtoReader.NoteObject(instance, source); };
                 {
-                    var __tmp64 = instance.kingdomLeagueIcons;
+                    var __tmp64 = instance.kingdomLeagueIcons?.ToList();
                     if (__tmp64 == null) __tmp64 = new List<string>();
                     int fieldNumber16 = source.FieldNumber;
                     do
                     {
                         __tmp64.Add(source.ReadString());
-                    } while (source.TryReadFieldHeader(fieldNumber16));
+                    } while (source.TryReadFieldHeader(fieldNumber16)); if (__tmp64 != null) instance.kingdomLeagueIcons = __tmp64.ToArray();
                 }
                 break;
 
@@ -1285,13 +1286,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                 {
                     // Font names are appended in stream order, so the order of the font entries is
                     // the order they arrive in the stream.
-                    var __tmp110 = instance.defaultUIFonts;
+                    var __tmp110 = instance.defaultUIFonts?.ToList();
                     if (__tmp110 == null) __tmp110 = new List<string>();
                     int fieldNumber16 = source.FieldNumber;
                     do
                     {
                         __tmp110.Add(source.ReadString());
-                    } while (source.TryReadFieldHeader(fieldNumber16));
+                    } while (source.TryReadFieldHeader(fieldNumber16)); if (__tmp110 != null) instance.defaultUIFonts = __tmp110.ToArray();
                 }
                 break;
 

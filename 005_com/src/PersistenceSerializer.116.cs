@@ -221,7 +221,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     // already present, so reading into a populated object adds to it rather than
                     // replacing it.
                     if (( items == null )) {
-                        items = ( obj.klProgressItems = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.KLProgressItemTO>() );
+                        items = ( new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.KLProgressItemTO>() );
                     }
                     int itemsField = reader.FieldNumber;
                     // Consecutive field 1 entries are consumed in one pass. TryReadFieldHeader
@@ -476,7 +476,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     }
                     global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PlayerLeaderBoardItemTO> items = obj.items?.ToList();
                     if (( items == null )) {
-                        items = ( obj.items = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PlayerLeaderBoardItemTO>() );
+                        items = ( new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PlayerLeaderBoardItemTO>() );
                     }
                     // Same repeated-field handling as klProgressItems: consecutive field 2 entries
                     // in one pass, fresh objects, appended to any existing list.
@@ -498,7 +498,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     }
                     global::System.Collections.Generic.List<global::com.torvinex.wolf.model.AllianceSearchTO> allianceItems = obj.allianceItems?.ToList();
                     if (( allianceItems == null )) {
-                        allianceItems = ( obj.allianceItems = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.AllianceSearchTO>() );
+                        allianceItems = ( new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.AllianceSearchTO>() );
                     }
                     // Field 3 follows the same rules; player and alliance entries fill separate
                     // lists even when they interleave on the wire.

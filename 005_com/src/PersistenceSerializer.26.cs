@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable 1591, 0612, 3021
 using pb = global::ProtoBuf;
 using pbc = global::ProtoBuf.Meta;
@@ -307,7 +308,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqChangeBuilding();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      var items = instance.buildingsToChange;
+      var items = instance.buildingsToChange?.ToList();
       if (items == null) items = new scg::List<com.torvinex.wolf.commands.ChangeBuildingTO>();
       // Entries of the same field that follow one another are consumed in this one loop. Entries
       // separated by other fields re-enter this case later.
@@ -318,7 +319,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         var newItem = Read(default(com.torvinex.wolf.commands.ChangeBuildingTO), reader);
         pb::ProtoReader.EndSubItem(token, reader);
         items.Add(newItem);
-      } while (reader.TryReadFieldHeader(tagToRepeat));
+      } while (reader.TryReadFieldHeader(tagToRepeat)); if (items != null) instance.buildingsToChange = items.ToArray();
       break;
       }
       default:

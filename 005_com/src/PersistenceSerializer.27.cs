@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable CS1591
 #pragma warning disable CS0612
 #pragma warning disable IDE1006
@@ -471,7 +472,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         // A fresh list is made only when spent is null. Otherwise the existing
                         // list is extended in place.
                         if (oldValue == null) oldValue = new System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO>();
-                        var tmpValue = oldValue;
+                        var tmpValue = oldValue?.ToList();
                         // The field number is captured so the do/while below can take consecutive
                         // field-3 entries in one pass.
                         int fieldNumber = source.FieldNumber;
@@ -487,7 +488,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             // fields, re-enter case 3 and are added too.
                             tmpValue.Add(__item);
                         }
-                        while (source.TryReadFieldHeader(fieldNumber));
+                        while (source.TryReadFieldHeader(fieldNumber)); if (tmpValue != null) oldValue = tmpValue.ToArray();
                     }
                     continue;
                 default:
@@ -542,7 +543,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         var __typed = instance;
                         var oldValue = __typed.moveBuildings;
                         if (oldValue == null) oldValue = new System.Collections.Generic.List<global::com.torvinex.wolf.model.MoveBuildingTO>();
-                        var tmpValue = oldValue;
+                        var tmpValue = oldValue?.ToList();
                         int fieldNumber = source.FieldNumber;
                         do
                         {
@@ -551,7 +552,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             global::ProtoBuf.ProtoReader.EndSubItem(__token, source);
                             tmpValue.Add(__item);
                         }
-                        while (source.TryReadFieldHeader(fieldNumber));
+                        while (source.TryReadFieldHeader(fieldNumber)); if (tmpValue != null) oldValue = tmpValue.ToArray();
                     }
                     continue;
                 default:
@@ -622,7 +623,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         var __typed = instance;
                         var oldValue = __typed.rewards;
                         if (oldValue == null) oldValue = new System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseRewardTO>();
-                        var tmpValue = oldValue;
+                        var tmpValue = oldValue?.ToList();
                         int fieldNumber = source.FieldNumber;
                         do
                         {
@@ -631,7 +632,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             global::ProtoBuf.ProtoReader.EndSubItem(__token, source);
                             tmpValue.Add(__item);
                         }
-                        while (source.TryReadFieldHeader(fieldNumber));
+                        while (source.TryReadFieldHeader(fieldNumber)); if (tmpValue != null) oldValue = tmpValue.ToArray();
                     }
                     continue;
                 default:

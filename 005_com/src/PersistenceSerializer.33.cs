@@ -88,7 +88,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     case 5:
 
                     if (instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSendChat(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                     {var tmp = instance.actions;
+                     {var tmp = instance.actions?.ToList();
                     if (tmp == null) tmp = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO>();
                      // Repeated field 5 arrives as a run of length-prefixed sub-messages. The loop
                      // keeps consuming while the next header carries the same field number, so
@@ -103,7 +103,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     var item = Read((global::com.torvinex.wolf.config.BaseActionTO)null, source);
                      global::ProtoBuf.ProtoReader.EndSubItem(tok, source);
                     tmp.Add(item);
-                     } while (source.TryReadFieldHeader(fieldNumber)); }continue;
+                     } while (source.TryReadFieldHeader(fieldNumber)); if (tmp != null) instance.actions = tmp.ToArray(); }continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSendChat(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     // Unknown field numbers are kept as extension data instead of being dropped.
@@ -224,14 +224,14 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     case 2:
 
                     if (instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetInAppPurchaseTimelines(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                     {var tmp = instance.timers;
+                     {var tmp = instance.timers?.ToList();
                     if (tmp == null) tmp = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TimelineStatusTO>();
                      int fieldNumber = source.FieldNumber; do {
                     var tok = global::ProtoBuf.ProtoReader.StartSubItem(source);
                     var item = Read((global::com.torvinex.wolf.model.TimelineStatusTO)null, source);
                      global::ProtoBuf.ProtoReader.EndSubItem(tok, source);
                     tmp.Add(item);
-                     } while (source.TryReadFieldHeader(fieldNumber)); }continue;
+                     } while (source.TryReadFieldHeader(fieldNumber)); if (tmp != null) instance.timers = tmp.ToArray(); }continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetInAppPurchaseTimelines(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     source.SkipField();

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf.Meta;
 using ProtoBuf;
@@ -153,12 +154,12 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   // Repeated field written as consecutive entries sharing one field number. The
                   // header of the first entry was already consumed by the outer loop, so the
                   // do-loop reads one item before it checks for more.
-                  var subValue14  = value.adviserTitans;
+                  var subValue14  = value.adviserTitans?.ToList();
                   if (subValue14 == null) subValue14 = new System.Collections.Generic.List<System.String>();
                   var tmpLocal14  = source.FieldNumber;
                   do {
                       subValue14.Add(source.ReadString());
-                  } while (source.TryReadFieldHeader(tmpLocal14));
+                  } while (source.TryReadFieldHeader(tmpLocal14)); if (subValue14 != null) value.adviserTitans = subValue14.ToArray();
               }
               break;
               case 19:
@@ -176,12 +177,12 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue20  = value.lodLowModels;
+                  var subValue20  = value.lodLowModels?.ToList();
                   if (subValue20 == null) subValue20 = new System.Collections.Generic.List<System.String>();
                   var tmpLocal20  = source.FieldNumber;
                   do {
                       subValue20.Add(source.ReadString());
-                  } while (source.TryReadFieldHeader(tmpLocal20));
+                  } while (source.TryReadFieldHeader(tmpLocal20)); if (subValue20 != null) value.lodLowModels = subValue20.ToArray();
               }
               break;
               case 21:
@@ -209,12 +210,12 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue24  = value.chatBBCodeChannels;
+                  var subValue24  = value.chatBBCodeChannels?.ToList();
                   if (subValue24 == null) subValue24 = new System.Collections.Generic.List<System.String>();
                   var tmpLocal24  = source.FieldNumber;
                   do {
                       subValue24.Add(source.ReadString());
-                  } while (source.TryReadFieldHeader(tmpLocal24));
+                  } while (source.TryReadFieldHeader(tmpLocal24)); if (subValue24 != null) value.chatBBCodeChannels = subValue24.ToArray();
               }
               break;
               case 25:
@@ -222,7 +223,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue25  = value.resBarVisibility;
+                  var subValue25  = value.resBarVisibility?.ToList();
                   if (subValue25 == null) subValue25 = new System.Collections.Generic.List<com.torvinex.wolf.config.ResBarVisibilityTO>();
                   var tmpLocal25  = source.FieldNumber;
                   do {
@@ -235,7 +236,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                       // so entries never share an instance.
                       subValue25.Add(Read((com.torvinex.wolf.config.ResBarVisibilityTO)null, source));
                       ProtoBuf.ProtoReader.EndSubItem(token25, source);
-                  } while (source.TryReadFieldHeader(tmpLocal25));
+                  } while (source.TryReadFieldHeader(tmpLocal25)); if (subValue25 != null) value.resBarVisibility = subValue25.ToArray();
               }
               break;
               case 26:
@@ -445,12 +446,12 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue82  = value.buildingDamageTextures;
+                  var subValue82  = value.buildingDamageTextures?.ToList();
                   if (subValue82 == null) subValue82 = new System.Collections.Generic.List<System.String>();
                   var tmpLocal82  = source.FieldNumber;
                   do {
                       subValue82.Add(source.ReadString());
-                  } while (source.TryReadFieldHeader(tmpLocal82));
+                  } while (source.TryReadFieldHeader(tmpLocal82)); if (subValue82 != null) value.buildingDamageTextures = subValue82.ToArray();
               }
               break;
               case 83:
@@ -458,7 +459,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue83  = value.buildingBaseplates;
+                  var subValue83  = value.buildingBaseplates?.ToList();
                   // The same nested-message list pattern as the entries above. Each baseplate
                   // entry is read through its own sub-item token.
                   if (subValue83 == null) subValue83 = new System.Collections.Generic.List<com.torvinex.wolf.config.BuildingBaseplateTO>();
@@ -467,7 +468,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                       ProtoBuf.SubItemToken token83 = ProtoBuf.ProtoReader.StartSubItem(source);
                       subValue83.Add(Read((com.torvinex.wolf.config.BuildingBaseplateTO)null, source));
                       ProtoBuf.ProtoReader.EndSubItem(token83, source);
-                  } while (source.TryReadFieldHeader(tmpLocal83));
+                  } while (source.TryReadFieldHeader(tmpLocal83)); if (subValue83 != null) value.buildingBaseplates = subValue83.ToArray();
               }
               break;
               case 84:
@@ -723,14 +724,14 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue114  = value.battleBtnNeedsUnwrapAction;
+                  var subValue114  = value.battleBtnNeedsUnwrapAction?.ToList();
                   if (subValue114 == null) subValue114 = new System.Collections.Generic.List<com.torvinex.wolf.config.BaseActionTO>();
                   var tmpLocal114  = source.FieldNumber;
                   do {
                       ProtoBuf.SubItemToken token114 = ProtoBuf.ProtoReader.StartSubItem(source);
                       subValue114.Add(Read((com.torvinex.wolf.config.BaseActionTO)null, source));
                       ProtoBuf.ProtoReader.EndSubItem(token114, source);
-                  } while (source.TryReadFieldHeader(tmpLocal114));
+                  } while (source.TryReadFieldHeader(tmpLocal114)); if (subValue114 != null) value.battleBtnNeedsUnwrapAction = subValue114.ToArray();
               }
               break;
               case 115:
@@ -782,7 +783,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue121  = value.feedbackEmail;
+                  var subValue121  = value.feedbackEmail?.ToList();
                   // Each entry is a nested EnvironmentStringTO read through its own sub-item. The
                   // same pattern covers the other per-environment lists further down.
                   if (subValue121 == null) subValue121 = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentStringTO>();
@@ -791,7 +792,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                       ProtoBuf.SubItemToken token121 = ProtoBuf.ProtoReader.StartSubItem(source);
                       subValue121.Add(Read((com.torvinex.wolf.config.EnvironmentStringTO)null, source));
                       ProtoBuf.ProtoReader.EndSubItem(token121, source);
-                  } while (source.TryReadFieldHeader(tmpLocal121));
+                  } while (source.TryReadFieldHeader(tmpLocal121)); if (subValue121 != null) value.feedbackEmail = subValue121.ToArray();
               }
               break;
               case 122:
@@ -840,14 +841,14 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue124  = value.feedbackSubject;
+                  var subValue124  = value.feedbackSubject?.ToList();
                   if (subValue124 == null) subValue124 = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentStringTO>();
                   var tmpLocal124  = source.FieldNumber;
                   do {
                       ProtoBuf.SubItemToken token124 = ProtoBuf.ProtoReader.StartSubItem(source);
                       subValue124.Add(Read((com.torvinex.wolf.config.EnvironmentStringTO)null, source));
                       ProtoBuf.ProtoReader.EndSubItem(token124, source);
-                  } while (source.TryReadFieldHeader(tmpLocal124));
+                  } while (source.TryReadFieldHeader(tmpLocal124)); if (subValue124 != null) value.feedbackSubject = subValue124.ToArray();
               }
               break;
               case 125:
@@ -855,14 +856,14 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue125  = value.feedbackBody;
+                  var subValue125  = value.feedbackBody?.ToList();
                   if (subValue125 == null) subValue125 = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentStringTO>();
                   var tmpLocal125  = source.FieldNumber;
                   do {
                       ProtoBuf.SubItemToken token125 = ProtoBuf.ProtoReader.StartSubItem(source);
                       subValue125.Add(Read((com.torvinex.wolf.config.EnvironmentStringTO)null, source));
                       ProtoBuf.ProtoReader.EndSubItem(token125, source);
-                  } while (source.TryReadFieldHeader(tmpLocal125));
+                  } while (source.TryReadFieldHeader(tmpLocal125)); if (subValue125 != null) value.feedbackBody = subValue125.ToArray();
               }
               break;
               case 126:
@@ -880,12 +881,12 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue127  = value.preloadAssets;
+                  var subValue127  = value.preloadAssets?.ToList();
                   if (subValue127 == null) subValue127 = new System.Collections.Generic.List<System.String>();
                   var tmpLocal127  = source.FieldNumber;
                   do {
                       subValue127.Add(source.ReadString());
-                  } while (source.TryReadFieldHeader(tmpLocal127));
+                  } while (source.TryReadFieldHeader(tmpLocal127)); if (subValue127 != null) value.preloadAssets = subValue127.ToArray();
               }
               break;
               case 128:
@@ -914,14 +915,14 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue130  = value.baseRebuildingActions;
+                  var subValue130  = value.baseRebuildingActions?.ToList();
                   if (subValue130 == null) subValue130 = new System.Collections.Generic.List<com.torvinex.wolf.config.BaseActionTO>();
                   var tmpLocal130  = source.FieldNumber;
                   do {
                       ProtoBuf.SubItemToken token130 = ProtoBuf.ProtoReader.StartSubItem(source);
                       subValue130.Add(Read((com.torvinex.wolf.config.BaseActionTO)null, source));
                       ProtoBuf.ProtoReader.EndSubItem(token130, source);
-                  } while (source.TryReadFieldHeader(tmpLocal130));
+                  } while (source.TryReadFieldHeader(tmpLocal130)); if (subValue130 != null) value.baseRebuildingActions = subValue130.ToArray();
               }
               break;
               case 131:
@@ -929,12 +930,12 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue131  = value.lodBlurUnsupportedDevices;
+                  var subValue131  = value.lodBlurUnsupportedDevices?.ToList();
                   if (subValue131 == null) subValue131 = new System.Collections.Generic.List<System.String>();
                   var tmpLocal131  = source.FieldNumber;
                   do {
                       subValue131.Add(source.ReadString());
-                  } while (source.TryReadFieldHeader(tmpLocal131));
+                  } while (source.TryReadFieldHeader(tmpLocal131)); if (subValue131 != null) value.lodBlurUnsupportedDevices = subValue131.ToArray();
               }
               break;
               case 132:
@@ -942,12 +943,12 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue132  = value.lodUltraDevices;
+                  var subValue132  = value.lodUltraDevices?.ToList();
                   if (subValue132 == null) subValue132 = new System.Collections.Generic.List<System.String>();
                   var tmpLocal132  = source.FieldNumber;
                   do {
                       subValue132.Add(source.ReadString());
-                  } while (source.TryReadFieldHeader(tmpLocal132));
+                  } while (source.TryReadFieldHeader(tmpLocal132)); if (subValue132 != null) value.lodUltraDevices = subValue132.ToArray();
               }
               break;
               case 133:
@@ -1034,14 +1035,14 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue144  = value.rateGameLink;
+                  var subValue144  = value.rateGameLink?.ToList();
                   if (subValue144 == null) subValue144 = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentStringTO>();
                   var tmpLocal144  = source.FieldNumber;
                   do {
                       ProtoBuf.SubItemToken token144 = ProtoBuf.ProtoReader.StartSubItem(source);
                       subValue144.Add(Read((com.torvinex.wolf.config.EnvironmentStringTO)null, source));
                       ProtoBuf.ProtoReader.EndSubItem(token144, source);
-                  } while (source.TryReadFieldHeader(tmpLocal144));
+                  } while (source.TryReadFieldHeader(tmpLocal144)); if (subValue144 != null) value.rateGameLink = subValue144.ToArray();
               }
               break;
               case 145:
@@ -1056,14 +1057,14 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue146  = value.noahPassActionIds;
+                  var subValue146  = value.noahPassActionIds?.ToList();
                   if (subValue146 == null) subValue146 = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentStringTO>();
                   var tmpLocal146  = source.FieldNumber;
                   do {
                       ProtoBuf.SubItemToken token146 = ProtoBuf.ProtoReader.StartSubItem(source);
                       subValue146.Add(Read((com.torvinex.wolf.config.EnvironmentStringTO)null, source));
                       ProtoBuf.ProtoReader.EndSubItem(token146, source);
-                  } while (source.TryReadFieldHeader(tmpLocal146));
+                  } while (source.TryReadFieldHeader(tmpLocal146)); if (subValue146 != null) value.noahPassActionIds = subValue146.ToArray();
               }
               break;
               case 147:
@@ -1071,12 +1072,12 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue147  = value.preloadBuildings;
+                  var subValue147  = value.preloadBuildings?.ToList();
                   if (subValue147 == null) subValue147 = new System.Collections.Generic.List<System.String>();
                   var tmpLocal147  = source.FieldNumber;
                   do {
                       subValue147.Add(source.ReadString());
-                  } while (source.TryReadFieldHeader(tmpLocal147));
+                  } while (source.TryReadFieldHeader(tmpLocal147)); if (subValue147 != null) value.preloadBuildings = subValue147.ToArray();
               }
               break;
               case 148:
@@ -1127,14 +1128,14 @@ public sealed partial class PersistenceSerializer: TypeModel{
               }
               {
                   // Nested EnvironmentIntTO entries, each read through its own sub-item token.
-                  var subValue154  = value.dailyRewardPeriods;
+                  var subValue154  = value.dailyRewardPeriods?.ToList();
                   if (subValue154 == null) subValue154 = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentIntTO>();
                   var tmpLocal154  = source.FieldNumber;
                   do {
                       ProtoBuf.SubItemToken token154 = ProtoBuf.ProtoReader.StartSubItem(source);
                       subValue154.Add(Read((com.torvinex.wolf.config.EnvironmentIntTO)null, source));
                       ProtoBuf.ProtoReader.EndSubItem(token154, source);
-                  } while (source.TryReadFieldHeader(tmpLocal154));
+                  } while (source.TryReadFieldHeader(tmpLocal154)); if (subValue154 != null) value.dailyRewardPeriods = subValue154.ToArray();
               }
               break;
               case 1000:
@@ -1145,14 +1146,14 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   // Field 1000 holds key-value extension pairs that are part of the schema. Each
                   // pair is a nested StringKeyStringValuePair. These are separate from the unknown
                   // fields captured by the default branch.
-                  var subValue1000  = value.extensions;
+                  var subValue1000  = value.extensions?.ToList();
                   if (subValue1000 == null) subValue1000 = new System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                   var tmpLocal1000  = source.FieldNumber;
                   do {
                       ProtoBuf.SubItemToken token1000 = ProtoBuf.ProtoReader.StartSubItem(source);
                       subValue1000.Add(Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, source));
                       ProtoBuf.ProtoReader.EndSubItem(token1000, source);
-                  } while (source.TryReadFieldHeader(tmpLocal1000));
+                  } while (source.TryReadFieldHeader(tmpLocal1000)); if (subValue1000 != null) value.extensions = subValue1000.ToArray();
               }
               break;
               // Any field number not listed here, including gaps such as 13, 28 to 57 and 76,

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
@@ -537,7 +538,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoBuf.ProtoReader.NoteObject(value1=new ModifyTagEffectTO(), source);
                         value = value1;
                     }
-                    var local0 = value.addTags;
+                    var local0 = value.addTags?.ToList();
                     if (local0 == null) local0 = new List<string>();
 
                     // Remembered so the inner loop can consume every consecutive entry with this
@@ -546,7 +547,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     // A repeat of field 1 that is not adjacent comes back through case 1 and runs
                     // this loop again.
                     do { local0.Add(source.ReadString()); }
-                    while (source.TryReadFieldHeader(outerFieldNumber));
+                    while (source.TryReadFieldHeader(outerFieldNumber)); if (local0 != null) value.addTags = local0.ToArray();
                     continue;
                 default:
                     if (value == null)

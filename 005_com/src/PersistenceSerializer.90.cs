@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -310,7 +311,7 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.ProjectileTempl
 					global::ProtoBuf.ProtoReader.NoteObject(obj = new com.torvinex.wolf.config.ProjectileTemplateTO(), reader);
 				}
 				var fRequestedFieldNumber = reader.FieldNumber;
-				var list = obj.extensions;
+				var list = obj.extensions?.ToList();
 				if (list == null) {
 					list = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
 				}
@@ -321,7 +322,7 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.ProjectileTempl
 					var nVal = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, reader);
 					global::ProtoBuf.ProtoReader.EndSubItem(metaToken, reader);
 					list.Add(nVal);
-				} while (reader.TryReadFieldHeader(fRequestedFieldNumber));
+				} while (reader.TryReadFieldHeader(fRequestedFieldNumber)); if (list != null) obj.extensions = list.ToArray();
 				break;
 			}
 			case 100: {
@@ -524,7 +525,7 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.PromptActionTO)
 					global::ProtoBuf.ProtoReader.NoteObject(obj = new com.torvinex.wolf.config.PromptActionTO(), reader);
 				}
 				var fRequestedFieldNumber = reader.FieldNumber;
-				var list = obj.onClosed;
+				var list = obj.onClosed?.ToList();
 				if (list == null) {
 					list = new List<com.torvinex.wolf.config.ActionItemTO>();
 				}
@@ -533,7 +534,7 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.PromptActionTO)
 					var nVal = Read((com.torvinex.wolf.config.ActionItemTO)null, reader);
 					global::ProtoBuf.ProtoReader.EndSubItem(metaToken, reader);
 					list.Add(nVal);
-				} while (reader.TryReadFieldHeader(fRequestedFieldNumber));
+				} while (reader.TryReadFieldHeader(fRequestedFieldNumber)); if (list != null) obj.onClosed = list.ToArray();
 				break;
 			}
 			case 4: {
@@ -541,7 +542,7 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.PromptActionTO)
 					global::ProtoBuf.ProtoReader.NoteObject(obj = new com.torvinex.wolf.config.PromptActionTO(), reader);
 				}
 				var fRequestedFieldNumber = reader.FieldNumber;
-				var list = obj.strings;
+				var list = obj.strings?.ToList();
 				if (list == null) {
 					list = new List<string>();
 				}
@@ -549,7 +550,7 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.PromptActionTO)
 					// Each entry is appended as read. Duplicates are kept and order follows the
 					// wire.
 					list.Add(reader.ReadString());
-				} while (reader.TryReadFieldHeader(fRequestedFieldNumber));
+				} while (reader.TryReadFieldHeader(fRequestedFieldNumber)); if (list != null) obj.strings = list.ToArray();
 				break;
 			}
 			case 5: {

@@ -436,7 +436,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
           // Elements are appended to any list already present, never replacing it. Reading into a
           // populated object therefore accumulates rewards.
           if (value.rewardsPerFraction == null)
-            value.rewardsPerFraction = new global::System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO>();
+            value.rewardsPerFraction = new com.torvinex.wolf.config.BaseRewardTO[0];
           // Consecutive field 3 entries are consumed in this loop. A field 3 entry that appears
           // after some other field comes back through the outer switch and is appended to the same
           // list.
@@ -551,7 +551,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
           // Pairs are appended to an existing list. Duplicate keys are kept as separate entries,
           // since nothing here checks keys.
           if (value.extensions == null)
-            value.extensions = new global::System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
+            value.extensions = new com.torvinex.wolf.config.StringKeyStringValuePair[0];
           // Same repeated-field loop as for rewardsPerFraction: it drains adjacent field 10
           // entries, and later ones rejoin through the outer switch.
           int num = source.FieldNumber;

@@ -161,14 +161,14 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 3:
                 {
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.SpellTemplateTO(), reader);
-                    var __x__f_abilities = obj.abilities;
+                    var __x__f_abilities = obj.abilities?.ToList();
                     if (__x__f_abilities == null) __x__f_abilities = new global::System.Collections.Generic.List<string>();
                     int num;
                     num = reader.FieldNumber;
                     // Consecutive entries with the same field number are consumed in this tight
                     // loop. Entries that reappear later in the stream come back through the switch
                     // and are appended again, so order within the list follows stream order.
-                    do __x__f_abilities.Add(reader.ReadString()); while (reader.TryReadFieldHeader(num));
+                    do __x__f_abilities.Add(reader.ReadString()); while (reader.TryReadFieldHeader(num)); if (__x__f_abilities != null) obj.abilities = __x__f_abilities.ToArray();
                     break;
                 }
                 case 4:
@@ -213,11 +213,11 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 7:
                 {
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.SpellTemplateTO(), reader);
-                    var __x__f_tags = obj.tags;
+                    var __x__f_tags = obj.tags?.ToList();
                     if (__x__f_tags == null) __x__f_tags = new global::System.Collections.Generic.List<string>();
                     int num;
                     num = reader.FieldNumber;
-                    do __x__f_tags.Add(reader.ReadString()); while (reader.TryReadFieldHeader(num));
+                    do __x__f_tags.Add(reader.ReadString()); while (reader.TryReadFieldHeader(num)); if (__x__f_tags != null) obj.tags = __x__f_tags.ToArray();
                     break;
                 }
                 case 8:

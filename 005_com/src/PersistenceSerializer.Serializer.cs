@@ -248,7 +248,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     ProtoReader.NoteObject(zzz = new com.torvinex.wolf.config.VillageLayoutTO(), source);
                     tmp = zzz;
                 }
-                var vec = tmp.entities;
+                var vec = tmp.entities?.ToList();
                 if(vec == null) {
                     vec = new List<com.torvinex.wolf.config.LayoutEntityTO>();
                 }
@@ -260,7 +260,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     com.torvinex.wolf.config.LayoutEntityTO item = Read((com.torvinex.wolf.config.LayoutEntityTO)null, source);
                     ProtoReader.EndSubItem(tok0, source);
                     vec.Add(item);
-                } while (source.TryReadFieldHeader(fieldNumber0));
+                } while (source.TryReadFieldHeader(fieldNumber0)); if (vec != null) tmp.entities = vec.ToArray();
                 break;
             }}
         }
@@ -487,7 +487,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     ProtoReader.NoteObject(zzz = new com.torvinex.wolf.config.VillagerConfigTO(), source);
                     tmp = zzz;
                 }
-                var vec = tmp.extensions;
+                var vec = tmp.extensions?.ToList();
                 if(vec == null) {
                     vec = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                 }
@@ -498,7 +498,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     com.torvinex.wolf.config.StringKeyStringValuePair item = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, source);
                     ProtoReader.EndSubItem(tok0, source);
                     vec.Add(item);
-                } while (source.TryReadFieldHeader(fieldNumber0));
+                } while (source.TryReadFieldHeader(fieldNumber0)); if (vec != null) tmp.extensions = vec.ToArray();
                 break;
             }}
         }
@@ -673,7 +673,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     ProtoReader.NoteObject(zzz = new com.torvinex.wolf.config.VillagerPathNodeTO(), source);
                     tmp = zzz;
                 }
-                var vec = tmp.links;
+                var vec = tmp.links?.ToList();
                 if(vec == null) {
                     vec = new List<string>();
                 }
@@ -681,7 +681,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 // case again.
                 int fieldNumber0 = source.FieldNumber; do {
                     vec.Add(source.ReadString());
-                } while (source.TryReadFieldHeader(fieldNumber0));
+                } while (source.TryReadFieldHeader(fieldNumber0)); if (vec != null) tmp.links = vec.ToArray();
                 break;
             }
             case 7: {
@@ -717,14 +717,14 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     ProtoReader.NoteObject(zzz = new com.torvinex.wolf.config.VillagerPathNodeTO(), source);
                     tmp = zzz;
                 }
-                var vec = tmp.abilities;
+                var vec = tmp.abilities?.ToList();
                 if(vec == null) {
                     vec = new List<string>();
                 }
                 // Same run-reading as for links, for field 10 ability names.
                 int fieldNumber0 = source.FieldNumber; do {
                     vec.Add(source.ReadString());
-                } while (source.TryReadFieldHeader(fieldNumber0));
+                } while (source.TryReadFieldHeader(fieldNumber0)); if (vec != null) tmp.abilities = vec.ToArray();
                 break;
             }
             case 11: {
@@ -763,7 +763,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     ProtoReader.NoteObject(zzz = new com.torvinex.wolf.config.VillagerPathNodeTO(), source);
                     tmp = zzz;
                 }
-                var vec = tmp.extensions;
+                var vec = tmp.extensions?.ToList();
                 if(vec == null) {
                     vec = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                 }
@@ -772,7 +772,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     com.torvinex.wolf.config.StringKeyStringValuePair item = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, source);
                     ProtoReader.EndSubItem(tok0, source);
                     vec.Add(item);
-                } while (source.TryReadFieldHeader(fieldNumber0));
+                } while (source.TryReadFieldHeader(fieldNumber0)); if (vec != null) tmp.extensions = vec.ToArray();
                 break;
             }}
         }

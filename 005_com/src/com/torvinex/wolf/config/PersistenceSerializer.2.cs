@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 using com.torvinex.wolf.config;
     public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
@@ -55,7 +56,7 @@ using com.torvinex.wolf.config;
                     }
                     // Repeated field: each node arrives as its own length-delimited entry carrying
                     // field number 3.
-                    var tmpcampaignNodes = value.campaignNodes;
+                    var tmpcampaignNodes = value.campaignNodes?.ToList();
                     if(tmpcampaignNodes == null) tmpcampaignNodes = new global::System.Collections.Generic.List<com.torvinex.wolf.config.CampaignNodeTO>();
                     {
                         // The field number is captured so the loop below only consumes headers
@@ -72,7 +73,7 @@ using com.torvinex.wolf.config;
                             global::ProtoBuf.ProtoReader.EndSubItem(tmpsubItem, source);
                             tmpcampaignNodes.Add(tmpnewItem);
                         } while (source.TryReadFieldHeader(fieldnumber));
-                    }
+                    } if (tmpcampaignNodes != null) value.campaignNodes = tmpcampaignNodes.ToArray();
                     continue;
                 case 4:
                     if(value == null) 
@@ -172,7 +173,7 @@ using com.torvinex.wolf.config;
                     }
                     // Extensions use field 100 in this type, while CampaignLevelTO uses field 10.
                     // The two field numbers are not interchangeable.
-                    var tmpextensions = value.extensions;
+                    var tmpextensions = value.extensions?.ToList();
                     if(tmpextensions == null) tmpextensions = new global::System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                     {
                         var fieldnumber = source.FieldNumber;
@@ -182,7 +183,7 @@ using com.torvinex.wolf.config;
                             global::ProtoBuf.ProtoReader.EndSubItem(tmpsubItem, source);
                             tmpextensions.Add(tmpnewItem);
                         } while (source.TryReadFieldHeader(fieldnumber));
-                    }
+                    } if (tmpextensions != null) value.extensions = tmpextensions.ToArray();
                     continue;
             }
         }
@@ -383,7 +384,7 @@ using com.torvinex.wolf.config;
                         value = new com.torvinex.wolf.config.CampaignLevelTO();
                         global::ProtoBuf.ProtoReader.NoteObject(value, source);
                     }
-                    var tmptriggers = value.triggers;
+                    var tmptriggers = value.triggers?.ToList();
                     if(tmptriggers == null) tmptriggers = new global::System.Collections.Generic.List<com.torvinex.wolf.config.WorldTriggerTO>();
                     {
                         var fieldnumber = source.FieldNumber;
@@ -393,7 +394,7 @@ using com.torvinex.wolf.config;
                             global::ProtoBuf.ProtoReader.EndSubItem(tmpsubItem_3, source);
                             tmptriggers.Add(tmpnewItem);
                         } while (source.TryReadFieldHeader(fieldnumber));
-                    }
+                    } if (tmptriggers != null) value.triggers = tmptriggers.ToArray();
                     continue;
                 case 6:
                     if(value == null) 
@@ -410,7 +411,7 @@ using com.torvinex.wolf.config;
                         value = new com.torvinex.wolf.config.CampaignLevelTO();
                         global::ProtoBuf.ProtoReader.NoteObject(value, source);
                     }
-                    var tmploot = value.loot;
+                    var tmploot = value.loot?.ToList();
                     if(tmploot == null) tmploot = new global::System.Collections.Generic.List<com.torvinex.wolf.config.ResourceTO>();
                     {
                         var fieldnumber = source.FieldNumber;
@@ -420,7 +421,7 @@ using com.torvinex.wolf.config;
                             global::ProtoBuf.ProtoReader.EndSubItem(tmpsubItem_5, source);
                             tmploot.Add(tmpnewItem);
                         } while (source.TryReadFieldHeader(fieldnumber));
-                    }
+                    } if (tmploot != null) value.loot = tmploot.ToArray();
                     continue;
                 case 10:
                     if(value == null) 
@@ -428,7 +429,7 @@ using com.torvinex.wolf.config;
                         value = new com.torvinex.wolf.config.CampaignLevelTO();
                         global::ProtoBuf.ProtoReader.NoteObject(value, source);
                     }
-                    var tmpextensions = value.extensions;
+                    var tmpextensions = value.extensions?.ToList();
                     if(tmpextensions == null) tmpextensions = new global::System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                     {
                         var fieldnumber = source.FieldNumber;
@@ -438,7 +439,7 @@ using com.torvinex.wolf.config;
                             global::ProtoBuf.ProtoReader.EndSubItem(tmpsubItem_7, source);
                             tmpextensions.Add(tmpnewItem);
                         } while (source.TryReadFieldHeader(fieldnumber));
-                    }
+                    } if (tmpextensions != null) value.extensions = tmpextensions.ToArray();
                     continue;
                 case 11:
                     if(value == null) 
