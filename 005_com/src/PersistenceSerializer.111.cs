@@ -31,8 +31,8 @@ using ProtoBuf.Meta;
 			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.BLOCKED_ELSEWHERE) {
 				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.BLOCKED_ELSEWHERE;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.INVITED) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.INVITED;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Invited) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Invited;
 			}
 			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.IN_ALLIANCE) {
 				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.IN_ALLIANCE;
@@ -40,8 +40,8 @@ using ProtoBuf.Meta;
 			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.LEFT_ALLIANCE) {
 				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.LEFT_ALLIANCE;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.KICKED) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.KICKED;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked;
 			}
 			else source.ThrowEnumException(typeof(global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus), tag);
 			return result;

@@ -629,8 +629,8 @@ public sealed partial class PersistenceSerializer : TypeModel
 			{
 			case global::com.torvinex.wolf.model.ChatTO.Scope.COUNTRY:
 			case global::com.torvinex.wolf.model.ChatTO.Scope.TROLL:
-			case global::com.torvinex.wolf.model.ChatTO.Scope.GLOBAL:
-			case global::com.torvinex.wolf.model.ChatTO.Scope.ALLIANCE:
+			case global::com.torvinex.wolf.model.ChatTO.Scope.Global:
+			case global::com.torvinex.wolf.model.ChatTO.Scope.Alliance:
 			case global::com.torvinex.wolf.model.ChatTO.Scope.WORLD:
 			case global::com.torvinex.wolf.model.ChatTO.Scope.RTLOCAL:
 			case global::com.torvinex.wolf.model.ChatTO.Scope.CONTEST:

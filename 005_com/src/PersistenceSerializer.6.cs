@@ -34,35 +34,35 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             case default(com.torvinex.wolf.admin.AdminReqRepType):
                 ProtoBuf.ProtoWriter.WriteInt32((int)default(com.torvinex.wolf.admin.AdminReqRepType), dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepCreateFakePlayer:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepCreateFakePlayer, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.CreateFakePlayer:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.CreateFakePlayer, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepMatchingStats:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepMatchingStats, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.MatchingStats:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.MatchingStats, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepPublishDebugCMS:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepPublishDebugCMS, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.PublishDebugCMS:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.PublishDebugCMS, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepLookupPlayers:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepLookupPlayers, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.LookupPlayers:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.LookupPlayers, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepCreateBackup:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepCreateBackup, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.CreateBackup:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.CreateBackup, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepRestoreBackup:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepRestoreBackup, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.RestoreBackup:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RestoreBackup, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepFindBackups:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepFindBackups, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.FindBackups:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.FindBackups, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepGetPlayerDetail:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGetPlayerDetail, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetPlayerDetail:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.GetPlayerDetail, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepGetJobs:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGetJobs, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetJobs:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.GetJobs, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepStartJob:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepStartJob, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.StartJob:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.StartJob, dest);
                 break;
             case com.torvinex.wolf.admin.AdminReqRepType.RepGetErrorReport:
                 ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGetErrorReport, dest);
@@ -73,173 +73,173 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             case com.torvinex.wolf.admin.AdminReqRepType.RepGetCMSVersion:
                 ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGetCMSVersion, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepSimulateAttack:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepSimulateAttack, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.SimulateAttack:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.SimulateAttack, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepScheduleDebugAttack:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepScheduleDebugAttack, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.ScheduleDebugAttack:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.ScheduleDebugAttack, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepGiveReward:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGiveReward, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.GiveReward:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.GiveReward, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepGetVersions:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGetVersions, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetVersions:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.GetVersions, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepSetVersions:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepSetVersions, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.SetVersions:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.SetVersions, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepGetAllianceDetail:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGetAllianceDetail, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetAllianceDetail:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.GetAllianceDetail, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepAddPerks:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepAddPerks, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.AddPerks:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.AddPerks, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepRemovePerk:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepRemovePerk, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.RemovePerk:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RemovePerk, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepGetAllPerks:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGetAllPerks, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetAllPerks:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.GetAllPerks, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepShiftContestStage:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepShiftContestStage, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.ShiftContestStage:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.ShiftContestStage, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepAdjustServerTime:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepAdjustServerTime, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.AdjustServerTime:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.AdjustServerTime, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepSaveTestBattle:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepSaveTestBattle, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.SaveTestBattle:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.SaveTestBattle, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepLoadTestBattle:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepLoadTestBattle, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.LoadTestBattle:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.LoadTestBattle, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepSendMessage:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepSendMessage, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.SendMessage:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.SendMessage, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepSetMaintenance:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepSetMaintenance, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.SetMaintenance:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.SetMaintenance, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepGetMaintenance:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGetMaintenance, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetMaintenance:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.GetMaintenance, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepCancelWaiting:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepCancelWaiting, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.CancelWaiting:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.CancelWaiting, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepGetContest:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGetContest, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetContest:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.GetContest, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepGetRecentContests:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGetRecentContests, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetRecentContests:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.GetRecentContests, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepAbortContest:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepAbortContest, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.AbortContest:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.AbortContest, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepRenamePlayer:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepRenamePlayer, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.RenamePlayer:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RenamePlayer, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepRenameAlliance:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepRenameAlliance, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.RenameAlliance:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RenameAlliance, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepNudgeContest:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepNudgeContest, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.NudgeContest:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.NudgeContest, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepEditPlayerInfo:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepEditPlayerInfo, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.EditPlayerInfo:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.EditPlayerInfo, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepFindMatchingQueues:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepFindMatchingQueues, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.FindMatchingQueues:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.FindMatchingQueues, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepChangeTitan:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepChangeTitan, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.ChangeTitan:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.ChangeTitan, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepChangeStat:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepChangeStat, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.ChangeStat:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.ChangeStat, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepDebugConsumePurchase:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepDebugConsumePurchase, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.DebugConsumePurchase:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.DebugConsumePurchase, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepSetLeague:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepSetLeague, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.SetLeague:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.SetLeague, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepClaimReward:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepClaimReward, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.ClaimReward:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.ClaimReward, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepDeleteReward:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepDeleteReward, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.DeleteReward:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.DeleteReward, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepAbortJob:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepAbortJob, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.AbortJob:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.AbortJob, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepGetPaymentHistory:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGetPaymentHistory, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetPaymentHistory:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.GetPaymentHistory, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepAdminStartKingdomLeague:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepAdminStartKingdomLeague, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.AdminStartKingdomLeague:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.AdminStartKingdomLeague, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepGetAudits:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGetAudits, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetAudits:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.GetAudits, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepStashReward:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepStashReward, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.StashReward:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.StashReward, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepCompleteProject:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepCompleteProject, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.CompleteProject:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.CompleteProject, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepGetOffenceReport:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGetOffenceReport, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetOffenceReport:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.GetOffenceReport, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepDeleteReports:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepDeleteReports, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.DeleteReports:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.DeleteReports, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepEditAllianceInfo:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepEditAllianceInfo, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.EditAllianceInfo:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.EditAllianceInfo, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepSetTimelineStepExpiry:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepSetTimelineStepExpiry, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.SetTimelineStepExpiry:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.SetTimelineStepExpiry, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepAdminChangeRole:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepAdminChangeRole, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.AdminChangeRole:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.AdminChangeRole, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepPeekMatchingQueue:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepPeekMatchingQueue, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.PeekMatchingQueue:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.PeekMatchingQueue, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepReconfigureMatchingQueues:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepReconfigureMatchingQueues, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.ReconfigureMatchingQueues:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.ReconfigureMatchingQueues, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepSplitMatchingQueue:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepSplitMatchingQueue, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.SplitMatchingQueue:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.SplitMatchingQueue, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepReindexPlayer:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepReindexPlayer, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.ReindexPlayer:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.ReindexPlayer, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepResetPlayerSkill:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepResetPlayerSkill, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.ResetPlayerSkill:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.ResetPlayerSkill, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepMergeMatchingQueueUp:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepMergeMatchingQueueUp, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.MergeMatchingQueueUp:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.MergeMatchingQueueUp, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepCreatePromoCode:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepCreatePromoCode, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.CreatePromoCode:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.CreatePromoCode, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepVerifyAlliance:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepVerifyAlliance, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.VerifyAlliance:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.VerifyAlliance, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepSearchPromoCode:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepSearchPromoCode, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.SearchPromoCode:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.SearchPromoCode, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepListPromoCodeFiles:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepListPromoCodeFiles, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.ListPromoCodeFiles:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.ListPromoCodeFiles, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepListPromoCodes:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepListPromoCodes, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.ListPromoCodes:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.ListPromoCodes, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepExpirePromoCodes:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepExpirePromoCodes, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.ExpirePromoCodes:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.ExpirePromoCodes, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepShareMessage:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepShareMessage, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.ShareMessage:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.ShareMessage, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepDeleteAlliance:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepDeleteAlliance, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.DeleteAlliance:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.DeleteAlliance, dest);
                 break;
             // An unnamed enum value is rejected here. This stops the writer from sending a number
             // the receiving side may not recognise.

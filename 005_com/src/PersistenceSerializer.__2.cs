@@ -427,28 +427,28 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     // value. Reordering or renumbering the C# enum leaves the format unchanged,
                     // but adding a member requires a new case here.
                     switch (tmp) {
-                    case com.torvinex.wolf.config.ContestType.WORLD_CHAMPION:
+                    case com.torvinex.wolf.config.ContestType.ContestTypeUnknown:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)0), ___dest);
                         break;
-                    case com.torvinex.wolf.config.ContestType.KINGDOM_CHAMPION:
+                    case com.torvinex.wolf.config.ContestType.War:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)1), ___dest);
                         break;
-                    case com.torvinex.wolf.config.ContestType.KINGDOM_LEAGUE:
+                    case com.torvinex.wolf.config.ContestType.PersonalTournament:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)2), ___dest);
                         break;
-                    case com.torvinex.wolf.config.ContestType.ALLIANCE_WAR:
+                    case com.torvinex.wolf.config.ContestType.KingdomLeague:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)3), ___dest);
                         break;
-                    case com.torvinex.wolf.config.ContestType.ALLIANCE_HEIST:
+                    case com.torvinex.wolf.config.ContestType.EliteMode:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)4), ___dest);
                         break;
-                    case com.torvinex.wolf.config.ContestType.ELITE_MODE:
+                    case com.torvinex.wolf.config.ContestType.RelicWar:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)5), ___dest);
                         break;
-                    case com.torvinex.wolf.config.ContestType.PERSONAL:
+                    case com.torvinex.wolf.config.ContestType.RelicLeague:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)6), ___dest);
                         break;
-                    case com.torvinex.wolf.config.ContestType.KINGDOM:
+                    case com.torvinex.wolf.config.ContestType.ContestTypeUnused5:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)7), ___dest);
                         break;
                     default:
@@ -476,34 +476,34 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         // once that exception is raised.
                         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, ___dest);
                         switch (item) {
-                        case com.torvinex.wolf.config.ContestStageType.OPEN:
+                        case com.torvinex.wolf.config.ContestStageType.ContestStageUnknown:
                             ProtoBuf.ProtoWriter.WriteInt32(((int)0), ___dest);
                             break;
-                        case com.torvinex.wolf.config.ContestStageType.ENTRY:
+                        case com.torvinex.wolf.config.ContestStageType.ContestStageNone:
                             ProtoBuf.ProtoWriter.WriteInt32(((int)1), ___dest);
                             break;
-                        case com.torvinex.wolf.config.ContestStageType.QUALIFY:
+                        case com.torvinex.wolf.config.ContestStageType.ContestStageWaiting:
                             ProtoBuf.ProtoWriter.WriteInt32(((int)2), ___dest);
                             break;
-                        case com.torvinex.wolf.config.ContestStageType.RANK_UPDATED:
+                        case com.torvinex.wolf.config.ContestStageType.ContestStagePre:
                             ProtoBuf.ProtoWriter.WriteInt32(((int)3), ___dest);
                             break;
-                        case com.torvinex.wolf.config.ContestStageType.FINALS:
+                        case com.torvinex.wolf.config.ContestStageType.ContestStageInProgress:
                             ProtoBuf.ProtoWriter.WriteInt32(((int)4), ___dest);
                             break;
-                        case com.torvinex.wolf.config.ContestStageType.BATTLE:
+                        case com.torvinex.wolf.config.ContestStageType.ContestStagePost:
                             ProtoBuf.ProtoWriter.WriteInt32(((int)5), ___dest);
                             break;
-                        case com.torvinex.wolf.config.ContestStageType.DECAY:
+                        case com.torvinex.wolf.config.ContestStageType.ContestStageFinished:
                             ProtoBuf.ProtoWriter.WriteInt32(((int)6), ___dest);
                             break;
-                        case com.torvinex.wolf.config.ContestStageType.WIN_DOMINATION:
+                        case com.torvinex.wolf.config.ContestStageType.ContestStageReserved1:
                             ProtoBuf.ProtoWriter.WriteInt32(((int)7), ___dest);
                             break;
-                        case com.torvinex.wolf.config.ContestStageType.CLAIM_SLOTTED:
+                        case com.torvinex.wolf.config.ContestStageType.ContestStageReserved2:
                             ProtoBuf.ProtoWriter.WriteInt32(((int)8), ___dest);
                             break;
-                        case com.torvinex.wolf.config.ContestStageType.CLAIM_PASSIVE:
+                        case com.torvinex.wolf.config.ContestStageType.ContestStageReserved3:
                             ProtoBuf.ProtoWriter.WriteInt32(((int)9), ___dest);
                             break;
                         default:
