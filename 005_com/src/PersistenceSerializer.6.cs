@@ -64,14 +64,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             case com.torvinex.wolf.admin.AdminReqRepType.StartJob:
                 ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.StartJob, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepGetErrorReport:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGetErrorReport, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.ErrorReport:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.ErrorReport, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepGetBattleInfo:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGetBattleInfo, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.BattleInfo:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.BattleInfo, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.RepGetCMSVersion:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.RepGetCMSVersion, dest);
+            case com.torvinex.wolf.admin.AdminReqRepType.CmsVersion:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.CmsVersion, dest);
                 break;
             case com.torvinex.wolf.admin.AdminReqRepType.SimulateAttack:
                 ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminReqRepType.SimulateAttack, dest);
@@ -260,14 +260,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             case default(com.torvinex.wolf.admin.AdminRespStatus):
                 ProtoBuf.ProtoWriter.WriteInt32((int)default(com.torvinex.wolf.admin.AdminRespStatus), dest);
                 break;
-            case com.torvinex.wolf.admin.AdminRespStatus.Success:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminRespStatus.Success, dest);
+            case com.torvinex.wolf.admin.AdminRespStatus.OK:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminRespStatus.OK, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminRespStatus.Unauthorized:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminRespStatus.Unauthorized, dest);
+            case com.torvinex.wolf.admin.AdminRespStatus.NOT_AUTHORIZED:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminRespStatus.NOT_AUTHORIZED, dest);
                 break;
-            case com.torvinex.wolf.admin.AdminRespStatus.Error:
-                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminRespStatus.Error, dest);
+            case com.torvinex.wolf.admin.AdminRespStatus.SERVER_ERROR:
+                ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.admin.AdminRespStatus.SERVER_ERROR, dest);
                 break;
             // An unnamed status value throws, so an unknown status code never reaches the output.
             default:
