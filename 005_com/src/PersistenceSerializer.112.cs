@@ -643,7 +643,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 }
             }
         }
-        string chestWon = obj.chestWon;
+        string chestWon = obj.defunctChestWon;
         if ((chestWon != null) && (chestWon != ""))
         {
             ProtoWriter.WriteFieldHeader(36, global::ProtoBuf.WireType.String, dest);

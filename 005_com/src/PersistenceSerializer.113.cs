@@ -484,7 +484,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				string text11 = source.ReadString();
 				if (text11 != null)
 				{
-					obj20.chestWon = text11;
+					obj20.defunctChestWon = text11;
 				}
 				continue;
 			}

@@ -324,7 +324,7 @@ using com.torvinex.wolf.admin;
                     // between them.
                     ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
                     ProtoBuf.SubItemToken _token = ProtoBuf.ProtoWriter.StartSubItem(_obj, dest);
-                    com.torvinex.wolf.admin.PersistenceSerializer.Write(_obj, dest);
+                    PersistenceSerializer.Write(_obj, dest);
                     ProtoBuf.ProtoWriter.EndSubItem(_token, dest);
                 }
             }
@@ -369,7 +369,7 @@ using com.torvinex.wolf.admin;
                                 // The token bounds the inner read to the nested message's length.
                                 // EndSubItem checks that exactly that many bytes were consumed.
                                 ProtoBuf.SubItemToken _token = ProtoBuf.ProtoReader.StartSubItem(source);
-                                com.torvinex.wolf.admin.PromoCodeTO _v = com.torvinex.wolf.admin.PersistenceSerializer.Read(_t_promoCode, source);
+                                com.torvinex.wolf.admin.PromoCodeTO _v = PersistenceSerializer.Read(_t_promoCode, source);
                                 ProtoBuf.ProtoReader.EndSubItem(_token, source);
                                 // A null result keeps the previous promoCode.
                                 if (_v != null) _t_ref.promoCode = _v;
