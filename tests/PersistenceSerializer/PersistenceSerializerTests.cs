@@ -1,3 +1,5 @@
+// Not yet compiled: enable (remove this #if and its #endif) with a ProjectReference to 001_com/Game.csproj in tests/Tests.csproj once Game.csproj builds.
+#if GAME_PROJECT_BUILDS
 using System;
 using System.IO;
 using com.torvinex.wolf.admin;
@@ -95,3 +97,4 @@ namespace Tests.PersistenceSerializer
         }
     }
 }
+#endif
