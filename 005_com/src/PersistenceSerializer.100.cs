@@ -75,16 +75,16 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// Wire numbers are fixed here rather than taken from the enum's underlying values, so
 		// reordering the enum members does not change the stored data. A value outside these ten
 		// throws instead of writing something unreadable.
-		if (value == TitanElementType.AIR) { ProtoWriter.WriteInt32((int)(0), dest); }
-		else if (value == TitanElementType.EARTH) { ProtoWriter.WriteInt32((int)(1), dest); }
-		else if (value == TitanElementType.FIRE) { ProtoWriter.WriteInt32((int)(2), dest); }
-		else if (value == TitanElementType.METAL) { ProtoWriter.WriteInt32((int)(3), dest); }
-		else if (value == TitanElementType.PLASMA) { ProtoWriter.WriteInt32((int)(4), dest); }
-		else if (value == TitanElementType.SOUND) { ProtoWriter.WriteInt32((int)(5), dest); }
-		else if (value == TitanElementType.STONE) { ProtoWriter.WriteInt32((int)(6), dest); }
-		else if (value == TitanElementType.VIRUS) { ProtoWriter.WriteInt32((int)(7), dest); }
-		else if (value == TitanElementType.ULTRA) { ProtoWriter.WriteInt32((int)(8), dest); }
-		else if (value == TitanElementType.ANY) { ProtoWriter.WriteInt32((int)(9), dest); }
+		if (value == TitanElementType.TitanElementFire) { ProtoWriter.WriteInt32((int)(0), dest); }
+		else if (value == TitanElementType.TitanElementIce) { ProtoWriter.WriteInt32((int)(1), dest); }
+		else if (value == TitanElementType.TitanElementLightning) { ProtoWriter.WriteInt32((int)(2), dest); }
+		else if (value == TitanElementType.TitanElementNature) { ProtoWriter.WriteInt32((int)(3), dest); }
+		else if (value == TitanElementType.TitanElementDeath) { ProtoWriter.WriteInt32((int)(4), dest); }
+		else if (value == TitanElementType.TitanElementWildcard) { ProtoWriter.WriteInt32((int)(5), dest); }
+		else if (value == TitanElementType.TitanElementPrism) { ProtoWriter.WriteInt32((int)(6), dest); }
+		else if (value == TitanElementType.TitanElementChaos) { ProtoWriter.WriteInt32((int)(7), dest); }
+		else if (value == TitanElementType.GriffinCoreFire) { ProtoWriter.WriteInt32((int)(8), dest); }
+		else if (value == TitanElementType.GriffinCoreIce) { ProtoWriter.WriteInt32((int)(9), dest); }
 		else { ProtoWriter.ThrowEnumException(dest, value); }
 	}
 
@@ -94,16 +94,16 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// This default is only a placeholder. Every unlisted number throws below, so an unknown
 		// element never silently becomes AIR.
 		TitanElementType result = default(TitanElementType);
-		if (enumVal == (int)(0)) { result = TitanElementType.AIR; }
-		else if (enumVal == (int)(1)) { result = TitanElementType.EARTH; }
-		else if (enumVal == (int)(2)) { result = TitanElementType.FIRE; }
-		else if (enumVal == (int)(3)) { result = TitanElementType.METAL; }
-		else if (enumVal == (int)(4)) { result = TitanElementType.PLASMA; }
-		else if (enumVal == (int)(5)) { result = TitanElementType.SOUND; }
-		else if (enumVal == (int)(6)) { result = TitanElementType.STONE; }
-		else if (enumVal == (int)(7)) { result = TitanElementType.VIRUS; }
-		else if (enumVal == (int)(8)) { result = TitanElementType.ULTRA; }
-		else if (enumVal == (int)(9)) { result = TitanElementType.ANY; }
+		if (enumVal == (int)(0)) { result = TitanElementType.TitanElementFire; }
+		else if (enumVal == (int)(1)) { result = TitanElementType.TitanElementIce; }
+		else if (enumVal == (int)(2)) { result = TitanElementType.TitanElementLightning; }
+		else if (enumVal == (int)(3)) { result = TitanElementType.TitanElementNature; }
+		else if (enumVal == (int)(4)) { result = TitanElementType.TitanElementDeath; }
+		else if (enumVal == (int)(5)) { result = TitanElementType.TitanElementWildcard; }
+		else if (enumVal == (int)(6)) { result = TitanElementType.TitanElementPrism; }
+		else if (enumVal == (int)(7)) { result = TitanElementType.TitanElementChaos; }
+		else if (enumVal == (int)(8)) { result = TitanElementType.GriffinCoreFire; }
+		else if (enumVal == (int)(9)) { result = TitanElementType.GriffinCoreIce; }
 		else { source.ThrowEnumException(typeof(TitanElementType), enumVal); }
 		return result;
 	}

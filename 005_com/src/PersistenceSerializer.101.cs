@@ -150,35 +150,35 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
             global::com.torvinex.wolf.config.TitanElementType value = @this.elementType;
             switch (value)
             {
-                case global::com.torvinex.wolf.config.TitanElementType.SPACE:
-                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.SPACE, writer);
+                case global::com.torvinex.wolf.config.TitanElementType.TitanElementFire:
+                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.TitanElementFire, writer);
                     break;
-                case global::com.torvinex.wolf.config.TitanElementType.NATURE:
-                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.NATURE, writer);
+                case global::com.torvinex.wolf.config.TitanElementType.TitanElementIce:
+                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.TitanElementIce, writer);
                     break;
-                case global::com.torvinex.wolf.config.TitanElementType.SUN:
-                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.SUN, writer);
+                case global::com.torvinex.wolf.config.TitanElementType.TitanElementLightning:
+                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.TitanElementLightning, writer);
                     break;
-                case global::com.torvinex.wolf.config.TitanElementType.EARTH:
-                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.EARTH, writer);
+                case global::com.torvinex.wolf.config.TitanElementType.TitanElementNature:
+                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.TitanElementNature, writer);
                     break;
-                case global::com.torvinex.wolf.config.TitanElementType.SEA:
-                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.SEA, writer);
+                case global::com.torvinex.wolf.config.TitanElementType.TitanElementDeath:
+                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.TitanElementDeath, writer);
                     break;
-                case global::com.torvinex.wolf.config.TitanElementType.MOON:
-                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.MOON, writer);
+                case global::com.torvinex.wolf.config.TitanElementType.TitanElementWildcard:
+                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.TitanElementWildcard, writer);
                     break;
-                case global::com.torvinex.wolf.config.TitanElementType.SNOW:
-                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.SNOW, writer);
+                case global::com.torvinex.wolf.config.TitanElementType.TitanElementPrism:
+                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.TitanElementPrism, writer);
                     break;
-                case global::com.torvinex.wolf.config.TitanElementType.WATER:
-                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.WATER, writer);
+                case global::com.torvinex.wolf.config.TitanElementType.TitanElementChaos:
+                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.TitanElementChaos, writer);
                     break;
-                case global::com.torvinex.wolf.config.TitanElementType.FIRE:
-                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.FIRE, writer);
+                case global::com.torvinex.wolf.config.TitanElementType.GriffinCoreFire:
+                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.GriffinCoreFire, writer);
                     break;
-                case global::com.torvinex.wolf.config.TitanElementType.MULTI_ELEMENT:
-                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.MULTI_ELEMENT, writer);
+                case global::com.torvinex.wolf.config.TitanElementType.GriffinCoreIce:
+                   global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.TitanElementType.GriffinCoreIce, writer);
                     break;
                 default:
                    // Any value outside the ten named kinds, for example an arbitrary int cast to
@@ -604,34 +604,34 @@ public sealed partial class PersistenceSerializer: global::ProtoBuf.Meta.TypeMod
 						reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.TitanElementType), num2);
 						break;
 					case 0:
-						elementType = global::com.torvinex.wolf.config.TitanElementType.SPACE;
+						elementType = global::com.torvinex.wolf.config.TitanElementType.TitanElementFire;
 						break;
 					case 1:
-						elementType = global::com.torvinex.wolf.config.TitanElementType.NATURE;
+						elementType = global::com.torvinex.wolf.config.TitanElementType.TitanElementIce;
 						break;
 					case 2:
-						elementType = global::com.torvinex.wolf.config.TitanElementType.SUN;
+						elementType = global::com.torvinex.wolf.config.TitanElementType.TitanElementLightning;
 						break;
 					case 3:
-						elementType = global::com.torvinex.wolf.config.TitanElementType.EARTH;
+						elementType = global::com.torvinex.wolf.config.TitanElementType.TitanElementNature;
 						break;
 					case 4:
-						elementType = global::com.torvinex.wolf.config.TitanElementType.SEA;
+						elementType = global::com.torvinex.wolf.config.TitanElementType.TitanElementDeath;
 						break;
 					case 5:
-						elementType = global::com.torvinex.wolf.config.TitanElementType.MOON;
+						elementType = global::com.torvinex.wolf.config.TitanElementType.TitanElementWildcard;
 						break;
 					case 6:
-						elementType = global::com.torvinex.wolf.config.TitanElementType.SNOW;
+						elementType = global::com.torvinex.wolf.config.TitanElementType.TitanElementPrism;
 						break;
 					case 7:
-						elementType = global::com.torvinex.wolf.config.TitanElementType.WATER;
+						elementType = global::com.torvinex.wolf.config.TitanElementType.TitanElementChaos;
 						break;
 					case 8:
-						elementType = global::com.torvinex.wolf.config.TitanElementType.FIRE;
+						elementType = global::com.torvinex.wolf.config.TitanElementType.GriffinCoreFire;
 						break;
 					case 9:
-						elementType = global::com.torvinex.wolf.config.TitanElementType.MULTI_ELEMENT;
+						elementType = global::com.torvinex.wolf.config.TitanElementType.GriffinCoreIce;
 						break;
 				}
 				obj17.elementType = elementType;

@@ -219,7 +219,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             // Started counts as the default and is never written, so a reader gets Started back
             // only when a newly constructed object already holds it. A value outside the three
             // members throws in the switch below instead of sending an unknown number.
-            if(val != global::com.torvinex.wolf.config.WorldGameEventType.Started)
+            if(val != global::com.torvinex.wolf.config.WorldGameEventType.Init)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 switch(val)
@@ -227,14 +227,14 @@ public sealed partial class PersistenceSerializer : TypeModel
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val);
                         break;
-                    case global::com.torvinex.wolf.config.WorldGameEventType.Started:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Started, dest);
+                    case global::com.torvinex.wolf.config.WorldGameEventType.Init:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Init, dest);
                         break;
-                    case global::com.torvinex.wolf.config.WorldGameEventType.Level_Started:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Level_Started, dest);
+                    case global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress, dest);
                         break;
-                    case global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed, dest);
+                    case global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished, dest);
                         break;
                 }
             }
@@ -267,13 +267,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                                 source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.WorldGameEventType), enumValue);
                                 break;
                             case 0:
-                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.Started;
+                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.Init;
                                 break;
                             case 1:
-                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.Level_Started;
+                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress;
                                 break;
                             case 2:
-                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed;
+                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished;
                                 break;
                         }
                     }
@@ -306,7 +306,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             global::com.torvinex.wolf.config.WorldGameEventType val = instance.type;
             // As in WorldGameEventActionTO, Started is left out. It comes back only through the
             // initial value of a new WorldGameEventTO.
-            if(val != global::com.torvinex.wolf.config.WorldGameEventType.Started)
+            if(val != global::com.torvinex.wolf.config.WorldGameEventType.Init)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 switch(val)
@@ -314,14 +314,14 @@ public sealed partial class PersistenceSerializer : TypeModel
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val);
                         break;
-                    case global::com.torvinex.wolf.config.WorldGameEventType.Started:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Started, dest);
+                    case global::com.torvinex.wolf.config.WorldGameEventType.Init:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Init, dest);
                         break;
-                    case global::com.torvinex.wolf.config.WorldGameEventType.Level_Started:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Level_Started, dest);
+                    case global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress, dest);
                         break;
-                    case global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed, dest);
+                    case global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished, dest);
                         break;
                 }
             }
@@ -352,13 +352,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                                 source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.WorldGameEventType), enumValue);
                                 break;
                             case 0:
-                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.Started;
+                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.Init;
                                 break;
                             case 1:
-                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.Level_Started;
+                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress;
                                 break;
                             case 2:
-                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed;
+                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished;
                                 break;
                         }
                     }
@@ -391,14 +391,14 @@ public sealed partial class PersistenceSerializer : TypeModel
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, instance);
                 break;
-            case global::com.torvinex.wolf.config.WorldGameEventType.Started:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Started, dest);
+            case global::com.torvinex.wolf.config.WorldGameEventType.Init:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Init, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldGameEventType.Level_Started:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Level_Started, dest);
+            case global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed, dest);
+            case global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished, dest);
                 break;
         }
     }
@@ -416,11 +416,11 @@ public sealed partial class PersistenceSerializer : TypeModel
                 // ThrowEnumException ends this path; the return only gives the compiler a value.
                 return default(global::com.torvinex.wolf.config.WorldGameEventType);
             case 0:
-                return global::com.torvinex.wolf.config.WorldGameEventType.Started;
+                return global::com.torvinex.wolf.config.WorldGameEventType.Init;
             case 1:
-                return global::com.torvinex.wolf.config.WorldGameEventType.Level_Started;
+                return global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress;
             case 2:
-                return global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed;
+                return global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished;
         }
     }
     private static void Write(global::com.torvinex.wolf.config.WorldManaChangeEventTO instance, global::ProtoBuf.ProtoWriter dest)
@@ -745,20 +745,20 @@ public sealed partial class PersistenceSerializer : TypeModel
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, instance);
                 break;
-            case global::com.torvinex.wolf.config.WorldType.Story:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.Story, dest);
+            case global::com.torvinex.wolf.config.WorldType.UnknownWorldType:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.UnknownWorldType, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldType.Theory:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.Theory, dest);
+            case global::com.torvinex.wolf.config.WorldType.CanvasWorldType:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.CanvasWorldType, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldType.Sandbox:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.Sandbox, dest);
+            case global::com.torvinex.wolf.config.WorldType.BattleWorldType:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.BattleWorldType, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldType.Replay:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.Replay, dest);
+            case global::com.torvinex.wolf.config.WorldType.ReplayWorldType:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.ReplayWorldType, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldType.ReplayLesson:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.ReplayLesson, dest);
+            case global::com.torvinex.wolf.config.WorldType.VisitWorldType:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.VisitWorldType, dest);
                 break;
         }
     }
@@ -777,15 +777,15 @@ public sealed partial class PersistenceSerializer : TypeModel
                 // ThrowEnumException ends this path; the return only gives the compiler a value.
                 return default(global::com.torvinex.wolf.config.WorldType);
             case 0:
-                return global::com.torvinex.wolf.config.WorldType.Story;
+                return global::com.torvinex.wolf.config.WorldType.UnknownWorldType;
             case 1:
-                return global::com.torvinex.wolf.config.WorldType.Theory;
+                return global::com.torvinex.wolf.config.WorldType.CanvasWorldType;
             case 2:
-                return global::com.torvinex.wolf.config.WorldType.Sandbox;
+                return global::com.torvinex.wolf.config.WorldType.BattleWorldType;
             case 4:
-                return global::com.torvinex.wolf.config.WorldType.Replay;
+                return global::com.torvinex.wolf.config.WorldType.ReplayWorldType;
             case 5:
-                return global::com.torvinex.wolf.config.WorldType.ReplayLesson;
+                return global::com.torvinex.wolf.config.WorldType.VisitWorldType;
         }
     }
 }

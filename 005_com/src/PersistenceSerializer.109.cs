@@ -21,16 +21,16 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         global::com.torvinex.wolf.config.WorldVariableMode mode = obj.mode;
         // static maps to wire value 0 and is the omitted default. The reader assigns mode only
         // when field 2 is present, so an absent field leaves the target's existing mode in place.
-        if (mode != global::com.torvinex.wolf.config.WorldVariableMode.@static)
+        if (mode != global::com.torvinex.wolf.config.WorldVariableMode.Add)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             // Only the three listed members have wire values. Any other value cast into the enum
             // throws here, so the writer never emits a number the reader would reject.
             switch (mode)
             {
-                case global::com.torvinex.wolf.config.WorldVariableMode.@static: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-                case global::com.torvinex.wolf.config.WorldVariableMode.increase: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-                case global::com.torvinex.wolf.config.WorldVariableMode.decrease: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+                case global::com.torvinex.wolf.config.WorldVariableMode.Add: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+                case global::com.torvinex.wolf.config.WorldVariableMode.Set: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+                case global::com.torvinex.wolf.config.WorldVariableMode.Max: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
                 // Reaching this branch means mode holds a value outside the three members, and
                 // writing stops with an exception.
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, mode); break;
@@ -80,9 +80,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     int rawMode = reader.ReadInt32();
                     switch(rawMode)
                     {
-                        case 0: mode = global::com.torvinex.wolf.config.WorldVariableMode.@static; break;
-                        case 1: mode = global::com.torvinex.wolf.config.WorldVariableMode.increase; break;
-                        case 2: mode = global::com.torvinex.wolf.config.WorldVariableMode.decrease; break;
+                        case 0: mode = global::com.torvinex.wolf.config.WorldVariableMode.Add; break;
+                        case 1: mode = global::com.torvinex.wolf.config.WorldVariableMode.Set; break;
+                        case 2: mode = global::com.torvinex.wolf.config.WorldVariableMode.Max; break;
                         // Wire values outside 0 to 2 throw instead of being kept as extension
                         // data. Adding a member to the enum therefore needs matching cases in
                         // every mode switch of this file, on both the write and the read side.
@@ -116,9 +116,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::com.torvinex.wolf.config.WorldVariableMode.@static: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-            case global::com.torvinex.wolf.config.WorldVariableMode.increase: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::com.torvinex.wolf.config.WorldVariableMode.decrease: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+            case global::com.torvinex.wolf.config.WorldVariableMode.Add: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+            case global::com.torvinex.wolf.config.WorldVariableMode.Set: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+            case global::com.torvinex.wolf.config.WorldVariableMode.Max: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
@@ -130,9 +130,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         int rawMode = reader.ReadInt32();
         switch(rawMode)
         {
-            case 0: result = global::com.torvinex.wolf.config.WorldVariableMode.@static; break;
-            case 1: result = global::com.torvinex.wolf.config.WorldVariableMode.increase; break;
-            case 2: result = global::com.torvinex.wolf.config.WorldVariableMode.decrease; break;
+            case 0: result = global::com.torvinex.wolf.config.WorldVariableMode.Add; break;
+            case 1: result = global::com.torvinex.wolf.config.WorldVariableMode.Set; break;
+            case 2: result = global::com.torvinex.wolf.config.WorldVariableMode.Max; break;
             default: reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.WorldVariableMode), rawMode); break;
         }
         return result;

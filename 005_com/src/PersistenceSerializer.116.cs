@@ -279,67 +279,67 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         // reordering enum members does not change stored data. A new member needs a case both in
         // this switch and in the reader below.
         switch (type) {
-            case global::com.torvinex.wolf.config.LeaderboardType.Pvp:
+            case global::com.torvinex.wolf.config.LeaderboardType.UnknownLeaderboard:
                 // Pvp maps to 0 and is still written, since field 1 is always emitted whatever its
                 // value.
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Troops_Destroyed:
+            case global::com.torvinex.wolf.config.LeaderboardType.PlayerHonour:
                 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Buildings_Destroyed:
+            case global::com.torvinex.wolf.config.LeaderboardType.AllianceRank:
                 ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Victories_Won:
+            case global::com.torvinex.wolf.config.LeaderboardType.DailyPlatinum:
                 ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Damage_Done:
+            case global::com.torvinex.wolf.config.LeaderboardType.DailyPlatinumYesterday:
                 ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Total_Victories:
+            case global::com.torvinex.wolf.config.LeaderboardType.AllianceWarsWon:
                 ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Best_Time:
+            case global::com.torvinex.wolf.config.LeaderboardType.PlayerTitanMasteryDeprecated:
                 ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Gold_Mined:
+            case global::com.torvinex.wolf.config.LeaderboardType.EliteLeaderboard:
                 ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Pvp_Current_League:
+            case global::com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreak:
                 ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Pvp_National:
+            case global::com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardAllTime:
                 ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Pvp_All_Victories:
+            case global::com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreakAllTime:
                 ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                 break;
             // No member maps to 11; the numbers go from 10 straight to 12.
-            case global::com.torvinex.wolf.config.LeaderboardType.Troops_Destroyed_Alliance:
+            case global::com.torvinex.wolf.config.LeaderboardType.AllianceTitanMasteryDeprecated:
                 ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Buildings_Destroyed_Alliance:
+            case global::com.torvinex.wolf.config.LeaderboardType.LeaderboardEvent:
                 ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Victories_Won_Alliance:
+            case global::com.torvinex.wolf.config.LeaderboardType.ArenaSeason:
                 ProtoBuf.ProtoWriter.WriteInt32(14, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Damage_Done_Alliance:
+            case global::com.torvinex.wolf.config.LeaderboardType.ArenaHonour:
                 ProtoBuf.ProtoWriter.WriteInt32(15, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Gold_Mined_Alliance:
+            case global::com.torvinex.wolf.config.LeaderboardType.RelicDonations:
                 ProtoBuf.ProtoWriter.WriteInt32(16, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Crystals_Mined:
+            case global::com.torvinex.wolf.config.LeaderboardType.PlayerTitanCollection:
                 ProtoBuf.ProtoWriter.WriteInt32(17, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Crystals_Mined_Alliance:
+            case global::com.torvinex.wolf.config.LeaderboardType.AllianceTitanCollection:
                 ProtoBuf.ProtoWriter.WriteInt32(18, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Best_League:
+            case global::com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard19:
                 ProtoBuf.ProtoWriter.WriteInt32(19, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.National:
+            case global::com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard20:
                 ProtoBuf.ProtoWriter.WriteInt32(20, writer);
                 break;
             default:
@@ -399,64 +399,64 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     // Troops_Destroyed_Alliance, while 11 falls to the default and throws.
                     switch (rawType) {
                         case 0:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Pvp;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.UnknownLeaderboard;
                             break;
                         case 1:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Troops_Destroyed;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.PlayerHonour;
                             break;
                         case 2:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Buildings_Destroyed;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.AllianceRank;
                             break;
                         case 3:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Victories_Won;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.DailyPlatinum;
                             break;
                         case 4:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Damage_Done;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.DailyPlatinumYesterday;
                             break;
                         case 5:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Total_Victories;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.AllianceWarsWon;
                             break;
                         case 6:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Best_Time;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.PlayerTitanMasteryDeprecated;
                             break;
                         case 7:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Gold_Mined;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.EliteLeaderboard;
                             break;
                         case 8:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Pvp_Current_League;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreak;
                             break;
                         case 9:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Pvp_National;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardAllTime;
                             break;
                         case 10:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Pvp_All_Victories;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreakAllTime;
                             break;
                         case 12:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Troops_Destroyed_Alliance;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.AllianceTitanMasteryDeprecated;
                             break;
                         case 13:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Buildings_Destroyed_Alliance;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.LeaderboardEvent;
                             break;
                         case 14:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Victories_Won_Alliance;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.ArenaSeason;
                             break;
                         case 15:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Damage_Done_Alliance;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.ArenaHonour;
                             break;
                         case 16:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Gold_Mined_Alliance;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.RelicDonations;
                             break;
                         case 17:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Crystals_Mined;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.PlayerTitanCollection;
                             break;
                         case 18:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Crystals_Mined_Alliance;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.AllianceTitanCollection;
                             break;
                         case 19:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Best_League;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard19;
                             break;
                         case 20:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.National;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard20;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(com.torvinex.wolf.config.LeaderboardType), rawType);

@@ -263,31 +263,31 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     // enum's underlying values. Reordering or renumbering NotificationPref
                     // therefore does not change what is stored. Any wire number already written
                     // must keep meaning the same setting for old data to read back.
-                    if(val4 == com.torvinex.wolf.config.NotificationPref.GENERAL_ANNOUNCEMENTS)
+                    if(val4 == com.torvinex.wolf.config.NotificationPref.NotificationPrefUnknown)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     }
-                    else if(val4 == com.torvinex.wolf.config.NotificationPref.CAMPAIGN_REMINDERS)
+                    else if(val4 == com.torvinex.wolf.config.NotificationPref.DefenceNotification)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     }
-                    else if(val4 == com.torvinex.wolf.config.NotificationPref.NEW_STORE_ITEMS)
+                    else if(val4 == com.torvinex.wolf.config.NotificationPref.AllianceNotification)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     }
-                    else if(val4 == com.torvinex.wolf.config.NotificationPref.GIFT_REWARDS)
+                    else if(val4 == com.torvinex.wolf.config.NotificationPref.OneToOneNotification)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     }
-                    else if(val4 == com.torvinex.wolf.config.NotificationPref.TITAN_FIND_REMINDERS)
+                    else if(val4 == com.torvinex.wolf.config.NotificationPref.PromotionNotification)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     }
-                    else if(val4 == com.torvinex.wolf.config.NotificationPref.UPGRADE_REMINDERS)
+                    else if(val4 == com.torvinex.wolf.config.NotificationPref.StonesNotification)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     }
-                    else if(val4 == com.torvinex.wolf.config.NotificationPref.BATTLE_INVITES)
+                    else if(val4 == com.torvinex.wolf.config.NotificationPref.BuildingNotification)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     }

@@ -415,25 +415,25 @@ public sealed partial class PersistenceSerializer : TypeModel
 			// header has already been written by then.
 			switch (resourceType)
 			{
-			case com.torvinex.wolf.config.ResourceType.Coins:
+			case com.torvinex.wolf.config.ResourceType.NA:
 				ProtoWriter.WriteInt32(0, writer);
 				break;
 			default:
-				if (resourceType != com.torvinex.wolf.config.ResourceType.Cash)
+				if (resourceType != com.torvinex.wolf.config.ResourceType.Premium)
 				{
-					if (resourceType != com.torvinex.wolf.config.ResourceType.Bombs)
+					if (resourceType != com.torvinex.wolf.config.ResourceType.Stones)
 					{
-						if (resourceType != com.torvinex.wolf.config.ResourceType.Shields)
+						if (resourceType != com.torvinex.wolf.config.ResourceType.Honour)
 						{
-							if (resourceType != com.torvinex.wolf.config.ResourceType.StoveTime)
+							if (resourceType != com.torvinex.wolf.config.ResourceType.Gold)
 							{
-								if (resourceType != com.torvinex.wolf.config.ResourceType.Food)
+								if (resourceType != com.torvinex.wolf.config.ResourceType.Onyx)
 								{
-									if (resourceType != com.torvinex.wolf.config.ResourceType.VillageHonor)
+									if (resourceType != com.torvinex.wolf.config.ResourceType.ContestPoints)
 									{
-										if (resourceType != com.torvinex.wolf.config.ResourceType.HeroHonor)
+										if (resourceType != com.torvinex.wolf.config.ResourceType.Morale)
 										{
-											if (resourceType != com.torvinex.wolf.config.ResourceType.ArcanePower)
+											if (resourceType != com.torvinex.wolf.config.ResourceType.Custom)
 											{
 												ProtoWriter.ThrowEnumException(writer, resourceType);
 											}
@@ -477,7 +477,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoWriter.WriteInt32(2, writer);
 				}
 				break;
-			case com.torvinex.wolf.config.ResourceType.Gems:
+			case com.torvinex.wolf.config.ResourceType.Platinum:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
 			}
@@ -565,7 +565,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				switch (value)
 				{
 				case 0:
-					resourceType = com.torvinex.wolf.config.ResourceType.Coins;
+					resourceType = com.torvinex.wolf.config.ResourceType.NA;
 					break;
 				default:
 					if (value != 2)
@@ -590,46 +590,46 @@ public sealed partial class PersistenceSerializer : TypeModel
 												}
 												else
 												{
-													resourceType = com.torvinex.wolf.config.ResourceType.ArcanePower;
+													resourceType = com.torvinex.wolf.config.ResourceType.Custom;
 												}
 											}
 											else
 											{
-												resourceType = com.torvinex.wolf.config.ResourceType.HeroHonor;
+												resourceType = com.torvinex.wolf.config.ResourceType.Morale;
 											}
 										}
 										else
 										{
-											resourceType = com.torvinex.wolf.config.ResourceType.VillageHonor;
+											resourceType = com.torvinex.wolf.config.ResourceType.ContestPoints;
 										}
 									}
 									else
 									{
-										resourceType = com.torvinex.wolf.config.ResourceType.Food;
+										resourceType = com.torvinex.wolf.config.ResourceType.Onyx;
 									}
 								}
 								else
 								{
-									resourceType = com.torvinex.wolf.config.ResourceType.StoveTime;
+									resourceType = com.torvinex.wolf.config.ResourceType.Gold;
 								}
 							}
 							else
 							{
-								resourceType = com.torvinex.wolf.config.ResourceType.Shields;
+								resourceType = com.torvinex.wolf.config.ResourceType.Honour;
 							}
 						}
 						else
 						{
-							resourceType = com.torvinex.wolf.config.ResourceType.Bombs;
+							resourceType = com.torvinex.wolf.config.ResourceType.Stones;
 						}
 					}
 					else
 					{
-						resourceType = com.torvinex.wolf.config.ResourceType.Cash;
+						resourceType = com.torvinex.wolf.config.ResourceType.Premium;
 					}
 					break;
 				case 1:
-					resourceType = com.torvinex.wolf.config.ResourceType.Gems;
+					resourceType = com.torvinex.wolf.config.ResourceType.Platinum;
 					break;
 				}
 				target.resourceType = resourceType;

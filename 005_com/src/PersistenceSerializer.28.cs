@@ -258,16 +258,16 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// the enum, makes the writer throw instead of putting an unknown number on the wire.
 		switch (resource)
 		{
-		case global::com.torvinex.wolf.config.ResourceType.CrystalInterest:
-		case global::com.torvinex.wolf.config.ResourceType.Gems:
-		case global::com.torvinex.wolf.config.ResourceType.HonorLancer:
-		case global::com.torvinex.wolf.config.ResourceType.HonorNorseman:
-		case global::com.torvinex.wolf.config.ResourceType.HonorPaladin:
-		case global::com.torvinex.wolf.config.ResourceType.HonorShock:
-		case global::com.torvinex.wolf.config.ResourceType.HonorVanguard:
-		case global::com.torvinex.wolf.config.ResourceType.Metal:
-		case global::com.torvinex.wolf.config.ResourceType.MetalInterest:
-		case global::com.torvinex.wolf.config.ResourceType.Renown:
+		case global::com.torvinex.wolf.config.ResourceType.NA:
+		case global::com.torvinex.wolf.config.ResourceType.Platinum:
+		case global::com.torvinex.wolf.config.ResourceType.Premium:
+		case global::com.torvinex.wolf.config.ResourceType.Stones:
+		case global::com.torvinex.wolf.config.ResourceType.Honour:
+		case global::com.torvinex.wolf.config.ResourceType.Gold:
+		case global::com.torvinex.wolf.config.ResourceType.Onyx:
+		case global::com.torvinex.wolf.config.ResourceType.ContestPoints:
+		case global::com.torvinex.wolf.config.ResourceType.Morale:
+		case global::com.torvinex.wolf.config.ResourceType.Custom:
 			ProtoWriter.WriteInt32((int)resource, b);
 			break;
 		default:
@@ -323,34 +323,34 @@ public sealed partial class PersistenceSerializer : TypeModel
 				switch (num2)
 				{
 				case 0:
-					resource = global::com.torvinex.wolf.config.ResourceType.CrystalInterest;
+					resource = global::com.torvinex.wolf.config.ResourceType.NA;
 					break;
 				case 1:
-					resource = global::com.torvinex.wolf.config.ResourceType.Gems;
+					resource = global::com.torvinex.wolf.config.ResourceType.Platinum;
 					break;
 				case 2:
-					resource = global::com.torvinex.wolf.config.ResourceType.HonorLancer;
+					resource = global::com.torvinex.wolf.config.ResourceType.Premium;
 					break;
 				case 3:
-					resource = global::com.torvinex.wolf.config.ResourceType.HonorNorseman;
+					resource = global::com.torvinex.wolf.config.ResourceType.Stones;
 					break;
 				case 4:
-					resource = global::com.torvinex.wolf.config.ResourceType.HonorPaladin;
+					resource = global::com.torvinex.wolf.config.ResourceType.Honour;
 					break;
 				case 5:
-					resource = global::com.torvinex.wolf.config.ResourceType.HonorShock;
+					resource = global::com.torvinex.wolf.config.ResourceType.Gold;
 					break;
 				case 6:
-					resource = global::com.torvinex.wolf.config.ResourceType.HonorVanguard;
+					resource = global::com.torvinex.wolf.config.ResourceType.Onyx;
 					break;
 				case 7:
-					resource = global::com.torvinex.wolf.config.ResourceType.Metal;
+					resource = global::com.torvinex.wolf.config.ResourceType.ContestPoints;
 					break;
 				case 8:
-					resource = global::com.torvinex.wolf.config.ResourceType.MetalInterest;
+					resource = global::com.torvinex.wolf.config.ResourceType.Morale;
 					break;
 				case 9:
-					resource = global::com.torvinex.wolf.config.ResourceType.Renown;
+					resource = global::com.torvinex.wolf.config.ResourceType.Custom;
 					break;
 				default:
 					// An unknown number throws here instead of being kept as extension data. A new

@@ -340,64 +340,64 @@ public sealed partial class PersistenceSerializer : TypeModel
     // value decodes as another type or throws.
     switch (type)
     {
-      case LeaderboardType.ALLIANCE:
+      case LeaderboardType.AllianceTitanMasteryDeprecated:
         ProtoWriter.WriteInt32(12, writer);
         break;
-      case LeaderboardType.ALLIANCE_KINGDOM:
+      case LeaderboardType.LeaderboardEvent:
         ProtoWriter.WriteInt32(13, writer);
         break;
-      case LeaderboardType.ALLIANCE_USER:
+      case LeaderboardType.ArenaSeason:
         ProtoWriter.WriteInt32(14, writer);
         break;
-      case LeaderboardType.ALLIANCE_WAR:
+      case LeaderboardType.ArenaHonour:
         ProtoWriter.WriteInt32(15, writer);
         break;
-      case LeaderboardType.GLOBAL_ALL:
+      case LeaderboardType.UnknownLeaderboard:
         ProtoWriter.WriteInt32(0, writer);
         break;
-      case LeaderboardType.GLOBAL_ALL_USER:
+      case LeaderboardType.PlayerHonour:
         ProtoWriter.WriteInt32(1, writer);
         break;
-      case LeaderboardType.GLOBAL_SCORE_USER:
+      case LeaderboardType.AllianceRank:
         ProtoWriter.WriteInt32(2, writer);
         break;
-      case LeaderboardType.GLOBAL_TROPHIES_USER:
+      case LeaderboardType.DailyPlatinum:
         ProtoWriter.WriteInt32(3, writer);
         break;
-      case LeaderboardType.GLOBAL_CP_USER:
+      case LeaderboardType.DailyPlatinumYesterday:
         ProtoWriter.WriteInt32(4, writer);
         break;
-      case LeaderboardType.GLOBAL_AVERAGE_CP_USER:
+      case LeaderboardType.AllianceWarsWon:
         ProtoWriter.WriteInt32(5, writer);
         break;
-      case LeaderboardType.KINGDOM:
+      case LeaderboardType.RelicDonations:
         ProtoWriter.WriteInt32(16, writer);
         break;
-      case LeaderboardType.KINGDOM_ALL:
+      case LeaderboardType.PlayerTitanCollection:
         ProtoWriter.WriteInt32(17, writer);
         break;
-      case LeaderboardType.KINGDOM_SCORE_USER:
+      case LeaderboardType.AllianceTitanCollection:
         ProtoWriter.WriteInt32(18, writer);
         break;
-      case LeaderboardType.KINGDOM_TROPHIES_USER:
+      case LeaderboardType.UnusedLeaderboard19:
         ProtoWriter.WriteInt32(19, writer);
         break;
-      case LeaderboardType.KINGDOM_CP_USER:
+      case LeaderboardType.UnusedLeaderboard20:
         ProtoWriter.WriteInt32(20, writer);
         break;
-      case LeaderboardType.KINGDOM_MIGRATED_USER:
+      case LeaderboardType.PlayerTitanMasteryDeprecated:
         ProtoWriter.WriteInt32(6, writer);
         break;
-      case LeaderboardType.KINGDOM_EXODUS_USER:
+      case LeaderboardType.EliteLeaderboard:
         ProtoWriter.WriteInt32(7, writer);
         break;
-      case LeaderboardType.KINGDOM_WAR_USER:
+      case LeaderboardType.EliteLeaderboardByStreak:
         ProtoWriter.WriteInt32(8, writer);
         break;
-      case LeaderboardType.KINGDOM_LAND_GRAB_EVENT_USER:
+      case LeaderboardType.EliteLeaderboardAllTime:
         ProtoWriter.WriteInt32(9, writer);
         break;
-      case LeaderboardType.ARENA_USER:
+      case LeaderboardType.EliteLeaderboardByStreakAllTime:
         ProtoWriter.WriteInt32(10, writer);
         break;
       // An enum value with no wire number throws here, after the header for field 1 has already
@@ -442,64 +442,64 @@ public sealed partial class PersistenceSerializer : TypeModel
           switch (typeValue)
           {
             case 0:
-              leaderboardType = LeaderboardType.GLOBAL_ALL;
+              leaderboardType = LeaderboardType.UnknownLeaderboard;
               break;
             case 1:
-              leaderboardType = LeaderboardType.GLOBAL_ALL_USER;
+              leaderboardType = LeaderboardType.PlayerHonour;
               break;
             case 2:
-              leaderboardType = LeaderboardType.GLOBAL_SCORE_USER;
+              leaderboardType = LeaderboardType.AllianceRank;
               break;
             case 3:
-              leaderboardType = LeaderboardType.GLOBAL_TROPHIES_USER;
+              leaderboardType = LeaderboardType.DailyPlatinum;
               break;
             case 4:
-              leaderboardType = LeaderboardType.GLOBAL_CP_USER;
+              leaderboardType = LeaderboardType.DailyPlatinumYesterday;
               break;
             case 5:
-              leaderboardType = LeaderboardType.GLOBAL_AVERAGE_CP_USER;
+              leaderboardType = LeaderboardType.AllianceWarsWon;
               break;
             case 6:
-              leaderboardType = LeaderboardType.KINGDOM_MIGRATED_USER;
+              leaderboardType = LeaderboardType.PlayerTitanMasteryDeprecated;
               break;
             case 7:
-              leaderboardType = LeaderboardType.KINGDOM_EXODUS_USER;
+              leaderboardType = LeaderboardType.EliteLeaderboard;
               break;
             case 8:
-              leaderboardType = LeaderboardType.KINGDOM_WAR_USER;
+              leaderboardType = LeaderboardType.EliteLeaderboardByStreak;
               break;
             case 9:
-              leaderboardType = LeaderboardType.KINGDOM_LAND_GRAB_EVENT_USER;
+              leaderboardType = LeaderboardType.EliteLeaderboardAllTime;
               break;
             case 10:
-              leaderboardType = LeaderboardType.ARENA_USER;
+              leaderboardType = LeaderboardType.EliteLeaderboardByStreakAllTime;
               break;
             case 12:
-              leaderboardType = LeaderboardType.ALLIANCE;
+              leaderboardType = LeaderboardType.AllianceTitanMasteryDeprecated;
               break;
             case 13:
-              leaderboardType = LeaderboardType.ALLIANCE_KINGDOM;
+              leaderboardType = LeaderboardType.LeaderboardEvent;
               break;
             case 14:
-              leaderboardType = LeaderboardType.ALLIANCE_USER;
+              leaderboardType = LeaderboardType.ArenaSeason;
               break;
             case 15:
-              leaderboardType = LeaderboardType.ALLIANCE_WAR;
+              leaderboardType = LeaderboardType.ArenaHonour;
               break;
             case 16:
-              leaderboardType = LeaderboardType.KINGDOM;
+              leaderboardType = LeaderboardType.RelicDonations;
               break;
             case 17:
-              leaderboardType = LeaderboardType.KINGDOM_ALL;
+              leaderboardType = LeaderboardType.PlayerTitanCollection;
               break;
             case 18:
-              leaderboardType = LeaderboardType.KINGDOM_SCORE_USER;
+              leaderboardType = LeaderboardType.AllianceTitanCollection;
               break;
             case 19:
-              leaderboardType = LeaderboardType.KINGDOM_TROPHIES_USER;
+              leaderboardType = LeaderboardType.UnusedLeaderboard19;
               break;
             case 20:
-              leaderboardType = LeaderboardType.KINGDOM_CP_USER;
+              leaderboardType = LeaderboardType.UnusedLeaderboard20;
               break;
             default:
               reader.ThrowEnumException(typeof (LeaderboardType), typeValue);

@@ -402,25 +402,25 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 switch (pref)
                 {
-                    case com.torvinex.wolf.config.NotificationPref.TaskExpiration:
+                    case com.torvinex.wolf.config.NotificationPref.NotificationPrefUnknown:
                         global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         break;
-                    case com.torvinex.wolf.config.NotificationPref.TaskPoll:
+                    case com.torvinex.wolf.config.NotificationPref.DefenceNotification:
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
-                    case com.torvinex.wolf.config.NotificationPref.TaskRallyPointAssault:
+                    case com.torvinex.wolf.config.NotificationPref.AllianceNotification:
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
-                    case com.torvinex.wolf.config.NotificationPref.TaskRallyPointDefend:
+                    case com.torvinex.wolf.config.NotificationPref.OneToOneNotification:
                         global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
-                    case com.torvinex.wolf.config.NotificationPref.TaskRallyPointInternalCR:
+                    case com.torvinex.wolf.config.NotificationPref.PromotionNotification:
                         global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                         break;
-                    case com.torvinex.wolf.config.NotificationPref.TaskVoting:
+                    case com.torvinex.wolf.config.NotificationPref.StonesNotification:
                         global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                         break;
-                    case com.torvinex.wolf.config.NotificationPref.TaskMovementUpdate:
+                    case com.torvinex.wolf.config.NotificationPref.BuildingNotification:
                         global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                         break;
                     default:
@@ -468,25 +468,25 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         switch (value)
                         {
                             case 0:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskExpiration;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.NotificationPrefUnknown;
                                 break;
                             case 1:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskPoll;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.DefenceNotification;
                                 break;
                             case 2:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskRallyPointAssault;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.AllianceNotification;
                                 break;
                             case 3:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskRallyPointDefend;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.OneToOneNotification;
                                 break;
                             case 4:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskRallyPointInternalCR;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.PromotionNotification;
                                 break;
                             case 5:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskVoting;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.StonesNotification;
                                 break;
                             case 6:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskMovementUpdate;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.BuildingNotification;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(com.torvinex.wolf.config.NotificationPref), value);
@@ -508,25 +508,25 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         switch (value)
                         {
                             case 0:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskExpiration;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.NotificationPrefUnknown;
                                 break;
                             case 1:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskPoll;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.DefenceNotification;
                                 break;
                             case 2:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskRallyPointAssault;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.AllianceNotification;
                                 break;
                             case 3:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskRallyPointDefend;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.OneToOneNotification;
                                 break;
                             case 4:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskRallyPointInternalCR;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.PromotionNotification;
                                 break;
                             case 5:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskVoting;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.StonesNotification;
                                 break;
                             case 6:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskMovementUpdate;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.BuildingNotification;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(com.torvinex.wolf.config.NotificationPref), value);

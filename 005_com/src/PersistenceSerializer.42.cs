@@ -419,18 +419,18 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		com.torvinex.wolf.commands.SystemMessageTO.Scope scope = instance.scope;
 		// NORMAL is omitted as the default. Any other scope gets header byte 32 (field 4 << 3 |
 		// varint 0) followed by its number, for example 34 for REWARD as 32, 2.
-		if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.NORMAL)
+		if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.Prompt)
 		{
 			ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-			if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.NORMAL)
+			if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.Prompt)
 			{
-				if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.SCHEDULED)
+				if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.Toast)
 				{
-					if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.REWARD)
+					if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused2)
 					{
-						if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.INVITATION)
+						if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused3)
 						{
-							if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.CLIDE_DONATION_REQ)
+							if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused4)
 							{
 								ProtoWriter.ThrowEnumException(dest, scope);
 							}
@@ -536,27 +536,27 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 									}
 									else
 									{
-										scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.CLIDE_DONATION_REQ;
+										scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused4;
 									}
 								}
 								else
 								{
-									scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.INVITATION;
+									scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused3;
 								}
 							}
 							else
 							{
-								scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.REWARD;
+								scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused2;
 							}
 						}
 						else
 						{
-							scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.SCHEDULED;
+							scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.Toast;
 						}
 					}
 					else
 					{
-						scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.NORMAL;
+						scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.Prompt;
 					}
 					envelopeOwner3.scope = scope;
 					continue;
@@ -582,15 +582,15 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		// This form writes its own field-1 header and is used when a Scope is serialized on its
 		// own. Inside SystemMessageTO the scope is written as field 4 instead.
 		ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-		if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.NORMAL)
+		if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.Prompt)
 		{
-			if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.SCHEDULED)
+			if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.Toast)
 			{
-				if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.REWARD)
+				if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused2)
 				{
-					if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.INVITATION)
+					if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused3)
 					{
-						if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.CLIDE_DONATION_REQ)
+						if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused4)
 						{
 							ProtoWriter.ThrowEnumException(dest, value);
 						}
@@ -627,19 +627,19 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		switch (num)
 		{
 			case 0:
-				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.NORMAL;
+				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.Prompt;
 				break;
 			case 1:
-				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.SCHEDULED;
+				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.Toast;
 				break;
 			case 2:
-				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.REWARD;
+				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused2;
 				break;
 			case 3:
-				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.INVITATION;
+				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused3;
 				break;
 			case 4:
-				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.CLIDE_DONATION_REQ;
+				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused4;
 				break;
 			default:
 				source.ThrowEnumException(typeof(com.torvinex.wolf.commands.SystemMessageTO.Scope), num);

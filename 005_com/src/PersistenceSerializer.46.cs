@@ -252,15 +252,15 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			}
 		}
 		ManaBarMode manaBars = obj.manaBar;
-		if(manaBars != global::com.torvinex.wolf.config.ManaBarMode.Always)
+		if(manaBars != global::com.torvinex.wolf.config.ManaBarMode.None)
 		{
 			ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
 			ManaBarMode oen0 = manaBars;
-			if(oen0 == global::com.torvinex.wolf.config.ManaBarMode.Always)
+			if(oen0 == global::com.torvinex.wolf.config.ManaBarMode.None)
 			{
 				ProtoWriter.WriteInt32(1, dest);
 			}
-			else if(oen0 == global::com.torvinex.wolf.config.ManaBarMode.Bar)
+			else if(oen0 == global::com.torvinex.wolf.config.ManaBarMode.FullWhenReady)
 			{
 				ProtoWriter.WriteInt32(2, dest);
 			}

@@ -500,60 +500,60 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		var tmp8 = value.perkModifierType;
 		// PERK_MODIFIER_NONE is the default and is skipped. The other members map to fixed wire
 		// numbers 1 to 16.
-		if (tmp8 != com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_NONE)
+		if (tmp8 != com.torvinex.wolf.config.PerkModifierType.Unassigned)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
 			switch (tmp8)
 			{
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_NONE:
+			case com.torvinex.wolf.config.PerkModifierType.Unassigned:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_BUILDING_CONSTRUCTION_TIME:
+			case com.torvinex.wolf.config.PerkModifierType.OffensiveGoldBonus:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_BUILDING_UPGRADE_TIME:
+			case com.torvinex.wolf.config.PerkModifierType.DefensiveHpMultiplier:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_RESEARCH_TIME:
+			case com.torvinex.wolf.config.PerkModifierType.AllianceMemberCapAdd:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_TROOP_TRAINING_TIME:
+			case com.torvinex.wolf.config.PerkModifierType.AllianceLordCapAdd:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_ACADEMY_TRAINING_TIME:
+			case com.torvinex.wolf.config.PerkModifierType.AllianceTreasurerCapAdd:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_DARK_TRAINING_TIME:
+			case com.torvinex.wolf.config.PerkModifierType.AllianceChampionCapAdd:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_MARCH_SPEED:
+			case com.torvinex.wolf.config.PerkModifierType.AllianceDefenderCapAdd:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_LANDMARK_DEFENSE_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.HarvestGoldBonus:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_TROOP_ATTACK_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.OffensivePlatinumBonus:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_TROOP_DEFENSE_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.AllianceSquireCapAdd:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_TROOP_HITPOINT_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.AllianceMaxPortalLevel:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_ACADEMY_ATTACK_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.DailyElementBonusMana:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_ACADEMY_DEFENSE_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.ExtraOffensiveSquad:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)13, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_ACADEMY_HITPOINT_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.ExtraDefensiveSquad:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)14, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_DARK_ATTACK_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.EventCurrencyBonus:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)15, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_DARK_DEFENSE_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.DefensiveHpMultiplierNonAlliance:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)16, dest);
 				break;
 			// An enum value with no wire number throws, so unknown modifiers never reach the

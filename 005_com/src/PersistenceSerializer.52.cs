@@ -354,20 +354,20 @@ source);
         }
         global::com.torvinex.wolf.config.SquadPathfinderMode val1 = instance.pathFindingStrategy;
         // DEFAULT is omitted, so only the other members reach the switch below.
-        if (val1 != global::com.torvinex.wolf.config.SquadPathfinderMode.DEFAULT) 
+        if (val1 != global::com.torvinex.wolf.config.SquadPathfinderMode.Solo) 
         {
             ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
             // Enum members map to fixed wire numbers starting at 1, independent of their numeric
             // values in C#. Changing these numbers breaks the wire format, and any value outside
             // the listed members throws instead of being written.
             switch(val1) {
-                case global::com.torvinex.wolf.config.SquadPathfinderMode.DEFAULT:
+                case global::com.torvinex.wolf.config.SquadPathfinderMode.Solo:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::com.torvinex.wolf.config.SquadPathfinderMode.FOLLOW_LEADER:
+                case global::com.torvinex.wolf.config.SquadPathfinderMode.SameTarget:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
-                case global::com.torvinex.wolf.config.SquadPathfinderMode.FOLLOW_PACK:
+                case global::com.torvinex.wolf.config.SquadPathfinderMode.FormationMarching:
                     ProtoWriter.WriteInt32(3, dest);
                     break;
                 default:
@@ -378,14 +378,14 @@ source);
         global::com.torvinex.wolf.config.SquadPositionMode val2 = instance.selfPositionMode;
         // SquadPositionMode follows the same scheme, with only DEFAULT (1) and FOLLOW_PACK (2) on
         // the wire.
-        if (val2 != global::com.torvinex.wolf.config.SquadPositionMode.DEFAULT) 
+        if (val2 != global::com.torvinex.wolf.config.SquadPositionMode.Average) 
         {
             ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
             switch(val2) {
-                case global::com.torvinex.wolf.config.SquadPositionMode.DEFAULT:
+                case global::com.torvinex.wolf.config.SquadPositionMode.Average:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::com.torvinex.wolf.config.SquadPositionMode.FOLLOW_PACK:
+                case global::com.torvinex.wolf.config.SquadPositionMode.Pathfind:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
                 default:
@@ -535,13 +535,13 @@ source);
                     int val17 = source.ReadInt32();
                     switch(val17) {
                         case 1:
-                            val16.pathFindingStrategy = global::com.torvinex.wolf.config.SquadPathfinderMode.DEFAULT;
+                            val16.pathFindingStrategy = global::com.torvinex.wolf.config.SquadPathfinderMode.Solo;
                             break;
                         case 2:
-                            val16.pathFindingStrategy = global::com.torvinex.wolf.config.SquadPathfinderMode.FOLLOW_LEADER;
+                            val16.pathFindingStrategy = global::com.torvinex.wolf.config.SquadPathfinderMode.SameTarget;
                             break;
                         case 3:
-                            val16.pathFindingStrategy = global::com.torvinex.wolf.config.SquadPathfinderMode.FOLLOW_PACK;
+                            val16.pathFindingStrategy = global::com.torvinex.wolf.config.SquadPathfinderMode.FormationMarching;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.SquadPathfinderMode), val17);
@@ -557,10 +557,10 @@ source);
                     int val19 = source.ReadInt32();
                     switch(val19) {
                         case 1:
-                            val18.selfPositionMode = global::com.torvinex.wolf.config.SquadPositionMode.DEFAULT;
+                            val18.selfPositionMode = global::com.torvinex.wolf.config.SquadPositionMode.Average;
                             break;
                         case 2:
-                            val18.selfPositionMode = global::com.torvinex.wolf.config.SquadPositionMode.FOLLOW_PACK;
+                            val18.selfPositionMode = global::com.torvinex.wolf.config.SquadPositionMode.Pathfind;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.SquadPositionMode), val19);

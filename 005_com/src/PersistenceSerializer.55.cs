@@ -189,55 +189,55 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     // members need a case here, or their values throw on read.
                     switch (sourceTypeValue) {
                         case 0:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.P;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.UnknownRewardSourceType;
                             break;
                         case 1:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.A;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.Chest;
                             break;
                         case 2:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.B;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.IAP;
                             break;
                         case 3:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.C;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.Admin;
                             break;
                         case 4:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.D;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.AllianceWarReward;
                             break;
                         case 5:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.E;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.PersonalTournamentReward;
                             break;
                         case 6:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.F;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.KingdomLeagueReward;
                             break;
                         case 7:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.G;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.EliteModeReward;
                             break;
                         case 8:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.I;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.CampaignReward;
                             break;
                         case 9:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.J;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.Quest;
                             break;
                         case 10:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.K;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.AllianceProjectDonation;
                             break;
                         case 11:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.L;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.TroopDonation;
                             break;
                         case 12:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.M;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.PromoCode;
                             break;
                         case 13:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.N;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.DailyReward;
                             break;
                         case 14:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.O;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.DailyCampaign;
                             break;
                         case 15:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.Q;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.LiveLeaderboardEvent;
                             break;
                         case 16:
-                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.R;
+                            rewardSourceType = com.torvinex.wolf.config.RewardSourceType.LiveTotaliserEvent;
                             break;
                         default:
                             // Any wire value outside 0 to 16 throws here, so the loop never goes

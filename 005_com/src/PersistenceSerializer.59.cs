@@ -452,26 +452,26 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		global::com.torvinex.wolf.config.ScreenShakeScale shakeScale = obj.destroyedShake;
 		// MEDIUM is the value left off the wire. A reader must map a missing field 9 to MEDIUM,
 		// not to wire value 0, which is NONE.
-		if(shakeScale != global::com.torvinex.wolf.config.ScreenShakeScale.MEDIUM) {
+		if(shakeScale != global::com.torvinex.wolf.config.ScreenShakeScale.AutoShake) {
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
 			global::com.torvinex.wolf.config.ScreenShakeScale screenShakeScale = shakeScale;
-			if(screenShakeScale == global::com.torvinex.wolf.config.ScreenShakeScale.NONE) {
+			if(screenShakeScale == global::com.torvinex.wolf.config.ScreenShakeScale.NoScreenShake) {
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 			}
 			else {
-				if(screenShakeScale == global::com.torvinex.wolf.config.ScreenShakeScale.MEDIUM) {
+				if(screenShakeScale == global::com.torvinex.wolf.config.ScreenShakeScale.AutoShake) {
 					global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				}
 				else {
-					if(screenShakeScale == global::com.torvinex.wolf.config.ScreenShakeScale.LIGHT) {
+					if(screenShakeScale == global::com.torvinex.wolf.config.ScreenShakeScale.LowShake) {
 						global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 					}
 					else {
-						if(screenShakeScale == global::com.torvinex.wolf.config.ScreenShakeScale.HEAVY) {
+						if(screenShakeScale == global::com.torvinex.wolf.config.ScreenShakeScale.MidShake) {
 							global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 						}
 						else {
-							if(screenShakeScale == global::com.torvinex.wolf.config.ScreenShakeScale.HEAVIER) {
+							if(screenShakeScale == global::com.torvinex.wolf.config.ScreenShakeScale.HighShake) {
 								global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 							}
 							else {

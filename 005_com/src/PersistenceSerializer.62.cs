@@ -171,32 +171,32 @@ public sealed partial class PersistenceSerializer : TypeModel
 				int raw = source.ReadInt32();
 				com.torvinex.wolf.config.ResourceType productionResource;
 				if (raw == 0) {
-					productionResource = com.torvinex.wolf.config.ResourceType.GOLD;
+					productionResource = com.torvinex.wolf.config.ResourceType.NA;
 				} else if (raw == 1) {
-					productionResource = com.torvinex.wolf.config.ResourceType.FOOD;
+					productionResource = com.torvinex.wolf.config.ResourceType.Platinum;
 				} else if (raw == 2) {
-					productionResource = com.torvinex.wolf.config.ResourceType.WOOD;
+					productionResource = com.torvinex.wolf.config.ResourceType.Premium;
 				} else if (raw == 3) {
-					productionResource = com.torvinex.wolf.config.ResourceType.COIN;
+					productionResource = com.torvinex.wolf.config.ResourceType.Stones;
 				} else if (raw == 4) {
-					productionResource = com.torvinex.wolf.config.ResourceType.STONE;
+					productionResource = com.torvinex.wolf.config.ResourceType.Honour;
 				} else if (raw == 5) {
-					productionResource = com.torvinex.wolf.config.ResourceType.BATTLE_PASS_POINT;
+					productionResource = com.torvinex.wolf.config.ResourceType.Gold;
 				} else if (raw == 6) {
-					productionResource = com.torvinex.wolf.config.ResourceType.FAITH_POINT;
+					productionResource = com.torvinex.wolf.config.ResourceType.Onyx;
 				} else if (raw == 7) {
-					productionResource = com.torvinex.wolf.config.ResourceType.CRYSTAL;
+					productionResource = com.torvinex.wolf.config.ResourceType.ContestPoints;
 				} else if (raw == 8) {
-					productionResource = com.torvinex.wolf.config.ResourceType.AMBER;
+					productionResource = com.torvinex.wolf.config.ResourceType.Morale;
 				} else if (raw == 9) {
-					productionResource = com.torvinex.wolf.config.ResourceType.BLUE_GEM;
+					productionResource = com.torvinex.wolf.config.ResourceType.Custom;
 				} else {
 					// Any number outside 0 to 9 is rejected here instead of being cast to an
 					// undefined enum value.
 					source.ThrowEnumException(typeof(com.torvinex.wolf.config.ResourceType), raw);
 					// This line is never reached, because ThrowEnumException throws. The
 					// assignment only satisfies C#'s definite-assignment check.
-					productionResource = com.torvinex.wolf.config.ResourceType.GOLD;
+					productionResource = com.torvinex.wolf.config.ResourceType.NA;
 				}
 				value.productionResource = productionResource;
 				continue;

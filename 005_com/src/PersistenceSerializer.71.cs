@@ -19,16 +19,16 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 // new member must get a new number here and in Read.
                 switch(val)
                 {
-                    case global::com.torvinex.wolf.config.TitanElementType.Fire: ProtoWriter.WriteInt32(0, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Water: ProtoWriter.WriteInt32(1, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Earth: ProtoWriter.WriteInt32(2, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Air: ProtoWriter.WriteInt32(3, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Lightning: ProtoWriter.WriteInt32(4, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Ice: ProtoWriter.WriteInt32(5, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Sun: ProtoWriter.WriteInt32(6, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Moon: ProtoWriter.WriteInt32(7, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Snow: ProtoWriter.WriteInt32(8, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Magnets: ProtoWriter.WriteInt32(9, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementFire: ProtoWriter.WriteInt32(0, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementIce: ProtoWriter.WriteInt32(1, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementLightning: ProtoWriter.WriteInt32(2, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementNature: ProtoWriter.WriteInt32(3, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementDeath: ProtoWriter.WriteInt32(4, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementWildcard: ProtoWriter.WriteInt32(5, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementPrism: ProtoWriter.WriteInt32(6, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementChaos: ProtoWriter.WriteInt32(7, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.GriffinCoreFire: ProtoWriter.WriteInt32(8, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.GriffinCoreIce: ProtoWriter.WriteInt32(9, dest); break;
                     default: ProtoWriter.ThrowEnumException(dest, val); break;
                 }
             }
@@ -64,16 +64,16 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     // The enum is read into the method-wide local and then stored. If field 1
                     // appears twice, the last occurrence wins.
                     case 1: int enumValue; if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.ElementSpriteByTypeTO(), source); switch(enumValue = source.ReadInt32()) {
-                        case 0: val = global::com.torvinex.wolf.config.TitanElementType.Fire; break;
-                        case 1: val = global::com.torvinex.wolf.config.TitanElementType.Water; break;
-                        case 2: val = global::com.torvinex.wolf.config.TitanElementType.Earth; break;
-                        case 3: val = global::com.torvinex.wolf.config.TitanElementType.Air; break;
-                        case 4: val = global::com.torvinex.wolf.config.TitanElementType.Lightning; break;
-                        case 5: val = global::com.torvinex.wolf.config.TitanElementType.Ice; break;
-                        case 6: val = global::com.torvinex.wolf.config.TitanElementType.Sun; break;
-                        case 7: val = global::com.torvinex.wolf.config.TitanElementType.Moon; break;
-                        case 8: val = global::com.torvinex.wolf.config.TitanElementType.Snow; break;
-                        case 9: val = global::com.torvinex.wolf.config.TitanElementType.Magnets; break;
+                        case 0: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementFire; break;
+                        case 1: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementIce; break;
+                        case 2: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementLightning; break;
+                        case 3: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementNature; break;
+                        case 4: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementDeath; break;
+                        case 5: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementWildcard; break;
+                        case 6: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementPrism; break;
+                        case 7: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementChaos; break;
+                        case 8: val = global::com.torvinex.wolf.config.TitanElementType.GriffinCoreFire; break;
+                        case 9: val = global::com.torvinex.wolf.config.TitanElementType.GriffinCoreIce; break;
                         default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.TitanElementType), enumValue); break;
                     }
                     obj.type = val;
@@ -359,16 +359,16 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 switch(val)
                 {
-                    case global::com.torvinex.wolf.config.TitanElementType.Fire: ProtoWriter.WriteInt32(0, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Water: ProtoWriter.WriteInt32(1, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Earth: ProtoWriter.WriteInt32(2, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Air: ProtoWriter.WriteInt32(3, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Lightning: ProtoWriter.WriteInt32(4, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Ice: ProtoWriter.WriteInt32(5, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Sun: ProtoWriter.WriteInt32(6, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Moon: ProtoWriter.WriteInt32(7, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Snow: ProtoWriter.WriteInt32(8, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Magnets: ProtoWriter.WriteInt32(9, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementFire: ProtoWriter.WriteInt32(0, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementIce: ProtoWriter.WriteInt32(1, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementLightning: ProtoWriter.WriteInt32(2, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementNature: ProtoWriter.WriteInt32(3, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementDeath: ProtoWriter.WriteInt32(4, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementWildcard: ProtoWriter.WriteInt32(5, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementPrism: ProtoWriter.WriteInt32(6, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementChaos: ProtoWriter.WriteInt32(7, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.GriffinCoreFire: ProtoWriter.WriteInt32(8, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.GriffinCoreIce: ProtoWriter.WriteInt32(9, dest); break;
                     default: ProtoWriter.ThrowEnumException(dest, val); break;
                 }
             }
@@ -449,16 +449,16 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     // Reads use the reverse of the Write table; an unlisted number throws rather
                     // than being kept as extension data.
                     case 2: int enumValue; if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EnhanceMaterialTemplateTO(), source); switch(enumValue = source.ReadInt32()) {
-                        case 0: val = global::com.torvinex.wolf.config.TitanElementType.Fire; break;
-                        case 1: val = global::com.torvinex.wolf.config.TitanElementType.Water; break;
-                        case 2: val = global::com.torvinex.wolf.config.TitanElementType.Earth; break;
-                        case 3: val = global::com.torvinex.wolf.config.TitanElementType.Air; break;
-                        case 4: val = global::com.torvinex.wolf.config.TitanElementType.Lightning; break;
-                        case 5: val = global::com.torvinex.wolf.config.TitanElementType.Ice; break;
-                        case 6: val = global::com.torvinex.wolf.config.TitanElementType.Sun; break;
-                        case 7: val = global::com.torvinex.wolf.config.TitanElementType.Moon; break;
-                        case 8: val = global::com.torvinex.wolf.config.TitanElementType.Snow; break;
-                        case 9: val = global::com.torvinex.wolf.config.TitanElementType.Magnets; break;
+                        case 0: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementFire; break;
+                        case 1: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementIce; break;
+                        case 2: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementLightning; break;
+                        case 3: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementNature; break;
+                        case 4: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementDeath; break;
+                        case 5: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementWildcard; break;
+                        case 6: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementPrism; break;
+                        case 7: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementChaos; break;
+                        case 8: val = global::com.torvinex.wolf.config.TitanElementType.GriffinCoreFire; break;
+                        case 9: val = global::com.torvinex.wolf.config.TitanElementType.GriffinCoreIce; break;
                         default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.TitanElementType), enumValue); break;
                     }
                     obj.materialElement = val;

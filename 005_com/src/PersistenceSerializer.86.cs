@@ -17,26 +17,26 @@ public sealed partial class PersistenceSerializer : TypeModel
         int num = source.ReadInt32();
         switch (num)
         {
-            case 0: result = LeaderboardType.INVALID; break;
-            case 1: result = LeaderboardType.Offline; break;
-            case 2: result = LeaderboardType.Online; break;
-            case 3: result = LeaderboardType.Breed; break;
-            case 4: result = LeaderboardType.Team; break;
-            case 5: result = LeaderboardType.Events; break;
-            case 6: result = LeaderboardType.Special1; break;
-            case 7: result = LeaderboardType.Special2; break;
-            case 8: result = LeaderboardType.Special3; break;
-            case 9: result = LeaderboardType.Special4; break;
-            case 10: result = LeaderboardType.EventsThrill; break;
-            case 12: result = LeaderboardType.OnHighSeas; break;
-            case 13: result = LeaderboardType.EventsTimeAttack; break;
-            case 14: result = LeaderboardType.StrongestTeams; break;
-            case 15: result = LeaderboardType.HighestDpsChampion; break;
-            case 16: result = LeaderboardType.MythicGivesWiggler; break;
-            case 17: result = LeaderboardType.FastestToLegendary; break;
-            case 18: result = LeaderboardType.HighestDpsEvent; break;
-            case 19: result = LeaderboardType.DailyEventHighestDps; break;
-            case 20: result = LeaderboardType.WinterJourney; break;
+            case 0: result = LeaderboardType.UnknownLeaderboard; break;
+            case 1: result = LeaderboardType.PlayerHonour; break;
+            case 2: result = LeaderboardType.AllianceRank; break;
+            case 3: result = LeaderboardType.DailyPlatinum; break;
+            case 4: result = LeaderboardType.DailyPlatinumYesterday; break;
+            case 5: result = LeaderboardType.AllianceWarsWon; break;
+            case 6: result = LeaderboardType.PlayerTitanMasteryDeprecated; break;
+            case 7: result = LeaderboardType.EliteLeaderboard; break;
+            case 8: result = LeaderboardType.EliteLeaderboardByStreak; break;
+            case 9: result = LeaderboardType.EliteLeaderboardAllTime; break;
+            case 10: result = LeaderboardType.EliteLeaderboardByStreakAllTime; break;
+            case 12: result = LeaderboardType.AllianceTitanMasteryDeprecated; break;
+            case 13: result = LeaderboardType.LeaderboardEvent; break;
+            case 14: result = LeaderboardType.ArenaSeason; break;
+            case 15: result = LeaderboardType.ArenaHonour; break;
+            case 16: result = LeaderboardType.RelicDonations; break;
+            case 17: result = LeaderboardType.PlayerTitanCollection; break;
+            case 18: result = LeaderboardType.AllianceTitanCollection; break;
+            case 19: result = LeaderboardType.UnusedLeaderboard19; break;
+            case 20: result = LeaderboardType.UnusedLeaderboard20; break;
             default: source.ThrowEnumException(typeof(LeaderboardType), num); break;
         }
         return result;
@@ -232,8 +232,8 @@ public sealed partial class PersistenceSerializer : TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-            case ManaBarMode.Max: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-            case ManaBarMode.Drain: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+            case ManaBarMode.None: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+            case ManaBarMode.FullWhenReady: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
             default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
@@ -246,8 +246,8 @@ public sealed partial class PersistenceSerializer : TypeModel
         int num = source.ReadInt32();
         switch (num)
         {
-            case 1: result = ManaBarMode.Max; break;
-            case 2: result = ManaBarMode.Drain; break;
+            case 1: result = ManaBarMode.None; break;
+            case 2: result = ManaBarMode.FullWhenReady; break;
             default: source.ThrowEnumException(typeof(ManaBarMode), num); break;
         }
         return result;
@@ -386,23 +386,23 @@ public sealed partial class PersistenceSerializer : TypeModel
         if (value.GetType() != typeof(MaterialRequirementTO)) TypeModel.ThrowUnexpectedSubtype(typeof(MaterialRequirementTO), value.GetType());
         // Fire is the default and is wire value 0, so a Fire element is never written. Reading it
         // back depends on a new MaterialRequirementTO starting as Fire.
-        TitanElementType defaultValue0 = TitanElementType.Fire;
+        TitanElementType defaultValue0 = TitanElementType.TitanElementFire;
         TitanElementType val0 = value.materialElement;
         if (val0 != defaultValue0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (val0)
             {
-                case TitanElementType.Fire: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-                case TitanElementType.Forest: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-                case TitanElementType.Water: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-                case TitanElementType.Earth: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
-                case TitanElementType.Wind: ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
-                case TitanElementType.Rock: ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
-                case TitanElementType.Chaos: ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
-                case TitanElementType.Electra: ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
-                case TitanElementType.Future: ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
-                case TitanElementType.Space: ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
+                case TitanElementType.TitanElementFire: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+                case TitanElementType.TitanElementIce: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                case TitanElementType.TitanElementLightning: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                case TitanElementType.TitanElementNature: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+                case TitanElementType.TitanElementDeath: ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
+                case TitanElementType.TitanElementWildcard: ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
+                case TitanElementType.TitanElementPrism: ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
+                case TitanElementType.TitanElementChaos: ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
+                case TitanElementType.GriffinCoreFire: ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
+                case TitanElementType.GriffinCoreIce: ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
                 default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, val0); break;
             }
         }
@@ -429,16 +429,16 @@ public sealed partial class PersistenceSerializer : TypeModel
                     // else throws.
                     switch (local1)
                     {
-                        case 0: result = TitanElementType.Fire; break;
-                        case 1: result = TitanElementType.Forest; break;
-                        case 2: result = TitanElementType.Water; break;
-                        case 3: result = TitanElementType.Earth; break;
-                        case 4: result = TitanElementType.Wind; break;
-                        case 5: result = TitanElementType.Rock; break;
-                        case 6: result = TitanElementType.Chaos; break;
-                        case 7: result = TitanElementType.Electra; break;
-                        case 8: result = TitanElementType.Future; break;
-                        case 9: result = TitanElementType.Space; break;
+                        case 0: result = TitanElementType.TitanElementFire; break;
+                        case 1: result = TitanElementType.TitanElementIce; break;
+                        case 2: result = TitanElementType.TitanElementLightning; break;
+                        case 3: result = TitanElementType.TitanElementNature; break;
+                        case 4: result = TitanElementType.TitanElementDeath; break;
+                        case 5: result = TitanElementType.TitanElementWildcard; break;
+                        case 6: result = TitanElementType.TitanElementPrism; break;
+                        case 7: result = TitanElementType.TitanElementChaos; break;
+                        case 8: result = TitanElementType.GriffinCoreFire; break;
+                        case 9: result = TitanElementType.GriffinCoreIce; break;
                         default: source.ThrowEnumException(typeof(TitanElementType), local1); break;
                     }
                     local0.materialElement = result;

@@ -232,46 +232,46 @@ public sealed partial class PersistenceSerializer : TypeModel {
       // not necessarily the member's underlying value.
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       switch (value) {
-         case NotificationGroup.GENERIC:
+         case NotificationGroup.NotificationGroupUnknown:
             ProtoWriter.WriteInt32(0, dest);
             break;
-         case NotificationGroup.MINING:
+         case NotificationGroup.DefenceWon:
             ProtoWriter.WriteInt32(1, dest);
             break;
-         case NotificationGroup.BUILD:
+         case NotificationGroup.DefenceLost:
             ProtoWriter.WriteInt32(2, dest);
             break;
-         case NotificationGroup.SCIENCE:
+         case NotificationGroup.ChatNotification:
             ProtoWriter.WriteInt32(3, dest);
             break;
-         case NotificationGroup.MERCENARY:
+         case NotificationGroup.WarStarted:
             ProtoWriter.WriteInt32(4, dest);
             break;
-         case NotificationGroup.COMBAT:
+         case NotificationGroup.LocalBuildingComplete:
             ProtoWriter.WriteInt32(5, dest);
             break;
-         case NotificationGroup.DEPLOY:
+         case NotificationGroup.LocalUpgradeComplete:
             ProtoWriter.WriteInt32(6, dest);
             break;
-         case NotificationGroup.LOGISTICS:
+         case NotificationGroup.LocalStonesFull:
             ProtoWriter.WriteInt32(7, dest);
             break;
          // Wire value 8 has no member in either direction, so NotificationGroup numbers are not
          // contiguous. A stored 8 fails in Read with an enum exception instead of mapping to a
          // neighbouring group.
-         case NotificationGroup.NVN:
+         case NotificationGroup.LocalRaidComplete:
             ProtoWriter.WriteInt32(9, dest);
             break;
-         case NotificationGroup.AUCTION:
+         case NotificationGroup.LocalRemindInMins:
             ProtoWriter.WriteInt32(10, dest);
             break;
-         case NotificationGroup.CHAT:
+         case NotificationGroup.LocalRemindAtTime:
             ProtoWriter.WriteInt32(11, dest);
             break;
-         case NotificationGroup.PVP:
+         case NotificationGroup.VipInvite:
             ProtoWriter.WriteInt32(12, dest);
             break;
-         case NotificationGroup.INFORMATION:
+         case NotificationGroup.RewardReceived:
             ProtoWriter.WriteInt32(13, dest);
             break;
          default:
@@ -286,33 +286,33 @@ public sealed partial class PersistenceSerializer : TypeModel {
       // Only the varint value is read here; this method consumes no field header.
       switch (num = source.ReadInt32()) {
          case 0:
-            return NotificationGroup.GENERIC;
+            return NotificationGroup.NotificationGroupUnknown;
          case 1:
-            return NotificationGroup.MINING;
+            return NotificationGroup.DefenceWon;
          case 2:
-            return NotificationGroup.BUILD;
+            return NotificationGroup.DefenceLost;
          case 3:
-            return NotificationGroup.SCIENCE;
+            return NotificationGroup.ChatNotification;
          case 4:
-            return NotificationGroup.MERCENARY;
+            return NotificationGroup.WarStarted;
          case 5:
-            return NotificationGroup.COMBAT;
+            return NotificationGroup.LocalBuildingComplete;
          case 6:
-            return NotificationGroup.DEPLOY;
+            return NotificationGroup.LocalUpgradeComplete;
          case 7:
-            return NotificationGroup.LOGISTICS;
+            return NotificationGroup.LocalStonesFull;
          // This matches the gap on the write side: 7 maps to LOGISTICS and 9 to NVN, while 8 falls
          // to the default branch and throws.
          case 9:
-            return NotificationGroup.NVN;
+            return NotificationGroup.LocalRaidComplete;
          case 10:
-            return NotificationGroup.AUCTION;
+            return NotificationGroup.LocalRemindInMins;
          case 11:
-            return NotificationGroup.CHAT;
+            return NotificationGroup.LocalRemindAtTime;
          case 12:
-            return NotificationGroup.PVP;
+            return NotificationGroup.VipInvite;
          case 13:
-            return NotificationGroup.INFORMATION;
+            return NotificationGroup.RewardReceived;
          default:
             source.ThrowEnumException(typeof(NotificationGroup), num);
             return default(NotificationGroup);
@@ -366,25 +366,25 @@ public sealed partial class PersistenceSerializer : TypeModel {
    private static void Write(NotificationPref value, ProtoWriter dest) {
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       switch (value) {
-         case NotificationPref.JTE_DEFAULT:
+         case NotificationPref.NotificationPrefUnknown:
             ProtoWriter.WriteInt32(0, dest);
             break;
-         case NotificationPref.ONLINE_ONLY:
+         case NotificationPref.DefenceNotification:
             ProtoWriter.WriteInt32(1, dest);
             break;
-         case NotificationPref.ALWAYS:
+         case NotificationPref.AllianceNotification:
             ProtoWriter.WriteInt32(2, dest);
             break;
-         case NotificationPref.OFF:
+         case NotificationPref.OneToOneNotification:
             ProtoWriter.WriteInt32(3, dest);
             break;
-         case NotificationPref.NEVER:
+         case NotificationPref.PromotionNotification:
             ProtoWriter.WriteInt32(4, dest);
             break;
-         case NotificationPref.PUSH_AUTO_OFF:
+         case NotificationPref.StonesNotification:
             ProtoWriter.WriteInt32(5, dest);
             break;
-         case NotificationPref.PUSH_NEVER:
+         case NotificationPref.BuildingNotification:
             ProtoWriter.WriteInt32(6, dest);
             break;
          default:
@@ -396,19 +396,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
       int num;
       switch (num = source.ReadInt32()) {
          case 0:
-            return NotificationPref.JTE_DEFAULT;
+            return NotificationPref.NotificationPrefUnknown;
          case 1:
-            return NotificationPref.ONLINE_ONLY;
+            return NotificationPref.DefenceNotification;
          case 2:
-            return NotificationPref.ALWAYS;
+            return NotificationPref.AllianceNotification;
          case 3:
-            return NotificationPref.OFF;
+            return NotificationPref.OneToOneNotification;
          case 4:
-            return NotificationPref.NEVER;
+            return NotificationPref.PromotionNotification;
          case 5:
-            return NotificationPref.PUSH_AUTO_OFF;
+            return NotificationPref.StonesNotification;
          case 6:
-            return NotificationPref.PUSH_NEVER;
+            return NotificationPref.BuildingNotification;
          default:
             source.ThrowEnumException(typeof(NotificationPref), num);
             return default(NotificationPref);

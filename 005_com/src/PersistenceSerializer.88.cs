@@ -254,7 +254,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         }
         // NONE is not written. A reader that finds no field 1 leaves perkModifier at the value the
         // instance already had.
-        if (instance.perkModifier != global::com.torvinex.wolf.config.PerkModifierType.NONE)
+        if (instance.perkModifier != global::com.torvinex.wolf.config.PerkModifierType.Unassigned)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             // The wire number for each member is spelled out, so it does not depend on the enum's
@@ -262,55 +262,55 @@ public sealed partial class PersistenceSerializer : TypeModel
             // and in both standalone enum methods. Without those cases it throws.
             switch (instance.perkModifier)
             {
-                case global::com.torvinex.wolf.config.PerkModifierType.NONE:
+                case global::com.torvinex.wolf.config.PerkModifierType.Unassigned:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case global::com.torvinex.wolf.config.PerkModifierType.REFLECT_MELEE:
+                case global::com.torvinex.wolf.config.PerkModifierType.OffensiveGoldBonus:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::com.torvinex.wolf.config.PerkModifierType.STUN:
+                case global::com.torvinex.wolf.config.PerkModifierType.DefensiveHpMultiplier:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::com.torvinex.wolf.config.PerkModifierType.LIFESTEAL:
+                case global::com.torvinex.wolf.config.PerkModifierType.AllianceMemberCapAdd:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case global::com.torvinex.wolf.config.PerkModifierType.CRIT:
+                case global::com.torvinex.wolf.config.PerkModifierType.AllianceLordCapAdd:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
-                case global::com.torvinex.wolf.config.PerkModifierType.BLEED:
+                case global::com.torvinex.wolf.config.PerkModifierType.AllianceTreasurerCapAdd:
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
-                case global::com.torvinex.wolf.config.PerkModifierType.IGNORE_ARMOR:
+                case global::com.torvinex.wolf.config.PerkModifierType.AllianceChampionCapAdd:
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     break;
-                case global::com.torvinex.wolf.config.PerkModifierType.COOLDOWN:
+                case global::com.torvinex.wolf.config.PerkModifierType.AllianceDefenderCapAdd:
                     global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                     break;
-                case global::com.torvinex.wolf.config.PerkModifierType.KNOCKBACK:
+                case global::com.torvinex.wolf.config.PerkModifierType.HarvestGoldBonus:
                     global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                     break;
-                case global::com.torvinex.wolf.config.PerkModifierType.DODGE:
+                case global::com.torvinex.wolf.config.PerkModifierType.OffensivePlatinumBonus:
                     global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                     break;
-                case global::com.torvinex.wolf.config.PerkModifierType.RECHARGE_RATE:
+                case global::com.torvinex.wolf.config.PerkModifierType.AllianceSquireCapAdd:
                     global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                     break;
-                case global::com.torvinex.wolf.config.PerkModifierType.RANGE:
+                case global::com.torvinex.wolf.config.PerkModifierType.AllianceMaxPortalLevel:
                     global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
                     break;
-                case global::com.torvinex.wolf.config.PerkModifierType.STACKCOUNT:
+                case global::com.torvinex.wolf.config.PerkModifierType.DailyElementBonusMana:
                     global::ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                     break;
-                case global::com.torvinex.wolf.config.PerkModifierType.DIZZY:
+                case global::com.torvinex.wolf.config.PerkModifierType.ExtraOffensiveSquad:
                     global::ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                     break;
-                case global::com.torvinex.wolf.config.PerkModifierType.POISON:
+                case global::com.torvinex.wolf.config.PerkModifierType.ExtraDefensiveSquad:
                     global::ProtoBuf.ProtoWriter.WriteInt32(14, writer);
                     break;
-                case global::com.torvinex.wolf.config.PerkModifierType.SLOW:
+                case global::com.torvinex.wolf.config.PerkModifierType.EventCurrencyBonus:
                     global::ProtoBuf.ProtoWriter.WriteInt32(15, writer);
                     break;
-                case global::com.torvinex.wolf.config.PerkModifierType.RAMP_UP:
+                case global::com.torvinex.wolf.config.PerkModifierType.DefensiveHpMultiplierNonAlliance:
                     global::ProtoBuf.ProtoWriter.WriteInt32(16, writer);
                     break;
                 default:
@@ -385,55 +385,55 @@ public sealed partial class PersistenceSerializer : TypeModel
                 switch (num2)
                 {
                     case 0:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.NONE;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.Unassigned;
                         break;
                     case 1:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.REFLECT_MELEE;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.OffensiveGoldBonus;
                         break;
                     case 2:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.STUN;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.DefensiveHpMultiplier;
                         break;
                     case 3:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.LIFESTEAL;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.AllianceMemberCapAdd;
                         break;
                     case 4:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.CRIT;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.AllianceLordCapAdd;
                         break;
                     case 5:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.BLEED;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.AllianceTreasurerCapAdd;
                         break;
                     case 6:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.IGNORE_ARMOR;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.AllianceChampionCapAdd;
                         break;
                     case 7:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.COOLDOWN;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.AllianceDefenderCapAdd;
                         break;
                     case 8:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.KNOCKBACK;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.HarvestGoldBonus;
                         break;
                     case 9:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.DODGE;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.OffensivePlatinumBonus;
                         break;
                     case 10:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.RECHARGE_RATE;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.AllianceSquireCapAdd;
                         break;
                     case 11:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.RANGE;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.AllianceMaxPortalLevel;
                         break;
                     case 12:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.STACKCOUNT;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.DailyElementBonusMana;
                         break;
                     case 13:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.DIZZY;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.ExtraOffensiveSquad;
                         break;
                     case 14:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.POISON;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.ExtraDefensiveSquad;
                         break;
                     case 15:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.SLOW;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.EventCurrencyBonus;
                         break;
                     case 16:
-                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.RAMP_UP;
+                        perkModifier = global::com.torvinex.wolf.config.PerkModifierType.DefensiveHpMultiplierNonAlliance;
                         break;
                     default:
                         // ThrowEnumException throws. The assignment on the next line only
@@ -462,55 +462,55 @@ public sealed partial class PersistenceSerializer : TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::com.torvinex.wolf.config.PerkModifierType.NONE:
+            case global::com.torvinex.wolf.config.PerkModifierType.Unassigned:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::com.torvinex.wolf.config.PerkModifierType.REFLECT_MELEE:
+            case global::com.torvinex.wolf.config.PerkModifierType.OffensiveGoldBonus:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
-            case global::com.torvinex.wolf.config.PerkModifierType.STUN:
+            case global::com.torvinex.wolf.config.PerkModifierType.DefensiveHpMultiplier:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                 break;
-            case global::com.torvinex.wolf.config.PerkModifierType.LIFESTEAL:
+            case global::com.torvinex.wolf.config.PerkModifierType.AllianceMemberCapAdd:
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                 break;
-            case global::com.torvinex.wolf.config.PerkModifierType.CRIT:
+            case global::com.torvinex.wolf.config.PerkModifierType.AllianceLordCapAdd:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                 break;
-            case global::com.torvinex.wolf.config.PerkModifierType.BLEED:
+            case global::com.torvinex.wolf.config.PerkModifierType.AllianceTreasurerCapAdd:
                 global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                 break;
-            case global::com.torvinex.wolf.config.PerkModifierType.IGNORE_ARMOR:
+            case global::com.torvinex.wolf.config.PerkModifierType.AllianceChampionCapAdd:
                 global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                 break;
-            case global::com.torvinex.wolf.config.PerkModifierType.COOLDOWN:
+            case global::com.torvinex.wolf.config.PerkModifierType.AllianceDefenderCapAdd:
                 global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                 break;
-            case global::com.torvinex.wolf.config.PerkModifierType.KNOCKBACK:
+            case global::com.torvinex.wolf.config.PerkModifierType.HarvestGoldBonus:
                 global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                 break;
-            case global::com.torvinex.wolf.config.PerkModifierType.DODGE:
+            case global::com.torvinex.wolf.config.PerkModifierType.OffensivePlatinumBonus:
                 global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                 break;
-            case global::com.torvinex.wolf.config.PerkModifierType.RECHARGE_RATE:
+            case global::com.torvinex.wolf.config.PerkModifierType.AllianceSquireCapAdd:
                 global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                 break;
-            case global::com.torvinex.wolf.config.PerkModifierType.RANGE:
+            case global::com.torvinex.wolf.config.PerkModifierType.AllianceMaxPortalLevel:
                 global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
                 break;
-            case global::com.torvinex.wolf.config.PerkModifierType.STACKCOUNT:
+            case global::com.torvinex.wolf.config.PerkModifierType.DailyElementBonusMana:
                 global::ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                 break;
-            case global::com.torvinex.wolf.config.PerkModifierType.DIZZY:
+            case global::com.torvinex.wolf.config.PerkModifierType.ExtraOffensiveSquad:
                 global::ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                 break;
-            case global::com.torvinex.wolf.config.PerkModifierType.POISON:
+            case global::com.torvinex.wolf.config.PerkModifierType.ExtraDefensiveSquad:
                 global::ProtoBuf.ProtoWriter.WriteInt32(14, writer);
                 break;
-            case global::com.torvinex.wolf.config.PerkModifierType.SLOW:
+            case global::com.torvinex.wolf.config.PerkModifierType.EventCurrencyBonus:
                 global::ProtoBuf.ProtoWriter.WriteInt32(15, writer);
                 break;
-            case global::com.torvinex.wolf.config.PerkModifierType.RAMP_UP:
+            case global::com.torvinex.wolf.config.PerkModifierType.DefensiveHpMultiplierNonAlliance:
                 global::ProtoBuf.ProtoWriter.WriteInt32(16, writer);
                 break;
             default:
@@ -531,55 +531,55 @@ public sealed partial class PersistenceSerializer : TypeModel
         switch (num)
         {
             case 0:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.NONE);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.Unassigned);
                 break;
             case 1:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.REFLECT_MELEE);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.OffensiveGoldBonus);
                 break;
             case 2:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.STUN);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.DefensiveHpMultiplier);
                 break;
             case 3:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.LIFESTEAL);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.AllianceMemberCapAdd);
                 break;
             case 4:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.CRIT);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.AllianceLordCapAdd);
                 break;
             case 5:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.BLEED);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.AllianceTreasurerCapAdd);
                 break;
             case 6:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.IGNORE_ARMOR);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.AllianceChampionCapAdd);
                 break;
             case 7:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.COOLDOWN);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.AllianceDefenderCapAdd);
                 break;
             case 8:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.KNOCKBACK);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.HarvestGoldBonus);
                 break;
             case 9:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.DODGE);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.OffensivePlatinumBonus);
                 break;
             case 10:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.RECHARGE_RATE);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.AllianceSquireCapAdd);
                 break;
             case 11:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.RANGE);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.AllianceMaxPortalLevel);
                 break;
             case 12:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.STACKCOUNT);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.DailyElementBonusMana);
                 break;
             case 13:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.DIZZY);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.ExtraOffensiveSquad);
                 break;
             case 14:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.POISON);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.ExtraDefensiveSquad);
                 break;
             case 15:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.SLOW);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.EventCurrencyBonus);
                 break;
             case 16:
-                result = (global::com.torvinex.wolf.config.PerkModifierType.RAMP_UP);
+                result = (global::com.torvinex.wolf.config.PerkModifierType.DefensiveHpMultiplierNonAlliance);
                 break;
             default:
                 // ThrowEnumException throws. The default assignment below only satisfies definite

@@ -123,16 +123,16 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.ProjectileTempl
 			var value = obj.projectileType;
 			// Linear is never written. On read it comes back as whatever projectileType holds
 			// after construction, so that initial value decides what a missing field 3 means.
-			if (value != com.torvinex.wolf.config.ProjectileType.Linear) {
+			if (value != com.torvinex.wolf.config.ProjectileType.Tracking) {
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 				// Wire numbers are fixed here: Linear is 1 and Ballistic is 2, whatever the enum's
 				// own numeric values are. Any other enum value throws instead of being written.
 				switch (value) {
-				case com.torvinex.wolf.config.ProjectileType.Linear: {
+				case com.torvinex.wolf.config.ProjectileType.Tracking: {
 					global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 					break;
 				}
-				case com.torvinex.wolf.config.ProjectileType.Ballistic: {
+				case com.torvinex.wolf.config.ProjectileType.Position: {
 					global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 					break;
 				}
@@ -248,11 +248,11 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.ProjectileTempl
 				var enumValue = reader.ReadInt32();
 				switch (enumValue) {
 				case 1: {
-					nValue = com.torvinex.wolf.config.ProjectileType.Linear;
+					nValue = com.torvinex.wolf.config.ProjectileType.Tracking;
 					break;
 				}
 				case 2: {
-					nValue = com.torvinex.wolf.config.ProjectileType.Ballistic;
+					nValue = com.torvinex.wolf.config.ProjectileType.Position;
 					break;
 				}
 				default: {
@@ -362,11 +362,11 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.ProjectileTempl
 	private static void Write(com.torvinex.wolf.config.ProjectileType value, global::ProtoBuf.ProtoWriter writer) {
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		switch (value) {
-		case com.torvinex.wolf.config.ProjectileType.Linear: {
+		case com.torvinex.wolf.config.ProjectileType.Tracking: {
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
 		}
-		case com.torvinex.wolf.config.ProjectileType.Ballistic: {
+		case com.torvinex.wolf.config.ProjectileType.Position: {
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
 		}
@@ -381,10 +381,10 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.ProjectileTempl
 		var token0 = reader.ReadInt32();
 		switch (token0) {
 		case 1: {
-			return com.torvinex.wolf.config.ProjectileType.Linear;
+			return com.torvinex.wolf.config.ProjectileType.Tracking;
 		}
 		case 2: {
-			return com.torvinex.wolf.config.ProjectileType.Ballistic;
+			return com.torvinex.wolf.config.ProjectileType.Position;
 		}
 		default: {
 			// Unknown wire numbers throw here. The return after the switch exists only to satisfy

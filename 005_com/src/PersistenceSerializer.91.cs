@@ -273,7 +273,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		global::com.torvinex.wolf.config.QuestStates __valCopy1 = instance.state;
 		// SUBMIT is the default (wire value 0) and is never written. The SUBMIT case in the switch
 		// below cannot be reached from here.
-		if (__valCopy1 != global::com.torvinex.wolf.config.QuestStates.SUBMIT)
+		if (__valCopy1 != global::com.torvinex.wolf.config.QuestStates.Hidden)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 			// The wire numbers 0 to 3 must stay in step with both Read methods and with stored
@@ -281,16 +281,16 @@ public sealed partial class PersistenceSerializer : TypeModel
 			// breaks existing records.
 			switch (__valCopy1)
 			{
-			case global::com.torvinex.wolf.config.QuestStates.SUBMIT:
+			case global::com.torvinex.wolf.config.QuestStates.Hidden:
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
-			case global::com.torvinex.wolf.config.QuestStates.RECEIVE:
+			case global::com.torvinex.wolf.config.QuestStates.Active:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case global::com.torvinex.wolf.config.QuestStates.AVAILABLE:
+			case global::com.torvinex.wolf.config.QuestStates.Completed:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
-			case global::com.torvinex.wolf.config.QuestStates.COMPLETED:
+			case global::com.torvinex.wolf.config.QuestStates.Claimed:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
 			default:
@@ -340,16 +340,16 @@ public sealed partial class PersistenceSerializer : TypeModel
 				switch (__valCopy0)
 				{
 				case 0:
-					__assignVal1 = global::com.torvinex.wolf.config.QuestStates.SUBMIT;
+					__assignVal1 = global::com.torvinex.wolf.config.QuestStates.Hidden;
 					break;
 				case 1:
-					__assignVal1 = global::com.torvinex.wolf.config.QuestStates.RECEIVE;
+					__assignVal1 = global::com.torvinex.wolf.config.QuestStates.Active;
 					break;
 				case 2:
-					__assignVal1 = global::com.torvinex.wolf.config.QuestStates.AVAILABLE;
+					__assignVal1 = global::com.torvinex.wolf.config.QuestStates.Completed;
 					break;
 				case 3:
-					__assignVal1 = global::com.torvinex.wolf.config.QuestStates.COMPLETED;
+					__assignVal1 = global::com.torvinex.wolf.config.QuestStates.Claimed;
 					break;
 				default:
 					source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.QuestStates), __valCopy0);
@@ -384,16 +384,16 @@ public sealed partial class PersistenceSerializer : TypeModel
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
-		case global::com.torvinex.wolf.config.QuestStates.SUBMIT:
+		case global::com.torvinex.wolf.config.QuestStates.Hidden:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 			break;
-		case global::com.torvinex.wolf.config.QuestStates.RECEIVE:
+		case global::com.torvinex.wolf.config.QuestStates.Active:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 			break;
-		case global::com.torvinex.wolf.config.QuestStates.AVAILABLE:
+		case global::com.torvinex.wolf.config.QuestStates.Completed:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			break;
-		case global::com.torvinex.wolf.config.QuestStates.COMPLETED:
+		case global::com.torvinex.wolf.config.QuestStates.Claimed:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 			break;
 		default:
@@ -411,16 +411,16 @@ public sealed partial class PersistenceSerializer : TypeModel
 		switch (val)
 		{
 		case 0:
-			__enumVal0 = global::com.torvinex.wolf.config.QuestStates.SUBMIT;
+			__enumVal0 = global::com.torvinex.wolf.config.QuestStates.Hidden;
 			break;
 		case 1:
-			__enumVal0 = global::com.torvinex.wolf.config.QuestStates.RECEIVE;
+			__enumVal0 = global::com.torvinex.wolf.config.QuestStates.Active;
 			break;
 		case 2:
-			__enumVal0 = global::com.torvinex.wolf.config.QuestStates.AVAILABLE;
+			__enumVal0 = global::com.torvinex.wolf.config.QuestStates.Completed;
 			break;
 		case 3:
-			__enumVal0 = global::com.torvinex.wolf.config.QuestStates.COMPLETED;
+			__enumVal0 = global::com.torvinex.wolf.config.QuestStates.Claimed;
 			break;
 		default:
 			source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.QuestStates), val);

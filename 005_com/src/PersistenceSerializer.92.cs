@@ -642,17 +642,17 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 		// record never relies on a default for it.
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		switch (obj.Operator) {
-			case com.torvinex.wolf.config.RequirementOperator.AND:
+			case com.torvinex.wolf.config.RequirementOperator.And:
 			{
 				ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
 			}
-			case com.torvinex.wolf.config.RequirementOperator.OR:
+			case com.torvinex.wolf.config.RequirementOperator.Or:
 			{
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
 			}
-			case com.torvinex.wolf.config.RequirementOperator.NOT:
+			case com.torvinex.wolf.config.RequirementOperator.Not:
 			{
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
@@ -704,17 +704,17 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 					switch (value) {
 						case 0:
 						{
-							newVal = global::com.torvinex.wolf.config.RequirementOperator.AND;
+							newVal = global::com.torvinex.wolf.config.RequirementOperator.And;
 							break;
 						}
 						case 1:
 						{
-							newVal = global::com.torvinex.wolf.config.RequirementOperator.OR;
+							newVal = global::com.torvinex.wolf.config.RequirementOperator.Or;
 							break;
 						}
 						case 2:
 						{
-							newVal = global::com.torvinex.wolf.config.RequirementOperator.NOT;
+							newVal = global::com.torvinex.wolf.config.RequirementOperator.Not;
 							break;
 						}
 						default:
@@ -781,17 +781,17 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(global::com.torvinex.wolf.config.RequirementOperator obj, ProtoBuf.ProtoWriter dest) {
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		switch (obj) {
-			case com.torvinex.wolf.config.RequirementOperator.AND:
+			case com.torvinex.wolf.config.RequirementOperator.And:
 			{
 				ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
 			}
-			case com.torvinex.wolf.config.RequirementOperator.OR:
+			case com.torvinex.wolf.config.RequirementOperator.Or:
 			{
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
 			}
-			case com.torvinex.wolf.config.RequirementOperator.NOT:
+			case com.torvinex.wolf.config.RequirementOperator.Not:
 			{
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;

@@ -12,14 +12,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         int num = source.ReadInt32();
         switch(num)
         {
-        case 0: return Config.RequirementOperator.Equal;
-        case 1: return Config.RequirementOperator.GreaterThanOrEqual;
-        case 2: return Config.RequirementOperator.LesserThanOrEqual;
+        case 0: return Config.RequirementOperator.And;
+        case 1: return Config.RequirementOperator.Or;
+        case 2: return Config.RequirementOperator.Not;
         }
         source.ThrowEnumException(typeof(Config.RequirementOperator), num);
         // The compiler needs a return on every path, but ThrowEnumException throws, so this line
         // is not reached after an unknown value.
-        return Config.RequirementOperator.Equal;
+        return Config.RequirementOperator.And;
     }
     static void Write(Config.RequirementQuestTO obj, ProtoWriter dest)
     {

@@ -535,7 +535,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         ResourceType resourceType = value.type;
         // NONE is the default, so it is left out of the output entirely. A reader that finds no
         // field 1 ends up with the default again.
-        if (resourceType != ResourceType.NONE)
+        if (resourceType != ResourceType.NA)
         {
             // The header is written only after the NONE check, so no header is ever written
             // without a value after it.
@@ -545,34 +545,34 @@ public sealed partial class PersistenceSerializer : TypeModel
             // always written as 2 even if its underlying enum value differs.
             switch (resourceType)
             {
-                case ResourceType.NONE:
+                case ResourceType.NA:
                     ProtoWriter.WriteInt32(0, dest);
                     break;
-                case ResourceType.MANA:
+                case ResourceType.Platinum:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case ResourceType.GOLD:
+                case ResourceType.Premium:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
-                case ResourceType.GLORY:
+                case ResourceType.Stones:
                     ProtoWriter.WriteInt32(3, dest);
                     break;
-                case ResourceType.CHEST:
+                case ResourceType.Honour:
                     ProtoWriter.WriteInt32(4, dest);
                     break;
-                case ResourceType.LORE:
+                case ResourceType.Gold:
                     ProtoWriter.WriteInt32(5, dest);
                     break;
-                case ResourceType.MATERIAL:
+                case ResourceType.Onyx:
                     ProtoWriter.WriteInt32(6, dest);
                     break;
-                case ResourceType.DUST:
+                case ResourceType.ContestPoints:
                     ProtoWriter.WriteInt32(7, dest);
                     break;
-                case ResourceType.STAT_POINTS:
+                case ResourceType.Morale:
                     ProtoWriter.WriteInt32(8, dest);
                     break;
-                case ResourceType.PERK_POINTS:
+                case ResourceType.Custom:
                     ProtoWriter.WriteInt32(9, dest);
                     break;
                 // An enum value with no mapping throws rather than writing a number that readers

@@ -32,34 +32,34 @@ public sealed partial class PersistenceSerializer : TypeModel
             switch (rawType)
             {
               case 0:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.COST;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.NA;
                 continue;
               case 1:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.FAVOR;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Platinum;
                 continue;
               case 2:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.GOLD;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Premium;
                 continue;
               case 3:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.HAPPINESS;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Stones;
                 continue;
               case 4:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.MANA;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Honour;
                 continue;
               case 5:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.MIGHT;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Gold;
                 continue;
               case 6:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.RESEARCH;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Onyx;
                 continue;
               case 7:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.UPKEEP;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.ContestPoints;
                 continue;
               case 8:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.CORPSE;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Morale;
                 continue;
               case 9:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.HERO_EXP;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Custom;
                 continue;
               default:
                 source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.ResourceType), rawType);
@@ -220,39 +220,39 @@ public sealed partial class PersistenceSerializer : TypeModel
       global::com.torvinex.wolf.config.ResourceType type = value.type;
       // COST is never written. A reader that meets no field 1 leaves type as the object was
       // constructed, so COST round-trips only while that is the constructed value.
-      if (type != global::com.torvinex.wolf.config.ResourceType.COST)
+      if (type != global::com.torvinex.wolf.config.ResourceType.NA)
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (type)
         {
-          case global::com.torvinex.wolf.config.ResourceType.COST:
+          case global::com.torvinex.wolf.config.ResourceType.NA:
             global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.FAVOR:
+          case global::com.torvinex.wolf.config.ResourceType.Platinum:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.GOLD:
+          case global::com.torvinex.wolf.config.ResourceType.Premium:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.HAPPINESS:
+          case global::com.torvinex.wolf.config.ResourceType.Stones:
             global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.MANA:
+          case global::com.torvinex.wolf.config.ResourceType.Honour:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.MIGHT:
+          case global::com.torvinex.wolf.config.ResourceType.Gold:
             global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.RESEARCH:
+          case global::com.torvinex.wolf.config.ResourceType.Onyx:
             global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.UPKEEP:
+          case global::com.torvinex.wolf.config.ResourceType.ContestPoints:
             global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.CORPSE:
+          case global::com.torvinex.wolf.config.ResourceType.Morale:
             global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.HERO_EXP:
+          case global::com.torvinex.wolf.config.ResourceType.Custom:
             global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
             break;
           default:
@@ -288,34 +288,34 @@ public sealed partial class PersistenceSerializer : TypeModel
             switch (rawType)
             {
               case 0:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.COST;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.NA;
                 continue;
               case 1:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.FAVOR;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Platinum;
                 continue;
               case 2:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.GOLD;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Premium;
                 continue;
               case 3:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.HAPPINESS;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Stones;
                 continue;
               case 4:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.MANA;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Honour;
                 continue;
               case 5:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.MIGHT;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Gold;
                 continue;
               case 6:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.RESEARCH;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Onyx;
                 continue;
               case 7:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.UPKEEP;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.ContestPoints;
                 continue;
               case 8:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.CORPSE;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Morale;
                 continue;
               case 9:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.HERO_EXP;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Custom;
                 continue;
               default:
                 source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.ResourceType), rawType);
@@ -373,39 +373,39 @@ public sealed partial class PersistenceSerializer : TypeModel
         global::ProtoBuf.ProtoWriter.EndSubItem(costToken, dest);
       }
       global::com.torvinex.wolf.config.ResourceType type = value.type;
-      if (type != global::com.torvinex.wolf.config.ResourceType.COST)
+      if (type != global::com.torvinex.wolf.config.ResourceType.NA)
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         switch (type)
         {
-          case global::com.torvinex.wolf.config.ResourceType.COST:
+          case global::com.torvinex.wolf.config.ResourceType.NA:
             global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.FAVOR:
+          case global::com.torvinex.wolf.config.ResourceType.Platinum:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.GOLD:
+          case global::com.torvinex.wolf.config.ResourceType.Premium:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.HAPPINESS:
+          case global::com.torvinex.wolf.config.ResourceType.Stones:
             global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.MANA:
+          case global::com.torvinex.wolf.config.ResourceType.Honour:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.MIGHT:
+          case global::com.torvinex.wolf.config.ResourceType.Gold:
             global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.RESEARCH:
+          case global::com.torvinex.wolf.config.ResourceType.Onyx:
             global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.UPKEEP:
+          case global::com.torvinex.wolf.config.ResourceType.ContestPoints:
             global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.CORPSE:
+          case global::com.torvinex.wolf.config.ResourceType.Morale:
             global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.HERO_EXP:
+          case global::com.torvinex.wolf.config.ResourceType.Custom:
             global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
             break;
           default:
@@ -510,34 +510,34 @@ public sealed partial class PersistenceSerializer : TypeModel
             switch (rawType)
             {
               case 0:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.COST;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.NA;
                 continue;
               case 1:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.FAVOR;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Platinum;
                 continue;
               case 2:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.GOLD;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Premium;
                 continue;
               case 3:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.HAPPINESS;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Stones;
                 continue;
               case 4:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.MANA;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Honour;
                 continue;
               case 5:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.MIGHT;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Gold;
                 continue;
               case 6:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.RESEARCH;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Onyx;
                 continue;
               case 7:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.UPKEEP;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.ContestPoints;
                 continue;
               case 8:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.CORPSE;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Morale;
                 continue;
               case 9:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.HERO_EXP;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Custom;
                 continue;
               default:
                 source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.ResourceType), rawType);
@@ -666,39 +666,39 @@ public sealed partial class PersistenceSerializer : TypeModel
       if (value.GetType() != typeof(global::com.torvinex.wolf.config.ResourceTO))
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.config.ResourceTO), value.GetType());
       global::com.torvinex.wolf.config.ResourceType type = value.type;
-      if (type != global::com.torvinex.wolf.config.ResourceType.COST)
+      if (type != global::com.torvinex.wolf.config.ResourceType.NA)
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (type)
         {
-          case global::com.torvinex.wolf.config.ResourceType.COST:
+          case global::com.torvinex.wolf.config.ResourceType.NA:
             global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.FAVOR:
+          case global::com.torvinex.wolf.config.ResourceType.Platinum:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.GOLD:
+          case global::com.torvinex.wolf.config.ResourceType.Premium:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.HAPPINESS:
+          case global::com.torvinex.wolf.config.ResourceType.Stones:
             global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.MANA:
+          case global::com.torvinex.wolf.config.ResourceType.Honour:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.MIGHT:
+          case global::com.torvinex.wolf.config.ResourceType.Gold:
             global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.RESEARCH:
+          case global::com.torvinex.wolf.config.ResourceType.Onyx:
             global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.UPKEEP:
+          case global::com.torvinex.wolf.config.ResourceType.ContestPoints:
             global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.CORPSE:
+          case global::com.torvinex.wolf.config.ResourceType.Morale:
             global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.HERO_EXP:
+          case global::com.torvinex.wolf.config.ResourceType.Custom:
             global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
             break;
           default:

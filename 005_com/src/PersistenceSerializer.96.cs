@@ -26,16 +26,16 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
           // integer cast, so the enum members must keep exactly these numbers or values will not
           // survive a write and read.
           switch (parsed) {
-            case 0: resourceType = com.torvinex.wolf.config.ResourceType.GOLD; break;
-            case 1: resourceType = com.torvinex.wolf.config.ResourceType.BOOSTER; break;
-            case 2: resourceType = com.torvinex.wolf.config.ResourceType.BAR; break;
-            case 3: resourceType = com.torvinex.wolf.config.ResourceType.CAP; break;
-            case 4: resourceType = com.torvinex.wolf.config.ResourceType.PAD; break;
-            case 5: resourceType = com.torvinex.wolf.config.ResourceType.TIER_CARD_1; break;
-            case 6: resourceType = com.torvinex.wolf.config.ResourceType.TIER_CARD_2; break;
-            case 7: resourceType = com.torvinex.wolf.config.ResourceType.TIER_CARD_3; break;
-            case 8: resourceType = com.torvinex.wolf.config.ResourceType.XP; break;
-            case 9: resourceType = com.torvinex.wolf.config.ResourceType.LEAGUE_POINTS; break;
+            case 0: resourceType = com.torvinex.wolf.config.ResourceType.NA; break;
+            case 1: resourceType = com.torvinex.wolf.config.ResourceType.Platinum; break;
+            case 2: resourceType = com.torvinex.wolf.config.ResourceType.Premium; break;
+            case 3: resourceType = com.torvinex.wolf.config.ResourceType.Stones; break;
+            case 4: resourceType = com.torvinex.wolf.config.ResourceType.Honour; break;
+            case 5: resourceType = com.torvinex.wolf.config.ResourceType.Gold; break;
+            case 6: resourceType = com.torvinex.wolf.config.ResourceType.Onyx; break;
+            case 7: resourceType = com.torvinex.wolf.config.ResourceType.ContestPoints; break;
+            case 8: resourceType = com.torvinex.wolf.config.ResourceType.Morale; break;
+            case 9: resourceType = com.torvinex.wolf.config.ResourceType.Custom; break;
             // An out-of-range wire number, for example 10, is rejected here instead of being
             // stored as an undefined enum value.
             default: source.ThrowEnumException(typeof(com.torvinex.wolf.config.ResourceType), parsed); break;
@@ -83,35 +83,35 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     // for GOLD.
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     switch (value) {
-      case com.torvinex.wolf.config.ResourceType.GOLD:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.GOLD, dest);
+      case com.torvinex.wolf.config.ResourceType.NA:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.NA, dest);
         break;
-      case com.torvinex.wolf.config.ResourceType.BOOSTER:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.BOOSTER, dest);
+      case com.torvinex.wolf.config.ResourceType.Platinum:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.Platinum, dest);
         break;
-      case com.torvinex.wolf.config.ResourceType.BAR:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.BAR, dest);
+      case com.torvinex.wolf.config.ResourceType.Premium:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.Premium, dest);
         break;
-      case com.torvinex.wolf.config.ResourceType.CAP:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.CAP, dest);
+      case com.torvinex.wolf.config.ResourceType.Stones:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.Stones, dest);
         break;
-      case com.torvinex.wolf.config.ResourceType.PAD:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.PAD, dest);
+      case com.torvinex.wolf.config.ResourceType.Honour:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.Honour, dest);
         break;
-      case com.torvinex.wolf.config.ResourceType.TIER_CARD_1:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.TIER_CARD_1, dest);
+      case com.torvinex.wolf.config.ResourceType.Gold:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.Gold, dest);
         break;
-      case com.torvinex.wolf.config.ResourceType.TIER_CARD_2:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.TIER_CARD_2, dest);
+      case com.torvinex.wolf.config.ResourceType.Onyx:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.Onyx, dest);
         break;
-      case com.torvinex.wolf.config.ResourceType.TIER_CARD_3:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.TIER_CARD_3, dest);
+      case com.torvinex.wolf.config.ResourceType.ContestPoints:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.ContestPoints, dest);
         break;
-      case com.torvinex.wolf.config.ResourceType.XP:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.XP, dest);
+      case com.torvinex.wolf.config.ResourceType.Morale:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.Morale, dest);
         break;
-      case com.torvinex.wolf.config.ResourceType.LEAGUE_POINTS:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.LEAGUE_POINTS, dest);
+      case com.torvinex.wolf.config.ResourceType.Custom:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.Custom, dest);
         break;
       // Values outside the listed members, such as an arbitrary cast integer, abort serialization
       // instead of writing an unreadable number.
@@ -128,16 +128,16 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     // Same position-to-member table as in the ResourceTO reader. Both tables must change together.
     int parsed = source.ReadInt32();
     switch (parsed) {
-      case 0: rv = com.torvinex.wolf.config.ResourceType.GOLD; break;
-      case 1: rv = com.torvinex.wolf.config.ResourceType.BOOSTER; break;
-      case 2: rv = com.torvinex.wolf.config.ResourceType.BAR; break;
-      case 3: rv = com.torvinex.wolf.config.ResourceType.CAP; break;
-      case 4: rv = com.torvinex.wolf.config.ResourceType.PAD; break;
-      case 5: rv = com.torvinex.wolf.config.ResourceType.TIER_CARD_1; break;
-      case 6: rv = com.torvinex.wolf.config.ResourceType.TIER_CARD_2; break;
-      case 7: rv = com.torvinex.wolf.config.ResourceType.TIER_CARD_3; break;
-      case 8: rv = com.torvinex.wolf.config.ResourceType.XP; break;
-      case 9: rv = com.torvinex.wolf.config.ResourceType.LEAGUE_POINTS; break;
+      case 0: rv = com.torvinex.wolf.config.ResourceType.NA; break;
+      case 1: rv = com.torvinex.wolf.config.ResourceType.Platinum; break;
+      case 2: rv = com.torvinex.wolf.config.ResourceType.Premium; break;
+      case 3: rv = com.torvinex.wolf.config.ResourceType.Stones; break;
+      case 4: rv = com.torvinex.wolf.config.ResourceType.Honour; break;
+      case 5: rv = com.torvinex.wolf.config.ResourceType.Gold; break;
+      case 6: rv = com.torvinex.wolf.config.ResourceType.Onyx; break;
+      case 7: rv = com.torvinex.wolf.config.ResourceType.ContestPoints; break;
+      case 8: rv = com.torvinex.wolf.config.ResourceType.Morale; break;
+      case 9: rv = com.torvinex.wolf.config.ResourceType.Custom; break;
       default: source.ThrowEnumException(typeof(com.torvinex.wolf.config.ResourceType), parsed); break;
     }
     return rv;
@@ -150,59 +150,59 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
       global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.RewardDialogByTypeTO), value.GetType());
     // SOURCE_TYPE_NONE is treated as the default and is not written. When reading, an absent field
     // 1 leaves type at whatever the instance already holds.
-    if (value.type != com.torvinex.wolf.config.RewardSourceType.SOURCE_TYPE_NONE) {
+    if (value.type != com.torvinex.wolf.config.RewardSourceType.UnknownRewardSourceType) {
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       switch (value.type) {
-        case com.torvinex.wolf.config.RewardSourceType.SOURCE_TYPE_NONE:
-          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.SOURCE_TYPE_NONE, dest);
+        case com.torvinex.wolf.config.RewardSourceType.UnknownRewardSourceType:
+          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.UnknownRewardSourceType, dest);
           break;
-        case com.torvinex.wolf.config.RewardSourceType.QUEST:
-          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.QUEST, dest);
-          break;
-        case com.torvinex.wolf.config.RewardSourceType.QUEST_LINE:
-          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.QUEST_LINE, dest);
-          break;
-        case com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_TIME:
-          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_TIME, dest);
-          break;
-        case com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_IAP:
-          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_IAP, dest);
-          break;
-        case com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_ENERGY:
-          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_ENERGY, dest);
-          break;
-        case com.torvinex.wolf.config.RewardSourceType.LEVEL_UP:
-          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.LEVEL_UP, dest);
-          break;
-        case com.torvinex.wolf.config.RewardSourceType.VIP_POINTS:
-          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.VIP_POINTS, dest);
-          break;
-        case com.torvinex.wolf.config.RewardSourceType.DONATION_REWARD:
-          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.DONATION_REWARD, dest);
-          break;
-        case com.torvinex.wolf.config.RewardSourceType.SCRATCH_REWARD:
-          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.SCRATCH_REWARD, dest);
-          break;
-        case com.torvinex.wolf.config.RewardSourceType.FRIEND_PROMOTION:
-          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.FRIEND_PROMOTION, dest);
-          break;
-        case com.torvinex.wolf.config.RewardSourceType.LEAGUE_END:
-          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.LEAGUE_END, dest);
-          break;
-        case com.torvinex.wolf.config.RewardSourceType.LEAGUE_START:
-          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.LEAGUE_START, dest);
-          break;
-        case com.torvinex.wolf.config.RewardSourceType.QUEST_POINTS:
-          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.QUEST_POINTS, dest);
-          break;
-        case com.torvinex.wolf.config.RewardSourceType.QUEST_COLLECT_OFFER_WALLS:
-          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.QUEST_COLLECT_OFFER_WALLS, dest);
+        case com.torvinex.wolf.config.RewardSourceType.Chest:
+          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.Chest, dest);
           break;
         case com.torvinex.wolf.config.RewardSourceType.IAP:
           global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.IAP, dest);
           break;
-        case com.torvinex.wolf.config.RewardSourceType.VIDEO_GOLD:
-          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.VIDEO_GOLD, dest);
+        case com.torvinex.wolf.config.RewardSourceType.Admin:
+          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.Admin, dest);
+          break;
+        case com.torvinex.wolf.config.RewardSourceType.AllianceWarReward:
+          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.AllianceWarReward, dest);
+          break;
+        case com.torvinex.wolf.config.RewardSourceType.PersonalTournamentReward:
+          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.PersonalTournamentReward, dest);
+          break;
+        case com.torvinex.wolf.config.RewardSourceType.KingdomLeagueReward:
+          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.KingdomLeagueReward, dest);
+          break;
+        case com.torvinex.wolf.config.RewardSourceType.EliteModeReward:
+          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.EliteModeReward, dest);
+          break;
+        case com.torvinex.wolf.config.RewardSourceType.CampaignReward:
+          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.CampaignReward, dest);
+          break;
+        case com.torvinex.wolf.config.RewardSourceType.Quest:
+          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.Quest, dest);
+          break;
+        case com.torvinex.wolf.config.RewardSourceType.AllianceProjectDonation:
+          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.AllianceProjectDonation, dest);
+          break;
+        case com.torvinex.wolf.config.RewardSourceType.TroopDonation:
+          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.TroopDonation, dest);
+          break;
+        case com.torvinex.wolf.config.RewardSourceType.PromoCode:
+          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.PromoCode, dest);
+          break;
+        case com.torvinex.wolf.config.RewardSourceType.DailyReward:
+          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.DailyReward, dest);
+          break;
+        case com.torvinex.wolf.config.RewardSourceType.DailyCampaign:
+          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.DailyCampaign, dest);
+          break;
+        case com.torvinex.wolf.config.RewardSourceType.IAP:
+          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.IAP, dest);
+          break;
+        case com.torvinex.wolf.config.RewardSourceType.LiveTotaliserEvent:
+          global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.LiveTotaliserEvent, dest);
           break;
         default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value.type);
         break;
@@ -233,23 +233,23 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
           com.torvinex.wolf.config.RewardDialogByTypeTO cur = value;
           int parsed = source.ReadInt32();
           switch (parsed) {
-            case 0: sourceType = com.torvinex.wolf.config.RewardSourceType.SOURCE_TYPE_NONE; break;
-            case 1: sourceType = com.torvinex.wolf.config.RewardSourceType.QUEST; break;
-            case 2: sourceType = com.torvinex.wolf.config.RewardSourceType.QUEST_LINE; break;
-            case 3: sourceType = com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_TIME; break;
-            case 4: sourceType = com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_IAP; break;
-            case 5: sourceType = com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_ENERGY; break;
-            case 6: sourceType = com.torvinex.wolf.config.RewardSourceType.LEVEL_UP; break;
-            case 7: sourceType = com.torvinex.wolf.config.RewardSourceType.VIP_POINTS; break;
-            case 8: sourceType = com.torvinex.wolf.config.RewardSourceType.DONATION_REWARD; break;
-            case 9: sourceType = com.torvinex.wolf.config.RewardSourceType.SCRATCH_REWARD; break;
-            case 10: sourceType = com.torvinex.wolf.config.RewardSourceType.FRIEND_PROMOTION; break;
-            case 11: sourceType = com.torvinex.wolf.config.RewardSourceType.LEAGUE_END; break;
-            case 12: sourceType = com.torvinex.wolf.config.RewardSourceType.LEAGUE_START; break;
-            case 13: sourceType = com.torvinex.wolf.config.RewardSourceType.QUEST_POINTS; break;
-            case 14: sourceType = com.torvinex.wolf.config.RewardSourceType.QUEST_COLLECT_OFFER_WALLS; break;
+            case 0: sourceType = com.torvinex.wolf.config.RewardSourceType.UnknownRewardSourceType; break;
+            case 1: sourceType = com.torvinex.wolf.config.RewardSourceType.Chest; break;
+            case 2: sourceType = com.torvinex.wolf.config.RewardSourceType.IAP; break;
+            case 3: sourceType = com.torvinex.wolf.config.RewardSourceType.Admin; break;
+            case 4: sourceType = com.torvinex.wolf.config.RewardSourceType.AllianceWarReward; break;
+            case 5: sourceType = com.torvinex.wolf.config.RewardSourceType.PersonalTournamentReward; break;
+            case 6: sourceType = com.torvinex.wolf.config.RewardSourceType.KingdomLeagueReward; break;
+            case 7: sourceType = com.torvinex.wolf.config.RewardSourceType.EliteModeReward; break;
+            case 8: sourceType = com.torvinex.wolf.config.RewardSourceType.CampaignReward; break;
+            case 9: sourceType = com.torvinex.wolf.config.RewardSourceType.Quest; break;
+            case 10: sourceType = com.torvinex.wolf.config.RewardSourceType.AllianceProjectDonation; break;
+            case 11: sourceType = com.torvinex.wolf.config.RewardSourceType.TroopDonation; break;
+            case 12: sourceType = com.torvinex.wolf.config.RewardSourceType.PromoCode; break;
+            case 13: sourceType = com.torvinex.wolf.config.RewardSourceType.DailyReward; break;
+            case 14: sourceType = com.torvinex.wolf.config.RewardSourceType.DailyCampaign; break;
             case 15: sourceType = com.torvinex.wolf.config.RewardSourceType.IAP; break;
-            case 16: sourceType = com.torvinex.wolf.config.RewardSourceType.VIDEO_GOLD; break;
+            case 16: sourceType = com.torvinex.wolf.config.RewardSourceType.LiveTotaliserEvent; break;
             default: source.ThrowEnumException(typeof(com.torvinex.wolf.config.RewardSourceType), parsed); break;
           }
           cur.type = sourceType;
@@ -290,56 +290,56 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
   private static void Write(com.torvinex.wolf.config.RewardSourceType value, global::ProtoBuf.ProtoWriter dest) {
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     switch (value) {
-      case com.torvinex.wolf.config.RewardSourceType.SOURCE_TYPE_NONE:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.SOURCE_TYPE_NONE, dest);
+      case com.torvinex.wolf.config.RewardSourceType.UnknownRewardSourceType:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.UnknownRewardSourceType, dest);
         break;
-      case com.torvinex.wolf.config.RewardSourceType.QUEST:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.QUEST, dest);
-        break;
-      case com.torvinex.wolf.config.RewardSourceType.QUEST_LINE:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.QUEST_LINE, dest);
-        break;
-      case com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_TIME:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_TIME, dest);
-        break;
-      case com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_IAP:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_IAP, dest);
-        break;
-      case com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_ENERGY:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_ENERGY, dest);
-        break;
-      case com.torvinex.wolf.config.RewardSourceType.LEVEL_UP:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.LEVEL_UP, dest);
-        break;
-      case com.torvinex.wolf.config.RewardSourceType.VIP_POINTS:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.VIP_POINTS, dest);
-        break;
-      case com.torvinex.wolf.config.RewardSourceType.DONATION_REWARD:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.DONATION_REWARD, dest);
-        break;
-      case com.torvinex.wolf.config.RewardSourceType.SCRATCH_REWARD:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.SCRATCH_REWARD, dest);
-        break;
-      case com.torvinex.wolf.config.RewardSourceType.FRIEND_PROMOTION:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.FRIEND_PROMOTION, dest);
-        break;
-      case com.torvinex.wolf.config.RewardSourceType.LEAGUE_END:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.LEAGUE_END, dest);
-        break;
-      case com.torvinex.wolf.config.RewardSourceType.LEAGUE_START:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.LEAGUE_START, dest);
-        break;
-      case com.torvinex.wolf.config.RewardSourceType.QUEST_POINTS:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.QUEST_POINTS, dest);
-        break;
-      case com.torvinex.wolf.config.RewardSourceType.QUEST_COLLECT_OFFER_WALLS:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.QUEST_COLLECT_OFFER_WALLS, dest);
+      case com.torvinex.wolf.config.RewardSourceType.Chest:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.Chest, dest);
         break;
       case com.torvinex.wolf.config.RewardSourceType.IAP:
         global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.IAP, dest);
         break;
-      case com.torvinex.wolf.config.RewardSourceType.VIDEO_GOLD:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.VIDEO_GOLD, dest);
+      case com.torvinex.wolf.config.RewardSourceType.Admin:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.Admin, dest);
+        break;
+      case com.torvinex.wolf.config.RewardSourceType.AllianceWarReward:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.AllianceWarReward, dest);
+        break;
+      case com.torvinex.wolf.config.RewardSourceType.PersonalTournamentReward:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.PersonalTournamentReward, dest);
+        break;
+      case com.torvinex.wolf.config.RewardSourceType.KingdomLeagueReward:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.KingdomLeagueReward, dest);
+        break;
+      case com.torvinex.wolf.config.RewardSourceType.EliteModeReward:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.EliteModeReward, dest);
+        break;
+      case com.torvinex.wolf.config.RewardSourceType.CampaignReward:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.CampaignReward, dest);
+        break;
+      case com.torvinex.wolf.config.RewardSourceType.Quest:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.Quest, dest);
+        break;
+      case com.torvinex.wolf.config.RewardSourceType.AllianceProjectDonation:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.AllianceProjectDonation, dest);
+        break;
+      case com.torvinex.wolf.config.RewardSourceType.TroopDonation:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.TroopDonation, dest);
+        break;
+      case com.torvinex.wolf.config.RewardSourceType.PromoCode:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.PromoCode, dest);
+        break;
+      case com.torvinex.wolf.config.RewardSourceType.DailyReward:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.DailyReward, dest);
+        break;
+      case com.torvinex.wolf.config.RewardSourceType.DailyCampaign:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.DailyCampaign, dest);
+        break;
+      case com.torvinex.wolf.config.RewardSourceType.IAP:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.IAP, dest);
+        break;
+      case com.torvinex.wolf.config.RewardSourceType.LiveTotaliserEvent:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.LiveTotaliserEvent, dest);
         break;
       default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
       break;
@@ -354,23 +354,23 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     com.torvinex.wolf.config.RewardSourceType rv = default(com.torvinex.wolf.config.RewardSourceType);
     int parsed = source.ReadInt32();
     switch (parsed) {
-      case 0: rv = com.torvinex.wolf.config.RewardSourceType.SOURCE_TYPE_NONE; break;
-      case 1: rv = com.torvinex.wolf.config.RewardSourceType.QUEST; break;
-      case 2: rv = com.torvinex.wolf.config.RewardSourceType.QUEST_LINE; break;
-      case 3: rv = com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_TIME; break;
-      case 4: rv = com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_IAP; break;
-      case 5: rv = com.torvinex.wolf.config.RewardSourceType.OFFER_WALL_ENERGY; break;
-      case 6: rv = com.torvinex.wolf.config.RewardSourceType.LEVEL_UP; break;
-      case 7: rv = com.torvinex.wolf.config.RewardSourceType.VIP_POINTS; break;
-      case 8: rv = com.torvinex.wolf.config.RewardSourceType.DONATION_REWARD; break;
-      case 9: rv = com.torvinex.wolf.config.RewardSourceType.SCRATCH_REWARD; break;
-      case 10: rv = com.torvinex.wolf.config.RewardSourceType.FRIEND_PROMOTION; break;
-      case 11: rv = com.torvinex.wolf.config.RewardSourceType.LEAGUE_END; break;
-      case 12: rv = com.torvinex.wolf.config.RewardSourceType.LEAGUE_START; break;
-      case 13: rv = com.torvinex.wolf.config.RewardSourceType.QUEST_POINTS; break;
-      case 14: rv = com.torvinex.wolf.config.RewardSourceType.QUEST_COLLECT_OFFER_WALLS; break;
+      case 0: rv = com.torvinex.wolf.config.RewardSourceType.UnknownRewardSourceType; break;
+      case 1: rv = com.torvinex.wolf.config.RewardSourceType.Chest; break;
+      case 2: rv = com.torvinex.wolf.config.RewardSourceType.IAP; break;
+      case 3: rv = com.torvinex.wolf.config.RewardSourceType.Admin; break;
+      case 4: rv = com.torvinex.wolf.config.RewardSourceType.AllianceWarReward; break;
+      case 5: rv = com.torvinex.wolf.config.RewardSourceType.PersonalTournamentReward; break;
+      case 6: rv = com.torvinex.wolf.config.RewardSourceType.KingdomLeagueReward; break;
+      case 7: rv = com.torvinex.wolf.config.RewardSourceType.EliteModeReward; break;
+      case 8: rv = com.torvinex.wolf.config.RewardSourceType.CampaignReward; break;
+      case 9: rv = com.torvinex.wolf.config.RewardSourceType.Quest; break;
+      case 10: rv = com.torvinex.wolf.config.RewardSourceType.AllianceProjectDonation; break;
+      case 11: rv = com.torvinex.wolf.config.RewardSourceType.TroopDonation; break;
+      case 12: rv = com.torvinex.wolf.config.RewardSourceType.PromoCode; break;
+      case 13: rv = com.torvinex.wolf.config.RewardSourceType.DailyReward; break;
+      case 14: rv = com.torvinex.wolf.config.RewardSourceType.DailyCampaign; break;
       case 15: rv = com.torvinex.wolf.config.RewardSourceType.IAP; break;
-      case 16: rv = com.torvinex.wolf.config.RewardSourceType.VIDEO_GOLD; break;
+      case 16: rv = com.torvinex.wolf.config.RewardSourceType.LiveTotaliserEvent; break;
       default: source.ThrowEnumException(typeof(com.torvinex.wolf.config.RewardSourceType), parsed); break;
     }
     return rv;

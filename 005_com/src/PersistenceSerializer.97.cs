@@ -14,19 +14,19 @@ public sealed partial class PersistenceSerializer : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (obj)
 		{
-		case ScreenShakeScale.Disabled:
+		case ScreenShakeScale.NoScreenShake:
 			ProtoWriter.WriteInt32(0, dest);
 			return;
-		case ScreenShakeScale.Low:
+		case ScreenShakeScale.AutoShake:
 			ProtoWriter.WriteInt32(1, dest);
 			return;
-		case ScreenShakeScale.Medium:
+		case ScreenShakeScale.LowShake:
 			ProtoWriter.WriteInt32(2, dest);
 			return;
-		case ScreenShakeScale.High:
+		case ScreenShakeScale.MidShake:
 			ProtoWriter.WriteInt32(3, dest);
 			return;
-		case ScreenShakeScale.VeryHigh:
+		case ScreenShakeScale.HighShake:
 			ProtoWriter.WriteInt32(4, dest);
 			return;
 		default:
@@ -42,20 +42,20 @@ public sealed partial class PersistenceSerializer : TypeModel
 		switch (field)
 		{
 		case 0:
-			return ScreenShakeScale.Disabled;
+			return ScreenShakeScale.NoScreenShake;
 		case 1:
-			return ScreenShakeScale.Low;
+			return ScreenShakeScale.AutoShake;
 		case 2:
-			return ScreenShakeScale.Medium;
+			return ScreenShakeScale.LowShake;
 		case 3:
-			return ScreenShakeScale.High;
+			return ScreenShakeScale.MidShake;
 		case 4:
-			return ScreenShakeScale.VeryHigh;
+			return ScreenShakeScale.HighShake;
 		default:
 			source.ThrowEnumException(typeof(ScreenShakeScale), field);
 			// Not reached when the throw above fires; it is there only so the method returns on
 			// every path.
-			return ScreenShakeScale.Disabled;
+			return ScreenShakeScale.NoScreenShake;
 		}
 	}
 

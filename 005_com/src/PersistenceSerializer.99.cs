@@ -341,13 +341,13 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // numbers does.
             switch (value)
             {
-                case global::com.torvinex.wolf.config.SquadPathfinderMode.SquadPathfinderModeLine:
+                case global::com.torvinex.wolf.config.SquadPathfinderMode.Solo:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::com.torvinex.wolf.config.SquadPathfinderMode.SquadPathfinderModeGrid:
+                case global::com.torvinex.wolf.config.SquadPathfinderMode.SameTarget:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::com.torvinex.wolf.config.SquadPathfinderMode.SquadPathfinderModeLineWithCenter:
+                case global::com.torvinex.wolf.config.SquadPathfinderMode.FormationMarching:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
                 // Any value other than the three listed members throws, including an undefined
@@ -365,9 +365,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // passed in is never returned unchanged on success.
             switch (raw)
             {
-                case 1: value = global::com.torvinex.wolf.config.SquadPathfinderMode.SquadPathfinderModeLine; break;
-                case 2: value = global::com.torvinex.wolf.config.SquadPathfinderMode.SquadPathfinderModeGrid; break;
-                case 3: value = global::com.torvinex.wolf.config.SquadPathfinderMode.SquadPathfinderModeLineWithCenter; break;
+                case 1: value = global::com.torvinex.wolf.config.SquadPathfinderMode.Solo; break;
+                case 2: value = global::com.torvinex.wolf.config.SquadPathfinderMode.SameTarget; break;
+                case 3: value = global::com.torvinex.wolf.config.SquadPathfinderMode.FormationMarching; break;
                 default: reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.SquadPathfinderMode), raw); break;
             }
             return value;
@@ -379,10 +379,10 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (value)
             {
-                case global::com.torvinex.wolf.config.SquadPositionMode.SquadPositionModeInFront:
+                case global::com.torvinex.wolf.config.SquadPositionMode.Average:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::com.torvinex.wolf.config.SquadPositionMode.SquadPositionModeBehind:
+                case global::com.torvinex.wolf.config.SquadPositionMode.Pathfind:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -397,8 +397,8 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             int raw = reader.ReadInt32();
             switch (raw)
             {
-                case 1: value = global::com.torvinex.wolf.config.SquadPositionMode.SquadPositionModeInFront; break;
-                case 2: value = global::com.torvinex.wolf.config.SquadPositionMode.SquadPositionModeBehind; break;
+                case 1: value = global::com.torvinex.wolf.config.SquadPositionMode.Average; break;
+                case 2: value = global::com.torvinex.wolf.config.SquadPositionMode.Pathfind; break;
                 default: reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.SquadPositionMode), raw); break;
             }
             return value;

@@ -46,71 +46,71 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     break;
                 }
                 case 0: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_TRADE_CRYSTAL_CURRENCY_AMOUNT;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.Unassigned;
                     break;
                 }
                 case 1: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_INSTANT_BUILD_VILLAGER_ROLE;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.OffensiveGoldBonus;
                     break;
                 }
                 case 2: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_WOOD_PRODUCTION_AMOUNT;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.DefensiveHpMultiplier;
                     break;
                 }
                 case 3: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_FOOD_PRODUCTION_AMOUNT;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.AllianceMemberCapAdd;
                     break;
                 }
                 case 4: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_STONE_PRODUCTION_AMOUNT;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.AllianceLordCapAdd;
                     break;
                 }
                 case 5: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_METAL_PRODUCTION_AMOUNT;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.AllianceTreasurerCapAdd;
                     break;
                 }
                 case 6: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_TRADE_RESOURCES_AMOUNT;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.AllianceChampionCapAdd;
                     break;
                 }
                 case 7: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_PARTY_DURATION;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.AllianceDefenderCapAdd;
                     break;
                 }
                 case 8: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_TRADE_DURATION;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.HarvestGoldBonus;
                     break;
                 }
                 case 9: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_RAID_DURATION;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.OffensivePlatinumBonus;
                     break;
                 }
                 case 10: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_BUILDING_DURATION;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.AllianceSquireCapAdd;
                     break;
                 }
                 case 11: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_BOOST_PRODUCTION_DURATION;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.AllianceMaxPortalLevel;
                     break;
                 }
                 case 12: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_BOOST_PRODUCTION_INCREASE;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.DailyElementBonusMana;
                     break;
                 }
                 case 13: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_STATIC_ENCOUNTER_KILL_FLASHES;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ExtraOffensiveSquad;
                     break;
                 }
                 case 14: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_STATIC_ENCOUNTER_FLASH_COST_REDUCTION;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ExtraDefensiveSquad;
                     break;
                 }
                 case 15: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_MAX_BUILDER_QUEUE_SLOTS;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.EventCurrencyBonus;
                     break;
                 }
                 case 16: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_STATIC_ENCOUNTER_SUCCESS_RATE;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.DefensiveHpMultiplierNonAlliance;
                     break;
                 }}
                 tmp.perkType = tmp2;

@@ -265,66 +265,66 @@ using com.torvinex.wolf.config;
       ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
       LeaderboardType leaderboardType = type;
       switch (leaderboardType) {
-        case LeaderboardType.LEVEL:
+        case LeaderboardType.UnknownLeaderboard:
           ProtoBuf.ProtoWriter.WriteInt32(0, writer);
           break;
-        case LeaderboardType.XP:
+        case LeaderboardType.PlayerHonour:
           ProtoBuf.ProtoWriter.WriteInt32(1, writer);
           break;
-        case LeaderboardType.TROPHY:
+        case LeaderboardType.AllianceRank:
           ProtoBuf.ProtoWriter.WriteInt32(2, writer);
           break;
-        case LeaderboardType.TA_REMAINING:
+        case LeaderboardType.DailyPlatinum:
           ProtoBuf.ProtoWriter.WriteInt32(3, writer);
           break;
-        case LeaderboardType.TA_KILL:
+        case LeaderboardType.DailyPlatinumYesterday:
           ProtoBuf.ProtoWriter.WriteInt32(4, writer);
           break;
-        case LeaderboardType.LAB_KILL:
+        case LeaderboardType.AllianceWarsWon:
           ProtoBuf.ProtoWriter.WriteInt32(5, writer);
           break;
-        case LeaderboardType.CW_CONQUEST:
+        case LeaderboardType.PlayerTitanMasteryDeprecated:
           ProtoBuf.ProtoWriter.WriteInt32(6, writer);
           break;
-        case LeaderboardType.CW_CONQUEST_GAP:
+        case LeaderboardType.EliteLeaderboard:
           ProtoBuf.ProtoWriter.WriteInt32(7, writer);
           break;
-        case LeaderboardType.CW_FAME:
+        case LeaderboardType.EliteLeaderboardByStreak:
           ProtoBuf.ProtoWriter.WriteInt32(8, writer);
           break;
-        case LeaderboardType.CW_FAME_GAP:
+        case LeaderboardType.EliteLeaderboardAllTime:
           ProtoBuf.ProtoWriter.WriteInt32(9, writer);
           break;
-        case LeaderboardType.VW_GRAPHITE:
+        case LeaderboardType.EliteLeaderboardByStreakAllTime:
           ProtoBuf.ProtoWriter.WriteInt32(10, writer);
           break;
         // Wire value 11 is skipped: VW_GRAPHITE is 10 and VW_VOLUSIUM is 12. The reader has no
         // case for 11, so a record carrying it throws on load.
-        case LeaderboardType.VW_VOLUSIUM:
+        case LeaderboardType.AllianceTitanMasteryDeprecated:
           ProtoBuf.ProtoWriter.WriteInt32(12, writer);
           break;
-        case LeaderboardType.VW_CREDITS:
+        case LeaderboardType.LeaderboardEvent:
           ProtoBuf.ProtoWriter.WriteInt32(13, writer);
           break;
-        case LeaderboardType.EVENT_LEVEL_XP:
+        case LeaderboardType.ArenaSeason:
           ProtoBuf.ProtoWriter.WriteInt32(14, writer);
           break;
-        case LeaderboardType.EVENT_HQ_TIME:
+        case LeaderboardType.ArenaHonour:
           ProtoBuf.ProtoWriter.WriteInt32(15, writer);
           break;
-        case LeaderboardType.EVENT_SCORE:
+        case LeaderboardType.RelicDonations:
           ProtoBuf.ProtoWriter.WriteInt32(16, writer);
           break;
-        case LeaderboardType.TEAM_POINTS_EVENT:
+        case LeaderboardType.PlayerTitanCollection:
           ProtoBuf.ProtoWriter.WriteInt32(17, writer);
           break;
-        case LeaderboardType.EVENT_VICTORY_POINTS:
+        case LeaderboardType.AllianceTitanCollection:
           ProtoBuf.ProtoWriter.WriteInt32(18, writer);
           break;
-        case LeaderboardType.EVENT_DIAMONDS_COLLECTED:
+        case LeaderboardType.UnusedLeaderboard19:
           ProtoBuf.ProtoWriter.WriteInt32(19, writer);
           break;
-        case LeaderboardType.EVENT_SCORE_2:
+        case LeaderboardType.UnusedLeaderboard20:
           ProtoBuf.ProtoWriter.WriteInt32(20, writer);
           break;
         default:
@@ -383,65 +383,65 @@ using com.torvinex.wolf.config;
             int num1 = reader.ReadInt32();
             switch (num1) {
               case 0:
-                leaderboardType = LeaderboardType.LEVEL;
+                leaderboardType = LeaderboardType.UnknownLeaderboard;
                 break;
               case 1:
-                leaderboardType = LeaderboardType.XP;
+                leaderboardType = LeaderboardType.PlayerHonour;
                 break;
               case 2:
-                leaderboardType = LeaderboardType.TROPHY;
+                leaderboardType = LeaderboardType.AllianceRank;
                 break;
               case 3:
-                leaderboardType = LeaderboardType.TA_REMAINING;
+                leaderboardType = LeaderboardType.DailyPlatinum;
                 break;
               case 4:
-                leaderboardType = LeaderboardType.TA_KILL;
+                leaderboardType = LeaderboardType.DailyPlatinumYesterday;
                 break;
               case 5:
-                leaderboardType = LeaderboardType.LAB_KILL;
+                leaderboardType = LeaderboardType.AllianceWarsWon;
                 break;
               case 6:
-                leaderboardType = LeaderboardType.CW_CONQUEST;
+                leaderboardType = LeaderboardType.PlayerTitanMasteryDeprecated;
                 break;
               case 7:
-                leaderboardType = LeaderboardType.CW_CONQUEST_GAP;
+                leaderboardType = LeaderboardType.EliteLeaderboard;
                 break;
               case 8:
-                leaderboardType = LeaderboardType.CW_FAME;
+                leaderboardType = LeaderboardType.EliteLeaderboardByStreak;
                 break;
               case 9:
-                leaderboardType = LeaderboardType.CW_FAME_GAP;
+                leaderboardType = LeaderboardType.EliteLeaderboardAllTime;
                 break;
               case 10:
-                leaderboardType = LeaderboardType.VW_GRAPHITE;
+                leaderboardType = LeaderboardType.EliteLeaderboardByStreakAllTime;
                 break;
               // Keep this table in step with the writer; both leave out 11.
               case 12:
-                leaderboardType = LeaderboardType.VW_VOLUSIUM;
+                leaderboardType = LeaderboardType.AllianceTitanMasteryDeprecated;
                 break;
               case 13:
-                leaderboardType = LeaderboardType.VW_CREDITS;
+                leaderboardType = LeaderboardType.LeaderboardEvent;
                 break;
               case 14:
-                leaderboardType = LeaderboardType.EVENT_LEVEL_XP;
+                leaderboardType = LeaderboardType.ArenaSeason;
                 break;
               case 15:
-                leaderboardType = LeaderboardType.EVENT_HQ_TIME;
+                leaderboardType = LeaderboardType.ArenaHonour;
                 break;
               case 16:
-                leaderboardType = LeaderboardType.EVENT_SCORE;
+                leaderboardType = LeaderboardType.RelicDonations;
                 break;
               case 17:
-                leaderboardType = LeaderboardType.TEAM_POINTS_EVENT;
+                leaderboardType = LeaderboardType.PlayerTitanCollection;
                 break;
               case 18:
-                leaderboardType = LeaderboardType.EVENT_VICTORY_POINTS;
+                leaderboardType = LeaderboardType.AllianceTitanCollection;
                 break;
               case 19:
-                leaderboardType = LeaderboardType.EVENT_DIAMONDS_COLLECTED;
+                leaderboardType = LeaderboardType.UnusedLeaderboard19;
                 break;
               case 20:
-                leaderboardType = LeaderboardType.EVENT_SCORE_2;
+                leaderboardType = LeaderboardType.UnusedLeaderboard20;
                 break;
               default:
                 reader.ThrowEnumException(typeof (LeaderboardType), num1);
@@ -638,64 +638,64 @@ using com.torvinex.wolf.config;
     private static void Write(LeaderboardType value, ProtoBuf.ProtoWriter writer) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
       switch (value) {
-        case LeaderboardType.LEVEL:
+        case LeaderboardType.UnknownLeaderboard:
           ProtoBuf.ProtoWriter.WriteInt32(0, writer);
           break;
-        case LeaderboardType.XP:
+        case LeaderboardType.PlayerHonour:
           ProtoBuf.ProtoWriter.WriteInt32(1, writer);
           break;
-        case LeaderboardType.TROPHY:
+        case LeaderboardType.AllianceRank:
           ProtoBuf.ProtoWriter.WriteInt32(2, writer);
           break;
-        case LeaderboardType.TA_REMAINING:
+        case LeaderboardType.DailyPlatinum:
           ProtoBuf.ProtoWriter.WriteInt32(3, writer);
           break;
-        case LeaderboardType.TA_KILL:
+        case LeaderboardType.DailyPlatinumYesterday:
           ProtoBuf.ProtoWriter.WriteInt32(4, writer);
           break;
-        case LeaderboardType.LAB_KILL:
+        case LeaderboardType.AllianceWarsWon:
           ProtoBuf.ProtoWriter.WriteInt32(5, writer);
           break;
-        case LeaderboardType.CW_CONQUEST:
+        case LeaderboardType.PlayerTitanMasteryDeprecated:
           ProtoBuf.ProtoWriter.WriteInt32(6, writer);
           break;
-        case LeaderboardType.CW_CONQUEST_GAP:
+        case LeaderboardType.EliteLeaderboard:
           ProtoBuf.ProtoWriter.WriteInt32(7, writer);
           break;
-        case LeaderboardType.CW_FAME:
+        case LeaderboardType.EliteLeaderboardByStreak:
           ProtoBuf.ProtoWriter.WriteInt32(8, writer);
           break;
-        case LeaderboardType.CW_FAME_GAP:
+        case LeaderboardType.EliteLeaderboardAllTime:
           ProtoBuf.ProtoWriter.WriteInt32(9, writer);
           break;
-        case LeaderboardType.VW_GRAPHITE:
+        case LeaderboardType.EliteLeaderboardByStreakAllTime:
           ProtoBuf.ProtoWriter.WriteInt32(10, writer);
           break;
-        case LeaderboardType.VW_VOLUSIUM:
+        case LeaderboardType.AllianceTitanMasteryDeprecated:
           ProtoBuf.ProtoWriter.WriteInt32(12, writer);
           break;
-        case LeaderboardType.VW_CREDITS:
+        case LeaderboardType.LeaderboardEvent:
           ProtoBuf.ProtoWriter.WriteInt32(13, writer);
           break;
-        case LeaderboardType.EVENT_LEVEL_XP:
+        case LeaderboardType.ArenaSeason:
           ProtoBuf.ProtoWriter.WriteInt32(14, writer);
           break;
-        case LeaderboardType.EVENT_HQ_TIME:
+        case LeaderboardType.ArenaHonour:
           ProtoBuf.ProtoWriter.WriteInt32(15, writer);
           break;
-        case LeaderboardType.EVENT_SCORE:
+        case LeaderboardType.RelicDonations:
           ProtoBuf.ProtoWriter.WriteInt32(16, writer);
           break;
-        case LeaderboardType.TEAM_POINTS_EVENT:
+        case LeaderboardType.PlayerTitanCollection:
           ProtoBuf.ProtoWriter.WriteInt32(17, writer);
           break;
-        case LeaderboardType.EVENT_VICTORY_POINTS:
+        case LeaderboardType.AllianceTitanCollection:
           ProtoBuf.ProtoWriter.WriteInt32(18, writer);
           break;
-        case LeaderboardType.EVENT_DIAMONDS_COLLECTED:
+        case LeaderboardType.UnusedLeaderboard19:
           ProtoBuf.ProtoWriter.WriteInt32(19, writer);
           break;
-        case LeaderboardType.EVENT_SCORE_2:
+        case LeaderboardType.UnusedLeaderboard20:
           ProtoBuf.ProtoWriter.WriteInt32(20, writer);
           break;
         default:

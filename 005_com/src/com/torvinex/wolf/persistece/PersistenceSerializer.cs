@@ -436,55 +436,55 @@ using System.Collections.Generic;
 					11, global::ProtoBuf.WireType.Variant, writer);
 				switch (tmp10)
 				{	
-					case global::com.torvinex.wolf.config.RewardSourceType.Undefined:
+					case global::com.torvinex.wolf.config.RewardSourceType.UnknownRewardSourceType:
 						ProtoBuf.ProtoWriter.WriteInt32((int)0,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Arena:
+					case global::com.torvinex.wolf.config.RewardSourceType.Chest:
 						ProtoBuf.ProtoWriter.WriteInt32((int)1,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Store:
+					case global::com.torvinex.wolf.config.RewardSourceType.IAP:
 						ProtoBuf.ProtoWriter.WriteInt32((int)2,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.LoginGift:
+					case global::com.torvinex.wolf.config.RewardSourceType.Admin:
 						ProtoBuf.ProtoWriter.WriteInt32((int)3,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.MysteryChest:
+					case global::com.torvinex.wolf.config.RewardSourceType.AllianceWarReward:
 						ProtoBuf.ProtoWriter.WriteInt32((int)4,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Mail:
+					case global::com.torvinex.wolf.config.RewardSourceType.PersonalTournamentReward:
 						ProtoBuf.ProtoWriter.WriteInt32((int)5,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Alliance:
+					case global::com.torvinex.wolf.config.RewardSourceType.KingdomLeagueReward:
 						ProtoBuf.ProtoWriter.WriteInt32((int)6,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Achievement:
+					case global::com.torvinex.wolf.config.RewardSourceType.EliteModeReward:
 						ProtoBuf.ProtoWriter.WriteInt32((int)7,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Purchase:
+					case global::com.torvinex.wolf.config.RewardSourceType.CampaignReward:
 						ProtoBuf.ProtoWriter.WriteInt32((int)8,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Reconnect:
+					case global::com.torvinex.wolf.config.RewardSourceType.Quest:
 						ProtoBuf.ProtoWriter.WriteInt32((int)9,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.PlayerLevel:
+					case global::com.torvinex.wolf.config.RewardSourceType.AllianceProjectDonation:
 						ProtoBuf.ProtoWriter.WriteInt32((int)10,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.FacebookLinkage:
+					case global::com.torvinex.wolf.config.RewardSourceType.TroopDonation:
 						ProtoBuf.ProtoWriter.WriteInt32((int)11,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Wonderkid:
+					case global::com.torvinex.wolf.config.RewardSourceType.PromoCode:
 						ProtoBuf.ProtoWriter.WriteInt32((int)12,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.LeagueLevel:
+					case global::com.torvinex.wolf.config.RewardSourceType.DailyReward:
 						ProtoBuf.ProtoWriter.WriteInt32((int)13,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Titan:
+					case global::com.torvinex.wolf.config.RewardSourceType.DailyCampaign:
 						ProtoBuf.ProtoWriter.WriteInt32((int)14,(ProtoBuf.ProtoWriter)writer);
 						break;
 					case global::com.torvinex.wolf.config.RewardSourceType.Quest:
 						ProtoBuf.ProtoWriter.WriteInt32((int)15,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.BattleStreak:
+					case global::com.torvinex.wolf.config.RewardSourceType.LiveTotaliserEvent:
 						ProtoBuf.ProtoWriter.WriteInt32((int)16,(ProtoBuf.ProtoWriter)writer);
 						break;
 					default:
