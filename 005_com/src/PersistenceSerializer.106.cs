@@ -605,7 +605,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						items.Add(reader.ReadInt32());
 					}
 					global::ProtoBuf.ProtoReader.EndSubItem(packedToken, reader);
-				}
+				} if (levels != null) obj.maximumPerCastleLevel = levels.ToArray();
 				continue;
 			}
 			if (fieldNumber != 3)

@@ -468,11 +468,11 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     {
                         if (instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqDonateTroop(), source);
                         var __typed = instance;
-                        var oldValue = __typed.spent;
+                        var oldValue = __typed.spent?.ToList();
                         // A fresh list is made only when spent is null. Otherwise the existing
                         // list is extended in place.
                         if (oldValue == null) oldValue = new System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO>();
-                        var tmpValue = oldValue?.ToList();
+                        var tmpValue = oldValue;
                         // The field number is captured so the do/while below can take consecutive
                         // field-3 entries in one pass.
                         int fieldNumber = source.FieldNumber;
@@ -488,7 +488,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             // fields, re-enter case 3 and are added too.
                             tmpValue.Add(__item);
                         }
-                        while (source.TryReadFieldHeader(fieldNumber)); if (tmpValue != null) oldValue = tmpValue.ToArray();
+                        while (source.TryReadFieldHeader(fieldNumber)); if (oldValue != null) __typed.spent = oldValue.ToArray(); if (tmpValue != null) __typed.spent = tmpValue.ToArray();
                     }
                     continue;
                 default:
@@ -541,9 +541,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     {
                         if (instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqEditVillage(), source);
                         var __typed = instance;
-                        var oldValue = __typed.moveBuildings;
+                        var oldValue = __typed.moveBuildings?.ToList();
                         if (oldValue == null) oldValue = new System.Collections.Generic.List<global::com.torvinex.wolf.model.MoveBuildingTO>();
-                        var tmpValue = oldValue?.ToList();
+                        var tmpValue = oldValue;
                         int fieldNumber = source.FieldNumber;
                         do
                         {
@@ -552,7 +552,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             global::ProtoBuf.ProtoReader.EndSubItem(__token, source);
                             tmpValue.Add(__item);
                         }
-                        while (source.TryReadFieldHeader(fieldNumber)); if (tmpValue != null) oldValue = tmpValue.ToArray();
+                        while (source.TryReadFieldHeader(fieldNumber)); if (oldValue != null) __typed.moveBuildings = oldValue.ToArray(); if (tmpValue != null) __typed.moveBuildings = tmpValue.ToArray();
                     }
                     continue;
                 default:
@@ -621,9 +621,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     {
                         if (instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqEnhanceTitan(), source);
                         var __typed = instance;
-                        var oldValue = __typed.rewards;
+                        var oldValue = __typed.rewards?.ToList();
                         if (oldValue == null) oldValue = new System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseRewardTO>();
-                        var tmpValue = oldValue?.ToList();
+                        var tmpValue = oldValue;
                         int fieldNumber = source.FieldNumber;
                         do
                         {
@@ -632,7 +632,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             global::ProtoBuf.ProtoReader.EndSubItem(__token, source);
                             tmpValue.Add(__item);
                         }
-                        while (source.TryReadFieldHeader(fieldNumber)); if (tmpValue != null) oldValue = tmpValue.ToArray();
+                        while (source.TryReadFieldHeader(fieldNumber)); if (oldValue != null) __typed.rewards = oldValue.ToArray(); if (tmpValue != null) __typed.rewards = tmpValue.ToArray();
                     }
                     continue;
                 default:

@@ -191,7 +191,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             targets.Add(target);
                         }
                         ProtoReader.EndSubItem(token, source);
-                    }
+                    } if (targets != null) obj.targets = targets.ToArray();
                 }
                 break;
             case 4:
@@ -320,7 +320,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             tags.Add(tag);
                         }
                         ProtoReader.EndSubItem(token, source);
-                    }
+                    } if (tags != null) obj.tags = tags.ToArray();
                 }
                 break;
             case 11:

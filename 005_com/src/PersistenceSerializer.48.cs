@@ -122,7 +122,7 @@ global::ProtoBuf.SubItemToken token=global::ProtoBuf.ProtoReader.StartSubItem(re
 while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant,reader))
 {ctx.Add(reader.ReadUInt32());}
 global::ProtoBuf.ProtoReader.EndSubItem(token,reader);
-}
+} if (ctx != null) obj.abGroups = ctx.ToArray();
 }
 continue;
 // Extensions use field 1000 here but field 100 in AdjustEventTemplateTO; each type's number must

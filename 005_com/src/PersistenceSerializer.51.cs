@@ -1002,7 +1002,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 								list.Add(abilityTargets);
 							}
 							ProtoBuf.ProtoReader.EndSubItem(subItemToken, b);
-						}
+						} if (list != null) a.targets = list.ToArray();
 					} else {
 						bool flag10 = num == 4;
 						if (flag10) {

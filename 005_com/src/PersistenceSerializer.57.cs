@@ -383,7 +383,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                             list.Add(reader.ReadSingle());
                         }
                         ProtoReader.EndSubItem(token, reader);
-                    }
+                    } if (list != null) instance.collidableRadiusRanges = list.ToArray();
                     continue;
                 }
                 case 65: {
@@ -412,7 +412,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                             list.Add(reader.ReadSingle());
                         }
                         ProtoReader.EndSubItem(token, reader);
-                    }
+                    } if (list != null) instance.collidableRadiusRangesCanvas = list.ToArray();
                     continue;
                 }
                 case 66: {

@@ -201,7 +201,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 							}
 						}
 						while (reader.TryReadFieldHeader(__enum3));
-					}
+					} if (__typedRef2 != null) value.requiredStages = __typedRef2.ToArray();
 					break;
 				}
 			}

@@ -765,7 +765,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                                 sizes1.Add(reader.ReadInt32());
                             }
                             global::ProtoBuf.ProtoReader.EndSubItem(token1, reader);
-                        }
+                        } if (sizes1 != null) obj.sizes = sizes1.ToArray();
                     }
                     break;
                 case 200:

@@ -250,7 +250,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 							list.Add(source.ReadUInt32());
 						}
 						ProtoBuf.ProtoReader.EndSubItem(token, source);
-					}
+					} if (list != null) obj.abGroups = list.ToArray();
 					break;
 				}
 				case 15:

@@ -448,7 +448,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // merge with each other.
             com.torvinex.wolf.config.BaseRewardTO listitem = Read((com.torvinex.wolf.config.BaseRewardTO) null, source);
             global::ProtoBuf.ProtoReader.EndSubItem(token_list, source);
-            list.Add(listitem);
+            list.Add(listitem); value.rewardsPerFraction = list.ToArray();
           } while (source.TryReadFieldHeader(num));
           break;
         }
@@ -560,7 +560,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.SubItemToken token_list = global::ProtoBuf.ProtoReader.StartSubItem(source);
             com.torvinex.wolf.config.StringKeyStringValuePair listitem = Read((com.torvinex.wolf.config.StringKeyStringValuePair) null, source);
             global::ProtoBuf.ProtoReader.EndSubItem(token_list, source);
-            list.Add(listitem);
+            list.Add(listitem); value.extensions = list.ToArray();
           } while (source.TryReadFieldHeader(num));
           break;
         }

@@ -510,7 +510,7 @@ using com.torvinex.wolf.config;
 							values.Add(reader.ReadInt32());
 						}
 						ProtoReader.EndSubItem(token, reader);
-					}
+					} if (values != null) troopView.maxInHomeCanvas = values.ToArray();
 					break;
 				case 9:
 					if((object)troopView==null) {
@@ -534,7 +534,7 @@ using com.torvinex.wolf.config;
 							values.Add(reader.ReadInt32());
 						}
 						ProtoReader.EndSubItem(token, reader);
-					}
+					} if (values != null) troopView.maxPerSquadYard = values.ToArray();
 					break;
 				case 10:
 					if((object)troopView==null) {
