@@ -89,7 +89,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.model.NotificationPrefCollectionTO), ((object)obj).GetType());
 		}
-		global::System.Collections.Generic.List<com.torvinex.wolf.config.NotificationPref> notifications = obj.notifications;
+		global::System.Collections.Generic.List<com.torvinex.wolf.config.NotificationPref> notifications = obj.notifications?.ToList();
 		if (notifications != null)
 		{
 			global::System.Collections.Generic.List<com.torvinex.wolf.config.NotificationPref>.Enumerator enumerator = notifications.GetEnumerator();
@@ -180,7 +180,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoReader.NoteObject(created, source);
 				obj = created;
 			}
-			List<com.torvinex.wolf.config.NotificationPref> list = obj.notifications;
+			List<com.torvinex.wolf.config.NotificationPref> list = obj.notifications?.ToList();
 			// A freshly created list is filled but never assigned back to obj.notifications here,
 			// so items land only in a list the object already holds.
 			if (list == null)
@@ -269,7 +269,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					target.Add(item);
 				}
 				ProtoBuf.ProtoReader.EndSubItem(token, source);
-			}
+			} if (list != null) obj.notifications = list.ToArray();
 		}
 		if (obj == null)
 		{

@@ -248,7 +248,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         }
         scg::List<com.torvinex.wolf.config.NotificationPref> list8;
         {
-            list8 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).disabledNotifications;
+            list8 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).disabledNotifications?.ToList();
             if (list8 != null)
             {
                 scg::IEnumerator<com.torvinex.wolf.config.NotificationPref> enumerator8 = list8.GetEnumerator();

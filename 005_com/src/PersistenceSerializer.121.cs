@@ -192,7 +192,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 23:
                     {
                         if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);}
-                        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.NotificationPref> disabledNotifications = obj.disabledNotifications;
+                        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.NotificationPref> disabledNotifications = obj.disabledNotifications?.ToList();
                         if (disabledNotifications == null) disabledNotifications = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.NotificationPref>();
                         // Field 23 is accepted in both encodings. Unpacked data repeats a varint
                         // field header per element; packed data (wire type String) holds every
@@ -216,7 +216,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                                 disabledNotifications.Add(ReadNotificationPref(source));
                             }
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        }
+                        } if (disabledNotifications != null) obj.disabledNotifications = disabledNotifications.ToArray();
                         break;
                     }
                 case 24: if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);} obj.offenceReportCount = source.ReadInt32(); break;

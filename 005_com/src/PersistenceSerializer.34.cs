@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
@@ -390,7 +391,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     {
         if (instance.GetType() != typeof(com.torvinex.wolf.commands.ReqUpdateDisabledNotifications))
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqUpdateDisabledNotifications), instance.GetType());
-        System.Collections.Generic.List<com.torvinex.wolf.config.NotificationPref> disabledNotifications = instance.disabledNotifications;
+        System.Collections.Generic.List<com.torvinex.wolf.config.NotificationPref> disabledNotifications = instance.disabledNotifications?.ToList();
         if (disabledNotifications != null)
         {
             // Each element gets its own header (unpacked encoding), in list order, with duplicates
@@ -449,7 +450,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     instance = created;
                 }
-                System.Collections.Generic.List<com.torvinex.wolf.config.NotificationPref> list = instance.disabledNotifications;
+                System.Collections.Generic.List<com.torvinex.wolf.config.NotificationPref> list = instance.disabledNotifications?.ToList();
                 if (list == null)
                     list = new System.Collections.Generic.List<com.torvinex.wolf.config.NotificationPref>();
                 // The reader accepts both encodings. Wire type String means a packed,
@@ -537,7 +538,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     // Closes the packed block. The reader then continues after its length prefix,
                     // even if the block ended early.
                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                }
+                } if (list != null) instance.disabledNotifications = list.ToArray();
                 continue;
             }
             if (instance == null)

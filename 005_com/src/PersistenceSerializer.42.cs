@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -791,7 +792,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
 			ProtoWriter.WriteString(text3, dest);
 		}
-		System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO> donations = instance.donations;
+		System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO> donations = instance.donations?.ToList();
 		// A null list writes nothing. An empty list also writes nothing, so the two cannot be
 		// distinguished after reading.
 		if (donations != null)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 
 using com.torvinex.wolf.commands;
@@ -82,7 +83,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         global::ProtoBuf.ProtoReader.NoteObject(created, source);
                         instance = created;
                     }
-                    List<com.torvinex.wolf.model.TroopDonationTO> donations = instance.donations;
+                    List<com.torvinex.wolf.model.TroopDonationTO> donations = instance.donations?.ToList();
                     if (donations == null)
                     {
                         donations = new List<com.torvinex.wolf.model.TroopDonationTO>();
@@ -105,6 +106,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list.Add(donation);
                     }
                     while (source.TryReadFieldHeader(listField));
+                    if (donations != null) instance.donations = donations.ToArray();
                     break;
                 case 6:
                     if (instance == null)
