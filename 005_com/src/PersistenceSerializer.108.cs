@@ -658,7 +658,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                             instance = obj;
                         }
-                        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.WorldEventTO> fieldValue = instance.events ?? new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.WorldEventTO>();
+                        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.WorldEventTO> fieldValue = instance.events?.ToList() ?? new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.WorldEventTO>();
                         // Consecutive entries for the same field are read in one pass.
                         // TryReadFieldHeader consumes the next header only when it carries this
                         // field number; otherwise it leaves the header for the outer loop.
@@ -672,7 +672,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             global::com.torvinex.wolf.config.WorldEventTO tmp = PersistenceSerializer.Read((global::com.torvinex.wolf.config.WorldEventTO)null, source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             fieldValue.Add(tmp);
-                        } while(source.TryReadFieldHeader(field));
+                        } while(source.TryReadFieldHeader(field)); if (fieldValue != null) instance.events = fieldValue.ToArray();
                     }
                     break;
                 case 6:
@@ -700,7 +700,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                             instance = obj;
                         }
-                        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> fieldValue = instance.actions ?? new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO>();
+                        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> fieldValue = instance.actions?.ToList() ?? new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO>();
                         // Consecutive action entries under field 7 are read together. Any other
                         // field number is left for the outer loop.
                         int field = source.FieldNumber;
@@ -712,7 +712,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             global::com.torvinex.wolf.config.BaseActionTO tmp = PersistenceSerializer.Read((global::com.torvinex.wolf.config.BaseActionTO)null, source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             fieldValue.Add(tmp);
-                        } while(source.TryReadFieldHeader(field));
+                        } while(source.TryReadFieldHeader(field)); if (fieldValue != null) instance.actions = fieldValue.ToArray();
                     }
                     break;
                 default:

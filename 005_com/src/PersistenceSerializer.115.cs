@@ -255,7 +255,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         // header (0x12) and length prefix, so the list is not packed and its order on the wire is
         // list order.
         if (instance.fixtures != null) {
-            List<global::com.torvinex.wolf.model.FixtureTO> list90 = (List<global::com.torvinex.wolf.model.FixtureTO>) instance.fixtures;
+            List<global::com.torvinex.wolf.model.FixtureTO> list90 = instance.fixtures?.ToList();
             int loopCount90 = (list90 == null ? 0 : list90.Count);
             for (int loop90 = 0; loop90 < loopCount90; loop90++) {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
@@ -326,7 +326,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         if (instance.GetType() != typeof(global::com.torvinex.wolf.model.FixturesTO))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.model.FixturesTO), instance.GetType());
         if (instance.fixtureList != null) {
-            List<global::com.torvinex.wolf.model.FixtureListTO> list91 = (List<global::com.torvinex.wolf.model.FixtureListTO>) instance.fixtureList;
+            List<global::com.torvinex.wolf.model.FixtureListTO> list91 = instance.fixtureList?.ToList();
             int loopCount91 = (list91 == null ? 0 : list91.Count);
             for (int loop91 = 0; loop91 < loopCount91; loop91++) {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
@@ -601,7 +601,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         // A null items list writes no field 1 at all. Items are written one framed record each and
         // are read back in the same order.
         if (instance.items != null) {
-            List<global::com.torvinex.wolf.model.InventoryItemTO> list99 = (List<global::com.torvinex.wolf.model.InventoryItemTO>) instance.items;
+            List<global::com.torvinex.wolf.model.InventoryItemTO> list99 = instance.items?.ToList();
             int loopCount99 = (list99 == null ? 0 : list99.Count);
             for (int loop99 = 0; loop99 < loopCount99; loop99++) {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);

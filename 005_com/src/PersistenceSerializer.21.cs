@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -450,7 +451,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             }
         }
         {
-            global::System.Collections.Generic.List<com.torvinex.wolf.commands.WolfServiceReq> list = (global::System.Collections.Generic.List<com.torvinex.wolf.commands.WolfServiceReq>)(instance.requests);
+            global::System.Collections.Generic.List<com.torvinex.wolf.commands.WolfServiceReq> list = (instance.requests)?.ToList();
             // A null list and an empty list both write nothing, so a reader cannot tell them
             // apart.
             if(list != null)
@@ -588,7 +589,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 // When requests already holds a list, decoded items are appended to it rather than
                 // replacing it. Reading into a populated instance adds to the requests it already
                 // has.
-                global::System.Collections.Generic.List<com.torvinex.wolf.commands.WolfServiceReq> list = instance.requests ?? new global::System.Collections.Generic.List<com.torvinex.wolf.commands.WolfServiceReq>();
+                global::System.Collections.Generic.List<com.torvinex.wolf.commands.WolfServiceReq> list = instance.requests?.ToList() ?? new global::System.Collections.Generic.List<com.torvinex.wolf.commands.WolfServiceReq>();
                 // This keeps the current field number, 20, so the loop below can match the headers
                 // that follow.
                 int read = source.FieldNumber;
@@ -601,7 +602,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     ProtoReader.EndSubItem(itemToken, source);
                     list.Add(item);
                 }
-                while(source.TryReadFieldHeader(read));
+                while(source.TryReadFieldHeader(read)); if (list != null) instance.requests = list.ToArray();
             break;
             default:
                 if((object)instance == null) {

@@ -512,7 +512,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             var propValue = __typed.moveBuildings;
             if (propValue != null)
             {
-                System.Collections.Generic.List<global::com.torvinex.wolf.model.MoveBuildingTO> items = (System.Collections.Generic.List<global::com.torvinex.wolf.model.MoveBuildingTO>)propValue;
+                System.Collections.Generic.List<global::com.torvinex.wolf.model.MoveBuildingTO> items = propValue?.ToList();
                 if (items.Count > 0)
                 {
                     foreach (var item in items)

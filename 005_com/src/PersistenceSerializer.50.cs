@@ -488,7 +488,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		var tmp6 = value.changeRoles;
 		if (null != tmp6)
 		{
-			var tmp6_ = (System.Collections.Generic.List<string>)tmp6;
+			var tmp6_ = tmp6?.ToList();
 			// Each role name gets its own field-10 header. An empty list writes nothing and reads
 			// back like a missing field.
 			foreach(var tmp7 in tmp6_)
@@ -620,7 +620,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		var tmp15 = value.extensions;
 		if (null != tmp15)
 		{
-			var tmp15_ = (System.Collections.Generic.List<StringKeyStringValuePair>)tmp15;
+			var tmp15_ = tmp15?.ToList();
 			foreach(var tmp16 in tmp15_)
 			{
 				// Each pair is a length-delimited sub-message. StartSubItem and EndSubItem produce

@@ -262,7 +262,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject((object) stageConfigTo, reader);
             obj = stageConfigTo;
           }
-          List<ResourceTO> attackSuccessList = obj.attackSuccessResources ?? new List<ResourceTO>();
+          List<ResourceTO> attackSuccessList = obj.attackSuccessResources?.ToList() ?? new List<ResourceTO>();
           int attackSuccessField = reader.FieldNumber;
           // The loop takes consecutive headers with the same field number in one pass. A later,
           // non-adjacent field 1 re-enters this case. Each element is read into a new ResourceTO
@@ -275,7 +275,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.EndSubItem(token, reader);
             resourceTOList.Add(resourceTo);
           }
-          while (reader.TryReadFieldHeader(attackSuccessField));
+          while (reader.TryReadFieldHeader(attackSuccessField)); if (attackSuccessList != null) obj.attackSuccessResources = attackSuccessList.ToArray();
           continue;
         case 2:
           if (obj == null)
@@ -284,7 +284,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject((object) stageConfigTo, reader);
             obj = stageConfigTo;
           }
-          List<ResourceTO> attackFailureList = obj.attackFailureResources ?? new List<ResourceTO>();
+          List<ResourceTO> attackFailureList = obj.attackFailureResources?.ToList() ?? new List<ResourceTO>();
           int attackFailureField = reader.FieldNumber;
           do
           {
@@ -294,7 +294,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.EndSubItem(token, reader);
             resourceTOList.Add(resourceTo);
           }
-          while (reader.TryReadFieldHeader(attackFailureField));
+          while (reader.TryReadFieldHeader(attackFailureField)); if (attackFailureList != null) obj.attackFailureResources = attackFailureList.ToArray();
           continue;
         case 3:
           if (obj == null)
@@ -303,7 +303,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject((object) stageConfigTo, reader);
             obj = stageConfigTo;
           }
-          List<ResourceTO> defendSuccessfulList = obj.defendSuccessfulResources ?? new List<ResourceTO>();
+          List<ResourceTO> defendSuccessfulList = obj.defendSuccessfulResources?.ToList() ?? new List<ResourceTO>();
           int defendSuccessfulField = reader.FieldNumber;
           do
           {
@@ -313,7 +313,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.EndSubItem(token, reader);
             resourceTOList.Add(resourceTo);
           }
-          while (reader.TryReadFieldHeader(defendSuccessfulField));
+          while (reader.TryReadFieldHeader(defendSuccessfulField)); if (defendSuccessfulList != null) obj.defendSuccessfulResources = defendSuccessfulList.ToArray();
           continue;
         case 4:
           if (obj == null)
@@ -322,7 +322,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject((object) stageConfigTo, reader);
             obj = stageConfigTo;
           }
-          List<ResourceTO> defendFailureList = obj.defendFailureResources ?? new List<ResourceTO>();
+          List<ResourceTO> defendFailureList = obj.defendFailureResources?.ToList() ?? new List<ResourceTO>();
           int defendFailureField = reader.FieldNumber;
           do
           {
@@ -332,7 +332,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.EndSubItem(token, reader);
             resourceTOList.Add(resourceTo);
           }
-          while (reader.TryReadFieldHeader(defendFailureField));
+          while (reader.TryReadFieldHeader(defendFailureField)); if (defendFailureList != null) obj.defendFailureResources = defendFailureList.ToArray();
           continue;
         default:
           if (obj == null)
@@ -594,7 +594,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject((object) runnerEffectTo, reader);
             obj = runnerEffectTo;
           }
-          List<string> activeEffects = obj.activeEffects ?? new List<string>();
+          List<string> activeEffects = obj.activeEffects?.ToList() ?? new List<string>();
           int fieldNumber = reader.FieldNumber;
           // Consecutive field-10 headers are taken in one pass. An element with no content is read
           // as "" rather than null.
@@ -602,7 +602,7 @@ public sealed partial class PersistenceSerializer : TypeModel
           {
             activeEffects.Add(reader.ReadString());
           }
-          while (reader.TryReadFieldHeader(fieldNumber));
+          while (reader.TryReadFieldHeader(fieldNumber)); if (activeEffects != null) obj.activeEffects = activeEffects.ToArray();
           continue;
         default:
           if (obj == null)

@@ -139,7 +139,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(defensiveAbilityTemplateTO8, source);
                             value = defensiveAbilityTemplateTO8;
                         }
-                        List<global::com.torvinex.wolf.config.DamageInfoTO> list = value.displayDamages ?? new List<global::com.torvinex.wolf.config.DamageInfoTO>();
+                        List<global::com.torvinex.wolf.config.DamageInfoTO> list = value.displayDamages?.ToList() ?? new List<global::com.torvinex.wolf.config.DamageInfoTO>();
                         {
                             // Repeated message fields are not packed: each DamageInfoTO arrives as
                             // its own field-8 entry. The do/while reads this entry and keeps going
@@ -159,7 +159,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             }
                             while (source.TryReadFieldHeader(fieldNumber));
                             continue;
-                        }
+                        } if (list != null) value.displayDamages = list.ToArray();
                     }
                 case 9:
                     {
@@ -169,7 +169,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(defensiveAbilityTemplateTO9, source);
                             value = defensiveAbilityTemplateTO9;
                         }
-                        List<float> list2 = value.displayDurations ?? new List<float>();
+                        List<float> list2 = value.displayDurations?.ToList() ?? new List<float>();
                         // Both encodings of a repeated float are accepted. The packed form is one
                         // length-delimited block of 4-byte floats; for example, three durations
                         // give a 12-byte payload under a single field-9 header. The unpacked form
@@ -194,7 +194,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                                 list2.Add(source.ReadSingle());
                             }
                             while (source.TryReadFieldHeader(fieldNumber));
-                        }
+                        } if (list2 != null) value.displayDurations = list2.ToArray();
                         continue;
                     }
                 // Field 100 holds string key/value pairs. DialogTemplateTO uses the same number
@@ -207,7 +207,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(defensiveAbilityTemplateTO10, source);
                             value = defensiveAbilityTemplateTO10;
                         }
-                        List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list3 = value.extensions ?? new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
+                        List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list3 = value.extensions?.ToList() ?? new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
                         {
                             int fieldNumber = source.FieldNumber;
                             do
@@ -219,7 +219,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             }
                             while (source.TryReadFieldHeader(fieldNumber));
                             continue;
-                        }
+                        } if (list3 != null) value.extensions = list3.ToArray();
                     }
             }
             // Only field numbers the switch does not handle reach this point, because every case
@@ -561,7 +561,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(dialogTemplateTO3, source);
                             value = dialogTemplateTO3;
                         }
-                        List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list = value.extensions ?? new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
+                        List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list = value.extensions?.ToList() ?? new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
                         {
                             int fieldNumber = source.FieldNumber;
                             do
@@ -573,7 +573,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             }
                             while (source.TryReadFieldHeader(fieldNumber));
                             continue;
-                        }
+                        } if (list != null) value.extensions = list.ToArray();
                     }
             }
             if (value == null)
@@ -704,7 +704,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     ProtoReader.NoteObject(disruptEffectTO, source);
                     value = disruptEffectTO;
                 }
-                List<string> list = value.abilitiesOnFinish ?? new List<string>();
+                List<string> list = value.abilitiesOnFinish?.ToList() ?? new List<string>();
                 {
                     int fieldNumber = source.FieldNumber;
                     do
@@ -715,7 +715,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     }
                     while (source.TryReadFieldHeader(fieldNumber));
                     continue;
-                }
+                } if (list != null) value.abilitiesOnFinish = list.ToArray();
             }
             if (value == null)
             {

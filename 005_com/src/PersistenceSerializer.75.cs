@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -194,7 +195,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (((object)(obj)).GetType() != typeof(global::com.torvinex.wolf.config.FeatureConfigTO)) TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.config.FeatureConfigTO), ((object)(obj)).GetType());
 		// Each feature switch is a repeated list of EnvironmentBoolTO entries, one field number
 		// per feature. A null list writes nothing, and so does an empty list.
-		var tmp0 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.facebookLoginIos;
+		var tmp0 = obj.facebookLoginIos?.ToList();
 		if(tmp0 != null)
 		{
 			var tmp0L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp0;
@@ -208,7 +209,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp1 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.facebookLoginAndroid;
+		var tmp1 = obj.facebookLoginAndroid?.ToList();
 		if(tmp1 != null)
 		{
 			var tmp1L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp1;
@@ -220,7 +221,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp2 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.googlePlayLoginIos;
+		var tmp2 = obj.googlePlayLoginIos?.ToList();
 		if(tmp2 != null)
 		{
 			var tmp2L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp2;
@@ -232,7 +233,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp3 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.googlePlayLoginAndroid;
+		var tmp3 = obj.googlePlayLoginAndroid?.ToList();
 		if(tmp3 != null)
 		{
 			var tmp3L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp3;
@@ -244,7 +245,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp4 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.eliteMode;
+		var tmp4 = obj.eliteMode?.ToList();
 		if(tmp4 != null)
 		{
 			var tmp4L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp4;
@@ -256,7 +257,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp5 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.gameCenterLoginIos;
+		var tmp5 = obj.gameCenterLoginIos?.ToList();
 		if(tmp5 != null)
 		{
 			var tmp5L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp5;
@@ -268,7 +269,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp6 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.bundleTimelines;
+		var tmp6 = obj.bundleTimelines?.ToList();
 		if(tmp6 != null)
 		{
 			var tmp6L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp6;
@@ -280,7 +281,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp7 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.adxIos;
+		var tmp7 = obj.adxIos?.ToList();
 		if(tmp7 != null)
 		{
 			var tmp7L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp7;
@@ -292,7 +293,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp8 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.titanEnhance;
+		var tmp8 = obj.titanEnhance?.ToList();
 		if(tmp8 != null)
 		{
 			var tmp8L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp8;
@@ -304,7 +305,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp9 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.allianceProjectContributionsCooldown;
+		var tmp9 = obj.allianceProjectContributionsCooldown?.ToList();
 		if(tmp9 != null)
 		{
 			var tmp9L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp9;
@@ -316,7 +317,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp10 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.battleCameraTracking;
+		var tmp10 = obj.battleCameraTracking?.ToList();
 		if(tmp10 != null)
 		{
 			var tmp10L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp10;
@@ -328,7 +329,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp11 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.notificationPrefs;
+		var tmp11 = obj.notificationPrefs?.ToList();
 		if(tmp11 != null)
 		{
 			var tmp11L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp11;
@@ -340,7 +341,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp12 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.userFingerprinting;
+		var tmp12 = obj.userFingerprinting?.ToList();
 		if(tmp12 != null)
 		{
 			var tmp12L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp12;
@@ -352,7 +353,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp13 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.goldHarvestBonusPerk;
+		var tmp13 = obj.goldHarvestBonusPerk?.ToList();
 		if(tmp13 != null)
 		{
 			var tmp13L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp13;
@@ -364,7 +365,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp14 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.avatarsEnabled;
+		var tmp14 = obj.avatarsEnabled?.ToList();
 		if(tmp14 != null)
 		{
 			var tmp14L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp14;
@@ -376,7 +377,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp15 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.delphineHonourTransfer;
+		var tmp15 = obj.delphineHonourTransfer?.ToList();
 		if(tmp15 != null)
 		{
 			var tmp15L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp15;
@@ -388,7 +389,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp16 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.recordOngoingBattle;
+		var tmp16 = obj.recordOngoingBattle?.ToList();
 		if(tmp16 != null)
 		{
 			var tmp16L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp16;
@@ -400,7 +401,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp17 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.restoreOngoingBattle;
+		var tmp17 = obj.restoreOngoingBattle?.ToList();
 		if(tmp17 != null)
 		{
 			var tmp17L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp17;
@@ -412,7 +413,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp18 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.leagueHoppingSimpleRules;
+		var tmp18 = obj.leagueHoppingSimpleRules?.ToList();
 		if(tmp18 != null)
 		{
 			var tmp18L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp18;
@@ -424,7 +425,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp19 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.noahPassAndroid;
+		var tmp19 = obj.noahPassAndroid?.ToList();
 		if(tmp19 != null)
 		{
 			var tmp19L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp19;
@@ -436,7 +437,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp20 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.noahPassIos;
+		var tmp20 = obj.noahPassIos?.ToList();
 		if(tmp20 != null)
 		{
 			var tmp20L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp20;
@@ -462,7 +463,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		}
 		// Numbers jump from 51 to 53 here and from 57 to 59 below. Since the number alone
 		// identifies a list on the wire, a new feature must not take a number already in use.
-		var tmp22 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.shareReplay;
+		var tmp22 = obj.shareReplay?.ToList();
 		if(tmp22 != null)
 		{
 			var tmp22L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp22;
@@ -474,7 +475,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp23 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.adjustTracking;
+		var tmp23 = obj.adjustTracking?.ToList();
 		if(tmp23 != null)
 		{
 			var tmp23L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp23;
@@ -486,7 +487,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp24 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.herculesMinWarParticipants;
+		var tmp24 = obj.herculesMinWarParticipants?.ToList();
 		if(tmp24 != null)
 		{
 			var tmp24L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp24;
@@ -498,7 +499,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp25 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.herculesServerSwrveIapConsume;
+		var tmp25 = obj.herculesServerSwrveIapConsume?.ToList();
 		if(tmp25 != null)
 		{
 			var tmp25L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp25;
@@ -510,7 +511,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp26 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.dailyRewards;
+		var tmp26 = obj.dailyRewards?.ToList();
 		if(tmp26 != null)
 		{
 			var tmp26L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp26;
@@ -522,7 +523,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp27 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.modifyVillageInputValidation;
+		var tmp27 = obj.modifyVillageInputValidation?.ToList();
 		if(tmp27 != null)
 		{
 			var tmp27L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp27;
@@ -534,7 +535,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
-		var tmp28 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.setInAppPurchaseTimelinesInputValidation;
+		var tmp28 = obj.setInAppPurchaseTimelinesInputValidation?.ToList();
 		if(tmp28 != null)
 		{
 			var tmp28L = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)tmp28;
@@ -548,7 +549,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		}
 		// Extra key/value pairs use field 200 here, not the 10 used by the FAQ entries. That keeps
 		// them above the range of the feature lists.
-		var tmp29 = (List<global::com.torvinex.wolf.config.StringKeyStringValuePair>)obj.extensions;
+		var tmp29 = obj.extensions?.ToList();
 		if(tmp29 != null)
 		{
 			var tmp29L = (List<global::com.torvinex.wolf.config.StringKeyStringValuePair>)tmp29;

@@ -89,12 +89,12 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             continue;
         case 4:
             if(value == null) global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.InAppPurchaseTimelineTO(), reader);
-            var s6 = value.steps ?? new System.Collections.Generic.List<string>();
+            var s6 = value.steps?.ToList() ?? new System.Collections.Generic.List<string>();
 			// The header just read is remembered so that TryReadFieldHeader below consumes only
 			// consecutive field-4 entries. A different header is left for the outer loop. For
 			// example, fields 4, 4, 3 add two steps in this pass and then read requirement.
 			int s8 = reader.FieldNumber;
-			do s6.Add(reader.ReadString()); while (reader.TryReadFieldHeader(s8));
+			do s6.Add(reader.ReadString()); while (reader.TryReadFieldHeader(s8)); if (s6 != null) value.steps = s6.ToArray();
             continue;
         case 5:
             if(value == null) global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.InAppPurchaseTimelineTO(), reader);
@@ -102,13 +102,13 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             continue;
         case 100:
             if(value == null) global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.InAppPurchaseTimelineTO(), reader);
-            var s10 = value.extensions ?? new System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
+            var s10 = value.extensions?.ToList() ?? new System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
             // Repeated field-100 entries are gathered the same way as the steps above: one pass
             // per run of consecutive headers.
             var s13 = reader.FieldNumber;
             // Each entry is read inside its own sub-item bounds, so the pair's Read stops at the
             // end of that entry rather than at the end of the timeline.
-            do { global::ProtoBuf.SubItemToken t = global::ProtoBuf.ProtoReader.StartSubItem(reader); var item = Read((global::com.torvinex.wolf.config.StringKeyStringValuePair)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(t, reader); s10.Add(item); } while (reader.TryReadFieldHeader(s13));
+            do { global::ProtoBuf.SubItemToken t = global::ProtoBuf.ProtoReader.StartSubItem(reader); var item = Read((global::com.torvinex.wolf.config.StringKeyStringValuePair)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(t, reader); s10.Add(item); } while (reader.TryReadFieldHeader(s13)); if (s10 != null) value.extensions = s10.ToArray();
             continue;
         default:
             if(value == null) global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.InAppPurchaseTimelineTO(), reader);
@@ -453,11 +453,11 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             continue;
         case 100:
             if(value == null) global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.LanguageAssetTO(), reader);
-            var s12 = value.extensions ?? new System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
+            var s12 = value.extensions?.ToList() ?? new System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
             // Consecutive field-100 entries are read in one pass; a different header goes back to
             // the outer loop.
             var s15 = reader.FieldNumber;
-            do { global::ProtoBuf.SubItemToken t = global::ProtoBuf.ProtoReader.StartSubItem(reader); var item = Read((global::com.torvinex.wolf.config.StringKeyStringValuePair)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(t, reader); s12.Add(item); } while (reader.TryReadFieldHeader(s15));
+            do { global::ProtoBuf.SubItemToken t = global::ProtoBuf.ProtoReader.StartSubItem(reader); var item = Read((global::com.torvinex.wolf.config.StringKeyStringValuePair)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(t, reader); s12.Add(item); } while (reader.TryReadFieldHeader(s15)); if (s12 != null) value.extensions = s12.ToArray();
             continue;
         default:
             if(value == null) global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.LanguageAssetTO(), reader);

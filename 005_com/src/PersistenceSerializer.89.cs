@@ -1,3 +1,4 @@
+using System.Linq;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;
@@ -153,7 +154,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		{
-			List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = (List<com.torvinex.wolf.config.StringKeyStringValuePair>)instance.extensions;
+			List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
 			if(extensions != null)
 			{
 				// Each pair gets its own field-10 header and length-prefixed body, so list order
@@ -185,7 +186,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			case 10:
 				{
 					if(instance == null)ProtoReader.NoteObject(instance = new com.torvinex.wolf.config.PlayerStatTO(), source);
-					List<com.torvinex.wolf.config.StringKeyStringValuePair> list = (List<com.torvinex.wolf.config.StringKeyStringValuePair>)instance.extensions;
+					List<com.torvinex.wolf.config.StringKeyStringValuePair> list = instance.extensions?.ToList();
 					if(list == null)list = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
 					// Consecutive field-10 entries are read in one pass. TryReadFieldHeader
 					// consumes the next header only if it is 10 again, so a later, separate run of
@@ -197,7 +198,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						com.torvinex.wolf.config.StringKeyStringValuePair item = (com.torvinex.wolf.config.StringKeyStringValuePair)Read (default(com.torvinex.wolf.config.StringKeyStringValuePair), source);
 						ProtoReader.EndSubItem(token, source);
 						list.Add (item);
-					}while(source.TryReadFieldHeader(stopAt));
+					}while(source.TryReadFieldHeader(stopAt)); if (list != null) instance.extensions = list.ToArray();
 				}
 				continue;
 			default:
@@ -231,7 +232,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		{
-			List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = (List<com.torvinex.wolf.config.StringKeyStringValuePair>)instance.extensions;
+			List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
 			if(extensions != null)
 			{
 				foreach(com.torvinex.wolf.config.StringKeyStringValuePair item in extensions)
@@ -267,7 +268,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			case 1000:
 				{
 					if(instance == null)ProtoReader.NoteObject(instance = new com.torvinex.wolf.config.PlayerSwitchTO(), source);
-					List<com.torvinex.wolf.config.StringKeyStringValuePair> list = (List<com.torvinex.wolf.config.StringKeyStringValuePair>)instance.extensions;
+					List<com.torvinex.wolf.config.StringKeyStringValuePair> list = instance.extensions?.ToList();
 					if(list == null)list = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
 					int stopAt = source.FieldNumber;
 					do{
@@ -275,7 +276,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						com.torvinex.wolf.config.StringKeyStringValuePair item = (com.torvinex.wolf.config.StringKeyStringValuePair)Read (default(com.torvinex.wolf.config.StringKeyStringValuePair), source);
 						ProtoReader.EndSubItem(token, source);
 						list.Add (item);
-					}while(source.TryReadFieldHeader(stopAt));
+					}while(source.TryReadFieldHeader(stopAt)); if (list != null) instance.extensions = list.ToArray();
 				}
 				continue;
 			default:
@@ -344,7 +345,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 	{
 		if(instance.GetType() != typeof(com.torvinex.wolf.config.PreferenceEffectTO))ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.PreferenceEffectTO), instance.GetType());
 		{
-			List<string> preferences = (List<string>)instance.preferences;
+			List<string> preferences = instance.preferences?.ToList();
 			if(preferences != null)
 			{
 				foreach(string item in preferences)
@@ -366,14 +367,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			case 1:
 				{
 					if(instance == null)ProtoReader.NoteObject(instance = new com.torvinex.wolf.config.PreferenceEffectTO(), source);
-					List<string> list = (List<string>)instance.preferences;
+					List<string> list = instance.preferences?.ToList();
 					if(list == null)list = new List<string>();
 					// Consecutive field-1 strings are read in one pass. A separate later run
 					// re-enters this case.
 					int stopAt = source.FieldNumber;
 					do{
 						list.Add (source.ReadString());
-					}while(source.TryReadFieldHeader(stopAt));
+					}while(source.TryReadFieldHeader(stopAt)); if (list != null) instance.preferences = list.ToArray();
 				}
 				continue;
 			default:

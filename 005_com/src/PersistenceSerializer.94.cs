@@ -1,3 +1,4 @@
+using System.Linq;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
@@ -36,7 +37,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject((object) (value = new RequirementTemplateTO()), source);
                     // Field 2 is a repeated field, so entries are appended to what value already
                     // holds rather than replacing it.
-                    List<StringKeyStringValuePair> local1 = value.extensions ?? new List<StringKeyStringValuePair>();
+                    List<StringKeyStringValuePair> local1 = value.extensions?.ToList() ?? new List<StringKeyStringValuePair>();
                     // The field number is captured so the loop below can keep reading entries only
                     // while the next header repeats this same number.
                     int fieldNumber1 = source.FieldNumber;
@@ -53,7 +54,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         StringKeyStringValuePair local4 = local3;
                         local2.Add(local4);
                     }
-                    while (source.TryReadFieldHeader(fieldNumber1));
+                    while (source.TryReadFieldHeader(fieldNumber1)); if (local1 != null) value.extensions = local1.ToArray();
                     break;
                 // Field 3 has no case here, so a field 3 in the data falls to the default branch
                 // and is kept as extension data.

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
@@ -15,7 +16,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     // The object is created only when the first field arrives. NoteObject
                     // registers it with the reader before any nested read, which reference
                     // tracking needs if a nested item points back to it.
-                    _b = _b ?? (com.torvinex.wolf.config.ClientContextTO)ProtoBuf.ProtoReader.NoteObject(new 
+                    if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                         com.torvinex.wolf.config.ClientContextTO(), source);
                     // StartSubItem limits the reader to this length-prefixed nested message.
                     // EndSubItem must follow the nested Read even if no fields were read, or the
@@ -30,7 +31,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     if (toCheck_1 != null) _b.MyCanvasContext = toCheck_1;
                     break;
                 case 2:
-                    _b = _b ?? (com.torvinex.wolf.config.ClientContextTO)ProtoBuf.ProtoReader.NoteObject(new 
+                    if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                         com.torvinex.wolf.config.ClientContextTO(), source);
                     var subTypeToken_2 = ProtoBuf.ProtoReader.StartSubItem(source);
                     var toCheck_2 = Read(_b.InShopContext, source);
@@ -40,7 +41,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 // There is no case for field 3, so a field 3 on the wire falls to the default
                 // branch and is kept as extension data.
                 case 4:
-                    _b = _b ?? (com.torvinex.wolf.config.ClientContextTO)ProtoBuf.ProtoReader.NoteObject(new 
+                    if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                         com.torvinex.wolf.config.ClientContextTO(), source);
                     var subTypeToken_4 = ProtoBuf.ProtoReader.StartSubItem(source);
                     var toCheck_4 = Read(_b.DialogTypeContext, source);
@@ -48,7 +49,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     if (toCheck_4 != null) _b.DialogTypeContext = toCheck_4;
                     break;
                 case 5:
-                    _b = _b ?? (com.torvinex.wolf.config.ClientContextTO)ProtoBuf.ProtoReader.NoteObject(new 
+                    if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                         com.torvinex.wolf.config.ClientContextTO(), source);
                     var subTypeToken_5 = ProtoBuf.ProtoReader.StartSubItem(source);
                     var toCheck_5 = Read(_b.InBattleContext, source);
@@ -56,7 +57,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     if (toCheck_5 != null) _b.InBattleContext = toCheck_5;
                     break;
                 case 6:
-                    _b = _b ?? (com.torvinex.wolf.config.ClientContextTO)ProtoBuf.ProtoReader.NoteObject(new 
+                    if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                         com.torvinex.wolf.config.ClientContextTO(), source);
                     var subTypeToken_6 = ProtoBuf.ProtoReader.StartSubItem(source);
                     var toCheck_6 = Read(_b.PreWorldLoadContext, source);
@@ -64,7 +65,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     if (toCheck_6 != null) _b.PreWorldLoadContext = toCheck_6;
                     break;
                 case 7:
-                    _b = _b ?? (com.torvinex.wolf.config.ClientContextTO)ProtoBuf.ProtoReader.NoteObject(new 
+                    if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                         com.torvinex.wolf.config.ClientContextTO(), source);
                     var subTypeToken_7 = ProtoBuf.ProtoReader.StartSubItem(source);
                     var toCheck_7 = Read(_b.AllianceMapContext, source);
@@ -72,7 +73,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     if (toCheck_7 != null) _b.AllianceMapContext = toCheck_7;
                     break;
                 case 8:
-                    _b = _b ?? (com.torvinex.wolf.config.ClientContextTO)ProtoBuf.ProtoReader.NoteObject(new 
+                    if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                         com.torvinex.wolf.config.ClientContextTO(), source);
                     var subTypeToken_8 = ProtoBuf.ProtoReader.StartSubItem(source);
                     var toCheck_8 = Read(_b.WarMapContext, source);
@@ -80,7 +81,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     if (toCheck_8 != null) _b.WarMapContext = toCheck_8;
                     break;
                 case 9:
-                    _b = _b ?? (com.torvinex.wolf.config.ClientContextTO)ProtoBuf.ProtoReader.NoteObject(new 
+                    if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                         com.torvinex.wolf.config.ClientContextTO(), source);
                     var subTypeToken_9 = ProtoBuf.ProtoReader.StartSubItem(source);
                     var toCheck_9 = Read(_b.WorldMapContext, source);
@@ -88,7 +89,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     if (toCheck_9 != null) _b.WorldMapContext = toCheck_9;
                     break;
                 case 10:
-                    _b = _b ?? (com.torvinex.wolf.config.ClientContextTO)ProtoBuf.ProtoReader.NoteObject(new 
+                    if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                         com.torvinex.wolf.config.ClientContextTO(), source);
                     var subTypeToken_10 = ProtoBuf.ProtoReader.StartSubItem(source);
                     var toCheck_10 = Read(_b.EnhanceTitanContext, source);
@@ -96,7 +97,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     if (toCheck_10 != null) _b.EnhanceTitanContext = toCheck_10;
                     break;
                 case 11:
-                    _b = _b ?? (com.torvinex.wolf.config.ClientContextTO)ProtoBuf.ProtoReader.NoteObject(new 
+                    if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                         com.torvinex.wolf.config.ClientContextTO(), source);
                     var subTypeToken_11 = ProtoBuf.ProtoReader.StartSubItem(source);
                     var toCheck_11 = Read(_b.CampaignMapContext, source);
@@ -106,7 +107,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 // Unknown field numbers are stored on the object instead of skipped, so data from
                 // newer clients survives a read and a later write.
                 default:
-                    _b = _b ?? (com.torvinex.wolf.config.ClientContextTO)ProtoBuf.ProtoReader.NoteObject(new 
+                    if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                         com.torvinex.wolf.config.ClientContextTO(), source);
                     source.AppendExtensionData(_b);
                     break;
@@ -114,8 +115,8 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             }
             // An empty message, which has no fields, still yields a new instance instead of null,
             // so callers always get an object back.
-            return _b ?? (com.torvinex.wolf.config.ClientContextTO)ProtoBuf.ProtoReader.NoteObject(new 
-                com.torvinex.wolf.config.ClientContextTO(), source);
+            if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
+                com.torvinex.wolf.config.ClientContextTO(), source); return _b;
         }
 
         /// <summary>
@@ -168,7 +169,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             while ((num = (source.ReadFieldHeader()))>0) {
                 switch (num) {
                     case 1:
-                        _b = _b ?? (com.torvinex.wolf.config.CloseDialogActionTO)ProtoBuf.ProtoReader.NoteObject(new 
+                        if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                             com.torvinex.wolf.config.CloseDialogActionTO(), source);
                         {
                             string tmp = source.ReadString();
@@ -184,21 +185,21 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         }
                         break;
                     case 2:
-                        _b = _b ?? (com.torvinex.wolf.config.CloseDialogActionTO)ProtoBuf.ProtoReader.NoteObject(new 
+                        if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                             com.torvinex.wolf.config.CloseDialogActionTO(), source);
                         {
                             _b.allDialogs = (bool)source.ReadBoolean();
                         }
                         break;
                     default:
-                        _b = _b ?? (com.torvinex.wolf.config.CloseDialogActionTO)ProtoBuf.ProtoReader.NoteObject(new 
+                        if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                             com.torvinex.wolf.config.CloseDialogActionTO(), source);
                         source.AppendExtensionData(_b);
                         break;
                 }
             }
-            return _b ?? (com.torvinex.wolf.config.CloseDialogActionTO)ProtoBuf.ProtoReader.NoteObject(new 
-                com.torvinex.wolf.config.CloseDialogActionTO(), source);
+            if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
+                com.torvinex.wolf.config.CloseDialogActionTO(), source); return _b;
         }
 
         /// <summary>
@@ -309,7 +310,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             while ((num = (source.ReadFieldHeader()))>0) {
                 switch (num) {
                     case 1:
-                        _b = _b ?? (com.torvinex.wolf.config.ContestConfigTemplateTO)ProtoBuf.ProtoReader.NoteObject(new 
+                        if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                             com.torvinex.wolf.config.ContestConfigTemplateTO(), source);
                         {
                             string tmp = source.ReadString();
@@ -323,11 +324,11 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         }
                         break;
                     case 2:
-                        _b = _b ?? (com.torvinex.wolf.config.ContestConfigTemplateTO)ProtoBuf.ProtoReader.NoteObject(new 
+                        if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                             com.torvinex.wolf.config.ContestConfigTemplateTO(), source);
                         {
                             // If extensions is null, items are added to a fresh list here.
-                            var tmp51 = ((System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>)_b.extensions) ?? new 
+                            var tmp51 = (_b.extensions?.ToList()) ?? new 
                                 System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                             // The current field number is saved so the loop can keep consuming
                             // adjacent entries with the same number without going back through the
@@ -340,11 +341,11 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                                 var item = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, source);
                                 ProtoBuf.ProtoReader.EndSubItem(subTypeToken_2, source);
                                 tmp51.Add(item);
-                            } while (source.TryReadFieldHeader(fieldNumber__));
+                            } while (source.TryReadFieldHeader(fieldNumber__)); if (tmp51 != null) _b.extensions = tmp51.ToArray();
                         }
                         break;
                     case 4:
-                        _b = _b ?? (com.torvinex.wolf.config.ContestConfigTemplateTO)ProtoBuf.ProtoReader.NoteObject(new 
+                        if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                             com.torvinex.wolf.config.ContestConfigTemplateTO(), source);
                         {
                             var subTypeToken_4 = ProtoBuf.ProtoReader.StartSubItem(source);
@@ -356,7 +357,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         }
                         break;
                     case 5:
-                        _b = _b ?? (com.torvinex.wolf.config.ContestConfigTemplateTO)ProtoBuf.ProtoReader.NoteObject(new 
+                        if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                             com.torvinex.wolf.config.ContestConfigTemplateTO(), source);
                         {
                             var subTypeToken_5 = ProtoBuf.ProtoReader.StartSubItem(source);
@@ -366,7 +367,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         }
                         break;
                     case 6:
-                        _b = _b ?? (com.torvinex.wolf.config.ContestConfigTemplateTO)ProtoBuf.ProtoReader.NoteObject(new 
+                        if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                             com.torvinex.wolf.config.ContestConfigTemplateTO(), source);
                         {
                             var subTypeToken_6 = ProtoBuf.ProtoReader.StartSubItem(source);
@@ -376,7 +377,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         }
                         break;
                     case 7:
-                        _b = _b ?? (com.torvinex.wolf.config.ContestConfigTemplateTO)ProtoBuf.ProtoReader.NoteObject(new 
+                        if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                             com.torvinex.wolf.config.ContestConfigTemplateTO(), source);
                         {
                             var subTypeToken_7 = ProtoBuf.ProtoReader.StartSubItem(source);
@@ -386,15 +387,15 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         }
                         break;
                     default:
-                        _b = _b ?? (com.torvinex.wolf.config.ContestConfigTemplateTO)ProtoBuf.ProtoReader.NoteObject(new 
+                        if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
                             com.torvinex.wolf.config.ContestConfigTemplateTO(), source);
                         // Unknown fields, including field 3, are preserved for round-tripping.
                         source.AppendExtensionData(_b);
                         break;
                 }
             }
-            return _b ?? (com.torvinex.wolf.config.ContestConfigTemplateTO)ProtoBuf.ProtoReader.NoteObject(new 
-                com.torvinex.wolf.config.ContestConfigTemplateTO(), source);
+            if (_b == null) ProtoBuf.ProtoReader.NoteObject(_b = new 
+                com.torvinex.wolf.config.ContestConfigTemplateTO(), source); return _b;
         }
 
         /// <summary>

@@ -233,7 +233,7 @@ using com.torvinex.wolf.config;
             {
                 // Each trigger gets its own header, not a packed block, and list order is kept. A
                 // null or empty list writes nothing.
-                foreach(var tmpitem in ((global::System.Collections.Generic.List<com.torvinex.wolf.config.WorldTriggerTO>)tmp))
+                foreach(var tmpitem in (tmp?.ToList()))
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
                     var tmpsubItem = global::ProtoBuf.ProtoWriter.StartSubItem(tmpitem, dest);
@@ -259,7 +259,7 @@ using com.torvinex.wolf.config;
             var tmp = value.loot;
             if(tmp != null)
             {
-                foreach(var tmpitem in ((global::System.Collections.Generic.List<com.torvinex.wolf.config.ResourceTO>)tmp))
+                foreach(var tmpitem in (tmp?.ToList()))
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
                     var tmpsubItem = global::ProtoBuf.ProtoWriter.StartSubItem(tmpitem, dest);
@@ -272,7 +272,7 @@ using com.torvinex.wolf.config;
             var tmp = value.extensions;
             if(tmp != null)
             {
-                foreach(var tmpitem in ((global::System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>)tmp))
+                foreach(var tmpitem in (tmp?.ToList()))
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
                     var tmpsubItem = global::ProtoBuf.ProtoWriter.StartSubItem(tmpitem, dest);
@@ -607,7 +607,7 @@ using com.torvinex.wolf.config;
             if(tmp != null)
             {
                 // Rewards are written one sub-message per entry under field 2, in list order.
-                foreach(var tmpitem in ((global::System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO>)tmp))
+                foreach(var tmpitem in (tmp?.ToList()))
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
                     var tmpsubItem = global::ProtoBuf.ProtoWriter.StartSubItem(tmpitem, dest);
