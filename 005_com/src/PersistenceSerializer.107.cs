@@ -115,7 +115,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 switch (tmp)
                 {
                     case AbilityTargets.Enemy: ProtoWriter.WriteInt32((int)0, writer); break;
-                    case AbilityTargets.Friendly: ProtoWriter.WriteInt32((int)1, writer); break;
+                    case AbilityTargets.Enemy: ProtoWriter.WriteInt32((int)1, writer); break;
                     case AbilityTargets.Self: ProtoWriter.WriteInt32((int)2, writer); break;
                     default:
                         ProtoWriter.ThrowEnumException(writer, tmp);
@@ -169,7 +169,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         switch (raw)
                         {
                             case 0: value.caster = AbilityTargets.Enemy; break;
-                            case 1: value.caster = AbilityTargets.Friendly; break;
+                            case 1: value.caster = AbilityTargets.Enemy; break;
                             case 2: value.caster = AbilityTargets.Self; break;
                             default:
                                 reader.ThrowEnumException(typeof(AbilityTargets), raw);

@@ -159,7 +159,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         case 4: obj99 = com.torvinex.wolf.config.ContestType.EliteMode; break;
                         case 5: obj99 = com.torvinex.wolf.config.ContestType.RelicWar; break;
                         case 6: obj99 = com.torvinex.wolf.config.ContestType.RelicLeague; break;
-                        case 7: obj99 = com.torvinex.wolf.config.ContestType.ContestTypeUnused5; break;
+                        case 7: obj99 = com.torvinex.wolf.config.ContestType.War; break;
                         // Only wire values 0 through 7 are accepted. Any other number throws
                         // through ThrowEnumException, and the default assignment after that call
                         // exists only to satisfy definite assignment.

@@ -57,7 +57,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 									}
 									else
 									{
-										value = com.torvinex.wolf.commands.StartStatus.Unavailable;
+										value = com.torvinex.wolf.commands.StartStatus.AlreadyStarted;
 									}
 								}
 								else

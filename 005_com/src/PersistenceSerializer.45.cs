@@ -57,117 +57,117 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
                 break;
             // GET_CMS is 7. The number 6 is skipped, so the table is not a simple running index.
-            case com.torvinex.wolf.commands.ReqRepType.SaveBattle:
+            case com.torvinex.wolf.commands.ReqRepType.GetCMS:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.AttackMe:
+            case com.torvinex.wolf.commands.ReqRepType.Sync:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.BuyBuilding:
+            case com.torvinex.wolf.commands.ReqRepType.FindPlayerToAttack:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UpgradeBuilding:
+            case com.torvinex.wolf.commands.ReqRepType.EditVillage:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.FinishBuilding:
+            case com.torvinex.wolf.commands.ReqRepType.SaveBattle:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)11, writer);
                 break;
             case com.torvinex.wolf.commands.ReqRepType.ATTACK_ME:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)12, writer);
                 break;
             // BUY_BUILDING is 14, after ATTACK_ME at 12. The number 13 is left unused.
-            case com.torvinex.wolf.commands.ReqRepType.PayToSkipBuilding:
+            case com.torvinex.wolf.commands.ReqRepType.BuyBuilding:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)14, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.BuyResource:
+            case com.torvinex.wolf.commands.ReqRepType.UpgradeBuilding:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)15, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.HarvestResource:
+            case com.torvinex.wolf.commands.ReqRepType.FinishBuilding:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)16, writer);
                 break;
             case com.torvinex.wolf.commands.ReqRepType.SendChat:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)17, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.GetChat:
+            case com.torvinex.wolf.commands.ReqRepType.PayToSkipBuilding:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)18, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.Poll:
+            case com.torvinex.wolf.commands.ReqRepType.BuyResource:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)19, writer);
                 break;
             // HARVEST_RESOURCE is 22, after BUY_RESOURCE at 19. Numbers 20 and 21 are left unused.
-            case com.torvinex.wolf.commands.ReqRepType.HarvestStones:
+            case com.torvinex.wolf.commands.ReqRepType.HarvestResource:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)22, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UpgradeTitan:
+            case com.torvinex.wolf.commands.ReqRepType.SendChat:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)23, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ReconcileAttacks:
+            case com.torvinex.wolf.commands.ReqRepType.GetChat:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)24, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.FetchVillageLayout:
+            case com.torvinex.wolf.commands.ReqRepType.Poll:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)25, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ClaimReward:
+            case com.torvinex.wolf.commands.ReqRepType.HarvestStones:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)26, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.CreateAlliance:
+            case com.torvinex.wolf.commands.ReqRepType.UpgradeTitan:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)27, writer);
                 break;
             // RECONCILE_ATTACKS is 29. The number 28 is left unused.
-            case com.torvinex.wolf.commands.ReqRepType.LeaveAlliance:
+            case com.torvinex.wolf.commands.ReqRepType.ReconcileAttacks:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)29, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.GetAllianceMembers:
+            case com.torvinex.wolf.commands.ReqRepType.FetchVillageLayout:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)30, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.FindAlliance:
+            case com.torvinex.wolf.commands.ReqRepType.ClaimReward:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)31, writer);
                 break;
             // CREATE_ALLIANCE is 33. The number 32 is left unused.
-            case com.torvinex.wolf.commands.ReqRepType.ChangeRole:
+            case com.torvinex.wolf.commands.ReqRepType.CreateAlliance:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)33, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.KickMember:
+            case com.torvinex.wolf.commands.ReqRepType.LeaveAlliance:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)34, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SyncAllianceMembership:
+            case com.torvinex.wolf.commands.ReqRepType.GetAllianceMembers:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)35, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ContributeToAllianceProject:
+            case com.torvinex.wolf.commands.ReqRepType.FindAlliance:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)36, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.GetAllianceProjects:
+            case com.torvinex.wolf.commands.ReqRepType.ChangeRole:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)37, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.StartContest:
+            case com.torvinex.wolf.commands.ReqRepType.KickMember:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)38, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.NudgeContest:
+            case com.torvinex.wolf.commands.ReqRepType.SyncAllianceMembership:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)39, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.GetWarProgress:
+            case com.torvinex.wolf.commands.ReqRepType.ContributeToAllianceProject:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)40, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.AttackContestNode:
+            case com.torvinex.wolf.commands.ReqRepType.GetAllianceProjects:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)41, writer);
                 break;
             // START_CONTEST is 43. The number 42 is left unused.
-            case com.torvinex.wolf.commands.ReqRepType.ChallengeToContest:
+            case com.torvinex.wolf.commands.ReqRepType.StartContest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)43, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ClaimChest:
+            case com.torvinex.wolf.commands.ReqRepType.NudgeContest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)44, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.LeaderboardDashboard:
+            case com.torvinex.wolf.commands.ReqRepType.GetWarProgress:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)45, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.Replay:
+            case com.torvinex.wolf.commands.ReqRepType.AttackContestNode:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)46, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.Leaderboard:
+            case com.torvinex.wolf.commands.ReqRepType.ChallengeToContest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)47, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SetPersonalFlag:
+            case com.torvinex.wolf.commands.ReqRepType.ClaimChest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)48, writer);
                 break;
             // The member name LEADERBOARD_DASHBAORD is used as declared. Renaming it changes only
@@ -175,156 +175,156 @@ public sealed partial class PersistenceSerializer : TypeModel {
             case com.torvinex.wolf.commands.ReqRepType.SetAllianceFlag:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)49, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.VisitPlayer:
+            case com.torvinex.wolf.commands.ReqRepType.Replay:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)50, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.GetAllianceContestHistory:
+            case com.torvinex.wolf.commands.ReqRepType.Leaderboard:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)51, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.NameVillage:
+            case com.torvinex.wolf.commands.ReqRepType.SetPersonalFlag:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)52, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.PayToSkipContest:
+            case com.torvinex.wolf.commands.ReqRepType.SetAllianceFlag:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)53, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SelectAdvisor:
+            case com.torvinex.wolf.commands.ReqRepType.VisitPlayer:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)54, writer);
                 break;
             case com.torvinex.wolf.commands.ReqRepType.OnlineStatus:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)55, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.CompleteQuest:
+            case com.torvinex.wolf.commands.ReqRepType.NameVillage:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)56, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.RegisterDevice:
+            case com.torvinex.wolf.commands.ReqRepType.PayToSkipContest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)57, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UpdateAllianceSettings:
+            case com.torvinex.wolf.commands.ReqRepType.SelectAdvisor:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)58, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.RequestMembership:
+            case com.torvinex.wolf.commands.ReqRepType.OnlineStatus:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)59, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ClaimMembership:
+            case com.torvinex.wolf.commands.ReqRepType.CompleteQuest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)60, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ApproveMembership:
+            case com.torvinex.wolf.commands.ReqRepType.RegisterDevice:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)61, writer);
                 break;
             // UPDATE_ALLIANCE_SETTINGS is 67, after REGISTER_DEVICE at 61. Numbers 62 to 66 are
             // left unused.
-            case com.torvinex.wolf.commands.ReqRepType.BuyChest:
+            case com.torvinex.wolf.commands.ReqRepType.UpdateAllianceSettings:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)67, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.PayForBattle:
+            case com.torvinex.wolf.commands.ReqRepType.RequestMembership:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)68, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.CancelWaitingContest:
+            case com.torvinex.wolf.commands.ReqRepType.ClaimMembership:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)69, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ChargeBuilding:
+            case com.torvinex.wolf.commands.ReqRepType.ApproveMembership:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)70, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SetAllianceName:
+            case com.torvinex.wolf.commands.ReqRepType.BuyChest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)71, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ReconcileEliteStage:
+            case com.torvinex.wolf.commands.ReqRepType.PayForBattle:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)72, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ChangeBuilding:
+            case com.torvinex.wolf.commands.ReqRepType.CancelWaitingContest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)73, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UpgradeTroop:
+            case com.torvinex.wolf.commands.ReqRepType.ChargeBuilding:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)74, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.StartPurchase:
+            case com.torvinex.wolf.commands.ReqRepType.SetAllianceName:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)75, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ConsumePurchase:
+            case com.torvinex.wolf.commands.ReqRepType.ReconcileEliteStage:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)76, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.FreeTopup:
+            case com.torvinex.wolf.commands.ReqRepType.ChangeBuilding:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)77, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.FinishTroop:
+            case com.torvinex.wolf.commands.ReqRepType.UpgradeTroop:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)78, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.PayToSkipTroop:
+            case com.torvinex.wolf.commands.ReqRepType.StartPurchase:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)79, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.StartCampaignBattle:
+            case com.torvinex.wolf.commands.ReqRepType.ConsumePurchase:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)80, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SaveCampaignBattle:
+            case com.torvinex.wolf.commands.ReqRepType.FreeTopup:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)81, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.SetInAppPurchaseTimelines:
+            case com.torvinex.wolf.commands.ReqRepType.FinishTroop:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)82, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.StashReward:
+            case com.torvinex.wolf.commands.ReqRepType.PayToSkipTroop:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)83, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ConsumeInventory:
+            case com.torvinex.wolf.commands.ReqRepType.StartCampaignBattle:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)84, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.PayToSkipProjectDonation:
+            case com.torvinex.wolf.commands.ReqRepType.SaveCampaignBattle:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)85, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.EnhanceTitan:
+            case com.torvinex.wolf.commands.ReqRepType.SetInAppPurchaseTimelines:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)86, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UpdateRoosters:
+            case com.torvinex.wolf.commands.ReqRepType.StashReward:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)87, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ReportOffence:
+            case com.torvinex.wolf.commands.ReqRepType.ConsumeInventory:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)88, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.GetAllianceRecommendations:
+            case com.torvinex.wolf.commands.ReqRepType.PayToSkipProjectDonation:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)89, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.RecordOngoingBattleStart:
+            case com.torvinex.wolf.commands.ReqRepType.EnhanceTitan:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)90, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.RecordOngoingBattleInput:
+            case com.torvinex.wolf.commands.ReqRepType.UpdateRoosters:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)91, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.RequestTroopDonation:
+            case com.torvinex.wolf.commands.ReqRepType.ReportOffence:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)92, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.DonateTroop:
+            case com.torvinex.wolf.commands.ReqRepType.GetAllianceRecommendations:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)93, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.RedeemPromoCode:
+            case com.torvinex.wolf.commands.ReqRepType.RecordOngoingBattleStart:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)94, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UpdateAdviserTitan:
+            case com.torvinex.wolf.commands.ReqRepType.RecordOngoingBattleInput:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)95, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UpdatePreviousBattleSetup:
+            case com.torvinex.wolf.commands.ReqRepType.RequestTroopDonation:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)96, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UpdateDisabledNotifications:
+            case com.torvinex.wolf.commands.ReqRepType.DonateTroop:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)97, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UpdateSwitches:
+            case com.torvinex.wolf.commands.ReqRepType.RedeemPromoCode:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)98, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UpdatePushNotificationTimes:
+            case com.torvinex.wolf.commands.ReqRepType.UpdateAdviserTitan:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)99, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.UpdateRateGame:
+            case com.torvinex.wolf.commands.ReqRepType.UpdatePreviousBattleSetup:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)100, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.StartKingdomLeague:
+            case com.torvinex.wolf.commands.ReqRepType.UpdateDisabledNotifications:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)101, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.StartPersonalTournament:
+            case com.torvinex.wolf.commands.ReqRepType.UpdateSwitches:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)102, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.StartEliteMode:
+            case com.torvinex.wolf.commands.ReqRepType.UpdatePushNotificationTimes:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)103, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ClaimLoginReward:
+            case com.torvinex.wolf.commands.ReqRepType.UpdateRateGame:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)104, writer);
                 break;
             // Any value without a case, including an integer cast into the enum, aborts

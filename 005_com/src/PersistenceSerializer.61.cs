@@ -64,7 +64,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
           switch (tmpvalue_2) {
             case 0: tmpBoolean = 0; break;
             case 1: tmpBoolean = com.torvinex.wolf.config.BooleanOrDontCare.True; break;
-            case 2: tmpBoolean = com.torvinex.wolf.config.BooleanOrDontCare.DontCare; break;
+            case 2: tmpBoolean = com.torvinex.wolf.config.BooleanOrDontCare.False; break;
             default:
               source.ThrowEnumException(typeof(com.torvinex.wolf.config.BooleanOrDontCare), tmpvalue_2);
               break;
@@ -94,7 +94,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
           switch (tmpvalue_4) {
             case 0: tmpBoolean = 0; break;
             case 1: tmpBoolean = com.torvinex.wolf.config.BooleanOrDontCare.True; break;
-            case 2: tmpBoolean = com.torvinex.wolf.config.BooleanOrDontCare.DontCare; break;
+            case 2: tmpBoolean = com.torvinex.wolf.config.BooleanOrDontCare.False; break;
             default:
               source.ThrowEnumException(typeof(com.torvinex.wolf.config.BooleanOrDontCare), tmpvalue_4);
               break;

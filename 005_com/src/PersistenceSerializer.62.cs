@@ -171,7 +171,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				int raw = source.ReadInt32();
 				com.torvinex.wolf.config.ResourceType productionResource;
 				if (raw == 0) {
-					productionResource = com.torvinex.wolf.config.ResourceType.NA;
+					productionResource = com.torvinex.wolf.config.ResourceType.Gold;
 				} else if (raw == 1) {
 					productionResource = com.torvinex.wolf.config.ResourceType.Platinum;
 				} else if (raw == 2) {
@@ -196,7 +196,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					source.ThrowEnumException(typeof(com.torvinex.wolf.config.ResourceType), raw);
 					// This line is never reached, because ThrowEnumException throws. The
 					// assignment only satisfies C#'s definite-assignment check.
-					productionResource = com.torvinex.wolf.config.ResourceType.NA;
+					productionResource = com.torvinex.wolf.config.ResourceType.Gold;
 				}
 				value.productionResource = productionResource;
 				continue;
@@ -356,7 +356,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				if (raw == 0) {
 					type = com.torvinex.wolf.config.BuildingType.UndefinedBuildingType;
 				} else if (raw == 1) {
-					type = com.torvinex.wolf.config.BuildingType.Default;
+					type = com.torvinex.wolf.config.BuildingType.Production;
 				} else if (raw == 2) {
 					type = com.torvinex.wolf.config.BuildingType.Production;
 				} else if (raw == 3) {
@@ -370,7 +370,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				} else if (raw == 7) {
 					type = com.torvinex.wolf.config.BuildingType.TroopPortal;
 				} else if (raw == 8) {
-					type = com.torvinex.wolf.config.BuildingType.TitanDefence;
+					type = com.torvinex.wolf.config.BuildingType.Storage;
 				} else if (raw == 9) {
 					type = com.torvinex.wolf.config.BuildingType.Castle;
 				} else if (raw == 10) {
@@ -455,7 +455,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteInt32(0, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.Default) {
+		if (value == com.torvinex.wolf.config.BuildingType.Production) {
 			ProtoWriter.WriteInt32(1, dest);
 			return;
 		}
@@ -483,7 +483,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteInt32(7, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.TitanDefence) {
+		if (value == com.torvinex.wolf.config.BuildingType.Storage) {
 			ProtoWriter.WriteInt32(8, dest);
 			return;
 		}
@@ -539,7 +539,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		if (raw == 0) {
 			result = com.torvinex.wolf.config.BuildingType.UndefinedBuildingType;
 		} else if (raw == 1) {
-			result = com.torvinex.wolf.config.BuildingType.Default;
+			result = com.torvinex.wolf.config.BuildingType.Production;
 		} else if (raw == 2) {
 			result = com.torvinex.wolf.config.BuildingType.Production;
 		} else if (raw == 3) {
@@ -553,7 +553,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		} else if (raw == 7) {
 			result = com.torvinex.wolf.config.BuildingType.TroopPortal;
 		} else if (raw == 8) {
-			result = com.torvinex.wolf.config.BuildingType.TitanDefence;
+			result = com.torvinex.wolf.config.BuildingType.Storage;
 		} else if (raw == 9) {
 			result = com.torvinex.wolf.config.BuildingType.Castle;
 		} else if (raw == 10) {

@@ -303,7 +303,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 {
                     case global::com.torvinex.wolf.config.BooleanOrDontCare.False: ProtoWriter.WriteInt32(0, dest); break;
                     case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32(1, dest); break;
-                    case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32(2, dest); break;
+                    case global::com.torvinex.wolf.config.BooleanOrDontCare.True: ProtoWriter.WriteInt32(2, dest); break;
                     default: ProtoWriter.ThrowEnumException(dest, val); break;
                 }
             }
@@ -323,7 +323,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     case 1: int enumValue; if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EndBattleActionTO(), source); switch(enumValue = source.ReadInt32()) {
                         case 0: val = global::com.torvinex.wolf.config.BooleanOrDontCare.False; break;
                         case 1: val = global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare; break;
-                        case 2: val = global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare; break;
+                        case 2: val = global::com.torvinex.wolf.config.BooleanOrDontCare.True; break;
                         default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.BooleanOrDontCare), enumValue); break;
                     }
                     obj.attackerWon = val;
@@ -513,7 +513,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 {
                     case global::com.torvinex.wolf.config.BooleanOrDontCare.False: ProtoWriter.WriteInt32(0, dest); break;
                     case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32(1, dest); break;
-                    case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32(2, dest); break;
+                    case global::com.torvinex.wolf.config.BooleanOrDontCare.True: ProtoWriter.WriteInt32(2, dest); break;
                     default: ProtoWriter.ThrowEnumException(dest, val); break;
                 }
             }

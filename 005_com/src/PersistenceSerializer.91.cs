@@ -290,7 +290,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			case global::com.torvinex.wolf.config.QuestStates.Completed:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
-			case global::com.torvinex.wolf.config.QuestStates.Claimed:
+			case global::com.torvinex.wolf.config.QuestStates.Completed:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
 			default:
@@ -349,7 +349,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					__assignVal1 = global::com.torvinex.wolf.config.QuestStates.Completed;
 					break;
 				case 3:
-					__assignVal1 = global::com.torvinex.wolf.config.QuestStates.Claimed;
+					__assignVal1 = global::com.torvinex.wolf.config.QuestStates.Completed;
 					break;
 				default:
 					source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.QuestStates), __valCopy0);
@@ -393,7 +393,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		case global::com.torvinex.wolf.config.QuestStates.Completed:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			break;
-		case global::com.torvinex.wolf.config.QuestStates.Claimed:
+		case global::com.torvinex.wolf.config.QuestStates.Completed:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 			break;
 		default:
@@ -420,7 +420,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			__enumVal0 = global::com.torvinex.wolf.config.QuestStates.Completed;
 			break;
 		case 3:
-			__enumVal0 = global::com.torvinex.wolf.config.QuestStates.Claimed;
+			__enumVal0 = global::com.torvinex.wolf.config.QuestStates.Completed;
 			break;
 		default:
 			source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.QuestStates), val);

@@ -552,7 +552,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 case ResourceType.Platinum:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case ResourceType.Premium:
+                case ResourceType.Gold:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
                 case ResourceType.Stones:

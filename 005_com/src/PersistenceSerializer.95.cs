@@ -38,7 +38,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Platinum;
                 continue;
               case 2:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Premium;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Gold;
                 continue;
               case 3:
                 resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Stones;
@@ -231,7 +231,7 @@ public sealed partial class PersistenceSerializer : TypeModel
           case global::com.torvinex.wolf.config.ResourceType.Platinum:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.Premium:
+          case global::com.torvinex.wolf.config.ResourceType.Gold:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
           case global::com.torvinex.wolf.config.ResourceType.Stones:
@@ -294,7 +294,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Platinum;
                 continue;
               case 2:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Premium;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Gold;
                 continue;
               case 3:
                 resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Stones;
@@ -384,7 +384,7 @@ public sealed partial class PersistenceSerializer : TypeModel
           case global::com.torvinex.wolf.config.ResourceType.Platinum:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.Premium:
+          case global::com.torvinex.wolf.config.ResourceType.Gold:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
           case global::com.torvinex.wolf.config.ResourceType.Stones:
@@ -516,7 +516,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Platinum;
                 continue;
               case 2:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Premium;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Gold;
                 continue;
               case 3:
                 resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Stones;
@@ -677,7 +677,7 @@ public sealed partial class PersistenceSerializer : TypeModel
           case global::com.torvinex.wolf.config.ResourceType.Platinum:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.Premium:
+          case global::com.torvinex.wolf.config.ResourceType.Gold:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
           case global::com.torvinex.wolf.config.ResourceType.Stones:

@@ -26,7 +26,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
           // integer cast, so the enum members must keep exactly these numbers or values will not
           // survive a write and read.
           switch (parsed) {
-            case 0: resourceType = com.torvinex.wolf.config.ResourceType.NA; break;
+            case 0: resourceType = com.torvinex.wolf.config.ResourceType.Gold; break;
             case 1: resourceType = com.torvinex.wolf.config.ResourceType.Platinum; break;
             case 2: resourceType = com.torvinex.wolf.config.ResourceType.Premium; break;
             case 3: resourceType = com.torvinex.wolf.config.ResourceType.Stones; break;
@@ -83,8 +83,8 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     // for GOLD.
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     switch (value) {
-      case com.torvinex.wolf.config.ResourceType.NA:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.NA, dest);
+      case com.torvinex.wolf.config.ResourceType.Gold:
+        global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.Gold, dest);
         break;
       case com.torvinex.wolf.config.ResourceType.Platinum:
         global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.Platinum, dest);
@@ -128,7 +128,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     // Same position-to-member table as in the ResourceTO reader. Both tables must change together.
     int parsed = source.ReadInt32();
     switch (parsed) {
-      case 0: rv = com.torvinex.wolf.config.ResourceType.NA; break;
+      case 0: rv = com.torvinex.wolf.config.ResourceType.Gold; break;
       case 1: rv = com.torvinex.wolf.config.ResourceType.Platinum; break;
       case 2: rv = com.torvinex.wolf.config.ResourceType.Premium; break;
       case 3: rv = com.torvinex.wolf.config.ResourceType.Stones; break;
@@ -234,7 +234,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
           int parsed = source.ReadInt32();
           switch (parsed) {
             case 0: sourceType = com.torvinex.wolf.config.RewardSourceType.UnknownRewardSourceType; break;
-            case 1: sourceType = com.torvinex.wolf.config.RewardSourceType.Chest; break;
+            case 1: sourceType = com.torvinex.wolf.config.RewardSourceType.Quest; break;
             case 2: sourceType = com.torvinex.wolf.config.RewardSourceType.IAP; break;
             case 3: sourceType = com.torvinex.wolf.config.RewardSourceType.Admin; break;
             case 4: sourceType = com.torvinex.wolf.config.RewardSourceType.AllianceWarReward; break;
@@ -355,7 +355,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     int parsed = source.ReadInt32();
     switch (parsed) {
       case 0: rv = com.torvinex.wolf.config.RewardSourceType.UnknownRewardSourceType; break;
-      case 1: rv = com.torvinex.wolf.config.RewardSourceType.Chest; break;
+      case 1: rv = com.torvinex.wolf.config.RewardSourceType.Quest; break;
       case 2: rv = com.torvinex.wolf.config.RewardSourceType.IAP; break;
       case 3: rv = com.torvinex.wolf.config.RewardSourceType.Admin; break;
       case 4: rv = com.torvinex.wolf.config.RewardSourceType.AllianceWarReward; break;

@@ -434,7 +434,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     case com.torvinex.wolf.config.ContestType.War:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)1), ___dest);
                         break;
-                    case com.torvinex.wolf.config.ContestType.PersonalTournament:
+                    case com.torvinex.wolf.config.ContestType.KingdomLeague:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)2), ___dest);
                         break;
                     case com.torvinex.wolf.config.ContestType.KingdomLeague:
@@ -443,7 +443,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     case com.torvinex.wolf.config.ContestType.EliteMode:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)4), ___dest);
                         break;
-                    case com.torvinex.wolf.config.ContestType.RelicWar:
+                    case com.torvinex.wolf.config.ContestType.EliteMode:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)5), ___dest);
                         break;
                     case com.torvinex.wolf.config.ContestType.RelicLeague:

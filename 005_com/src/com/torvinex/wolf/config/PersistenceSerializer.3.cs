@@ -12,13 +12,13 @@ using com.torvinex.wolf.config;
       LayoutEntityType type = value.type;
       // BUILDING, at wire value 0, is treated as the default and is never written. A record with
       // no field 1 reads back with whatever type a new LayoutEntityTO starts with.
-      if (type != LayoutEntityType.UnknownEntityType) {
+      if (type != LayoutEntityType.Building) {
         // Wire values come from this mapping, not from the enum's numeric values. Reordering the
         // enum members changes nothing on the wire, but changing these numbers breaks saved data.
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         LayoutEntityType layoutEntityType = type;
         switch (layoutEntityType) {
-          case LayoutEntityType.UnknownEntityType:
+          case LayoutEntityType.Building:
             ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             break;
           case LayoutEntityType.Building:
@@ -99,7 +99,7 @@ using com.torvinex.wolf.config;
             int num1 = reader.ReadInt32();
             switch (num1) {
               case 0:
-                layoutEntityType = LayoutEntityType.UnknownEntityType;
+                layoutEntityType = LayoutEntityType.Building;
                 break;
               case 1:
                 layoutEntityType = LayoutEntityType.Building;
@@ -215,7 +215,7 @@ using com.torvinex.wolf.config;
     private static void Write(LayoutEntityType value, ProtoBuf.ProtoWriter writer) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
       switch (value) {
-        case LayoutEntityType.UnknownEntityType:
+        case LayoutEntityType.Building:
           ProtoBuf.ProtoWriter.WriteInt32(0, writer);
           break;
         case LayoutEntityType.Building:
@@ -239,7 +239,7 @@ using com.torvinex.wolf.config;
       int num = reader.ReadInt32();
       switch (num) {
         case 0:
-          layoutEntityType = LayoutEntityType.UnknownEntityType;
+          layoutEntityType = LayoutEntityType.Building;
           break;
         case 1:
           layoutEntityType = LayoutEntityType.Building;
