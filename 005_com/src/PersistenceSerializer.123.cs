@@ -70,7 +70,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         SubItemToken token = ProtoReader.StartSubItem(reader);
                         // Null is passed so every element is a fresh instance and is never merged
                         // into an existing one.
-                        RoosterDataTO local5 = PersistenceSerializer.Read(null, reader);
+                        RoosterDataTO local5 = PersistenceSerializer.Read((RoosterDataTO)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         local4.Add(local5);
                     }
@@ -216,7 +216,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         List<StatTO> local4 = list2;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        StatTO local5 = PersistenceSerializer.Read(null, reader);
+                        StatTO local5 = PersistenceSerializer.Read((StatTO)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         local4.Add(local5);
                     }
@@ -286,7 +286,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         List<StatsByTimeTO> local4 = list2;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        StatsByTimeTO local5 = PersistenceSerializer.Read(null, reader);
+                        StatsByTimeTO local5 = PersistenceSerializer.Read((StatsByTimeTO)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         local4.Add(local5);
                     }
@@ -373,7 +373,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         List<StatTO> local4 = list2;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        StatTO local5 = PersistenceSerializer.Read(null, reader);
+                        StatTO local5 = PersistenceSerializer.Read((StatTO)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         local4.Add(local5);
                     }
@@ -584,7 +584,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         List<TimelineStatusTO> local4 = list2;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        TimelineStatusTO local5 = PersistenceSerializer.Read(null, reader);
+                        TimelineStatusTO local5 = PersistenceSerializer.Read((TimelineStatusTO)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         local4.Add(local5);
                     }

@@ -99,7 +99,7 @@ int field2=reader.FieldNumber;
 do {global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ActionItemTO> ctx0=ctx;
 global::ProtoBuf.SubItemToken token=global::ProtoBuf.ProtoReader.StartSubItem(reader);
 // Passing null makes each element a fresh ActionItemTO.
-global::com.torvinex.wolf.config.ActionItemTO ctx1=Read(null,reader);
+global::com.torvinex.wolf.config.ActionItemTO ctx1=Read((global::com.torvinex.wolf.config.ActionItemTO)null,reader);
 global::ProtoBuf.ProtoReader.EndSubItem(token,reader);
 ctx0.Add(ctx1);
 } while(reader.TryReadFieldHeader(field2));
@@ -135,7 +135,7 @@ if(ctx==null)ctx=new global::System.Collections.Generic.List<global::com.torvine
 int field2=reader.FieldNumber;
 do {global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> ctx0=ctx;
 global::ProtoBuf.SubItemToken token=global::ProtoBuf.ProtoReader.StartSubItem(reader);
-global::com.torvinex.wolf.config.StringKeyStringValuePair ctx1=Read(null,reader);
+global::com.torvinex.wolf.config.StringKeyStringValuePair ctx1=Read((global::com.torvinex.wolf.config.StringKeyStringValuePair)null,reader);
 global::ProtoBuf.ProtoReader.EndSubItem(token,reader);
 ctx0.Add(ctx1);
 } while(reader.TryReadFieldHeader(field2));
@@ -201,7 +201,7 @@ int field2=reader.FieldNumber;
 do {global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> ctx0=ctx;
 global::ProtoBuf.SubItemToken token=global::ProtoBuf.ProtoReader.StartSubItem(reader);
 // Each action is read through the BaseActionTO overload, chosen by the list's element type.
-global::com.torvinex.wolf.config.BaseActionTO ctx1=Read(null,reader);
+global::com.torvinex.wolf.config.BaseActionTO ctx1=Read((global::com.torvinex.wolf.config.BaseActionTO)null,reader);
 global::ProtoBuf.ProtoReader.EndSubItem(token,reader);
 ctx0.Add(ctx1);
 } while(reader.TryReadFieldHeader(field2));
@@ -356,7 +356,7 @@ if(ctx==null)ctx=new global::System.Collections.Generic.List<global::com.torvine
 int field2=reader.FieldNumber;
 do {global::System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> ctx0=ctx;
 global::ProtoBuf.SubItemToken token=global::ProtoBuf.ProtoReader.StartSubItem(reader);
-global::com.torvinex.wolf.config.EnvironmentStringTO ctx1=Read(null,reader);
+global::com.torvinex.wolf.config.EnvironmentStringTO ctx1=Read((global::com.torvinex.wolf.config.EnvironmentStringTO)null,reader);
 global::ProtoBuf.ProtoReader.EndSubItem(token,reader);
 ctx0.Add(ctx1);
 } while(reader.TryReadFieldHeader(field2));
@@ -370,7 +370,7 @@ if(ctx==null)ctx=new global::System.Collections.Generic.List<global::com.torvine
 int field2=reader.FieldNumber;
 do {global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> ctx0=ctx;
 global::ProtoBuf.SubItemToken token=global::ProtoBuf.ProtoReader.StartSubItem(reader);
-global::com.torvinex.wolf.config.StringKeyStringValuePair ctx1=Read(null,reader);
+global::com.torvinex.wolf.config.StringKeyStringValuePair ctx1=Read((global::com.torvinex.wolf.config.StringKeyStringValuePair)null,reader);
 global::ProtoBuf.ProtoReader.EndSubItem(token,reader);
 ctx0.Add(ctx1);
 } while(reader.TryReadFieldHeader(field2));

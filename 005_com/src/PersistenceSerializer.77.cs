@@ -115,7 +115,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                             global::ProtoBuf.SubItemToken token1 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             // Passing null makes the child reader build a fresh FeedbackItemTO for
                             // every entry, so list elements never share an instance.
-                            com.torvinex.wolf.config.FeedbackItemTO obj5 = Read(null, reader);
+                            com.torvinex.wolf.config.FeedbackItemTO obj5 = Read((com.torvinex.wolf.config.FeedbackItemTO)null, reader);
                             global::ProtoBuf.ProtoReader.EndSubItem(token1, reader);
                             feedbacks1.Add(obj5);
                         }
@@ -137,7 +137,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                         int fieldNumber3 = reader.FieldNumber;
                         do {
                             global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                            com.torvinex.wolf.config.StringKeyStringValuePair obj7 = Read(null, reader);
+                            com.torvinex.wolf.config.StringKeyStringValuePair obj7 = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, reader);
                             global::ProtoBuf.ProtoReader.EndSubItem(token2, reader);
                             extensions1.Add(obj7);
                         }
@@ -348,7 +348,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                         int fieldNumber2 = reader.FieldNumber;
                         do {
                             global::ProtoBuf.SubItemToken token1 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                            com.torvinex.wolf.config.StringKeyStringValuePair obj5 = Read(null, reader);
+                            com.torvinex.wolf.config.StringKeyStringValuePair obj5 = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, reader);
                             global::ProtoBuf.ProtoReader.EndSubItem(token1, reader);
                             extensions1.Add(obj5);
                         }
@@ -473,7 +473,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                         int fieldNumber2 = reader.FieldNumber;
                         do {
                             global::ProtoBuf.SubItemToken token1 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                            com.torvinex.wolf.config.StringKeyStringValuePair obj7 = Read(null, reader);
+                            com.torvinex.wolf.config.StringKeyStringValuePair obj7 = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, reader);
                             global::ProtoBuf.ProtoReader.EndSubItem(token1, reader);
                             extensions1.Add(obj7);
                         }
@@ -782,7 +782,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                         int fieldNumber4 = reader.FieldNumber;
                         do {
                             global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                            com.torvinex.wolf.config.StringKeyStringValuePair obj11 = Read(null, reader);
+                            com.torvinex.wolf.config.StringKeyStringValuePair obj11 = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, reader);
                             global::ProtoBuf.ProtoReader.EndSubItem(token2, reader);
                             extensions1.Add(obj11);
                         }

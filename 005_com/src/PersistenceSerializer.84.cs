@@ -265,7 +265,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						SubItemToken token = ProtoReader.StartSubItem(source);
 						// Each list element is read into a fresh object, so repeated entries are
 						// appended one by one and never merged together.
-						com.torvinex.wolf.config.StringKeyStringValuePair item = Read(null, source);
+						com.torvinex.wolf.config.StringKeyStringValuePair item = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, source);
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
@@ -444,7 +444,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					{
 						List<com.torvinex.wolf.config.EnvironmentStringTO> list = googlePlaySku;
 						SubItemToken token = ProtoReader.StartSubItem(source);
-						com.torvinex.wolf.config.EnvironmentStringTO item = Read(null, source);
+						com.torvinex.wolf.config.EnvironmentStringTO item = Read((com.torvinex.wolf.config.EnvironmentStringTO)null, source);
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
@@ -468,7 +468,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					{
 						List<com.torvinex.wolf.config.EnvironmentStringTO> list = appStoreSku;
 						SubItemToken token = ProtoReader.StartSubItem(source);
-						com.torvinex.wolf.config.EnvironmentStringTO item = Read(null, source);
+						com.torvinex.wolf.config.EnvironmentStringTO item = Read((com.torvinex.wolf.config.EnvironmentStringTO)null, source);
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
@@ -507,7 +507,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					{
 						List<com.torvinex.wolf.config.StringKeyStringValuePair> list = extensions;
 						SubItemToken token = ProtoReader.StartSubItem(source);
-						com.torvinex.wolf.config.StringKeyStringValuePair item = Read(null, source);
+						com.torvinex.wolf.config.StringKeyStringValuePair item = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, source);
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
@@ -826,7 +826,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					{
 						List<com.torvinex.wolf.config.StringKeyStringValuePair> list = extensions;
 						SubItemToken token = ProtoReader.StartSubItem(source);
-						com.torvinex.wolf.config.StringKeyStringValuePair item = Read(null, source);
+						com.torvinex.wolf.config.StringKeyStringValuePair item = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, source);
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));

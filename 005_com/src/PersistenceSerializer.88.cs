@@ -194,7 +194,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             // Each entry is read into a fresh pair, because null is passed as the
                             // instance. It is never merged into an earlier entry.
-                            global::com.torvinex.wolf.config.StringKeyStringValuePair item = global::PersistenceSerializer.Read(null, reader);
+                            global::com.torvinex.wolf.config.StringKeyStringValuePair item = global::PersistenceSerializer.Read((global::com.torvinex.wolf.config.StringKeyStringValuePair)null, reader);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             list2.Add(item);
                         }
@@ -684,7 +684,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             {
                                 List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list2 = list;
                                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                                global::com.torvinex.wolf.config.StringKeyStringValuePair item = global::PersistenceSerializer.Read(null, reader);
+                                global::com.torvinex.wolf.config.StringKeyStringValuePair item = global::PersistenceSerializer.Read((global::com.torvinex.wolf.config.StringKeyStringValuePair)null, reader);
                                 global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                                 list2.Add(item);
                             }
