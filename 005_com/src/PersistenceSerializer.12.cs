@@ -319,12 +319,12 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     }
     // INFO is omitted from the output. DEBUG becomes header 0x38 (field 7, varint) followed by
     // 0x01.
-    if (instance.logLevel != global::com.torvinex.wolf.model.LogLevel.Info)
+    if (instance.logLevel != global::com.torvinex.wolf.model.LogLevel.Log_None)
     {
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
       switch (instance.logLevel)
       {
-        case global::com.torvinex.wolf.model.LogLevel.Info:
+        case global::com.torvinex.wolf.model.LogLevel.Log_None:
           global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
           break;
         case global::com.torvinex.wolf.model.LogLevel.Log_Debug:
@@ -377,7 +377,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
           switch (num2)
           {
             case 0:
-              logLevel = global::com.torvinex.wolf.model.LogLevel.Info;
+              logLevel = global::com.torvinex.wolf.model.LogLevel.Log_None;
               break;
             case 1:
               logLevel = global::com.torvinex.wolf.model.LogLevel.Log_Debug;

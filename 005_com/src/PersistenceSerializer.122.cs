@@ -103,7 +103,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 																									}
 																									else
 																									{
-																										enumValue = global::com.torvinex.wolf.model.LogLevel.Info;
+																										enumValue = global::com.torvinex.wolf.model.LogLevel.Log_None;
 																									}
 																									obj2.logLevel = enumValue;
 																								}
