@@ -166,7 +166,7 @@ using ProtoBuf.Meta;
 			// donated is written even at zero, unlike the optional fields. The reader therefore
 			// always sees an explicit value.
 			ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(obj.donated, dest);
+				ProtoWriter.WriteInt32((int)obj.donated64, dest);
 			// A zero timestamp is treated as unset and omitted. Reading it back yields the type's
 			// default.
 			if(obj.lastDonationTimestamp != 0L) {
@@ -199,7 +199,7 @@ using ProtoBuf.Meta;
 				if(clide != null) obj.clide = clide;
 				break;
 				case 2: if(obj==null) { obj = new global::com.torvinex.wolf.model.AllianceProjectDonationTO(); ProtoReader.NoteObject(obj, source); }
-				obj.donated = source.ReadInt32();
+				obj.donated64 = source.ReadInt32();
 				break;
 				case 3: if(obj==null) { obj = new global::com.torvinex.wolf.model.AllianceProjectDonationTO(); ProtoReader.NoteObject(obj, source); }
 				obj.lastDonationTimestamp = source.ReadInt64();
@@ -232,7 +232,7 @@ using ProtoBuf.Meta;
 			}
 			// totalDonated and completed are always written, including 0 and false.
 			ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(obj.totalDonated, dest);
+				ProtoWriter.WriteInt32((int)obj.totalDonated64, dest);
 			ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 				ProtoWriter.WriteBoolean(obj.completed, dest);
 			if(obj.donations != null) {
@@ -259,7 +259,7 @@ using ProtoBuf.Meta;
 				if(projectTemplateId != null) obj.projectTemplateId = projectTemplateId;
 				break;
 				case 2: if(obj==null) { obj = new global::com.torvinex.wolf.model.AllianceProjectStatusTO(); ProtoReader.NoteObject(obj, source); }
-				obj.totalDonated = source.ReadInt32();
+				obj.totalDonated64 = source.ReadInt32();
 				break;
 				case 3: if(obj==null) { obj = new global::com.torvinex.wolf.model.AllianceProjectStatusTO(); ProtoReader.NoteObject(obj, source); }
 				obj.completed = source.ReadBoolean();

@@ -240,7 +240,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             }
         }
         {
-            int value = (int)(instance.playerDonated);
+            int value = (int)(instance.playerDonated64);
             // This field is written unconditionally, so 0 appears on the wire. As an int32 varint,
             // a negative value is sign-extended and takes ten bytes, for example -1.
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
@@ -256,7 +256,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         }
         {
             // Like playerDonated, totalDonated is always written, even when it is 0.
-            int value = (int)(instance.totalDonated);
+            int value = (int)(instance.totalDonated64);
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(value, dest);
         }
@@ -290,7 +290,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     instance = new com.torvinex.wolf.commands.AllianceProjectDonationNotifcationTO();
                     ProtoReader.NoteObject(instance, source);
                 }
-                instance.playerDonated = source.ReadInt32();
+                instance.playerDonated64 = source.ReadInt32();
             break;
             case 3:
                 if((object)instance == null) {
@@ -305,7 +305,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     instance = new com.torvinex.wolf.commands.AllianceProjectDonationNotifcationTO();
                     ProtoReader.NoteObject(instance, source);
                 }
-                instance.totalDonated = source.ReadInt32();
+                instance.totalDonated64 = source.ReadInt32();
             break;
             case 5:
                 if((object)instance == null) {
