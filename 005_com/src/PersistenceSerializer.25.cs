@@ -95,23 +95,35 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 // int cast to BattleType, throws here rather than putting an unmapped number on
                 // the wire.
                 switch((int)value) {
-                case (int)com.torvinex.wolf.config.BattleType.COOP_WAVES:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.COOP_WAVES, writer);
+                case (int)com.torvinex.wolf.config.BattleType.BTUnknown:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTUnknown, writer);
                     break;
-                case (int)com.torvinex.wolf.config.BattleType.COOP_CHALLENGE:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.COOP_CHALLENGE, writer);
+                case (int)com.torvinex.wolf.config.BattleType.BTPvP:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTPvP, writer);
                     break;
-                case (int)com.torvinex.wolf.config.BattleType.ARENA:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.ARENA, writer);
+                case (int)com.torvinex.wolf.config.BattleType.BTCampaign:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTCampaign, writer);
                     break;
-                case (int)com.torvinex.wolf.config.BattleType.DRAGON_TRIGGER:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.DRAGON_TRIGGER, writer);
+                case (int)com.torvinex.wolf.config.BattleType.BTWar:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTWar, writer);
                     break;
-                case (int)com.torvinex.wolf.config.BattleType.ADRENALINE_ARENA:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.ADRENALINE_ARENA, writer);
+                case (int)com.torvinex.wolf.config.BattleType.BTDailyCampaign:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTDailyCampaign, writer);
                     break;
-                case (int)com.torvinex.wolf.config.BattleType.CLIDE_FIGHT:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.CLIDE_FIGHT, writer);
+                case (int)com.torvinex.wolf.config.BattleType.BTGuardian:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTGuardian, writer);
+                    break;
+                case (int)com.torvinex.wolf.config.BattleType.BTSurvivalContest:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTSurvivalContest, writer);
+                    break;
+                case (int)com.torvinex.wolf.config.BattleType.BTUnused3:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTUnused3, writer);
+                    break;
+                case (int)com.torvinex.wolf.config.BattleType.BTUnused4:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTUnused4, writer);
+                    break;
+                case (int)com.torvinex.wolf.config.BattleType.BTUnused5:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTUnused5, writer);
                     break;
                 default:
                     ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -286,23 +298,35 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     // reassigns field from ReadFieldHeader before it is read again.
                     field = reader.ReadInt32();
                     switch(field) {
-                    case (int)com.torvinex.wolf.config.BattleType.COOP_WAVES:
-                        target.battleType = com.torvinex.wolf.config.BattleType.COOP_WAVES;
+                    case (int)com.torvinex.wolf.config.BattleType.BTUnknown:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTUnknown;
                         break;
-                    case (int)com.torvinex.wolf.config.BattleType.COOP_CHALLENGE:
-                        target.battleType = com.torvinex.wolf.config.BattleType.COOP_CHALLENGE;
+                    case (int)com.torvinex.wolf.config.BattleType.BTPvP:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTPvP;
                         break;
-                    case (int)com.torvinex.wolf.config.BattleType.ARENA:
-                        target.battleType = com.torvinex.wolf.config.BattleType.ARENA;
+                    case (int)com.torvinex.wolf.config.BattleType.BTCampaign:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTCampaign;
                         break;
-                    case (int)com.torvinex.wolf.config.BattleType.DRAGON_TRIGGER:
-                        target.battleType = com.torvinex.wolf.config.BattleType.DRAGON_TRIGGER;
+                    case (int)com.torvinex.wolf.config.BattleType.BTWar:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTWar;
                         break;
-                    case (int)com.torvinex.wolf.config.BattleType.ADRENALINE_ARENA:
-                        target.battleType = com.torvinex.wolf.config.BattleType.ADRENALINE_ARENA;
+                    case (int)com.torvinex.wolf.config.BattleType.BTDailyCampaign:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTDailyCampaign;
                         break;
-                    case (int)com.torvinex.wolf.config.BattleType.CLIDE_FIGHT:
-                        target.battleType = com.torvinex.wolf.config.BattleType.CLIDE_FIGHT;
+                    case (int)com.torvinex.wolf.config.BattleType.BTGuardian:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTGuardian;
+                        break;
+                    case (int)com.torvinex.wolf.config.BattleType.BTSurvivalContest:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTSurvivalContest;
+                        break;
+                    case (int)com.torvinex.wolf.config.BattleType.BTUnused3:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTUnused3;
+                        break;
+                    case (int)com.torvinex.wolf.config.BattleType.BTUnused4:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTUnused4;
+                        break;
+                    case (int)com.torvinex.wolf.config.BattleType.BTUnused5:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTUnused5;
                         break;
                     default:
                         // An unknown BattleType number throws and fails the whole read. Unlike an
@@ -334,26 +358,26 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         // Only the named members are accepted. Any other integer value throws instead of being
         // written.
         switch((int)value) {
-        case (int)com.torvinex.wolf.commands.PurchaseResult.SUCCESS:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.SUCCESS, writer);
+        case (int)com.torvinex.wolf.commands.PurchaseResult.ACCEPTED:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.ACCEPTED, writer);
             break;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_ALREADY_PURCHASED:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.FAIL_ALREADY_PURCHASED, writer);
+        case (int)com.torvinex.wolf.commands.PurchaseResult.REJECTED:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.REJECTED, writer);
             break;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_REFUNDED:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_REFUNDED, writer);
+        case (int)com.torvinex.wolf.commands.PurchaseResult.EMPTY_PURCHASE:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.EMPTY_PURCHASE, writer);
             break;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_FOUND:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_FOUND, writer);
+        case (int)com.torvinex.wolf.commands.PurchaseResult.ALREADY_REDEEMED:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.ALREADY_REDEEMED, writer);
             break;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_BASIC_PACK:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.FAIL_BASIC_PACK, writer);
+        case (int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_3:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_3, writer);
             break;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_FAIL:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_FAIL, writer);
+        case (int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_4:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_4, writer);
             break;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_OK:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_OK, writer);
+        case (int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_5:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_5, writer);
             break;
         default:
             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -369,20 +393,20 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         int number = reader.ReadInt32();
         switch(number)
         {
-        case (int)com.torvinex.wolf.commands.PurchaseResult.SUCCESS:
-            return com.torvinex.wolf.commands.PurchaseResult.SUCCESS;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_ALREADY_PURCHASED:
-            return com.torvinex.wolf.commands.PurchaseResult.FAIL_ALREADY_PURCHASED;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_REFUNDED:
-            return com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_REFUNDED;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_FOUND:
-            return com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_FOUND;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_BASIC_PACK:
-            return com.torvinex.wolf.commands.PurchaseResult.FAIL_BASIC_PACK;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_FAIL:
-            return com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_FAIL;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_OK:
-            return com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_OK;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.ACCEPTED:
+            return com.torvinex.wolf.commands.PurchaseResult.ACCEPTED;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.REJECTED:
+            return com.torvinex.wolf.commands.PurchaseResult.REJECTED;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.EMPTY_PURCHASE:
+            return com.torvinex.wolf.commands.PurchaseResult.EMPTY_PURCHASE;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.ALREADY_REDEEMED:
+            return com.torvinex.wolf.commands.PurchaseResult.ALREADY_REDEEMED;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_3:
+            return com.torvinex.wolf.commands.PurchaseResult.UNUSED_3;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_4:
+            return com.torvinex.wolf.commands.PurchaseResult.UNUSED_4;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_5:
+            return com.torvinex.wolf.commands.PurchaseResult.UNUSED_5;
         default:
             // An unknown number throws, so a peer that sends a newer PurchaseResult cannot be read
             // here.
@@ -397,17 +421,17 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     private static void Write(com.torvinex.wolf.commands.ReportReason value, ProtoBuf.ProtoWriter writer){
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         switch((int)value) {
-        case (int)com.torvinex.wolf.commands.ReportReason.DESYNC:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.DESYNC, writer);
+        case (int)com.torvinex.wolf.commands.ReportReason.ReportReasonUnknown:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.ReportReasonUnknown, writer);
             break;
-        case (int)com.torvinex.wolf.commands.ReportReason.HACK:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.HACK, writer);
+        case (int)com.torvinex.wolf.commands.ReportReason.OffensiveChat:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.OffensiveChat, writer);
             break;
-        case (int)com.torvinex.wolf.commands.ReportReason.ABUSIVE_BEHAVIOR:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.ABUSIVE_BEHAVIOR, writer);
+        case (int)com.torvinex.wolf.commands.ReportReason.OffensivePlayerName:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.OffensivePlayerName, writer);
             break;
-        case (int)com.torvinex.wolf.commands.ReportReason.MONKEY:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.MONKEY, writer);
+        case (int)com.torvinex.wolf.commands.ReportReason.OffensiveAllianceName:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.OffensiveAllianceName, writer);
             break;
         default:
             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -422,14 +446,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         int number = reader.ReadInt32();
         switch(number)
         {
-        case (int)com.torvinex.wolf.commands.ReportReason.DESYNC:
-            return com.torvinex.wolf.commands.ReportReason.DESYNC;
-        case (int)com.torvinex.wolf.commands.ReportReason.HACK:
-            return com.torvinex.wolf.commands.ReportReason.HACK;
-        case (int)com.torvinex.wolf.commands.ReportReason.ABUSIVE_BEHAVIOR:
-            return com.torvinex.wolf.commands.ReportReason.ABUSIVE_BEHAVIOR;
-        case (int)com.torvinex.wolf.commands.ReportReason.MONKEY:
-            return com.torvinex.wolf.commands.ReportReason.MONKEY;
+        case (int)com.torvinex.wolf.commands.ReportReason.ReportReasonUnknown:
+            return com.torvinex.wolf.commands.ReportReason.ReportReasonUnknown;
+        case (int)com.torvinex.wolf.commands.ReportReason.OffensiveChat:
+            return com.torvinex.wolf.commands.ReportReason.OffensiveChat;
+        case (int)com.torvinex.wolf.commands.ReportReason.OffensivePlayerName:
+            return com.torvinex.wolf.commands.ReportReason.OffensivePlayerName;
+        case (int)com.torvinex.wolf.commands.ReportReason.OffensiveAllianceName:
+            return com.torvinex.wolf.commands.ReportReason.OffensiveAllianceName;
         default:
             reader.ThrowEnumException(typeof(com.torvinex.wolf.commands.ReportReason), number);
             return value;

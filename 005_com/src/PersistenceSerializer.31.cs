@@ -18,10 +18,10 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
     global::com.torvinex.wolf.commands.ReportReason __calculated_value = a.reason;
     pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, b);
     switch (__calculated_value) {
-      case global::com.torvinex.wolf.commands.ReportReason.ReportReasonSpammer: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonSpammer, b); break;
-      case global::com.torvinex.wolf.commands.ReportReason.ReportReasonLanguageProfanity: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonLanguageProfanity, b); break;
-      case global::com.torvinex.wolf.commands.ReportReason.ReportReasonSports: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonSports, b); break;
-      case global::com.torvinex.wolf.commands.ReportReason.ReportReasonAdvertising: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonAdvertising, b); break;
+      case global::com.torvinex.wolf.commands.ReportReason.ReportReasonUnknown: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonUnknown, b); break;
+      case global::com.torvinex.wolf.commands.ReportReason.OffensiveChat: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.OffensiveChat, b); break;
+      case global::com.torvinex.wolf.commands.ReportReason.OffensivePlayerName: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.OffensivePlayerName, b); break;
+      case global::com.torvinex.wolf.commands.ReportReason.OffensiveAllianceName: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.OffensiveAllianceName, b); break;
       default: pb::ProtoWriter.ThrowEnumException(b, __calculated_value); break;
     }
 

@@ -26,221 +26,215 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             // Each case writes the member's own numeric value as a varint. Codes 0 to 127 take one
             // byte and larger codes take more. A negative code would be sign-extended to ten
             // bytes, as protobuf does for int32.
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_UNDEFINED:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_UNDEFINED, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.UnknownAdminReqRepType:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.UnknownAdminReqRepType, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_NULL:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_NULL, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.CreateFakePlayer:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.CreateFakePlayer, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RESET_PERSISTENCE:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RESET_PERSISTENCE, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.MatchingStats:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.MatchingStats, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PING:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PING, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.PublishDebugCMS:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.PublishDebugCMS, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.LookupPlayers:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.LookupPlayers, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_COUNT_PERSISTANCE_ENTITIES:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_COUNT_PERSISTANCE_ENTITIES, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.CreateBackup:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.CreateBackup, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RUN_BENCHMARK_INIT:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RUN_BENCHMARK_INIT, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.RestoreBackup:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.RestoreBackup, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RUN_BENCHMARK_ON:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RUN_BENCHMARK_ON, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.FindBackups:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.FindBackups, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RUN_BENCHMARK_OFF:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RUN_BENCHMARK_OFF, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetPlayerDetail:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.GetPlayerDetail, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_CHECK_CLUSTER_STATUS:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_CHECK_CLUSTER_STATUS, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetJobs:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.GetJobs, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_WRITE:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_WRITE, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.StartJob:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.StartJob, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_READ:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_READ, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.ErrorReport:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.ErrorReport, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CREATE:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CREATE, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.BattleInfo:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.BattleInfo, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_SAVE:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_SAVE, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.CmsVersion:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.CmsVersion, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_DELETE_ENTRY:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_DELETE_ENTRY, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.SimulateAttack:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.SimulateAttack, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_ENTRY_COUNT:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_ENTRY_COUNT, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.ScheduleDebugAttack:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.ScheduleDebugAttack, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_MONITORING_LEVEL:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_MONITORING_LEVEL, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.GiveReward:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.GiveReward, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_MONITORING_LEVEL:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_MONITORING_LEVEL, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetVersions:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.GetVersions, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_LIFECYCLE:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_LIFECYCLE, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.SetVersions:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.SetVersions, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_IS_PERSISTENCE_ALIVE:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_IS_PERSISTENCE_ALIVE, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetAllianceDetail:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.GetAllianceDetail, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_OUTSTANDING_WRITE_REQUESTS:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_OUTSTANDING_WRITE_REQUESTS, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.AddPerks:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.AddPerks, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_OUTSTANDING_REQUESTS:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_OUTSTANDING_REQUESTS, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.RemovePerk:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.RemovePerk, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_EVENT:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_EVENT, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetAllPerks:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.GetAllPerks, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RESET_THRESHOLD_COUNTER:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RESET_THRESHOLD_COUNTER, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.ShiftContestStage:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.ShiftContestStage, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_PERFORMANCE_THRESHOLD_LEVEL:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_PERFORMANCE_THRESHOLD_LEVEL, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.AdjustServerTime:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.AdjustServerTime, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_PERFORMANCE_THRESHOLD_LEVEL:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_PERFORMANCE_THRESHOLD_LEVEL, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.SaveTestBattle:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.SaveTestBattle, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_DIAGNOSTICS_COUNT:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_DIAGNOSTICS_COUNT, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.LoadTestBattle:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.LoadTestBattle, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_CACHED_ENTRY_COUNT:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_CACHED_ENTRY_COUNT, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.SendMessage:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.SendMessage, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_PERSISTENCE_READY:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_PERSISTENCE_READY, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.SetMaintenance:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.SetMaintenance, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_PERSISTENCE_READY_STATUS:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_PERSISTENCE_READY_STATUS, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetMaintenance:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.GetMaintenance, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_CHECK_PERSISTENCE_ENTITIES:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_CHECK_PERSISTENCE_ENTITIES, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.CancelWaiting:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.CancelWaiting, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RESET_PERSISTENCE_ENTITIES_FOR_PARTITIONS:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RESET_PERSISTENCE_ENTITIES_FOR_PARTITIONS, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetContest:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.GetContest, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_REQUEST_COUNT:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_REQUEST_COUNT, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetRecentContests:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.GetRecentContests, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_IS_PERSISTENCE_READY:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_IS_PERSISTENCE_READY, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.AbortContest:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.AbortContest, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_PERSISTENCE_REQUEST_RETRY_FAIL_COUNT:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_PERSISTENCE_REQUEST_RETRY_FAIL_COUNT, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.RenamePlayer:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.RenamePlayer, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_PERSISTENCE_REQUEST_RETRY_FAIL_COUNT:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_PERSISTENCE_REQUEST_RETRY_FAIL_COUNT, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.RenameAlliance:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.RenameAlliance, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_PERSISTENCE_NOT_READY:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_PERSISTENCE_NOT_READY, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.NudgeContest:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.NudgeContest, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_MODE_SWITCH_NOTIFIED:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_MODE_SWITCH_NOTIFIED, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.EditPlayerInfo:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.EditPlayerInfo, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CREATE_ARRAY:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CREATE_ARRAY, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.FindMatchingQueues:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.FindMatchingQueues, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_SAVE_ARRAY:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_SAVE_ARRAY, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.ChangeTitan:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.ChangeTitan, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_VERIFY_ARRAY:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_VERIFY_ARRAY, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.ChangeStat:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.ChangeStat, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_BATCH_COUNT:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_BATCH_COUNT, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.DebugConsumePurchase:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.DebugConsumePurchase, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CLEAR_BATCH_COUNT:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CLEAR_BATCH_COUNT, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.SetLeague:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.SetLeague, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_RECORD_COUNT:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_RECORD_COUNT, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.ClaimReward:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.ClaimReward, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CLEAR_RECORD_COUNT:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CLEAR_RECORD_COUNT, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.DeleteReward:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.DeleteReward, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_DIAGNOSTICS_COUNT:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_DIAGNOSTICS_COUNT, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.AbortJob:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.AbortJob, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_EVENT:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_EVENT, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetPaymentHistory:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.GetPaymentHistory, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_ENABLE_EVENT_GENERATION:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_ENABLE_EVENT_GENERATION, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.AdminStartKingdomLeague:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.AdminStartKingdomLeague, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_DISABLE_EVENT_GENERATION:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_DISABLE_EVENT_GENERATION, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetAudits:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.GetAudits, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_RESET_EVENT_GENERATION:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_RESET_EVENT_GENERATION, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.StashReward:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.StashReward, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_EVENT_GENERATION_STATUS:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_EVENT_GENERATION_STATUS, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.CompleteProject:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.CompleteProject, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_RESET_RETRY_COUNT:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_RESET_RETRY_COUNT, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.GetOffenceReport:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.GetOffenceReport, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_FAIL_SET_PERSISTENCE_READY:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_FAIL_SET_PERSISTENCE_READY, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.DeleteReports:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.DeleteReports, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_FAIL_SET_MODE:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_FAIL_SET_MODE, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.EditAllianceInfo:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.EditAllianceInfo, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_FAIL_DB_REQUEST:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_FAIL_DB_REQUEST, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.SetTimelineStepExpiry:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.SetTimelineStepExpiry, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CHECK_ENTITIES:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CHECK_ENTITIES, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.AdminChangeRole:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.AdminChangeRole, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_RESET_ENTITIES:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_RESET_ENTITIES, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.PeekMatchingQueue:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.PeekMatchingQueue, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_ITERATION_RESULTS:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_ITERATION_RESULTS, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.ReconfigureMatchingQueues:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.ReconfigureMatchingQueues, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_DB_CHECK_ENTITIES:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_DB_CHECK_ENTITIES, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.SplitMatchingQueue:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.SplitMatchingQueue, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_RESET_DB_ENTITIES:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_RESET_DB_ENTITIES, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.ReindexPlayer:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.ReindexPlayer, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_START_INTERVAL_COUNTER:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_START_INTERVAL_COUNTER, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.ResetPlayerSkill:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.ResetPlayerSkill, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_STOP_INTERVAL_COUNTER:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_STOP_INTERVAL_COUNTER, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.MergeMatchingQueueUp:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.MergeMatchingQueueUp, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_INTERVAL_RESULTS:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_INTERVAL_RESULTS, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.CreatePromoCode:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.CreatePromoCode, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_START_END_TO_END_LATENCY:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_START_END_TO_END_LATENCY, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.VerifyAlliance:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.VerifyAlliance, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_STOP_END_TO_END_LATENCY:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_STOP_END_TO_END_LATENCY, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.SearchPromoCode:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.SearchPromoCode, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_END_TO_END_LATENCY_RESULTS:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_END_TO_END_LATENCY_RESULTS, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.ListPromoCodeFiles:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.ListPromoCodeFiles, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_SET_MAX_CACHE_ENTRIES:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_SET_MAX_CACHE_ENTRIES, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.ListPromoCodes:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.ListPromoCodes, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_MAX_CACHE_ENTRIES:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_MAX_CACHE_ENTRIES, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.ExpirePromoCodes:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.ExpirePromoCodes, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CLEAR_CACHE:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CLEAR_CACHE, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.ShareMessage:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.ShareMessage, writer);
                 break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_CACHE_STATUS:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_CACHE_STATUS, writer);
-                break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_ENABLE_CACHE:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_ENABLE_CACHE, writer);
-                break;
-            case com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_DISABLE_CACHE:
-                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_DISABLE_CACHE, writer);
+            case com.torvinex.wolf.admin.AdminReqRepType.DeleteAlliance:
+                ProtoWriter.WriteInt32((int) com.torvinex.wolf.admin.AdminReqRepType.DeleteAlliance, writer);
                 break;
             // Reached for any numeric value that has no named member in the list above, including
             // values made by casting an arbitrary integer to the enum.
@@ -269,78 +263,76 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         switch (value) {
             // Each case maps a number back to the member that Write emits for it, so a value
             // written and read on the same definitions comes back unchanged.
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_UNDEFINED: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_UNDEFINED; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_NULL: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_NULL; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RESET_PERSISTENCE: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RESET_PERSISTENCE; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PING: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PING; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_COUNT_PERSISTANCE_ENTITIES: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_COUNT_PERSISTANCE_ENTITIES; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RUN_BENCHMARK_INIT: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RUN_BENCHMARK_INIT; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RUN_BENCHMARK_ON: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RUN_BENCHMARK_ON; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RUN_BENCHMARK_OFF: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RUN_BENCHMARK_OFF; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_CHECK_CLUSTER_STATUS: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_CHECK_CLUSTER_STATUS; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_WRITE: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_WRITE; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_READ: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_READ; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CREATE: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CREATE; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_SAVE: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_SAVE; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_DELETE_ENTRY: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_DELETE_ENTRY; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_ENTRY_COUNT: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_ENTRY_COUNT; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_MONITORING_LEVEL: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_MONITORING_LEVEL; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_MONITORING_LEVEL: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_MONITORING_LEVEL; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_LIFECYCLE: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_LIFECYCLE; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_IS_PERSISTENCE_ALIVE: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_IS_PERSISTENCE_ALIVE; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_OUTSTANDING_WRITE_REQUESTS: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_OUTSTANDING_WRITE_REQUESTS; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_OUTSTANDING_REQUESTS: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_OUTSTANDING_REQUESTS; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_EVENT: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_EVENT; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RESET_THRESHOLD_COUNTER: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RESET_THRESHOLD_COUNTER; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_PERFORMANCE_THRESHOLD_LEVEL: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_PERFORMANCE_THRESHOLD_LEVEL; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_PERFORMANCE_THRESHOLD_LEVEL: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_PERFORMANCE_THRESHOLD_LEVEL; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_DIAGNOSTICS_COUNT: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_DIAGNOSTICS_COUNT; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_CACHED_ENTRY_COUNT: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_CACHED_ENTRY_COUNT; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_PERSISTENCE_READY: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_PERSISTENCE_READY; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_PERSISTENCE_READY_STATUS: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_PERSISTENCE_READY_STATUS; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_CHECK_PERSISTENCE_ENTITIES: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_CHECK_PERSISTENCE_ENTITIES; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RESET_PERSISTENCE_ENTITIES_FOR_PARTITIONS: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_RESET_PERSISTENCE_ENTITIES_FOR_PARTITIONS; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_REQUEST_COUNT: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_REQUEST_COUNT; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_IS_PERSISTENCE_READY: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_IS_PERSISTENCE_READY; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_PERSISTENCE_REQUEST_RETRY_FAIL_COUNT: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_PERSISTENCE_REQUEST_RETRY_FAIL_COUNT; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_PERSISTENCE_REQUEST_RETRY_FAIL_COUNT: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_GET_PERSISTENCE_REQUEST_RETRY_FAIL_COUNT; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_PERSISTENCE_NOT_READY: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_SET_PERSISTENCE_NOT_READY; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_MODE_SWITCH_NOTIFIED: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_MODE_SWITCH_NOTIFIED; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CREATE_ARRAY: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CREATE_ARRAY; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_SAVE_ARRAY: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_SAVE_ARRAY; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_VERIFY_ARRAY: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_VERIFY_ARRAY; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_BATCH_COUNT: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_BATCH_COUNT; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CLEAR_BATCH_COUNT: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CLEAR_BATCH_COUNT; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_RECORD_COUNT: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_RECORD_COUNT; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CLEAR_RECORD_COUNT: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CLEAR_RECORD_COUNT; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_DIAGNOSTICS_COUNT: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_DIAGNOSTICS_COUNT; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_EVENT: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_EVENT; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_ENABLE_EVENT_GENERATION: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_ENABLE_EVENT_GENERATION; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_DISABLE_EVENT_GENERATION: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_DISABLE_EVENT_GENERATION; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_RESET_EVENT_GENERATION: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_RESET_EVENT_GENERATION; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_EVENT_GENERATION_STATUS: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_EVENT_GENERATION_STATUS; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_RESET_RETRY_COUNT: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_RESET_RETRY_COUNT; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_FAIL_SET_PERSISTENCE_READY: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_FAIL_SET_PERSISTENCE_READY; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_FAIL_SET_MODE: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_FAIL_SET_MODE; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_FAIL_DB_REQUEST: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_FAIL_DB_REQUEST; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CHECK_ENTITIES: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CHECK_ENTITIES; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_RESET_ENTITIES: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_RESET_ENTITIES; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_ITERATION_RESULTS: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_ITERATION_RESULTS; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_DB_CHECK_ENTITIES: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_DB_CHECK_ENTITIES; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_RESET_DB_ENTITIES: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_RESET_DB_ENTITIES; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_START_INTERVAL_COUNTER: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_START_INTERVAL_COUNTER; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_STOP_INTERVAL_COUNTER: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_STOP_INTERVAL_COUNTER; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_INTERVAL_RESULTS: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_INTERVAL_RESULTS; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_START_END_TO_END_LATENCY: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_START_END_TO_END_LATENCY; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_STOP_END_TO_END_LATENCY: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_STOP_END_TO_END_LATENCY; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_END_TO_END_LATENCY_RESULTS: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_END_TO_END_LATENCY_RESULTS; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_SET_MAX_CACHE_ENTRIES: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_SET_MAX_CACHE_ENTRIES; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_MAX_CACHE_ENTRIES: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_MAX_CACHE_ENTRIES; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CLEAR_CACHE: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_CLEAR_CACHE; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_CACHE_STATUS: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_GET_CACHE_STATUS; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_ENABLE_CACHE: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_ENABLE_CACHE; break;
-            case (int) com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_DISABLE_CACHE: result = com.torvinex.wolf.admin.AdminReqRepType.TRANSACTION_PERF_TEST_DISABLE_CACHE; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.UnknownAdminReqRepType: result = com.torvinex.wolf.admin.AdminReqRepType.UnknownAdminReqRepType; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.CreateFakePlayer: result = com.torvinex.wolf.admin.AdminReqRepType.CreateFakePlayer; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.MatchingStats: result = com.torvinex.wolf.admin.AdminReqRepType.MatchingStats; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.PublishDebugCMS: result = com.torvinex.wolf.admin.AdminReqRepType.PublishDebugCMS; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.LookupPlayers: result = com.torvinex.wolf.admin.AdminReqRepType.LookupPlayers; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.CreateBackup: result = com.torvinex.wolf.admin.AdminReqRepType.CreateBackup; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.RestoreBackup: result = com.torvinex.wolf.admin.AdminReqRepType.RestoreBackup; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.FindBackups: result = com.torvinex.wolf.admin.AdminReqRepType.FindBackups; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.GetPlayerDetail: result = com.torvinex.wolf.admin.AdminReqRepType.GetPlayerDetail; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.GetJobs: result = com.torvinex.wolf.admin.AdminReqRepType.GetJobs; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.StartJob: result = com.torvinex.wolf.admin.AdminReqRepType.StartJob; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.ErrorReport: result = com.torvinex.wolf.admin.AdminReqRepType.ErrorReport; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.BattleInfo: result = com.torvinex.wolf.admin.AdminReqRepType.BattleInfo; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.CmsVersion: result = com.torvinex.wolf.admin.AdminReqRepType.CmsVersion; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.SimulateAttack: result = com.torvinex.wolf.admin.AdminReqRepType.SimulateAttack; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.ScheduleDebugAttack: result = com.torvinex.wolf.admin.AdminReqRepType.ScheduleDebugAttack; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.GiveReward: result = com.torvinex.wolf.admin.AdminReqRepType.GiveReward; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.GetVersions: result = com.torvinex.wolf.admin.AdminReqRepType.GetVersions; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.SetVersions: result = com.torvinex.wolf.admin.AdminReqRepType.SetVersions; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.GetAllianceDetail: result = com.torvinex.wolf.admin.AdminReqRepType.GetAllianceDetail; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.AddPerks: result = com.torvinex.wolf.admin.AdminReqRepType.AddPerks; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.RemovePerk: result = com.torvinex.wolf.admin.AdminReqRepType.RemovePerk; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.GetAllPerks: result = com.torvinex.wolf.admin.AdminReqRepType.GetAllPerks; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.ShiftContestStage: result = com.torvinex.wolf.admin.AdminReqRepType.ShiftContestStage; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.AdjustServerTime: result = com.torvinex.wolf.admin.AdminReqRepType.AdjustServerTime; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.SaveTestBattle: result = com.torvinex.wolf.admin.AdminReqRepType.SaveTestBattle; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.LoadTestBattle: result = com.torvinex.wolf.admin.AdminReqRepType.LoadTestBattle; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.SendMessage: result = com.torvinex.wolf.admin.AdminReqRepType.SendMessage; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.SetMaintenance: result = com.torvinex.wolf.admin.AdminReqRepType.SetMaintenance; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.GetMaintenance: result = com.torvinex.wolf.admin.AdminReqRepType.GetMaintenance; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.CancelWaiting: result = com.torvinex.wolf.admin.AdminReqRepType.CancelWaiting; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.GetContest: result = com.torvinex.wolf.admin.AdminReqRepType.GetContest; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.GetRecentContests: result = com.torvinex.wolf.admin.AdminReqRepType.GetRecentContests; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.AbortContest: result = com.torvinex.wolf.admin.AdminReqRepType.AbortContest; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.RenamePlayer: result = com.torvinex.wolf.admin.AdminReqRepType.RenamePlayer; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.RenameAlliance: result = com.torvinex.wolf.admin.AdminReqRepType.RenameAlliance; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.NudgeContest: result = com.torvinex.wolf.admin.AdminReqRepType.NudgeContest; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.EditPlayerInfo: result = com.torvinex.wolf.admin.AdminReqRepType.EditPlayerInfo; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.FindMatchingQueues: result = com.torvinex.wolf.admin.AdminReqRepType.FindMatchingQueues; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.ChangeTitan: result = com.torvinex.wolf.admin.AdminReqRepType.ChangeTitan; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.ChangeStat: result = com.torvinex.wolf.admin.AdminReqRepType.ChangeStat; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.DebugConsumePurchase: result = com.torvinex.wolf.admin.AdminReqRepType.DebugConsumePurchase; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.SetLeague: result = com.torvinex.wolf.admin.AdminReqRepType.SetLeague; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.ClaimReward: result = com.torvinex.wolf.admin.AdminReqRepType.ClaimReward; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.DeleteReward: result = com.torvinex.wolf.admin.AdminReqRepType.DeleteReward; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.AbortJob: result = com.torvinex.wolf.admin.AdminReqRepType.AbortJob; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.GetPaymentHistory: result = com.torvinex.wolf.admin.AdminReqRepType.GetPaymentHistory; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.AdminStartKingdomLeague: result = com.torvinex.wolf.admin.AdminReqRepType.AdminStartKingdomLeague; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.GetAudits: result = com.torvinex.wolf.admin.AdminReqRepType.GetAudits; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.StashReward: result = com.torvinex.wolf.admin.AdminReqRepType.StashReward; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.CompleteProject: result = com.torvinex.wolf.admin.AdminReqRepType.CompleteProject; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.GetOffenceReport: result = com.torvinex.wolf.admin.AdminReqRepType.GetOffenceReport; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.DeleteReports: result = com.torvinex.wolf.admin.AdminReqRepType.DeleteReports; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.EditAllianceInfo: result = com.torvinex.wolf.admin.AdminReqRepType.EditAllianceInfo; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.SetTimelineStepExpiry: result = com.torvinex.wolf.admin.AdminReqRepType.SetTimelineStepExpiry; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.AdminChangeRole: result = com.torvinex.wolf.admin.AdminReqRepType.AdminChangeRole; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.PeekMatchingQueue: result = com.torvinex.wolf.admin.AdminReqRepType.PeekMatchingQueue; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.ReconfigureMatchingQueues: result = com.torvinex.wolf.admin.AdminReqRepType.ReconfigureMatchingQueues; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.SplitMatchingQueue: result = com.torvinex.wolf.admin.AdminReqRepType.SplitMatchingQueue; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.ReindexPlayer: result = com.torvinex.wolf.admin.AdminReqRepType.ReindexPlayer; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.ResetPlayerSkill: result = com.torvinex.wolf.admin.AdminReqRepType.ResetPlayerSkill; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.MergeMatchingQueueUp: result = com.torvinex.wolf.admin.AdminReqRepType.MergeMatchingQueueUp; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.CreatePromoCode: result = com.torvinex.wolf.admin.AdminReqRepType.CreatePromoCode; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.VerifyAlliance: result = com.torvinex.wolf.admin.AdminReqRepType.VerifyAlliance; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.SearchPromoCode: result = com.torvinex.wolf.admin.AdminReqRepType.SearchPromoCode; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.ListPromoCodeFiles: result = com.torvinex.wolf.admin.AdminReqRepType.ListPromoCodeFiles; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.ListPromoCodes: result = com.torvinex.wolf.admin.AdminReqRepType.ListPromoCodes; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.ExpirePromoCodes: result = com.torvinex.wolf.admin.AdminReqRepType.ExpirePromoCodes; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.ShareMessage: result = com.torvinex.wolf.admin.AdminReqRepType.ShareMessage; break;
+            case (int) com.torvinex.wolf.admin.AdminReqRepType.DeleteAlliance: result = com.torvinex.wolf.admin.AdminReqRepType.DeleteAlliance; break;
             // Any number without a named member is rejected here with an error naming the enum
             // type and the value. This includes negative numbers and codes added only on another
             // side.

@@ -66,26 +66,26 @@ using com.torvinex.wolf.commands;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch((int)value.result)
             {
-                case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._AlreadyPurchased:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._AlreadyPurchased, dest);
+                case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .ACCEPTED:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .ACCEPTED, dest);
                     break;
-                case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._FailedInClient:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._FailedInClient, dest);
+                case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .REJECTED:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .REJECTED, dest);
                     break;
-                case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._FailedInServer:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._FailedInServer, dest);
+                case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .EMPTY_PURCHASE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .EMPTY_PURCHASE, dest);
                     break;
-                case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._PlayerCancelled:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._PlayerCancelled, dest);
+                case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .ALREADY_REDEEMED:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .ALREADY_REDEEMED, dest);
                     break;
-                case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._ProductUnavailable:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._ProductUnavailable, dest);
+                case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .UNUSED_3:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .UNUSED_3, dest);
                     break;
-                case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._Purchased:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._Purchased, dest);
+                case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .UNUSED_4:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .UNUSED_4, dest);
                     break;
-                case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._PurchaseServerResponseFailure:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._PurchaseServerResponseFailure, dest);
+                case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .UNUSED_5:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .UNUSED_5, dest);
                     break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value.result);
@@ -121,26 +121,26 @@ using com.torvinex.wolf.commands;
                         int rawValue = source.ReadInt32();
                         switch(rawValue)
                         {
-                            case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._AlreadyPurchased:
-                                enumVal = global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._AlreadyPurchased;
+                            case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .ACCEPTED:
+                                enumVal = global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .ACCEPTED;
                                 break;
-                            case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._FailedInClient:
-                                enumVal = global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._FailedInClient;
+                            case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .REJECTED:
+                                enumVal = global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .REJECTED;
                                 break;
-                            case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._FailedInServer:
-                                enumVal = global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._FailedInServer;
+                            case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .EMPTY_PURCHASE:
+                                enumVal = global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .EMPTY_PURCHASE;
                                 break;
-                            case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._PlayerCancelled:
-                                enumVal = global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._PlayerCancelled;
+                            case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .ALREADY_REDEEMED:
+                                enumVal = global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .ALREADY_REDEEMED;
                                 break;
-                            case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._ProductUnavailable:
-                                enumVal = global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._ProductUnavailable;
+                            case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .UNUSED_3:
+                                enumVal = global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .UNUSED_3;
                                 break;
-                            case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._Purchased:
-                                enumVal = global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._Purchased;
+                            case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .UNUSED_4:
+                                enumVal = global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .UNUSED_4;
                                 break;
-                            case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._PurchaseServerResponseFailure:
-                                enumVal = global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ._PurchaseServerResponseFailure;
+                            case (int)global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .UNUSED_5:
+                                enumVal = global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                .UNUSED_5;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.PurchaseResult                                                                                                                ), rawValue);
@@ -313,23 +313,23 @@ using com.torvinex.wolf.commands;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 switch((int)value.status)
                 {
-                    case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._Invalid:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._Invalid, dest);
+                    case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unknown:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unknown, dest);
                         break;
-                    case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NoError:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NoError, dest);
+                    case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Ok:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Ok, dest);
                         break;
-                    case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NotEnoughDonation:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NotEnoughDonation, dest);
+                    case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Full:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Full, dest);
                         break;
-                    case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NotEnoughTroops:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NotEnoughTroops, dest);
+                    case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Rejected:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Rejected, dest);
                         break;
-                    case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._QuestTroopAlreadyDonated:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._QuestTroopAlreadyDonated, dest);
+                    case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unused4:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unused4, dest);
                         break;
-                    case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._TooManyTroops:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._TooManyTroops, dest);
+                    case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unused5:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unused5, dest);
                         break;
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value.status);
@@ -356,23 +356,23 @@ using com.torvinex.wolf.commands;
                         int rawValue = source.ReadInt32();
                         switch(rawValue)
                         {
-                            case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._Invalid:
-                                enumVal = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._Invalid;
+                            case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unknown:
+                                enumVal = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unknown;
                                 break;
-                            case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NoError:
-                                enumVal = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NoError;
+                            case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Ok:
+                                enumVal = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Ok;
                                 break;
-                            case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NotEnoughDonation:
-                                enumVal = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NotEnoughDonation;
+                            case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Full:
+                                enumVal = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Full;
                                 break;
-                            case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NotEnoughTroops:
-                                enumVal = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NotEnoughTroops;
+                            case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Rejected:
+                                enumVal = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Rejected;
                                 break;
-                            case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._QuestTroopAlreadyDonated:
-                                enumVal = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._QuestTroopAlreadyDonated;
+                            case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unused4:
+                                enumVal = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unused4;
                                 break;
-                            case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._TooManyTroops:
-                                enumVal = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._TooManyTroops;
+                            case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unused5:
+                                enumVal = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unused5;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ), rawValue);
@@ -405,23 +405,23 @@ using com.torvinex.wolf.commands;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch((int)value)
             {
-                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._Invalid:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._Invalid, dest);
+                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unknown:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unknown, dest);
                     break;
-                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NoError:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NoError, dest);
+                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Ok:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Ok, dest);
                     break;
-                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NotEnoughDonation:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NotEnoughDonation, dest);
+                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Full:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Full, dest);
                     break;
-                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NotEnoughTroops:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NotEnoughTroops, dest);
+                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Rejected:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Rejected, dest);
                     break;
-                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._QuestTroopAlreadyDonated:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._QuestTroopAlreadyDonated, dest);
+                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unused4:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unused4, dest);
                     break;
-                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._TooManyTroops:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._TooManyTroops, dest);
+                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unused5:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unused5, dest);
                     break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
@@ -434,23 +434,23 @@ using com.torvinex.wolf.commands;
             int rawValue = source.ReadInt32();
             switch(rawValue)
             {
-                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._Invalid:
-                    value = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._Invalid;
+                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unknown:
+                    value = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unknown;
                     break;
-                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NoError:
-                    value = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NoError;
+                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Ok:
+                    value = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Ok;
                     break;
-                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NotEnoughDonation:
-                    value = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NotEnoughDonation;
+                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Full:
+                    value = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Full;
                     break;
-                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NotEnoughTroops:
-                    value = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._NotEnoughTroops;
+                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Rejected:
+                    value = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Rejected;
                     break;
-                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._QuestTroopAlreadyDonated:
-                    value = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._QuestTroopAlreadyDonated;
+                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unused4:
+                    value = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unused4;
                     break;
-                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._TooManyTroops:
-                    value = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ._TooManyTroops;
+                case (int)global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unused5:
+                    value = global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                .Unused5;
                     break;
                 default:
                     source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.RespDonateTroop.DonateStatus                                                                                                                ), rawValue);
