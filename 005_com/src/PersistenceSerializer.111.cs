@@ -10,38 +10,38 @@ using ProtoBuf.Meta;
 			// wire value must equal the member's numeric value; renumbering a member changes what
 			// old data decodes to.
 			int tag = source.ReadInt32();
-			if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.OPEN) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.OPEN;
+			if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Unknown) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Unknown;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.ACCEPTED) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.ACCEPTED;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Requested) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Requested;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.PENDING) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.PENDING;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Approved) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Approved;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.DENIED) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.DENIED;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Joined) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Joined;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.CANCELED) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.CANCELED;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Declined) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Declined;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.BLOCKED) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.BLOCKED;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Cancelled) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Cancelled;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.BLOCKED_ELSEWHERE) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.BLOCKED_ELSEWHERE;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Left) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Left;
 			}
 			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Invited) {
 				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Invited;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.IN_ALLIANCE) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.IN_ALLIANCE;
-			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.LEFT_ALLIANCE) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.LEFT_ALLIANCE;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull;
 			}
 			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked) {
 				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked;
+			}
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged;
 			}
 			else source.ThrowEnumException(typeof(global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus), tag);
 			return result;

@@ -327,23 +327,23 @@ public sealed partial class PersistenceSerializer : TypeModel
 		PlayerInputTO.Type type2 = type;
 		if (type2 != 0)
 		{
-			if (type2 != PlayerInputTO.Type.FollowMouse)
+			if (type2 != PlayerInputTO.Type.Ended)
 			{
-				if (type2 != PlayerInputTO.Type.SelectBuilding)
+				if (type2 != PlayerInputTO.Type.Unused7)
 				{
-					if (type2 != PlayerInputTO.Type.SelectSquad)
+					if (type2 != PlayerInputTO.Type.Unused8)
 					{
-						if (type2 != PlayerInputTO.Type.SelectUnit)
+						if (type2 != PlayerInputTO.Type.Unused9)
 						{
-							if (type2 != PlayerInputTO.Type.UnselectBuilding)
+							if (type2 != PlayerInputTO.Type.Unused10)
 							{
-								if (type2 != PlayerInputTO.Type.UnselectSquad)
+								if (type2 != PlayerInputTO.Type.Unused11)
 								{
-									if (type2 != PlayerInputTO.Type.UnselectUnit)
+									if (type2 != PlayerInputTO.Type.Unused12)
 									{
-										if (type2 != PlayerInputTO.Type.SelectSpell)
+										if (type2 != PlayerInputTO.Type.Unknown)
 										{
-											if (type2 != PlayerInputTO.Type.PlayerStarted)
+											if (type2 != PlayerInputTO.Type.Unknown)
 											{
 												if (type2 != PlayerInputTO.Type.DeploySquad)
 												{
@@ -351,7 +351,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 													{
 														if (type2 != PlayerInputTO.Type.CastSpell)
 														{
-															if (type2 != PlayerInputTO.Type.MoveCamera)
+															if (type2 != PlayerInputTO.Type.Camera)
 															{
 																if (type2 != PlayerInputTO.Type.CommandUnit)
 																{
@@ -663,23 +663,23 @@ public sealed partial class PersistenceSerializer : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		if (enumValueToWrite != 0)
 		{
-			if (enumValueToWrite != PlayerInputTO.Type.FollowMouse)
+			if (enumValueToWrite != PlayerInputTO.Type.Ended)
 			{
-				if (enumValueToWrite != PlayerInputTO.Type.SelectBuilding)
+				if (enumValueToWrite != PlayerInputTO.Type.Unused7)
 				{
-					if (enumValueToWrite != PlayerInputTO.Type.SelectSquad)
+					if (enumValueToWrite != PlayerInputTO.Type.Unused8)
 					{
-						if (enumValueToWrite != PlayerInputTO.Type.SelectUnit)
+						if (enumValueToWrite != PlayerInputTO.Type.Unused9)
 						{
-							if (enumValueToWrite != PlayerInputTO.Type.UnselectBuilding)
+							if (enumValueToWrite != PlayerInputTO.Type.Unused10)
 							{
-								if (enumValueToWrite != PlayerInputTO.Type.UnselectSquad)
+								if (enumValueToWrite != PlayerInputTO.Type.Unused11)
 								{
-									if (enumValueToWrite != PlayerInputTO.Type.UnselectUnit)
+									if (enumValueToWrite != PlayerInputTO.Type.Unused12)
 									{
-										if (enumValueToWrite != PlayerInputTO.Type.SelectSpell)
+										if (enumValueToWrite != PlayerInputTO.Type.Unknown)
 										{
-											if (enumValueToWrite != PlayerInputTO.Type.PlayerStarted)
+											if (enumValueToWrite != PlayerInputTO.Type.Unknown)
 											{
 												if (enumValueToWrite != PlayerInputTO.Type.DeploySquad)
 												{
@@ -687,7 +687,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 													{
 														if (enumValueToWrite != PlayerInputTO.Type.CastSpell)
 														{
-															if (enumValueToWrite != PlayerInputTO.Type.MoveCamera)
+															if (enumValueToWrite != PlayerInputTO.Type.Camera)
 															{
 																if (enumValueToWrite != PlayerInputTO.Type.CommandUnit)
 																{
