@@ -505,7 +505,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoBuf.ProtoWriter.WriteInt64(val, dest);
             }
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static com.torvinex.wolf.commands.RewardClaimDataTO Read(com.torvinex.wolf.commands.RewardClaimDataTO instance, ProtoBuf.ProtoReader source) {
         int num;
@@ -550,7 +549,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         instance = new com.torvinex.wolf.commands.RewardClaimDataTO();
                         ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -640,6 +639,5 @@ public sealed partial class PersistenceSerializer : TypeModel {
             }
         }
         // This comes after all known fields, matching the order used by the other Write methods.
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 }

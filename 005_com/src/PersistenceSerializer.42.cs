@@ -126,7 +126,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			}
 			// Unknown field numbers are kept as extension data and not dropped. The matching Write
 			// appends them back, so data from a newer schema survives a read-write round trip.
-			source.AppendExtensionData(instance);
+			source.SkipField();
 		}
 		// An empty message, or one with no fields at all, still produces an instance. This Read
 		// never returns null, even when called with null.
@@ -222,7 +222,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoWriter.WriteInt64(num, dest);
 		}
-		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	private static com.torvinex.wolf.commands.ShieldChangeTO Read(com.torvinex.wolf.commands.ShieldChangeTO instance, ProtoBuf.ProtoReader source)
@@ -237,7 +236,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					instance = new com.torvinex.wolf.commands.ShieldChangeTO();
 					ProtoReader.NoteObject(instance, source);
 				}
-				source.AppendExtensionData(instance);
+				source.SkipField();
 			}
 			else
 			{
@@ -460,7 +459,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				ProtoWriter.WriteInt32(0, dest);
 			}
 		}
-		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	private static com.torvinex.wolf.commands.SystemMessageTO Read(com.torvinex.wolf.commands.SystemMessageTO instance, ProtoBuf.ProtoReader source)
@@ -568,7 +566,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				instance = new com.torvinex.wolf.commands.SystemMessageTO();
 				ProtoReader.NoteObject(instance, source);
 			}
-			source.AppendExtensionData(instance);
+			source.SkipField();
 		}
 		if (instance == null)
 		{
@@ -682,7 +680,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			Write(playerFlag, dest);
 			ProtoWriter.EndSubItem(token2, dest);
 		}
-		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	private static com.torvinex.wolf.commands.TroopDonationNotificationTO Read(com.torvinex.wolf.commands.TroopDonationNotificationTO instance, ProtoBuf.ProtoReader source)
@@ -749,7 +746,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				instance = new com.torvinex.wolf.commands.TroopDonationNotificationTO();
 				ProtoReader.NoteObject(instance, source);
 			}
-			source.AppendExtensionData(instance);
+			source.SkipField();
 		}
 		if (instance == null)
 		{
@@ -818,7 +815,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		}
 		// Extension data goes last, after all known fields, so unknown fields captured on read are
 		// written back unchanged.
-		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 }

@@ -137,7 +137,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     }
                     // Unknown field numbers are kept on the instance, so writing it out again does
                     // not drop data from newer message versions.
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
             }
         }
