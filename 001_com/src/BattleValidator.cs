@@ -284,7 +284,7 @@ public static class BattleValidator
 			tileWorld.Paused = false;
 			var bd = tileWorld.FindComponent<BattleDirector> ();
 			var progressReportedRunningWorldsCount = -1;
-			while (bd.Stage != BattleDirectorStage.ENDED) {
+			while (bd.Stage != BattleDirectorStage.Finished) {
 				var runningWorldsCount = GetRunningWorldsCount ();
 				if (runningWorldsCount != progressReportedRunningWorldsCount) {
 					tileWorld.WorldSession.RecordInteractionLog ("RC:" + runningWorldsCount + " PRC:" + progressReportedRunningWorldsCount);
@@ -560,7 +560,7 @@ public class BattleValidatorServer {
 
                 ValidatorResponse responseObject = new ValidatorResponse ();
 
-                if (loadedResponse.type == ValidatorReqRepType.VALIDATE_BATTLE) {
+                if (loadedResponse.type == ValidatorReqRepType.ValidateBattle) {
                     responseObject.validateBattle = BattleValidator.Validate(loadedResponse.validateBattle);
 
                     serializer.Serialize (clientStream, responseObject);
