@@ -7,7 +7,6 @@ using UnityEngine;
 
 using com.torvinex.layout;
 
-using MathUtils = com.torvinex.common.MathUtils;
 
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;

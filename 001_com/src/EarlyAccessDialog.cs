@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections;
 using com.torvinex.wolf.config;
 using UnityEngine;
-using Logger = TorviNex.Logger.Logger;
 
 /// <summary>
 /// Modal dialog for the early-access code; GetCode/GetCodeTask let a caller wait until it closes.

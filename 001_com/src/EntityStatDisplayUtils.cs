@@ -17,7 +17,6 @@ using ProjectileTemplate = com.torvinex.wolf.config.ProjectileTemplate;
 using ResourceType = com.torvinex.wolf.config.ResourceType;
 using StatRangeName = com.torvinex.wolf.config.StatRangeName;
 using TroopTemplate = com.torvinex.wolf.config.TroopTemplate;
-using VoiceLineTemplate = com.torvinex.wolf.config.VoiceLineTemplate;
 
 public static class EntityStatDisplayUtils
 {

@@ -5,7 +5,6 @@ using Bounds = UnityEngine.Bounds;
 using System.Collections;
 using System.Collections.Generic;
 using com.torvinex.wolf.shared.events;
-using LODEvaluator = WolfSystems.ModelPool.LODEvaluator;
 
 using Debug = UnityEngine.Debug;
 

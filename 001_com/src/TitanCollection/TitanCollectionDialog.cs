@@ -427,7 +427,7 @@ namespace TitanCollection
 
                 if (label != null)
                 {
-                    label.text = com.torvinex.wolf.config.lookup.Lang.Tran(collectionBadge.name);
+                    label.text = Lang.Tran(collectionBadge.name);
                 }
                 
                 if (badgeBanner != null && !String.IsNullOrEmpty(collectionBadge.color))
