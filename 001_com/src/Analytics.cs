@@ -200,6 +200,15 @@ public class Analytics : MonoBehaviour
 	}
 
 	/// <summary>
+	/// Param keys named by their wire value; ToString() gives the key.
+	/// </summary>
+	public enum EventParam
+	{
+		app_funnel_page,
+		ig_time_taken
+	}
+
+	/// <summary>
 	/// Parameter keys as the services receive them. AddParam uses Dictionary.Add, so two keys
 	/// sharing a value collide within one event.
 	/// </summary>
@@ -512,6 +521,15 @@ public class Analytics : MonoBehaviour
 		GetInstance().DoTrackEvent(eventName, parameters);
 	}
 	
+	/// <summary>
+	/// Keeps the AdBrix conversion key for the next launch and reports it.
+	/// </summary>
+	public static void ReportAdbrixTrackingParameter(string conversionKey)
+	{
+		DeviceSettings.AdBrixConversionKey = conversionKey;
+		Analytics.TrackEvent("adbrix.tracking", "conversion_key", conversionKey);
+	}
+
 	/// <summary>
 	/// Track an event using the funnels specification. The events logged under 'app.view'
 	/// have an extra param which is 'funnel_page' associated with them.

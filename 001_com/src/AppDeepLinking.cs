@@ -202,7 +202,7 @@ public class AppDeepLinking {
 				try {
 					commands[key](param);
 				} catch (Exception e) {
-					Logger.Error(LogType.DeepLinking | LogType.UI, "Error processing deep link cmd: " + e);
+					Logger.Error(ErrorCodes.DeepLinking, "Error processing deep link cmd: " + e);
 				}
 			}
 		}

@@ -39,6 +39,7 @@ public class DeviceSettings
     // player registration
     private const string SAVED_VILLAGE_NAME = "SavedVillageName";
     private const string TROOP_REQUEST_MESSAGE = "TroopRequestMessage";
+    private const string ADBRIX_CONVERSION_KEY = "AdBrixConversionKey";
     
 
     // debug settings
@@ -216,6 +217,13 @@ public class DeviceSettings
         {
             EnvironmentPrefs.SetString(TROOP_REQUEST_MESSAGE, value);
         }
+    }
+
+    // Conversion key the AdBrix plug-in reported; empty until it has reported one
+    public static string AdBrixConversionKey
+    {
+        get { return PlayerPrefs.GetString(ADBRIX_CONVERSION_KEY, string.Empty); }
+        set { PlayerPrefs.SetString(ADBRIX_CONVERSION_KEY, value); }
     }
 
     public static bool BuffTextEnabled

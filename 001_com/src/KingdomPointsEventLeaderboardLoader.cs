@@ -45,7 +45,7 @@ public class KingdomPointsEventLeaderboardLoader : PointsEventLeaderboardLoader<
 			{
 				// The reward index is zero-based and -1 when no reward fits, so PlayerRank is 0
 				// for no reward tier.
-				rewardLoader.PlayerRank = pointsEvent.FindLeaderboardEventRewardIndexForRank(orderedEventRewards, myItem.rewardPosition, LeaderboardUtil.GetScore(myItem)) + 1;
+				rewardLoader.PlayerRank = orderedEventRewards.FindLeaderboardEventRewardIndexForRank(myItem.rewardPosition, LeaderboardUtil.GetScore(myItem)) + 1;
 				rewardLoader.SetPlayerPosition(myItem.rewardPosition);
 			}
 			
@@ -62,7 +62,7 @@ public class KingdomPointsEventLeaderboardLoader : PointsEventLeaderboardLoader<
 				{
 					if (item.TooltipAnchor != null && item.TooltipAnchor is LeaderboardEventRewardsTooltipAnchor)
 					{
-						int rewardIndex = pointsEvent.FindLeaderboardEventRewardIndexForRank(orderedEventRewards, myItem.rewardPosition, LeaderboardUtil.GetScore(myItem));
+						int rewardIndex = orderedEventRewards.FindLeaderboardEventRewardIndexForRank(myItem.rewardPosition, LeaderboardUtil.GetScore(myItem));
 						// A negative index means the position earns no reward, so no tooltip
 						// opens.
 						if (rewardIndex >= 0)
@@ -77,7 +77,7 @@ public class KingdomPointsEventLeaderboardLoader : PointsEventLeaderboardLoader<
 	
 	protected override int GetRewardIndexForItem(AllianceSearchTO item)
 	{
-		return pointsEvent.FindLeaderboardEventRewardIndexForRank(orderedEventRewards, item.rewardPosition, LeaderboardUtil.GetScore(item));
+		return orderedEventRewards.FindLeaderboardEventRewardIndexForRank(item.rewardPosition, LeaderboardUtil.GetScore(item));
 	}
 
 	
