@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using com.torvinex.wolf;
 using com.torvinex.wolf.config;
+using com.torvinex.wolf.liveconfig;
 using System;
 using Wolf;
 

@@ -160,7 +160,7 @@ public class BattleBoostsUsed : BaseBattleLogInfo
 					BaseBoost boostTemplate = Config.Shared.GetBoostById(boostId);
 
 					if (boostTemplate != null) {
-						Portrait.SetTemplate(boostTemplate, isFilled: false);
+						Portrait.SetTemplate(boostTemplate);
 
 						Portrait.gameObject.SetActive(true);
 					}

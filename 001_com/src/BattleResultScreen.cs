@@ -7,7 +7,6 @@ using com.torvinex.wolf;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.liveconfig;
 using com.torvinex.wolf.model;
-using TorviNex.Stats;
 using UnityEngine;
 using Wolf;
 
@@ -92,7 +91,7 @@ public class BattleResultScreen : BaseDialog {
         // With no "tutorialfinished" switcher on the profile, Replay is disabled even if the
         // campaign branch enabled it.
         if (Session.Exists && Session.Instance.Profile != null) {
-            Switcher switcher = Config.Shared.GetPlayerSwitcheById("tutorialfinished");
+            PlayerSwitch switcher = Config.Shared.GetPlayerSwitcheById("tutorialfinished");
             if (switcher == null && replayButton) {
                 replayButton.Disable();
             }

@@ -1,4 +1,5 @@
 using System;
+using com.torvinex.wolf.config;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -66,7 +67,7 @@ public class BattleSquadsBar : MonoBehaviour
     {
         invalidated = false;
         
-        List<Squad> squads = world.AttackerState.SquadsGiven.FindAll(s => s.State == SquadState.Idle || s.IsCommandable());
+        List<Squad> squads = world.AttackerState.SquadsGiven.FindAll(s => s.State == Squad.SquadSpendState.NotSpent || s.IsCommandable());
         
         int iIndex = 0; 
 
@@ -91,7 +92,7 @@ public class BattleSquadsBar : MonoBehaviour
                             {
                                 // Squads stack only when they have the same portal troop and the
                                 // same current troop count.
-                                return (squad.PortalTroop == loopSquad.PortalTroop && squad.GetNumTroops(SquadQueueType.Current) == loopSquad.GetNumTroops(SquadQueueType.Current));
+                                return (squad.PortalTroop == loopSquad.PortalTroop && squad.GetNumTroops() == loopSquad.GetNumTroops());
                             }
                         }
                     }

@@ -1,6 +1,8 @@
 using UnityEngine;
 using Holoville.HOTween;
 using System.Collections.Generic;
+using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
 
 public class CommandTroopButton : BattleDeployButton, Symbolic {
 	/// <summary>
@@ -66,7 +68,7 @@ public class CommandTroopButton : BattleDeployButton, Symbolic {
 				HOTween.To(this, 0.5f, "Visibility", 1.0f, false, EaseType.EaseInQuad, 0);
 				if (commandOverlay && GameFeatures.Instance.Battle_CommandFromDraggingTroop)
 				{
-					CommandTroopOverlayUI commandButton = WorldView.Current.AddOverlayUiPrefab(commandOverlay);
+					CommandTroopOverlayUI commandButton = WorldView.Current.AddOverlayUiPrefab<CommandTroopOverlayUI>(commandOverlay);
 					commandButton.Set(commandable);
 					// draggingFromTroop is set before forwarding a press and cleared after a
 					// release, so the deploy code sees it during the drag.

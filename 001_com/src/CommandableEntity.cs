@@ -28,7 +28,7 @@ public class EntityCommandData
 public static class CommandableEntityUtils
 {
 
-    public static bool IsCommandable(Squad squad)
+    public static bool IsCommandable(this Squad squad)
     {
         return !String.IsNullOrEmpty(GetCommandableTag(squad));
     }

@@ -281,6 +281,70 @@ public static class DateUtils
 						}, "[second]s");
 	}
 	
+	/// <summary>
+	/// Minutes, seconds and milliseconds of an elapsed time, for example 62.345 s gives "1:02.345".
+	/// </summary>
+	public static string CreateMillisTime(TimeSpan timespan)
+	{
+		return string.Format("{0}:{1:00}.{2:000}", (int)timespan.TotalMinutes, timespan.Seconds, timespan.Milliseconds);
+	}
+
+	/// <summary>
+	/// Two-digit parts joined by colons. totalHours folds the days into the hours; showDays puts the
+	/// days first; showSeconds ends with the seconds. For example 1 d 2 h 3 m 4 s gives "26:03:04"
+	/// (true, false, true) or "01:02:03" (false, true, false).
+	/// </summary>
+	public static string CreateDigitsTimeSpanString(TimeSpan timespan, bool totalHours, bool showDays, bool showSeconds)
+	{
+		if (timespan.TotalMilliseconds < 0)
+		{
+			timespan = TimeSpan.Zero;
+		}
+		var parts = new List<string>();
+		if (showDays)
+		{
+			parts.Add(((int)timespan.TotalDays).ToString("00"));
+		}
+		parts.Add((totalHours ? (int)timespan.TotalHours : timespan.Hours).ToString("00"));
+		parts.Add(timespan.Minutes.ToString("00"));
+		if (showSeconds)
+		{
+			parts.Add(timespan.Seconds.ToString("00"));
+		}
+		return string.Join(":", parts.ToArray());
+	}
+
+	/// <summary>
+	/// Every non-zero unit from days down to seconds, for example 3725 s gives "1h 2m 5s" and
+	/// 3605 s gives "1h 5s"; zero gives "0s".
+	/// </summary>
+	public static string CreateCountdownFullTimeSpanString(TimeSpan timespan, string fallbackString = "")
+	{
+		// use the fallback string if displaying a negative timespan
+		if(fallbackString != null && timespan.TotalMilliseconds < 0)
+		{
+			return fallbackString;
+		}
+		var parts = new List<string>();
+		if ((int)timespan.TotalDays > 0)
+		{
+			parts.Add(SALang.Tran("day", new Dictionary<string, string>() { {"day", ((int)timespan.TotalDays).ToString()} }, "[day]d"));
+		}
+		if (timespan.Hours > 0)
+		{
+			parts.Add(SALang.Tran("hour", new Dictionary<string, string>() { {"hour", timespan.Hours.ToString()} }, "[hour]h"));
+		}
+		if (timespan.Minutes > 0)
+		{
+			parts.Add(SALang.Tran("minute", new Dictionary<string, string>() { {"minute", timespan.Minutes.ToString()} }, "[minute]m"));
+		}
+		if (timespan.Seconds > 0 || parts.Count == 0)
+		{
+			parts.Add(SALang.Tran("second", new Dictionary<string, string>() { {"second", Mathf.Max(0, timespan.Seconds).ToString()} }, "[second]s"));
+		}
+		return string.Join(" ", parts.ToArray());
+	}
+	
 	public static long MinutesToMillis(int minutes)
 	{
 		return minutes * 1000 * 60;

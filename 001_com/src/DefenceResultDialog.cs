@@ -67,7 +67,7 @@ public class DefenceResultDialog : BaseDialog
 		if (DefenceAge != null)
 		{
 			var timestamp = DateUtils.UnixTimeStampToDateTime(battleResult.timestamp);
-			PopulateUtil.Populate(DefenceAge, Lang.Tran("battle-log-time-ago", "Time", DateUtils.CreateFriendlyTimeSpanString(BasicServerTime.Instance.GetCurrentTime() - timestamp, string.Empty, timeAgo: false), "[Time] ago"));
+			PopulateUtil.Populate(DefenceAge, Lang.Tran("battle-log-time-ago", "Time", DateUtils.CreateFriendlyTimeSpanString(BasicServerTime.Instance.GetCurrentTime() - timestamp, string.Empty, cutoffSeconds: false), "[Time] ago"));
 		}
 
 		if (RecentDefencesGrid != null && RecentDefenceItem != null)
