@@ -1,6 +1,5 @@
 using UnityEngine;
 using comms;
-using com.torvinex.wolf.handlers;
 
 public class BattleStoneRequirementDialog : RequirementDialog {
 

@@ -103,7 +103,7 @@ public class BuildingAdjacentEffectCharge : EntityBuildingCharge
 	{
 		var container = Tiles.Get((int)x, (int)y);
 		if (container != null && container.BuildingEntity != null &&
-			entity.Abilities.MatchesTargetableTags(container.BuildingEntity, effectTemplate.targetableFlags)
+			entity.Abilities.MatchesTargetableTags(container.BuildingEntity, effectTemplate.targetableFlags, null)
 			)
 		{
 			buildings.Add(container.BuildingEntity);

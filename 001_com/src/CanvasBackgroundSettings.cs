@@ -3,7 +3,6 @@ using UnityEngine;
 using Bounds = UnityEngine.Bounds;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
-using torvinex.extensions;
 
 /// <summary>
 /// Canvas background settings. It holds camera limits and spawns ambient effects chosen at random

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using comms;
 using UnityEngine;
 using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
 using JsonFx.Json;
 using Wolf;
 

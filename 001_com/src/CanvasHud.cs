@@ -492,7 +492,7 @@ public class CanvasHud : BaseHudUi
         long timestamp = DateUtils.DateTimeToUnixMSTimestamp(viewedTime);
         foreach(BattleResultTO battle in battles)
         {
-            if (battle.timestamp > timestamp)
+            if ((long)battle.timestamp > timestamp)
             {
                 count++;
             }

@@ -106,7 +106,7 @@ public class CanvasWorldSession : WorldSession
         }
 
         seenOnce = true;
-        com.torvinex.wolf.Sound.SwitchMusic(com.torvinex.wolf.Sound.Music.Canvas);
+        Sound.SwitchMusic(Sound.Music.Canvas);
 
         yield return new WaitForSeconds(1.5f);
 

@@ -776,7 +776,7 @@ public sealed class ChestDialog : BasicDialog
 					{
 						return false;
 					}
-					else if (!item.IsLiveChestEnabled(timeStamp))
+					else if (!ResourceDropEventUtils.IsLiveChestEnabled(item, timeStamp, false))
 					{
 						return false;
 					}
@@ -832,7 +832,7 @@ public sealed class ChestDialog : BasicDialog
 		GameObjectUtils.SetAllActive(true, repeatButtonWithCost);
 
 		// Cost is read once here; the click uses this same value for the requirement check.
-		Resource chestCost = chest.GetLiveChestCost();
+		Resource chestCost = ResourceDropEventUtils.GetLiveChestCost(chest);
 		repeatCost.SetCost(chestCost);
 		repeatButtonWithCost.ResetOnClick((Action<ButtonSymbol>)((button) =>
 		{

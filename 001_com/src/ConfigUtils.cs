@@ -762,7 +762,7 @@ public static class ConfigUtils {
         }
         // Only Android matches. An entry aimed at any other specified platform is always rejected
         // here.
-        if (platform != DevicePlatform.Unspecified) {
+        if (platform != DevicePlatform.UnknownPlatform) {
             if (platform == DevicePlatform.Android) score++;
             else return 0;
         }
@@ -1461,7 +1461,7 @@ public static class ConfigUtils {
         }
     }
 
-    public static string GetBaseRewardString(BaseReward template, int quantity, bool hideQuantity) {
+    public static string GetBaseRewardString(this BaseReward template, int quantity, bool hideQuantity) {
         string name = string.Empty;
         bool postfixQuantity = !hideQuantity;
 

@@ -119,7 +119,7 @@ public class ContextPredicate : BasePredicate
 	private static bool Eval(InBattleContext client, InBattleContext template)
 	{
 		return (template.inBattleStage == BattleDirectorStage.Any || client.inBattleStage == template.inBattleStage) && // in combat
-			(template.draggingDeploy == ClientContext.YesOrNoOrIgnore.Ignore || client.draggingDeploy == template.draggingDeploy); // dragging deploy pad
+			(template.draggingDeploy == BattleDraggingState.AnyDraggingState || client.draggingDeploy == template.draggingDeploy); // dragging deploy pad
 	}
 
 	private static bool Eval(InShopContext client, InShopContext template)

@@ -1,11 +1,11 @@
 using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Wolf;
 using Crafting;
-using TorviNex.Common.Datastore;
 using comms;
 
 public class CraftingDialog : Crafting.BaseCraftingDialog {

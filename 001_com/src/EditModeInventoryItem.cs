@@ -1,4 +1,5 @@
 using Fabric;
+using com.torvinex.wolf.config;
 using UnityEngine;
 using System.Collections;
 

@@ -20,26 +20,26 @@ public class EliteModeLeaderboardPanel : MonoBehaviour {
     }
 
     public void ShowHonorLeaderboard() {
-        SetLeaderboard(LeaderboardType.ELITE_HONOR);
+        SetLeaderboard(LeaderboardType.EliteLeaderboard);
     }
 
     public void ShowStreakLeaderboard() {
-        SetLeaderboard(LeaderboardType.ELITE_STREAK);
+        SetLeaderboard(LeaderboardType.EliteLeaderboardByStreak);
     }
 
     public void ShowAllTimeHonorLeaderboard() {
-        SetLeaderboard(LeaderboardType.ELITE_ALLTIME_HONOR);
+        SetLeaderboard(LeaderboardType.EliteLeaderboardAllTime);
     }
 
     public void ShowAllTimeStreakLeaderboard() {
-        SetLeaderboard(LeaderboardType.ELITE_ALLTIME_STREAK);
+        SetLeaderboard(LeaderboardType.EliteLeaderboardByStreakAllTime);
     }
 
     private void Update() {
         // The loading message stays up until a board is chosen and has both a list and a first
         // load.
         GameObjectUtils.SetActiveIfExists(loadingMsg, 
-            currentLeaderboard == null || currentLeaderboard.loader.list == null || !currentLeaderboard.loader.HasFirstLoad());
+            currentLeaderboard == null || !currentLeaderboard.loader.HasFirstLoad());
     }
 
     private void SetLeaderboard(LeaderboardType type) {

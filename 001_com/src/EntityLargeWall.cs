@@ -1,4 +1,5 @@
 using System;
+using com.torvinex.wolf.config;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

@@ -185,7 +185,7 @@ public class HubDialog : BaseDialog {
 		long logViewms = DateUtils.DateTimeToUnixMSTimestamp(logViewTime);
 		//count the results newer than logViewTime
 		foreach (var battleResult in history) {
-			if (battleResult.timestamp > logViewms)
+			if ((long)battleResult.timestamp > logViewms)
 				count++;
 		}
 

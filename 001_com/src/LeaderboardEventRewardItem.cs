@@ -44,7 +44,7 @@ public class LeaderboardEventRewardItem : MonoBehaviour
             // quantity of 1.
             if (rewardConfig.reward is BattleBoosterReward)
             {
-                portrait.Title = ((Reward) rewardConfig.reward).GetBaseRewardString(1, true);
+                portrait.Title = ((BaseReward) rewardConfig.reward).GetBaseRewardString(1, true);
             }
         }
         else

@@ -1413,7 +1413,7 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic
         SetTemplateData(data);
     }
 
-    public void SetTemplate(BaseReward template, int quantity, bool largeReward = false)
+    public void SetTemplate(BaseReward template, int quantity = 1, bool largeReward = false)
     {
 
         if (template is TitanLevelReward)

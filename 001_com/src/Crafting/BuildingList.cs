@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using com.torvinex.wolf.config;
 using UnityEngine;
 
 namespace Crafting
