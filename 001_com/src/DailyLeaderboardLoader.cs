@@ -1,3 +1,4 @@
+using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using System;
 using System.Collections.Generic;
@@ -23,7 +24,7 @@ public class DailyLeaderboardLoader :
 		var cmd = new comms.GetLeaderboardCommand() { Offset = offset, Count = RequestCount };
 		// Only zero selects today's board; any other value, negative ones too, requests the
 		// historic board.
-		cmd.Type = (DaysAgo == 0 ? LeaderboardType.DailyKingdom : LeaderboardType.DailyKingdomHistoric);
+		cmd.Type = (DaysAgo == 0 ? LeaderboardType.DailyPlatinum : LeaderboardType.DailyPlatinumYesterday);
 		cmd.Execute(OnResponse, OnOffline);
 	}
 	

@@ -282,7 +282,7 @@ public class EntityBuildingCharges : EntityComponent
 	public Resource GetCost(BuildingCharge charge, int costIndex)
 	{
 		//sample cost if required
-		Resource cost = charge != null && costIndex < charge.costs.Length && charge.costs[costIndex].HasCost() ? charge.costs[costIndex] : null;
+		Resource cost = charge != null && costIndex < charge.costs.Length && ConfigUtils.HasCost(charge.costs[costIndex]) ? charge.costs[costIndex] : null;
 
 		//if cost, check for modifier
 		if (cost != null)
