@@ -129,7 +129,7 @@ public class GuardianSeasonBattleResultPage : BattleResultScreenPage
                     text = Lang.Tran("guardian-points-in", new Dictionary<string, string>()
                     {
                         { "points", StringUtils.AddCommasToNumber(pointsAmount) },
-                        { "timeLeft", DateUtils.CreateFriendlyTimeSpanString(DateUtils.UnixTimeStampToDateTime(nextTime), String.Empty)},
+                        { "timeLeft", DateUtils.CreateFriendlyTimeSpanString(DateUtils.UnixTimeStampToDateTime(nextTime), string.Empty)},
                         { "icon", "**ICON**" }
                     });
                 }

@@ -7,7 +7,7 @@ public sealed class HighLODView : MonoBehaviour
 {
     void Awake()
     {
-        if (WolfDevice.GeneralLOD == GeneralLOD.Low)
+        if (WolfDevice.GeneralLOD == ELODLevel.Low)
         {
             Destroy(gameObject);
         }

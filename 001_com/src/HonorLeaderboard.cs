@@ -4,7 +4,6 @@ using com.torvinex.wolf.config;
 using com.torvinex.wolf.liveconfig;
 using com.torvinex.wolf.model;
 using UnityEngine;
-using CallbackWithTO=System.Action<com.torvinex.wolf.model.TO>;
 using Callback=System.Action;
 using WolfServiceResp=com.torvinex.wolf.commands.WolfServiceResp;
 
