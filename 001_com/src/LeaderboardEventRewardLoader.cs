@@ -90,7 +90,7 @@ public class LeaderboardEventRewardLoader : MonoBehaviour
             LeaderboardEventId = leaderboardEvent.id
         };
 
-        getrewardCommnad.Execute(OnLeaderboardRewardsResponse);
+        getrewardCommnad.Execute(OnLeaderboardRewardsResponse, null);
     }
 
     /// <summary>
@@ -106,7 +106,7 @@ public class LeaderboardEventRewardLoader : MonoBehaviour
                 PointsEventId   = pointEvent.id,
             };
 
-            getrewardCommnad.Execute(OnLeaderboardRewardsResponse);
+            getrewardCommnad.Execute(OnLeaderboardRewardsResponse, null);
         }
     }
 

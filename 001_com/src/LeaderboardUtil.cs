@@ -57,7 +57,7 @@ public static class LeaderboardUtil
         Logger.Error(25, "Unable to group positions on leaderboard using AllianceMember");
     }
 
-    public static ResourceType GetResourceType(LeaderboardType type)
+    public static ResourceType GetResourceType(this LeaderboardType type)
     {
         switch (type)
         {

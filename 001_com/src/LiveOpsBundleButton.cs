@@ -475,9 +475,9 @@ public class LiveOpsBundleButton : MonoBehaviour
                 {
                     // Hud text without a translation is skipped, and the label keeps its previous
                     // text.
-                    if (com.torvinex.wolf.Lang.HasTran(bundle.hudText))
+                    if (TorviNex.Lang.Lang.HasTran(bundle.hudText))
                     {
-                        attentionLabel.text = com.torvinex.wolf.Lang.Tran(bundle.hudText);
+                        attentionLabel.text = TorviNex.Lang.Lang.Tran(bundle.hudText);
                     }
                     else
                     {

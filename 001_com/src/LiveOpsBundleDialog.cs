@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Bounds = UnityEngine.Bounds;
-using TorviNex.NetworkClient;
 using TorviNex.Logger;
 using Wolf;
 using com.torvinex.wolf.liveconfig;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.requests;
 
 /// <summary>
 /// Dialog for one time-limited bundle: lists the merged rewards and gifted rewards, shows title,

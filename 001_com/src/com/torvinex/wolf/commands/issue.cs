@@ -42,7 +42,7 @@ namespace com.torvinex.wolf.commands
 		[System.ComponentModel.DefaultValueAttribute((string)null)]
 		public com.torvinex.wolf.commands.EliteChangeTO eliteChange;
 		[System.ComponentModel.DefaultValueAttribute((string)null)]
-		public com.torvinex.wolf.model.TroopDonationReqNotificationTO troopDonationRequest;
+		public com.torvinex.wolf.commands.TroopDonationReqNotificationTO troopDonationRequest;
 		[System.ComponentModel.DefaultValueAttribute((string)null)]
 		public com.torvinex.wolf.commands.TroopDonationNotificationTO troopDonation;
 		[System.ComponentModel.DefaultValueAttribute((string)null)]
@@ -132,7 +132,7 @@ namespace com.torvinex.wolf.commands
 					this.eliteChange = (com.torvinex.wolf.commands.EliteChangeTO)_input.ReadObject(typeof(com.torvinex.wolf.commands.EliteChangeTO));
 					break;
 				case 17:
-					this.troopDonationRequest = (com.torvinex.wolf.model.TroopDonationReqNotificationTO)_input.ReadObject(typeof(com.torvinex.wolf.model.TroopDonationReqNotificationTO));
+					this.troopDonationRequest = (com.torvinex.wolf.commands.TroopDonationReqNotificationTO)_input.ReadObject(typeof(com.torvinex.wolf.commands.TroopDonationReqNotificationTO));
 					break;
 				case 18:
 					this.troopDonation = (com.torvinex.wolf.commands.TroopDonationNotificationTO)_input.ReadObject(typeof(com.torvinex.wolf.commands.TroopDonationNotificationTO));

@@ -206,13 +206,13 @@ namespace com.torvinex.wolf.langconfig
 		public LangSettings() : base()
 		{
 			this.bakedTexts_id = new string[0];
-			this.extensions = new StringKeyStringValuePair[0];
+			this.extensions = new raksha.StringKeyStringValuePair[0];
 		}
 
 		public LangSettings(RakshaRoot root) : base(root)
 		{
 			this.bakedTexts_id = new string[0];
-			this.extensions = new StringKeyStringValuePair[0];
+			this.extensions = new raksha.StringKeyStringValuePair[0];
 		}
 
 		private Translation[] _bakedTexts;
@@ -230,7 +230,7 @@ namespace com.torvinex.wolf.langconfig
 		}
 
 		public string[] bakedTexts_id;
-		public StringKeyStringValuePair[] extensions;
+		public raksha.StringKeyStringValuePair[] extensions;
 
 		protected override void ReadKey(int _key, ProtoInput _input)
 		{
@@ -240,7 +240,7 @@ namespace com.torvinex.wolf.langconfig
 				this.bakedTexts_id = _input.ReadStrings();
 				break;
 			case 5:
-				this.extensions = (StringKeyStringValuePair[])_input.ReadObjects(typeof(StringKeyStringValuePair));
+				this.extensions = (raksha.StringKeyStringValuePair[])_input.ReadObjects(typeof(raksha.StringKeyStringValuePair));
 				break;
 			default: _input.Skip(); break;
 			}
@@ -270,7 +270,7 @@ namespace com.torvinex.wolf.langconfig
 			this.defaultCulture = string.Empty;
 			this.exportToTransifex = false;
 			this.transifexId = string.Empty;
-			this.extensions = new StringKeyStringValuePair[0];
+			this.extensions = new raksha.StringKeyStringValuePair[0];
 		}
 
 		public LanguageConfig(RakshaRoot root) : base(root)
@@ -281,7 +281,7 @@ namespace com.torvinex.wolf.langconfig
 			this.defaultCulture = string.Empty;
 			this.exportToTransifex = false;
 			this.transifexId = string.Empty;
-			this.extensions = new StringKeyStringValuePair[0];
+			this.extensions = new raksha.StringKeyStringValuePair[0];
 		}
 
 		/** Language locale key */
@@ -303,7 +303,7 @@ namespace com.torvinex.wolf.langconfig
 		[DefaultValue("")]
 		public string transifexId;
 
-		public StringKeyStringValuePair[] extensions;
+		public raksha.StringKeyStringValuePair[] extensions;
 
 		protected override void ReadKey(int _key, ProtoInput _input)
 		{
@@ -328,7 +328,7 @@ namespace com.torvinex.wolf.langconfig
 				this.transifexId = _input.ReadString();
 				break;
 			case 100:
-				this.extensions = (StringKeyStringValuePair[])_input.ReadObjects(typeof(StringKeyStringValuePair));
+				this.extensions = (raksha.StringKeyStringValuePair[])_input.ReadObjects(typeof(raksha.StringKeyStringValuePair));
 				break;
 			default: _input.Skip(); break;
 			}
@@ -375,20 +375,20 @@ namespace com.torvinex.wolf.langconfig
 		public Translation() : base()
 		{
 			this.id = string.Empty;
-			this.extensions = new StringKeyStringValuePair[0];
+			this.extensions = new raksha.StringKeyStringValuePair[0];
 			this.doNotTranlate = false;
 		}
 
 		public Translation(RakshaRoot root) : base(root)
 		{
 			this.id = string.Empty;
-			this.extensions = new StringKeyStringValuePair[0];
+			this.extensions = new raksha.StringKeyStringValuePair[0];
 			this.doNotTranlate = false;
 		}
 
 		[DefaultValue("")]
 		public string id;
-		public StringKeyStringValuePair[] extensions;
+		public raksha.StringKeyStringValuePair[] extensions;
 		[DefaultValue(false)]
 		public bool doNotTranlate;
 
@@ -400,7 +400,7 @@ namespace com.torvinex.wolf.langconfig
 				this.id = _input.ReadString();
 				break;
 			case 2:
-				this.extensions = (StringKeyStringValuePair[])_input.ReadObjects(typeof(StringKeyStringValuePair));
+				this.extensions = (raksha.StringKeyStringValuePair[])_input.ReadObjects(typeof(raksha.StringKeyStringValuePair));
 				break;
 			case 3:
 				this.doNotTranlate = _input.ReadBool();

@@ -60,7 +60,7 @@ namespace com.torvinex.wolf.liveconfig {
     [DefaultValueAttribute("")]
     public string preEventFGImage = string.Empty;
     
-    public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
+    public raksha.StringKeyStringValuePair[] extensions = new raksha.StringKeyStringValuePair[0];
     
     public LeaderboardEvent() {
     }
@@ -123,7 +123,7 @@ namespace com.torvinex.wolf.liveconfig {
             this.preEventFGImage = _input.ReadString();
             break;
           case 100:
-            this.extensions = ((StringKeyStringValuePair[])(_input.ReadObjects(typeof(StringKeyStringValuePair))));
+            this.extensions = ((raksha.StringKeyStringValuePair[])(_input.ReadObjects(typeof(raksha.StringKeyStringValuePair))));
             break;
           default:
             _input.Skip();

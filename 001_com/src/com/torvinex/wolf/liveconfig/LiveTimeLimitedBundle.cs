@@ -76,7 +76,7 @@ namespace com.torvinex.wolf.liveconfig {
     
     public string[] analyticsSegments = new string[0];
     
-    public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
+    public raksha.StringKeyStringValuePair[] extensions = new raksha.StringKeyStringValuePair[0];
     
     public LiveTimeLimitedBundle() {
     }
@@ -157,7 +157,7 @@ namespace com.torvinex.wolf.liveconfig {
             this.analyticsSegments = _input.ReadStrings();
             break;
           case 100:
-            this.extensions = ((StringKeyStringValuePair[])(_input.ReadObjects(typeof(StringKeyStringValuePair))));
+            this.extensions = ((raksha.StringKeyStringValuePair[])(_input.ReadObjects(typeof(raksha.StringKeyStringValuePair))));
             break;
           default:
             _input.Skip();
