@@ -1,6 +1,5 @@
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using TorviNex.PerformanceTesting;
 using System;
 using System.Collections;
 using System.Collections.Generic;
