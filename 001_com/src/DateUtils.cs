@@ -314,37 +314,6 @@ public static class DateUtils
 		return string.Join(":", parts.ToArray());
 	}
 
-	/// <summary>
-	/// Every non-zero unit from days down to seconds, for example 3725 s gives "1h 2m 5s" and
-	/// 3605 s gives "1h 5s"; zero gives "0s".
-	/// </summary>
-	public static string CreateCountdownFullTimeSpanString(TimeSpan timespan, string fallbackString = "")
-	{
-		// use the fallback string if displaying a negative timespan
-		if(fallbackString != null && timespan.TotalMilliseconds < 0)
-		{
-			return fallbackString;
-		}
-		var parts = new List<string>();
-		if ((int)timespan.TotalDays > 0)
-		{
-			parts.Add(SALang.Tran("day", new Dictionary<string, string>() { {"day", ((int)timespan.TotalDays).ToString()} }, "[day]d"));
-		}
-		if (timespan.Hours > 0)
-		{
-			parts.Add(SALang.Tran("hour", new Dictionary<string, string>() { {"hour", timespan.Hours.ToString()} }, "[hour]h"));
-		}
-		if (timespan.Minutes > 0)
-		{
-			parts.Add(SALang.Tran("minute", new Dictionary<string, string>() { {"minute", timespan.Minutes.ToString()} }, "[minute]m"));
-		}
-		if (timespan.Seconds > 0 || parts.Count == 0)
-		{
-			parts.Add(SALang.Tran("second", new Dictionary<string, string>() { {"second", Mathf.Max(0, timespan.Seconds).ToString()} }, "[second]s"));
-		}
-		return string.Join(" ", parts.ToArray());
-	}
-	
 	public static long MinutesToMillis(int minutes)
 	{
 		return minutes * 1000 * 60;

@@ -1,5 +1,6 @@
 using Fabric;
 using com.torvinex.wolf.config;
+using Bounds = UnityEngine.Bounds;
 using UnityEngine;
 using System.Collections;
 
@@ -86,7 +87,7 @@ public class EditModeInventoryItem : MonoBehaviour
 	public void OnClick()
 	{
 		Vector3 position = WorldView.Current.GetGroundPointFromScreenCenter();
-		TileWorld.Primary.Editor.PlaceInventoryBulidingOnCanvas(buildingTemplate, position, true);
+		TileWorld.Primary.Editor.PlaceInventoryBulidingOnCanvas(buildingTemplate, position, true, false);
 	}
 	
 	/// <summary>

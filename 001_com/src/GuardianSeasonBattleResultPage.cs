@@ -129,7 +129,7 @@ public class GuardianSeasonBattleResultPage : BattleResultScreenPage
                     text = Lang.Tran("guardian-points-in", new Dictionary<string, string>()
                     {
                         { "points", StringUtils.AddCommasToNumber(pointsAmount) },
-                        { "timeLeft", DateUtils.CreateFriendlyTimeSpanString(DateUtils.UnixTimeStampToDateTime(nextTime), string.Empty)},
+                        { "timeLeft", DateUtils.CreateFriendlyTimeSpanString(DateUtils.UnixTimeStampToDateTime(nextTime) - Wolf.BasicServerTime.Instance.GetCurrentTime(), string.Empty)},
                         { "icon", "**ICON**" }
                     });
                 }
