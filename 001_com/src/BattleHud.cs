@@ -3,9 +3,9 @@ using System.Collections.Generic;
 
 using com.torvinex.wolf;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.liveconfig;
 using System;
 using Wolf;
+using com.torvinex.wolf.liveconfig;
 
 public class BattleHud : BaseBattleHud
 {

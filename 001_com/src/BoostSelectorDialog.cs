@@ -1,6 +1,6 @@
 using System;
-using com.torvinex.wolf.config;
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Dialog listing owned boosts passing the filter, with event boosts moved to the front; choosing

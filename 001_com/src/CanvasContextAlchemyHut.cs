@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using comms;
 using UnityEngine;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.model;
 using JsonFx.Json;
 using Wolf;
+using com.torvinex.wolf.model;
 
 /// <summary>
 /// Context panel for the crafting building; it shows the recipe in progress, the skip cost or free

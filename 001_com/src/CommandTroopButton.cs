@@ -1,7 +1,6 @@
 using UnityEngine;
 using Holoville.HOTween;
 using System.Collections.Generic;
-using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 
 public class CommandTroopButton : BattleDeployButton, Symbolic {

@@ -1,5 +1,4 @@
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.model;
 using System;
 using System.Collections;
 using System.Collections.Generic;

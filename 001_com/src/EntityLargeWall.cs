@@ -1,8 +1,8 @@
 using System;
-using com.torvinex.wolf.config;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 public class EntityLargeWall : EntityComponent
 {

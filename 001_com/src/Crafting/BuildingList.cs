@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using com.torvinex.wolf.config;
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 namespace Crafting
 {
