@@ -1,7 +1,7 @@
 using UnityEngine;
+using com.torvinex.wolf.model;
 using Holoville.HOTween;
 using System.Collections.Generic;
-using com.torvinex.wolf.model;
 
 public class CommandTroopButton : BattleDeployButton, Symbolic {
 	/// <summary>

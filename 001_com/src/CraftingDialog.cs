@@ -6,6 +6,7 @@ using UnityEngine;
 using Wolf;
 using Crafting;
 using comms;
+using com.torvinex.wolf.model;
 
 public class CraftingDialog : Crafting.BaseCraftingDialog {
 
