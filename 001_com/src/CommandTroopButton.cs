@@ -2,6 +2,7 @@ using UnityEngine;
 using com.torvinex.wolf.model;
 using Holoville.HOTween;
 using System.Collections.Generic;
+using com.torvinex.wolf.config;
 
 public class CommandTroopButton : BattleDeployButton, Symbolic {
 	/// <summary>
