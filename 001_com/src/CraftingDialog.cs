@@ -5,8 +5,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Wolf;
 using Crafting;
-using TorviNex.Common.Datastore;
 using comms;
+using com.torvinex.wolf.model;
 
 public class CraftingDialog : Crafting.BaseCraftingDialog {
 

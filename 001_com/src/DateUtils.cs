@@ -281,6 +281,39 @@ public static class DateUtils
 						}, "[second]s");
 	}
 	
+	/// <summary>
+	/// Minutes, seconds and milliseconds of an elapsed time, for example 62.345 s gives "1:02.345".
+	/// </summary>
+	public static string CreateMillisTime(TimeSpan timespan)
+	{
+		return string.Format("{0}:{1:00}.{2:000}", (int)timespan.TotalMinutes, timespan.Seconds, timespan.Milliseconds);
+	}
+
+	/// <summary>
+	/// Two-digit parts joined by colons. totalHours folds the days into the hours; showDays puts the
+	/// days first; showSeconds ends with the seconds. For example 1 d 2 h 3 m 4 s gives "26:03:04"
+	/// (true, false, true) or "01:02:03" (false, true, false).
+	/// </summary>
+	public static string CreateDigitsTimeSpanString(TimeSpan timespan, bool totalHours, bool showDays, bool showSeconds)
+	{
+		if (timespan.TotalMilliseconds < 0)
+		{
+			timespan = TimeSpan.Zero;
+		}
+		var parts = new List<string>();
+		if (showDays)
+		{
+			parts.Add(((int)timespan.TotalDays).ToString("00"));
+		}
+		parts.Add((totalHours ? (int)timespan.TotalHours : timespan.Hours).ToString("00"));
+		parts.Add(timespan.Minutes.ToString("00"));
+		if (showSeconds)
+		{
+			parts.Add(timespan.Seconds.ToString("00"));
+		}
+		return string.Join(":", parts.ToArray());
+	}
+
 	public static long MinutesToMillis(int minutes)
 	{
 		return minutes * 1000 * 60;

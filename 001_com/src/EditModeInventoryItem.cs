@@ -1,6 +1,8 @@
 using Fabric;
 using UnityEngine;
 using System.Collections;
+using com.torvinex.wolf.config;
+using Bounds = UnityEngine.Bounds;
 
 public class EditModeInventoryItem : MonoBehaviour
 {
@@ -85,7 +87,7 @@ public class EditModeInventoryItem : MonoBehaviour
 	public void OnClick()
 	{
 		Vector3 position = WorldView.Current.GetGroundPointFromScreenCenter();
-		TileWorld.Primary.Editor.PlaceInventoryBulidingOnCanvas(buildingTemplate, position, true);
+		TileWorld.Primary.Editor.PlaceInventoryBulidingOnCanvas(buildingTemplate, position, true, false);
 	}
 	
 	/// <summary>
