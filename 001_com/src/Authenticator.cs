@@ -56,7 +56,7 @@ public class Authenticator
                 authTicket.Cinta = respAllInOneLogin.cinta;
                 authTicket.Clide = respAllInOneLogin.clide;
                 
-                Logger.InfoCh("comms", "Authenticated", authTicket, "conflicts", response.respAllInOneLogin.conflicts != null ? response.respAllInOneLogin.conflicts.Length : 0);
+                Logger.InfoCh("comms", "Authenticated", authTicket, "conflicts", response.respAllInOneLogin.conflicts != null ? response.respAllInOneLogin.conflicts.Count : 0);
                 // The stored cinta is replaced only by a non-empty value that differs, so an empty
                 // reply never wipes it.
                 if (!string.IsNullOrEmpty(authTicket.Cinta) && authTicket.Cinta != DeviceSettings.AuthCinta)
@@ -140,7 +140,7 @@ public class GetClidesByFacebookIdCommand : UserServiceCommand
             {
                 if (resp != null && resp.respGetClidesByFacebook != null)
                 {
-                    onResult(resp.respGetClidesByFacebook.clides);
+                    onResult(resp.respGetClidesByFacebook.clides.ToArray());
                 }
                 else
                 {
@@ -161,7 +161,7 @@ public class GetClidesByFacebookIdCommand : UserServiceCommand
     {
 
         ReqGetClidesByFacebook reqGetClidesByFacebook = new ReqGetClidesByFacebook();
-        reqGetClidesByFacebook.facebookIds = facebookIds.ToArray();
+        reqGetClidesByFacebook.facebookIds.AddRange(facebookIds);
 
         req.type = ReqRepType.GetClidesByFacebook;
         req.reqGetClidesByFacebook = reqGetClidesByFacebook;

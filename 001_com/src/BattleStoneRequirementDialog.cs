@@ -1,6 +1,5 @@
 using UnityEngine;
-using Wolf.comms;
-using com.torvinex.wolf.handlers;
+using comms;
 
 public class BattleStoneRequirementDialog : RequirementDialog {
 

@@ -182,7 +182,7 @@ public static class ConfigUtils {
     /// <summary>
     /// Create a resource
     /// </summary>
-    public static Resource CreateResource(ResourceType type, int amount) {
+    public static Resource CreateResource(this ResourceType type, int amount) {
         return new Resource(Config.GameHandle.Root) { amount = amount, type = type };
     }
 
@@ -333,7 +333,7 @@ public static class ConfigUtils {
     /// <summary>
     /// Builds the perk description lines for an alliance project
     /// </summary>
-    public static string GetProjectPerkString(AllianceProjectTemplate template) {
+    public static string GetProjectPerkString(this AllianceProjectTemplate template) {
         List<string> displayedPerks = new List<string>();
 
         if (template.perks != null) {
@@ -762,7 +762,7 @@ public static class ConfigUtils {
         }
         // Only Android matches. An entry aimed at any other specified platform is always rejected
         // here.
-        if (platform != DevicePlatform.Unspecified) {
+        if (platform != DevicePlatform.UnknownPlatform) {
             if (platform == DevicePlatform.Android) score++;
             else return 0;
         }
@@ -1041,7 +1041,7 @@ public static class ConfigUtils {
         return toReturn;
     }
 
-    public static bool ElementsMatch(TitanElementType reqElement, TitanElementType compElement) {
+    public static bool ElementsMatch(this TitanElementType reqElement, TitanElementType compElement) {
         return reqElement == compElement || compElement == TitanElementType.TitanElementWildcard || reqElement == TitanElementType.TitanElementWildcard;
     }
 
@@ -1461,7 +1461,7 @@ public static class ConfigUtils {
         }
     }
 
-    public static string GetBaseRewardString(BaseReward template, int quantity, bool hideQuantity) {
+    public static string GetBaseRewardString(this BaseReward template, int quantity, bool hideQuantity) {
         string name = string.Empty;
         bool postfixQuantity = !hideQuantity;
 

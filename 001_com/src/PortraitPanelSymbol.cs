@@ -811,7 +811,7 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic
             }
 
             // titan resource drop bonuses
-            LiveResourceDropEvent titanResourceDropEvent = null;
+            PointsEvent titanResourceDropEvent = null;
             int titanBonus = 0;
             PointsEvent titanPointsEvent = ResourceDropEventUtils.GetTitanPointsEvent(TileWorld.Primary, template);
             if (titanPointsEvent != null)
@@ -1413,7 +1413,7 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic
         SetTemplateData(data);
     }
 
-    public void SetTemplate(BaseReward template, int quantity, bool largeReward = false)
+    public void SetTemplate(BaseReward template, int quantity = 1, bool largeReward = false)
     {
 
         if (template is TitanLevelReward)

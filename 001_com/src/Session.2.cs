@@ -3,7 +3,6 @@ using System;
 using com.torvinex.rpc.userservice;
 using UnityEngine;
 
-using Logger = global::Logger;
 
 /// <summary>
 /// Filled in by the coroutine form of WolfServiceCommand.Execute. Offline is true with Response
@@ -31,16 +30,8 @@ public class AllInOneLogin : UserServiceCommand
         reqAllInOneLogin.username = DeviceSettings.AuthUsername;
 
         reqAllInOneLogin.googlePlayId = WolfSocial.GetGooglePlayId();
-        reqAllInOneLogin.googleVerification = WolfSocial.GooglePlayAuthToken;
         reqAllInOneLogin.gameCenterId = WolfSocial.GetGameCenterId();
 		reqAllInOneLogin.facebookId = WolfSocial.GetFacebookId();
-
-		string fbAuthId = WolfSocial.GetFacebookAccessToken();
-		// fbVerification is left unset when there is no Facebook token.
-		if (!string.IsNullOrEmpty(fbAuthId))
-		{
-			reqAllInOneLogin.fbVerification = fbAuthId;
-		}
 
 		reqAllInOneLogin.loginBy = DeviceSettings.AuthLoginBy;
 

@@ -1,4 +1,3 @@
-using com.torvinex.raksha;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using System;
@@ -748,7 +747,7 @@ public class WorldTriggers : TileWorldComponent
 		var oldValue = GetVariable(action.key);
 		var newValue = oldValue;
 
-		if (action.mode == WorldVariableMode.Modify)
+		if (action.mode == WorldVariableMode.Add)
 		{
 			newValue += action.value;
 		}

@@ -4,7 +4,6 @@ using com.torvinex.wolf.model;
 using comms;
 using TorviNex.Logger;
 using Lang = TorviNex.Lang.Lang;
-using TorviNex.Common;
 
 namespace comms
 {
@@ -54,7 +53,7 @@ namespace comms
 		        Resource res = ((CurrencyReward)reward).resource;
 	            if (res.type == ResourceType.Gold)
 	            {
-	                UserStatistics stats = profile.Stats;
+	                PlayerStats stats = profile.Stats;
 	                stats.AddStat("gold-chest-reward", res.amount);
 
 	                long now = Wolf.BasicServerTime.Instance.GetCurrentTimeLongMs();
