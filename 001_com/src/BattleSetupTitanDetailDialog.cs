@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using Lang = TorviNex.Lang.Lang;
 
 /// <summary>
 /// Shows one titan with a full-screen background and lets the player page through the list given to

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using Lang = TorviNex.Lang.Lang;
 
 [RequireComponent(typeof(LabelSymbol))]
 public class BattleSetupTitanUpgradeDialog : BaseDialog

@@ -3,7 +3,6 @@ using com.torvinex.wolf.config;
 using System.Collections.Generic;
 using comms;
 using TorviNex.Lang;
-using Logger = TorviNex.Logger.Logger;
 using Wolf;
 using System.Linq;
 

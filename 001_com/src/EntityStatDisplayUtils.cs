@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Logger = TorviNex.Logger.Logger;
 using UnityEngine;
-using Abilities = com.torvinex.wolf.config.Abilities;
 using AbilityTag = com.torvinex.wolf.config.AbilityTag;
 using AbilityTemplate = com.torvinex.wolf.config.AbilityTemplate;
 using AlliancePortalTemplate = com.torvinex.wolf.config.AlliancePortalTemplate;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using TorviNex.NetworkStateControl;
 using UnityEngine;
-using Logger = TorviNex.Logger.Logger;
 
 
 public class WolfErrorIncident : ErrorIncident

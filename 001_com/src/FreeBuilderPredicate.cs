@@ -2,7 +2,6 @@ using System;
 using com.torvinex.wolf.config;
 using System.Collections.Generic;
 using TorviNex.Lang;
-using Logger = TorviNex.Logger.Logger;
 using Wolf;
 
 using wk.Managedblock;

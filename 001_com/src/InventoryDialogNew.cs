@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
-using comms = com.torvinex.wolf.comm;
 using com.torvinex.wolf.model;
 using com.torvinex.wolf.config.extensions;
 

@@ -3,7 +3,6 @@ using System;
 using com.torvinex.rpc.userservice;
 using UnityEngine;
 
-using Logger = global::Logger;
 
 /// <summary>
 /// Filled in by the coroutine form of WolfServiceCommand.Execute. Offline is true with Response

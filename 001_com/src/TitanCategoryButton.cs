@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using com.torvinex.wolf.config;
 using UnityEngine;
 
-using Wolf = com.torvinex.wolf;
 
 /// <summary>
 /// Category button that sums counts and mastery over two elements.

@@ -5,7 +5,6 @@ using UnityEngine;
 using Wolf;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.server;
-using comms = com.torvinex.wolf.comms;
 
 /// <summary>
 /// Scene view for the world map; spawns one node per feature that is shown to this player and pans
