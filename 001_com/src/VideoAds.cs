@@ -248,7 +248,7 @@ public class VideoAds : ISessionManaged
         return (watchedVideos < config.limitPerPeriod);
     }
 
-    public void PlayAd(SourceTypes source, string chestId, Action<bool, RewardTO> resultCallback = null, string battleId = "", BattleType battleType = BattleType.T1v1) 
+    public void PlayAd(SourceTypes source, string chestId, Action<bool, RewardTO> resultCallback = null, string battleId = "", BattleType battleType = BattleType.BTPvP) 
     {
         if (!AreVideoAdsEnabled()) {
             return;

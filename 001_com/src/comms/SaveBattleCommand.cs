@@ -225,7 +225,7 @@ public class SaveBattleCommand : WolfServiceCommand
         {
             battleType = "Survival";
         }
-        else if (setup.GetBattleType() == BattleType.BTNormal)
+        else if (setup.GetBattleType() == BattleType.BTPvP)
         {
             PTProgressItemTO progressItem = profile.Contests.PersonalTournament.FindPlayerProgress(profile.Clide);
             // A normal battle counts as a personal tournament fight only while the player still
