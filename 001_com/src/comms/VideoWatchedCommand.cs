@@ -19,7 +19,7 @@ namespace comms
 
 
         /// <summary>
-        /// The battle id defaults to empty and the battle type to BTUnknown (none) for videos not linked
+        /// The battle id defaults to empty and the battle type to BattleNone for videos not linked
         /// to a battle.
         /// </summary>
         public static void CreateAndEnqueue(long timeStamp, string chestId, string battleId = "", BattleType battleType = BattleType.BTUnknown)
