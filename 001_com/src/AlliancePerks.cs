@@ -8,7 +8,7 @@ public class AlliancePerks : PerksCollection,
                              IAllianceComponent
 {
     public AlliancePerks() :
-        base(null)
+        base((string[])null)
     {
     }
 

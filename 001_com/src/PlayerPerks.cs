@@ -6,7 +6,7 @@ public class PlayerPerks : PerksCollection,
                            IPlayerComponent
 {
 	public PlayerPerks() :
-		base( null)
+		base( (string[])null)
 	{
 	}
 

@@ -29,7 +29,7 @@ public class WorldPlayerInfo
         }
         else
         {
-            Perks = new PerksCollection(null);
+            Perks = new PerksCollection((string[])null);
         }
     }
 
