@@ -28,7 +28,7 @@ public static class BattleValidator
 
 	static Dictionary<string, int> configUrlLookup;
 	static Dictionary<string, int> configLookup;
-	static GameConfigHandle defaultConfigHandle = new GameConfigHandle();
+	static GameConfigHandle defaultConfigHandle = new GameConfigHandle(new raksha.RakshaRoot());
 	private static Dictionary<string, GameConfig> configCache = new Dictionary<string, GameConfig>();
 
 	static Options options = new Options();
@@ -51,7 +51,7 @@ public static class BattleValidator
 		Queue<string> argList = new Queue<string>(args);
 		ParseOptions(argList);
 
-		if (options.loadConfig != null) Console.WriteLine("Currently at " + Directory.GetCurrentDirectory());
+		if (options.loadConfig != null) { Console.WriteLine("Currently at " + Directory.GetCurrentDirectory()); defaultConfigHandle.Set(defaultConfigHandle.LoadFromFile(options.loadConfig, defaultConfigHandle.Root)); Config.GameHandle.Set(defaultConfigHandle.Data); }
 
 		switch (options.mode) {
 		case "file":
@@ -203,18 +203,16 @@ public static class BattleValidator
 				Console.WriteLine ("Fetching config from " + configUrl);
 				HttpWebRequest req = WebRequest.Create (configUrl) as HttpWebRequest;
 				HttpWebResponse resp = req.GetResponse () as HttpWebResponse;
-				GameConfigTO configTO;
 				try {
 					PersistenceSerializer serializer = new PersistenceSerializer ();
 					Console.WriteLine ("Deserializing config");
-					configTO = (GameConfigTO)serializer.Deserialize (resp.GetResponseStream (), null, typeof(GameConfigTO));
+					config = raksha.ProtoInput.FromStream<GameConfig> (resp.GetResponseStream (), new raksha.RakshaRoot ());
 					Console.WriteLine ("Deserialized config");
 				} finally {
 					Console.WriteLine ("Closing response");
 					resp.Close ();
 					Console.WriteLine ("Closed response");
 				}
-				config = new GameConfig (configTO);
 				configCache [configUrl] = config;
 				Console.WriteLine ("Cached config version " + config.version);
 			}
@@ -227,11 +225,11 @@ public static class BattleValidator
 		Config.DropGameHandle ();
 		GameConfig config;
 		if (reqValidateBattle.config != null) {
-			config = new GameConfig (reqValidateBattle.config);
+			throw new ValidatorException (400, "An inline GameConfigTO has no reader into the game's raksha GameConfig: send configUrl or no config", null);
 		} else if (!string.IsNullOrEmpty(reqValidateBattle.configUrl)) {
 			config = GetConfigFromUrl (reqValidateBattle.configUrl);
 		} else {
-			config = defaultConfigHandle.Config;
+			config = defaultConfigHandle.Data;
 		}
 		Config.GameHandle.Set (config);
 
@@ -272,7 +270,7 @@ public static class BattleValidator
 		}
 	}
 
-	public static BattleResultTO RunValidation(VillageLayoutTO villageLayout, BattleResultTO resultIn, TitanLevelsTO defensiveTitanLevels)
+	public static BattleResultTO RunValidation(VillageLayout villageLayout, BattleResultTO resultIn, TitanLevelsTO defensiveTitanLevels)
 	{
 		// We could cache these worlds but resetting a world to its initial state is really complex,
 		// we would have to reset all world serializables, tile bodies, AI fields, etc, etc.
@@ -284,7 +282,7 @@ public static class BattleValidator
 			tileWorld.Paused = false;
 			var bd = tileWorld.FindComponent<BattleDirector> ();
 			var progressReportedRunningWorldsCount = -1;
-			while (bd.Stage != BattleDirectorStage.ENDED) {
+			while (bd.Stage != BattleDirectorStage.Finished) {
 				var runningWorldsCount = GetRunningWorldsCount ();
 				if (runningWorldsCount != progressReportedRunningWorldsCount) {
 					tileWorld.WorldSession.RecordInteractionLog ("RC:" + runningWorldsCount + " PRC:" + progressReportedRunningWorldsCount);
@@ -300,7 +298,7 @@ public static class BattleValidator
 		}
 	}
 
-	public static string ReportResult(VillageLayoutTO villageLayout, BattleResultTO battleResult, TitanLevelsTO defensiveTitanLevels)
+	public static string ReportResult(VillageLayout villageLayout, BattleResultTO battleResult, TitanLevelsTO defensiveTitanLevels)
 	{
 		BattleResultTO result = RunValidation (villageLayout, battleResult, defensiveTitanLevels);
 
@@ -560,7 +558,7 @@ public class BattleValidatorServer {
 
                 ValidatorResponse responseObject = new ValidatorResponse ();
 
-                if (loadedResponse.type == ValidatorReqRepType.VALIDATE_BATTLE) {
+                if (loadedResponse.type == ValidatorReqRepType.ValidateBattle) {
                     responseObject.validateBattle = BattleValidator.Validate(loadedResponse.validateBattle);
 
                     serializer.Serialize (clientStream, responseObject);

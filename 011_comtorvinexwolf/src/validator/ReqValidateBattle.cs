@@ -14,7 +14,7 @@ namespace com.torvinex.wolf.validator {
         /// </summary>
         public BattleResultTO battleResult;
         
-        public VillageLayoutTO villageLayout;
+        public VillageLayout villageLayout;
         
         /// <summary>
         /// Null when the configuration is given by configUrl instead.
