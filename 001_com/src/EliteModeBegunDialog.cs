@@ -24,17 +24,17 @@ public class EliteModeBegunDialog : BaseDialog {
 
         PopulateUtil.Populate(dayLabel, Lang.Tran("elite-day-begun", new Dictionary<string, string> { {"day", eliteStage.CurrentRound.ToString()} }, "Day [day] Begins"));        
         PopulateUtil.Populate(honorNeededLabel, eliteStage.GetRequiredHonor());
-        PopulateUtil.Populate(honorNowLabel, Session.Instance.Profile.Resources.Get(com.torvinex.wolf.config.ResourceType.HONOUR));
+        PopulateUtil.Populate(honorNowLabel, Session.Instance.Profile.Resources.Get(com.torvinex.wolf.config.ResourceType.Honour));
 
         // Only the first currency reward paid in rings is shown; with none the label is emptied.
-        com.torvinex.wolf.config.BaseReward reward = eliteStage.StageTemplate.stageSuccessfulRewards.Find(delegate(com.torvinex.wolf.config.BaseReward candidate) {
-            return candidate.baseRewardTO.CurrencyReward != null && candidate.baseRewardTO.CurrencyReward.resource.type == com.torvinex.wolf.config.ResourceType.RINGS;
+        com.torvinex.wolf.config.BaseReward reward = Array.Find(eliteStage.StageTemplate.stageSuccessfulRewards, delegate(com.torvinex.wolf.config.BaseReward candidate) {
+            return candidate is com.torvinex.wolf.config.CurrencyReward && ((com.torvinex.wolf.config.CurrencyReward)candidate).resource.type == com.torvinex.wolf.config.ResourceType.Platinum;
         });
 
         if(reward != null) {
             Dictionary<string, string> data = new Dictionary<string, string>();
 
-            com.torvinex.wolf.config.CurrencyRewardTO currencyReward = reward.baseRewardTO.CurrencyReward;
+            com.torvinex.wolf.config.CurrencyReward currencyReward = (com.torvinex.wolf.config.CurrencyReward)reward;
             data.Add("Amount", currencyReward.resource.amount.ToString());
 
             string resourceText = Lang.Tran(reward.message, data, "[Amount]x rings");

@@ -52,17 +52,17 @@ public class EliteModeRewardsTab : MonoBehaviour {
                 PopulateUtil.Populate(todayTimeLeftLbl, string.Empty);
                 contest = Session.Instance.Contests.EliteMode.FindAvailableContest();
                 if (contest != null) {
-                    stage = contest.stages.Find((ContestStage s) => s.type == ContestStageType.POST);
+                    stage = Array.Find(contest.stages, (ContestStage s) => s.type == ContestStageType.ContestStagePost);
                 }
             }
             ContestStage tomorrowStage = null;
             if (stage != null) {
                 // Tomorrow is the next stage in the contest's list, and only counts when it is
                 // also a post-type stage; past the last stage it stays empty.
-                int index = contest.stages.IndexOf(stage) + 1;
-                if (index < contest.stages.Count) {
+                int index = Array.IndexOf(contest.stages, stage) + 1;
+                if (index < contest.stages.Length) {
                     tomorrowStage = contest.stages[index];
-                    if (tomorrowStage.type != ContestStageType.POST) {
+                    if (tomorrowStage.type != ContestStageType.ContestStagePost) {
                         tomorrowStage = null;
                     }
                 }
@@ -90,10 +90,10 @@ public class EliteModeRewardsTab : MonoBehaviour {
     /// filled in.
     /// </summary>
     private void populateWinnings(UILabel resourceWin, ContestStage stage) {
-        BaseReward coinReward = stage != null ? stage.stageSuccessfulRewards.Find((BaseReward reward) => reward.baseRewardTO.CurrencyReward != null && reward.baseRewardTO.CurrencyReward.resource.type == ResourceType.COINS) : null;
+        BaseReward coinReward = stage != null ? Array.Find(stage.stageSuccessfulRewards, (BaseReward reward) => reward is CurrencyReward && ((CurrencyReward)reward).resource.type == ResourceType.Platinum) : null;
         if (coinReward != null) {
             Dictionary<string, string> args = new Dictionary<string, string>();
-            CurrencyRewardTO cto = coinReward.baseRewardTO.CurrencyReward;
+            CurrencyReward cto = (CurrencyReward)coinReward;
             args.Add("Amount", cto.resource.amount.ToString());
             string message = Lang.Tran(coinReward.message, args, "[Amount]x Rings");
             PopulateUtil.Populate(resourceWin, message);

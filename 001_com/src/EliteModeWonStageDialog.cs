@@ -41,10 +41,10 @@ public class EliteModeWonStageDialog : BaseDialog {
             PopulateUtil.Populate(honorDiffLabel, stage.postHonourAdjust);
         }
 
-        BaseReward coinReward = stage != null ? stage.stageSuccessfulRewards.Find((BaseReward reward) => reward.baseRewardTO.CurrencyReward != null && reward.baseRewardTO.CurrencyReward.resource.type == ResourceType.COINS) : null;
+        BaseReward coinReward = stage != null ? Array.Find(stage.stageSuccessfulRewards, (BaseReward reward) => reward is CurrencyReward && ((CurrencyReward)reward).resource.type == ResourceType.Platinum) : null;
         if (coinReward != null) {
             Dictionary<string, string> args = new Dictionary<string, string>();
-            CurrencyRewardTO cto = coinReward.baseRewardTO.CurrencyReward;
+            CurrencyReward cto = (CurrencyReward)coinReward;
             args.Add("Amount", cto.resource.amount.ToString());
             string message = Lang.Tran(coinReward.message, args, "[Amount]x rings");
             PopulateUtil.Populate(resourceWin, message);
