@@ -13,7 +13,7 @@ public class TimeLimitedBundleDialog : BaseDialog
   /// </summary>
   public static void ShowPurchase(TimeLimitedBundle timeLimitedBundle, string trafficSource, BaseDialog sourceDialog)
   {
-    GameObject p = ResourceLoader.Instance.Load(Config.Shared.uiConfig.timeLimitedBundleDialog) as GameObject;
+    GameObject p = ResourceLoader.Instance.Load(Config.Shared.uiConfig.liveOpsBundleDialog) as GameObject;
     if (p != null)
     {
       TimeLimitedBundleDialog dialog = RootUI.AddDialogPrefab<TimeLimitedBundleDialog>(p);
@@ -83,12 +83,12 @@ public class TimeLimitedBundleDialog : BaseDialog
   {
     if (timeLimitedBundle != null && timeLimitedBundle.bundle != null)
     {
-      string stat = LiveConfigHandle.GetTimeLimitedBundleStatName(timeLimitedBundle);
+      string stat = "buy-timed-bundle-" + timeLimitedBundle.id; // as LiveConfigHandle.GetLiveOpsBundleStatName names it
    
       Session.Instance.Profile.Stats.AddStat(stat, 1);
       InAppPurchaseBundle bundle = Config.Shared.GetInAppPurchaseBundleById(timeLimitedBundle.bundle);
       //Should be true, but to be sure about sku for this bundle, check here
-      if (bundle.inAppPurchaseBundleTO.sku == skuId)
+      if (bundle.sku_id == skuId)
       {
         Close();
       }
@@ -160,7 +160,7 @@ public class TimeLimitedBundleDialog : BaseDialog
       InAppPurchaseBundle bundle = Config.Shared.GetInAppPurchaseBundleById(timeLimitedBundle.bundle);
       if (bundle != null)
       {
-        List<FullscreenBundleDialog.ItemCounts> itemsToShow = FullscreenBundleDialog.MakeDistinctItems(bundle);
+        List<FullscreenBundleDialog.ItemCounts> itemsToShow = FullscreenBundleDialog.MakeDistinctItems(bundle.items);
 
         if (ItemWidget != null)
         {
@@ -249,7 +249,7 @@ public class TimeLimitedBundleDialog : BaseDialog
         BuyButton.ResetOnClick((ButtonSymbol a) =>
         {
           // Started on Session so the purchase task keeps running after this dialog closes.
-          Session.Instance.StartCoroutine(WolfIAP.StartTimeLimitedBundlePurchaseTask(timeLimitedBundle, trafficSource));
+          Session.Instance.StartCoroutine(WolfIAP.StartPurchaseTask(WolfIAP.ePurchaseSourceType.InAppPurchaseBundle, PurchaseContext.Self(), null, Config.Shared.GetInAppPurchaseBundleById(timeLimitedBundle.bundle), null, trafficSource));
         });
       }
 
