@@ -28,18 +28,18 @@ namespace comms {
                 foreach (InAppPurchaseBundleItem item in bundle.items) {
                     Session.Instance.Notifications.Add(
                     new NotificationTO {
-                        type = NotificationType.REWARD,
+                        type = NotificationType.Reward,
                         id = "offline" + offlineId++,
                         reward = new RewardTO {
                             id = "offline" + offlineId++,
-                            rewardTemplate = item.inAppPurchaseBundleItemTO.reward
+                            rewardTemplate = item.reward
                         }
                     }, NotificationPeriod.Live);
                 }
-                WolfIAP.OnConsumeFinished(bundle.inAppPurchaseBundleTO.sku,
+                WolfIAP.OnConsumeFinished(
                         new RespConsumePurchase {
                             bundleId = bundle.id,
-                            result = PurchaseResult.OK,
+                            result = PurchaseResult.ACCEPTED,
                             bug = false,
                             retry = false
                         });
@@ -53,8 +53,8 @@ namespace comms {
                             Logger.InfoCh("comms","Consume status=", resp.status, "bug=", resp.debugConsumePurchase.bug, 
                                                     "result=", resp.debugConsumePurchase.result, "retry=", resp.debugConsumePurchase.retry);
 
-                            if (resp.debugConsumePurchase.result == PurchaseResult.OK) {
-                                WolfIAP.OnConsumeFinished(bundle.inAppPurchaseBundleTO.sku, resp.debugConsumePurchase);
+                            if (resp.debugConsumePurchase.result == PurchaseResult.ACCEPTED) {
+                                WolfIAP.OnConsumeFinished(resp.debugConsumePurchase);
 
                                 // Get the notifications about the rewards
                                 new PollCommand().Execute(
@@ -103,7 +103,7 @@ namespace comms {
         }
 
         private static void DoConsume(InAppPurchaseBundle bundle) {
-            WolfIAP.OnConsume(bundle.inAppPurchaseBundleTO.sku);
+            WolfIAP.OnConsume(bundle.sku_id);
         }
     }
 }
