@@ -1,10 +1,8 @@
-using torvinex.wolf;
 using System;
 using System.Linq;
 using UnityEngine;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using TorviNex.Common;
 
 /// <summary>
 /// Dashboard tile showing one leaderboard: an optional "my" row, a fixed set of row slots, and
@@ -70,7 +68,7 @@ public class LeaderboardDashboardItem : MonoBehaviour
             if (leaderboardResult.myItem != null)
             {
                 MyLeaderboardItem.gameObject.SetActive(true);
-                MyLeaderboardItem.Populate(leaderboardResult.myItem);
+                MyLeaderboardItem.Populate(leaderboardResult.myItem, leaderboardResult.myItem.position - 1);
                 singlePopulated = true;
             }
             else if (leaderboardResult.myAllianceItem != null)
@@ -96,7 +94,7 @@ public class LeaderboardDashboardItem : MonoBehaviour
                     score = 0,
                     score64 = 0,
                     position = leaderboardResult.myPosition
-                });
+                }, leaderboardResult.myPosition - 1);
             }
             else
             {
