@@ -144,7 +144,7 @@ public class TestBattleRunner : MonoBehaviour
                 WorldView.Current.World.FindComponent<BattleDirector>().StageChanged += 
                     (stage) =>
                 {
-                    if (stage == WolfConfig.BattleDirectorStage.FINISHED)
+                    if (stage == WolfConfig.BattleDirectorStage.Finished)
                     {
                         done = true;
                     }

@@ -508,10 +508,10 @@ namespace com.torvinex.wolf.admin
 			get { return _battleResult; }
 			set { _battleResult = value; }
 		}
-		private com.torvinex.wolf.config.VillageLayoutTO _villageLayout = null;
+		private com.torvinex.wolf.config.VillageLayout _villageLayout = null;
 		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = "villageLayout", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
-		public com.torvinex.wolf.config.VillageLayoutTO villageLayout
+		public com.torvinex.wolf.config.VillageLayout villageLayout
 		{
 			get { return _villageLayout; }
 			set { _villageLayout = value; }
