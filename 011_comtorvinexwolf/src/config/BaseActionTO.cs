@@ -1,6 +1,5 @@
 using System;
 using ProtoBuf;
-using dynamicgame.core;
 
 /// <summary> Provides easy way to ser/deserialize data as 'object models'.</summary>
 namespace com.torvinex.wolf.config

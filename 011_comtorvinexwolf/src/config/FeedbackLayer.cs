@@ -1,5 +1,4 @@
 using ProtoBuf;
-using com.torvinex.wolf.protobuf;
 
 namespace com.torvinex.wolf.config
 {

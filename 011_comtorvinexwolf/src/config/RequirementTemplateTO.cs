@@ -1,5 +1,4 @@
 using System;
-using com.torvinex.wolf.protobuf;
 using ProtoBuf;
 namespace com.torvinex.wolf.config
 {

@@ -1,5 +1,4 @@
 using ProtoBuf;
-using com.torvinex.wolf.protobuf;
 using com.torvinex.wolf.config;
 
 namespace com.torvinex.wolf.config

@@ -1,8 +1,6 @@
 namespace com.torvinex.wolf.config
 {
 	using ProtoBuf;
-	using com.torvinex.protobuf;
-	using com.torvinex.protobuf.extension;
 
 	/// <summary>
 	/// Protobuf contract for UI settings. Nearly every member is an asset key or dialog name held

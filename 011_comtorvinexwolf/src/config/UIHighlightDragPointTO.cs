@@ -1,8 +1,6 @@
 namespace com.torvinex.wolf.config
 {
 	using ProtoBuf;
-	using com.torvinex.protobuf;
-	using com.torvinex.protobuf.extension;
 
 	/// <summary>
 	/// Extra fields for a highlight drag point. They are read only through UIHighlightDragPoint.

@@ -1,8 +1,6 @@
 namespace com.torvinex.wolf.config
 {
 	using ProtoBuf;
-	using com.torvinex.protobuf;
-	using com.torvinex.protobuf.extension;
 
 	/// <summary>
 	/// Protobuf message for an asset bundle. Field 2 is absent from the numbering, so do not reuse

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 
-using com.torvinex.wolf.translationconfig;
 
 namespace com.torvinex.wolf.langconfig
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using com.torvinex.wolf.BaseClasses;
 using com.torvinex.wolf.config;
 
 

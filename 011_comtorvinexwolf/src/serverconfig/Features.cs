@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using com.torvinex.wolf.BaseClasses;
 using com.torvinex.wolf.config;
 
 namespace com.torvinex.wolf.serverconfig

@@ -1,4 +1,3 @@
-using com.torvinex.wolf.BaseClasses;
 using com.torvinex.wolf.config;
 
 

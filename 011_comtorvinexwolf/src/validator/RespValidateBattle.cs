@@ -9,14 +9,6 @@ namespace com.torvinex.wolf.validator {
     /// <remarks/>
     [XmlRoot("RespValidateBattle", Namespace="http://torvinex.com/xsd")]
     [System.SerializableAttribute()]
-	[System.Xml.Serialization.XmlIncludeAttribute(typeof(UnitStatsSnapshotTO))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(BuildingStatsSnapshotTO))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(BattleStatsSnapshotTO))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(TroopUsageSnapshotTO))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(BuildingUsageSnapshotTO))]
-	[System.Xml.Serialization.XmlIncludeAttribute(typeof(StatsSnapshotDiffTO))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(StatsSnapshotTO))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(StoryBattleTO))]
     public partial class RespValidateBattle : IExtensible {
         
         /// <remarks/>

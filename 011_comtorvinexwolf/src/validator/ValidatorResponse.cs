@@ -7,10 +7,6 @@ namespace com.torvinex.wolf.validator {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(ElementName="ValidatorResponse", Namespace="http://torvinex.com/xsd", IsNullable=false)]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(RespError))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(RespOK))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(PromoValidatorSnapshotTO))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ValidatorReqValidatePromoCode))]
     [ProtoContract()]
     public partial class ValidatorResponse : IExtensible {
         
