@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using TorviNex.CrestWeb;
 using com.torvinex.wolf.config;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using Logging;
 using comms;
 
 using System;

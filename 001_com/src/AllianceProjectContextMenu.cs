@@ -1,6 +1,4 @@
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.protocol;
-using com.torvinex.wolf.protocol.alliance;
 using com.torvinex.wolf.model;
 using Wolf;
 using UnityEngine;

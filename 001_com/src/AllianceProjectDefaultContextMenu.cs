@@ -5,17 +5,13 @@ using Fabric;
 
 using UnityEngine;
 
-using com.torvinex.layout;
 
 using MathUtils = com.torvinex.common.MathUtils;
 
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.dump;
 using com.torvinex.wolf.liveconfig;
-using com.torvinex.wolf.network;
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.predicates;
 
 /// <summary>
 /// Context menu for one alliance project, showing one of three states: disabled (requirement unmet

@@ -7,8 +7,6 @@ using UnityEngine;
 
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.dump;
-using com.torvinex.wolf.network;
 using com.torvinex.wolf.model;
 
 public class AllianceProjectDonationLeaderboardLoader : LeaderboardLoader<AllianceProjectDonationTO> {

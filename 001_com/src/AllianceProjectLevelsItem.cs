@@ -3,7 +3,6 @@ using Fabric;
 using UnityEngine;
 
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.enums;
 
 public class AllianceProjectLevelsItem : MonoBehaviour, SATablePopulatable<AllianceProjectTemplate> {
 	[SerializeField]

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System;
-using com.torvinex.schema.semantics; 
-using com.torvinex.engine;
 using AEngine;
 
 /// <summary>

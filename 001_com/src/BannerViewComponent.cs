@@ -1,7 +1,6 @@
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using UnityEngine;
-using com.torvinex.wolf.shared.events;
 
 
 /// <summary>

@@ -4,8 +4,6 @@ using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.network.resources;
-using com.torvinex.wolf.network.core;
 
 
 /// <summary>

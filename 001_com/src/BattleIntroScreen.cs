@@ -5,7 +5,6 @@ using Holoville.HOTween;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using TorviNex.Common;
 
 public class BattleIntroScreen : BaseDialog 
 {

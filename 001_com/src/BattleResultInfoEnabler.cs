@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.networking;
 
 /// <summary>
 /// Toggles this object by battle outcome. The checks run in a fixed order and a later match wins,

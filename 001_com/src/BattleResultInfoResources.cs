@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.networking;
 using UnityEngine;
 
 public class BattleResultInfoResources : BattleResultInfo {

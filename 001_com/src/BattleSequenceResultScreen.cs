@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using com.torvinex.wolf.config;
-using TorviNex.Common;
 
 public class BattleSequenceResultScreen : BaseDialog
 {

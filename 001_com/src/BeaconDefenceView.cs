@@ -1,7 +1,6 @@
 using UnityEngine;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.shared.events;
 
 /// <summary>
 /// Tints the water sprite of the building with the mithril highlight colour, or the global beacon

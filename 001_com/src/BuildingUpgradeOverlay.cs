@@ -1,5 +1,4 @@
 using UnityEngine;
-using torvinex.extensions;
 
 /// <summary>
 /// Moves the upgrade flag to a per-footprint position set in the inspector for 3x3, 4x4 or 5x5

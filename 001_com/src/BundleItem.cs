@@ -1,18 +1,8 @@
-using com.torvinex.unitycore;
-using com.torvinex.wolf.network;
 using UnityEngine;
 using TorviNex.Lang;
 
-using com.torvinex.rpc.campaigns;
-using com.torvinex.wolf.effects;
-using com.torvinex.wolf.events;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.platform;
-using com.torvinex.wolf.util;
 using com.torvinex.wolf.newsconfig;
-using com.torvinex.wolf.entity;
-using com.torvinex.wolf.data;
-using com.torvinex.wolf.shaderentity;
 
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using com.torvinex.resourceloader;
 
 /// <summary>
 /// Descriptor for one downloadable bundle. Size stays null unless it is set.

@@ -1,4 +1,3 @@
-using com.torvinex.shared.configdata;
 using com.torvinex.wolf.config;
 using UnityEngine;
 

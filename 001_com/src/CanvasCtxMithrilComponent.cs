@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using TorviNex.DataModel;
-using TorviNex.LeanWolf.Commands;
 
 /// <summary>
 /// Shared by both panels. It swaps the panel's normal Content for a lazily created rune upgrade

@@ -1,4 +1,3 @@
-using com.torvinex.detailer;
 using com.torvinex.wolf.config;
 
 

@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.tools;
 
 public class CanvasTitanTroopNav : VillagerNav
 {

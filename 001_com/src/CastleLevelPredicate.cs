@@ -1,9 +1,7 @@
 using com.torvinex.wolf.config;
 using System.Collections.Generic;
 using TorviNex.Lang;
-using TorviNex.Common;
 using Wolf;
-using wk.Managedblock;
 using System;
 
 public class CastleLevelPredicate : BasePredicate

@@ -1,9 +1,7 @@
 using System.Collections;
-using com.torvinex.wolf.events;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.newsconfig;
 using UnityEngine;
-using com.torvinex.wolf.entity;
 
 /// <summary>
 /// Shows one help topic's body text with a contact button, or sends the player to news, a link or

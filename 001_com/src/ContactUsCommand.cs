@@ -1,12 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using com.torvinex.unitycore;
-using com.torvinex.wolf.data;
 using UnityEngine;
 using com.torvinex.wolf.config;
 using TorviNex.Lang;
-using TorviNex.LoggingSystem.Unity;
 
 public class ContactUsCommand
 {

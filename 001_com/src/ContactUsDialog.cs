@@ -1,10 +1,4 @@
-using com.torvinex.unitycore;
-using com.torvinex.rpc.clientservice;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.events;
-using com.torvinex.wolf.network;
-using com.torvinex.wolf.platform;
-using com.torvinex.wolf.util;
 using UnityEngine;
 using Object = UnityEngine.Object;
 using System.Linq;

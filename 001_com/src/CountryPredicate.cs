@@ -1,8 +1,6 @@
 using com.torvinex.wolf.config;
 using TorviNex.Lang;
-using TorviNex.Common;
 using Wolf;
-using wk.Managedblock;
 using comms;
 
 public class CountryPredicate : BasePredicate

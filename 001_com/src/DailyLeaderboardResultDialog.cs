@@ -1,4 +1,3 @@
-using com.torvinex.wolf.config.unity;
 using com.torvinex.wolf.config;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using com.torvinex.wolf.gameplay.contest;
 using com.torvinex.wolf.model;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using com.torvinex.wolf.config;
-using torvinex.extensions;
 
 /// <summary>
 /// Sounds and effects for an entity's ability casts. It only subscribes when battle effects are

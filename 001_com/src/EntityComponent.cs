@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections;
-using TorviNex.CrestWeb;
 using com.torvinex.wolf.config;
 
 

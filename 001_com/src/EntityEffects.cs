@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using TorviNex.CrestWeb;
 using com.torvinex.wolf.config;
 
 public class EntityEffects : EntityComponent

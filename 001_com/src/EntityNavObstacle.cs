@@ -1,4 +1,3 @@
-using TorviNex.Containers;
 /// <summary>
 /// Tells units within BroadcastRange when this obstacle is removed or disrupted.
 /// </summary>

@@ -2,8 +2,6 @@ using UnityEngine;
 
 using System.Collections.Generic;
 
-using com.torvinex.wolf.view;
-using TorviNex.Common;
 
 using com.torvinex.wolf.config;
 

@@ -1,9 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.view;
-using com.torvinex.wolf.word.troops;
-using TorviNex.Common;
 
 public class EntityProjectile : EntityNavigation
 {

@@ -1,4 +1,3 @@
-using TorviNex.Common.SharedContracts;
 using com.torvinex.wolf.config;
 
 public static class EntityStatNames

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.tools;
 
 public class EntityStatus : EntityComponent
 {

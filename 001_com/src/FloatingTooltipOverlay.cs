@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.torvinex.wolf.config;
-using TorviNex.NGUI;
 
 /// <summary>
 /// Keeps a world anchored UI piece floating above its world position.

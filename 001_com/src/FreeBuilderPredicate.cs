@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using TorviNex.Lang;
 using Wolf;
 
-using wk.Managedblock;
 using com.torvinex.wolf.model;
 using comms;
 

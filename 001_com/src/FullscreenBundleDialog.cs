@@ -1,13 +1,11 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Linq;
-using TorviNex.NetworkCommands.V2;
 using raksha;
 using JsonFx.Json;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.model;
-using com.torvinex.torvinex_commands;
 
 /// <summary>
 /// Full-screen timed offer for one bundle; closes itself when the offer's countdown ends or when a

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using com.torvinex.torvinex_commands;
 using com.torvinex.wolf.config;
 
 /// <summary>

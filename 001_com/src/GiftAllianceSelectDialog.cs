@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Linq;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
-using com.torvinex.torvinex_commands;
-using TorviNex.NetworkCommands.V2;
 using com.torvinex.wolf.model;
 
 public class GiftAllianceSelectDialog : BaseDialog

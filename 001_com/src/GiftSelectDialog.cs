@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
-using com.torvinex.torvinex_commands;
-using TorviNex.NetworkCommands.V2;
 using com.torvinex.wolf.model;
 
 public class GiftSelectDialog : BaseDialog

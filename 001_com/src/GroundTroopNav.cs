@@ -3,9 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.data;
-using com.torvinex.wolf.view;
-using TorviNex.Common;
 using TorviNex.Logger;
 
 public class GroundTroopNav : EntityNavigation

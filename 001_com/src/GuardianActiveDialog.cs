@@ -1,5 +1,4 @@
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.gameplay.contest;
 using com.torvinex.wolf.model;
 using UnityEngine;
 

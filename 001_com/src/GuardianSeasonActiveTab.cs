@@ -1,7 +1,6 @@
 using UnityEngine;
 using com.torvinex.wolf.liveconfig;
 using System;
-using com.torvinex.wolf.network;
 using com.torvinex.wolf.config;
 
 public class GuardianSeasonActiveTab : MonoBehaviour

@@ -1,5 +1,4 @@
 using com.torvinex.wolf.commands;
-using TorviNex.Common;
 using TorviNex.Lang;
 using UnityEngine;
 using com.torvinex.wolf.liveconfig;

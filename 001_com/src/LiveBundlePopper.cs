@@ -2,7 +2,6 @@ using com.torvinex.wolf.commands;
 using UnityEngine;
 using com.torvinex.wolf.liveconfig;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.model.quest;
 
 /// <summary>
 /// Pops up a live shop bundle at most once per configured interval. The next allowed time is saved

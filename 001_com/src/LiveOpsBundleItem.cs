@@ -1,8 +1,6 @@
 using UnityEngine;
-using TorviNex.NetworkClient;
 using Wolf;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.requests;
 
 /// <summary>
 /// View for one reward in a bundle, with its count and a details button for chest rewards.

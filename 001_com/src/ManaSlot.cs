@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Linq;
-using com.torvinex.wolf.socnetwork;
 
 /// <summary>
 /// A slot holds at most one mana element, and the element points back to the slot; every method

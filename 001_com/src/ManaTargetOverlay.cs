@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.torvinex.wolf.config;
-using TorviNex.NGUI;
 
 /// <summary>
 /// Shows the mana a storage building grants, only before a battle starts or in the editor.

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using TorviNex.DataModel;
 
 /// <summary>
 /// One slot in the collection grid. The tooltip is filled only for a slot used by a building.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using TorviNex.ResourcesHelpers;
 using com.torvinex.wolf.config;
 
 /// <summary>

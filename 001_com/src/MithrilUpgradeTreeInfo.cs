@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using com.torvinex.wolf.config;
-using TorviNex.DataModel;
 
 /// <summary>
 /// One row for a rune choice. Buying it attaches the rune at level 1 for the cost of levels[0].

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using com.torvinex.wolf;
-using com.torvinex.wolf.network;
 using com.torvinex.wolf.config;
 using UnityEngine;
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using com.torvinex.wolf;
-using com.torvinex.wolf.client.behaviour;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.liveconfig;
 using com.torvinex.wolf.model;

@@ -3,7 +3,6 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using TorviNex.Utilities;
 using Wolf;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.torvinex.wolf.predicate;
 using com.torvinex.wolf.config;
 
 /// <summary>

@@ -2,9 +2,6 @@ using System;
 using UnityEngine;
 
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.events;
-using com.torvinex.wolf.holder;
-using com.torvinex.wolf.types;
 
 
 /// <summary>

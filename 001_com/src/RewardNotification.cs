@@ -1,4 +1,3 @@
-using com.torvinex.wolf.client.config;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.model;

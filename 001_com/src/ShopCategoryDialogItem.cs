@@ -5,7 +5,6 @@ using UnityEngine;
 
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.liveconfig;
-using com.torvinex.wolf.rest;
 using com.torvinex.wolf.model;
 
 using Wolf;

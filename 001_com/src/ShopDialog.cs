@@ -1,7 +1,5 @@
 using UnityEngine;
-using com.torvinex.wolf.app;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.rest;
 using System.Collections.Generic;
 
 /// <summary>

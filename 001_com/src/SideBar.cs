@@ -1,7 +1,6 @@
 using Holoville.HOTween;
 using System;
 using UnityEngine;
-using wolf;
 
 //Main Container of lobby sidebar and chat sidebar
 public class SideBar : MonoBehaviour

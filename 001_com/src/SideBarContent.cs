@@ -3,7 +3,6 @@ using Holoville.HOTween.Core;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using wolf;
 
 public class SideBarContent : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-using wolf;
 
 public class SideBarLobby : SideBarPage
 {

@@ -3,8 +3,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TorviNex.DataModel;
-using TorviNex.Containers;
 
 /// <summary>
 /// Hosts several leaderboard loaders as children and keeps only the one picked by Setup or

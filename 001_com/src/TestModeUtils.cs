@@ -1,6 +1,4 @@
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.logic;
-using com.torvinex.serialization;
 
 public static class TestModeUtils
 {

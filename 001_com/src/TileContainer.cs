@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using algorithms;
 using UnityEngine;
-using com.torvinex.wolf.manager;
 using com.torvinex.wolf.config;
 
 /// <summary>

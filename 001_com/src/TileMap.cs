@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using algorithms;
-using com.torvinex.wolf.manager;
 using com.torvinex.wolf.config;
 using PathFindInterface;
 using System.Diagnostics;

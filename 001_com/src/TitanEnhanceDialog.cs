@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
 using UnityEngine;
-using LanguageManagement.Api;
 
 /// <summary>
 /// Enhance screen: the player picks materials, sees projected XP and cost, pays, watches the fusion

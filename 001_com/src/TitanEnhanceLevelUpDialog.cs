@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using com.torvinex.wolf.config;
 using UnityEngine;
-using LanguageManagement.Api;
 
 public class TitanEnhanceLevelUpDialog : BaseDialog
 {

@@ -1,9 +1,5 @@
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.controllers;
-using com.torvinex.wolf.enums;
-using com.torvinex.wolf.persistance.flat_file;
 using CommBase=comms;	// need this or things don't compile
-using com.torvinex.wolf.services.session;
 
 using UnityEngine;
 

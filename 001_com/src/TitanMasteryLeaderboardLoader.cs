@@ -1,5 +1,3 @@
-using TorviNex.ResourcesHelpers;
-using TorviNex.Containers;
 
 /// <summary>
 /// A player leaderboard that differs only in its tracking tag.

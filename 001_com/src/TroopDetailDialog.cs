@@ -1,5 +1,4 @@
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.net.client;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

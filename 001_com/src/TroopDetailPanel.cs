@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
 using TorviNex;
-using TorviNex.NGUIExtensions;
 using Cerebro.Analytics;
 
 /// <summary>

@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using TorviNex;
-using TorviNex.NGUIExtensions;
 using com.torvinex.wolf.config;
 using Cerebro.Analytics;
 using System.Linq;

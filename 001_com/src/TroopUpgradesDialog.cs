@@ -1,5 +1,4 @@
 using UnityEngine;
-using TorviNex.NGUIExtensions;
 using com.torvinex.wolf.config;
 using System.Collections.Generic;
 using Cerebro.Analytics;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.torvinex.wolf.config;
-using TorviNex.NGUIExtensions;
 using TorviNex;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using com.torvinex.wolf.logic;
 using com.torvinex.wolf.config;
 using UnityEngine;
 using com.torvinex.eventbus;

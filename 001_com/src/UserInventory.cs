@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using TorviNex.Containers;
 using com.torvinex.wolf;
 using com.torvinex.wolf.model;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
-using TorviNex.Common;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -3,7 +3,6 @@ using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using Holoville.HOTween;
 using System.Linq;
-using com.torvinex.wolf.dto.warevents;
 using System.Collections.Generic;
 using TorviNex.Lang;
 using System;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.dto.warevents;
 using TorviNex.Lang;
 
 public class WarPostPanel : WarWithPointsPanelBase

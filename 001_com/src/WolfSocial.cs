@@ -11,16 +11,7 @@ using GooglePlayGames;
 using TorviNex.Lang;
 using TorviNex.Logger;
 
-using com.torvinex.wolf.backend;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.config.state;
-using com.torvinex.wolf.ui.view;
-using com.torvinex.wolf.ui.dialog;
-using com.torvinex.wolf.ui.tutorial;
-using com.torvinex.wolf.android;
-using com.torvinex.wolf.ios;
-using com.torvinex.wolf.release;
-using com.torvinex.wolf.ui.logging;
 
 public class WolfSocial
 {

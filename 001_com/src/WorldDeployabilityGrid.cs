@@ -1,6 +1,4 @@
-using com.torvinex.fabric.common;
 using com.torvinex.wolf.config;
-using com.torvinex.wolfshared.entity;
 using Holoville.HOTween;
 using System;
 using System.Collections;

@@ -1,4 +1,3 @@
-using com.torvinex.fabric.common;
 using com.torvinex.wolf.config;
 using UnityEngine;
 

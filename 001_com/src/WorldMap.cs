@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using TorviNex.Common.Analytics;
 using UnityEngine;
 using Wolf;
 using com.torvinex.wolf.config;

@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.liveconfig;
-using com.torvinex.wolf.manager;
 using com.torvinex.wolf.model;
 
 /// <summary>

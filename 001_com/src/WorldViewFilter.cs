@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
-using WolfSystems.ModelPool;
 
 /// <summary>
 /// Per-type budget limiting how many effects fire at once: each trigger adds a score (default 10)

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
 using com.torvinex.eventbus;
-using TorviNex.ResourceLoading;
 using CraftingResource = com.torvinex.wolf.config.CraftingResourceReward;
 using TorviNex.Lang;
 using UnityEngine;

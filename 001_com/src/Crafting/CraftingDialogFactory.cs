@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
 using CraftingResource = com.torvinex.wolf.config.CraftingResourceReward;
-using TorviNex.ResourceLoading;
 using TorviNex.Lang;
 
 namespace Crafting

@@ -1,5 +1,4 @@
 using com.torvinex.wolf.config;
-using TorviNex.ResourceLoading;
 using UnityEngine;
 
 namespace Crafting

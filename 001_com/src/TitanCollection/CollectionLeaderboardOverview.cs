@@ -1,13 +1,8 @@
 using System;
 
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.controllers;
-using com.torvinex.wolf.managers;
-using com.torvinex.wolf.persistance.flat_file;
 using CommBase=comms;	// need this or things don't compile
 using com.torvinex.wolf.commands;
-using com.torvinex.wolf.services.session;
-using com.torvinex.wolf.util.cb;
 
 using UnityEngine;
 

@@ -3,8 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using com.torvinex.wolf;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.config.lookup;
-using com.torvinex.wolf.config.facade;
 
 namespace TitanCollection
 {

@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.controllers;
-using com.torvinex.wolf.managers;
-using com.torvinex.wolf.persistance.flat_file;
-using com.torvinex.wolf.util.cb;
 
 using UnityEngine;
 

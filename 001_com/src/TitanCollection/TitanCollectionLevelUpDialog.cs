@@ -1,8 +1,4 @@
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.controllers;
-using com.torvinex.wolf.managers;
-using com.torvinex.wolf.persistance.flat_file;
-using com.torvinex.wolf.util.cb;
 
 using Holoville.HOTween;
 using Holoville.HOTween.Core;

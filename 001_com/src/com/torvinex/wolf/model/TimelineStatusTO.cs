@@ -9,7 +9,6 @@ namespace com.torvinex.wolf.model {
   using global::System.Threading.Tasks;
 
   using global::raksha;
-  using global::raksha.CodeGen;
 
   /// <summary>
   ///   A generic container to transfer timeline status.
