@@ -36,8 +36,7 @@ namespace comms {
                         }
                     }, NotificationPeriod.Live);
                 }
-                WolfIAP.OnConsumeFinished(
-                        new RespConsumePurchase {
+                WolfIAP.OnConsumeFinished(new RespConsumePurchase {
                             bundleId = bundle.id,
                             result = PurchaseResult.ACCEPTED,
                             bug = false,
@@ -85,7 +84,7 @@ namespace comms {
         }
 
         protected override AdminReqRepType Type() {
-            return AdminReqRepType.REQ_DEBUG_CONSUME_PURCHASE;
+            return AdminReqRepType.DebugConsumePurchase;
         }
 
         protected override void Execute(AdminReq req) {
