@@ -86,8 +86,8 @@ public class BuildingViewComponent : ViewComponent
 			if (this.Entity.Building != null)
 			{
 				EntityBuilding building = this.Entity.Building;
-				building.WorkStarted = (Action<BuildingTemplate>)Delegate.Combine(building.WorkStarted, new Action<BuildingTemplate>(this.HandleWorkStarted));
-				building.WorkFinished = (Action<BuildingTemplate>)Delegate.Combine(building.WorkFinished, new Action<BuildingTemplate>(this.HandleWorkFinished));
+				building.WorkStarted += new Action<BuildingTemplate>(this.HandleWorkStarted);
+				building.WorkFinished += new Action<BuildingTemplate>(this.HandleWorkFinished);
 				if (building.WorkInProgress)
 				{
 					this.SetUpgradingOrBuilding();
@@ -96,18 +96,18 @@ public class BuildingViewComponent : ViewComponent
 				// world; OnRelease must unhook them under the same checks.
 				if (this.Entity.World.Setup is CanvasWorldSetup)
 				{
-					this.Entity.Status.HealthChanged = (Action<EntityStatus>)Delegate.Combine(this.Entity.Status.HealthChanged, new Action<EntityStatus>(this.TrySpawnRepairOverlay));
+					this.Entity.Status.HealthChanged += new Action<EntityStatus>(this.TrySpawnRepairOverlay);
 					this.TrySpawnRepairOverlay(this.Entity.Status);
-					Session.Instance.Context.Evaluated = (Action<BaseAction[]>)Delegate.Combine(Session.Instance.Context.Evaluated, new Action<BaseAction[]>(this.HandleContextEvaluated));
+					Session.Instance.Context.Evaluated += new Action<BaseAction[]>(this.HandleContextEvaluated);
 				}
 			}
 			if (this.Entity.Status != null)
 			{
-				this.Entity.Status.ReceivedAttack = (Action<EntityStatus, AttackData>)Delegate.Combine(this.Entity.Status.ReceivedAttack, new Action<EntityStatus, AttackData>(this.HandleReceivedAttack));
+				this.Entity.Status.ReceivedAttack += new Action<EntityStatus, AttackData>(this.HandleReceivedAttack);
 			}
 			// Every hook added here is removed in OnRelease with a matching delegate, so both
 			// lists must stay in step.
-			this.Entity.Position.Moved = (Action<EntityPosition>)Delegate.Combine(this.Entity.Position.Moved, new Action<EntityPosition>(this.OnMoved));
+			this.Entity.Position.Moved += new Action<EntityPosition>(this.OnMoved);
 		}
 		this.FaceToCamera((!WorldView.Current) ? Camera.main : WorldView.Current.Camera.theCamera);
 		base.gameObject.name = ConfigUtils.GetId(this.Entity.Template);
@@ -192,24 +192,24 @@ public class BuildingViewComponent : ViewComponent
 			if (this.Entity.Building != null)
 			{
 				EntityBuilding building = this.Entity.Building;
-				building.WorkStarted = (Action<BuildingTemplate>)Delegate.Remove(building.WorkStarted, new Action<BuildingTemplate>(this.HandleWorkStarted));
-				building.WorkFinished = (Action<BuildingTemplate>)Delegate.Remove(building.WorkFinished, new Action<BuildingTemplate>(this.HandleWorkFinished));
+				building.WorkStarted -= new Action<BuildingTemplate>(this.HandleWorkStarted);
+				building.WorkFinished -= new Action<BuildingTemplate>(this.HandleWorkFinished);
 				if (this.Entity.World.Setup is CanvasWorldSetup)
 				{
-					this.Entity.Status.HealthChanged = (Action<EntityStatus>)Delegate.Remove(this.Entity.Status.HealthChanged, new Action<EntityStatus>(this.TrySpawnRepairOverlay));
+					this.Entity.Status.HealthChanged -= new Action<EntityStatus>(this.TrySpawnRepairOverlay);
 					// The session may already be gone at teardown, so its event is unhooked only
 					// when it still exists.
 					if (Session.Exists)
 					{
-						Session.Instance.Context.Evaluated = (Action<BaseAction[]>)Delegate.Remove(Session.Instance.Context.Evaluated, new Action<BaseAction[]>(this.HandleContextEvaluated));
+						Session.Instance.Context.Evaluated -= new Action<BaseAction[]>(this.HandleContextEvaluated);
 					}
 				}
 			}
 			if (this.Entity.Status != null)
 			{
-				this.Entity.Status.ReceivedAttack = (Action<EntityStatus, AttackData>)Delegate.Remove(this.Entity.Status.ReceivedAttack, new Action<EntityStatus, AttackData>(this.HandleReceivedAttack));
+				this.Entity.Status.ReceivedAttack -= new Action<EntityStatus, AttackData>(this.HandleReceivedAttack);
 			}
-			this.Entity.Position.Moved = (Action<EntityPosition>)Delegate.Remove(this.Entity.Position.Moved, new Action<EntityPosition>(this.OnMoved));
+			this.Entity.Position.Moved -= new Action<EntityPosition>(this.OnMoved);
 		}
 	}
 
@@ -887,7 +887,7 @@ public class BuildingViewComponent : ViewComponent
 			}
 			// With no next level the building can never be upgraded, so it stops listening for
 			// evaluations.
-			Session.Instance.Context.Evaluated = (Action<BaseAction[]>)Delegate.Remove(Session.Instance.Context.Evaluated, new Action<BaseAction[]>(this.HandleContextEvaluated));
+			Session.Instance.Context.Evaluated -= new Action<BaseAction[]>(this.HandleContextEvaluated);
 		}
 		return false;
 	}
