@@ -37,7 +37,7 @@ public class ManaTargetOverlay : WorldTrackingUI
     }
 
     private void HandleBattleStageChanged(BattleDirectorStage stg) {
-        if (stg != BattleDirectorStage.PRE_START) {
+        if (stg != BattleDirectorStage.NotStarted) {
             Destroy(gameObject);
         }
     }
@@ -68,7 +68,7 @@ public class ManaTargetOverlay : WorldTrackingUI
         }
 
         var world = manaStorage.World;
-        if (world.Editor == null && (world.BattleDirector == null || world.BattleDirector.Stage != BattleDirectorStage.PRE_START)) {
+        if (world.Editor == null && (world.BattleDirector == null || world.BattleDirector.Stage != BattleDirectorStage.NotStarted)) {
             return null;
         }
 

@@ -63,7 +63,7 @@ public class SpellTowerTargetOverlay : WorldTrackingUI
 	
 	void HandleBattleStageChanged(BattleDirectorStage stg)
 	{
-		if (stg != BattleDirectorStage.Battle)
+		if (stg != BattleDirectorStage.Started)
 		{
 			Destroy(gameObject);
 		}
@@ -108,7 +108,7 @@ public class SpellTowerTargetOverlay : WorldTrackingUI
 	    var world = titanJunction.World;
 		// Outside the battle stage no overlay is made; worlds without a battle director are not
 		// filtered here.
-		if (world.BattleDirector != null && world.BattleDirector.Stage != BattleDirectorStage.Battle)
+		if (world.BattleDirector != null && world.BattleDirector.Stage != BattleDirectorStage.Started)
 		{			
 			return null;
 		}
