@@ -336,7 +336,7 @@ public class BattleDirector : TileWorldComponent
 		if (Setup.TitanGiven != null)
 		{
 			int mana = attackerState.Mana;
-			Spell[] spells = TitanUtils.GetSpells(Setup.TitanGiven, Setup.TitanLevel, Setup.TitanRarity);
+			List<Spell> spells = TitanUtils.GetSpells(Setup.TitanGiven, Setup.TitanLevel, Setup.TitanRarity);
 			foreach (Spell spell in spells)
 			{
 				// Any "delaysEnd" spell will prevent the battle from ending.

@@ -366,7 +366,7 @@ public class WorldAttackerState : TileWorldComponent, ManaAwareWorldComponent, M
             }
             else
             {
-              EntityBuilding titanBattleRoost = userProfile.EntitiesOwner.TitanBattleRoost;
+              TileEntity titanBattleRoost = userProfile.EntitiesOwner.TitanBattleRoost;
               if (titanBattleRoost != null && !titanBattleRoost.Building.BeingBuilt)
               {
                 if (titanBattleRoost.TroopJunction.Troop != null)
