@@ -15,6 +15,14 @@ public static class DateUtils
 		return epoch.AddMilliseconds(unixTimeStampInMS);
 	}
 	
+	/// <summary>
+	/// The config and model times are unsigned milliseconds.
+	/// </summary>
+	public static DateTime UnixTimeStampToDateTime(ulong unixTimeStampInMS)
+	{
+		return epoch.AddMilliseconds(unixTimeStampInMS);
+	}
+	
 	public static long DateTimeToUnixMSTimestamp(DateTime dateTime)
 	{
 		return (long)(dateTime - epoch).TotalMilliseconds;
