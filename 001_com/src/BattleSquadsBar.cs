@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Troop deploy bar. It rebuilds buttons on demand and switches to stacking identical squads once

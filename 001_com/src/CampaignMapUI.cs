@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// HUD for the campaign map: keeps the node panel following the selection and pushes a context

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using com.torvinex.wolf.config;
 using com.torvinex.wolf.liveconfig;
 using SolraRo;
 
