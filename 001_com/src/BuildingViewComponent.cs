@@ -362,7 +362,7 @@ public class BuildingViewComponent : ViewComponent
 
 	public static void DoShake(ScreenShakeScale shake)
 	{
-		if (shake != ScreenShakeScale.None)
+		if (shake != ScreenShakeScale.NoScreenShake)
 		{
 			float num = GameFeatures.Instance.Battle_BuildingDestroyShakeIntensity;
 			float num2 = GameFeatures.Instance.Battle_BuildingDestroyShakeTime;
