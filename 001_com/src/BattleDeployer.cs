@@ -197,8 +197,8 @@ public class BattleDeployer : WorldDependent
 			if (ctx != null)
 			{
 				ctx.draggingDeploy = (btn is DeployTroopButton)
-									? BattleDraggingState.Troop
-									: BattleDraggingState.Spell;
+									? BattleDraggingState.DraggingTroop
+									: BattleDraggingState.DraggingSpell;
 			}
 		}
 		else if (ctx != null)

@@ -19,7 +19,7 @@ public class CanvasEntityFactory : BattleEntityFactory
 		if (entity.Template is BuildingTemplate)
 		{
 			BuildingTemplate template = entity.TemplateAsBuilding;
-			if (template.productionResource != ResourceType.None)
+			if (template.productionResource != ResourceType.NA)
 			{
 				entity.AddComponent(new ResourceHarvestEntity());
 			}

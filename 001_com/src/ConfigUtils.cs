@@ -762,7 +762,7 @@ public static class ConfigUtils {
         }
         // Only Android matches. An entry aimed at any other specified platform is always rejected
         // here.
-        if (platform != DevicePlatform.Unspecified) {
+        if (platform != DevicePlatform.UnknownPlatform) {
             if (platform == DevicePlatform.Android) score++;
             else return 0;
         }

@@ -27,7 +27,7 @@ public class EliteModeInProgressPanel : MonoBehaviour {
     private void Populate() {
         UserProfile profile = Session.Instance.Profile;
         EliteModeStage elitemode = profile.Contests.EliteMode;
-        int honor = profile.Resources.Get(ResourceType.HONOR);
+        int honor = profile.Resources.Get(ResourceType.Honour);
         // The bar runs from the honor threshold to the required honor, not from zero.
         uint min = Config.Globals.eliteModeHonourThreshold;
         int max = elitemode.GetRequiredHonor();

@@ -20,19 +20,19 @@ public class EliteModeLeaderboardPanel : MonoBehaviour {
     }
 
     public void ShowHonorLeaderboard() {
-        SetLeaderboard(LeaderboardType.ELITE_HONOR);
+        SetLeaderboard(LeaderboardType.EliteLeaderboard);
     }
 
     public void ShowStreakLeaderboard() {
-        SetLeaderboard(LeaderboardType.ELITE_STREAK);
+        SetLeaderboard(LeaderboardType.EliteLeaderboardByStreak);
     }
 
     public void ShowAllTimeHonorLeaderboard() {
-        SetLeaderboard(LeaderboardType.ELITE_ALLTIME_HONOR);
+        SetLeaderboard(LeaderboardType.EliteLeaderboardAllTime);
     }
 
     public void ShowAllTimeStreakLeaderboard() {
-        SetLeaderboard(LeaderboardType.ELITE_ALLTIME_STREAK);
+        SetLeaderboard(LeaderboardType.EliteLeaderboardByStreakAllTime);
     }
 
     private void Update() {

@@ -205,7 +205,7 @@ public static class EntityConfigUtils
 			{
 				templateType = BuildingType.Chargeable;
 			}
-			else if (template.productionResource != ResourceType.ResourceTypeNone)
+			else if (template.productionResource != ResourceType.NA)
 			{
 				templateType = BuildingType.Production;
 			}

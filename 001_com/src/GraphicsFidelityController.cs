@@ -40,7 +40,7 @@ public class GraphicsFidelityController : MonoBehaviour
 		if (cached != reference)
 		{
 			cached = reference;
-			if (cached == ELODLevel.HIGH)
+			if (cached == ELODLevel.High)
 			{
 				Shader.EnableKeyword(keyword);
 			}

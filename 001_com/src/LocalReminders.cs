@@ -84,7 +84,7 @@ public class LocalReminders : ISessionManaged
         if (profile.profileExtraTo.disabledNotifications == null)
             return true;
 
-        if (template.preference == NotificationPref.none)
+        if (template.preference == NotificationPref.NotificationPrefUnknown)
             return true;
 
         bool disabled = Array.IndexOf(profile.profileExtraTo.disabledNotifications, template.preference) != -1;
@@ -107,7 +107,7 @@ public class LocalReminders : ISessionManaged
                 if (remaining.TotalSeconds < 1)
                     return true;
 
-                NotificationTemplate template = FindRandomForType(building.BeingBuilt ? NotificationGroup.ConstructionFinished : NotificationGroup.UpgradeFinished);
+                NotificationTemplate template = FindRandomForType(building.BeingBuilt ? NotificationGroup.LocalBuildingComplete : NotificationGroup.LocalUpgradeComplete);
                 if (template != null && isEnabled(profile, template))
                 {
                     DateTime time = now.Add(remaining);

@@ -31,7 +31,7 @@ public class WorldDisplayBridgeHandler : MonoBehaviour
 
 	void HandleHudChanged(SetHudAction hud)
 	{
-		if (hud == null || hud.type == HudType.None)
+		if (hud == null || hud.type == HudType.NoHud)
 		{
 			if (View.HudUi)
 				View.HudUi.Close();
