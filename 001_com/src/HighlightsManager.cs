@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using Logging;
+using com.torvinex.wolf.config;
 
 using raksha;
 using JsonFx.Json;
