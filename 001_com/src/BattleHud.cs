@@ -5,6 +5,7 @@ using com.torvinex.wolf;
 using com.torvinex.wolf.config;
 using System;
 using Wolf;
+using com.torvinex.wolf.liveconfig;
 
 public class BattleHud : BaseBattleHud
 {

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Button that opens boost selection, showing the owned battle-setup boost total, the equipped

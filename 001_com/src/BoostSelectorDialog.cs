@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Dialog listing owned boosts passing the filter, with event boosts moved to the front; choosing

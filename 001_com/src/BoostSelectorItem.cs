@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// One grid cell: portrait, owned count, and a marker with the bonus when the boost counts toward

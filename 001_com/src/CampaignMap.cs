@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Map of one campaign group's nodes; set CampaignToLoad before the scene loads, since Awake reads

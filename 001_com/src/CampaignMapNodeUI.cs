@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Panel for the selected node: name, difficulty text, remaining gold, cost and battle button.

@@ -5,6 +5,7 @@ using UnityEngine;
 using com.torvinex.wolf.config;
 using JsonFx.Json;
 using Wolf;
+using com.torvinex.wolf.model;
 
 /// <summary>
 /// Context panel for the crafting building; it shows the recipe in progress, the skip cost or free

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Holoville.HOTween;
 using System.Collections.Generic;
+using com.torvinex.wolf.config;
 
 public class CommandTroopButton : BattleDeployButton, Symbolic {
 	/// <summary>

@@ -7,6 +7,7 @@ using Wolf;
 using Crafting;
 using TorviNex.Common.Datastore;
 using comms;
+using com.torvinex.wolf.model;
 
 public class CraftingDialog : Crafting.BaseCraftingDialog {
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Dialog for a daily campaign in three forms: info or alert, complete, and failed.

@@ -1,6 +1,8 @@
 using Fabric;
 using UnityEngine;
 using System.Collections;
+using com.torvinex.wolf.config;
+using Bounds = UnityEngine.Bounds;
 
 public class EditModeInventoryItem : MonoBehaviour
 {

@@ -6,6 +6,7 @@ using Wolf;
 using JsonFx.Json;
 using System.Linq;
 using com.torvinex.rpc.userservice;
+using com.torvinex.wolf.commands;
 
 public class ProfileConflictProfile : MonoBehaviour
 {

@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 
 public class RepairingOverlay : WorldTrackingUI

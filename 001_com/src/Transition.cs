@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Loading screen kept alive by Locks; it fades out on the first LateUpdate with no locks left.

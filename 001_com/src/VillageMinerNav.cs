@@ -1,6 +1,7 @@
 using System.Collections;
 using Pathfinding;
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Miner villager that appears at the mine, walks to the behind of its smelter, works, and walks

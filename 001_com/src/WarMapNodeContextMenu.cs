@@ -4,6 +4,7 @@ using JetBrains.Annotations;
 using UnityEngine;
 using com.torvinex.wolf.config;
 using System.Linq;
+using com.torvinex.wolf.model;
 
 /// <summary>
 /// Menu for one war map node offering battle, replay and scout actions.

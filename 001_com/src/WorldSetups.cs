@@ -3,6 +3,7 @@ using com.torvinex.wolf.api;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using UnityEngine;
+using com.torvinex.wolf.commands;
 
 /// <summary>
 /// Win and loss rewards of a battle setup, plus extra win rewards per points event.
