@@ -94,7 +94,7 @@ public class ProfileConflictProfile : MonoBehaviour
 		pl.Execute(
 		   delegate(WolfServiceResp resp)
 		   {
-			  if (resp.status == RespStatus.OK &&
+			  if (resp.status == com.torvinex.wolf.commands.RespStatus.OK &&
 			      resp.visitPlayer != null &&
 			      resp.visitPlayer.player != null &&
 			      resp.visitPlayer.player.profile != null) 
