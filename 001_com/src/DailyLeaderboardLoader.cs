@@ -1,6 +1,7 @@
 using com.torvinex.wolf.model;
 using System;
 using System.Collections.Generic;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Daily kingdom leaderboard; DaysAgo picks today's board or the historic one.

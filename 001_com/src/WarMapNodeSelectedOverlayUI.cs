@@ -1,6 +1,7 @@
 using System;
 
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 public class WarMapNodeSelectedOverlayUI : MapNodeOverlayUI
 {
