@@ -7,7 +7,6 @@ using System.Linq;
 using com.torvinex.wolf.model;
 using com.torvinex.wolf.liveconfig;
 using LC=com.torvinex.wolf.liveconfig;
-using WLC=com.torvinex.wolf.commands.liveconfig;
 
 /// <summary>
 /// Scores for each points event, keyed by event id, with listeners notified on every change.

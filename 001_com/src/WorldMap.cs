@@ -3,7 +3,6 @@ using System.Collections;
 using UnityEngine;
 using Wolf;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.server;
 
 /// <summary>
 /// Scene view for the world map; spawns one node per feature that is shown to this player and pans
