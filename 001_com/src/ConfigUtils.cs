@@ -182,7 +182,7 @@ public static class ConfigUtils {
     /// <summary>
     /// Create a resource
     /// </summary>
-    public static Resource CreateResource(ResourceType type, int amount) {
+    public static Resource CreateResource(this ResourceType type, int amount) {
         return new Resource(Config.GameHandle.Root) { amount = amount, type = type };
     }
 
@@ -333,7 +333,7 @@ public static class ConfigUtils {
     /// <summary>
     /// Builds the perk description lines for an alliance project
     /// </summary>
-    public static string GetProjectPerkString(AllianceProjectTemplate template) {
+    public static string GetProjectPerkString(this AllianceProjectTemplate template) {
         List<string> displayedPerks = new List<string>();
 
         if (template.perks != null) {
@@ -1041,7 +1041,7 @@ public static class ConfigUtils {
         return toReturn;
     }
 
-    public static bool ElementsMatch(TitanElementType reqElement, TitanElementType compElement) {
+    public static bool ElementsMatch(this TitanElementType reqElement, TitanElementType compElement) {
         return reqElement == compElement || compElement == TitanElementType.TitanElementWildcard || reqElement == TitanElementType.TitanElementWildcard;
     }
 
