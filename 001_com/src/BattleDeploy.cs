@@ -309,7 +309,7 @@ public class DeployTroopButton : BattleDeployButton, Symbolic {
 		SetActiveSquad(squad);
 		// A squad that is already queued or spent cannot be deployed again, so the button swaps or
 		// removes itself at once.
-		if(squad.State != Squad.SquadSpendState.None)
+		if(squad.State != Squad.SquadSpendState.NotSpent)
 		{
 			TryReplaceWithCommandable(false);
 		}
@@ -410,7 +410,7 @@ public class DeployTroopButton : BattleDeployButton, Symbolic {
 		TilePosition? depPos = battleWorld.Inputs.GetDeployablePositionNear (tile.x, tile.y, ActiveTroopSquad.SampleTroop, 2);
 		// Marking the squad Queued before sending the input blocks a second deploy of it in the
 		// meantime.
-		if(ActiveTroopSquad.State == Squad.SquadSpendState.None && depPos != null){
+		if(ActiveTroopSquad.State == Squad.SquadSpendState.NotSpent && depPos != null){
 			ActiveTroopSquad.State = Squad.SquadSpendState.Queued;
 			battleWorld.InputProvider.AddTroopDeploy(depPos.Value.x, depPos.Value.y, ActiveTroopSquad);
 			return true;

@@ -225,7 +225,7 @@ public class BattleSetupBrowseTitanPanel : BaseDialog
     /// </summary>
     void SetupPortraitPanelForTitan(PortraitPanelSymbol portraitPanel, TitanTemplate titan)
     {
-        PortraitPanelSymbol.TitanLockedType lockedType = PortraitPanelSymbol.TitanLockedType.NotLocked;
+        PortraitPanelSymbol.TitanLockedType lockedType = PortraitPanelSymbol.TitanLockedType.AsUnlocked;
         if (Settings.GetTitanLevel(titan.id) <= 0)
         {
             lockedType = PortraitPanelSymbol.TitanLockedType.AsGuest;
@@ -243,7 +243,7 @@ public class BattleSetupBrowseTitanPanel : BaseDialog
             {
                 if (Settings.UsedTitans != null && Settings.UsedTitans.ContainsKey(titan.id))
                 {
-                    lockedType = Settings.UsedTitans[titan.id].Won?PortraitPanelSymbol.TitanLockedType.AsUsedAndWon : PortraitPanelSymbol.TitanLockedType.AsUsedAndLost;
+                    lockedType = Settings.UsedTitans[titan.id].Won?PortraitPanelSymbol.TitanLockedType.AlreadyUsedWin : PortraitPanelSymbol.TitanLockedType.AlreadyUsedLost;
                 }
             }
         }

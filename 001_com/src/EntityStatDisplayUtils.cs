@@ -491,7 +491,7 @@ public static class EntityStatDisplayUtils
                         };
                     }
                 }
-                else if (settings.SubstatDisplay == EntityStatSettings.SubStateDisplayType.Inline)
+                else if (settings.SubstatDisplay == EntityStatSettings.SubStateDisplayType.Unroll)
                 {
                     result.Add(dmgStat);
                     result.Add(speedStat);
