@@ -31,7 +31,7 @@ public class BattleSetupTitan : MonoBehaviour
         else
         {
             // A missing portrait is logged, and the name and spells are still filled in.
-            Logger.Error(meltafen.Flags.LoggerRequideredFlag.WORLD_MANIPULATION, "Titan portrait missing " + titan.id);
+            Logger.Error("Titan portrait missing " + titan.id);
         }
 
         nameLabel.text = Lang.Tran(titan.name);

@@ -206,7 +206,7 @@ public class CanvasCtxTitanJunction : CanvasContextBase
 	/// </summary>
 	RoosterType GetRoosterType()
 	{
-		return ( selectedDefence.TitanJunction != null && selectedDefence.TitanJunction.Type == BuildingType.TitanDefence ) ? RoosterType.TitanDefence : RoosterType.TitanRoost;
+		return ( selectedDefence.TitanJunction != null && selectedDefence.TitanJunction.Type == BuildingType.TitanDefence ) ? RoosterType.TitanDefendersCount : RoosterType.TitanTroopsCount;
 	}
 
 	void TitanInfoButtonClicked( ButtonSymbol button )
