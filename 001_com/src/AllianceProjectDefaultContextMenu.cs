@@ -6,7 +6,6 @@ using Fabric;
 using UnityEngine;
 
 
-using MathUtils = com.torvinex.common.MathUtils;
 
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;

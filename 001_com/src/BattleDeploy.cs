@@ -322,7 +322,7 @@ public class DeployTroopButton : BattleDeployButton, Symbolic {
 		TroopQueue = new Queue<TroopInfo>();
 		for(int i = 0; i < ExtraTroopDisplays.Count; i++)
 		{
-			ExtraTroopDisplays[i].Reset(show: false, visibility: 0);
+			ExtraTroopDisplays[i].Reset(active: false, start: 0);
 		}
 		GameObjectUtils.SetActiveIfExists(TooltipHolder, false);
 

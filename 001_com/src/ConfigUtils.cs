@@ -1461,7 +1461,7 @@ public static class ConfigUtils {
         }
     }
 
-    public static string GetBaseRewardString(BaseReward template, int quantity, bool hideQuantity) {
+    public static string GetBaseRewardString(this BaseReward template, int quantity, bool hideQuantity) {
         string name = string.Empty;
         bool postfixQuantity = !hideQuantity;
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Wolf;
 using Crafting;
-using TorviNex.Common.Datastore;
 using comms;
 using com.torvinex.wolf.model;
 

@@ -87,7 +87,7 @@ public class EditModeInventoryItem : MonoBehaviour
 	public void OnClick()
 	{
 		Vector3 position = WorldView.Current.GetGroundPointFromScreenCenter();
-		TileWorld.Primary.Editor.PlaceInventoryBulidingOnCanvas(buildingTemplate, position, true);
+		TileWorld.Primary.Editor.PlaceInventoryBulidingOnCanvas(buildingTemplate, position, true, false);
 	}
 	
 	/// <summary>

@@ -39,7 +39,7 @@ public class EliteModeLeaderboardPanel : MonoBehaviour {
         // The loading message stays up until a board is chosen and has both a list and a first
         // load.
         GameObjectUtils.SetActiveIfExists(loadingMsg, 
-            currentLeaderboard == null || currentLeaderboard.loader.list == null || !currentLeaderboard.loader.HasFirstLoad());
+            currentLeaderboard == null || !currentLeaderboard.loader.HasFirstLoad());
     }
 
     private void SetLeaderboard(LeaderboardType type) {
