@@ -2,7 +2,6 @@ using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using System;
 using System.Collections.Generic;
-using com.torvinex.wolf.config;
 
 /// <summary>
 /// Daily kingdom leaderboard; DaysAgo picks today's board or the historic one.
