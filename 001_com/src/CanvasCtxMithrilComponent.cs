@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using TorviNex.DataModel;
 
 /// <summary>
 /// Shared by both panels. It swaps the panel's normal Content for a lazily created rune upgrade

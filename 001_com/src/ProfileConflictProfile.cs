@@ -6,6 +6,7 @@ using Wolf;
 using JsonFx.Json;
 using System.Linq;
 using com.torvinex.rpc.userservice;
+using com.torvinex.wolf.commands;
 
 public class ProfileConflictProfile : MonoBehaviour
 {
@@ -93,7 +94,7 @@ public class ProfileConflictProfile : MonoBehaviour
 		pl.Execute(
 		   delegate(WolfServiceResp resp)
 		   {
-			  if (resp.status == RespStatus.OK &&
+			  if (resp.status == com.torvinex.wolf.commands.RespStatus.OK &&
 			      resp.visitPlayer != null &&
 			      resp.visitPlayer.player != null &&
 			      resp.visitPlayer.player.profile != null) 
