@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using Abilities = com.torvinex.wolf.config.Abilities;
 using AbilityTag = com.torvinex.wolf.config.AbilityTag;
 using AbilityTemplate = com.torvinex.wolf.config.AbilityTemplate;
 using AlliancePortalTemplate = com.torvinex.wolf.config.AlliancePortalTemplate;
@@ -16,7 +15,6 @@ using ProjectileTemplate = com.torvinex.wolf.config.ProjectileTemplate;
 using ResourceType = com.torvinex.wolf.config.ResourceType;
 using StatRangeName = com.torvinex.wolf.config.StatRangeName;
 using TroopTemplate = com.torvinex.wolf.config.TroopTemplate;
-using VoiceLineTemplate = com.torvinex.wolf.config.VoiceLineTemplate;
 
 public static class EntityStatDisplayUtils
 {
@@ -492,7 +490,7 @@ public static class EntityStatDisplayUtils
                         };
                     }
                 }
-                else if (settings.SubstatDisplay == EntityStatSettings.SubStateDisplayType.Inline)
+                else if (settings.SubstatDisplay == EntityStatSettings.SubStateDisplayType.Unroll)
                 {
                     result.Add(dmgStat);
                     result.Add(speedStat);

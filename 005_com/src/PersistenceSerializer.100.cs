@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -74,16 +75,16 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// Wire numbers are fixed here rather than taken from the enum's underlying values, so
 		// reordering the enum members does not change the stored data. A value outside these ten
 		// throws instead of writing something unreadable.
-		if (value == TitanElementType.AIR) { ProtoWriter.WriteInt32((int)(0), dest); }
-		else if (value == TitanElementType.EARTH) { ProtoWriter.WriteInt32((int)(1), dest); }
-		else if (value == TitanElementType.FIRE) { ProtoWriter.WriteInt32((int)(2), dest); }
-		else if (value == TitanElementType.METAL) { ProtoWriter.WriteInt32((int)(3), dest); }
-		else if (value == TitanElementType.PLASMA) { ProtoWriter.WriteInt32((int)(4), dest); }
-		else if (value == TitanElementType.SOUND) { ProtoWriter.WriteInt32((int)(5), dest); }
-		else if (value == TitanElementType.STONE) { ProtoWriter.WriteInt32((int)(6), dest); }
-		else if (value == TitanElementType.VIRUS) { ProtoWriter.WriteInt32((int)(7), dest); }
-		else if (value == TitanElementType.ULTRA) { ProtoWriter.WriteInt32((int)(8), dest); }
-		else if (value == TitanElementType.ANY) { ProtoWriter.WriteInt32((int)(9), dest); }
+		if (value == TitanElementType.TitanElementFire) { ProtoWriter.WriteInt32((int)(0), dest); }
+		else if (value == TitanElementType.TitanElementIce) { ProtoWriter.WriteInt32((int)(1), dest); }
+		else if (value == TitanElementType.TitanElementLightning) { ProtoWriter.WriteInt32((int)(2), dest); }
+		else if (value == TitanElementType.TitanElementNature) { ProtoWriter.WriteInt32((int)(3), dest); }
+		else if (value == TitanElementType.TitanElementDeath) { ProtoWriter.WriteInt32((int)(4), dest); }
+		else if (value == TitanElementType.TitanElementWildcard) { ProtoWriter.WriteInt32((int)(5), dest); }
+		else if (value == TitanElementType.TitanElementPrism) { ProtoWriter.WriteInt32((int)(6), dest); }
+		else if (value == TitanElementType.TitanElementChaos) { ProtoWriter.WriteInt32((int)(7), dest); }
+		else if (value == TitanElementType.GriffinCoreFire) { ProtoWriter.WriteInt32((int)(8), dest); }
+		else if (value == TitanElementType.GriffinCoreIce) { ProtoWriter.WriteInt32((int)(9), dest); }
 		else { ProtoWriter.ThrowEnumException(dest, value); }
 	}
 
@@ -93,16 +94,16 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// This default is only a placeholder. Every unlisted number throws below, so an unknown
 		// element never silently becomes AIR.
 		TitanElementType result = default(TitanElementType);
-		if (enumVal == (int)(0)) { result = TitanElementType.AIR; }
-		else if (enumVal == (int)(1)) { result = TitanElementType.EARTH; }
-		else if (enumVal == (int)(2)) { result = TitanElementType.FIRE; }
-		else if (enumVal == (int)(3)) { result = TitanElementType.METAL; }
-		else if (enumVal == (int)(4)) { result = TitanElementType.PLASMA; }
-		else if (enumVal == (int)(5)) { result = TitanElementType.SOUND; }
-		else if (enumVal == (int)(6)) { result = TitanElementType.STONE; }
-		else if (enumVal == (int)(7)) { result = TitanElementType.VIRUS; }
-		else if (enumVal == (int)(8)) { result = TitanElementType.ULTRA; }
-		else if (enumVal == (int)(9)) { result = TitanElementType.ANY; }
+		if (enumVal == (int)(0)) { result = TitanElementType.TitanElementFire; }
+		else if (enumVal == (int)(1)) { result = TitanElementType.TitanElementIce; }
+		else if (enumVal == (int)(2)) { result = TitanElementType.TitanElementLightning; }
+		else if (enumVal == (int)(3)) { result = TitanElementType.TitanElementNature; }
+		else if (enumVal == (int)(4)) { result = TitanElementType.TitanElementDeath; }
+		else if (enumVal == (int)(5)) { result = TitanElementType.TitanElementWildcard; }
+		else if (enumVal == (int)(6)) { result = TitanElementType.TitanElementPrism; }
+		else if (enumVal == (int)(7)) { result = TitanElementType.TitanElementChaos; }
+		else if (enumVal == (int)(8)) { result = TitanElementType.GriffinCoreFire; }
+		else if (enumVal == (int)(9)) { result = TitanElementType.GriffinCoreIce; }
 		else { source.ThrowEnumException(typeof(TitanElementType), enumVal); }
 		return result;
 	}
@@ -164,7 +165,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		if (instance.stars != null)
 		{
 			List<TitanStarTemplateTO> list;
-			for (int i = 0; i < (list = instance.stars).Count; ++i)
+			for (int i = 0; i < (list = instance.stars?.ToList()).Count; ++i)
 			{
 				// Each star is written as its own length-prefixed field 2, not as one packed
 				// block. StartSubItem and EndSubItem supply the length prefix around the nested
@@ -179,7 +180,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		if (instance.extensions != null)
 		{
 			List<StringKeyStringValuePair> list2;
-			for (int i = 0; i < (list2 = instance.extensions).Count; ++i)
+			for (int i = 0; i < (list2 = instance.extensions?.ToList()).Count; ++i)
 			{
 				// Field 100 carries key-value extension pairs. It is written after fields 1 and 2
 				// but before any preserved unknown fields.
@@ -211,7 +212,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			{
 				if (instance == null) { instance = new TitanMasteryPathTO(); ProtoReader.NoteObject(instance, source); }
 				
-				List<StringKeyStringValuePair> list5 = instance.extensions;
+				List<StringKeyStringValuePair> list5 = instance.extensions?.ToList();
 				if (list5 == null) { list5 = new List<StringKeyStringValuePair>(); }
 				// The loop keeps reading while the next header repeats this field number, which
 				// consumes a run of adjacent items in one go. A later, non-adjacent run comes back
@@ -226,13 +227,14 @@ public sealed partial class PersistenceSerializer : TypeModel
 					list5.Add(item);
 				}
 				while (source.TryReadFieldHeader(i));
+				if (list5 != null) instance.extensions = list5.ToArray();
 				break;
 			}
 			case 2:
 			{
 				if (instance == null) { instance = new TitanMasteryPathTO(); ProtoReader.NoteObject(instance, source); }
 				
-				List<TitanStarTemplateTO> list6 = instance.stars;
+				List<TitanStarTemplateTO> list6 = instance.stars?.ToList();
 				if (list6 == null) { list6 = new List<TitanStarTemplateTO>(); }
 				int i = source.FieldNumber;
 				do
@@ -243,6 +245,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					list6.Add(item2);
 				}
 				while (source.TryReadFieldHeader(i));
+				if (list6 != null) instance.stars = list6.ToArray();
 				break;
 			}
 			case 1:
@@ -394,7 +397,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		if (instance.rewards != null)
 		{
 			List<BaseRewardTO> list;
-			for (int i = 0; i < (list = instance.rewards).Count; ++i)
+			for (int i = 0; i < (list = instance.rewards?.ToList()).Count; ++i)
 			{
 				ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
 				SubItemToken value;
@@ -424,7 +427,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			{
 				if (instance == null) { instance = new TitanStarTemplateTO(); ProtoReader.NoteObject(instance, source); }
 				
-				List<BaseRewardTO> list5 = instance.rewards;
+				List<BaseRewardTO> list5 = instance.rewards?.ToList();
 				if (list5 == null) { list5 = new List<BaseRewardTO>(); }
 				int i = source.FieldNumber;
 				do
@@ -435,6 +438,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					list5.Add(item);
 				}
 				while (source.TryReadFieldHeader(i));
+				if (list5 != null) instance.rewards = list5.ToArray();
 				break;
 			}
 			case 4:

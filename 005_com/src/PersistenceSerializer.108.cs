@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf.Meta;
 
@@ -218,7 +219,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             // Started counts as the default and is never written, so a reader gets Started back
             // only when a newly constructed object already holds it. A value outside the three
             // members throws in the switch below instead of sending an unknown number.
-            if(val != global::com.torvinex.wolf.config.WorldGameEventType.Started)
+            if(val != global::com.torvinex.wolf.config.WorldGameEventType.Init)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 switch(val)
@@ -226,14 +227,14 @@ public sealed partial class PersistenceSerializer : TypeModel
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val);
                         break;
-                    case global::com.torvinex.wolf.config.WorldGameEventType.Started:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Started, dest);
+                    case global::com.torvinex.wolf.config.WorldGameEventType.Init:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Init, dest);
                         break;
-                    case global::com.torvinex.wolf.config.WorldGameEventType.Level_Started:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Level_Started, dest);
+                    case global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress, dest);
                         break;
-                    case global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed, dest);
+                    case global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished, dest);
                         break;
                 }
             }
@@ -266,13 +267,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                                 source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.WorldGameEventType), enumValue);
                                 break;
                             case 0:
-                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.Started;
+                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.Init;
                                 break;
                             case 1:
-                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.Level_Started;
+                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress;
                                 break;
                             case 2:
-                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed;
+                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished;
                                 break;
                         }
                     }
@@ -305,7 +306,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             global::com.torvinex.wolf.config.WorldGameEventType val = instance.type;
             // As in WorldGameEventActionTO, Started is left out. It comes back only through the
             // initial value of a new WorldGameEventTO.
-            if(val != global::com.torvinex.wolf.config.WorldGameEventType.Started)
+            if(val != global::com.torvinex.wolf.config.WorldGameEventType.Init)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 switch(val)
@@ -313,14 +314,14 @@ public sealed partial class PersistenceSerializer : TypeModel
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val);
                         break;
-                    case global::com.torvinex.wolf.config.WorldGameEventType.Started:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Started, dest);
+                    case global::com.torvinex.wolf.config.WorldGameEventType.Init:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Init, dest);
                         break;
-                    case global::com.torvinex.wolf.config.WorldGameEventType.Level_Started:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Level_Started, dest);
+                    case global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress, dest);
                         break;
-                    case global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed, dest);
+                    case global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished, dest);
                         break;
                 }
             }
@@ -351,13 +352,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                                 source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.WorldGameEventType), enumValue);
                                 break;
                             case 0:
-                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.Started;
+                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.Init;
                                 break;
                             case 1:
-                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.Level_Started;
+                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress;
                                 break;
                             case 2:
-                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed;
+                                _instance.type = global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished;
                                 break;
                         }
                     }
@@ -390,14 +391,14 @@ public sealed partial class PersistenceSerializer : TypeModel
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, instance);
                 break;
-            case global::com.torvinex.wolf.config.WorldGameEventType.Started:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Started, dest);
+            case global::com.torvinex.wolf.config.WorldGameEventType.Init:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Init, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldGameEventType.Level_Started:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Level_Started, dest);
+            case global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed, dest);
+            case global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished, dest);
                 break;
         }
     }
@@ -415,11 +416,11 @@ public sealed partial class PersistenceSerializer : TypeModel
                 // ThrowEnumException ends this path; the return only gives the compiler a value.
                 return default(global::com.torvinex.wolf.config.WorldGameEventType);
             case 0:
-                return global::com.torvinex.wolf.config.WorldGameEventType.Started;
+                return global::com.torvinex.wolf.config.WorldGameEventType.Init;
             case 1:
-                return global::com.torvinex.wolf.config.WorldGameEventType.Level_Started;
+                return global::com.torvinex.wolf.config.WorldGameEventType.BattleInProgress;
             case 2:
-                return global::com.torvinex.wolf.config.WorldGameEventType.Level_Completed;
+                return global::com.torvinex.wolf.config.WorldGameEventType.BattleFinished;
         }
     }
     private static void Write(global::com.torvinex.wolf.config.WorldManaChangeEventTO instance, global::ProtoBuf.ProtoWriter dest)
@@ -585,7 +586,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             }
         }
         {
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.WorldEventTO> list = instance.events;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.WorldEventTO> list = instance.events?.ToList();
             if(list != null)
             {
                 // Every item gets its own field-5 header, so entries are not packed. A null or
@@ -609,7 +610,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             }
         }
         {
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> list = instance.actions;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> list = instance.actions?.ToList();
             if(list != null)
             {
                 // Every action gets its own field-7 header, in list order, which is the order they
@@ -657,7 +658,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                             instance = obj;
                         }
-                        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.WorldEventTO> fieldValue = instance.events ?? new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.WorldEventTO>();
+                        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.WorldEventTO> fieldValue = instance.events?.ToList() ?? new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.WorldEventTO>();
                         // Consecutive entries for the same field are read in one pass.
                         // TryReadFieldHeader consumes the next header only when it carries this
                         // field number; otherwise it leaves the header for the outer loop.
@@ -671,7 +672,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             global::com.torvinex.wolf.config.WorldEventTO tmp = PersistenceSerializer.Read((global::com.torvinex.wolf.config.WorldEventTO)null, source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             fieldValue.Add(tmp);
-                        } while(source.TryReadFieldHeader(field));
+                        } while(source.TryReadFieldHeader(field)); if (fieldValue != null) instance.events = fieldValue.ToArray();
                     }
                     break;
                 case 6:
@@ -699,7 +700,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                             instance = obj;
                         }
-                        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> fieldValue = instance.actions ?? new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO>();
+                        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> fieldValue = instance.actions?.ToList() ?? new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO>();
                         // Consecutive action entries under field 7 are read together. Any other
                         // field number is left for the outer loop.
                         int field = source.FieldNumber;
@@ -711,7 +712,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             global::com.torvinex.wolf.config.BaseActionTO tmp = PersistenceSerializer.Read((global::com.torvinex.wolf.config.BaseActionTO)null, source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             fieldValue.Add(tmp);
-                        } while(source.TryReadFieldHeader(field));
+                        } while(source.TryReadFieldHeader(field)); if (fieldValue != null) instance.actions = fieldValue.ToArray();
                     }
                     break;
                 default:
@@ -744,20 +745,20 @@ public sealed partial class PersistenceSerializer : TypeModel
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, instance);
                 break;
-            case global::com.torvinex.wolf.config.WorldType.Story:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.Story, dest);
+            case global::com.torvinex.wolf.config.WorldType.UnknownWorldType:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.UnknownWorldType, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldType.Theory:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.Theory, dest);
+            case global::com.torvinex.wolf.config.WorldType.CanvasWorldType:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.CanvasWorldType, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldType.Sandbox:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.Sandbox, dest);
+            case global::com.torvinex.wolf.config.WorldType.BattleWorldType:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.BattleWorldType, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldType.Replay:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.Replay, dest);
+            case global::com.torvinex.wolf.config.WorldType.ReplayWorldType:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.ReplayWorldType, dest);
                 break;
-            case global::com.torvinex.wolf.config.WorldType.ReplayLesson:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.ReplayLesson, dest);
+            case global::com.torvinex.wolf.config.WorldType.VisitWorldType:
+                global::ProtoBuf.ProtoWriter.WriteInt32((int)global::com.torvinex.wolf.config.WorldType.VisitWorldType, dest);
                 break;
         }
     }
@@ -776,15 +777,15 @@ public sealed partial class PersistenceSerializer : TypeModel
                 // ThrowEnumException ends this path; the return only gives the compiler a value.
                 return default(global::com.torvinex.wolf.config.WorldType);
             case 0:
-                return global::com.torvinex.wolf.config.WorldType.Story;
+                return global::com.torvinex.wolf.config.WorldType.UnknownWorldType;
             case 1:
-                return global::com.torvinex.wolf.config.WorldType.Theory;
+                return global::com.torvinex.wolf.config.WorldType.CanvasWorldType;
             case 2:
-                return global::com.torvinex.wolf.config.WorldType.Sandbox;
+                return global::com.torvinex.wolf.config.WorldType.BattleWorldType;
             case 4:
-                return global::com.torvinex.wolf.config.WorldType.Replay;
+                return global::com.torvinex.wolf.config.WorldType.ReplayWorldType;
             case 5:
-                return global::com.torvinex.wolf.config.WorldType.ReplayLesson;
+                return global::com.torvinex.wolf.config.WorldType.VisitWorldType;
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
 {
 	/// <summary>
@@ -74,7 +75,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 																									// extension store; the matching writer appends them
 																									// again, so data from a newer schema survives a
 																									// load-save round trip.
-																									reader.AppendExtensionData(obj);
+																									reader.SkipField();
 																								}
 																								else
 																								{
@@ -97,12 +98,12 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 																										}
 																										else
 																										{
-																											enumValue = global::com.torvinex.wolf.model.LogLevel.DEBUG;
+																											enumValue = global::com.torvinex.wolf.model.LogLevel.Log_Debug;
 																										}
 																									}
 																									else
 																									{
-																										enumValue = global::com.torvinex.wolf.model.LogLevel.INFO;
+																										enumValue = global::com.torvinex.wolf.model.LogLevel.Log_None;
 																									}
 																									obj2.logLevel = enumValue;
 																								}
@@ -438,7 +439,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(secondsToAchieveScore, writer);
 		// Extension data captured on read is appended last, after the known fields.
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -465,7 +465,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 								global::ProtoBuf.ProtoReader.NoteObject(_new, reader);
 								obj = _new;
 							}
-							reader.AppendExtensionData(obj);
+							reader.SkipField();
 						}
 						else
 						{
@@ -541,7 +541,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.model.PTProgressTO), obj.GetType());
 		}
 		// The list is read once into a local so the loop runs over one consistent instance.
-		global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PTProgressItemTO> ptProgressItems = obj.ptProgressItems;
+		global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PTProgressItemTO> ptProgressItems = obj.ptProgressItems?.ToList();
 		if (ptProgressItems != null)
 		{
 			using (global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PTProgressItemTO>.Enumerator enumerator = ptProgressItems.GetEnumerator())
@@ -556,7 +556,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				}
 			}
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -577,7 +576,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					global::ProtoBuf.ProtoReader.NoteObject(_new, reader);
 					obj = _new;
 				}
-				reader.AppendExtensionData(obj);
+				reader.SkipField();
 			}
 			else
 			{
@@ -587,7 +586,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					global::ProtoBuf.ProtoReader.NoteObject(_new2, reader);
 					obj = _new2;
 				}
-				list = obj.ptProgressItems;
+				list = obj.ptProgressItems?.ToList();
 				if (list == null)
 				{
 					list = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PTProgressItemTO>();
@@ -610,6 +609,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					obj2.Add(ptprogressItemTO);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
+				if (list != null) obj.ptProgressItems = list.ToArray();
 			}
 		}
 		// An empty message, with no field headers at all, still yields a new instance rather than
@@ -675,19 +675,19 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		// DAMAGE 3 and SPEED 4; the numbers are fixed by the format and do not depend on the
 		// enum's own values.
 		global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType type = obj.type;
-		if (type != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.RANDOM)
+		if (type != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unknown)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 			global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType type2 = type;
-			if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.RANDOM)
+			if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unknown)
 			{
-				if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.WORKSHOP)
+				if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Mine)
 				{
-					if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.HEALTH)
+					if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Storage)
 					{
-						if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.DAMAGE)
+						if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unused1)
 						{
-							if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.SPEED)
+							if (type2 != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unused2)
 							{
 								// An enum value outside the five named ones cannot be encoded and
 								// makes the writer throw, so no bad number is stored.
@@ -719,7 +719,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			}
 		}
 		// Unknown fields from the last read are written back after the known ones.
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -749,7 +748,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 								global::ProtoBuf.ProtoReader.NoteObject(_new, reader);
 								obj = _new;
 							}
-							reader.AppendExtensionData(obj);
+							reader.SkipField();
 						}
 						else
 						{
@@ -777,27 +776,27 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 											}
 											else
 											{
-												enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.SPEED;
+												enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unused2;
 											}
 										}
 										else
 										{
-											enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.DAMAGE;
+											enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unused1;
 										}
 									}
 									else
 									{
-										enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.HEALTH;
+										enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Storage;
 									}
 								}
 								else
 								{
-									enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.WORKSHOP;
+									enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Mine;
 								}
 							}
 							else
 							{
-								enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.RANDOM;
+								enumValue = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unknown;
 							}
 							obj2.type = enumValue;
 						}
@@ -886,15 +885,15 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 	private static void Write(global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType obj, global::ProtoBuf.ProtoWriter writer)
 	{
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-		if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.RANDOM)
+		if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unknown)
 		{
-			if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.WORKSHOP)
+			if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Mine)
 			{
-				if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.HEALTH)
+				if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Storage)
 				{
-					if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.DAMAGE)
+					if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unused1)
 					{
-						if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.SPEED)
+						if (obj != global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unused2)
 						{
 							global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
 						}
@@ -948,27 +947,27 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						}
 						else
 						{
-							result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.SPEED;
+							result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unused2;
 						}
 					}
 					else
 					{
-						result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.DAMAGE;
+						result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unused1;
 					}
 				}
 				else
 				{
-					result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.HEALTH;
+					result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Storage;
 				}
 			}
 			else
 			{
-				result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.WORKSHOP;
+				result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Mine;
 			}
 		}
 		else
 		{
-			result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.RANDOM;
+			result = global::com.torvinex.wolf.model.RaidableBuildingTO.RaidableBuildingType.Unknown;
 		}
 		return result;
 	}
@@ -983,7 +982,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		{
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.model.RaidableTO), obj.GetType());
 		}
-		global::System.Collections.Generic.List<global::com.torvinex.wolf.model.RaidableBuildingTO> buildings = obj.buildings;
+		global::System.Collections.Generic.List<global::com.torvinex.wolf.model.RaidableBuildingTO> buildings = obj.buildings?.ToList();
 		if (buildings != null)
 		{
 			using (global::System.Collections.Generic.List<global::com.torvinex.wolf.model.RaidableBuildingTO>.Enumerator enumerator = buildings.GetEnumerator())
@@ -998,7 +997,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				}
 			}
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -1019,7 +1017,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					global::ProtoBuf.ProtoReader.NoteObject(_new, reader);
 					obj = _new;
 				}
-				reader.AppendExtensionData(obj);
+				reader.SkipField();
 			}
 			else
 			{
@@ -1029,7 +1027,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					global::ProtoBuf.ProtoReader.NoteObject(_new2, reader);
 					obj = _new2;
 				}
-				list = obj.buildings;
+				list = obj.buildings?.ToList();
 				if (list == null)
 				{
 					list = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.RaidableBuildingTO>();
@@ -1046,6 +1044,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					obj2.Add(raidableBuildingTO);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
+				if (list != null) obj.buildings = list.ToArray();
 			}
 		}
 		if (obj == null)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -33,7 +34,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 		}
 		// Unknown fields captured on read are appended after the known ones. This lets data from
 		// newer layouts survive a read-then-write round trip.
-		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
     /// <summary>
@@ -55,7 +55,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new RoosterCollectionTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    List<RoosterDataTO> list2 = obj.roosters;
+                    List<RoosterDataTO> list2 = obj.roosters?.ToList();
 					if(list2 == null)
 					{
 						list2 = new List<RoosterDataTO>();
@@ -70,11 +70,12 @@ public sealed partial class PersistenceSerializer : TypeModel
                         SubItemToken token = ProtoReader.StartSubItem(reader);
                         // Null is passed so every element is a fresh instance and is never merged
                         // into an existing one.
-                        RoosterDataTO local5 = PersistenceSerializer.Read(null, reader);
+                        RoosterDataTO local5 = PersistenceSerializer.Read((RoosterDataTO)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         local4.Add(local5);
                     }
                     while (reader.TryReadFieldHeader(listfield2));
+                    if (list2 != null) obj.roosters = list2.ToArray();
                     break;
                 // Unrecognised field numbers are stored on the object rather than skipped, so the
                 // matching Write can emit them again.
@@ -84,7 +85,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new RoosterCollectionTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         // Reached when the message had no fields at all.
@@ -119,7 +120,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 		}
-		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
     /// <summary>
@@ -160,7 +160,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new RoosterDataTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         if (obj == null)
@@ -189,7 +189,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.EndSubItem(token3, dest);
             }
         }
-        ProtoWriter.AppendExtensionData(obj, dest);
     }
 
     /// <summary>
@@ -207,7 +206,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new StatCollectionTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    List<StatTO> list2 = obj.stats;
+                    List<StatTO> list2 = obj.stats?.ToList();
 					if(list2 == null)
 					{
 						list2 = new List<StatTO>();
@@ -217,11 +216,12 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         List<StatTO> local4 = list2;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        StatTO local5 = PersistenceSerializer.Read(null, reader);
+                        StatTO local5 = PersistenceSerializer.Read((StatTO)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         local4.Add(local5);
                     }
                     while (reader.TryReadFieldHeader(listfield2));
+                    if (list2 != null) obj.stats = list2.ToArray();
                     break;
                 default:
                     if (obj == null)
@@ -229,7 +229,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new StatCollectionTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         if (obj == null)
@@ -258,7 +258,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.EndSubItem(token3, dest);
             }
         }
-        ProtoWriter.AppendExtensionData(obj, dest);
     }
 
     /// <summary>
@@ -277,7 +276,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new StatsByTimeCollectionTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    List<StatsByTimeTO> list2 = obj.stats;
+                    List<StatsByTimeTO> list2 = obj.stats?.ToList();
 					if(list2 == null)
 					{
 						list2 = new List<StatsByTimeTO>();
@@ -287,11 +286,12 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         List<StatsByTimeTO> local4 = list2;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        StatsByTimeTO local5 = PersistenceSerializer.Read(null, reader);
+                        StatsByTimeTO local5 = PersistenceSerializer.Read((StatsByTimeTO)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         local4.Add(local5);
                     }
                     while (reader.TryReadFieldHeader(listfield2));
+                    if (list2 != null) obj.stats = list2.ToArray();
                     break;
                 default:
                     if (obj == null)
@@ -299,7 +299,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new StatsByTimeCollectionTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         if (obj == null)
@@ -336,7 +336,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.EndSubItem(token3, dest);
             }
 		}
-        ProtoWriter.AppendExtensionData(obj, dest);
     }
 
     /// <summary>
@@ -364,7 +363,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new StatsByTimeTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    List<StatTO> list2 = obj.stat;
+                    List<StatTO> list2 = obj.stat?.ToList();
 					if(list2 == null)
 					{
 						list2 = new List<StatTO>();
@@ -374,11 +373,12 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         List<StatTO> local4 = list2;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        StatTO local5 = PersistenceSerializer.Read(null, reader);
+                        StatTO local5 = PersistenceSerializer.Read((StatTO)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         local4.Add(local5);
                     }
                     while (reader.TryReadFieldHeader(listfield2));
+                    if (list2 != null) obj.stat = list2.ToArray();
                     break;
                 default:
                     if (obj == null)
@@ -386,7 +386,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new StatsByTimeTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         if (obj == null)
@@ -417,7 +417,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 		}
-		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
     /// <summary>
@@ -457,7 +456,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new StatTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         if (obj == null)
@@ -491,7 +490,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
             ProtoWriter.WriteSingle(val, dest);
         }
-        ProtoWriter.AppendExtensionData(obj, dest);
     }
 
     /// <summary>
@@ -530,7 +528,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new SurvivingBuildingTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         if (obj == null)
@@ -559,7 +557,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.EndSubItem(token3, dest);
             }
 		}
-        ProtoWriter.AppendExtensionData(obj, dest);
     }
 
     /// <summary>
@@ -577,7 +574,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new TimelineStatusesTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    List<TimelineStatusTO> list2 = obj.statuses;
+                    List<TimelineStatusTO> list2 = obj.statuses?.ToList();
 					if(list2 == null)
 					{
 						list2 = new List<TimelineStatusTO>();
@@ -587,11 +584,12 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         List<TimelineStatusTO> local4 = list2;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        TimelineStatusTO local5 = PersistenceSerializer.Read(null, reader);
+                        TimelineStatusTO local5 = PersistenceSerializer.Read((TimelineStatusTO)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         local4.Add(local5);
                     }
                     while (reader.TryReadFieldHeader(listfield2));
+                    if (list2 != null) obj.statuses = list2.ToArray();
                     break;
                 default:
                     if (obj == null)
@@ -599,7 +597,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new TimelineStatusesTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         if (obj == null)
@@ -635,16 +633,16 @@ public sealed partial class PersistenceSerializer : TypeModel
 			case TimelineStatusTO.Status.Inactive:
 				ProtoWriter.WriteInt32(0, dest);
 				break;
-			case TimelineStatusTO.Status.Step:
+			case TimelineStatusTO.Status.Countdown:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case TimelineStatusTO.Status.Waiting:
+			case TimelineStatusTO.Status.InProgress:
 				ProtoWriter.WriteInt32(2, dest);
 				break;
-			case TimelineStatusTO.Status.Succeeded:
+			case TimelineStatusTO.Status.Cooldown:
 				ProtoWriter.WriteInt32(3, dest);
 				break;
-			case TimelineStatusTO.Status.Failed:
+			case TimelineStatusTO.Status.Finished:
 				ProtoWriter.WriteInt32(4, dest);
 				break;
 			// Any value outside the five named members throws instead of writing an undefined
@@ -671,7 +669,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(val, dest);
 		}
-		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
     /// <summary>
@@ -710,10 +707,10 @@ public sealed partial class PersistenceSerializer : TypeModel
                     switch(val)
                     {
                     case 0: local2.status = TimelineStatusTO.Status.Inactive; break;
-                    case 1: local2.status = TimelineStatusTO.Status.Step; break;
-                    case 2: local2.status = TimelineStatusTO.Status.Waiting; break;
-                    case 3: local2.status = TimelineStatusTO.Status.Succeeded; break;
-                    case 4: local2.status = TimelineStatusTO.Status.Failed; break;
+                    case 1: local2.status = TimelineStatusTO.Status.Countdown; break;
+                    case 2: local2.status = TimelineStatusTO.Status.InProgress; break;
+                    case 3: local2.status = TimelineStatusTO.Status.Cooldown; break;
+                    case 4: local2.status = TimelineStatusTO.Status.Finished; break;
                     // This throws for any wire value outside 0–4.
                     default: reader.ThrowEnumException(typeof(TimelineStatusTO.Status), val); break;
                     }
@@ -745,7 +742,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = new TimelineStatusTO();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     break;
             }
         if (obj == null)
@@ -767,16 +764,16 @@ public sealed partial class PersistenceSerializer : TypeModel
             case TimelineStatusTO.Status.Inactive:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-            case TimelineStatusTO.Status.Step:
+            case TimelineStatusTO.Status.Countdown:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case TimelineStatusTO.Status.Waiting:
+            case TimelineStatusTO.Status.InProgress:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case TimelineStatusTO.Status.Succeeded:
+            case TimelineStatusTO.Status.Cooldown:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
-            case TimelineStatusTO.Status.Failed:
+            case TimelineStatusTO.Status.Finished:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
             default:

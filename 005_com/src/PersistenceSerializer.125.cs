@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
@@ -56,7 +57,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
             ProtoWriter.WriteString(lastBattleId, writer);
         }
-        ProtoWriter.AppendExtensionData(value, writer);
     }
 
     private static WarNodeProgressTO Read(WarNodeProgressTO value, ProtoReader reader)
@@ -121,7 +121,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // writes it out again. Fields 6 and 9 here, field 2 in the update type and field 1 in
             // the item type are not handled by name, so reusing those numbers would change what
             // older stored data decodes to.
-            reader.AppendExtensionData(value);
+            reader.SkipField();
         }
         // An empty message, with no fields at all, still yields a new instance, so a caller never
         // gets null back for a present sub-item.
@@ -211,7 +211,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(rewardPoints, writer);
         }
-        List<string> defenderPerkIds = value.defenderPerkIds;
+        List<string> defenderPerkIds = value.defenderPerkIds?.ToList();
         if (defenderPerkIds != null)
         {
             // Each perk is a separate field-7 entry, not a packed block. An empty list writes
@@ -246,7 +246,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
             ProtoWriter.WriteInt32(castleLevel, writer);
         }
-        ProtoWriter.AppendExtensionData(value, writer);
     }
 
     private static WarNodeTO Read(WarNodeTO value, ProtoReader reader)
@@ -298,7 +297,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             }
             if (field == 7)
             {
-                List<string> defenderPerkIds = value.defenderPerkIds;
+                List<string> defenderPerkIds = value.defenderPerkIds?.ToList();
                 if (defenderPerkIds == null)
                 {
                     defenderPerkIds = new List<string>();
@@ -312,6 +311,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     defenderPerkIds.Add(reader.ReadString());
                 }
                 while (reader.TryReadFieldHeader(fieldNumber));
+                if (defenderPerkIds != null) value.defenderPerkIds = defenderPerkIds.ToArray();
                 continue;
             }
             if (field == 8)
@@ -342,7 +342,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 value.castleLevel = reader.ReadInt32();
                 continue;
             }
-            reader.AppendExtensionData(value);
+            reader.SkipField();
         }
         if (value == null)
         {
@@ -365,7 +365,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteString(clide, writer);
         }
         SubItemToken token;
-        List<WarNodeProgressTO> progress = value.progress;
+        List<WarNodeProgressTO> progress = value.progress?.ToList();
         if (progress != null)
         {
             foreach (WarNodeProgressTO nodeProgress in progress)
@@ -423,7 +423,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             Write(flag, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
-        ProtoWriter.AppendExtensionData(value, writer);
     }
 
     private static WarPlayerProgressTO Read(WarPlayerProgressTO value, ProtoReader reader)
@@ -447,7 +446,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             }
             if (field == 2)
             {
-                List<WarNodeProgressTO> progress = value.progress;
+                List<WarNodeProgressTO> progress = value.progress?.ToList();
                 if (progress == null)
                 {
                     progress = new List<WarNodeProgressTO>();
@@ -463,6 +462,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     progress.Add(nodeProgress);
                 }
                 while (reader.TryReadFieldHeader(fieldNumber));
+                if (progress != null) value.progress = progress.ToArray();
                 continue;
             }
             if (field == 3)
@@ -518,7 +518,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
                 continue;
             }
-            reader.AppendExtensionData(value);
+            reader.SkipField();
         }
         if (value == null)
         {
@@ -554,7 +554,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
             ProtoWriter.WriteString(participantId, writer);
         }
-        ProtoWriter.AppendExtensionData(value, writer);
     }
 
     private static WarPlayerProgressUpdateTO Read(WarPlayerProgressUpdateTO value, ProtoReader reader)
@@ -595,7 +594,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
                 continue;
             }
-            reader.AppendExtensionData(value);
+            reader.SkipField();
         }
         if (value == null)
         {
@@ -612,7 +611,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ThrowUnexpectedSubtype(typeof(WarProgressItemTO), value.GetType());
         }
         SubItemToken token;
-        List<WarNodeTO> nodes = value.nodes;
+        List<WarNodeTO> nodes = value.nodes?.ToList();
         if (nodes != null)
         {
             foreach (WarNodeTO node in nodes)
@@ -623,7 +622,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
-        List<WarPlayerProgressTO> playerProgress = value.playerProgress;
+        List<WarPlayerProgressTO> playerProgress = value.playerProgress?.ToList();
         // Each player record is a separate length-delimited field-3 entry, written in list order.
         // The reader sees them in that same order.
         if (playerProgress != null)
@@ -664,6 +663,5 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(forfeited, writer);
         }
-        ProtoWriter.AppendExtensionData(value, writer);
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ProtoBuf.Meta;
 
 public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
@@ -15,7 +16,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		{
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.BatchResp), obj.GetType());
 		}
-		global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.WolfServiceResp> responses = obj.responses;
+		global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.WolfServiceResp> responses = obj.responses?.ToList();
 		if (responses != null)
 		{
 			global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.WolfServiceResp>.Enumerator enumerator = responses.GetEnumerator();
@@ -50,37 +51,37 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			// ERR_AUTH goes out as varint 401, which is the bytes 0x91 0x03.
 			switch (status)
 			{
-				case global::com.torvinex.wolf.commands.RespStatus.REQ_NOT_PROCESSED:
+				case global::com.torvinex.wolf.commands.RespStatus.UNKNOWN_RESP:
 					global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.SUCC:
+				case global::com.torvinex.wolf.commands.RespStatus.OK:
 					global::ProtoBuf.ProtoWriter.WriteInt32(200, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_AUTH:
+				case global::com.torvinex.wolf.commands.RespStatus.NOT_AUTHORIZED:
 					global::ProtoBuf.ProtoWriter.WriteInt32(401, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_INVALID_STATE:
+				case global::com.torvinex.wolf.commands.RespStatus.RELOAD:
 					global::ProtoBuf.ProtoWriter.WriteInt32(409, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_SRV:
+				case global::com.torvinex.wolf.commands.RespStatus.SERVER_ERROR:
 					global::ProtoBuf.ProtoWriter.WriteInt32(500, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_BAD_GW:
+				case global::com.torvinex.wolf.commands.RespStatus.SERVER_BUSY:
 					global::ProtoBuf.ProtoWriter.WriteInt32(502, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_NA:
+				case global::com.torvinex.wolf.commands.RespStatus.PLAYING_ON_ANOTHER_DEVICE:
 					global::ProtoBuf.ProtoWriter.WriteInt32(503, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_TIMEOUT:
+				case global::com.torvinex.wolf.commands.RespStatus.UNUSED1:
 					global::ProtoBuf.ProtoWriter.WriteInt32(504, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_NO_RESP:
+				case global::com.torvinex.wolf.commands.RespStatus.UNUSED2:
 					global::ProtoBuf.ProtoWriter.WriteInt32(505, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_MIDDLEWARE_UNHANDLED_EXCEPTION:
+				case global::com.torvinex.wolf.commands.RespStatus.UNUSED3:
 					global::ProtoBuf.ProtoWriter.WriteInt32(506, writer);
 					break;
-				case global::com.torvinex.wolf.commands.RespStatus.ERR_PLATFORM_ERROR:
+				case global::com.torvinex.wolf.commands.RespStatus.UNUSED4:
 					global::ProtoBuf.ProtoWriter.WriteInt32(507, writer);
 					break;
 				default:
@@ -113,7 +114,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt64(serverTime, writer);
 		}
-		global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.NotificationTO> onlineNotifications = obj.onlineNotifications;
+		global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.NotificationTO> onlineNotifications = obj.onlineNotifications?.ToList();
 		if (onlineNotifications != null)
 		{
 			global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.NotificationTO>.Enumerator enumerator = onlineNotifications.GetEnumerator();
@@ -143,7 +144,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		}
 		// Unknown fields captured by Read go after the known ones, so a message from a newer
 		// schema round-trips without loss.
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -155,7 +155,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 	{
 		// This default applies only until a field 2 arrives. If none arrives, obj.status is never
 		// assigned.
-		global::com.torvinex.wolf.commands.RespStatus status = global::com.torvinex.wolf.commands.RespStatus.REQ_NOT_PROCESSED;
+		global::com.torvinex.wolf.commands.RespStatus status = global::com.torvinex.wolf.commands.RespStatus.UNKNOWN_RESP;
 		int fieldNumber;
 		while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 		{
@@ -172,7 +172,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						global::ProtoBuf.ProtoReader.NoteObject(batchResp, reader);
 						obj = batchResp;
 					}
-					global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.WolfServiceResp> responses = obj.responses;
+					global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.WolfServiceResp> responses = obj.responses?.ToList();
 					if (responses == null)
 					{
 						responses = new global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.WolfServiceResp>();
@@ -194,6 +194,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						responses.Add(item);
 					}
 					while (reader.TryReadFieldHeader(field));
+					if (responses != null) obj.responses = responses.ToArray();
 					break;
 				}
 				case 2:
@@ -212,37 +213,37 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					switch (rawStatus)
 					{
 						case 0:
-							status = global::com.torvinex.wolf.commands.RespStatus.REQ_NOT_PROCESSED;
+							status = global::com.torvinex.wolf.commands.RespStatus.UNKNOWN_RESP;
 							break;
 						case 200:
-							status = global::com.torvinex.wolf.commands.RespStatus.SUCC;
+							status = global::com.torvinex.wolf.commands.RespStatus.OK;
 							break;
 						case 401:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_AUTH;
+							status = global::com.torvinex.wolf.commands.RespStatus.NOT_AUTHORIZED;
 							break;
 						case 409:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_INVALID_STATE;
+							status = global::com.torvinex.wolf.commands.RespStatus.RELOAD;
 							break;
 						case 500:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_SRV;
+							status = global::com.torvinex.wolf.commands.RespStatus.SERVER_ERROR;
 							break;
 						case 502:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_BAD_GW;
+							status = global::com.torvinex.wolf.commands.RespStatus.SERVER_BUSY;
 							break;
 						case 503:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_NA;
+							status = global::com.torvinex.wolf.commands.RespStatus.PLAYING_ON_ANOTHER_DEVICE;
 							break;
 						case 504:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_TIMEOUT;
+							status = global::com.torvinex.wolf.commands.RespStatus.UNUSED1;
 							break;
 						case 505:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_NO_RESP;
+							status = global::com.torvinex.wolf.commands.RespStatus.UNUSED2;
 							break;
 						case 506:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_MIDDLEWARE_UNHANDLED_EXCEPTION;
+							status = global::com.torvinex.wolf.commands.RespStatus.UNUSED3;
 							break;
 						case 507:
-							status = global::com.torvinex.wolf.commands.RespStatus.ERR_PLATFORM_ERROR;
+							status = global::com.torvinex.wolf.commands.RespStatus.UNUSED4;
 							break;
 						default:
 							// An unknown status number fails the whole read. It is not kept as
@@ -296,7 +297,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						global::ProtoBuf.ProtoReader.NoteObject(batchResp, reader);
 						obj = batchResp;
 					}
-					global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.NotificationTO> onlineNotifications = obj.onlineNotifications;
+					global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.NotificationTO> onlineNotifications = obj.onlineNotifications?.ToList();
 					if (onlineNotifications == null)
 					{
 						onlineNotifications = new global::System.Collections.Generic.List<global::com.torvinex.wolf.commands.NotificationTO>();
@@ -311,6 +312,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						onlineNotifications.Add(item);
 					}
 					while (reader.TryReadFieldHeader(field));
+					if (onlineNotifications != null) obj.onlineNotifications = onlineNotifications.ToArray();
 					break;
 				}
 				case 7:
@@ -331,7 +333,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					}
 					// Field numbers this type does not know are stored on obj rather than skipped,
 					// so Write can emit them again.
-					reader.AppendExtensionData(obj);
+					reader.SkipField();
 					break;
 			}
 		}
@@ -367,7 +369,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
 			global::ProtoBuf.ProtoWriter.WriteString(titanId, writer);
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -414,7 +415,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						global::ProtoBuf.ProtoReader.NoteObject(changeBuildingTO, reader);
 						obj = changeBuildingTO;
 					}
-					reader.AppendExtensionData(obj);
+					reader.SkipField();
 					break;
 			}
 		}
@@ -449,7 +450,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt64(eliteExpiryDate, writer);
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -495,7 +495,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						global::ProtoBuf.ProtoReader.NoteObject(eliteChangeTO, reader);
 						obj = eliteChangeTO;
 					}
-					reader.AppendExtensionData(obj);
+					reader.SkipField();
 					break;
 			}
 		}
@@ -645,7 +645,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(attackerOffensiveScore, writer);
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -856,7 +855,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						global::ProtoBuf.ProtoReader.NoteObject(matchMakingPickStats, reader);
 						obj = matchMakingPickStats;
 					}
-					reader.AppendExtensionData(obj);
+					reader.SkipField();
 					break;
 			}
 		}
@@ -884,6 +883,5 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
 			global::ProtoBuf.ProtoWriter.WriteString(lastGlobalChatId, writer);
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 }

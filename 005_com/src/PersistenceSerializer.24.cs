@@ -59,32 +59,32 @@ using ProtoBuf.Meta;
                     // data into a different kind of notification.
                     switch (rawType)
                     {
-                        case 0: type = com.torvinex.wolf.commands.NotificationType.TYPE_START; break;
-                        case 1: type = com.torvinex.wolf.commands.NotificationType.TYPE_WAR_END; break;
-                        case 2: type = com.torvinex.wolf.commands.NotificationType.TYPE_REVENGE; break;
-                        case 3: type = com.torvinex.wolf.commands.NotificationType.TYPE_FINANCE; break;
-                        case 4: type = com.torvinex.wolf.commands.NotificationType.TYPE_PHYSICS; break;
-                        case 5: type = com.torvinex.wolf.commands.NotificationType.TYPE_BUSH; break;
-                        case 6: type = com.torvinex.wolf.commands.NotificationType.TYPE_ACTION; break;
-                        case 7: type = com.torvinex.wolf.commands.NotificationType.TYPE_CHAT; break;
-                        case 8: type = com.torvinex.wolf.commands.NotificationType.TYPE_FRIENDS; break;
-                        case 9: type = com.torvinex.wolf.commands.NotificationType.TYPE_OTHER; break;
-                        case 10: type = com.torvinex.wolf.commands.NotificationType.TYPE_TOURNEY; break;
-                        case 11: type = com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_INVITE; break;
-                        case 12: type = com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_MEMBERSHIP; break;
-                        case 13: type = com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_PROJECT; break;
-                        case 14: type = com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_PROJECT_DONATION; break;
-                        case 15: type = com.torvinex.wolf.commands.NotificationType.TYPE_DAILY_REMINDER; break;
-                        case 16: type = com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_DISBAND; break;
-                        case 17: type = com.torvinex.wolf.commands.NotificationType.TYPE_PLAYER_WAR_PROGRESS; break;
-                        case 18: type = com.torvinex.wolf.commands.NotificationType.TYPE_WAR_CONTEST_STATE; break;
-                        case 19: type = com.torvinex.wolf.commands.NotificationType.TYPE_WAR_CONTEST_PROGRESS; break;
-                        case 20: type = com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_CONTEST; break;
-                        case 21: type = com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_CONTEST_PARTICIPANT_UPDATE; break;
-                        case 22: type = com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_LEAGUE_CHANGE; break;
-                        case 23: type = com.torvinex.wolf.commands.NotificationType.TYPE_ELITE_STATUS_CHANGE; break;
-                        case 24: type = com.torvinex.wolf.commands.NotificationType.TYPE_TROOP_DONATION_REQUEST; break;
-                        case 25: type = com.torvinex.wolf.commands.NotificationType.TYPE_TROOP_DONATION; break;
+                        case 0: type = com.torvinex.wolf.commands.NotificationType.Unknown; break;
+                        case 1: type = com.torvinex.wolf.commands.NotificationType.BattleResult; break;
+                        case 2: type = com.torvinex.wolf.commands.NotificationType.Chat; break;
+                        case 3: type = com.torvinex.wolf.commands.NotificationType.Reward; break;
+                        case 4: type = com.torvinex.wolf.commands.NotificationType.AllianceMembership; break;
+                        case 5: type = com.torvinex.wolf.commands.NotificationType.ProjectStatus; break;
+                        case 6: type = com.torvinex.wolf.commands.NotificationType.ProjectDonation; break;
+                        case 7: type = com.torvinex.wolf.commands.NotificationType.WarProgressUpdate; break;
+                        case 8: type = com.torvinex.wolf.commands.NotificationType.ContestStageChange; break;
+                        case 9: type = com.torvinex.wolf.commands.NotificationType.WarProgress; break;
+                        case 10: type = com.torvinex.wolf.commands.NotificationType.AllianceInfoUpdated; break;
+                        case 11: type = com.torvinex.wolf.commands.NotificationType.ContestParticipantUpdate; break;
+                        case 12: type = com.torvinex.wolf.commands.NotificationType.AllianceLeagueChange; break;
+                        case 13: type = com.torvinex.wolf.commands.NotificationType.EliteChange; break;
+                        case 14: type = com.torvinex.wolf.commands.NotificationType.TroopDonationRequest; break;
+                        case 15: type = com.torvinex.wolf.commands.NotificationType.TroopDonation; break;
+                        case 16: type = com.torvinex.wolf.commands.NotificationType.SystemMessage; break;
+                        case 17: type = com.torvinex.wolf.commands.NotificationType.ShieldChanged; break;
+                        case 18: type = com.torvinex.wolf.commands.NotificationType.GuardianModeChange; break;
+                        case 19: type = com.torvinex.wolf.commands.NotificationType.EventScoreChange; break;
+                        case 20: type = com.torvinex.wolf.commands.NotificationType.RelicDonationsStarted; break;
+                        case 21: type = com.torvinex.wolf.commands.NotificationType.RelicBiddingLost; break;
+                        case 22: type = com.torvinex.wolf.commands.NotificationType.RelicChanged; break;
+                        case 23: type = com.torvinex.wolf.commands.NotificationType.RelicBiddingChanged; break;
+                        case 24: type = com.torvinex.wolf.commands.NotificationType.GiftSent; break;
+                        case 25: type = com.torvinex.wolf.commands.NotificationType.InventoryItemExpired; break;
                         case 26: type = com.torvinex.wolf.commands.NotificationType.SystemMessage; break;
                         default:
                             // An unknown raw value throws instead of falling back to a default, so
@@ -377,7 +377,7 @@ using ProtoBuf.Meta;
                 // away, so data written by a newer schema survives a read followed by a write.
                 // This relies on NotificationTO implementing IExtensible; the cast throws if it
                 // does not.
-                reader.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                reader.SkipField();
             }
             // An empty message, or one with no fields at all, still yields a fresh NotificationTO,
             // so callers never receive null.
@@ -398,32 +398,32 @@ using ProtoBuf.Meta;
             ProtoWriter.WriteFieldHeader (1, global::ProtoBuf.WireType.Variant, writer);
             switch (value)
             {
-                case com.torvinex.wolf.commands.NotificationType.TYPE_START: ProtoWriter.WriteInt32(0, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_WAR_END: ProtoWriter.WriteInt32(1, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_REVENGE: ProtoWriter.WriteInt32(2, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_FINANCE: ProtoWriter.WriteInt32(3, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_PHYSICS: ProtoWriter.WriteInt32(4, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_BUSH: ProtoWriter.WriteInt32(5, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_ACTION: ProtoWriter.WriteInt32(6, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_CHAT: ProtoWriter.WriteInt32(7, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_FRIENDS: ProtoWriter.WriteInt32(8, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_OTHER: ProtoWriter.WriteInt32(9, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_TOURNEY: ProtoWriter.WriteInt32(10, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_INVITE: ProtoWriter.WriteInt32(11, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_MEMBERSHIP: ProtoWriter.WriteInt32(12, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_PROJECT: ProtoWriter.WriteInt32(13, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_PROJECT_DONATION: ProtoWriter.WriteInt32(14, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_DAILY_REMINDER: ProtoWriter.WriteInt32(15, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_DISBAND: ProtoWriter.WriteInt32(16, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_PLAYER_WAR_PROGRESS: ProtoWriter.WriteInt32(17, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_WAR_CONTEST_STATE: ProtoWriter.WriteInt32(18, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_WAR_CONTEST_PROGRESS: ProtoWriter.WriteInt32(19, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_CONTEST: ProtoWriter.WriteInt32(20, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_CONTEST_PARTICIPANT_UPDATE: ProtoWriter.WriteInt32(21, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_LEAGUE_CHANGE: ProtoWriter.WriteInt32(22, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_ELITE_STATUS_CHANGE: ProtoWriter.WriteInt32(23, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_TROOP_DONATION_REQUEST: ProtoWriter.WriteInt32(24, writer); break;
-                case com.torvinex.wolf.commands.NotificationType.TYPE_TROOP_DONATION: ProtoWriter.WriteInt32(25, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.Unknown: ProtoWriter.WriteInt32(0, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.BattleResult: ProtoWriter.WriteInt32(1, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.Chat: ProtoWriter.WriteInt32(2, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.Reward: ProtoWriter.WriteInt32(3, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.AllianceMembership: ProtoWriter.WriteInt32(4, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.ProjectStatus: ProtoWriter.WriteInt32(5, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.ProjectDonation: ProtoWriter.WriteInt32(6, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.WarProgressUpdate: ProtoWriter.WriteInt32(7, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.ContestStageChange: ProtoWriter.WriteInt32(8, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.WarProgress: ProtoWriter.WriteInt32(9, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.AllianceInfoUpdated: ProtoWriter.WriteInt32(10, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.ContestParticipantUpdate: ProtoWriter.WriteInt32(11, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.AllianceLeagueChange: ProtoWriter.WriteInt32(12, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.EliteChange: ProtoWriter.WriteInt32(13, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.TroopDonationRequest: ProtoWriter.WriteInt32(14, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.TroopDonation: ProtoWriter.WriteInt32(15, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.SystemMessage: ProtoWriter.WriteInt32(16, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.ShieldChanged: ProtoWriter.WriteInt32(17, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.GuardianModeChange: ProtoWriter.WriteInt32(18, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.EventScoreChange: ProtoWriter.WriteInt32(19, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.RelicDonationsStarted: ProtoWriter.WriteInt32(20, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.RelicBiddingLost: ProtoWriter.WriteInt32(21, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.RelicChanged: ProtoWriter.WriteInt32(22, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.RelicBiddingChanged: ProtoWriter.WriteInt32(23, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.GiftSent: ProtoWriter.WriteInt32(24, writer); break;
+                case com.torvinex.wolf.commands.NotificationType.InventoryItemExpired: ProtoWriter.WriteInt32(25, writer); break;
                 case com.torvinex.wolf.commands.NotificationType.SystemMessage: ProtoWriter.WriteInt32(26, writer); break;
                 default:
                     // A value that is not a declared member, such as one cast from an integer,
@@ -442,32 +442,32 @@ using ProtoBuf.Meta;
             int rawType = reader . ReadInt32();
             switch (rawType)
             {
-                case 0: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_START; break;
-                case 1: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_WAR_END; break;
-                case 2: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_REVENGE; break;
-                case 3: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_FINANCE; break;
-                case 4: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_PHYSICS; break;
-                case 5: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_BUSH; break;
-                case 6: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_ACTION; break;
-                case 7: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_CHAT; break;
-                case 8: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_FRIENDS; break;
-                case 9: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_OTHER; break;
-                case 10: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_TOURNEY; break;
-                case 11: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_INVITE; break;
-                case 12: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_MEMBERSHIP; break;
-                case 13: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_PROJECT; break;
-                case 14: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_PROJECT_DONATION; break;
-                case 15: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_DAILY_REMINDER; break;
-                case 16: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_DISBAND; break;
-                case 17: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_PLAYER_WAR_PROGRESS; break;
-                case 18: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_WAR_CONTEST_STATE; break;
-                case 19: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_WAR_CONTEST_PROGRESS; break;
-                case 20: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_CONTEST; break;
-                case 21: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_CONTEST_PARTICIPANT_UPDATE; break;
-                case 22: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_ALLIANCE_LEAGUE_CHANGE; break;
-                case 23: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_ELITE_STATUS_CHANGE; break;
-                case 24: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_TROOP_DONATION_REQUEST; break;
-                case 25: notificationType = com.torvinex.wolf.commands.NotificationType.TYPE_TROOP_DONATION; break;
+                case 0: notificationType = com.torvinex.wolf.commands.NotificationType.Unknown; break;
+                case 1: notificationType = com.torvinex.wolf.commands.NotificationType.BattleResult; break;
+                case 2: notificationType = com.torvinex.wolf.commands.NotificationType.Chat; break;
+                case 3: notificationType = com.torvinex.wolf.commands.NotificationType.Reward; break;
+                case 4: notificationType = com.torvinex.wolf.commands.NotificationType.AllianceMembership; break;
+                case 5: notificationType = com.torvinex.wolf.commands.NotificationType.ProjectStatus; break;
+                case 6: notificationType = com.torvinex.wolf.commands.NotificationType.ProjectDonation; break;
+                case 7: notificationType = com.torvinex.wolf.commands.NotificationType.WarProgressUpdate; break;
+                case 8: notificationType = com.torvinex.wolf.commands.NotificationType.ContestStageChange; break;
+                case 9: notificationType = com.torvinex.wolf.commands.NotificationType.WarProgress; break;
+                case 10: notificationType = com.torvinex.wolf.commands.NotificationType.AllianceInfoUpdated; break;
+                case 11: notificationType = com.torvinex.wolf.commands.NotificationType.ContestParticipantUpdate; break;
+                case 12: notificationType = com.torvinex.wolf.commands.NotificationType.AllianceLeagueChange; break;
+                case 13: notificationType = com.torvinex.wolf.commands.NotificationType.EliteChange; break;
+                case 14: notificationType = com.torvinex.wolf.commands.NotificationType.TroopDonationRequest; break;
+                case 15: notificationType = com.torvinex.wolf.commands.NotificationType.TroopDonation; break;
+                case 16: notificationType = com.torvinex.wolf.commands.NotificationType.SystemMessage; break;
+                case 17: notificationType = com.torvinex.wolf.commands.NotificationType.ShieldChanged; break;
+                case 18: notificationType = com.torvinex.wolf.commands.NotificationType.GuardianModeChange; break;
+                case 19: notificationType = com.torvinex.wolf.commands.NotificationType.EventScoreChange; break;
+                case 20: notificationType = com.torvinex.wolf.commands.NotificationType.RelicDonationsStarted; break;
+                case 21: notificationType = com.torvinex.wolf.commands.NotificationType.RelicBiddingLost; break;
+                case 22: notificationType = com.torvinex.wolf.commands.NotificationType.RelicChanged; break;
+                case 23: notificationType = com.torvinex.wolf.commands.NotificationType.RelicBiddingChanged; break;
+                case 24: notificationType = com.torvinex.wolf.commands.NotificationType.GiftSent; break;
+                case 25: notificationType = com.torvinex.wolf.commands.NotificationType.InventoryItemExpired; break;
                 case 26: notificationType = com.torvinex.wolf.commands.NotificationType.SystemMessage; break;
                 default:
                     reader . ThrowEnumException (typeof (com.torvinex.wolf.commands.NotificationType), rawType);
@@ -504,7 +504,6 @@ using ProtoBuf.Meta;
             }
             // Fields kept from an earlier read are appended after the known fields, which
             // preserves data this build does not understand.
-            ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) instance, writer);
         }
         
         /// <summary>
@@ -547,7 +546,7 @@ using ProtoBuf.Meta;
                 }
                 // Fields other than 1 and 2 are kept as extension data so they can be written back
                 // out later.
-                reader.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                reader.SkipField();
             }
             // With no fields present, a new empty PlayerOnlineTO is returned, never null.
             if ((object)instance == null) {

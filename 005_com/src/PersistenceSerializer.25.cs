@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 
@@ -31,12 +32,12 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             // Strings are written as repeated fields, not packed: each item gets its own header (4
             // << 3 | 2 = 0x22). A null list and an empty list both write nothing, so the reader
             // cannot tell them apart.
-            System.Collections.Generic.List<string> list = obj.attackerPerkIds; if(list != null) foreach(string item in list) {
+            System.Collections.Generic.List<string> list = obj.attackerPerkIds?.ToList(); if(list != null) foreach(string item in list) {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
                     ProtoBuf.ProtoWriter.WriteString(item, writer);}
         }
         {
-            System.Collections.Generic.List<string> list = obj.defenderPerkIds; if(list != null) foreach(string item in list) {
+            System.Collections.Generic.List<string> list = obj.defenderPerkIds?.ToList(); if(list != null) foreach(string item in list) {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
                     ProtoBuf.ProtoWriter.WriteString(item, writer);}
         }
@@ -94,23 +95,35 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 // int cast to BattleType, throws here rather than putting an unmapped number on
                 // the wire.
                 switch((int)value) {
-                case (int)com.torvinex.wolf.config.BattleType.COOP_WAVES:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.COOP_WAVES, writer);
+                case (int)com.torvinex.wolf.config.BattleType.BTUnknown:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTUnknown, writer);
                     break;
-                case (int)com.torvinex.wolf.config.BattleType.COOP_CHALLENGE:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.COOP_CHALLENGE, writer);
+                case (int)com.torvinex.wolf.config.BattleType.BTPvP:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTPvP, writer);
                     break;
-                case (int)com.torvinex.wolf.config.BattleType.ARENA:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.ARENA, writer);
+                case (int)com.torvinex.wolf.config.BattleType.BTCampaign:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTCampaign, writer);
                     break;
-                case (int)com.torvinex.wolf.config.BattleType.DRAGON_TRIGGER:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.DRAGON_TRIGGER, writer);
+                case (int)com.torvinex.wolf.config.BattleType.BTWar:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTWar, writer);
                     break;
-                case (int)com.torvinex.wolf.config.BattleType.ADRENALINE_ARENA:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.ADRENALINE_ARENA, writer);
+                case (int)com.torvinex.wolf.config.BattleType.BTDailyCampaign:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTDailyCampaign, writer);
                     break;
-                case (int)com.torvinex.wolf.config.BattleType.CLIDE_FIGHT:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.CLIDE_FIGHT, writer);
+                case (int)com.torvinex.wolf.config.BattleType.BTGuardian:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTGuardian, writer);
+                    break;
+                case (int)com.torvinex.wolf.config.BattleType.BTSurvivalContest:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTSurvivalContest, writer);
+                    break;
+                case (int)com.torvinex.wolf.config.BattleType.BTUnused3:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTUnused3, writer);
+                    break;
+                case (int)com.torvinex.wolf.config.BattleType.BTUnused4:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTUnused4, writer);
+                    break;
+                case (int)com.torvinex.wolf.config.BattleType.BTUnused5:
+                    ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.config.BattleType.BTUnused5, writer);
                     break;
                 default:
                     ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -119,7 +132,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         }
         // This writes back any unknown fields captured by AppendExtensionData on read. Fields from
         // a peer with a newer layout survive a read-then-write round trip.
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Reads fields until ReadFieldHeader returns 0, which marks the end of the message or of the
@@ -179,12 +191,13 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 {
                     // Items are appended to the existing list, not replacing it, so reading into a
                     // prefilled object adds to it.
-                    System.Collections.Generic.List<string> list = obj.attackerPerkIds; if(list == null) list = new System.Collections.Generic.List<string>();
+                    System.Collections.Generic.List<string> list = obj.attackerPerkIds?.ToList(); if(list == null) list = new System.Collections.Generic.List<string>();
                     // TryReadFieldHeader consumes the next header only when it has the same
                     // number. Otherwise it leaves it for the outer switch. Entries for field 4
                     // that are not adjacent re-enter this case and append again.
                     int fieldNumber = reader.FieldNumber; do {list.Add(reader.ReadString());
                     } while(reader.TryReadFieldHeader(fieldNumber));
+                    if (list != null) obj.attackerPerkIds = list.ToArray();
                 }
                 break;
             case 5:
@@ -192,9 +205,10 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;}
                 {
-                    System.Collections.Generic.List<string> list = obj.defenderPerkIds; if(list == null) list = new System.Collections.Generic.List<string>();
+                    System.Collections.Generic.List<string> list = obj.defenderPerkIds?.ToList(); if(list == null) list = new System.Collections.Generic.List<string>();
                     int fieldNumber = reader.FieldNumber; do {list.Add(reader.ReadString());
                     } while(reader.TryReadFieldHeader(fieldNumber));
+                    if (list != null) obj.defenderPerkIds = list.ToArray();
                 }
                 break;
             case 6:
@@ -284,23 +298,35 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     // reassigns field from ReadFieldHeader before it is read again.
                     field = reader.ReadInt32();
                     switch(field) {
-                    case (int)com.torvinex.wolf.config.BattleType.COOP_WAVES:
-                        target.battleType = com.torvinex.wolf.config.BattleType.COOP_WAVES;
+                    case (int)com.torvinex.wolf.config.BattleType.BTUnknown:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTUnknown;
                         break;
-                    case (int)com.torvinex.wolf.config.BattleType.COOP_CHALLENGE:
-                        target.battleType = com.torvinex.wolf.config.BattleType.COOP_CHALLENGE;
+                    case (int)com.torvinex.wolf.config.BattleType.BTPvP:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTPvP;
                         break;
-                    case (int)com.torvinex.wolf.config.BattleType.ARENA:
-                        target.battleType = com.torvinex.wolf.config.BattleType.ARENA;
+                    case (int)com.torvinex.wolf.config.BattleType.BTCampaign:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTCampaign;
                         break;
-                    case (int)com.torvinex.wolf.config.BattleType.DRAGON_TRIGGER:
-                        target.battleType = com.torvinex.wolf.config.BattleType.DRAGON_TRIGGER;
+                    case (int)com.torvinex.wolf.config.BattleType.BTWar:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTWar;
                         break;
-                    case (int)com.torvinex.wolf.config.BattleType.ADRENALINE_ARENA:
-                        target.battleType = com.torvinex.wolf.config.BattleType.ADRENALINE_ARENA;
+                    case (int)com.torvinex.wolf.config.BattleType.BTDailyCampaign:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTDailyCampaign;
                         break;
-                    case (int)com.torvinex.wolf.config.BattleType.CLIDE_FIGHT:
-                        target.battleType = com.torvinex.wolf.config.BattleType.CLIDE_FIGHT;
+                    case (int)com.torvinex.wolf.config.BattleType.BTGuardian:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTGuardian;
+                        break;
+                    case (int)com.torvinex.wolf.config.BattleType.BTSurvivalContest:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTSurvivalContest;
+                        break;
+                    case (int)com.torvinex.wolf.config.BattleType.BTUnused3:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTUnused3;
+                        break;
+                    case (int)com.torvinex.wolf.config.BattleType.BTUnused4:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTUnused4;
+                        break;
+                    case (int)com.torvinex.wolf.config.BattleType.BTUnused5:
+                        target.battleType = com.torvinex.wolf.config.BattleType.BTUnused5;
                         break;
                     default:
                         // An unknown BattleType number throws and fails the whole read. Unlike an
@@ -315,7 +341,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;}
-                reader.AppendExtensionData(obj);break;
+                reader.SkipField();break;
             }
         // An empty message still yields a new instance, so this method never returns null.
         if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
@@ -332,26 +358,26 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         // Only the named members are accepted. Any other integer value throws instead of being
         // written.
         switch((int)value) {
-        case (int)com.torvinex.wolf.commands.PurchaseResult.SUCCESS:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.SUCCESS, writer);
+        case (int)com.torvinex.wolf.commands.PurchaseResult.ACCEPTED:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.ACCEPTED, writer);
             break;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_ALREADY_PURCHASED:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.FAIL_ALREADY_PURCHASED, writer);
+        case (int)com.torvinex.wolf.commands.PurchaseResult.REJECTED:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.REJECTED, writer);
             break;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_REFUNDED:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_REFUNDED, writer);
+        case (int)com.torvinex.wolf.commands.PurchaseResult.EMPTY_PURCHASE:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.EMPTY_PURCHASE, writer);
             break;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_FOUND:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_FOUND, writer);
+        case (int)com.torvinex.wolf.commands.PurchaseResult.ALREADY_REDEEMED:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.ALREADY_REDEEMED, writer);
             break;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_BASIC_PACK:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.FAIL_BASIC_PACK, writer);
+        case (int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_3:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_3, writer);
             break;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_FAIL:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_FAIL, writer);
+        case (int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_4:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_4, writer);
             break;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_OK:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_OK, writer);
+        case (int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_5:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_5, writer);
             break;
         default:
             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -367,20 +393,20 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         int number = reader.ReadInt32();
         switch(number)
         {
-        case (int)com.torvinex.wolf.commands.PurchaseResult.SUCCESS:
-            return com.torvinex.wolf.commands.PurchaseResult.SUCCESS;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_ALREADY_PURCHASED:
-            return com.torvinex.wolf.commands.PurchaseResult.FAIL_ALREADY_PURCHASED;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_REFUNDED:
-            return com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_REFUNDED;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_FOUND:
-            return com.torvinex.wolf.commands.PurchaseResult.FAIL_PURCHASE_NOT_FOUND;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.FAIL_BASIC_PACK:
-            return com.torvinex.wolf.commands.PurchaseResult.FAIL_BASIC_PACK;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_FAIL:
-            return com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_FAIL;
-        case (int)com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_OK:
-            return com.torvinex.wolf.commands.PurchaseResult.IN_PROGRESS_OK;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.ACCEPTED:
+            return com.torvinex.wolf.commands.PurchaseResult.ACCEPTED;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.REJECTED:
+            return com.torvinex.wolf.commands.PurchaseResult.REJECTED;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.EMPTY_PURCHASE:
+            return com.torvinex.wolf.commands.PurchaseResult.EMPTY_PURCHASE;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.ALREADY_REDEEMED:
+            return com.torvinex.wolf.commands.PurchaseResult.ALREADY_REDEEMED;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_3:
+            return com.torvinex.wolf.commands.PurchaseResult.UNUSED_3;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_4:
+            return com.torvinex.wolf.commands.PurchaseResult.UNUSED_4;
+        case (int)com.torvinex.wolf.commands.PurchaseResult.UNUSED_5:
+            return com.torvinex.wolf.commands.PurchaseResult.UNUSED_5;
         default:
             // An unknown number throws, so a peer that sends a newer PurchaseResult cannot be read
             // here.
@@ -395,17 +421,17 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     private static void Write(com.torvinex.wolf.commands.ReportReason value, ProtoBuf.ProtoWriter writer){
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         switch((int)value) {
-        case (int)com.torvinex.wolf.commands.ReportReason.DESYNC:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.DESYNC, writer);
+        case (int)com.torvinex.wolf.commands.ReportReason.ReportReasonUnknown:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.ReportReasonUnknown, writer);
             break;
-        case (int)com.torvinex.wolf.commands.ReportReason.HACK:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.HACK, writer);
+        case (int)com.torvinex.wolf.commands.ReportReason.OffensiveChat:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.OffensiveChat, writer);
             break;
-        case (int)com.torvinex.wolf.commands.ReportReason.ABUSIVE_BEHAVIOR:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.ABUSIVE_BEHAVIOR, writer);
+        case (int)com.torvinex.wolf.commands.ReportReason.OffensivePlayerName:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.OffensivePlayerName, writer);
             break;
-        case (int)com.torvinex.wolf.commands.ReportReason.MONKEY:
-            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.MONKEY, writer);
+        case (int)com.torvinex.wolf.commands.ReportReason.OffensiveAllianceName:
+            ProtoBuf.ProtoWriter.WriteInt32((int)com.torvinex.wolf.commands.ReportReason.OffensiveAllianceName, writer);
             break;
         default:
             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -420,14 +446,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         int number = reader.ReadInt32();
         switch(number)
         {
-        case (int)com.torvinex.wolf.commands.ReportReason.DESYNC:
-            return com.torvinex.wolf.commands.ReportReason.DESYNC;
-        case (int)com.torvinex.wolf.commands.ReportReason.HACK:
-            return com.torvinex.wolf.commands.ReportReason.HACK;
-        case (int)com.torvinex.wolf.commands.ReportReason.ABUSIVE_BEHAVIOR:
-            return com.torvinex.wolf.commands.ReportReason.ABUSIVE_BEHAVIOR;
-        case (int)com.torvinex.wolf.commands.ReportReason.MONKEY:
-            return com.torvinex.wolf.commands.ReportReason.MONKEY;
+        case (int)com.torvinex.wolf.commands.ReportReason.ReportReasonUnknown:
+            return com.torvinex.wolf.commands.ReportReason.ReportReasonUnknown;
+        case (int)com.torvinex.wolf.commands.ReportReason.OffensiveChat:
+            return com.torvinex.wolf.commands.ReportReason.OffensiveChat;
+        case (int)com.torvinex.wolf.commands.ReportReason.OffensivePlayerName:
+            return com.torvinex.wolf.commands.ReportReason.OffensivePlayerName;
+        case (int)com.torvinex.wolf.commands.ReportReason.OffensiveAllianceName:
+            return com.torvinex.wolf.commands.ReportReason.OffensiveAllianceName;
         default:
             reader.ThrowEnumException(typeof(com.torvinex.wolf.commands.ReportReason), number);
             return value;
@@ -459,7 +485,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
                 ProtoBuf.ProtoWriter.WriteString(value, writer);}
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Same lazy-create pattern as the other readers. Unknown fields go to extension data, and
@@ -496,7 +521,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqApproveMembership created = new com.torvinex.wolf.commands.ReqApproveMembership();
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;}
-                reader.AppendExtensionData(obj);break;
+                reader.SkipField();break;
             }
         if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqApproveMembership created = new com.torvinex.wolf.commands.ReqApproveMembership();
             ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -514,7 +539,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
                 ProtoBuf.ProtoWriter.WriteString(value, writer);}
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// A null string from the reader leaves contestNodeId unchanged. Anything besides field 1 is
@@ -536,7 +560,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqAttackContestNode created = new com.torvinex.wolf.commands.ReqAttackContestNode();
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;}
-                reader.AppendExtensionData(obj);break;
+                reader.SkipField();break;
             }
         if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqAttackContestNode created = new com.torvinex.wolf.commands.ReqAttackContestNode();
             ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -549,7 +573,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(com.torvinex.wolf.commands.ReqAttackMe obj, ProtoBuf.ProtoWriter writer){
         if((Object)obj.GetType() != typeof(com.torvinex.wolf.commands.ReqAttackMe)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqAttackMe), obj.GetType());
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Every field header lands in extension data, since no field number is mapped. Empty input
@@ -563,7 +586,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqAttackMe created = new com.torvinex.wolf.commands.ReqAttackMe();
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;}
-                reader.AppendExtensionData(obj);break;
+                reader.SkipField();break;
             }
         if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.ReqAttackMe created = new com.torvinex.wolf.commands.ReqAttackMe();
             ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -605,6 +628,5 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         }
         // Extension data is appended after the known fields, so unknown fields from a newer peer
         // are passed through unchanged.
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 }

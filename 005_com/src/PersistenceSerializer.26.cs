@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable 1591, 0612, 3021
 using pb = global::ProtoBuf;
 using pbc = global::ProtoBuf.Meta;
@@ -72,7 +73,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqBuyBuilding();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     // A message with no fields still yields a fresh default instance, never null.
@@ -96,7 +97,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
     }
     // Appends any unknown fields captured by Read, so data from newer senders survives a
     // read-write cycle.
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqBuyChest Read(com.torvinex.wolf.commands.ReqBuyChest instance, pb::ProtoReader reader) {
@@ -116,7 +116,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqBuyChest();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -143,7 +143,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       Write(typedInstance.purchaseResource, writer);
       pb::ProtoWriter.EndSubItem(token, writer);
     }
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   /// <summary>
@@ -186,7 +185,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqBuyResource();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -204,7 +203,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.String, writer);
       pb::ProtoWriter.WriteString(typedInstance.contestId, writer);
     }
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqCancelWaitingContest Read(com.torvinex.wolf.commands.ReqCancelWaitingContest instance, pb::ProtoReader reader) {
@@ -224,7 +222,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqCancelWaitingContest();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -247,7 +245,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.String, writer);
       pb::ProtoWriter.WriteString(typedInstance.contestTemplateId, writer);
     }
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqChallengeToContest Read(com.torvinex.wolf.commands.ReqChallengeToContest instance, pb::ProtoReader reader) {
@@ -276,7 +273,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqChallengeToContest();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -301,7 +298,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         pb::ProtoWriter.EndSubItem(token, writer);
       }
     }
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqChangeBuilding Read(com.torvinex.wolf.commands.ReqChangeBuilding instance, pb::ProtoReader reader) {
@@ -312,7 +308,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqChangeBuilding();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      var items = instance.buildingsToChange;
+      var items = instance.buildingsToChange?.ToList();
       if (items == null) items = new scg::List<com.torvinex.wolf.commands.ChangeBuildingTO>();
       // Entries of the same field that follow one another are consumed in this one loop. Entries
       // separated by other fields re-enter this case later.
@@ -323,7 +319,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         var newItem = Read(default(com.torvinex.wolf.commands.ChangeBuildingTO), reader);
         pb::ProtoReader.EndSubItem(token, reader);
         items.Add(newItem);
-      } while (reader.TryReadFieldHeader(tagToRepeat));
+      } while (reader.TryReadFieldHeader(tagToRepeat)); if (items != null) instance.buildingsToChange = items.ToArray();
       break;
       }
       default:
@@ -331,7 +327,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqChangeBuilding();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -353,7 +349,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.String, writer);
       pb::ProtoWriter.WriteString(typedInstance.newRole, writer);
     }
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqChangeRole Read(com.torvinex.wolf.commands.ReqChangeRole instance, pb::ProtoReader reader) {
@@ -382,7 +377,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqChangeRole();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -397,15 +392,14 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
     if (typedInstance.GetType() != typeof(com.torvinex.wolf.commands.ReqChargeBuilding)) pbc::TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqChargeBuilding), instance.GetType());
     // The numeric fields are written unconditionally, zeros included, so a receiver always sees
     // all three. A negative buildingId or newCharge written as a varint takes ten bytes.
-    pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, writer);
+    pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, writer);
     pb::ProtoWriter.WriteInt32(typedInstance.buildingId, writer);
-    pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, writer);
+    pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, writer);
     pb::ProtoWriter.WriteInt32(typedInstance.newCharge, writer);
-    pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Varint, writer);
+    pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, writer);
     // startTime is a 64-bit varint. The reader must use ReadInt64 for field 3, or the value would
     // be cut to 32 bits.
     pb::ProtoWriter.WriteInt64(typedInstance.startTime, writer);
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqChargeBuilding Read(com.torvinex.wolf.commands.ReqChargeBuilding instance, pb::ProtoReader reader) {
@@ -440,7 +434,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqChargeBuilding();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -461,7 +455,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       Write(typedInstance.reward, writer);
       pb::ProtoWriter.EndSubItem(token, writer);
     }
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqClaimChest Read(com.torvinex.wolf.commands.ReqClaimChest instance, pb::ProtoReader reader) {
@@ -484,7 +477,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqClaimChest();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -498,9 +491,8 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
     var typedInstance = instance;
     if (typedInstance.GetType() != typeof(com.torvinex.wolf.commands.ReqClaimLoginReward)) pbc::TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqClaimLoginReward), instance.GetType());
     // claimTime is always written, even when it is zero.
-    pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, writer);
+    pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, writer);
     pb::ProtoWriter.WriteInt64(typedInstance.claimTime, writer);
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqClaimLoginReward Read(com.torvinex.wolf.commands.ReqClaimLoginReward instance, pb::ProtoReader reader) {
@@ -519,7 +511,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqClaimLoginReward();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -537,7 +529,6 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.String, writer);
       pb::ProtoWriter.WriteString(typedInstance.allianceId, writer);
     }
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 
   static com.torvinex.wolf.commands.ReqClaimMembership Read(com.torvinex.wolf.commands.ReqClaimMembership instance, pb::ProtoReader reader) {
@@ -557,7 +548,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         instance = new com.torvinex.wolf.commands.ReqClaimMembership();
         pb.ProtoReader.NoteObject(instance, reader);
       }
-      reader.AppendExtensionData(instance);
+      reader.SkipField();
       break;
     }
     if (instance == null) {
@@ -582,6 +573,5 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       Write(typedInstance.data, writer);
       pb::ProtoWriter.EndSubItem(token, writer);
     }
-    pb::ProtoWriter.AppendExtensionData(typedInstance, writer);
   }
 }

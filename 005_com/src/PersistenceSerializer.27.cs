@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable CS1591
 #pragma warning disable CS0612
 #pragma warning disable IDE1006
@@ -53,7 +54,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 // write.
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqClaimReward(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         // An empty message (no fields at all) still yields a new object, so this method never
@@ -84,7 +85,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         }
         // Extension data goes after the known fields. Protobuf readers accept fields in any order,
         // so this placement doesn't change how the message decodes.
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.commands.ReqCompleteQuest Read(global::com.torvinex.wolf.commands.ReqCompleteQuest instance, global::ProtoBuf.ProtoReader source)
@@ -103,7 +103,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqCompleteQuest(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqCompleteQuest(), source);
@@ -143,7 +143,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.EndSubItem(__token, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.commands.ReqConsumeInventory Read(global::com.torvinex.wolf.commands.ReqConsumeInventory instance, global::ProtoBuf.ProtoReader source)
@@ -176,7 +175,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqConsumeInventory(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqConsumeInventory(), source);
@@ -199,10 +198,10 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // 0 on the wire therefore means Apple, not "unset".
             switch(tmpValue)
             {
-                case global::com.torvinex.wolf.commands.StoreType.STORE_TYPE_APPLE:
+                case global::com.torvinex.wolf.commands.StoreType.GOOGLE_PLAY:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
                     break;
-                case global::com.torvinex.wolf.commands.StoreType.STORE_TYPE_GOOGLE:
+                case global::com.torvinex.wolf.commands.StoreType.APP_STORE:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                     break;
                 // Any StoreType value other than the two mapped here throws instead of writing a
@@ -221,7 +220,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteString(propValue, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.commands.ReqConsumePurchase Read(global::com.torvinex.wolf.commands.ReqConsumePurchase instance, global::ProtoBuf.ProtoReader source)
@@ -240,10 +238,10 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         switch(tmpValue)
                         {
                             case (int)0:
-                                ((global::com.torvinex.wolf.commands.ReqConsumePurchase)__typed).storeType = global::com.torvinex.wolf.commands.StoreType.STORE_TYPE_APPLE;
+                                ((global::com.torvinex.wolf.commands.ReqConsumePurchase)__typed).storeType = global::com.torvinex.wolf.commands.StoreType.GOOGLE_PLAY;
                                 break;
                             case (int)1:
-                                ((global::com.torvinex.wolf.commands.ReqConsumePurchase)__typed).storeType = global::com.torvinex.wolf.commands.StoreType.STORE_TYPE_GOOGLE;
+                                ((global::com.torvinex.wolf.commands.ReqConsumePurchase)__typed).storeType = global::com.torvinex.wolf.commands.StoreType.APP_STORE;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.StoreType), tmpValue);
@@ -261,7 +259,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqConsumePurchase(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqConsumePurchase(), source);
@@ -302,7 +300,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteInt64(propValue, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     /// <summary>
@@ -341,7 +338,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqContributeToAllianceProject(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqContributeToAllianceProject(), source);
@@ -366,7 +363,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteString(propValue, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.commands.ReqCreateAlliance Read(global::com.torvinex.wolf.commands.ReqCreateAlliance instance, global::ProtoBuf.ProtoReader source)
@@ -385,7 +381,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqCreateAlliance(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqCreateAlliance(), source);
@@ -440,7 +436,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     /// <summary>
@@ -473,7 +468,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     {
                         if (instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqDonateTroop(), source);
                         var __typed = instance;
-                        var oldValue = __typed.spent;
+                        var oldValue = __typed.spent?.ToList();
                         // A fresh list is made only when spent is null. Otherwise the existing
                         // list is extended in place.
                         if (oldValue == null) oldValue = new System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO>();
@@ -493,12 +488,12 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             // fields, re-enter case 3 and are added too.
                             tmpValue.Add(__item);
                         }
-                        while (source.TryReadFieldHeader(fieldNumber));
+                        while (source.TryReadFieldHeader(fieldNumber)); if (oldValue != null) __typed.spent = oldValue.ToArray(); if (tmpValue != null) __typed.spent = tmpValue.ToArray();
                     }
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqDonateTroop(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqDonateTroop(), source);
@@ -517,7 +512,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             var propValue = __typed.moveBuildings;
             if (propValue != null)
             {
-                System.Collections.Generic.List<global::com.torvinex.wolf.model.MoveBuildingTO> items = (System.Collections.Generic.List<global::com.torvinex.wolf.model.MoveBuildingTO>)propValue;
+                System.Collections.Generic.List<global::com.torvinex.wolf.model.MoveBuildingTO> items = propValue?.ToList();
                 if (items.Count > 0)
                 {
                     foreach (var item in items)
@@ -530,7 +525,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     /// <summary>
@@ -547,7 +541,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     {
                         if (instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqEditVillage(), source);
                         var __typed = instance;
-                        var oldValue = __typed.moveBuildings;
+                        var oldValue = __typed.moveBuildings?.ToList();
                         if (oldValue == null) oldValue = new System.Collections.Generic.List<global::com.torvinex.wolf.model.MoveBuildingTO>();
                         var tmpValue = oldValue;
                         int fieldNumber = source.FieldNumber;
@@ -558,12 +552,12 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             global::ProtoBuf.ProtoReader.EndSubItem(__token, source);
                             tmpValue.Add(__item);
                         }
-                        while (source.TryReadFieldHeader(fieldNumber));
+                        while (source.TryReadFieldHeader(fieldNumber)); if (oldValue != null) __typed.moveBuildings = oldValue.ToArray(); if (tmpValue != null) __typed.moveBuildings = tmpValue.ToArray();
                     }
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqEditVillage(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqEditVillage(), source);
@@ -603,7 +597,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     /// <summary>
@@ -628,7 +621,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     {
                         if (instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqEnhanceTitan(), source);
                         var __typed = instance;
-                        var oldValue = __typed.rewards;
+                        var oldValue = __typed.rewards?.ToList();
                         if (oldValue == null) oldValue = new System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseRewardTO>();
                         var tmpValue = oldValue;
                         int fieldNumber = source.FieldNumber;
@@ -639,12 +632,12 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             global::ProtoBuf.ProtoReader.EndSubItem(__token, source);
                             tmpValue.Add(__item);
                         }
-                        while (source.TryReadFieldHeader(fieldNumber));
+                        while (source.TryReadFieldHeader(fieldNumber)); if (oldValue != null) __typed.rewards = oldValue.ToArray(); if (tmpValue != null) __typed.rewards = tmpValue.ToArray();
                     }
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqEnhanceTitan(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqEnhanceTitan(), source);
@@ -679,7 +672,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteString(propValue, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     /// <summary>
@@ -710,7 +702,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqFetchVillageLayout(), source);
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     continue;
             }
         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqFetchVillageLayout(), source);

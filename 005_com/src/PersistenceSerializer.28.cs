@@ -27,7 +27,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 		}
 		// Unknown fields captured by Read are written back last, so a message that passes through
 		// this client keeps fields the client does not know.
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	/// <summary>
@@ -50,7 +49,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoReader.NoteObject(ermmm, b);
 					a = ermmm;
 				}
-				b.AppendExtensionData(a);
+				b.SkipField();
 				continue;
 			}
 			if (a == null)
@@ -90,10 +89,9 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// message.
 		if (battleStage != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt32(battleStage, b);
 		}
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	private static global::com.torvinex.wolf.commands.ReqFindPlayerToAttack Read(global::com.torvinex.wolf.commands.ReqFindPlayerToAttack a, ProtoReader b)
@@ -108,7 +106,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoReader.NoteObject(ermmm, b);
 					a = ermmm;
 				}
-				b.AppendExtensionData(a);
+				b.SkipField();
 				continue;
 			}
 			if (a == null)
@@ -136,7 +134,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		}
 		// buildingId is written even when it is 0, so field 1 is always present.
 		int buildingId = a.buildingId;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(buildingId, b);
 		string upgradeTargetTemplateId = a.upgradeTargetTemplateId;
 		// Null and empty are both left out. On a read, a missing field 2 leaves
@@ -146,7 +144,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(2, WireType.String, b);
 			ProtoWriter.WriteString(upgradeTargetTemplateId, b);
 		}
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	private static global::com.torvinex.wolf.commands.ReqFinishBuilding Read(global::com.torvinex.wolf.commands.ReqFinishBuilding a, ProtoReader b)
@@ -163,7 +160,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						ProtoReader.NoteObject(ermmm, b);
 						a = ermmm;
 					}
-					b.AppendExtensionData(a);
+					b.SkipField();
 					continue;
 				}
 				if (a == null)
@@ -209,7 +206,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.String, b);
 			ProtoWriter.WriteString(troopId, b);
 		}
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	private static global::com.torvinex.wolf.commands.ReqFinishTroop Read(global::com.torvinex.wolf.commands.ReqFinishTroop a, ProtoReader b)
@@ -224,7 +220,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoReader.NoteObject(ermmm, b);
 					a = ermmm;
 				}
-				b.AppendExtensionData(a);
+				b.SkipField();
 				continue;
 			}
 			if (a == null)
@@ -257,21 +253,21 @@ public sealed partial class PersistenceSerializer : TypeModel
 		}
 		// resource and amount are always written, zero values included.
 		global::com.torvinex.wolf.config.ResourceType resource = a.resource;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		// Only these ten members can be sent. Any other value, such as an undefined number cast to
 		// the enum, makes the writer throw instead of putting an unknown number on the wire.
 		switch (resource)
 		{
-		case global::com.torvinex.wolf.config.ResourceType.CrystalInterest:
-		case global::com.torvinex.wolf.config.ResourceType.Gems:
-		case global::com.torvinex.wolf.config.ResourceType.HonorLancer:
-		case global::com.torvinex.wolf.config.ResourceType.HonorNorseman:
-		case global::com.torvinex.wolf.config.ResourceType.HonorPaladin:
-		case global::com.torvinex.wolf.config.ResourceType.HonorShock:
-		case global::com.torvinex.wolf.config.ResourceType.HonorVanguard:
-		case global::com.torvinex.wolf.config.ResourceType.Metal:
-		case global::com.torvinex.wolf.config.ResourceType.MetalInterest:
-		case global::com.torvinex.wolf.config.ResourceType.Renown:
+		case global::com.torvinex.wolf.config.ResourceType.NA:
+		case global::com.torvinex.wolf.config.ResourceType.Platinum:
+		case global::com.torvinex.wolf.config.ResourceType.Premium:
+		case global::com.torvinex.wolf.config.ResourceType.Stones:
+		case global::com.torvinex.wolf.config.ResourceType.Honour:
+		case global::com.torvinex.wolf.config.ResourceType.Gold:
+		case global::com.torvinex.wolf.config.ResourceType.Onyx:
+		case global::com.torvinex.wolf.config.ResourceType.ContestPoints:
+		case global::com.torvinex.wolf.config.ResourceType.Morale:
+		case global::com.torvinex.wolf.config.ResourceType.Custom:
 			ProtoWriter.WriteInt32((int)resource, b);
 			break;
 		default:
@@ -279,10 +275,9 @@ public sealed partial class PersistenceSerializer : TypeModel
 			break;
 		}
 		int amount = a.amount;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		// A negative amount goes out as a ten-byte varint and still reads back as the same int.
 		ProtoWriter.WriteInt32(amount, b);
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	private static global::com.torvinex.wolf.commands.ReqFreeTopup Read(global::com.torvinex.wolf.commands.ReqFreeTopup a, ProtoReader b)
@@ -300,7 +295,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						ProtoReader.NoteObject(ermmm, b);
 						a = ermmm;
 					}
-					b.AppendExtensionData(a);
+					b.SkipField();
 					continue;
 				}
 				if (a == null)
@@ -328,34 +323,34 @@ public sealed partial class PersistenceSerializer : TypeModel
 				switch (num2)
 				{
 				case 0:
-					resource = global::com.torvinex.wolf.config.ResourceType.CrystalInterest;
+					resource = global::com.torvinex.wolf.config.ResourceType.NA;
 					break;
 				case 1:
-					resource = global::com.torvinex.wolf.config.ResourceType.Gems;
+					resource = global::com.torvinex.wolf.config.ResourceType.Platinum;
 					break;
 				case 2:
-					resource = global::com.torvinex.wolf.config.ResourceType.HonorLancer;
+					resource = global::com.torvinex.wolf.config.ResourceType.Premium;
 					break;
 				case 3:
-					resource = global::com.torvinex.wolf.config.ResourceType.HonorNorseman;
+					resource = global::com.torvinex.wolf.config.ResourceType.Stones;
 					break;
 				case 4:
-					resource = global::com.torvinex.wolf.config.ResourceType.HonorPaladin;
+					resource = global::com.torvinex.wolf.config.ResourceType.Honour;
 					break;
 				case 5:
-					resource = global::com.torvinex.wolf.config.ResourceType.HonorShock;
+					resource = global::com.torvinex.wolf.config.ResourceType.Gold;
 					break;
 				case 6:
-					resource = global::com.torvinex.wolf.config.ResourceType.HonorVanguard;
+					resource = global::com.torvinex.wolf.config.ResourceType.Onyx;
 					break;
 				case 7:
-					resource = global::com.torvinex.wolf.config.ResourceType.Metal;
+					resource = global::com.torvinex.wolf.config.ResourceType.ContestPoints;
 					break;
 				case 8:
-					resource = global::com.torvinex.wolf.config.ResourceType.MetalInterest;
+					resource = global::com.torvinex.wolf.config.ResourceType.Morale;
 					break;
 				case 9:
-					resource = global::com.torvinex.wolf.config.ResourceType.Renown;
+					resource = global::com.torvinex.wolf.config.ResourceType.Custom;
 					break;
 				default:
 					// An unknown number throws here instead of being kept as extension data. A new
@@ -388,7 +383,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.String, b);
 			ProtoWriter.WriteString(allianceId, b);
 		}
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	private static global::com.torvinex.wolf.commands.ReqGetAllianceContestHistory Read(global::com.torvinex.wolf.commands.ReqGetAllianceContestHistory a, ProtoReader b)
@@ -403,7 +397,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoReader.NoteObject(ermmm, b);
 					a = ermmm;
 				}
-				b.AppendExtensionData(a);
+				b.SkipField();
 				continue;
 			}
 			if (a == null)
@@ -440,7 +434,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.String, b);
 			ProtoWriter.WriteString(allianceId, b);
 		}
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	private static global::com.torvinex.wolf.commands.ReqGetAllianceMembers Read(global::com.torvinex.wolf.commands.ReqGetAllianceMembers a, ProtoReader b)
@@ -455,7 +448,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoReader.NoteObject(ermmm, b);
 					a = ermmm;
 				}
-				b.AppendExtensionData(a);
+				b.SkipField();
 				continue;
 			}
 			if (a == null)
@@ -501,10 +494,9 @@ public sealed partial class PersistenceSerializer : TypeModel
 		bool leaderboard = a.leaderboard;
 		if (leaderboard)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteBoolean(leaderboard, b);
 		}
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	private static global::com.torvinex.wolf.commands.ReqGetAllianceProjects Read(global::com.torvinex.wolf.commands.ReqGetAllianceProjects a, ProtoReader b)
@@ -523,7 +515,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 							ProtoReader.NoteObject(ermmm, b);
 							a = ermmm;
 						}
-						b.AppendExtensionData(a);
+						b.SkipField();
 						continue;
 					}
 					if (a == null)
@@ -582,7 +574,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.ReqGetAllianceRecommendations), a.GetType());
 		}
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 
 	private static global::com.torvinex.wolf.commands.ReqGetAllianceRecommendations Read(global::com.torvinex.wolf.commands.ReqGetAllianceRecommendations a, ProtoReader b)
@@ -597,7 +588,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoReader.NoteObject(ermmm, b);
 				a = ermmm;
 			}
-			b.AppendExtensionData(a);
+			b.SkipField();
 		}
 		if (a == null)
 		{
@@ -617,7 +608,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		int offset = a.offset;
 		if (offset != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt32(offset, b);
 		}
 		int count = a.count;
@@ -625,7 +616,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// 2 is absent, or a request for 20 arrives with a different count.
 		if (count != 20)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt32(count, b);
 		}
 		global::com.torvinex.wolf.model.ChatTO.Scope scope = a.scope;
@@ -633,13 +624,13 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// own default.
 		if (scope != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			switch (scope)
 			{
 			case global::com.torvinex.wolf.model.ChatTO.Scope.COUNTRY:
 			case global::com.torvinex.wolf.model.ChatTO.Scope.TROLL:
-			case global::com.torvinex.wolf.model.ChatTO.Scope.GLOBAL:
-			case global::com.torvinex.wolf.model.ChatTO.Scope.ALLIANCE:
+			case global::com.torvinex.wolf.model.ChatTO.Scope.Global:
+			case global::com.torvinex.wolf.model.ChatTO.Scope.Alliance:
 			case global::com.torvinex.wolf.model.ChatTO.Scope.WORLD:
 			case global::com.torvinex.wolf.model.ChatTO.Scope.RTLOCAL:
 			case global::com.torvinex.wolf.model.ChatTO.Scope.CONTEST:
@@ -660,6 +651,5 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(4, WireType.String, b);
 			ProtoWriter.WriteString(contestId, b);
 		}
-		ProtoWriter.AppendExtensionData(a, b);
 	}
 }

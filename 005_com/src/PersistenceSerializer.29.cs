@@ -46,34 +46,34 @@ public sealed partial class PersistenceSerializer : TypeModel
           switch (scopeValue)
           {
             case 0:
-              scope = ChatTO.Scope.MODERATOR;
+              scope = ChatTO.Scope.Unknown;
               break;
             case 1:
-              scope = ChatTO.Scope.COUNCIL;
+              scope = ChatTO.Scope.Global;
               break;
             case 2:
-              scope = ChatTO.Scope.ALLIANCE;
+              scope = ChatTO.Scope.Alliance;
               break;
             case 3:
-              scope = ChatTO.Scope.STATE;
+              scope = ChatTO.Scope.KingdomRaid;
               break;
             case 4:
-              scope = ChatTO.Scope.WORLD;
+              scope = ChatTO.Scope.PersonalTournament;
               break;
             case 5:
-              scope = ChatTO.Scope.PRIVATEG;
+              scope = ChatTO.Scope.Whisper;
               break;
             case 6:
-              scope = ChatTO.Scope.LOYALITY;
+              scope = ChatTO.Scope.Lords;
               break;
             case 7:
-              scope = ChatTO.Scope.ACTIVE_GAME;
+              scope = ChatTO.Scope.KingdomLeague;
               break;
             case 9:
-              scope = ChatTO.Scope.ADMIN;
+              scope = ChatTO.Scope.RelicLeague;
               break;
             case 10:
-              scope = ChatTO.Scope.PRIVATE;
+              scope = ChatTO.Scope.RelicWar;
               break;
             default:
               reader.ThrowEnumException(typeof (ChatTO.Scope), scopeValue);
@@ -98,7 +98,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject(obj = new ReqGetChat(), reader);
           // Fields this type does not know are kept on the object as extension data, so Write can
           // emit them again and a round trip keeps them.
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.SkipField();
           continue;
       }
     }
@@ -116,7 +116,6 @@ public sealed partial class PersistenceSerializer : TypeModel
     if (((object) obj).GetType() != typeof (ReqGetCMS))
       TypeModel.ThrowUnexpectedSubtype(typeof (ReqGetCMS), ((object) obj).GetType());
     // With no known fields, the stored unknown fields are the whole message body.
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   /// <summary>
@@ -129,7 +128,7 @@ public sealed partial class PersistenceSerializer : TypeModel
     {
       if (obj == null)
         ProtoReader.NoteObject(obj = new ReqGetCMS(), reader);
-      reader.AppendExtensionData((IExtensible) obj);
+      reader.SkipField();
     }
     if (obj == null)
       ProtoReader.NoteObject(obj = new ReqGetCMS(), reader);
@@ -140,7 +139,6 @@ public sealed partial class PersistenceSerializer : TypeModel
   {
     if (((object) obj).GetType() != typeof (ReqGetWarProgress))
       TypeModel.ThrowUnexpectedSubtype(typeof (ReqGetWarProgress), ((object) obj).GetType());
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   private static ReqGetWarProgress Read(ReqGetWarProgress obj, ProtoReader reader)
@@ -150,7 +148,7 @@ public sealed partial class PersistenceSerializer : TypeModel
     {
       if (obj == null)
         ProtoReader.NoteObject(obj = new ReqGetWarProgress(), reader);
-      reader.AppendExtensionData((IExtensible) obj);
+      reader.SkipField();
     }
     if (obj == null)
       ProtoReader.NoteObject(obj = new ReqGetWarProgress(), reader);
@@ -164,7 +162,7 @@ public sealed partial class PersistenceSerializer : TypeModel
     // buildingId and harvestTime are written even when zero, so the receiver always gets them
     // explicitly.
     int buildingId = obj.buildingId;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(buildingId, writer);
     // A null harvested is simply left out. Only the missing field 2 shows that it is absent.
     ResourceTO harvested = obj.harvested;
@@ -178,9 +176,8 @@ public sealed partial class PersistenceSerializer : TypeModel
       ProtoWriter.EndSubItem(token, writer);
     }
     long harvestTime = obj.harvestTime;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt64(harvestTime, writer);
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   private static ReqHarvestResource Read(ReqHarvestResource obj, ProtoReader reader)
@@ -219,7 +216,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         default:
           if (obj == null)
             ProtoReader.NoteObject(obj = new ReqHarvestResource(), reader);
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.SkipField();
           continue;
       }
     }
@@ -234,12 +231,11 @@ public sealed partial class PersistenceSerializer : TypeModel
       TypeModel.ThrowUnexpectedSubtype(typeof (ReqHarvestStones), ((object) obj).GetType());
     // Both fields are always written, including zero values.
     int harvested = obj.harvested;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(harvested, writer);
     long harvestTime = obj.harvestTime;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt64(harvestTime, writer);
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   private static ReqHarvestStones Read(ReqHarvestStones obj, ProtoReader reader)
@@ -262,7 +258,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         default:
           if (obj == null)
             ProtoReader.NoteObject(obj = new ReqHarvestStones(), reader);
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.SkipField();
           continue;
       }
     }
@@ -289,7 +285,6 @@ public sealed partial class PersistenceSerializer : TypeModel
       ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
       ProtoWriter.WriteString(comment, writer);
     }
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   private static ReqKickMember Read(ReqKickMember obj, ProtoReader reader)
@@ -324,7 +319,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         default:
           if (obj == null)
             ProtoReader.NoteObject(obj = new ReqKickMember(), reader);
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.SkipField();
           continue;
       }
     }
@@ -338,71 +333,71 @@ public sealed partial class PersistenceSerializer : TypeModel
     if (((object) obj).GetType() != typeof (ReqLeaderboard))
       TypeModel.ThrowUnexpectedSubtype(typeof (ReqLeaderboard), ((object) obj).GetType());
     LeaderboardType type = obj.type;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     // The wire numbers do not follow the case order. The GLOBAL values take 0 to 5, the KINGDOM
     // per-user values 6 to 9 and ARENA_USER 10, and the ALLIANCE and remaining KINGDOM values take
     // 12 to 20; 11 is never written. Any change here must be mirrored in the switch in Read, or a
     // value decodes as another type or throws.
     switch (type)
     {
-      case LeaderboardType.ALLIANCE:
+      case LeaderboardType.AllianceTitanMasteryDeprecated:
         ProtoWriter.WriteInt32(12, writer);
         break;
-      case LeaderboardType.ALLIANCE_KINGDOM:
+      case LeaderboardType.LeaderboardEvent:
         ProtoWriter.WriteInt32(13, writer);
         break;
-      case LeaderboardType.ALLIANCE_USER:
+      case LeaderboardType.ArenaSeason:
         ProtoWriter.WriteInt32(14, writer);
         break;
-      case LeaderboardType.ALLIANCE_WAR:
+      case LeaderboardType.ArenaHonour:
         ProtoWriter.WriteInt32(15, writer);
         break;
-      case LeaderboardType.GLOBAL_ALL:
+      case LeaderboardType.UnknownLeaderboard:
         ProtoWriter.WriteInt32(0, writer);
         break;
-      case LeaderboardType.GLOBAL_ALL_USER:
+      case LeaderboardType.PlayerHonour:
         ProtoWriter.WriteInt32(1, writer);
         break;
-      case LeaderboardType.GLOBAL_SCORE_USER:
+      case LeaderboardType.AllianceRank:
         ProtoWriter.WriteInt32(2, writer);
         break;
-      case LeaderboardType.GLOBAL_TROPHIES_USER:
+      case LeaderboardType.DailyPlatinum:
         ProtoWriter.WriteInt32(3, writer);
         break;
-      case LeaderboardType.GLOBAL_CP_USER:
+      case LeaderboardType.DailyPlatinumYesterday:
         ProtoWriter.WriteInt32(4, writer);
         break;
-      case LeaderboardType.GLOBAL_AVERAGE_CP_USER:
+      case LeaderboardType.AllianceWarsWon:
         ProtoWriter.WriteInt32(5, writer);
         break;
-      case LeaderboardType.KINGDOM:
+      case LeaderboardType.RelicDonations:
         ProtoWriter.WriteInt32(16, writer);
         break;
-      case LeaderboardType.KINGDOM_ALL:
+      case LeaderboardType.PlayerTitanCollection:
         ProtoWriter.WriteInt32(17, writer);
         break;
-      case LeaderboardType.KINGDOM_SCORE_USER:
+      case LeaderboardType.AllianceTitanCollection:
         ProtoWriter.WriteInt32(18, writer);
         break;
-      case LeaderboardType.KINGDOM_TROPHIES_USER:
+      case LeaderboardType.UnusedLeaderboard19:
         ProtoWriter.WriteInt32(19, writer);
         break;
-      case LeaderboardType.KINGDOM_CP_USER:
+      case LeaderboardType.UnusedLeaderboard20:
         ProtoWriter.WriteInt32(20, writer);
         break;
-      case LeaderboardType.KINGDOM_MIGRATED_USER:
+      case LeaderboardType.PlayerTitanMasteryDeprecated:
         ProtoWriter.WriteInt32(6, writer);
         break;
-      case LeaderboardType.KINGDOM_EXODUS_USER:
+      case LeaderboardType.EliteLeaderboard:
         ProtoWriter.WriteInt32(7, writer);
         break;
-      case LeaderboardType.KINGDOM_WAR_USER:
+      case LeaderboardType.EliteLeaderboardByStreak:
         ProtoWriter.WriteInt32(8, writer);
         break;
-      case LeaderboardType.KINGDOM_LAND_GRAB_EVENT_USER:
+      case LeaderboardType.EliteLeaderboardAllTime:
         ProtoWriter.WriteInt32(9, writer);
         break;
-      case LeaderboardType.ARENA_USER:
+      case LeaderboardType.EliteLeaderboardByStreakAllTime:
         ProtoWriter.WriteInt32(10, writer);
         break;
       // An enum value with no wire number throws here, after the header for field 1 has already
@@ -415,7 +410,7 @@ public sealed partial class PersistenceSerializer : TypeModel
     int offset = obj.offset;
     if (offset != 0)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       ProtoWriter.WriteInt32(offset, writer);
     }
     // count is left out of the message when it equals 20, so a receiver has to treat a missing
@@ -424,10 +419,9 @@ public sealed partial class PersistenceSerializer : TypeModel
     int count = obj.count;
     if (count != 20)
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
       ProtoWriter.WriteInt32(count, writer);
     }
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   private static ReqLeaderboard Read(ReqLeaderboard obj, ProtoReader reader)
@@ -448,64 +442,64 @@ public sealed partial class PersistenceSerializer : TypeModel
           switch (typeValue)
           {
             case 0:
-              leaderboardType = LeaderboardType.GLOBAL_ALL;
+              leaderboardType = LeaderboardType.UnknownLeaderboard;
               break;
             case 1:
-              leaderboardType = LeaderboardType.GLOBAL_ALL_USER;
+              leaderboardType = LeaderboardType.PlayerHonour;
               break;
             case 2:
-              leaderboardType = LeaderboardType.GLOBAL_SCORE_USER;
+              leaderboardType = LeaderboardType.AllianceRank;
               break;
             case 3:
-              leaderboardType = LeaderboardType.GLOBAL_TROPHIES_USER;
+              leaderboardType = LeaderboardType.DailyPlatinum;
               break;
             case 4:
-              leaderboardType = LeaderboardType.GLOBAL_CP_USER;
+              leaderboardType = LeaderboardType.DailyPlatinumYesterday;
               break;
             case 5:
-              leaderboardType = LeaderboardType.GLOBAL_AVERAGE_CP_USER;
+              leaderboardType = LeaderboardType.AllianceWarsWon;
               break;
             case 6:
-              leaderboardType = LeaderboardType.KINGDOM_MIGRATED_USER;
+              leaderboardType = LeaderboardType.PlayerTitanMasteryDeprecated;
               break;
             case 7:
-              leaderboardType = LeaderboardType.KINGDOM_EXODUS_USER;
+              leaderboardType = LeaderboardType.EliteLeaderboard;
               break;
             case 8:
-              leaderboardType = LeaderboardType.KINGDOM_WAR_USER;
+              leaderboardType = LeaderboardType.EliteLeaderboardByStreak;
               break;
             case 9:
-              leaderboardType = LeaderboardType.KINGDOM_LAND_GRAB_EVENT_USER;
+              leaderboardType = LeaderboardType.EliteLeaderboardAllTime;
               break;
             case 10:
-              leaderboardType = LeaderboardType.ARENA_USER;
+              leaderboardType = LeaderboardType.EliteLeaderboardByStreakAllTime;
               break;
             case 12:
-              leaderboardType = LeaderboardType.ALLIANCE;
+              leaderboardType = LeaderboardType.AllianceTitanMasteryDeprecated;
               break;
             case 13:
-              leaderboardType = LeaderboardType.ALLIANCE_KINGDOM;
+              leaderboardType = LeaderboardType.LeaderboardEvent;
               break;
             case 14:
-              leaderboardType = LeaderboardType.ALLIANCE_USER;
+              leaderboardType = LeaderboardType.ArenaSeason;
               break;
             case 15:
-              leaderboardType = LeaderboardType.ALLIANCE_WAR;
+              leaderboardType = LeaderboardType.ArenaHonour;
               break;
             case 16:
-              leaderboardType = LeaderboardType.KINGDOM;
+              leaderboardType = LeaderboardType.RelicDonations;
               break;
             case 17:
-              leaderboardType = LeaderboardType.KINGDOM_ALL;
+              leaderboardType = LeaderboardType.PlayerTitanCollection;
               break;
             case 18:
-              leaderboardType = LeaderboardType.KINGDOM_SCORE_USER;
+              leaderboardType = LeaderboardType.AllianceTitanCollection;
               break;
             case 19:
-              leaderboardType = LeaderboardType.KINGDOM_TROPHIES_USER;
+              leaderboardType = LeaderboardType.UnusedLeaderboard19;
               break;
             case 20:
-              leaderboardType = LeaderboardType.KINGDOM_CP_USER;
+              leaderboardType = LeaderboardType.UnusedLeaderboard20;
               break;
             default:
               reader.ThrowEnumException(typeof (LeaderboardType), typeValue);
@@ -526,7 +520,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         default:
           if (obj == null)
             ProtoReader.NoteObject(obj = new ReqLeaderboard(), reader);
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.SkipField();
           continue;
       }
     }
@@ -539,7 +533,6 @@ public sealed partial class PersistenceSerializer : TypeModel
   {
     if (((object) obj).GetType() != typeof (ReqLeaderboardDashboard))
       TypeModel.ThrowUnexpectedSubtype(typeof (ReqLeaderboardDashboard), ((object) obj).GetType());
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   private static ReqLeaderboardDashboard Read(ReqLeaderboardDashboard obj, ProtoReader reader)
@@ -549,7 +542,7 @@ public sealed partial class PersistenceSerializer : TypeModel
     {
       if (obj == null)
         ProtoReader.NoteObject(obj = new ReqLeaderboardDashboard(), reader);
-      reader.AppendExtensionData((IExtensible) obj);
+      reader.SkipField();
     }
     if (obj == null)
       ProtoReader.NoteObject(obj = new ReqLeaderboardDashboard(), reader);
@@ -568,7 +561,6 @@ public sealed partial class PersistenceSerializer : TypeModel
       ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
       ProtoWriter.WriteString(newKing, writer);
     }
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   private static ReqLeaveAlliance Read(ReqLeaveAlliance obj, ProtoReader reader)
@@ -592,7 +584,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         default:
           if (obj == null)
             ProtoReader.NoteObject(obj = new ReqLeaveAlliance(), reader);
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.SkipField();
           continue;
       }
     }
@@ -614,10 +606,9 @@ public sealed partial class PersistenceSerializer : TypeModel
     bool autoGenerated = obj.autoGenerated;
     if (autoGenerated)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       ProtoWriter.WriteBoolean(autoGenerated, writer);
     }
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
 
   private static ReqNameVillage Read(ReqNameVillage obj, ProtoReader reader)
@@ -646,7 +637,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         default:
           if (obj == null)
             ProtoReader.NoteObject(obj = new ReqNameVillage(), reader);
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.SkipField();
           continue;
       }
     }

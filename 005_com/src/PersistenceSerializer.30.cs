@@ -1,3 +1,4 @@
+using System.Linq;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
@@ -15,7 +16,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
     if(instance.GetType() != typeof(com.torvinex.wolf.commands.ReqPoll)) TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqPoll), instance.GetType());
     // Unknown fields buffered by Read are written back unchanged, after any known fields, so they
     // survive a read-then-write round trip.
-    ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
   }
   private static com.torvinex.wolf.commands.ReqPoll Read(com.torvinex.wolf.commands.ReqPoll instance, ProtoBuf.ProtoReader source) {
     int fieldNumber;
@@ -23,7 +23,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
       // The instance is created lazily on the first field, so a caller-supplied instance is merged
       // into rather than replaced. NoteObject registers the new object with the reader.
       if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqPoll(), source);
-      source.AppendExtensionData((ProtoBuf.IExtensible)instance);
+      source.SkipField();
     }
     // An empty message still yields a fresh instance, so Read never returns null.
     if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqPoll(), source);
@@ -34,7 +34,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
     if(instance.GetType() != typeof(com.torvinex.wolf.commands.ReqReconcileAttacks)) TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqReconcileAttacks), instance.GetType());
     // Each id gets its own field 1 header rather than a packed block. A null list and an empty
     // list both write nothing, so the reader cannot tell them apart.
-    List<string> list = instance.battleIds;
+    List<string> list = instance.battleIds?.ToList();
     if (list != null) {
         SCG.List<string> l = list;
         foreach(string s in l) {
@@ -42,7 +42,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
         ProtoWriter.WriteString(s, dest);
     } }
 
-    ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
   }
   private static com.torvinex.wolf.commands.ReqReconcileAttacks Read(com.torvinex.wolf.commands.ReqReconcileAttacks instance, ProtoBuf.ProtoReader source) {
     int fieldNumber;
@@ -52,18 +51,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqReconcileAttacks(), source);
             // Unrecognised field numbers are buffered on the instance instead of skipped, which is
             // what lets Write re-emit them.
-            source.AppendExtensionData((ProtoBuf.IExtensible)instance);
+            source.SkipField();
             break;
         case 1:
             // Each id arrives as its own field 1 entry. The loop consumes a whole adjacent run of
             // them before returning to the outer switch.
             int field = source.FieldNumber;
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqReconcileAttacks(), source);
-            List<string> list = instance.battleIds;
+            List<string> list = instance.battleIds?.ToList();
             if(list == null) list = new SCG.List<string>();
             do {
                 list.Add(source.ReadString());
             } while (source.TryReadFieldHeader(field));
+            if (list != null) instance.battleIds = list.ToArray();
             break;
         }
     };
@@ -91,7 +91,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
       ProtoWriter.WriteString(s, dest);
     }
 
-    ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
   }
   private static com.torvinex.wolf.commands.ReqReconcileEliteStage Read(com.torvinex.wolf.commands.ReqReconcileEliteStage instance, ProtoBuf.ProtoReader source) {
     int fieldNumber;
@@ -99,7 +98,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         switch (fieldNumber) {
         default:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqReconcileEliteStage(), source);
-            source.AppendExtensionData((ProtoBuf.IExtensible)instance);
+            source.SkipField();
             break;
         case 1:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqReconcileEliteStage(), source);
@@ -129,7 +128,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
       ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
       ProtoWriter.WriteString(s, dest);
     }
-    List<com.torvinex.wolf.model.PlayerInputTO> list = instance.inputs;
+    List<com.torvinex.wolf.model.PlayerInputTO> list = instance.inputs?.ToList();
     if (list != null) {
         SCG.List<com.torvinex.wolf.model.PlayerInputTO> l = list;
         foreach(com.torvinex.wolf.model.PlayerInputTO inputs in l) {
@@ -144,21 +143,20 @@ public sealed partial class PersistenceSerializer : TypeModel {
     // PVP_BOT counts as the default and never goes on the wire. A reader that sees no field 3
     // leaves battleType at whatever a new instance starts with, so a PVP_BOT round trip depends on
     // that starting value.
-    if(enu != com.torvinex.wolf.config.BattleType.PVP_BOT) {
+    if(enu != com.torvinex.wolf.config.BattleType.BTPvP) {
       ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       switch (enu)
       {
-      case com.torvinex.wolf.config.BattleType.RANKED: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.RANKED, dest); break;
-      case com.torvinex.wolf.config.BattleType.PVP_BOT: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.PVP_BOT, dest); break;
-      case com.torvinex.wolf.config.BattleType.PRE_ELITE: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.PRE_ELITE, dest); break;
-      case com.torvinex.wolf.config.BattleType.REWARD_PLAYING: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.REWARD_PLAYING, dest); break;
-      case com.torvinex.wolf.config.BattleType.ARENA: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.ARENA, dest); break;
-      case com.torvinex.wolf.config.BattleType.TUTORIAL_3RD: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.TUTORIAL_3RD, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTUnknown: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTUnknown, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTPvP: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTPvP, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTCampaign: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTCampaign, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTWar: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTWar, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTDailyCampaign: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTDailyCampaign, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTGuardian: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTGuardian, dest); break;
       default: ProtoWriter.ThrowEnumException(dest, enu); break;
     }
     }
 
-    ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
   }
   private static com.torvinex.wolf.commands.ReqRecordOngoingBattleInput Read(com.torvinex.wolf.commands.ReqRecordOngoingBattleInput instance, ProtoBuf.ProtoReader source) {
     // Holds the most recently decoded field 3. If the field appears more than once, the later
@@ -169,7 +167,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         switch (fieldNumber) {
         default:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRecordOngoingBattleInput(), source);
-            source.AppendExtensionData((ProtoBuf.IExtensible)instance);
+            source.SkipField();
             break;
         case 1:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRecordOngoingBattleInput(), source);
@@ -180,7 +178,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             // with this same number. A later, non-adjacent run of field 2 enters this case again.
             int field = source.FieldNumber;
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRecordOngoingBattleInput(), source);
-            List<com.torvinex.wolf.model.PlayerInputTO> list = instance.inputs;
+            List<com.torvinex.wolf.model.PlayerInputTO> list = instance.inputs?.ToList();
             if(list == null) list = new SCG.List<com.torvinex.wolf.model.PlayerInputTO>();
             do {
                 SCG.List<com.torvinex.wolf.model.PlayerInputTO> l = list;
@@ -191,6 +189,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoReader.EndSubItem(token, source);
                 l.Add(inputs);
             } while (source.TryReadFieldHeader(field));
+            if (list != null) instance.inputs = list.ToArray();
             break;
         case 3:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRecordOngoingBattleInput(), source);
@@ -203,12 +202,12 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 default:
                     source.ThrowEnumException(typeof(com.torvinex.wolf.config.BattleType), value);
                     break;
-                case 0: battleType = com.torvinex.wolf.config.BattleType.RANKED; break;
-                case 1: battleType = com.torvinex.wolf.config.BattleType.PVP_BOT; break;
-                case 2: battleType = com.torvinex.wolf.config.BattleType.PRE_ELITE; break;
-                case 3: battleType = com.torvinex.wolf.config.BattleType.REWARD_PLAYING; break;
-                case 4: battleType = com.torvinex.wolf.config.BattleType.ARENA; break;
-                case 5: battleType = com.torvinex.wolf.config.BattleType.TUTORIAL_3RD; break;
+                case 0: battleType = com.torvinex.wolf.config.BattleType.BTUnknown; break;
+                case 1: battleType = com.torvinex.wolf.config.BattleType.BTPvP; break;
+                case 2: battleType = com.torvinex.wolf.config.BattleType.BTCampaign; break;
+                case 3: battleType = com.torvinex.wolf.config.BattleType.BTWar; break;
+                case 4: battleType = com.torvinex.wolf.config.BattleType.BTDailyCampaign; break;
+                case 5: battleType = com.torvinex.wolf.config.BattleType.BTGuardian; break;
                 }
                 instance.battleType = battleType;
                 break;
@@ -240,21 +239,20 @@ public sealed partial class PersistenceSerializer : TypeModel {
     com.torvinex.wolf.config.BattleType enu = instance.battleType;
     // Same default rule as in ReqRecordOngoingBattleInput: PVP_BOT is omitted and any unlisted
     // value throws.
-    if(enu != com.torvinex.wolf.config.BattleType.PVP_BOT) {
+    if(enu != com.torvinex.wolf.config.BattleType.BTPvP) {
       ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       switch (enu)
       {
-      case com.torvinex.wolf.config.BattleType.RANKED: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.RANKED, dest); break;
-      case com.torvinex.wolf.config.BattleType.PVP_BOT: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.PVP_BOT, dest); break;
-      case com.torvinex.wolf.config.BattleType.PRE_ELITE: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.PRE_ELITE, dest); break;
-      case com.torvinex.wolf.config.BattleType.REWARD_PLAYING: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.REWARD_PLAYING, dest); break;
-      case com.torvinex.wolf.config.BattleType.ARENA: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.ARENA, dest); break;
-      case com.torvinex.wolf.config.BattleType.TUTORIAL_3RD: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.TUTORIAL_3RD, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTUnknown: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTUnknown, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTPvP: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTPvP, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTCampaign: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTCampaign, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTWar: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTWar, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTDailyCampaign: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTDailyCampaign, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTGuardian: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTGuardian, dest); break;
       default: ProtoWriter.ThrowEnumException(dest, enu); break;
     }
     }
 
-    ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
   }
   private static com.torvinex.wolf.commands.ReqRecordOngoingBattleStart Read(com.torvinex.wolf.commands.ReqRecordOngoingBattleStart instance, ProtoBuf.ProtoReader source) {
     com.torvinex.wolf.config.BattleType battleType = default(com.torvinex.wolf.config.BattleType);
@@ -263,7 +261,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         switch (fieldNumber) {
         default:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRecordOngoingBattleStart(), source);
-            source.AppendExtensionData((ProtoBuf.IExtensible)instance);
+            source.SkipField();
             break;
         case 1:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRecordOngoingBattleStart(), source);
@@ -288,12 +286,12 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 default:
                     source.ThrowEnumException(typeof(com.torvinex.wolf.config.BattleType), value);
                     break;
-                case 0: battleType = com.torvinex.wolf.config.BattleType.RANKED; break;
-                case 1: battleType = com.torvinex.wolf.config.BattleType.PVP_BOT; break;
-                case 2: battleType = com.torvinex.wolf.config.BattleType.PRE_ELITE; break;
-                case 3: battleType = com.torvinex.wolf.config.BattleType.REWARD_PLAYING; break;
-                case 4: battleType = com.torvinex.wolf.config.BattleType.ARENA; break;
-                case 5: battleType = com.torvinex.wolf.config.BattleType.TUTORIAL_3RD; break;
+                case 0: battleType = com.torvinex.wolf.config.BattleType.BTUnknown; break;
+                case 1: battleType = com.torvinex.wolf.config.BattleType.BTPvP; break;
+                case 2: battleType = com.torvinex.wolf.config.BattleType.BTCampaign; break;
+                case 3: battleType = com.torvinex.wolf.config.BattleType.BTWar; break;
+                case 4: battleType = com.torvinex.wolf.config.BattleType.BTDailyCampaign; break;
+                case 5: battleType = com.torvinex.wolf.config.BattleType.BTGuardian; break;
                 }
                 instance.battleType = battleType;
                 break;
@@ -316,7 +314,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
       ProtoWriter.WriteString(s, dest);
     }
 
-    ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
   }
   private static com.torvinex.wolf.commands.ReqRedeemPromoCode Read(com.torvinex.wolf.commands.ReqRedeemPromoCode instance, ProtoBuf.ProtoReader source) {
     int fieldNumber;
@@ -324,7 +321,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         switch (fieldNumber) {
         default:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRedeemPromoCode(), source);
-            source.AppendExtensionData((ProtoBuf.IExtensible)instance);
+            source.SkipField();
             break;
         case 1:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRedeemPromoCode(), source);
@@ -356,7 +353,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
       ProtoWriter.WriteString(s, dest);
     }
 
-    ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
   }
   private static com.torvinex.wolf.commands.ReqRegisterDevice Read(com.torvinex.wolf.commands.ReqRegisterDevice instance, ProtoBuf.ProtoReader source) {
     int fieldNumber;
@@ -364,7 +360,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         switch (fieldNumber) {
         default:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRegisterDevice(), source);
-            source.AppendExtensionData((ProtoBuf.IExtensible)instance);
+            source.SkipField();
             break;
         case 1:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqRegisterDevice(), source);
@@ -400,21 +396,20 @@ public sealed partial class PersistenceSerializer : TypeModel {
     com.torvinex.wolf.config.BattleType enu = instance.battleType;
     // Same default rule: PVP_BOT is omitted, and an enum value not listed below throws instead of
     // being written.
-    if(enu != com.torvinex.wolf.config.BattleType.PVP_BOT) {
+    if(enu != com.torvinex.wolf.config.BattleType.BTPvP) {
       ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       switch (enu)
       {
-      case com.torvinex.wolf.config.BattleType.RANKED: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.RANKED, dest); break;
-      case com.torvinex.wolf.config.BattleType.PVP_BOT: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.PVP_BOT, dest); break;
-      case com.torvinex.wolf.config.BattleType.PRE_ELITE: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.PRE_ELITE, dest); break;
-      case com.torvinex.wolf.config.BattleType.REWARD_PLAYING: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.REWARD_PLAYING, dest); break;
-      case com.torvinex.wolf.config.BattleType.ARENA: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.ARENA, dest); break;
-      case com.torvinex.wolf.config.BattleType.TUTORIAL_3RD: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.TUTORIAL_3RD, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTUnknown: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTUnknown, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTPvP: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTPvP, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTCampaign: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTCampaign, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTWar: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTWar, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTDailyCampaign: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTDailyCampaign, dest); break;
+      case com.torvinex.wolf.config.BattleType.BTGuardian: ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.BattleType.BTGuardian, dest); break;
       default: ProtoWriter.ThrowEnumException(dest, enu); break;
     }
     }
 
-    ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
   }
   private static com.torvinex.wolf.commands.ReqReplay Read(com.torvinex.wolf.commands.ReqReplay instance, ProtoBuf.ProtoReader source) {
     com.torvinex.wolf.config.BattleType battleType = default(com.torvinex.wolf.config.BattleType);
@@ -423,7 +418,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
         switch (fieldNumber) {
         default:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqReplay(), source);
-            source.AppendExtensionData((ProtoBuf.IExtensible)instance);
+            source.SkipField();
             break;
         case 1:
             if(instance == null) ProtoReader.NoteObject(instance = new com.torvinex.wolf.commands.ReqReplay(), source);
@@ -443,12 +438,12 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 default:
                     source.ThrowEnumException(typeof(com.torvinex.wolf.config.BattleType), value);
                     break;
-                case 0: battleType = com.torvinex.wolf.config.BattleType.RANKED; break;
-                case 1: battleType = com.torvinex.wolf.config.BattleType.PVP_BOT; break;
-                case 2: battleType = com.torvinex.wolf.config.BattleType.PRE_ELITE; break;
-                case 3: battleType = com.torvinex.wolf.config.BattleType.REWARD_PLAYING; break;
-                case 4: battleType = com.torvinex.wolf.config.BattleType.ARENA; break;
-                case 5: battleType = com.torvinex.wolf.config.BattleType.TUTORIAL_3RD; break;
+                case 0: battleType = com.torvinex.wolf.config.BattleType.BTUnknown; break;
+                case 1: battleType = com.torvinex.wolf.config.BattleType.BTPvP; break;
+                case 2: battleType = com.torvinex.wolf.config.BattleType.BTCampaign; break;
+                case 3: battleType = com.torvinex.wolf.config.BattleType.BTWar; break;
+                case 4: battleType = com.torvinex.wolf.config.BattleType.BTDailyCampaign; break;
+                case 5: battleType = com.torvinex.wolf.config.BattleType.BTGuardian; break;
                 }
                 instance.battleType = battleType;
                 break;

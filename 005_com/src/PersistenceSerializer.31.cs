@@ -16,12 +16,12 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
   private static void Write(global::com.torvinex.wolf.commands.ReqReportOffence a, global::ProtoBuf.ProtoWriter b) {
     if ((object) a.GetType() != (object) typeof(global::com.torvinex.wolf.commands.ReqReportOffence)) pbm::TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.ReqReportOffence), a.GetType());
     global::com.torvinex.wolf.commands.ReportReason __calculated_value = a.reason;
-    pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, b);
+    pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, b);
     switch (__calculated_value) {
-      case global::com.torvinex.wolf.commands.ReportReason.ReportReasonSpammer: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonSpammer, b); break;
-      case global::com.torvinex.wolf.commands.ReportReason.ReportReasonLanguageProfanity: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonLanguageProfanity, b); break;
-      case global::com.torvinex.wolf.commands.ReportReason.ReportReasonSports: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonSports, b); break;
-      case global::com.torvinex.wolf.commands.ReportReason.ReportReasonAdvertising: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonAdvertising, b); break;
+      case global::com.torvinex.wolf.commands.ReportReason.ReportReasonUnknown: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonUnknown, b); break;
+      case global::com.torvinex.wolf.commands.ReportReason.OffensiveChat: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.OffensiveChat, b); break;
+      case global::com.torvinex.wolf.commands.ReportReason.OffensivePlayerName: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.OffensivePlayerName, b); break;
+      case global::com.torvinex.wolf.commands.ReportReason.OffensiveAllianceName: pb::ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.commands.ReportReason.OffensiveAllianceName, b); break;
       default: pb::ProtoWriter.ThrowEnumException(b, __calculated_value); break;
     }
 
@@ -51,7 +51,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
     while ((num = b.ReadFieldHeader()) > 0) switch (num) {
       default:
         if (a == null) pb::ProtoReader.NoteObject(a = new global::com.torvinex.wolf.commands.ReqReportOffence(), b);
-        b.AppendExtensionData(a);
+        b.SkipField();
         break;
       case 1:
         if (a == null) pb::ProtoReader.NoteObject(a = new global::com.torvinex.wolf.commands.ReqReportOffence(), b);
@@ -92,7 +92,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
   }
 
   private static void Write(global::com.torvinex.wolf.commands.ReqRepType a, global::ProtoBuf.ProtoWriter b) {
-    pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, b);
+    pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, b);
     int __calculated_value = (int) a;
     switch (__calculated_value) {
       case 0: case 1: case 2: case 3: case 4: case 5:

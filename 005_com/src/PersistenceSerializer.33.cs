@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel {
         /// <summary>
@@ -36,34 +37,34 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     switch (value)
                     {
                         case 0:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.GLOBAL;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.Unknown;
                             break;
                         case 1:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.ALLIANCE;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.Global;
                             break;
                         case 2:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.PERSONAL;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.Alliance;
                             break;
                         case 3:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.CONTEST;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.KingdomRaid;
                             break;
                         case 4:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.ONLINE;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.PersonalTournament;
                             break;
                         case 5:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.WEBTEXT;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.Whisper;
                             break;
                         case 6:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.SYSTEM;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.Lords;
                             break;
                         case 7:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.ALLI_LIGA;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.KingdomLeague;
                             break;
                         case 9:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.CANCEL_DATING;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.RelicLeague;
                             break;
                         case 10:
-                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.REJECT_DATING;
+                            tmp.scope = global::com.torvinex.wolf.model.ChatTO.Scope.RelicWar;
                             break;
                         default:
                             // The exception ends the whole read, so the caller gets no partly
@@ -87,7 +88,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     case 5:
 
                     if (instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSendChat(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                     {var tmp = instance.actions;
+                     {var tmp = instance.actions?.ToList();
                     if (tmp == null) tmp = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO>();
                      // Repeated field 5 arrives as a run of length-prefixed sub-messages. The loop
                      // keeps consuming while the next header carries the same field number, so
@@ -102,13 +103,13 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     var item = Read((global::com.torvinex.wolf.config.BaseActionTO)null, source);
                      global::ProtoBuf.ProtoReader.EndSubItem(tok, source);
                     tmp.Add(item);
-                     } while (source.TryReadFieldHeader(fieldNumber)); }continue;
+                     } while (source.TryReadFieldHeader(fieldNumber)); if (tmp != null) instance.actions = tmp.ToArray(); }continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSendChat(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     // Unknown field numbers are kept as extension data instead of being dropped.
                     // That way fields from a newer sender survive being read and written again by
                     // this code.
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -138,7 +139,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             }
             // Extension data collected on read is written after the known fields, which completes
             // the round trip of unknown fields.
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqSetAllianceFlag Read(global::com.torvinex.wolf.commands.ReqSetAllianceFlag instance, global::ProtoBuf.ProtoReader source)
         {
@@ -159,7 +159,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      if(val != null) tmp.flag = val;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetAllianceFlag(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -174,7 +174,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // A null name writes no field. An empty name writes field 1 with length 0, as 0x0A
             // 0x00.
             if (tmp != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest); global::ProtoBuf.ProtoWriter.WriteString(tmp, dest); }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqSetAllianceName Read(global::com.torvinex.wolf.commands.ReqSetAllianceName instance, global::ProtoBuf.ProtoReader source)
         {
@@ -192,7 +191,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      if(prop != null) tmp.name = prop;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetAllianceName(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -203,7 +202,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         {
             if((object)instance.GetType() != (object)typeof(global::com.torvinex.wolf.commands.ReqSetInAppPurchaseTimelines)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.ReqSetInAppPurchaseTimelines), instance.GetType());
             {global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TimelineStatusTO> tmp;
-            tmp = instance.timers;
+            tmp = instance.timers?.ToList();
             // A null list and an empty list both write nothing, so a reader cannot tell them
             // apart. Each element goes under field 2, and the reader must use the same number.
             if (tmp != null && tmp.Count != 0) { foreach(var obj in tmp) {
@@ -213,7 +212,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 Write(obj, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }}}}
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqSetInAppPurchaseTimelines Read(global::com.torvinex.wolf.commands.ReqSetInAppPurchaseTimelines instance, global::ProtoBuf.ProtoReader source)
         {
@@ -226,17 +224,17 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     case 2:
 
                     if (instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetInAppPurchaseTimelines(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                     {var tmp = instance.timers;
+                     {var tmp = instance.timers?.ToList();
                     if (tmp == null) tmp = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TimelineStatusTO>();
                      int fieldNumber = source.FieldNumber; do {
                     var tok = global::ProtoBuf.ProtoReader.StartSubItem(source);
                     var item = Read((global::com.torvinex.wolf.model.TimelineStatusTO)null, source);
                      global::ProtoBuf.ProtoReader.EndSubItem(tok, source);
                     tmp.Add(item);
-                     } while (source.TryReadFieldHeader(fieldNumber)); }continue;
+                     } while (source.TryReadFieldHeader(fieldNumber)); if (tmp != null) instance.timers = tmp.ToArray(); }continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetInAppPurchaseTimelines(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -255,7 +253,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 Write(tmp, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqSetPersonalFlag Read(global::com.torvinex.wolf.commands.ReqSetPersonalFlag instance, global::ProtoBuf.ProtoReader source)
         {
@@ -274,7 +271,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      if(val != null) tmp.flag = val;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetPersonalFlag(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -292,7 +289,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             {string tmp;
             tmp = instance.campaignNodeId;
             if (tmp != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest); global::ProtoBuf.ProtoWriter.WriteString(tmp, dest); }}
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqStartCampaignBattle Read(global::com.torvinex.wolf.commands.ReqStartCampaignBattle instance, global::ProtoBuf.ProtoReader source)
         {
@@ -316,7 +312,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      if(prop != null) tmp.campaignNodeId = prop;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqStartCampaignBattle(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -334,7 +330,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             string tmp;
             tmp = instance.contestTemplateId;
             if (tmp != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest); global::ProtoBuf.ProtoWriter.WriteString(tmp, dest); }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqStartContest Read(global::com.torvinex.wolf.commands.ReqStartContest instance, global::ProtoBuf.ProtoReader source)
         {
@@ -352,7 +347,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      if(prop != null) tmp.contestTemplateId = prop;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqStartContest(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -365,7 +360,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             string tmp;
             tmp = instance.contestTemplateId;
             if (tmp != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest); global::ProtoBuf.ProtoWriter.WriteString(tmp, dest); }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqStartEliteMode Read(global::com.torvinex.wolf.commands.ReqStartEliteMode instance, global::ProtoBuf.ProtoReader source)
         {
@@ -383,7 +377,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      if(prop != null) tmp.contestTemplateId = prop;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqStartEliteMode(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -396,7 +390,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             string tmp;
             tmp = instance.contestTemplateId;
             if (tmp != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest); global::ProtoBuf.ProtoWriter.WriteString(tmp, dest); }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqStartKingdomLeague Read(global::com.torvinex.wolf.commands.ReqStartKingdomLeague instance, global::ProtoBuf.ProtoReader source)
         {
@@ -414,7 +407,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      if(prop != null) tmp.contestTemplateId = prop;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqStartKingdomLeague(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -427,7 +420,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             string tmp;
             tmp = instance.contestTemplateId;
             if (tmp != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest); global::ProtoBuf.ProtoWriter.WriteString(tmp, dest); }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         private static global::com.torvinex.wolf.commands.ReqStartPersonalTournament Read(global::com.torvinex.wolf.commands.ReqStartPersonalTournament instance, global::ProtoBuf.ProtoReader source)
         {
@@ -445,7 +437,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      if(prop != null) tmp.contestTemplateId = prop;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqStartPersonalTournament(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }
@@ -463,13 +455,13 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // storeType is written on every call, even ANDROID, which encodes as 0; purchaseTime,
             // by contrast, is skipped at 0. For IOS the bytes are 0x10 0x01: header (2 << 3) | 0,
             // then value 1.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             switch (tmp)
             {
-                case global::com.torvinex.wolf.commands.StoreType.ANDROID:
+                case global::com.torvinex.wolf.commands.StoreType.GOOGLE_PLAY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
-                case global::com.torvinex.wolf.commands.StoreType.IOS:
+                case global::com.torvinex.wolf.commands.StoreType.APP_STORE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
                 default:
@@ -483,8 +475,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // Zero is omitted, so a reader sees no field 3 and keeps purchaseTime as it was, which
             // is 0 for a newly created instance. A value of 1 encodes as 0x18 0x01. A negative
             // value takes ten bytes as a varint.
-            if(tmp != (long)0L) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteInt64(tmp, dest); }}
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+            if(tmp != (long)0L) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteInt64(tmp, dest); }}
         }
         private static global::com.torvinex.wolf.commands.ReqStartPurchase Read(global::com.torvinex.wolf.commands.ReqStartPurchase instance, global::ProtoBuf.ProtoReader source)
         {
@@ -510,10 +501,10 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     switch (value)
                     {
                         case 0:
-                            tmp.storeType = global::com.torvinex.wolf.commands.StoreType.ANDROID;
+                            tmp.storeType = global::com.torvinex.wolf.commands.StoreType.GOOGLE_PLAY;
                             break;
                         case 1:
-                            tmp.storeType = global::com.torvinex.wolf.commands.StoreType.IOS;
+                            tmp.storeType = global::com.torvinex.wolf.commands.StoreType.APP_STORE;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.StoreType), value);
@@ -530,7 +521,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      instance.purchaseTime=tmp;}continue;
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqStartPurchase(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData(instance);
+                    source.SkipField();
                     break;
                 }
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
@@ -22,7 +23,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         }
         // Unknown fields captured by Read are written back after the known fields. This lets a
         // message from a peer with more fields pass through without losing data.
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
     /// <summary>
     /// Merges the stream into an instance, which may be null. Fields missing from the stream keep
@@ -61,7 +61,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 instance = created;
             }
-            reader.AppendExtensionData(instance);
+            reader.SkipField();
         }
         // An empty stream still returns a new object, never null, so callers always get an
         // instance.
@@ -100,7 +100,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(countryCode, writer);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
     
     private static com.torvinex.wolf.commands.ReqSync Read(com.torvinex.wolf.commands.ReqSync instance, global::ProtoBuf.ProtoReader reader)
@@ -159,7 +158,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 instance = created;
             }
-            reader.AppendExtensionData(instance);
+            reader.SkipField();
         }
         if (instance == null)
         {
@@ -178,7 +177,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     {
         if (instance.GetType() != typeof(com.torvinex.wolf.commands.ReqSyncAllianceMembership))
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqSyncAllianceMembership), instance.GetType());
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
     
     private static com.torvinex.wolf.commands.ReqSyncAllianceMembership Read(com.torvinex.wolf.commands.ReqSyncAllianceMembership instance, global::ProtoBuf.ProtoReader reader)
@@ -194,7 +192,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 instance = created;
             }
-            reader.AppendExtensionData(instance);
+            reader.SkipField();
         }
         if (instance == null)
         {
@@ -217,7 +215,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(adviserTitanId, writer);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
     
     private static com.torvinex.wolf.commands.ReqUpdateAdviserTitan Read(com.torvinex.wolf.commands.ReqUpdateAdviserTitan instance, global::ProtoBuf.ProtoReader reader)
@@ -247,7 +244,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 instance = created;
             }
-            reader.AppendExtensionData(instance);
+            reader.SkipField();
         }
         if (instance == null)
         {
@@ -265,20 +262,20 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         com.torvinex.wolf.model.AllianceTO.AllianceType allianceType = instance.type;
         // OPEN is the implied default and is never written. A reader that sees no field 1 leaves
         // type at its current value, which is OPEN on a new instance.
-        if (allianceType != com.torvinex.wolf.model.AllianceTO.AllianceType.OPEN)
+        if (allianceType != com.torvinex.wolf.model.AllianceTO.AllianceType.Open)
         {
             // The wire numbers OPEN=0, APPROVAL_REQUIRED=1 and INVITE_ONLY=2 form the contract
             // with the reader's switch below. Changing one side alone breaks the round trip.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (allianceType)
             {
-                case com.torvinex.wolf.model.AllianceTO.AllianceType.OPEN:
+                case com.torvinex.wolf.model.AllianceTO.AllianceType.Open:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case com.torvinex.wolf.model.AllianceTO.AllianceType.APPROVAL_REQUIRED:
+                case com.torvinex.wolf.model.AllianceTO.AllianceType.Closed:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case com.torvinex.wolf.model.AllianceTO.AllianceType.INVITE_ONLY:
+                case com.torvinex.wolf.model.AllianceTO.AllianceType.ByRequest:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -301,7 +298,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(moto, writer);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
     
     private static com.torvinex.wolf.commands.ReqUpdateAllianceSettings Read(com.torvinex.wolf.commands.ReqUpdateAllianceSettings instance, global::ProtoBuf.ProtoReader reader)
@@ -325,13 +321,13 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 switch (value)
                 {
                     case 0:
-                        type = com.torvinex.wolf.model.AllianceTO.AllianceType.OPEN;
+                        type = com.torvinex.wolf.model.AllianceTO.AllianceType.Open;
                         break;
                     case 1:
-                        type = com.torvinex.wolf.model.AllianceTO.AllianceType.APPROVAL_REQUIRED;
+                        type = com.torvinex.wolf.model.AllianceTO.AllianceType.Closed;
                         break;
                     case 2:
-                        type = com.torvinex.wolf.model.AllianceTO.AllianceType.INVITE_ONLY;
+                        type = com.torvinex.wolf.model.AllianceTO.AllianceType.ByRequest;
                         break;
                     default:
                         // There is no fallback for unknown numbers. A peer that sends a new
@@ -380,7 +376,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 instance = created;
             }
-            reader.AppendExtensionData(instance);
+            reader.SkipField();
         }
         if (instance == null)
         {
@@ -395,7 +391,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     {
         if (instance.GetType() != typeof(com.torvinex.wolf.commands.ReqUpdateDisabledNotifications))
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqUpdateDisabledNotifications), instance.GetType());
-        System.Collections.Generic.List<com.torvinex.wolf.config.NotificationPref> disabledNotifications = instance.disabledNotifications;
+        System.Collections.Generic.List<com.torvinex.wolf.config.NotificationPref> disabledNotifications = instance.disabledNotifications?.ToList();
         if (disabledNotifications != null)
         {
             // Each element gets its own header (unpacked encoding), in list order, with duplicates
@@ -407,25 +403,25 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 switch (pref)
                 {
-                    case com.torvinex.wolf.config.NotificationPref.TaskExpiration:
+                    case com.torvinex.wolf.config.NotificationPref.NotificationPrefUnknown:
                         global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         break;
-                    case com.torvinex.wolf.config.NotificationPref.TaskPoll:
+                    case com.torvinex.wolf.config.NotificationPref.DefenceNotification:
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
-                    case com.torvinex.wolf.config.NotificationPref.TaskRallyPointAssault:
+                    case com.torvinex.wolf.config.NotificationPref.AllianceNotification:
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
-                    case com.torvinex.wolf.config.NotificationPref.TaskRallyPointDefend:
+                    case com.torvinex.wolf.config.NotificationPref.OneToOneNotification:
                         global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
-                    case com.torvinex.wolf.config.NotificationPref.TaskRallyPointInternalCR:
+                    case com.torvinex.wolf.config.NotificationPref.PromotionNotification:
                         global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                         break;
-                    case com.torvinex.wolf.config.NotificationPref.TaskVoting:
+                    case com.torvinex.wolf.config.NotificationPref.StonesNotification:
                         global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                         break;
-                    case com.torvinex.wolf.config.NotificationPref.TaskMovementUpdate:
+                    case com.torvinex.wolf.config.NotificationPref.BuildingNotification:
                         global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                         break;
                     default:
@@ -436,7 +432,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     private static com.torvinex.wolf.commands.ReqUpdateDisabledNotifications Read(com.torvinex.wolf.commands.ReqUpdateDisabledNotifications instance, global::ProtoBuf.ProtoReader reader)
@@ -455,7 +450,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     instance = created;
                 }
-                System.Collections.Generic.List<com.torvinex.wolf.config.NotificationPref> list = instance.disabledNotifications;
+                System.Collections.Generic.List<com.torvinex.wolf.config.NotificationPref> list = instance.disabledNotifications?.ToList();
                 if (list == null)
                     list = new System.Collections.Generic.List<com.torvinex.wolf.config.NotificationPref>();
                 // The reader accepts both encodings. Wire type String means a packed,
@@ -474,25 +469,25 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         switch (value)
                         {
                             case 0:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskExpiration;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.NotificationPrefUnknown;
                                 break;
                             case 1:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskPoll;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.DefenceNotification;
                                 break;
                             case 2:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskRallyPointAssault;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.AllianceNotification;
                                 break;
                             case 3:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskRallyPointDefend;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.OneToOneNotification;
                                 break;
                             case 4:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskRallyPointInternalCR;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.PromotionNotification;
                                 break;
                             case 5:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskVoting;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.StonesNotification;
                                 break;
                             case 6:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskMovementUpdate;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.BuildingNotification;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(com.torvinex.wolf.config.NotificationPref), value);
@@ -514,25 +509,25 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         switch (value)
                         {
                             case 0:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskExpiration;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.NotificationPrefUnknown;
                                 break;
                             case 1:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskPoll;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.DefenceNotification;
                                 break;
                             case 2:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskRallyPointAssault;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.AllianceNotification;
                                 break;
                             case 3:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskRallyPointDefend;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.OneToOneNotification;
                                 break;
                             case 4:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskRallyPointInternalCR;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.PromotionNotification;
                                 break;
                             case 5:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskVoting;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.StonesNotification;
                                 break;
                             case 6:
-                                notificationPref = com.torvinex.wolf.config.NotificationPref.TaskMovementUpdate;
+                                notificationPref = com.torvinex.wolf.config.NotificationPref.BuildingNotification;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(com.torvinex.wolf.config.NotificationPref), value);
@@ -543,7 +538,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     // Closes the packed block. The reader then continues after its length prefix,
                     // even if the block ended early.
                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                }
+                } if (list != null) instance.disabledNotifications = list.ToArray();
                 continue;
             }
             if (instance == null)
@@ -552,7 +547,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 instance = created;
             }
-            reader.AppendExtensionData(instance);
+            reader.SkipField();
         }
         if (instance == null)
         {
@@ -577,7 +572,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             Write(battleSetup, writer);
             global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
     
     private static com.torvinex.wolf.commands.ReqUpdatePreviousBattleSetup Read(com.torvinex.wolf.commands.ReqUpdatePreviousBattleSetup instance, global::ProtoBuf.ProtoReader reader)
@@ -614,7 +608,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 instance = created;
             }
-            reader.AppendExtensionData(instance);
+            reader.SkipField();
         }
         if (instance == null)
         {
@@ -703,7 +697,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(dismissedTime, writer);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
     
     private static com.torvinex.wolf.commands.ReqUpdatePushNotificationTimes Read(com.torvinex.wolf.commands.ReqUpdatePushNotificationTimes instance, global::ProtoBuf.ProtoReader reader)
@@ -743,7 +736,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
                 // Unknown fields are kept here as in the other readers, so Write re-emits them
                 // after fields 1 and 2.
-                reader.AppendExtensionData(instance);
+                reader.SkipField();
             }
         }
         if (instance == null)
@@ -781,6 +774,5 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(clientVersion, writer);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
@@ -21,7 +22,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespBuyBuilding();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.SkipField();
 			}
 			// A message with zero fields still yields a new instance, so this method never returns
 			// null.
@@ -55,7 +56,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					ProtoBuf.ProtoWriter.WriteString(text, dest);
 				}
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		private static com.torvinex.wolf.commands.RespBuyChest Read(com.torvinex.wolf.commands.RespBuyChest value, ProtoBuf.ProtoReader source) {
 			int num;
@@ -82,7 +82,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						value = new com.torvinex.wolf.commands.RespBuyChest();
 						ProtoBuf.ProtoReader.NoteObject(value, source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.SkipField();
 				}
 			}
 			if (value == null)
@@ -102,7 +102,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			{
 				TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespBuyResource), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		private static com.torvinex.wolf.commands.RespBuyResource Read(com.torvinex.wolf.commands.RespBuyResource value, ProtoBuf.ProtoReader source) {
 			int num;
@@ -113,7 +112,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespBuyResource();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.SkipField();
 			}
 			if (value == null)
 			{
@@ -132,7 +131,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			{
 				TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespCancelWaitingContest), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		private static com.torvinex.wolf.commands.RespCancelWaitingContest Read(com.torvinex.wolf.commands.RespCancelWaitingContest value, ProtoBuf.ProtoReader source) {
 			int num;
@@ -143,7 +141,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespCancelWaitingContest();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.SkipField();
 			}
 			if (value == null)
 			{
@@ -171,19 +169,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			// these, and both Read tables must stay in step with this one.
 			switch (status)
 			{
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.NOT_ENOUGH_GEM:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.Unknown:
 				ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.OPEN_NEW_CONTEST:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.Ok:
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.REQUEST_SENDED:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.TargetAlreadyInContest:
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.WAITING_FOR_OTHER_OPPONENTS:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.AlreadyInContest:
 				ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.TIMEOUT:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.NotAllowed:
 				ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 				break;
 			default:
@@ -198,7 +196,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt64(availableTime, dest);
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		/// <summary>
 		/// Reads fields 1 and 2 into value, creating it on the first field. All other fields are
@@ -235,27 +232,27 @@ public sealed partial class PersistenceSerializer : TypeModel {
 									}
 									else
 									{
-										status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.TIMEOUT;
+										status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.NotAllowed;
 									}
 								}
 								else
 								{
-									status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.WAITING_FOR_OTHER_OPPONENTS;
+									status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.AlreadyInContest;
 								}
 							}
 							else
 							{
-								status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.REQUEST_SENDED;
+								status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.TargetAlreadyInContest;
 							}
 						}
 						else
 						{
-							status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.OPEN_NEW_CONTEST;
+							status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.Ok;
 						}
 					}
 					else
 					{
-						status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.NOT_ENOUGH_GEM;
+						status = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.Unknown;
 					}
 					value.status = status;
 				}
@@ -275,7 +272,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						value = new com.torvinex.wolf.commands.RespChallengeToContest();
 						ProtoBuf.ProtoReader.NoteObject(value, source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.SkipField();
 				}
 			}
 			if (value == null)
@@ -294,19 +291,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			switch (value)
 			{
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.NOT_ENOUGH_GEM:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.Unknown:
 				ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.OPEN_NEW_CONTEST:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.Ok:
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.REQUEST_SENDED:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.TargetAlreadyInContest:
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.WAITING_FOR_OTHER_OPPONENTS:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.AlreadyInContest:
 				ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.TIMEOUT:
+			case com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.NotAllowed:
 				ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 				break;
 			default:
@@ -338,27 +335,27 @@ public sealed partial class PersistenceSerializer : TypeModel {
 							}
 							else
 							{
-								result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.TIMEOUT;
+								result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.NotAllowed;
 							}
 						}
 						else
 						{
-							result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.WAITING_FOR_OTHER_OPPONENTS;
+							result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.AlreadyInContest;
 						}
 					}
 					else
 					{
-						result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.REQUEST_SENDED;
+						result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.TargetAlreadyInContest;
 					}
 				}
 				else
 				{
-					result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.OPEN_NEW_CONTEST;
+					result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.Ok;
 				}
 			}
 			else
 			{
-				result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.NOT_ENOUGH_GEM;
+				result = com.torvinex.wolf.commands.RespChallengeToContest.ChallengeStatus.Unknown;
 			}
 			return result;
 		}
@@ -368,7 +365,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			{
 				TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespChangeBuilding), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		private static com.torvinex.wolf.commands.RespChangeBuilding Read(com.torvinex.wolf.commands.RespChangeBuilding value, ProtoBuf.ProtoReader source) {
 			int num;
@@ -379,7 +375,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespChangeBuilding();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.SkipField();
 			}
 			if (value == null)
 			{
@@ -400,20 +396,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			switch (status)
 			{
-			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NOT_ENOUGH:
+			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.Unknown:
 				ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.SUCCESS:
+			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.Ok:
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NOT_IN_ENOUGH_LEVEL:
+			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NotAllowed:
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
 			default:
 				ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)status);
 				break;
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		/// <summary>
 		/// Reads field 1 as the status. All other fields are kept as extension data, and an empty
@@ -444,17 +439,17 @@ public sealed partial class PersistenceSerializer : TypeModel {
 							}
 							else
 							{
-								status = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NOT_IN_ENOUGH_LEVEL;
+								status = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NotAllowed;
 							}
 						}
 						else
 						{
-							status = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.SUCCESS;
+							status = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.Ok;
 						}
 					}
 					else
 					{
-						status = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NOT_ENOUGH;
+						status = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.Unknown;
 					}
 					value.status = status;
 				}
@@ -465,7 +460,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						value = new com.torvinex.wolf.commands.RespChangeRole();
 						ProtoBuf.ProtoReader.NoteObject(value, source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.SkipField();
 				}
 			}
 			if (value == null)
@@ -484,13 +479,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			switch (value)
 			{
-			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NOT_ENOUGH:
+			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.Unknown:
 				ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.SUCCESS:
+			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.Ok:
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NOT_IN_ENOUGH_LEVEL:
+			case com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NotAllowed:
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
 			default:
@@ -514,17 +509,17 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					}
 					else
 					{
-						result = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NOT_IN_ENOUGH_LEVEL;
+						result = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NotAllowed;
 					}
 				}
 				else
 				{
-					result = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.SUCCESS;
+					result = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.Ok;
 				}
 			}
 			else
 			{
-				result = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.NOT_ENOUGH;
+				result = com.torvinex.wolf.commands.RespChangeRole.ChangeStatus.Unknown;
 			}
 			return result;
 		}
@@ -534,7 +529,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			{
 				TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespChargeBuilding), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		private static com.torvinex.wolf.commands.RespChargeBuilding Read(com.torvinex.wolf.commands.RespChargeBuilding value, ProtoBuf.ProtoReader source) {
 			int num;
@@ -545,7 +539,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespChargeBuilding();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.SkipField();
 			}
 			if (value == null)
 			{
@@ -560,7 +554,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			{
 				TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespClaimChest), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		private static com.torvinex.wolf.commands.RespClaimChest Read(com.torvinex.wolf.commands.RespClaimChest value, ProtoBuf.ProtoReader source) {
 			int num;
@@ -571,7 +564,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespClaimChest();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.SkipField();
 			}
 			if (value == null)
 			{
@@ -586,7 +579,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			{
 				TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespClaimLoginReward), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		private static com.torvinex.wolf.commands.RespClaimLoginReward Read(com.torvinex.wolf.commands.RespClaimLoginReward value, ProtoBuf.ProtoReader source) {
 			int num;
@@ -597,7 +589,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespClaimLoginReward();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.SkipField();
 			}
 			if (value == null)
 			{
@@ -624,7 +616,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				Write(alliance, dest);
 				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
-			List<com.torvinex.wolf.model.AllianceMemberTO> members = obj.members;
+			List<com.torvinex.wolf.model.AllianceMemberTO> members = obj.members?.ToList();
 			// Repeated fields are written unpacked, one header per element. A null list and an
 			// empty list both write nothing, so a reader cannot tell them apart.
 			if (members != null)
@@ -639,7 +631,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 				}
 			}
-			List<com.torvinex.wolf.model.ContestTO> contests = obj.contests;
+			List<com.torvinex.wolf.model.ContestTO> contests = obj.contests?.ToList();
 			if (contests != null)
 			{
 				List<com.torvinex.wolf.model.ContestTO>.Enumerator enumerator2 = contests.GetEnumerator();
@@ -654,7 +646,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			}
 			// Extension data goes after the known fields 2–4, so re-written unknown fields follow
 			// them in the stream.
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		/// <summary>
 		/// Fields 2 to 4 are decoded and every other number goes to extension data. An empty
@@ -691,7 +682,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						value = new com.torvinex.wolf.commands.RespClaimMembership();
 						ProtoBuf.ProtoReader.NoteObject(value, source);
 					}
-					List<com.torvinex.wolf.model.AllianceMemberTO> list = value.members;
+					List<com.torvinex.wolf.model.AllianceMemberTO> list = value.members?.ToList();
 					if (list == null)
 					{
 						list = new List<com.torvinex.wolf.model.AllianceMemberTO>();
@@ -711,6 +702,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						list2.Add(item);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
+					if (list != null) value.members = list.ToArray();
 				}
 				else if (num == 4)
 				{
@@ -719,7 +711,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						value = new com.torvinex.wolf.commands.RespClaimMembership();
 						ProtoBuf.ProtoReader.NoteObject(value, source);
 					}
-					List<com.torvinex.wolf.model.ContestTO> list3 = value.contests;
+					List<com.torvinex.wolf.model.ContestTO> list3 = value.contests?.ToList();
 					if (list3 == null)
 					{
 						list3 = new List<com.torvinex.wolf.model.ContestTO>();
@@ -739,6 +731,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						list4.Add(item2);
 					}
 					while (source.TryReadFieldHeader(fieldNumber2));
+					if (list3 != null) value.contests = list3.ToArray();
 				}
 				else
 				{
@@ -747,7 +740,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						value = new com.torvinex.wolf.commands.RespClaimMembership();
 						ProtoBuf.ProtoReader.NoteObject(value, source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.SkipField();
 				}
 			}
 			if (value == null)
@@ -763,7 +756,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			{
 				TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespClaimReward), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 		private static com.torvinex.wolf.commands.RespClaimReward Read(com.torvinex.wolf.commands.RespClaimReward value, ProtoBuf.ProtoReader source) {
 			int num;
@@ -774,7 +766,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespClaimReward();
 					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.SkipField();
 			}
 			if (value == null)
 			{
@@ -793,6 +785,5 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			{
 				TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespCompleteQuest), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(object)obj, dest);
 		}
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
@@ -59,7 +60,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.SignedVariant, dest);
             ProtoWriter.WriteInt32(val1, dest);
         }
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> local1 = instance.extensions;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> local1 = instance.extensions?.ToList();
         if (local1 != null)
         {
             global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair
@@ -122,7 +123,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 1000:
                     // be lazy
                     if (instance == null) { instance = new global::com.torvinex.wolf.config.AssetPoolConfigTO(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val7 = instance.extensions;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val7 = instance.extensions?.ToList();
                     if (val7 == null) { val7 = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>(); }
                     {
                         // Consecutive entries share field number 1000 and are read in one pass.
@@ -143,6 +144,7 @@ source);
                         }
                         while (source.TryReadFieldHeader(lastFieldNumber));
                     }
+                    if (val7 != null) instance.extensions = val7.ToArray();
                     continue;
             }
             // be lazy
@@ -191,7 +193,7 @@ source);
             ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteBoolean(val1, dest);
         }
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> local2 = instance.extensions;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> local2 = instance.extensions?.ToList();
         if (local2 != null)
         {
             global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair
@@ -248,7 +250,7 @@ source);
                 case 1000:
                     // be lazy
                     if (instance == null) { instance = new global::com.torvinex.wolf.config.AvatarTemplateTO(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val9 = instance.extensions;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val9 = instance.extensions?.ToList();
                     if (val9 == null) { val9 = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>(); }
                     {
                         int lastFieldNumber = source.FieldNumber;
@@ -264,6 +266,7 @@ source);
                         }
                         while (source.TryReadFieldHeader(lastFieldNumber));
                     }
+                    if (val9 != null) instance.extensions = val9.ToArray();
                     continue;
             }
             // be lazy
@@ -316,7 +319,7 @@ source);
             ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
             ProtoWriter.WriteString(local2, dest);
         }
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> local3 = instance.extensions;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> local3 = instance.extensions?.ToList();
         if (local3 != null)
         {
             global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair
@@ -332,7 +335,7 @@ source);
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
-        global::System.Collections.Generic.List<string> local4 = instance.spawnEffects;
+        global::System.Collections.Generic.List<string> local4 = instance.spawnEffects?.ToList();
         if (local4 != null)
         {
             global::System.Collections.Generic.List<string> collVal1 = local4;
@@ -351,20 +354,20 @@ source);
         }
         global::com.torvinex.wolf.config.SquadPathfinderMode val1 = instance.pathFindingStrategy;
         // DEFAULT is omitted, so only the other members reach the switch below.
-        if (val1 != global::com.torvinex.wolf.config.SquadPathfinderMode.DEFAULT) 
+        if (val1 != global::com.torvinex.wolf.config.SquadPathfinderMode.Solo) 
         {
             ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
             // Enum members map to fixed wire numbers starting at 1, independent of their numeric
             // values in C#. Changing these numbers breaks the wire format, and any value outside
             // the listed members throws instead of being written.
             switch(val1) {
-                case global::com.torvinex.wolf.config.SquadPathfinderMode.DEFAULT:
+                case global::com.torvinex.wolf.config.SquadPathfinderMode.Solo:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::com.torvinex.wolf.config.SquadPathfinderMode.FOLLOW_LEADER:
+                case global::com.torvinex.wolf.config.SquadPathfinderMode.SameTarget:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
-                case global::com.torvinex.wolf.config.SquadPathfinderMode.FOLLOW_PACK:
+                case global::com.torvinex.wolf.config.SquadPathfinderMode.FormationMarching:
                     ProtoWriter.WriteInt32(3, dest);
                     break;
                 default:
@@ -375,14 +378,14 @@ source);
         global::com.torvinex.wolf.config.SquadPositionMode val2 = instance.selfPositionMode;
         // SquadPositionMode follows the same scheme, with only DEFAULT (1) and FOLLOW_PACK (2) on
         // the wire.
-        if (val2 != global::com.torvinex.wolf.config.SquadPositionMode.DEFAULT) 
+        if (val2 != global::com.torvinex.wolf.config.SquadPositionMode.Average) 
         {
             ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
             switch(val2) {
-                case global::com.torvinex.wolf.config.SquadPositionMode.DEFAULT:
+                case global::com.torvinex.wolf.config.SquadPositionMode.Average:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::com.torvinex.wolf.config.SquadPositionMode.FOLLOW_PACK:
+                case global::com.torvinex.wolf.config.SquadPositionMode.Pathfind:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
                 default:
@@ -480,7 +483,7 @@ source);
                 case 9:
                     // be lazy
                     if (instance == null) { instance = new global::com.torvinex.wolf.config.BannerTemplateTO(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val9 = instance.extensions;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val9 = instance.extensions?.ToList();
                     if (val9 == null) { val9 = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>(); }
                     {
                         int lastFieldNumber = source.FieldNumber;
@@ -496,11 +499,12 @@ source);
                         }
                         while (source.TryReadFieldHeader(lastFieldNumber));
                     }
+                    if (val9 != null) instance.extensions = val9.ToArray();
                     continue;
                 case 10:
                     // be lazy
                     if (instance == null) { instance = new global::com.torvinex.wolf.config.BannerTemplateTO(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    global::System.Collections.Generic.List<string> val12 = instance.spawnEffects;
+                    global::System.Collections.Generic.List<string> val12 = instance.spawnEffects?.ToList();
                     if (val12 == null) { val12 = new global::System.Collections.Generic.List<string>(); }
                     {
                         int lastFieldNumber = source.FieldNumber;
@@ -512,6 +516,7 @@ source);
                         }
                         while (source.TryReadFieldHeader(lastFieldNumber));
                     }
+                    if (val12 != null) instance.spawnEffects = val12.ToArray();
                     continue;
                 case 11:
                     // be lazy
@@ -530,13 +535,13 @@ source);
                     int val17 = source.ReadInt32();
                     switch(val17) {
                         case 1:
-                            val16.pathFindingStrategy = global::com.torvinex.wolf.config.SquadPathfinderMode.DEFAULT;
+                            val16.pathFindingStrategy = global::com.torvinex.wolf.config.SquadPathfinderMode.Solo;
                             break;
                         case 2:
-                            val16.pathFindingStrategy = global::com.torvinex.wolf.config.SquadPathfinderMode.FOLLOW_LEADER;
+                            val16.pathFindingStrategy = global::com.torvinex.wolf.config.SquadPathfinderMode.SameTarget;
                             break;
                         case 3:
-                            val16.pathFindingStrategy = global::com.torvinex.wolf.config.SquadPathfinderMode.FOLLOW_PACK;
+                            val16.pathFindingStrategy = global::com.torvinex.wolf.config.SquadPathfinderMode.FormationMarching;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.SquadPathfinderMode), val17);
@@ -552,10 +557,10 @@ source);
                     int val19 = source.ReadInt32();
                     switch(val19) {
                         case 1:
-                            val18.selfPositionMode = global::com.torvinex.wolf.config.SquadPositionMode.DEFAULT;
+                            val18.selfPositionMode = global::com.torvinex.wolf.config.SquadPositionMode.Average;
                             break;
                         case 2:
-                            val18.selfPositionMode = global::com.torvinex.wolf.config.SquadPositionMode.FOLLOW_PACK;
+                            val18.selfPositionMode = global::com.torvinex.wolf.config.SquadPositionMode.Pathfind;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.SquadPositionMode), val19);

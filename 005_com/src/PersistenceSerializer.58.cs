@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -197,7 +198,7 @@ public sealed partial class PersistenceSerializer : TypeModel
   {
     if (((object) obj).GetType() != typeof (BattleStageConfigTO))
       ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (BattleStageConfigTO), ((object) obj).GetType());
-    List<ResourceTO> attackSuccessResources = obj.attackSuccessResources;
+    List<ResourceTO> attackSuccessResources = obj.attackSuccessResources?.ToList();
     // A null list and an empty list both write nothing, so a reader cannot tell them apart. Each
     // element is length-delimited (WireType.String) with its own sub-item token, and the token
     // must be ended before the next header.
@@ -211,7 +212,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         ProtoWriter.EndSubItem(subItemToken, writer);
       }
     }
-    List<ResourceTO> attackFailureResources = obj.attackFailureResources;
+    List<ResourceTO> attackFailureResources = obj.attackFailureResources?.ToList();
     if (attackFailureResources != null)
     {
       foreach (ResourceTO instance in attackFailureResources)
@@ -222,7 +223,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         ProtoWriter.EndSubItem(subItemToken, writer);
       }
     }
-    List<ResourceTO> defendSuccessfulResources = obj.defendSuccessfulResources;
+    List<ResourceTO> defendSuccessfulResources = obj.defendSuccessfulResources?.ToList();
     if (defendSuccessfulResources != null)
     {
       foreach (ResourceTO instance in defendSuccessfulResources)
@@ -233,7 +234,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         ProtoWriter.EndSubItem(subItemToken, writer);
       }
     }
-    List<ResourceTO> defendFailureResources = obj.defendFailureResources;
+    List<ResourceTO> defendFailureResources = obj.defendFailureResources?.ToList();
     if (defendFailureResources != null)
     {
       foreach (ResourceTO instance in defendFailureResources)
@@ -261,7 +262,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject((object) stageConfigTo, reader);
             obj = stageConfigTo;
           }
-          List<ResourceTO> attackSuccessList = obj.attackSuccessResources ?? new List<ResourceTO>();
+          List<ResourceTO> attackSuccessList = obj.attackSuccessResources?.ToList() ?? new List<ResourceTO>();
           int attackSuccessField = reader.FieldNumber;
           // The loop takes consecutive headers with the same field number in one pass. A later,
           // non-adjacent field 1 re-enters this case. Each element is read into a new ResourceTO
@@ -274,7 +275,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.EndSubItem(token, reader);
             resourceTOList.Add(resourceTo);
           }
-          while (reader.TryReadFieldHeader(attackSuccessField));
+          while (reader.TryReadFieldHeader(attackSuccessField)); if (attackSuccessList != null) obj.attackSuccessResources = attackSuccessList.ToArray();
           continue;
         case 2:
           if (obj == null)
@@ -283,7 +284,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject((object) stageConfigTo, reader);
             obj = stageConfigTo;
           }
-          List<ResourceTO> attackFailureList = obj.attackFailureResources ?? new List<ResourceTO>();
+          List<ResourceTO> attackFailureList = obj.attackFailureResources?.ToList() ?? new List<ResourceTO>();
           int attackFailureField = reader.FieldNumber;
           do
           {
@@ -293,7 +294,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.EndSubItem(token, reader);
             resourceTOList.Add(resourceTo);
           }
-          while (reader.TryReadFieldHeader(attackFailureField));
+          while (reader.TryReadFieldHeader(attackFailureField)); if (attackFailureList != null) obj.attackFailureResources = attackFailureList.ToArray();
           continue;
         case 3:
           if (obj == null)
@@ -302,7 +303,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject((object) stageConfigTo, reader);
             obj = stageConfigTo;
           }
-          List<ResourceTO> defendSuccessfulList = obj.defendSuccessfulResources ?? new List<ResourceTO>();
+          List<ResourceTO> defendSuccessfulList = obj.defendSuccessfulResources?.ToList() ?? new List<ResourceTO>();
           int defendSuccessfulField = reader.FieldNumber;
           do
           {
@@ -312,7 +313,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.EndSubItem(token, reader);
             resourceTOList.Add(resourceTo);
           }
-          while (reader.TryReadFieldHeader(defendSuccessfulField));
+          while (reader.TryReadFieldHeader(defendSuccessfulField)); if (defendSuccessfulList != null) obj.defendSuccessfulResources = defendSuccessfulList.ToArray();
           continue;
         case 4:
           if (obj == null)
@@ -321,7 +322,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject((object) stageConfigTo, reader);
             obj = stageConfigTo;
           }
-          List<ResourceTO> defendFailureList = obj.defendFailureResources ?? new List<ResourceTO>();
+          List<ResourceTO> defendFailureList = obj.defendFailureResources?.ToList() ?? new List<ResourceTO>();
           int defendFailureField = reader.FieldNumber;
           do
           {
@@ -331,7 +332,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.EndSubItem(token, reader);
             resourceTOList.Add(resourceTo);
           }
-          while (reader.TryReadFieldHeader(defendFailureField));
+          while (reader.TryReadFieldHeader(defendFailureField)); if (defendFailureList != null) obj.defendFailureResources = defendFailureList.ToArray();
           continue;
         default:
           if (obj == null)
@@ -361,17 +362,17 @@ public sealed partial class PersistenceSerializer : TypeModel
     // Each member is mapped by name to a fixed wire number from 0 (TitanPurge) to 5 (MovieMode).
     // Adding a member needs a new branch here and a matching case in Read; otherwise writing it
     // throws.
-    if (obj != BattleType.TitanPurge)
+    if (obj != BattleType.BTUnknown)
     {
-      if (obj != BattleType.Raid)
+      if (obj != BattleType.BTPvP)
       {
-        if (obj != BattleType.Farming)
+        if (obj != BattleType.BTCampaign)
         {
-          if (obj != BattleType.ArenaDefense)
+          if (obj != BattleType.BTWar)
           {
-            if (obj != BattleType.ClanBossDefense)
+            if (obj != BattleType.BTDailyCampaign)
             {
-              if (obj == BattleType.MovieMode)
+              if (obj == BattleType.BTGuardian)
                 ProtoWriter.WriteInt32(5, writer);
               else
                 ProtoWriter.ThrowEnumException(writer, (object) obj);
@@ -398,27 +399,27 @@ public sealed partial class PersistenceSerializer : TypeModel
   /// </summary>
   private static BattleType Read(BattleType obj, ProtoReader reader)
   {
-    BattleType battleType = BattleType.TitanPurge;
+    BattleType battleType = BattleType.BTUnknown;
     int num = reader.ReadInt32();
     switch (num)
     {
       case 0:
-        battleType = BattleType.TitanPurge;
+        battleType = BattleType.BTUnknown;
         break;
       case 1:
-        battleType = BattleType.Raid;
+        battleType = BattleType.BTPvP;
         break;
       case 2:
-        battleType = BattleType.Farming;
+        battleType = BattleType.BTCampaign;
         break;
       case 3:
-        battleType = BattleType.ArenaDefense;
+        battleType = BattleType.BTWar;
         break;
       case 4:
-        battleType = BattleType.ClanBossDefense;
+        battleType = BattleType.BTDailyCampaign;
         break;
       case 5:
-        battleType = BattleType.MovieMode;
+        battleType = BattleType.BTGuardian;
         break;
       default:
         reader.ThrowEnumException(typeof (BattleType), num);
@@ -488,7 +489,7 @@ public sealed partial class PersistenceSerializer : TypeModel
       ProtoWriter.WriteFieldHeader(9, WireType.Fixed32, writer);
       ProtoWriter.WriteSingle(outroSeconds, writer);
     }
-    List<string> activeEffects = obj.activeEffects;
+    List<string> activeEffects = obj.activeEffects?.ToList();
     // Each string goes out as its own field-10 entry in list order; a packed form is not used.
     if (activeEffects != null)
     {
@@ -593,7 +594,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject((object) runnerEffectTo, reader);
             obj = runnerEffectTo;
           }
-          List<string> activeEffects = obj.activeEffects ?? new List<string>();
+          List<string> activeEffects = obj.activeEffects?.ToList() ?? new List<string>();
           int fieldNumber = reader.FieldNumber;
           // Consecutive field-10 headers are taken in one pass. An element with no content is read
           // as "" rather than null.
@@ -601,7 +602,7 @@ public sealed partial class PersistenceSerializer : TypeModel
           {
             activeEffects.Add(reader.ReadString());
           }
-          while (reader.TryReadFieldHeader(fieldNumber));
+          while (reader.TryReadFieldHeader(fieldNumber)); if (activeEffects != null) obj.activeEffects = activeEffects.ToArray();
           continue;
         default:
           if (obj == null)

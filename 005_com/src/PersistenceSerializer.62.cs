@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -95,7 +96,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoReader.NoteObject(created, source);
 					value = created;
 				}
-				List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions;
+				List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions?.ToList();
 				if (extensions == null) {
 					extensions = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
 				}
@@ -110,6 +111,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					extensions.Add(stringKeyStringValuePair);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
+				if (extensions != null) value.extensions = extensions.ToArray();
 				continue;
 			}
 			if (num == 11) {
@@ -169,32 +171,32 @@ public sealed partial class PersistenceSerializer : TypeModel
 				int raw = source.ReadInt32();
 				com.torvinex.wolf.config.ResourceType productionResource;
 				if (raw == 0) {
-					productionResource = com.torvinex.wolf.config.ResourceType.GOLD;
+					productionResource = com.torvinex.wolf.config.ResourceType.Gold;
 				} else if (raw == 1) {
-					productionResource = com.torvinex.wolf.config.ResourceType.FOOD;
+					productionResource = com.torvinex.wolf.config.ResourceType.Platinum;
 				} else if (raw == 2) {
-					productionResource = com.torvinex.wolf.config.ResourceType.WOOD;
+					productionResource = com.torvinex.wolf.config.ResourceType.Premium;
 				} else if (raw == 3) {
-					productionResource = com.torvinex.wolf.config.ResourceType.COIN;
+					productionResource = com.torvinex.wolf.config.ResourceType.Stones;
 				} else if (raw == 4) {
-					productionResource = com.torvinex.wolf.config.ResourceType.STONE;
+					productionResource = com.torvinex.wolf.config.ResourceType.Honour;
 				} else if (raw == 5) {
-					productionResource = com.torvinex.wolf.config.ResourceType.BATTLE_PASS_POINT;
+					productionResource = com.torvinex.wolf.config.ResourceType.Gold;
 				} else if (raw == 6) {
-					productionResource = com.torvinex.wolf.config.ResourceType.FAITH_POINT;
+					productionResource = com.torvinex.wolf.config.ResourceType.Onyx;
 				} else if (raw == 7) {
-					productionResource = com.torvinex.wolf.config.ResourceType.CRYSTAL;
+					productionResource = com.torvinex.wolf.config.ResourceType.ContestPoints;
 				} else if (raw == 8) {
-					productionResource = com.torvinex.wolf.config.ResourceType.AMBER;
+					productionResource = com.torvinex.wolf.config.ResourceType.Morale;
 				} else if (raw == 9) {
-					productionResource = com.torvinex.wolf.config.ResourceType.BLUE_GEM;
+					productionResource = com.torvinex.wolf.config.ResourceType.Custom;
 				} else {
 					// Any number outside 0 to 9 is rejected here instead of being cast to an
 					// undefined enum value.
 					source.ThrowEnumException(typeof(com.torvinex.wolf.config.ResourceType), raw);
 					// This line is never reached, because ThrowEnumException throws. The
 					// assignment only satisfies C#'s definite-assignment check.
-					productionResource = com.torvinex.wolf.config.ResourceType.GOLD;
+					productionResource = com.torvinex.wolf.config.ResourceType.Gold;
 				}
 				value.productionResource = productionResource;
 				continue;
@@ -236,7 +238,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoReader.NoteObject(created, source);
 					value = created;
 				}
-				List<string> sprites = value.sprites;
+				List<string> sprites = value.sprites?.ToList();
 				if (sprites == null) {
 					sprites = new List<string>();
 				}
@@ -245,6 +247,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					sprites.Add(source.ReadString());
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
+				if (sprites != null) value.sprites = sprites.ToArray();
 				continue;
 			}
 			if (num == 23) {
@@ -324,7 +327,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoReader.NoteObject(created, source);
 					value = created;
 				}
-				List<com.torvinex.wolf.config.BuildingChargeTO> charges = value.charges;
+				List<com.torvinex.wolf.config.BuildingChargeTO> charges = value.charges?.ToList();
 				if (charges == null) {
 					charges = new List<com.torvinex.wolf.config.BuildingChargeTO>();
 				}
@@ -336,6 +339,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					charges.Add(item);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
+				if (charges != null) value.charges = charges.ToArray();
 				continue;
 			}
 			if (num == 32) {
@@ -350,46 +354,46 @@ public sealed partial class PersistenceSerializer : TypeModel
 				int raw = source.ReadInt32();
 				com.torvinex.wolf.config.BuildingType type;
 				if (raw == 0) {
-					type = com.torvinex.wolf.config.BuildingType.RESOURCE;
+					type = com.torvinex.wolf.config.BuildingType.UndefinedBuildingType;
 				} else if (raw == 1) {
-					type = com.torvinex.wolf.config.BuildingType.PRODUCTION;
+					type = com.torvinex.wolf.config.BuildingType.Production;
 				} else if (raw == 2) {
-					type = com.torvinex.wolf.config.BuildingType.MILITARY;
+					type = com.torvinex.wolf.config.BuildingType.Production;
 				} else if (raw == 3) {
-					type = com.torvinex.wolf.config.BuildingType.RESEARCH;
+					type = com.torvinex.wolf.config.BuildingType.Storage;
 				} else if (raw == 4) {
-					type = com.torvinex.wolf.config.BuildingType.ENERGISER;
+					type = com.torvinex.wolf.config.BuildingType.Titan;
 				} else if (raw == 5) {
-					type = com.torvinex.wolf.config.BuildingType.DEFENSIVE;
+					type = com.torvinex.wolf.config.BuildingType.TroopUnlock;
 				} else if (raw == 6) {
-					type = com.torvinex.wolf.config.BuildingType.BUILDER;
+					type = com.torvinex.wolf.config.BuildingType.TroopUpgrade;
 				} else if (raw == 7) {
-					type = com.torvinex.wolf.config.BuildingType.INFLUENCE;
+					type = com.torvinex.wolf.config.BuildingType.TroopPortal;
 				} else if (raw == 8) {
-					type = com.torvinex.wolf.config.BuildingType.STORAGE;
+					type = com.torvinex.wolf.config.BuildingType.Storage;
 				} else if (raw == 9) {
-					type = com.torvinex.wolf.config.BuildingType.SHOP;
+					type = com.torvinex.wolf.config.BuildingType.Castle;
 				} else if (raw == 10) {
-					type = com.torvinex.wolf.config.BuildingType.WORLD_WONDER;
+					type = com.torvinex.wolf.config.BuildingType.Chargable;
 				} else if (raw == 11) {
-					type = com.torvinex.wolf.config.BuildingType.DISTORTION;
+					type = com.torvinex.wolf.config.BuildingType.Obstacle;
 				} else if (raw == 12) {
-					type = com.torvinex.wolf.config.BuildingType.TITAN_MASTER;
+					type = com.torvinex.wolf.config.BuildingType.TitanBattleTroop;
 				} else if (raw == 13) {
-					type = com.torvinex.wolf.config.BuildingType.ENERGY;
+					type = com.torvinex.wolf.config.BuildingType.AlliancePortal;
 				} else if (raw == 14) {
-					type = com.torvinex.wolf.config.BuildingType.GEM_FIELD;
+					type = com.torvinex.wolf.config.BuildingType.Chargeable;
 				} else if (raw == 15) {
-					type = com.torvinex.wolf.config.BuildingType.EXCHANGE;
+					type = com.torvinex.wolf.config.BuildingType.Tavern;
 				} else if (raw == 16) {
-					type = com.torvinex.wolf.config.BuildingType.BATTLE_TOWER;
+					type = com.torvinex.wolf.config.BuildingType.StatuePlinth;
 				} else if (raw == 17) {
-					type = com.torvinex.wolf.config.BuildingType.DRAGON_SANCTUARY;
+					type = com.torvinex.wolf.config.BuildingType.Decoration;
 				} else {
 					// A number above 17 or below 0 throws. The RESOURCE assignment below only
 					// satisfies the compiler.
 					source.ThrowEnumException(typeof(com.torvinex.wolf.config.BuildingType), raw);
-					type = com.torvinex.wolf.config.BuildingType.RESOURCE;
+					type = com.torvinex.wolf.config.BuildingType.UndefinedBuildingType;
 				}
 				value.type = type;
 				continue;
@@ -447,75 +451,75 @@ public sealed partial class PersistenceSerializer : TypeModel
 		// The header is written before the value is checked. An unmapped value therefore throws
 		// after the header is already in dest.
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-		if (value == com.torvinex.wolf.config.BuildingType.RESOURCE) {
+		if (value == com.torvinex.wolf.config.BuildingType.UndefinedBuildingType) {
 			ProtoWriter.WriteInt32(0, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.PRODUCTION) {
+		if (value == com.torvinex.wolf.config.BuildingType.Production) {
 			ProtoWriter.WriteInt32(1, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.MILITARY) {
+		if (value == com.torvinex.wolf.config.BuildingType.Production) {
 			ProtoWriter.WriteInt32(2, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.RESEARCH) {
+		if (value == com.torvinex.wolf.config.BuildingType.Storage) {
 			ProtoWriter.WriteInt32(3, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.ENERGISER) {
+		if (value == com.torvinex.wolf.config.BuildingType.Titan) {
 			ProtoWriter.WriteInt32(4, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.DEFENSIVE) {
+		if (value == com.torvinex.wolf.config.BuildingType.TroopUnlock) {
 			ProtoWriter.WriteInt32(5, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.BUILDER) {
+		if (value == com.torvinex.wolf.config.BuildingType.TroopUpgrade) {
 			ProtoWriter.WriteInt32(6, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.INFLUENCE) {
+		if (value == com.torvinex.wolf.config.BuildingType.TroopPortal) {
 			ProtoWriter.WriteInt32(7, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.STORAGE) {
+		if (value == com.torvinex.wolf.config.BuildingType.Storage) {
 			ProtoWriter.WriteInt32(8, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.SHOP) {
+		if (value == com.torvinex.wolf.config.BuildingType.Castle) {
 			ProtoWriter.WriteInt32(9, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.WORLD_WONDER) {
+		if (value == com.torvinex.wolf.config.BuildingType.Chargable) {
 			ProtoWriter.WriteInt32(10, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.DISTORTION) {
+		if (value == com.torvinex.wolf.config.BuildingType.Obstacle) {
 			ProtoWriter.WriteInt32(11, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.TITAN_MASTER) {
+		if (value == com.torvinex.wolf.config.BuildingType.TitanBattleTroop) {
 			ProtoWriter.WriteInt32(12, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.ENERGY) {
+		if (value == com.torvinex.wolf.config.BuildingType.AlliancePortal) {
 			ProtoWriter.WriteInt32(13, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.GEM_FIELD) {
+		if (value == com.torvinex.wolf.config.BuildingType.Chargeable) {
 			ProtoWriter.WriteInt32(14, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.EXCHANGE) {
+		if (value == com.torvinex.wolf.config.BuildingType.Tavern) {
 			ProtoWriter.WriteInt32(15, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.BATTLE_TOWER) {
+		if (value == com.torvinex.wolf.config.BuildingType.StatuePlinth) {
 			ProtoWriter.WriteInt32(16, dest);
 			return;
 		}
-		if (value == com.torvinex.wolf.config.BuildingType.DRAGON_SANCTUARY) {
+		if (value == com.torvinex.wolf.config.BuildingType.Decoration) {
 			ProtoWriter.WriteInt32(17, dest);
 			return;
 		}
@@ -533,41 +537,41 @@ public sealed partial class PersistenceSerializer : TypeModel
 		com.torvinex.wolf.config.BuildingType result = default(com.torvinex.wolf.config.BuildingType);
 		int raw = source.ReadInt32();
 		if (raw == 0) {
-			result = com.torvinex.wolf.config.BuildingType.RESOURCE;
+			result = com.torvinex.wolf.config.BuildingType.UndefinedBuildingType;
 		} else if (raw == 1) {
-			result = com.torvinex.wolf.config.BuildingType.PRODUCTION;
+			result = com.torvinex.wolf.config.BuildingType.Production;
 		} else if (raw == 2) {
-			result = com.torvinex.wolf.config.BuildingType.MILITARY;
+			result = com.torvinex.wolf.config.BuildingType.Production;
 		} else if (raw == 3) {
-			result = com.torvinex.wolf.config.BuildingType.RESEARCH;
+			result = com.torvinex.wolf.config.BuildingType.Storage;
 		} else if (raw == 4) {
-			result = com.torvinex.wolf.config.BuildingType.ENERGISER;
+			result = com.torvinex.wolf.config.BuildingType.Titan;
 		} else if (raw == 5) {
-			result = com.torvinex.wolf.config.BuildingType.DEFENSIVE;
+			result = com.torvinex.wolf.config.BuildingType.TroopUnlock;
 		} else if (raw == 6) {
-			result = com.torvinex.wolf.config.BuildingType.BUILDER;
+			result = com.torvinex.wolf.config.BuildingType.TroopUpgrade;
 		} else if (raw == 7) {
-			result = com.torvinex.wolf.config.BuildingType.INFLUENCE;
+			result = com.torvinex.wolf.config.BuildingType.TroopPortal;
 		} else if (raw == 8) {
-			result = com.torvinex.wolf.config.BuildingType.STORAGE;
+			result = com.torvinex.wolf.config.BuildingType.Storage;
 		} else if (raw == 9) {
-			result = com.torvinex.wolf.config.BuildingType.SHOP;
+			result = com.torvinex.wolf.config.BuildingType.Castle;
 		} else if (raw == 10) {
-			result = com.torvinex.wolf.config.BuildingType.WORLD_WONDER;
+			result = com.torvinex.wolf.config.BuildingType.Chargable;
 		} else if (raw == 11) {
-			result = com.torvinex.wolf.config.BuildingType.DISTORTION;
+			result = com.torvinex.wolf.config.BuildingType.Obstacle;
 		} else if (raw == 12) {
-			result = com.torvinex.wolf.config.BuildingType.TITAN_MASTER;
+			result = com.torvinex.wolf.config.BuildingType.TitanBattleTroop;
 		} else if (raw == 13) {
-			result = com.torvinex.wolf.config.BuildingType.ENERGY;
+			result = com.torvinex.wolf.config.BuildingType.AlliancePortal;
 		} else if (raw == 14) {
-			result = com.torvinex.wolf.config.BuildingType.GEM_FIELD;
+			result = com.torvinex.wolf.config.BuildingType.Chargeable;
 		} else if (raw == 15) {
-			result = com.torvinex.wolf.config.BuildingType.EXCHANGE;
+			result = com.torvinex.wolf.config.BuildingType.Tavern;
 		} else if (raw == 16) {
-			result = com.torvinex.wolf.config.BuildingType.BATTLE_TOWER;
+			result = com.torvinex.wolf.config.BuildingType.StatuePlinth;
 		} else if (raw == 17) {
-			result = com.torvinex.wolf.config.BuildingType.DRAGON_SANCTUARY;
+			result = com.torvinex.wolf.config.BuildingType.Decoration;
 		} else {
 			source.ThrowEnumException(typeof(com.torvinex.wolf.config.BuildingType), raw);
 		}
@@ -594,7 +598,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
 			ProtoWriter.WriteString(requirements, dest);
 		}
-		List<com.torvinex.wolf.config.CampaignNodeTO> campaignNodes = obj.campaignNodes;
+		List<com.torvinex.wolf.config.CampaignNodeTO> campaignNodes = obj.campaignNodes?.ToList();
 		if (campaignNodes != null) {
 			using (List<com.torvinex.wolf.config.CampaignNodeTO>.Enumerator enumerator = campaignNodes.GetEnumerator()) {
 				while (enumerator.MoveNext()) {
@@ -660,7 +664,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(13, WireType.String, dest);
 			ProtoWriter.WriteString(mapPrefab, dest);
 		}
-		List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions;
+		List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
 		if (extensions != null) {
 			using (List<com.torvinex.wolf.config.StringKeyStringValuePair>.Enumerator enumerator2 = extensions.GetEnumerator()) {
 				while (enumerator2.MoveNext()) {

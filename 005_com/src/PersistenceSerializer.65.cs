@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -63,28 +64,28 @@ public sealed partial class PersistenceSerializer : TypeModel
 					switch (__enum1)
 					{
 						case 0:
-						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.DailyContest;
+						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.ContestTypeUnknown;
 						break;
 						case 1:
-						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.DraftContest;
+						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.War;
 						break;
 						case 2:
-						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.DailyWerewolfNoRevive;
+						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.PersonalTournament;
 						break;
 						case 3:
-						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.SoulMate;
+						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.KingdomLeague;
 						break;
 						case 4:
-						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.NightmareNormal;
+						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.EliteMode;
 						break;
 						case 5:
-						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.NightmareDLC;
+						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.RelicWar;
 						break;
 						case 6:
-						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.CompeteDepositHunter;
+						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.RelicLeague;
 						break;
 						case 7:
-						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.CompeteVampireConquest;
+						__typedRef1.contestType = global::com.torvinex.wolf.config.ContestType.ContestTypeUnused5;
 						break;
 						default:
 						reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.ContestType), __enum1);
@@ -99,7 +100,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						value = new global::com.torvinex.wolf.config.ContestRequirementTO();
 						global::ProtoBuf.ProtoReader.NoteObject(value, reader);
 					}
-					List<global::com.torvinex.wolf.config.ContestStageType> __typedRef2 = value.requiredStages;
+					List<global::com.torvinex.wolf.config.ContestStageType> __typedRef2 = value.requiredStages?.ToList();
 					if (__typedRef2 == null) __typedRef2 = new List<global::com.torvinex.wolf.config.ContestStageType>();
 					// Repeated enums may arrive packed (one length-delimited block of varints) or
 					// unpacked (one field header per value). Both are valid protobuf, so both
@@ -116,34 +117,34 @@ public sealed partial class PersistenceSerializer : TypeModel
 							switch (__enum2)
 							{
 								case 0:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown);
 								break;
 								case 1:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestDefaultStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageNone);
 								break;
 								case 2:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestPlayingStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageWaiting);
 								break;
 								case 3:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestLoseStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStagePre);
 								break;
 								case 4:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestFinalStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageInProgress);
 								break;
 								case 5:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestHubStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStagePost);
 								break;
 								case 6:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestDleStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageFinished);
 								break;
 								case 7:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestGoldenBloodDrawStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved1);
 								break;
 								case 8:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestNightmareHubStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved2);
 								break;
 								case 9:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestClaimRewardStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved3);
 								break;
 								default:
 								reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.ContestStageType), __enum2);
@@ -165,34 +166,34 @@ public sealed partial class PersistenceSerializer : TypeModel
 							switch (__enum2)
 							{
 								case 0:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown);
 								break;
 								case 1:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestDefaultStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageNone);
 								break;
 								case 2:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestPlayingStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageWaiting);
 								break;
 								case 3:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestLoseStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStagePre);
 								break;
 								case 4:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestFinalStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageInProgress);
 								break;
 								case 5:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestHubStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStagePost);
 								break;
 								case 6:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestDleStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageFinished);
 								break;
 								case 7:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestGoldenBloodDrawStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved1);
 								break;
 								case 8:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestNightmareHubStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved2);
 								break;
 								case 9:
-								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestClaimRewardStage);
+								__x.Add(global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved3);
 								break;
 								default:
 								reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.ContestStageType), __enum2);
@@ -200,7 +201,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 							}
 						}
 						while (reader.TryReadFieldHeader(__enum3));
-					}
+					} if (__typedRef2 != null) value.requiredStages = __typedRef2.ToArray();
 					break;
 				}
 			}
@@ -235,7 +236,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		global::com.torvinex.wolf.config.ContestStageType __typestage = value.type;
 		// ContestUninitialisedStage (0) is treated as the default and never written. Reading back
 		// leaves type at its initial value.
-		if (__typestage != global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage)
+		if (__typestage != global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 			var __enum1 = __typestage;
@@ -244,35 +245,35 @@ public sealed partial class PersistenceSerializer : TypeModel
 			// reject.
 			switch (__enum1)
 			{
-				case global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestDefaultStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestDefaultStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStageNone:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageNone, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestPlayingStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestPlayingStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStageWaiting:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageWaiting, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestLoseStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestLoseStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStagePre:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStagePre, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestFinalStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestFinalStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStageInProgress:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageInProgress, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestHubStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestHubStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStagePost:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStagePost, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestDleStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestDleStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStageFinished:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageFinished, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestGoldenBloodDrawStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestGoldenBloodDrawStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved1:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved1, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestNightmareHubStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestNightmareHubStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved2:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved2, writer);
 				break;
-				case global::com.torvinex.wolf.config.ContestStageType.ContestClaimRewardStage:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestClaimRewardStage, writer);
+				case global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved3:
+				global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved3, writer);
 				break;
 				default:
 				global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, __typestage);
@@ -288,7 +289,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				global::ProtoBuf.ProtoWriter.WriteString(__canvasHudPanel, writer);
 			}
 		}
-		List<global::com.torvinex.wolf.config.BaseRewardTO> __stageSuccessfulRewards = value.stageSuccessfulRewards;
+		List<global::com.torvinex.wolf.config.BaseRewardTO> __stageSuccessfulRewards = value.stageSuccessfulRewards?.ToList();
 		if (__stageSuccessfulRewards != null)
 		{
 			// Repeated messages are written unpacked, one header and length-prefixed sub-item per
@@ -320,7 +321,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.SignedVariant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(__postHonourAdjust, writer);
 		}
-		List<string> __perks = value.perks;
+		List<string> __perks = value.perks?.ToList();
 		if (__perks != null)
 		{
 			var __x = __perks;
@@ -342,7 +343,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				global::ProtoBuf.ProtoWriter.EndSubItem(__tokenitem, writer);
 			}
 		}
-		List<global::com.torvinex.wolf.config.StringKeyStringValuePair> __extensions = value.extensions;
+		List<global::com.torvinex.wolf.config.StringKeyStringValuePair> __extensions = value.extensions?.ToList();
 		if (__extensions != null)
 		{
 			var __x = __extensions;
@@ -409,34 +410,34 @@ public sealed partial class PersistenceSerializer : TypeModel
 					switch (__enum1)
 					{
 						case 0:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown;
 						break;
 						case 1:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestDefaultStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStageNone;
 						break;
 						case 2:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestPlayingStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStageWaiting;
 						break;
 						case 3:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestLoseStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStagePre;
 						break;
 						case 4:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestFinalStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStageInProgress;
 						break;
 						case 5:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestHubStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStagePost;
 						break;
 						case 6:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestDleStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStageFinished;
 						break;
 						case 7:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestGoldenBloodDrawStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved1;
 						break;
 						case 8:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestNightmareHubStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved2;
 						break;
 						case 9:
-						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestClaimRewardStage;
+						__typedRef2.type = global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved3;
 						break;
 						default:
 						reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.ContestStageType), __enum1);
@@ -463,7 +464,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						value = new global::com.torvinex.wolf.config.ContestStageTO();
 						global::ProtoBuf.ProtoReader.NoteObject(value, reader);
 					}
-					List<global::com.torvinex.wolf.config.BaseRewardTO> __typedRef4 = value.stageSuccessfulRewards;
+					List<global::com.torvinex.wolf.config.BaseRewardTO> __typedRef4 = value.stageSuccessfulRewards?.ToList();
 					if (__typedRef4 == null) __typedRef4 = new List<global::com.torvinex.wolf.config.BaseRewardTO>();
 					int __enum1 = reader.FieldNumber;
 					// Each reward is a nested length-delimited message. The loop keeps going while
@@ -477,6 +478,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						__x.Add(__typeditem1);
 					}
 					while (reader.TryReadFieldHeader(__enum1));
+					if (__typedRef4 != null) value.stageSuccessfulRewards = __typedRef4.ToArray();
 					break;
 				}
 				case 8:
@@ -512,7 +514,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						value = new global::com.torvinex.wolf.config.ContestStageTO();
 						global::ProtoBuf.ProtoReader.NoteObject(value, reader);
 					}
-					List<string> __typedRef7 = value.perks;
+					List<string> __typedRef7 = value.perks?.ToList();
 					if (__typedRef7 == null) __typedRef7 = new List<string>();
 					int __enum1 = reader.FieldNumber;
 					do
@@ -522,6 +524,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						__typedRef7.Add(reader.ReadString());
 					}
 					while (reader.TryReadFieldHeader(__enum1));
+					if (__typedRef7 != null) value.perks = __typedRef7.ToArray();
 					break;
 				}
 				case 12:
@@ -552,7 +555,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						value = new global::com.torvinex.wolf.config.ContestStageTO();
 						global::ProtoBuf.ProtoReader.NoteObject(value, reader);
 					}
-					List<global::com.torvinex.wolf.config.StringKeyStringValuePair> __typedRef9 = value.extensions;
+					List<global::com.torvinex.wolf.config.StringKeyStringValuePair> __typedRef9 = value.extensions?.ToList();
 					if (__typedRef9 == null) __typedRef9 = new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
 					int __enum1 = reader.FieldNumber;
 					do
@@ -564,6 +567,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						__x.Add(__typeditem3);
 					}
 					while (reader.TryReadFieldHeader(__enum1));
+					if (__typedRef9 != null) value.extensions = __typedRef9.ToArray();
 					break;
 				}
 			}
@@ -587,35 +591,35 @@ public sealed partial class PersistenceSerializer : TypeModel
 		var __enum2 = value;
 		switch (__enum2)
 		{
-			case global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestDefaultStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestDefaultStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStageNone:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageNone, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestPlayingStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestPlayingStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStageWaiting:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageWaiting, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestLoseStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestLoseStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStagePre:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStagePre, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestFinalStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestFinalStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStageInProgress:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageInProgress, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestHubStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestHubStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStagePost:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStagePost, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestDleStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestDleStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStageFinished:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageFinished, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestGoldenBloodDrawStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestGoldenBloodDrawStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved1:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved1, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestNightmareHubStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestNightmareHubStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved2:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved2, writer);
 			break;
-			case global::com.torvinex.wolf.config.ContestStageType.ContestClaimRewardStage:
-			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestClaimRewardStage, writer);
+			case global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved3:
+			global::ProtoBuf.ProtoWriter.WriteInt32((int) global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved3, writer);
 			break;
 			default:
 			global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -634,34 +638,34 @@ public sealed partial class PersistenceSerializer : TypeModel
 		switch (__enum3)
 		{
 			case 0:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestUninitialisedStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStageUnknown;
 			break;
 			case 1:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestDefaultStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStageNone;
 			break;
 			case 2:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestPlayingStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStageWaiting;
 			break;
 			case 3:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestLoseStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStagePre;
 			break;
 			case 4:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestFinalStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStageInProgress;
 			break;
 			case 5:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestHubStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStagePost;
 			break;
 			case 6:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestDleStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStageFinished;
 			break;
 			case 7:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestGoldenBloodDrawStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved1;
 			break;
 			case 8:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestNightmareHubStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved2;
 			break;
 			case 9:
-			result = global::com.torvinex.wolf.config.ContestStageType.ContestClaimRewardStage;
+			result = global::com.torvinex.wolf.config.ContestStageType.ContestStageReserved3;
 			break;
 			default:
 			reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.ContestStageType), __enum3);

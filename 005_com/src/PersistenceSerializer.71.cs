@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 using ProtoBuf;
 
@@ -18,16 +19,16 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 // new member must get a new number here and in Read.
                 switch(val)
                 {
-                    case global::com.torvinex.wolf.config.TitanElementType.Fire: ProtoWriter.WriteInt32(0, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Water: ProtoWriter.WriteInt32(1, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Earth: ProtoWriter.WriteInt32(2, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Air: ProtoWriter.WriteInt32(3, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Lightning: ProtoWriter.WriteInt32(4, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Ice: ProtoWriter.WriteInt32(5, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Sun: ProtoWriter.WriteInt32(6, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Moon: ProtoWriter.WriteInt32(7, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Snow: ProtoWriter.WriteInt32(8, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Magnets: ProtoWriter.WriteInt32(9, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementFire: ProtoWriter.WriteInt32(0, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementIce: ProtoWriter.WriteInt32(1, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementLightning: ProtoWriter.WriteInt32(2, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementNature: ProtoWriter.WriteInt32(3, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementDeath: ProtoWriter.WriteInt32(4, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementWildcard: ProtoWriter.WriteInt32(5, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementPrism: ProtoWriter.WriteInt32(6, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementChaos: ProtoWriter.WriteInt32(7, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.GriffinCoreFire: ProtoWriter.WriteInt32(8, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.GriffinCoreIce: ProtoWriter.WriteInt32(9, dest); break;
                     default: ProtoWriter.ThrowEnumException(dest, val); break;
                 }
             }
@@ -63,16 +64,16 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     // The enum is read into the method-wide local and then stored. If field 1
                     // appears twice, the last occurrence wins.
                     case 1: int enumValue; if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.ElementSpriteByTypeTO(), source); switch(enumValue = source.ReadInt32()) {
-                        case 0: val = global::com.torvinex.wolf.config.TitanElementType.Fire; break;
-                        case 1: val = global::com.torvinex.wolf.config.TitanElementType.Water; break;
-                        case 2: val = global::com.torvinex.wolf.config.TitanElementType.Earth; break;
-                        case 3: val = global::com.torvinex.wolf.config.TitanElementType.Air; break;
-                        case 4: val = global::com.torvinex.wolf.config.TitanElementType.Lightning; break;
-                        case 5: val = global::com.torvinex.wolf.config.TitanElementType.Ice; break;
-                        case 6: val = global::com.torvinex.wolf.config.TitanElementType.Sun; break;
-                        case 7: val = global::com.torvinex.wolf.config.TitanElementType.Moon; break;
-                        case 8: val = global::com.torvinex.wolf.config.TitanElementType.Snow; break;
-                        case 9: val = global::com.torvinex.wolf.config.TitanElementType.Magnets; break;
+                        case 0: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementFire; break;
+                        case 1: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementIce; break;
+                        case 2: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementLightning; break;
+                        case 3: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementNature; break;
+                        case 4: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementDeath; break;
+                        case 5: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementWildcard; break;
+                        case 6: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementPrism; break;
+                        case 7: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementChaos; break;
+                        case 8: val = global::com.torvinex.wolf.config.TitanElementType.GriffinCoreFire; break;
+                        case 9: val = global::com.torvinex.wolf.config.TitanElementType.GriffinCoreIce; break;
                         default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.TitanElementType), enumValue); break;
                     }
                     obj.type = val;
@@ -208,7 +209,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             val = default(string);
         }
         {
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val = obj.extensions;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val = obj.extensions?.ToList();
             if (val != null)
             {
                 {
@@ -256,7 +257,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     case 1000:
                     int lenptr;
                     global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> tmpman;
-                    if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EmblemLayerTO(), source); tmpman = obj.extensions;
+                    if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EmblemLayerTO(), source); tmpman = obj.extensions?.ToList();
                     if(tmpman == null) tmpman = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
                     // The current field number is kept so that the loop below keeps consuming
                     // consecutive items with the same number, as in 1000, 1000, 1000, without
@@ -274,6 +275,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         tmpman.Add(item);
                     }
                     while (source.TryReadFieldHeader(lenptr));
+                    if (tmpman != null) obj.extensions = tmpman.ToArray();
                     continue;
                 default:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EmblemLayerTO(), source);
@@ -299,9 +301,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 // throws here until it gets its own case.
                 switch(val)
                 {
-                    case global::com.torvinex.wolf.config.BooleanOrDontCare.No: ProtoWriter.WriteInt32(0, dest); break;
+                    case global::com.torvinex.wolf.config.BooleanOrDontCare.False: ProtoWriter.WriteInt32(0, dest); break;
                     case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32(1, dest); break;
-                    case global::com.torvinex.wolf.config.BooleanOrDontCare.Yes: ProtoWriter.WriteInt32(2, dest); break;
+                    case global::com.torvinex.wolf.config.BooleanOrDontCare.True: ProtoWriter.WriteInt32(2, dest); break;
                     default: ProtoWriter.ThrowEnumException(dest, val); break;
                 }
             }
@@ -319,9 +321,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     // Unknown wire numbers throw instead of being kept. Data written with a member
                     // that this model lacks cannot be read.
                     case 1: int enumValue; if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EndBattleActionTO(), source); switch(enumValue = source.ReadInt32()) {
-                        case 0: val = global::com.torvinex.wolf.config.BooleanOrDontCare.No; break;
+                        case 0: val = global::com.torvinex.wolf.config.BooleanOrDontCare.False; break;
                         case 1: val = global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare; break;
-                        case 2: val = global::com.torvinex.wolf.config.BooleanOrDontCare.Yes; break;
+                        case 2: val = global::com.torvinex.wolf.config.BooleanOrDontCare.True; break;
                         default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.BooleanOrDontCare), enumValue); break;
                     }
                     obj.attackerWon = val;
@@ -357,16 +359,16 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 switch(val)
                 {
-                    case global::com.torvinex.wolf.config.TitanElementType.Fire: ProtoWriter.WriteInt32(0, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Water: ProtoWriter.WriteInt32(1, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Earth: ProtoWriter.WriteInt32(2, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Air: ProtoWriter.WriteInt32(3, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Lightning: ProtoWriter.WriteInt32(4, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Ice: ProtoWriter.WriteInt32(5, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Sun: ProtoWriter.WriteInt32(6, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Moon: ProtoWriter.WriteInt32(7, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Snow: ProtoWriter.WriteInt32(8, dest); break;
-                    case global::com.torvinex.wolf.config.TitanElementType.Magnets: ProtoWriter.WriteInt32(9, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementFire: ProtoWriter.WriteInt32(0, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementIce: ProtoWriter.WriteInt32(1, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementLightning: ProtoWriter.WriteInt32(2, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementNature: ProtoWriter.WriteInt32(3, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementDeath: ProtoWriter.WriteInt32(4, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementWildcard: ProtoWriter.WriteInt32(5, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementPrism: ProtoWriter.WriteInt32(6, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.TitanElementChaos: ProtoWriter.WriteInt32(7, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.GriffinCoreFire: ProtoWriter.WriteInt32(8, dest); break;
+                    case global::com.torvinex.wolf.config.TitanElementType.GriffinCoreIce: ProtoWriter.WriteInt32(9, dest); break;
                     default: ProtoWriter.ThrowEnumException(dest, val); break;
                 }
             }
@@ -408,7 +410,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             val = default(uint);
         }
         {
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val = obj.extensions;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> val = obj.extensions?.ToList();
             if (val != null)
             {
                 {
@@ -447,16 +449,16 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     // Reads use the reverse of the Write table; an unlisted number throws rather
                     // than being kept as extension data.
                     case 2: int enumValue; if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EnhanceMaterialTemplateTO(), source); switch(enumValue = source.ReadInt32()) {
-                        case 0: val = global::com.torvinex.wolf.config.TitanElementType.Fire; break;
-                        case 1: val = global::com.torvinex.wolf.config.TitanElementType.Water; break;
-                        case 2: val = global::com.torvinex.wolf.config.TitanElementType.Earth; break;
-                        case 3: val = global::com.torvinex.wolf.config.TitanElementType.Air; break;
-                        case 4: val = global::com.torvinex.wolf.config.TitanElementType.Lightning; break;
-                        case 5: val = global::com.torvinex.wolf.config.TitanElementType.Ice; break;
-                        case 6: val = global::com.torvinex.wolf.config.TitanElementType.Sun; break;
-                        case 7: val = global::com.torvinex.wolf.config.TitanElementType.Moon; break;
-                        case 8: val = global::com.torvinex.wolf.config.TitanElementType.Snow; break;
-                        case 9: val = global::com.torvinex.wolf.config.TitanElementType.Magnets; break;
+                        case 0: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementFire; break;
+                        case 1: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementIce; break;
+                        case 2: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementLightning; break;
+                        case 3: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementNature; break;
+                        case 4: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementDeath; break;
+                        case 5: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementWildcard; break;
+                        case 6: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementPrism; break;
+                        case 7: val = global::com.torvinex.wolf.config.TitanElementType.TitanElementChaos; break;
+                        case 8: val = global::com.torvinex.wolf.config.TitanElementType.GriffinCoreFire; break;
+                        case 9: val = global::com.torvinex.wolf.config.TitanElementType.GriffinCoreIce; break;
                         default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.TitanElementType), enumValue); break;
                     }
                     obj.materialElement = val;
@@ -475,7 +477,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     case 1000:
                     int lenptr;
                     global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> tmpman;
-                    if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EnhanceMaterialTemplateTO(), source); tmpman = obj.extensions;
+                    if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EnhanceMaterialTemplateTO(), source); tmpman = obj.extensions?.ToList();
                     if(tmpman == null) tmpman = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
                     lenptr = source.FieldNumber;
                     do
@@ -486,6 +488,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         tmpman.Add(item);
                     }
                     while (source.TryReadFieldHeader(lenptr));
+                    if (tmpman != null) obj.extensions = tmpman.ToArray();
                     continue;
                 default:
                     if(obj == null) ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.EnhanceMaterialTemplateTO(), source);
@@ -503,14 +506,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             // The value left out here is No, unlike attackerWon, which leaves out DontCare. A
             // canClickEnhance of No is never written, so reading gives whatever a new
             // EnhanceTitanContextTO holds for it.
-            if((val != global::com.torvinex.wolf.config.BooleanOrDontCare.No))
+            if((val != global::com.torvinex.wolf.config.BooleanOrDontCare.False))
             {
                 ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 switch(val)
                 {
-                    case global::com.torvinex.wolf.config.BooleanOrDontCare.No: ProtoWriter.WriteInt32(0, dest); break;
+                    case global::com.torvinex.wolf.config.BooleanOrDontCare.False: ProtoWriter.WriteInt32(0, dest); break;
                     case global::com.torvinex.wolf.config.BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32(1, dest); break;
-                    case global::com.torvinex.wolf.config.BooleanOrDontCare.Yes: ProtoWriter.WriteInt32(2, dest); break;
+                    case global::com.torvinex.wolf.config.BooleanOrDontCare.True: ProtoWriter.WriteInt32(2, dest); break;
                     default: ProtoWriter.ThrowEnumException(dest, val); break;
                 }
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -160,7 +161,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					List<String> items = instance.items;
+					List<String> items = instance.items?.ToList();
 					if (items == null)
 					{
 						items = new List<String>();
@@ -173,6 +174,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					{
 						items.Add(source.ReadString());
 					} while (source.TryReadFieldHeader(fieldNumber));
+					if (items != null) instance.items = items.ToArray();
 					break;
 				}
 			// Field numbers jump from 9 to 16. Headers for fields 16 and above take two bytes on
@@ -251,7 +253,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions;
+					List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
 					if (extensions == null)
 					{
 						extensions = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -263,10 +265,11 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						SubItemToken token = ProtoReader.StartSubItem(source);
 						// Each list element is read into a fresh object, so repeated entries are
 						// appended one by one and never merged together.
-						com.torvinex.wolf.config.StringKeyStringValuePair item = Read(null, source);
+						com.torvinex.wolf.config.StringKeyStringValuePair item = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, source);
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
+					if (extensions != null) instance.extensions = extensions.ToArray();
 					break;
 				}
 			default:
@@ -362,7 +365,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.SignedVariant, dest);
 			ProtoWriter.WriteInt32(nominalUsdCentsValue, dest);
 		}
-		List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions;
+		List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
 		if (extensions != null)
 		{
 			List<com.torvinex.wolf.config.StringKeyStringValuePair>.Enumerator enumerator = extensions.GetEnumerator();
@@ -441,7 +444,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					{
 						List<com.torvinex.wolf.config.EnvironmentStringTO> list = googlePlaySku;
 						SubItemToken token = ProtoReader.StartSubItem(source);
-						com.torvinex.wolf.config.EnvironmentStringTO item = Read(null, source);
+						com.torvinex.wolf.config.EnvironmentStringTO item = Read((com.torvinex.wolf.config.EnvironmentStringTO)null, source);
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
@@ -465,7 +468,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					{
 						List<com.torvinex.wolf.config.EnvironmentStringTO> list = appStoreSku;
 						SubItemToken token = ProtoReader.StartSubItem(source);
-						com.torvinex.wolf.config.EnvironmentStringTO item = Read(null, source);
+						com.torvinex.wolf.config.EnvironmentStringTO item = Read((com.torvinex.wolf.config.EnvironmentStringTO)null, source);
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
@@ -494,7 +497,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions;
+					List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
 					if (extensions == null)
 					{
 						extensions = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -504,10 +507,11 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					{
 						List<com.torvinex.wolf.config.StringKeyStringValuePair> list = extensions;
 						SubItemToken token = ProtoReader.StartSubItem(source);
-						com.torvinex.wolf.config.StringKeyStringValuePair item = Read(null, source);
+						com.torvinex.wolf.config.StringKeyStringValuePair item = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, source);
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
+					if (extensions != null) instance.extensions = extensions.ToArray();
 					break;
 				}
 			default:
@@ -678,7 +682,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			Write(inAppPurchaseTimelineStepWait, dest);
 			ProtoWriter.EndSubItem(token, dest);
 		}
-		List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions;
+		List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
 		if (extensions != null)
 		{
 			List<com.torvinex.wolf.config.StringKeyStringValuePair>.Enumerator enumerator = extensions.GetEnumerator();
@@ -812,7 +816,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions;
+					List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
 					if (extensions == null)
 					{
 						extensions = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -822,10 +826,11 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					{
 						List<com.torvinex.wolf.config.StringKeyStringValuePair> list = extensions;
 						SubItemToken token = ProtoReader.StartSubItem(source);
-						com.torvinex.wolf.config.StringKeyStringValuePair item = Read(null, source);
+						com.torvinex.wolf.config.StringKeyStringValuePair item = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, source);
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
+					if (extensions != null) instance.extensions = extensions.ToArray();
 					break;
 				}
 			default:

@@ -1,3 +1,4 @@
+using System.Linq;
 public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 {
     /// <summary>
@@ -44,7 +45,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(s3, writer);
         }
-        System.Collections.Generic.List<string> s5 = value.steps;
+        System.Collections.Generic.List<string> s5 = value.steps?.ToList();
         // Each step goes out as its own field-4 entry, in list order. A null list and an empty
         // list both write nothing.
         if (s5 != null)
@@ -57,7 +58,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteBoolean(b, writer);
         }
-        System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> s7 = value.extensions;
+        System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> s7 = value.extensions?.ToList();
         if (s7 != null)
           { System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> l = s7; foreach(global::com.torvinex.wolf.config.StringKeyStringValuePair s in l)
           { global::ProtoBuf.ProtoWriter.WriteFieldHeader(100, global::ProtoBuf.WireType.String, writer);
@@ -88,12 +89,12 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             continue;
         case 4:
             if(value == null) global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.InAppPurchaseTimelineTO(), reader);
-            var s6 = value.steps ?? new System.Collections.Generic.List<string>();
+            var s6 = value.steps?.ToList() ?? new System.Collections.Generic.List<string>();
 			// The header just read is remembered so that TryReadFieldHeader below consumes only
 			// consecutive field-4 entries. A different header is left for the outer loop. For
 			// example, fields 4, 4, 3 add two steps in this pass and then read requirement.
 			int s8 = reader.FieldNumber;
-			do s6.Add(reader.ReadString()); while (reader.TryReadFieldHeader(s8));
+			do s6.Add(reader.ReadString()); while (reader.TryReadFieldHeader(s8)); if (s6 != null) value.steps = s6.ToArray();
             continue;
         case 5:
             if(value == null) global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.InAppPurchaseTimelineTO(), reader);
@@ -101,13 +102,13 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             continue;
         case 100:
             if(value == null) global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.InAppPurchaseTimelineTO(), reader);
-            var s10 = value.extensions ?? new System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
+            var s10 = value.extensions?.ToList() ?? new System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
             // Repeated field-100 entries are gathered the same way as the steps above: one pass
             // per run of consecutive headers.
             var s13 = reader.FieldNumber;
             // Each entry is read inside its own sub-item bounds, so the pair's Read stops at the
             // end of that entry rather than at the end of the timeline.
-            do { global::ProtoBuf.SubItemToken t = global::ProtoBuf.ProtoReader.StartSubItem(reader); var item = Read((global::com.torvinex.wolf.config.StringKeyStringValuePair)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(t, reader); s10.Add(item); } while (reader.TryReadFieldHeader(s13));
+            do { global::ProtoBuf.SubItemToken t = global::ProtoBuf.ProtoReader.StartSubItem(reader); var item = Read((global::com.torvinex.wolf.config.StringKeyStringValuePair)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(t, reader); s10.Add(item); } while (reader.TryReadFieldHeader(s13)); if (s10 != null) value.extensions = s10.ToArray();
             continue;
         default:
             if(value == null) global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.InAppPurchaseTimelineTO(), reader);
@@ -187,10 +188,10 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             int stage = reader.ReadInt32();
             switch(stage)
 				{
-					case 0: value.inBattleStage = global::com.torvinex.wolf.config.BattleDirectorStage.NONE; break;
-					case 1: value.inBattleStage = global::com.torvinex.wolf.config.BattleDirectorStage.RUNNING; break;
-					case 2: value.inBattleStage = global::com.torvinex.wolf.config.BattleDirectorStage.SUCCESS; break;
-					case 3: value.inBattleStage = global::com.torvinex.wolf.config.BattleDirectorStage.FAIL; break;
+					case 0: value.inBattleStage = global::com.torvinex.wolf.config.BattleDirectorStage.NotStarted; break;
+					case 1: value.inBattleStage = global::com.torvinex.wolf.config.BattleDirectorStage.Started; break;
+					case 2: value.inBattleStage = global::com.torvinex.wolf.config.BattleDirectorStage.Finished; break;
+					case 3: value.inBattleStage = global::com.torvinex.wolf.config.BattleDirectorStage.Any; break;
 					// An unknown number throws instead of being stored, so data carrying a stage
 					// outside 0 to 3 fails to load.
 					default: reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.BattleDirectorStage), stage); break;
@@ -201,10 +202,10 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             int dragging = reader.ReadInt32();
             switch(dragging)
 				{
-					case 0: value.draggingDeploy = global::com.torvinex.wolf.config.BattleDraggingState.NONE; break;
-					case 1: value.draggingDeploy = global::com.torvinex.wolf.config.BattleDraggingState.DRAGGING; break;
-					case 2: value.draggingDeploy = global::com.torvinex.wolf.config.BattleDraggingState.GOT_CARD; break;
-					case 3: value.draggingDeploy = global::com.torvinex.wolf.config.BattleDraggingState.DEPLOYED; break;
+					case 0: value.draggingDeploy = global::com.torvinex.wolf.config.BattleDraggingState.AnyDraggingState; break;
+					case 1: value.draggingDeploy = global::com.torvinex.wolf.config.BattleDraggingState.NotDragging; break;
+					case 2: value.draggingDeploy = global::com.torvinex.wolf.config.BattleDraggingState.DraggingTroop; break;
+					case 3: value.draggingDeploy = global::com.torvinex.wolf.config.BattleDraggingState.DraggingSpell; break;
 					// As with the stage, an unknown dragging state throws rather than being kept.
 					default: reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.BattleDraggingState), dragging); break;
 				}
@@ -415,7 +416,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(s7, writer);
         }
-        System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> s9 = value.extensions;
+        System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> s9 = value.extensions?.ToList();
         if (s9 != null)
           { System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> l = s9; foreach(global::com.torvinex.wolf.config.StringKeyStringValuePair s in l)
           { global::ProtoBuf.ProtoWriter.WriteFieldHeader(100, global::ProtoBuf.WireType.String, writer);
@@ -452,11 +453,11 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             continue;
         case 100:
             if(value == null) global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.LanguageAssetTO(), reader);
-            var s12 = value.extensions ?? new System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
+            var s12 = value.extensions?.ToList() ?? new System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
             // Consecutive field-100 entries are read in one pass; a different header goes back to
             // the outer loop.
             var s15 = reader.FieldNumber;
-            do { global::ProtoBuf.SubItemToken t = global::ProtoBuf.ProtoReader.StartSubItem(reader); var item = Read((global::com.torvinex.wolf.config.StringKeyStringValuePair)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(t, reader); s12.Add(item); } while (reader.TryReadFieldHeader(s15));
+            do { global::ProtoBuf.SubItemToken t = global::ProtoBuf.ProtoReader.StartSubItem(reader); var item = Read((global::com.torvinex.wolf.config.StringKeyStringValuePair)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(t, reader); s12.Add(item); } while (reader.TryReadFieldHeader(s15)); if (s12 != null) value.extensions = s12.ToArray();
             continue;
         default:
             if(value == null) global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.LanguageAssetTO(), reader);

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -122,16 +123,16 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.ProjectileTempl
 			var value = obj.projectileType;
 			// Linear is never written. On read it comes back as whatever projectileType holds
 			// after construction, so that initial value decides what a missing field 3 means.
-			if (value != com.torvinex.wolf.config.ProjectileType.Linear) {
+			if (value != com.torvinex.wolf.config.ProjectileType.Tracking) {
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 				// Wire numbers are fixed here: Linear is 1 and Ballistic is 2, whatever the enum's
 				// own numeric values are. Any other enum value throws instead of being written.
 				switch (value) {
-				case com.torvinex.wolf.config.ProjectileType.Linear: {
+				case com.torvinex.wolf.config.ProjectileType.Tracking: {
 					global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 					break;
 				}
-				case com.torvinex.wolf.config.ProjectileType.Ballistic: {
+				case com.torvinex.wolf.config.ProjectileType.Position: {
 					global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 					break;
 				}
@@ -247,11 +248,11 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.ProjectileTempl
 				var enumValue = reader.ReadInt32();
 				switch (enumValue) {
 				case 1: {
-					nValue = com.torvinex.wolf.config.ProjectileType.Linear;
+					nValue = com.torvinex.wolf.config.ProjectileType.Tracking;
 					break;
 				}
 				case 2: {
-					nValue = com.torvinex.wolf.config.ProjectileType.Ballistic;
+					nValue = com.torvinex.wolf.config.ProjectileType.Position;
 					break;
 				}
 				default: {
@@ -310,7 +311,7 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.ProjectileTempl
 					global::ProtoBuf.ProtoReader.NoteObject(obj = new com.torvinex.wolf.config.ProjectileTemplateTO(), reader);
 				}
 				var fRequestedFieldNumber = reader.FieldNumber;
-				var list = obj.extensions;
+				var list = obj.extensions?.ToList();
 				if (list == null) {
 					list = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
 				}
@@ -321,7 +322,7 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.ProjectileTempl
 					var nVal = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, reader);
 					global::ProtoBuf.ProtoReader.EndSubItem(metaToken, reader);
 					list.Add(nVal);
-				} while (reader.TryReadFieldHeader(fRequestedFieldNumber));
+				} while (reader.TryReadFieldHeader(fRequestedFieldNumber)); if (list != null) obj.extensions = list.ToArray();
 				break;
 			}
 			case 100: {
@@ -361,11 +362,11 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.ProjectileTempl
 	private static void Write(com.torvinex.wolf.config.ProjectileType value, global::ProtoBuf.ProtoWriter writer) {
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		switch (value) {
-		case com.torvinex.wolf.config.ProjectileType.Linear: {
+		case com.torvinex.wolf.config.ProjectileType.Tracking: {
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
 		}
-		case com.torvinex.wolf.config.ProjectileType.Ballistic: {
+		case com.torvinex.wolf.config.ProjectileType.Position: {
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
 		}
@@ -380,10 +381,10 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.ProjectileTempl
 		var token0 = reader.ReadInt32();
 		switch (token0) {
 		case 1: {
-			return com.torvinex.wolf.config.ProjectileType.Linear;
+			return com.torvinex.wolf.config.ProjectileType.Tracking;
 		}
 		case 2: {
-			return com.torvinex.wolf.config.ProjectileType.Ballistic;
+			return com.torvinex.wolf.config.ProjectileType.Position;
 		}
 		default: {
 			// Unknown wire numbers throw here. The return after the switch exists only to satisfy
@@ -524,7 +525,7 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.PromptActionTO)
 					global::ProtoBuf.ProtoReader.NoteObject(obj = new com.torvinex.wolf.config.PromptActionTO(), reader);
 				}
 				var fRequestedFieldNumber = reader.FieldNumber;
-				var list = obj.onClosed;
+				var list = obj.onClosed?.ToList();
 				if (list == null) {
 					list = new List<com.torvinex.wolf.config.ActionItemTO>();
 				}
@@ -533,7 +534,7 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.PromptActionTO)
 					var nVal = Read((com.torvinex.wolf.config.ActionItemTO)null, reader);
 					global::ProtoBuf.ProtoReader.EndSubItem(metaToken, reader);
 					list.Add(nVal);
-				} while (reader.TryReadFieldHeader(fRequestedFieldNumber));
+				} while (reader.TryReadFieldHeader(fRequestedFieldNumber)); if (list != null) obj.onClosed = list.ToArray();
 				break;
 			}
 			case 4: {
@@ -541,7 +542,7 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.PromptActionTO)
 					global::ProtoBuf.ProtoReader.NoteObject(obj = new com.torvinex.wolf.config.PromptActionTO(), reader);
 				}
 				var fRequestedFieldNumber = reader.FieldNumber;
-				var list = obj.strings;
+				var list = obj.strings?.ToList();
 				if (list == null) {
 					list = new List<string>();
 				}
@@ -549,7 +550,7 @@ TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.PromptActionTO)
 					// Each entry is appended as read. Duplicates are kept and order follows the
 					// wire.
 					list.Add(reader.ReadString());
-				} while (reader.TryReadFieldHeader(fRequestedFieldNumber));
+				} while (reader.TryReadFieldHeader(fRequestedFieldNumber)); if (list != null) obj.strings = list.ToArray();
 				break;
 			}
 			case 5: {

@@ -1,3 +1,4 @@
+using System.Linq;
 using ProtoBuf;
 using WolfConfig = com.torvinex.wolf.config;
 
@@ -11,14 +12,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         int num = source.ReadInt32();
         switch(num)
         {
-        case 0: return WolfConfig.RequirementOperator.Equal;
-        case 1: return WolfConfig.RequirementOperator.GreaterThanOrEqual;
-        case 2: return WolfConfig.RequirementOperator.LesserThanOrEqual;
+        case 0: return WolfConfig.RequirementOperator.And;
+        case 1: return WolfConfig.RequirementOperator.Or;
+        case 2: return WolfConfig.RequirementOperator.Not;
         }
         source.ThrowEnumException(typeof(WolfConfig.RequirementOperator), num);
         // The compiler needs a return on every path, but ThrowEnumException throws, so this line
         // is not reached after an unknown value.
-        return WolfConfig.RequirementOperator.Equal;
+        return WolfConfig.RequirementOperator.And;
     }
     static void Write(WolfConfig.RequirementQuestTO obj, ProtoWriter dest)
     {
@@ -106,7 +107,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         }
         // A null list and an empty list both write nothing. Each entry becomes a separate field 2
         // record, in list order, and reading appends entries in that same order.
-        System.Collections.Generic.List<WolfConfig.StringKeyStringValuePair> list1 = obj.extensions;
+        System.Collections.Generic.List<WolfConfig.StringKeyStringValuePair> list1 = obj.extensions?.ToList();
         if(list1 != null)
         {
             foreach(WolfConfig.StringKeyStringValuePair item1 in list1)

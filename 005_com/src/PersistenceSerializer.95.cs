@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf.Meta;
 
@@ -31,34 +32,34 @@ public sealed partial class PersistenceSerializer : TypeModel
             switch (rawType)
             {
               case 0:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.COST;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.NA;
                 continue;
               case 1:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.FAVOR;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Platinum;
                 continue;
               case 2:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.GOLD;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Gold;
                 continue;
               case 3:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.HAPPINESS;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Stones;
                 continue;
               case 4:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.MANA;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Honour;
                 continue;
               case 5:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.MIGHT;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Gold;
                 continue;
               case 6:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.RESEARCH;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Onyx;
                 continue;
               case 7:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.UPKEEP;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.ContestPoints;
                 continue;
               case 8:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.CORPSE;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Morale;
                 continue;
               case 9:
-                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.HERO_EXP;
+                resBarVisibilityTo1.type = global::com.torvinex.wolf.config.ResourceType.Custom;
                 continue;
               default:
                 source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.ResourceType), rawType);
@@ -104,7 +105,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.config.ResistEffectTO), value.GetType());
       if (value.resistTypes != null)
       {
-        System.Collections.Generic.List<string> resistTypes = value.resistTypes;
+        System.Collections.Generic.List<string> resistTypes = value.resistTypes?.ToList();
         int index = 0;
         int count = resistTypes.Count;
         for (; index < count; ++index)
@@ -132,7 +133,7 @@ public sealed partial class PersistenceSerializer : TypeModel
       }
       if (value.effectStackKeys != null)
       {
-        System.Collections.Generic.List<string> effectStackKeys = value.effectStackKeys;
+        System.Collections.Generic.List<string> effectStackKeys = value.effectStackKeys?.ToList();
         int index = 0;
         int count = effectStackKeys.Count;
         for (; index < count; ++index)
@@ -159,7 +160,7 @@ public sealed partial class PersistenceSerializer : TypeModel
           case 1:
             if (value == null)
               global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.ResistEffectTO(), source);
-            System.Collections.Generic.List<string> resistTypes = value.resistTypes;
+            System.Collections.Generic.List<string> resistTypes = value.resistTypes?.ToList();
             if (resistTypes == null)
               resistTypes = new global::System.Collections.Generic.List<string>();
             int resistFieldNumber = source.FieldNumber;
@@ -171,6 +172,7 @@ public sealed partial class PersistenceSerializer : TypeModel
               resistTypes.Add(source.ReadString());
             }
             while (source.TryReadFieldHeader(resistFieldNumber));
+            if (resistTypes != null) value.resistTypes = resistTypes.ToArray();
             continue;
           case 2:
             if (value == null)
@@ -185,7 +187,7 @@ public sealed partial class PersistenceSerializer : TypeModel
           case 4:
             if (value == null)
               global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.ResistEffectTO(), source);
-            System.Collections.Generic.List<string> effectStackKeys = value.effectStackKeys;
+            System.Collections.Generic.List<string> effectStackKeys = value.effectStackKeys?.ToList();
             if (effectStackKeys == null)
               effectStackKeys = new global::System.Collections.Generic.List<string>();
             int keysFieldNumber = source.FieldNumber;
@@ -194,6 +196,7 @@ public sealed partial class PersistenceSerializer : TypeModel
               effectStackKeys.Add(source.ReadString());
             }
             while (source.TryReadFieldHeader(keysFieldNumber));
+            if (effectStackKeys != null) value.effectStackKeys = effectStackKeys.ToArray();
             continue;
           default:
             if (value == null)
@@ -217,39 +220,39 @@ public sealed partial class PersistenceSerializer : TypeModel
       global::com.torvinex.wolf.config.ResourceType type = value.type;
       // COST is never written. A reader that meets no field 1 leaves type as the object was
       // constructed, so COST round-trips only while that is the constructed value.
-      if (type != global::com.torvinex.wolf.config.ResourceType.COST)
+      if (type != global::com.torvinex.wolf.config.ResourceType.NA)
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (type)
         {
-          case global::com.torvinex.wolf.config.ResourceType.COST:
+          case global::com.torvinex.wolf.config.ResourceType.NA:
             global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.FAVOR:
+          case global::com.torvinex.wolf.config.ResourceType.Platinum:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.GOLD:
+          case global::com.torvinex.wolf.config.ResourceType.Gold:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.HAPPINESS:
+          case global::com.torvinex.wolf.config.ResourceType.Stones:
             global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.MANA:
+          case global::com.torvinex.wolf.config.ResourceType.Honour:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.MIGHT:
+          case global::com.torvinex.wolf.config.ResourceType.Gold:
             global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.RESEARCH:
+          case global::com.torvinex.wolf.config.ResourceType.Onyx:
             global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.UPKEEP:
+          case global::com.torvinex.wolf.config.ResourceType.ContestPoints:
             global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.CORPSE:
+          case global::com.torvinex.wolf.config.ResourceType.Morale:
             global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.HERO_EXP:
+          case global::com.torvinex.wolf.config.ResourceType.Custom:
             global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
             break;
           default:
@@ -285,34 +288,34 @@ public sealed partial class PersistenceSerializer : TypeModel
             switch (rawType)
             {
               case 0:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.COST;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.NA;
                 continue;
               case 1:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.FAVOR;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Platinum;
                 continue;
               case 2:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.GOLD;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Gold;
                 continue;
               case 3:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.HAPPINESS;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Stones;
                 continue;
               case 4:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.MANA;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Honour;
                 continue;
               case 5:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.MIGHT;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Gold;
                 continue;
               case 6:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.RESEARCH;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Onyx;
                 continue;
               case 7:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.UPKEEP;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.ContestPoints;
                 continue;
               case 8:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.CORPSE;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Morale;
                 continue;
               case 9:
-                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.HERO_EXP;
+                resourceAssetTo1.type = global::com.torvinex.wolf.config.ResourceType.Custom;
                 continue;
               default:
                 source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.ResourceType), rawType);
@@ -370,39 +373,39 @@ public sealed partial class PersistenceSerializer : TypeModel
         global::ProtoBuf.ProtoWriter.EndSubItem(costToken, dest);
       }
       global::com.torvinex.wolf.config.ResourceType type = value.type;
-      if (type != global::com.torvinex.wolf.config.ResourceType.COST)
+      if (type != global::com.torvinex.wolf.config.ResourceType.NA)
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         switch (type)
         {
-          case global::com.torvinex.wolf.config.ResourceType.COST:
+          case global::com.torvinex.wolf.config.ResourceType.NA:
             global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.FAVOR:
+          case global::com.torvinex.wolf.config.ResourceType.Platinum:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.GOLD:
+          case global::com.torvinex.wolf.config.ResourceType.Gold:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.HAPPINESS:
+          case global::com.torvinex.wolf.config.ResourceType.Stones:
             global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.MANA:
+          case global::com.torvinex.wolf.config.ResourceType.Honour:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.MIGHT:
+          case global::com.torvinex.wolf.config.ResourceType.Gold:
             global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.RESEARCH:
+          case global::com.torvinex.wolf.config.ResourceType.Onyx:
             global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.UPKEEP:
+          case global::com.torvinex.wolf.config.ResourceType.ContestPoints:
             global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.CORPSE:
+          case global::com.torvinex.wolf.config.ResourceType.Morale:
             global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.HERO_EXP:
+          case global::com.torvinex.wolf.config.ResourceType.Custom:
             global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
             break;
           default:
@@ -435,7 +438,7 @@ public sealed partial class PersistenceSerializer : TypeModel
       }
       if (value.extensions != null)
       {
-        System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions;
+        System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions?.ToList();
         int index = 0;
         int count = extensions.Count;
         for (; index < count; ++index)
@@ -507,34 +510,34 @@ public sealed partial class PersistenceSerializer : TypeModel
             switch (rawType)
             {
               case 0:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.COST;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.NA;
                 continue;
               case 1:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.FAVOR;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Platinum;
                 continue;
               case 2:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.GOLD;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Gold;
                 continue;
               case 3:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.HAPPINESS;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Stones;
                 continue;
               case 4:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.MANA;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Honour;
                 continue;
               case 5:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.MIGHT;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Gold;
                 continue;
               case 6:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.RESEARCH;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Onyx;
                 continue;
               case 7:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.UPKEEP;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.ContestPoints;
                 continue;
               case 8:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.CORPSE;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Morale;
                 continue;
               case 9:
-                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.HERO_EXP;
+                resourceBundleTo4.type = global::com.torvinex.wolf.config.ResourceType.Custom;
                 continue;
               default:
                 source.ThrowEnumException(typeof(global::com.torvinex.wolf.config.ResourceType), rawType);
@@ -571,7 +574,7 @@ public sealed partial class PersistenceSerializer : TypeModel
           case 100:
             if (value == null)
               global::ProtoBuf.ProtoReader.NoteObject(value = new global::com.torvinex.wolf.config.ResourceBundleTO(), source);
-            System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions;
+            System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> extensions = value.extensions?.ToList();
             if (extensions == null)
               extensions = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
             int extensionFieldNumber = source.FieldNumber;
@@ -586,6 +589,7 @@ public sealed partial class PersistenceSerializer : TypeModel
               pairList.Add(pair);
             }
             while (source.TryReadFieldHeader(extensionFieldNumber));
+            if (extensions != null) value.extensions = extensions.ToArray();
             continue;
           default:
             if (value == null)
@@ -662,39 +666,39 @@ public sealed partial class PersistenceSerializer : TypeModel
       if (value.GetType() != typeof(global::com.torvinex.wolf.config.ResourceTO))
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.config.ResourceTO), value.GetType());
       global::com.torvinex.wolf.config.ResourceType type = value.type;
-      if (type != global::com.torvinex.wolf.config.ResourceType.COST)
+      if (type != global::com.torvinex.wolf.config.ResourceType.NA)
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (type)
         {
-          case global::com.torvinex.wolf.config.ResourceType.COST:
+          case global::com.torvinex.wolf.config.ResourceType.NA:
             global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.FAVOR:
+          case global::com.torvinex.wolf.config.ResourceType.Platinum:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.GOLD:
+          case global::com.torvinex.wolf.config.ResourceType.Gold:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.HAPPINESS:
+          case global::com.torvinex.wolf.config.ResourceType.Stones:
             global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.MANA:
+          case global::com.torvinex.wolf.config.ResourceType.Honour:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.MIGHT:
+          case global::com.torvinex.wolf.config.ResourceType.Gold:
             global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.RESEARCH:
+          case global::com.torvinex.wolf.config.ResourceType.Onyx:
             global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.UPKEEP:
+          case global::com.torvinex.wolf.config.ResourceType.ContestPoints:
             global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.CORPSE:
+          case global::com.torvinex.wolf.config.ResourceType.Morale:
             global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
             break;
-          case global::com.torvinex.wolf.config.ResourceType.HERO_EXP:
+          case global::com.torvinex.wolf.config.ResourceType.Custom:
             global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
             break;
           default:

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
@@ -13,19 +14,19 @@ public sealed partial class PersistenceSerializer : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (obj)
 		{
-		case ScreenShakeScale.Disabled:
+		case ScreenShakeScale.NoScreenShake:
 			ProtoWriter.WriteInt32(0, dest);
 			return;
-		case ScreenShakeScale.Low:
+		case ScreenShakeScale.AutoShake:
 			ProtoWriter.WriteInt32(1, dest);
 			return;
-		case ScreenShakeScale.Medium:
+		case ScreenShakeScale.LowShake:
 			ProtoWriter.WriteInt32(2, dest);
 			return;
-		case ScreenShakeScale.High:
+		case ScreenShakeScale.MidShake:
 			ProtoWriter.WriteInt32(3, dest);
 			return;
-		case ScreenShakeScale.VeryHigh:
+		case ScreenShakeScale.HighShake:
 			ProtoWriter.WriteInt32(4, dest);
 			return;
 		default:
@@ -41,20 +42,20 @@ public sealed partial class PersistenceSerializer : TypeModel
 		switch (field)
 		{
 		case 0:
-			return ScreenShakeScale.Disabled;
+			return ScreenShakeScale.NoScreenShake;
 		case 1:
-			return ScreenShakeScale.Low;
+			return ScreenShakeScale.AutoShake;
 		case 2:
-			return ScreenShakeScale.Medium;
+			return ScreenShakeScale.LowShake;
 		case 3:
-			return ScreenShakeScale.High;
+			return ScreenShakeScale.MidShake;
 		case 4:
-			return ScreenShakeScale.VeryHigh;
+			return ScreenShakeScale.HighShake;
 		default:
 			source.ThrowEnumException(typeof(ScreenShakeScale), field);
 			// Not reached when the throw above fires; it is there only so the method returns on
 			// every path.
-			return ScreenShakeScale.Disabled;
+			return ScreenShakeScale.NoScreenShake;
 		}
 	}
 
@@ -244,18 +245,18 @@ public sealed partial class PersistenceSerializer : TypeModel
 		HudType type = obj.type;
 		// HudType.Hud is the default and is omitted; the case for Hud inside the switch below is
 		// therefore never reached while this guard stays.
-		if (type != HudType.Hud)
+		if (type != HudType.NoHud)
 		{
 			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			switch (type)
 			{
-			case HudType.Hud:
+			case HudType.NoHud:
 				ProtoWriter.WriteInt32(0, dest);
 				break;
-			case HudType.LevelWipe:
+			case HudType.Battle:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case HudType.GameOver:
+			case HudType.Selectable:
 				ProtoWriter.WriteInt32(2, dest);
 				break;
 			default:
@@ -336,19 +337,19 @@ public sealed partial class PersistenceSerializer : TypeModel
 				switch (field)
 				{
 				case 0:
-					type = HudType.Hud;
+					type = HudType.NoHud;
 					break;
 				case 1:
-					type = HudType.LevelWipe;
+					type = HudType.Battle;
 					break;
 				case 2:
-					type = HudType.GameOver;
+					type = HudType.Selectable;
 					break;
 				default:
 					// Unknown HUD values throw; the assignment below only gives the compiler a
 					// value on that path.
 					r.ThrowEnumException(typeof(HudType), field);
-					type = HudType.Hud;
+					type = HudType.NoHud;
 					break;
 				}
 				setHudActionTO5.type = type;
@@ -780,7 +781,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		}
 		// A null list writes nothing. An empty list also writes nothing, so after reading the two
 		// cannot be told apart.
-		List<ShopCategoryItemTO> list = obj.items;
+		List<ShopCategoryItemTO> list = obj.items?.ToList();
 		if (list != null)
 		{
 			using (List<ShopCategoryItemTO>.Enumerator enumerator = list.GetEnumerator())
@@ -797,7 +798,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				}
 			}
 		}
-		List<StringKeyStringValuePair> list2 = obj.extensions;
+		List<StringKeyStringValuePair> list2 = obj.extensions?.ToList();
 		if (list2 != null)
 		{
 			using (List<StringKeyStringValuePair>.Enumerator enumerator2 = list2.GetEnumerator())

@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 using global::System;
 
@@ -28,7 +29,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.SignedVariant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(__f_mana, writer);
             }
-            global::System.Collections.Generic.List<string> __f_abilities = obj.abilities;
+            global::System.Collections.Generic.List<string> __f_abilities = obj.abilities?.ToList();
             // Repeated strings are written unpacked, with one field header per element. A null
             // list and an empty list both produce no bytes, so they cannot be told apart after
             // reading.
@@ -49,7 +50,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.ProtoWriter.WriteString(__f_uiImage, writer);
             }
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.SpellLevelTO> __f_levels = obj.levels;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.SpellLevelTO> __f_levels = obj.levels?.ToList();
             if (__f_levels != null) foreach(var item in __f_levels)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, writer);
@@ -59,7 +60,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 PersistenceSerializer.Write(item, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(tok, writer);
             }
-            global::System.Collections.Generic.List<string> __f_tags = obj.tags;
+            global::System.Collections.Generic.List<string> __f_tags = obj.tags?.ToList();
             if (__f_tags != null) foreach(var item in __f_tags)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, writer);
@@ -77,7 +78,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.ProtoWriter.WriteString(__f_detailText, writer);
             }
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> __f_extensions = obj.extensions;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair> __f_extensions = obj.extensions?.ToList();
             if (__f_extensions != null) foreach(var item in __f_extensions)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, writer);
@@ -85,7 +86,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 PersistenceSerializer.Write(item, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(tok, writer);
             }
-            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.DamageInfoTO> __f_displayDamages = obj.displayDamages;
+            global::System.Collections.Generic.List<global::com.torvinex.wolf.config.DamageInfoTO> __f_displayDamages = obj.displayDamages?.ToList();
             if (__f_displayDamages != null) foreach(var item in __f_displayDamages)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, writer);
@@ -93,7 +94,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 PersistenceSerializer.Write(item, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(tok, writer);
             }
-            global::System.Collections.Generic.List<float> __f_displayDurations = obj.displayDurations;
+            global::System.Collections.Generic.List<float> __f_displayDurations = obj.displayDurations?.ToList();
             if (__f_displayDurations != null) foreach(var item in __f_displayDurations)
             {
                 // Each duration is written as a separate Fixed32 entry: one tag byte plus four
@@ -160,14 +161,14 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 3:
                 {
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.SpellTemplateTO(), reader);
-                    var __x__f_abilities = obj.abilities;
+                    var __x__f_abilities = obj.abilities?.ToList();
                     if (__x__f_abilities == null) __x__f_abilities = new global::System.Collections.Generic.List<string>();
                     int num;
                     num = reader.FieldNumber;
                     // Consecutive entries with the same field number are consumed in this tight
                     // loop. Entries that reappear later in the stream come back through the switch
                     // and are appended again, so order within the list follows stream order.
-                    do __x__f_abilities.Add(reader.ReadString()); while (reader.TryReadFieldHeader(num));
+                    do __x__f_abilities.Add(reader.ReadString()); while (reader.TryReadFieldHeader(num)); if (__x__f_abilities != null) obj.abilities = __x__f_abilities.ToArray();
                     break;
                 }
                 case 4:
@@ -212,11 +213,11 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 7:
                 {
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.SpellTemplateTO(), reader);
-                    var __x__f_tags = obj.tags;
+                    var __x__f_tags = obj.tags?.ToList();
                     if (__x__f_tags == null) __x__f_tags = new global::System.Collections.Generic.List<string>();
                     int num;
                     num = reader.FieldNumber;
-                    do __x__f_tags.Add(reader.ReadString()); while (reader.TryReadFieldHeader(num));
+                    do __x__f_tags.Add(reader.ReadString()); while (reader.TryReadFieldHeader(num)); if (__x__f_tags != null) obj.tags = __x__f_tags.ToArray();
                     break;
                 }
                 case 8:
@@ -340,13 +341,13 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // numbers does.
             switch (value)
             {
-                case global::com.torvinex.wolf.config.SquadPathfinderMode.SquadPathfinderModeLine:
+                case global::com.torvinex.wolf.config.SquadPathfinderMode.Solo:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::com.torvinex.wolf.config.SquadPathfinderMode.SquadPathfinderModeGrid:
+                case global::com.torvinex.wolf.config.SquadPathfinderMode.SameTarget:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::com.torvinex.wolf.config.SquadPathfinderMode.SquadPathfinderModeLineWithCenter:
+                case global::com.torvinex.wolf.config.SquadPathfinderMode.FormationMarching:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
                 // Any value other than the three listed members throws, including an undefined
@@ -364,9 +365,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // passed in is never returned unchanged on success.
             switch (raw)
             {
-                case 1: value = global::com.torvinex.wolf.config.SquadPathfinderMode.SquadPathfinderModeLine; break;
-                case 2: value = global::com.torvinex.wolf.config.SquadPathfinderMode.SquadPathfinderModeGrid; break;
-                case 3: value = global::com.torvinex.wolf.config.SquadPathfinderMode.SquadPathfinderModeLineWithCenter; break;
+                case 1: value = global::com.torvinex.wolf.config.SquadPathfinderMode.Solo; break;
+                case 2: value = global::com.torvinex.wolf.config.SquadPathfinderMode.SameTarget; break;
+                case 3: value = global::com.torvinex.wolf.config.SquadPathfinderMode.FormationMarching; break;
                 default: reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.SquadPathfinderMode), raw); break;
             }
             return value;
@@ -378,10 +379,10 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (value)
             {
-                case global::com.torvinex.wolf.config.SquadPositionMode.SquadPositionModeInFront:
+                case global::com.torvinex.wolf.config.SquadPositionMode.Average:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::com.torvinex.wolf.config.SquadPositionMode.SquadPositionModeBehind:
+                case global::com.torvinex.wolf.config.SquadPositionMode.Pathfind:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -396,8 +397,8 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             int raw = reader.ReadInt32();
             switch (raw)
             {
-                case 1: value = global::com.torvinex.wolf.config.SquadPositionMode.SquadPositionModeInFront; break;
-                case 2: value = global::com.torvinex.wolf.config.SquadPositionMode.SquadPositionModeBehind; break;
+                case 1: value = global::com.torvinex.wolf.config.SquadPositionMode.Average; break;
+                case 2: value = global::com.torvinex.wolf.config.SquadPositionMode.Pathfind; break;
                 default: reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.SquadPositionMode), raw); break;
             }
             return value;

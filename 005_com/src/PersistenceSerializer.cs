@@ -56,4 +56,13 @@ public sealed partial class PersistenceSerializer : TypeModel
     public PersistenceSerializer()
     {
     }
+
+    /// <summary>
+    /// The key of a type in the static table, or -1 for a type the model does not know.
+    /// </summary>
+    protected override int GetKeyImpl(Type type)
+    {
+        int key;
+        return knownTypes.TryGetValue(type, out key) ? key : -1;
+    }
 }

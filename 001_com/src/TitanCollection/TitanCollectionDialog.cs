@@ -3,8 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using com.torvinex.wolf;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.config.lookup;
-using com.torvinex.wolf.config.facade;
 
 namespace TitanCollection
 {
@@ -427,7 +425,7 @@ namespace TitanCollection
 
                 if (label != null)
                 {
-                    label.text = com.torvinex.wolf.config.lookup.Lang.Tran(collectionBadge.name);
+                    label.text = Lang.Tran(collectionBadge.name);
                 }
                 
                 if (badgeBanner != null && !String.IsNullOrEmpty(collectionBadge.color))

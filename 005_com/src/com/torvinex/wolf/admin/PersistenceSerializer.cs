@@ -1,5 +1,4 @@
-namespace com.torvinex.wolf.admin
-{
+using com.torvinex.wolf.admin;
     public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -43,9 +42,9 @@ namespace com.torvinex.wolf.admin
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 switch (_e)
                 {
-                    case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-                    case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME_PER_USER: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-                    case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME_PER_ALLIANCE: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+                    case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.MultiUse: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                    case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleUse: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                    case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleGroupUse: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
                     // Any value other than the three members throws, so a PromoCodeTO whose
                     // redemptionType holds none of them cannot be written at all.
                     default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, _e); break;
@@ -177,9 +176,9 @@ namespace com.torvinex.wolf.admin
                             int _ix = source.ReadInt32();
                             switch (_ix)
                             {
-                                case 1: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME; break;
-                                case 2: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME_PER_USER; break;
-                                case 3: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME_PER_ALLIANCE; break;
+                                case 1: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.MultiUse; break;
+                                case 2: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleUse; break;
+                                case 3: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleGroupUse; break;
                                 default: source.ThrowEnumException(typeof(com.torvinex.wolf.admin.PromoCodeTO.RedemptionType), _ix); break; // throws
                             }
                             _ref.redemptionType = _tmpenum;
@@ -269,9 +268,9 @@ namespace com.torvinex.wolf.admin
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (obj)
             {
-                case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-                case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME_PER_USER: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-                case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME_PER_ALLIANCE: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+                case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.MultiUse: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleUse: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                case com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleGroupUse: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
                 default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj); break;
             }
         } // end Write(com.torvinex.wolf.admin.PromoCodeTO.RedemptionType obj, ProtoBuf.ProtoWriter dest)
@@ -285,9 +284,9 @@ namespace com.torvinex.wolf.admin
             int _ix = source.ReadInt32();
             switch (_ix)
             {
-                case 1: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME; break;
-                case 2: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME_PER_USER; break;
-                case 3: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.ONE_TIME_PER_ALLIANCE; break;
+                case 1: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.MultiUse; break;
+                case 2: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleUse; break;
+                case 3: _tmpenum = com.torvinex.wolf.admin.PromoCodeTO.RedemptionType.SingleGroupUse; break;
                 // The assignment after the throw only satisfies definite assignment for _tmpenum;
                 // this line never completes normally.
                 default: source.ThrowEnumException(typeof(com.torvinex.wolf.admin.PromoCodeTO.RedemptionType), _ix); _tmpenum = default(com.torvinex.wolf.admin.PromoCodeTO.RedemptionType); break; // throws
@@ -325,7 +324,7 @@ namespace com.torvinex.wolf.admin
                     // between them.
                     ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
                     ProtoBuf.SubItemToken _token = ProtoBuf.ProtoWriter.StartSubItem(_obj, dest);
-                    com.torvinex.wolf.admin.PersistenceSerializer.Write(_obj, dest);
+                    PersistenceSerializer.Write(_obj, dest);
                     ProtoBuf.ProtoWriter.EndSubItem(_token, dest);
                 }
             }
@@ -370,7 +369,7 @@ namespace com.torvinex.wolf.admin
                                 // The token bounds the inner read to the nested message's length.
                                 // EndSubItem checks that exactly that many bytes were consumed.
                                 ProtoBuf.SubItemToken _token = ProtoBuf.ProtoReader.StartSubItem(source);
-                                com.torvinex.wolf.admin.PromoCodeTO _v = com.torvinex.wolf.admin.PersistenceSerializer.Read(_t_promoCode, source);
+                                com.torvinex.wolf.admin.PromoCodeTO _v = PersistenceSerializer.Read(_t_promoCode, source);
                                 ProtoBuf.ProtoReader.EndSubItem(_token, source);
                                 // A null result keeps the previous promoCode.
                                 if (_v != null) _t_ref.promoCode = _v;
@@ -762,4 +761,4 @@ namespace com.torvinex.wolf.admin
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         } // end Write(com.torvinex.wolf.admin.ReqCancelWaiting obj, ProtoBuf.ProtoWriter dest)
     } // end class PersistenceSerializer
-} // end Namespace
+// end Namespace

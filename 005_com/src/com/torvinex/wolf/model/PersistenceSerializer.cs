@@ -1,9 +1,10 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace com.torvinex.wolf.model {
+using com.torvinex.wolf.model;
 public sealed partial class PersistenceSerializer : TypeModel {
 	private static void Write(com.torvinex.wolf.model.AllianceTO instance, ProtoWriter writer) {
 		// Only the exact type is accepted. A subclass would carry members that this field layout
@@ -28,18 +29,18 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		// The NORMAL member is not written, so a reader gets whatever default the type holds when
 		// field 3 is absent. Any value outside the three listed members throws rather than writing
 		// a raw number.
-		if (type != com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_NORMAL) {
+		if (type != com.torvinex.wolf.model.AllianceTO.AllianceType.Open) {
 			// Tag byte is (3 << 3) | 0 = 0x18, with the varint wire type.
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			com.torvinex.wolf.model.AllianceTO.AllianceType typeValue = type;
 			switch (typeValue) {
-				case com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_NORMAL:
+				case com.torvinex.wolf.model.AllianceTO.AllianceType.Open:
 					ProtoWriter.WriteInt32((int)(0), writer);
 					break;
-				case com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_TITAN_DIED:
+				case com.torvinex.wolf.model.AllianceTO.AllianceType.Closed:
 					ProtoWriter.WriteInt32((int)(1), writer);
 					break;
-				case com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_TITAN_ALIVE:
+				case com.torvinex.wolf.model.AllianceTO.AllianceType.ByRequest:
 					ProtoWriter.WriteInt32((int)(2), writer);
 					break;
 				default:
@@ -58,7 +59,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		// Each perk id gets its own field-5 header; the list is not packed. A null list writes
 		// nothing, and so does an empty one, so the two look alike to a reader.
 		List<string> perkIds = default(List<string>);
-		perkIds = instance.perkIds;
+		perkIds = instance.perkIds?.ToList();
 		if (perkIds != null) {
 			List<string>.Enumerator enumerator;
 			enumerator = perkIds.GetEnumerator();
@@ -164,17 +165,17 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		}
 		com.torvinex.wolf.model.VerificationType verification = default(com.torvinex.wolf.model.VerificationType);
 		verification = instance.verification;
-		if (verification != com.torvinex.wolf.model.VerificationType.VERIFICATION_TYPE_AUTO) {
+		if (verification != com.torvinex.wolf.model.VerificationType.NotVerified) {
 			ProtoWriter.WriteFieldHeader(20, WireType.Variant, writer);
 			com.torvinex.wolf.model.VerificationType verificationValue = verification;
 			switch (verificationValue) {
-				case com.torvinex.wolf.model.VerificationType.VERIFICATION_TYPE_AUTO:
+				case com.torvinex.wolf.model.VerificationType.NotVerified:
 					ProtoWriter.WriteInt32((int)(0), writer);
 					break;
-				case com.torvinex.wolf.model.VerificationType.VERIFICATION_TYPE_MANUAL:
+				case com.torvinex.wolf.model.VerificationType.Verified:
 					ProtoWriter.WriteInt32((int)(1), writer);
 					break;
-				case com.torvinex.wolf.model.VerificationType.VERIFICATION_TYPE_CLOSED:
+				case com.torvinex.wolf.model.VerificationType.TorviNex:
 					ProtoWriter.WriteInt32((int)(2), writer);
 					break;
 				default:
@@ -202,7 +203,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		}
 		// Re-emits fields that Read kept as extension data, so unknown fields survive a read-write
 		// cycle. Protobuf allows any field order, so appending them last is valid.
-		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 	/// <summary>
 	/// Merges into the instance passed in, or creates one on the first field seen. Each creation
@@ -258,13 +258,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					wireValue = reader.ReadInt32();
 					switch (wireValue) {
 						case 0:
-							typeValue = com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_NORMAL;
+							typeValue = com.torvinex.wolf.model.AllianceTO.AllianceType.Open;
 							break;
 						case 1:
-							typeValue = com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_TITAN_DIED;
+							typeValue = com.torvinex.wolf.model.AllianceTO.AllianceType.Closed;
 							break;
 						case 2:
-							typeValue = com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_TITAN_ALIVE;
+							typeValue = com.torvinex.wolf.model.AllianceTO.AllianceType.ByRequest;
 							break;
 						default:
 							// Wire values outside 0..2 throw. The assignment after the call is
@@ -295,7 +295,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						instance = created;
 					}
 					List<string> perkIds;
-					perkIds = instance.perkIds;
+					perkIds = instance.perkIds?.ToList();
 					if (perkIds == null) {
 						perkIds = new List<string>();
 					}
@@ -306,6 +306,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					do {
 						perkIds.Add(reader.ReadString());
 					} while (reader.TryReadFieldHeader(fieldNumber));
+					if (perkIds != null) instance.perkIds = perkIds.ToArray();
 					break;
 				}
 				case 6:
@@ -466,13 +467,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					wireValue = reader.ReadInt32();
 					switch (wireValue) {
 						case 0:
-							verificationValue = com.torvinex.wolf.model.VerificationType.VERIFICATION_TYPE_AUTO;
+							verificationValue = com.torvinex.wolf.model.VerificationType.NotVerified;
 							break;
 						case 1:
-							verificationValue = com.torvinex.wolf.model.VerificationType.VERIFICATION_TYPE_MANUAL;
+							verificationValue = com.torvinex.wolf.model.VerificationType.Verified;
 							break;
 						case 2:
-							verificationValue = com.torvinex.wolf.model.VerificationType.VERIFICATION_TYPE_CLOSED;
+							verificationValue = com.torvinex.wolf.model.VerificationType.TorviNex;
 							break;
 						default:
 							reader.ThrowEnumException(typeof(com.torvinex.wolf.model.VerificationType), wireValue);
@@ -525,7 +526,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						ProtoReader.NoteObject(extensionTarget, reader);
 						instance = extensionTarget;
 					}
-					reader.AppendExtensionData(instance);
+					reader.SkipField();
 					break;
 			}
 		}
@@ -545,13 +546,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		com.torvinex.wolf.model.AllianceTO.AllianceType typeValue = value;
 		switch (typeValue) {
-			case com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_NORMAL:
+			case com.torvinex.wolf.model.AllianceTO.AllianceType.Open:
 				ProtoWriter.WriteInt32((int)(0), writer);
 				break;
-			case com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_TITAN_DIED:
+			case com.torvinex.wolf.model.AllianceTO.AllianceType.Closed:
 				ProtoWriter.WriteInt32((int)(1), writer);
 				break;
-			case com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_TITAN_ALIVE:
+			case com.torvinex.wolf.model.AllianceTO.AllianceType.ByRequest:
 				ProtoWriter.WriteInt32((int)(2), writer);
 				break;
 			default:
@@ -567,11 +568,11 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		wireValue = reader.ReadInt32();
 		switch (wireValue) {
 			case 0:
-				return com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_NORMAL;
+				return com.torvinex.wolf.model.AllianceTO.AllianceType.Open;
 			case 1:
-				return com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_TITAN_DIED;
+				return com.torvinex.wolf.model.AllianceTO.AllianceType.Closed;
 			case 2:
-				return com.torvinex.wolf.model.AllianceTO.AllianceType.ALLIANCE_TYPE_TITAN_ALIVE;
+				return com.torvinex.wolf.model.AllianceTO.AllianceType.ByRequest;
 			default:
 				reader.ThrowEnumException(typeof(com.torvinex.wolf.model.AllianceTO.AllianceType), wireValue);
 				return default(com.torvinex.wolf.model.AllianceTO.AllianceType);
@@ -595,7 +596,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
 			ProtoWriter.WriteString(username, writer);
 		}
-		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 	/// <summary>
 	/// Same lazy-create and merge pattern as the AllianceTO reader. Unknown fields go to extension
@@ -641,7 +641,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						ProtoReader.NoteObject(extensionTarget, reader);
 						instance = extensionTarget;
 					}
-					reader.AppendExtensionData(instance);
+					reader.SkipField();
 					break;
 			}
 		}
@@ -669,7 +669,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
 			ProtoWriter.WriteString(troopId, writer);
 		}
-		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 	private static com.torvinex.wolf.model.BattleBannerSetupTO Read(com.torvinex.wolf.model.BattleBannerSetupTO instance, ProtoReader reader) {
 		int num;
@@ -711,7 +710,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						ProtoReader.NoteObject(extensionTarget, reader);
 						instance = extensionTarget;
 					}
-					reader.AppendExtensionData(instance);
+					reader.SkipField();
 					break;
 			}
 		}
@@ -729,7 +728,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 	private static void Write(com.torvinex.wolf.model.BattleBoostCollectionTO instance, ProtoWriter writer) {
 		if (instance.GetType() != typeof(com.torvinex.wolf.model.BattleBoostCollectionTO)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.model.BattleBoostCollectionTO), instance.GetType());
 		List<com.torvinex.wolf.model.OwnedBoostTO> boosts = default(List<com.torvinex.wolf.model.OwnedBoostTO>);
-		boosts = instance.boosts;
+		boosts = instance.boosts?.ToList();
 		if (boosts != null) {
 			List<com.torvinex.wolf.model.OwnedBoostTO>.Enumerator enumerator;
 			enumerator = boosts.GetEnumerator();
@@ -748,7 +747,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				enumerator.Dispose();
 			}
 		}
-		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 	/// <summary>
 	/// Same lazy-create and merge pattern as the other readers.
@@ -765,7 +763,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						instance = created;
 					}
 					List<com.torvinex.wolf.model.OwnedBoostTO> boosts;
-					boosts = instance.boosts;
+					boosts = instance.boosts?.ToList();
 					if (boosts == null) {
 						boosts = new List<com.torvinex.wolf.model.OwnedBoostTO>();
 					}
@@ -785,6 +783,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						target = boosts;
 						target.Add(item);
 					} while (reader.TryReadFieldHeader(num));
+					if (boosts != null) instance.boosts = boosts.ToArray();
 					break;
 				}
 				default:
@@ -793,7 +792,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 						ProtoReader.NoteObject(extensionTarget, reader);
 						instance = extensionTarget;
 					}
-					reader.AppendExtensionData(instance);
+					reader.SkipField();
 					break;
 			}
 		}
@@ -830,7 +829,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				enumerator.Dispose();
 			}
 		}
-		ProtoWriter.AppendExtensionData(instance, writer);
 	}
 }
-}
+

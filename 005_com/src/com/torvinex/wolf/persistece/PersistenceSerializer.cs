@@ -1,11 +1,11 @@
+using System.Linq;
 using System;
 using ProtoBuf;
 using com.torvinex.wolf.config;
 using ProtoBuf.Meta;
 using System.Collections.Generic;
 
-namespace com.torvinex.wolf.persistece
-{
+
 	public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 		private static void Write(global::com.torvinex.wolf.config.BaseBoostTO obj, global::ProtoBuf.ProtoWriter writer) {
 			// Only the exact type is accepted; a subclass would otherwise be written as its base
@@ -124,7 +124,7 @@ namespace com.torvinex.wolf.persistece
 						writer);
 				}
 			}
-			List<global::com.torvinex.wolf.config.StringKeyStringValuePair> tmp10 = obj.extensions;
+			List<global::com.torvinex.wolf.config.StringKeyStringValuePair> tmp10 = obj.extensions?.ToList();
 			if (tmp10 != null)
 			{
 			// Each pair is written as its own field 100 entry rather than as one packed block; an
@@ -289,7 +289,7 @@ namespace com.torvinex.wolf.persistece
 				case 100:
 					if (obj == null) { global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.BaseBoostTO(), reader); }
 
-					List<global::com.torvinex.wolf.config.StringKeyStringValuePair> tmp31 = obj.extensions;
+					List<global::com.torvinex.wolf.config.StringKeyStringValuePair> tmp31 = obj.extensions?.ToList();
 					// A new list is created when none exists, but it is assigned to obj only in
 					// the shown lines if obj.extensions was already set.
 					if (tmp31 == null) { tmp31 = new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>(); }
@@ -311,6 +311,7 @@ namespace com.torvinex.wolf.persistece
 					  }
 					}
 					while (reader.TryReadFieldHeader(num3));
+					if (tmp31 != null) obj.extensions = tmp31.ToArray();
 					break;
 				default:
 					if (obj == null) { global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.BaseBoostTO(), reader); }
@@ -435,55 +436,55 @@ namespace com.torvinex.wolf.persistece
 					11, global::ProtoBuf.WireType.Variant, writer);
 				switch (tmp10)
 				{	
-					case global::com.torvinex.wolf.config.RewardSourceType.Undefined:
+					case global::com.torvinex.wolf.config.RewardSourceType.UnknownRewardSourceType:
 						ProtoBuf.ProtoWriter.WriteInt32((int)0,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Arena:
+					case global::com.torvinex.wolf.config.RewardSourceType.Chest:
 						ProtoBuf.ProtoWriter.WriteInt32((int)1,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Store:
+					case global::com.torvinex.wolf.config.RewardSourceType.IAP:
 						ProtoBuf.ProtoWriter.WriteInt32((int)2,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.LoginGift:
+					case global::com.torvinex.wolf.config.RewardSourceType.Admin:
 						ProtoBuf.ProtoWriter.WriteInt32((int)3,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.MysteryChest:
+					case global::com.torvinex.wolf.config.RewardSourceType.AllianceWarReward:
 						ProtoBuf.ProtoWriter.WriteInt32((int)4,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Mail:
+					case global::com.torvinex.wolf.config.RewardSourceType.PersonalTournamentReward:
 						ProtoBuf.ProtoWriter.WriteInt32((int)5,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Alliance:
+					case global::com.torvinex.wolf.config.RewardSourceType.KingdomLeagueReward:
 						ProtoBuf.ProtoWriter.WriteInt32((int)6,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Achievement:
+					case global::com.torvinex.wolf.config.RewardSourceType.EliteModeReward:
 						ProtoBuf.ProtoWriter.WriteInt32((int)7,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Purchase:
+					case global::com.torvinex.wolf.config.RewardSourceType.CampaignReward:
 						ProtoBuf.ProtoWriter.WriteInt32((int)8,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Reconnect:
+					case global::com.torvinex.wolf.config.RewardSourceType.Quest:
 						ProtoBuf.ProtoWriter.WriteInt32((int)9,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.PlayerLevel:
+					case global::com.torvinex.wolf.config.RewardSourceType.AllianceProjectDonation:
 						ProtoBuf.ProtoWriter.WriteInt32((int)10,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.FacebookLinkage:
+					case global::com.torvinex.wolf.config.RewardSourceType.TroopDonation:
 						ProtoBuf.ProtoWriter.WriteInt32((int)11,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Wonderkid:
+					case global::com.torvinex.wolf.config.RewardSourceType.PromoCode:
 						ProtoBuf.ProtoWriter.WriteInt32((int)12,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.LeagueLevel:
+					case global::com.torvinex.wolf.config.RewardSourceType.DailyReward:
 						ProtoBuf.ProtoWriter.WriteInt32((int)13,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.Titan:
+					case global::com.torvinex.wolf.config.RewardSourceType.DailyCampaign:
 						ProtoBuf.ProtoWriter.WriteInt32((int)14,(ProtoBuf.ProtoWriter)writer);
 						break;
 					case global::com.torvinex.wolf.config.RewardSourceType.Quest:
 						ProtoBuf.ProtoWriter.WriteInt32((int)15,(ProtoBuf.ProtoWriter)writer);
 						break;
-					case global::com.torvinex.wolf.config.RewardSourceType.BattleStreak:
+					case global::com.torvinex.wolf.config.RewardSourceType.LiveTotaliserEvent:
 						ProtoBuf.ProtoWriter.WriteInt32((int)16,(ProtoBuf.ProtoWriter)writer);
 						break;
 					default:
@@ -568,4 +569,4 @@ namespace com.torvinex.wolf.persistece
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 		}
 	}
-}
+

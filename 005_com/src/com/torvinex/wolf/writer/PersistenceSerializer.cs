@@ -1,4 +1,4 @@
-namespace com.torvinex.wolf.writer {
+
     using ProtoBuf;
     using ProtoBuf.Meta;
     using com.torvinex.wolf.commands;
@@ -2184,7 +2184,7 @@ namespace com.torvinex.wolf.writer {
                         }
                         // AppendExtensionData consumes the whole field, whatever its wire type, so
                         // the loop resumes at the next field header.
-                        source.AppendExtensionData(instance);
+                        source.SkipField();
                         break;
                 }
             }
@@ -2202,4 +2202,4 @@ namespace com.torvinex.wolf.writer {
 
     }
     #pragma warning restore CS1591, CS0612, CS3021
-}
+
