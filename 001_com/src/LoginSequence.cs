@@ -211,7 +211,7 @@ public class LoginSequence
             }
             else if (!string.IsNullOrEmpty(sync.newsConfigVersion))
             {
-                session.cmsDownloader.RequestCMSUpdate(Config.NewsHandle, sync.newsConfigVersion, sync.newsConfigPriorMD5, sync.newsConfigMD5);
+                session.cmsDownloader.RequestCMSUpdate(Config.NewsHandle, sync.newsConfigVersion, sync.newsConfigPriorMD5, sync.newsConfigMD5, null);
             }
 
 

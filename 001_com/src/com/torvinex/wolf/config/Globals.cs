@@ -25,7 +25,7 @@ namespace com.torvinex.wolf.config {
 		[DefaultValue(10000)] public int networkConnectInterval = 10000;
 		[DefaultValue(3600)] public uint stoneRechargeTimeSeconds = 3600;
 		[DefaultValue(3)] public uint stonesCap = 3;
-		[DefaultValue(12)] public uint maxPlayerName = 12;
+		[DefaultValue(12)] public int maxPlayerName = 12;
 		[DefaultValue(120)] public uint maxAllianceComment = 120;
 		[DefaultValue(600)] public int resumeRestartAfterSecs = 600;
 		[DefaultValue(16)] public uint maxAllianceName = 16;
@@ -501,7 +501,7 @@ namespace com.torvinex.wolf.config {
 				case 12: networkConnectInterval = _input.ReadIntZ(); break;
 				case 14: stoneRechargeTimeSeconds = _input.ReadUint(); break;
 				case 15: stonesCap = _input.ReadUint(); break;
-				case 17: maxPlayerName = _input.ReadUint(); break;
+				case 17: maxPlayerName = _input.ReadIntZ(); break;
 				case 18: maxAllianceComment = _input.ReadUint(); break;
 				case 19: resumeRestartAfterSecs = _input.ReadIntZ(); break;
 				case 20: maxAllianceName = _input.ReadUint(); break;
@@ -680,7 +680,7 @@ namespace com.torvinex.wolf.config {
 			if (networkConnectInterval != 10000) _output.WriteZ(12, networkConnectInterval);
 			if (stoneRechargeTimeSeconds != 3600) _output.Write(14, stoneRechargeTimeSeconds);
 			if (stonesCap != 3) _output.Write(15, stonesCap);
-			if (maxPlayerName != 12) _output.Write(17, maxPlayerName);
+			if (maxPlayerName != 12) _output.WriteZ(17, maxPlayerName);
 			if (maxAllianceComment != 120) _output.Write(18, maxAllianceComment);
 			if (resumeRestartAfterSecs != 600) _output.WriteZ(19, resumeRestartAfterSecs);
 			if (maxAllianceName != 16) _output.Write(20, maxAllianceName);
