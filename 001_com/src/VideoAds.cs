@@ -162,7 +162,7 @@ public class VideoAds : ISessionManaged
             }
         } else {
             // fallback to defunct Fyber logic
-            long settingsCutOffTime = ServerTime.NowMs - videoConfig.defunctVideoCountDurationMsecs;
+            long settingsCutOffTime = ServerTime.NowMs - (long)videoConfig.defunctVideoCountDurationMsecs;
             // The legacy mode keeps one shared timestamp list, so the chest id passed here does
             // not change the count.
             if (GetVideosWatchedSince(videoConfig.defunctChestId_id, settingsCutOffTime) >= videoConfig.defunctVideoCountLimit) {
@@ -504,7 +504,7 @@ public class VideoAds : ISessionManaged
             // Fallback to Defunct Fyber Logic
             List<long> timestampsToKeep = new List<long>();
             if (videosWatched.watchedTimestamps != null) {
-                long cutoffTime = timeStamp - Config.Shared.videoConfig.defunctVideoCountDurationMsecs;
+                long cutoffTime = timeStamp - (long)Config.Shared.videoConfig.defunctVideoCountDurationMsecs;
                 timestampsToKeep.AddRange(System.Array.FindAll(videosWatched.watchedTimestamps, x => x >= cutoffTime));
             } 
             timestampsToKeep.Add(timeStamp);
