@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using com.torvinex.wolf.langconfig;
 using TorviNex.Lang;
-using TorviNex.SANetwork;
 using UnityEngine;
 
 
@@ -562,7 +561,7 @@ public class DeviceSettings
     {
         get
         {
-            return (com.torvinex.rpc.userservice.LoginBy)EnvironmentPrefs.GetInt("AuthLoginBy", (int)com.torvinex.rpc.userservice.LoginBy.SHADOW);
+            return (com.torvinex.rpc.userservice.LoginBy)EnvironmentPrefs.GetInt("AuthLoginBy", (int)com.torvinex.rpc.userservice.LoginBy.UNKNOWN);
         }
         set
         {

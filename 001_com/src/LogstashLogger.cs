@@ -8,10 +8,6 @@ using System.Collections;
 using UnityEngine;
 using ICSharpCode.SharpZipLib.Zip;
 
-using Realtime;
-using Realtime.Network;
-using Realtime.Packet;
-using Realtime.Types;
 
 /// <summary>
 /// Queues log events as newline-terminated JSON and writes them one at a time over TCP; the newest
@@ -20,7 +16,7 @@ using Realtime.Types;
 public class LogstashLogger : Loggable
 {
   public int ServerPort = 9999;
-  public string ServerHostname = "client-logstash.example";
+  public string ServerHostname = "127.0.0.1";
   
   private static LogstashLogger _instance;
   public static LogstashLogger Instance {
@@ -229,11 +225,11 @@ public class LogstashLogger : Loggable
     };
 
     add("environment", () => AppConfig.Selected().logEnv);
-    if (Config.GameHandle.HasConfig)
+    if (Config.GameHandle.HasData)
     {
       add("cmsVersion", () => Config.Shared.version);
     }
-    if (Config.LangHandle.HasConfig)
+    if (Config.LangHandle.HasData)
     {
       add("langVersion", () => Config.LangConfig.version);
     }

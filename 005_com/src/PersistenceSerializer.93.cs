@@ -1,10 +1,10 @@
 using System.Linq;
 using ProtoBuf;
-using Config = com.torvinex.wolf.config;
+using WolfConfig = com.torvinex.wolf.config;
 
 public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 {
-    static Config.RequirementOperator Read(Config.RequirementOperator value, ProtoReader source)
+    static WolfConfig.RequirementOperator Read(WolfConfig.RequirementOperator value, ProtoReader source)
     {
         // Wire values map one to one onto the enum: 0 is Equal, 1 is GreaterThanOrEqual, 2 is
         // LesserThanOrEqual. Any other number, such as 3 or -1, is rejected instead of being cast
@@ -12,22 +12,22 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         int num = source.ReadInt32();
         switch(num)
         {
-        case 0: return Config.RequirementOperator.And;
-        case 1: return Config.RequirementOperator.Or;
-        case 2: return Config.RequirementOperator.Not;
+        case 0: return WolfConfig.RequirementOperator.And;
+        case 1: return WolfConfig.RequirementOperator.Or;
+        case 2: return WolfConfig.RequirementOperator.Not;
         }
-        source.ThrowEnumException(typeof(Config.RequirementOperator), num);
+        source.ThrowEnumException(typeof(WolfConfig.RequirementOperator), num);
         // The compiler needs a return on every path, but ThrowEnumException throws, so this line
         // is not reached after an unknown value.
-        return Config.RequirementOperator.And;
+        return WolfConfig.RequirementOperator.And;
     }
-    static void Write(Config.RequirementQuestTO obj, ProtoWriter dest)
+    static void Write(WolfConfig.RequirementQuestTO obj, ProtoWriter dest)
     {
         // Only the exact type is written. A subclass would carry state this layout cannot express,
         // so it is rejected with an exception.
-        if(obj.GetType() != typeof(Config.RequirementQuestTO))
+        if(obj.GetType() != typeof(WolfConfig.RequirementQuestTO))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Config.RequirementQuestTO), obj.GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(WolfConfig.RequirementQuestTO), obj.GetType());
         }
         string str1 = obj.requirement;
         // Null and empty strings are both skipped. On reading, either one comes back as whatever
@@ -47,7 +47,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
     /// merge into it. When it is null, an instance is created on the first field, or at the end if
     /// there are none, so the result is never null.
     /// </summary>
-    static Config.RequirementQuestTO Read(Config.RequirementQuestTO obj, ProtoReader source)
+    static WolfConfig.RequirementQuestTO Read(WolfConfig.RequirementQuestTO obj, ProtoReader source)
     {
         int i;
         // ReadFieldHeader returns 0 at the end of the message or sub-item, which ends the loop.
@@ -57,12 +57,12 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (obj == null)
                 {
-                    obj = new Config.RequirementQuestTO();
+                    obj = new WolfConfig.RequirementQuestTO();
                     // The new instance is registered with the reader before any field is stored,
                     // so reference tracking sees it as soon as it exists.
                     ProtoReader.NoteObject(obj, source);
                 }
-                Config.RequirementQuestTO obj1 = obj;
+                WolfConfig.RequirementQuestTO obj1 = obj;
                 string str1 = source.ReadString();
                 // A null string leaves the current value unchanged instead of clearing it.
                 if(str1 != null)
@@ -75,7 +75,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             // must exist first so the data has somewhere to go.
             if (obj == null)
             {
-                obj = new Config.RequirementQuestTO();
+                obj = new WolfConfig.RequirementQuestTO();
                 ProtoReader.NoteObject(obj, source);
             }
             source.AppendExtensionData(obj);
@@ -83,7 +83,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         // An empty message, with no fields at all, still yields a fresh instance here.
         if (obj == null)
         {
-            obj = new Config.RequirementQuestTO();
+            obj = new WolfConfig.RequirementQuestTO();
             ProtoReader.NoteObject(obj, source);
         }
         return obj;
@@ -93,11 +93,11 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
     /// stored format, and changing one makes existing data load into the wrong property. More than
     /// one kind may be set, and each non-null one is written on its own.
     /// </summary>
-    static void Write(Config.RequirementTemplateTO obj, ProtoWriter dest)
+    static void Write(WolfConfig.RequirementTemplateTO obj, ProtoWriter dest)
     {
-        if(obj.GetType() != typeof(Config.RequirementTemplateTO))
+        if(obj.GetType() != typeof(WolfConfig.RequirementTemplateTO))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Config.RequirementTemplateTO), obj.GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(WolfConfig.RequirementTemplateTO), obj.GetType());
         }
         string str1 = obj.id;
         if((str1 != null) && (str1 != ""))
@@ -107,10 +107,10 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         }
         // A null list and an empty list both write nothing. Each entry becomes a separate field 2
         // record, in list order, and reading appends entries in that same order.
-        System.Collections.Generic.List<Config.StringKeyStringValuePair> list1 = obj.extensions?.ToList();
+        System.Collections.Generic.List<WolfConfig.StringKeyStringValuePair> list1 = obj.extensions?.ToList();
         if(list1 != null)
         {
-            foreach(Config.StringKeyStringValuePair item1 in list1)
+            foreach(WolfConfig.StringKeyStringValuePair item1 in list1)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
                 // StartSubItem and EndSubItem must stay paired around the nested write. The token
@@ -122,7 +122,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         }
         // A null property writes no field, so on reading the property keeps the value it already
         // had.
-        Config.CastleLevelRequirementTO castlelevelrequirementto = obj.CastleLevelRequirement;
+        WolfConfig.CastleLevelRequirementTO castlelevelrequirementto = obj.CastleLevelRequirement;
         if(castlelevelrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
@@ -130,7 +130,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(castlelevelrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.ResourceRequirementTO resourcerequirementto = obj.ResourceRequirement;
+        WolfConfig.ResourceRequirementTO resourcerequirementto = obj.ResourceRequirement;
         if(resourcerequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
@@ -138,7 +138,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(resourcerequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.RequirementCombinatorTO requirementcombinatorto = obj.RequirementCombinator;
+        WolfConfig.RequirementCombinatorTO requirementcombinatorto = obj.RequirementCombinator;
         if(requirementcombinatorto != null)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
@@ -146,7 +146,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(requirementcombinatorto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.AllianceRoleRequirementTO alliancerolerequirementto = obj.AllianceRoleRequirement;
+        WolfConfig.AllianceRoleRequirementTO alliancerolerequirementto = obj.AllianceRoleRequirement;
         if(alliancerolerequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
@@ -154,7 +154,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(alliancerolerequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.AllianceProjectRequirementTO allianceprojectrequirementto = obj.AllianceProjectRequirement;
+        WolfConfig.AllianceProjectRequirementTO allianceprojectrequirementto = obj.AllianceProjectRequirement;
         if(allianceprojectrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
@@ -162,7 +162,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(allianceprojectrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.AllianceLevelRequirementTO alliancelevelrequirementto = obj.AllianceLevelRequirement;
+        WolfConfig.AllianceLevelRequirementTO alliancelevelrequirementto = obj.AllianceLevelRequirement;
         if(alliancelevelrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(9, WireType.String, dest);
@@ -170,7 +170,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(alliancelevelrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.SwitchRequirementTO switchrequirementto = obj.SwitchRequirement;
+        WolfConfig.SwitchRequirementTO switchrequirementto = obj.SwitchRequirement;
         if(switchrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(10, WireType.String, dest);
@@ -178,7 +178,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(switchrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.ContextRequirementTO contextrequirementto = obj.ContextRequirement;
+        WolfConfig.ContextRequirementTO contextrequirementto = obj.ContextRequirement;
         if(contextrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(11, WireType.String, dest);
@@ -186,7 +186,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(contextrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.BuildingRequirementTO buildingrequirementto = obj.BuildingRequirement;
+        WolfConfig.BuildingRequirementTO buildingrequirementto = obj.BuildingRequirement;
         if(buildingrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(12, WireType.String, dest);
@@ -194,7 +194,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(buildingrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.WorldVariableRequirementTO worldvariablerequirementto = obj.WorldVariableRequirement;
+        WolfConfig.WorldVariableRequirementTO worldvariablerequirementto = obj.WorldVariableRequirement;
         if(worldvariablerequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(13, WireType.String, dest);
@@ -202,7 +202,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(worldvariablerequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.ProfileRequirementTO profilerequirementto = obj.ProfileRequirement;
+        WolfConfig.ProfileRequirementTO profilerequirementto = obj.ProfileRequirement;
         if(profilerequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(14, WireType.String, dest);
@@ -210,7 +210,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(profilerequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.AllianceMembersRequirementTO alliancememberrequirementto = obj.AllianceMembersRequirement;
+        WolfConfig.AllianceMembersRequirementTO alliancememberrequirementto = obj.AllianceMembersRequirement;
         if(alliancememberrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(15, WireType.String, dest);
@@ -218,7 +218,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(alliancememberrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.ContestRequirementTO contestrequirementto = obj.ContestRequirement;
+        WolfConfig.ContestRequirementTO contestrequirementto = obj.ContestRequirement;
         if(contestrequirementto != null)
         {
             // From field 16 upward, the tag no longer fits in one byte. For example, (16 << 3) | 2
@@ -228,7 +228,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(contestrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.ManaRequirementTO manarequirementto = obj.ManaRequirement;
+        WolfConfig.ManaRequirementTO manarequirementto = obj.ManaRequirement;
         if(manarequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(17, WireType.String, dest);
@@ -236,7 +236,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(manarequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.AllianceLeagueLevelRequirementTO allianceleaguelevelrequirementto = obj.AllianceLeagueLevelRequirement;
+        WolfConfig.AllianceLeagueLevelRequirementTO allianceleaguelevelrequirementto = obj.AllianceLeagueLevelRequirement;
         if(allianceleaguelevelrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(18, WireType.String, dest);
@@ -244,7 +244,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(allianceleaguelevelrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.PlayerLeagueLevelRequirementTO playerleaguelevelrequirementto = obj.PlayerLeagueLevelRequirement;
+        WolfConfig.PlayerLeagueLevelRequirementTO playerleaguelevelrequirementto = obj.PlayerLeagueLevelRequirement;
         if(playerleaguelevelrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(19, WireType.String, dest);
@@ -252,7 +252,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(playerleaguelevelrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.TitanRequirementTO titanrequirementto = obj.TitanRequirement;
+        WolfConfig.TitanRequirementTO titanrequirementto = obj.TitanRequirement;
         if(titanrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(20, WireType.String, dest);
@@ -260,7 +260,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(titanrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.StatRequirementTO statrequirementto = obj.StatRequirement;
+        WolfConfig.StatRequirementTO statrequirementto = obj.StatRequirement;
         if(statrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(21, WireType.String, dest);
@@ -268,7 +268,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(statrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.FreeBuilderRequirementTO freebuilderrequirementto = obj.FreeBuilderRequirement;
+        WolfConfig.FreeBuilderRequirementTO freebuilderrequirementto = obj.FreeBuilderRequirement;
         if(freebuilderrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(22, WireType.String, dest);
@@ -276,7 +276,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(freebuilderrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.SquadSelectedRequirementTO squadselectedrequirementto = obj.SquadSelectedRequirement;
+        WolfConfig.SquadSelectedRequirementTO squadselectedrequirementto = obj.SquadSelectedRequirement;
         if(squadselectedrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(23, WireType.String, dest);
@@ -284,7 +284,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(squadselectedrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.TutorialGroupRequirementTO tutorialgrouprequirementto = obj.TutorialGroupRequirement;
+        WolfConfig.TutorialGroupRequirementTO tutorialgrouprequirementto = obj.TutorialGroupRequirement;
         if(tutorialgrouprequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(24, WireType.String, dest);
@@ -292,7 +292,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(tutorialgrouprequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.GlobalRequirementTO globalrequirementto = obj.GlobalRequirement;
+        WolfConfig.GlobalRequirementTO globalrequirementto = obj.GlobalRequirement;
         if(globalrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(25, WireType.String, dest);
@@ -300,7 +300,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(globalrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.TitanSelectedRequirementTO titanselectedrequirementto = obj.TitanSelectedRequirement;
+        WolfConfig.TitanSelectedRequirementTO titanselectedrequirementto = obj.TitanSelectedRequirement;
         if(titanselectedrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(26, WireType.String, dest);
@@ -308,7 +308,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(titanselectedrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.MaterialRequirementTO materialrequirementto = obj.MaterialRequirement;
+        WolfConfig.MaterialRequirementTO materialrequirementto = obj.MaterialRequirement;
         if(materialrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(27, WireType.String, dest);
@@ -316,7 +316,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(materialrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.PerkModifierRequirementTO perkmodifierrequirementto = obj.PerkModifierRequirement;
+        WolfConfig.PerkModifierRequirementTO perkmodifierrequirementto = obj.PerkModifierRequirement;
         if(perkmodifierrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(28, WireType.String, dest);
@@ -324,7 +324,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(perkmodifierrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.QuestStateRequirementTO queststaterequirementto = obj.QuestStateRequirement;
+        WolfConfig.QuestStateRequirementTO queststaterequirementto = obj.QuestStateRequirement;
         if(queststaterequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(29, WireType.String, dest);
@@ -332,7 +332,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(queststaterequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.BattleBoostRequirementTO battleboostrequirementto = obj.BattleBoostRequirement;
+        WolfConfig.BattleBoostRequirementTO battleboostrequirementto = obj.BattleBoostRequirement;
         if(battleboostrequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(30, WireType.String, dest);
@@ -340,7 +340,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(battleboostrequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.BattleInactiveRequirementTO battleinactiverequirementto = obj.BattleInactiveRequirement;
+        WolfConfig.BattleInactiveRequirementTO battleinactiverequirementto = obj.BattleInactiveRequirement;
         if(battleinactiverequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(31, WireType.String, dest);
@@ -348,7 +348,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             Write(battleinactiverequirementto, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        Config.DateTimeRequirementTO datetimerequirementto = obj.DateTimeRequirement;
+        WolfConfig.DateTimeRequirementTO datetimerequirementto = obj.DateTimeRequirement;
         if(datetimerequirementto != null)
         {
             ProtoWriter.WriteFieldHeader(32, WireType.String, dest);

@@ -7,8 +7,7 @@ using com.torvinex.network;
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.model;
 using JsonFx.Json;
-using Config;
-using EventBus;
+using static Config;
 using Wolf;
 
 namespace comms

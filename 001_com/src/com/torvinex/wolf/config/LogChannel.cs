@@ -10,6 +10,19 @@ namespace com.torvinex.wolf.config
 /// </summary>
 public class LogChannel : RakshaItem
 {
+    /// <summary>
+    /// Error codes of missing art and graphics assets, as logged by the resource loader.
+    /// </summary>
+    public const int Art = 9121;
+    public const int GFX = 9122;
+
+    /// <summary>
+    /// Channel names the world and titan code logs under.
+    /// </summary>
+    public const string GENERAL = "general";
+    public const string SquadsFromUser = "squads";
+    public const string TileWorld = "tileworld";
+    public const string Actions = "actions";
 	
     [DefaultValue("")]
     public string channel = String.Empty; 
