@@ -547,7 +547,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     // Repeated message field. Each element is read into a new BaseActionTO,
                     // because null is passed as the target. Each element's StartSubItem/EndSubItem
                     // pair bounds that element's bytes.
-                    var __tmp72 = instance.resumeBattleActions;
+                    var __tmp72 = instance.resumeBattleActions?.ToList();
                     if (__tmp72 == null) __tmp72 = new List<global::com.torvinex.wolf.config.BaseActionTO>();
                     int fieldNumber16 = source.FieldNumber;
                     do
@@ -561,6 +561,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.EndSubItem(subToken74, source);
                         __r73.Add(__r71);
                     } while (source.TryReadFieldHeader(fieldNumber16));
+                    instance.resumeBattleActions = __tmp72.ToArray();
                 }
                 break;
 
@@ -756,7 +757,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 {
                     // Each StatRangeNameTO entry is read as its own length-delimited sub-item, and
                     // consecutive entries of field 115 are gathered in a single pass.
-                    var __tmp96 = instance.statRangeNames;
+                    var __tmp96 = instance.statRangeNames?.ToList();
                     if (__tmp96 == null) __tmp96 = new List<global::com.torvinex.wolf.config.StatRangeNameTO>();
                     int fieldNumber16 = source.FieldNumber;
                     do
@@ -767,6 +768,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.EndSubItem(subToken98, source);
                         __r97.Add(__r95);
                     } while (source.TryReadFieldHeader(fieldNumber16));
+                    instance.statRangeNames = __tmp96.ToArray();
                 }
                 break;
 
@@ -982,7 +984,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 {
                     // Each RewardDialogByTypeTO entry is read fresh and appended in stream order.
                     // Nothing here checks for entries that share a type.
-                    var __tmp44 = instance.rewardDialogsByType;
+                    var __tmp44 = instance.rewardDialogsByType?.ToList();
                     if (__tmp44 == null) __tmp44 = new List<global::com.torvinex.wolf.config.RewardDialogByTypeTO>();
                     int fieldNumber16 = source.FieldNumber;
                     do
@@ -993,6 +995,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.EndSubItem(subToken46, source);
                         __r45.Add(__r43);
                     } while (source.TryReadFieldHeader(fieldNumber16));
+                    instance.rewardDialogsByType = __tmp44.ToArray();
                 }
                 break;
 
@@ -1046,7 +1049,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 {
                     // Each ElementSpriteByTypeTO entry is read fresh and appended. Two entries for
                     // one type both stay in the list.
-                    var __tmp34 = instance.elementSpritesByType;
+                    var __tmp34 = instance.elementSpritesByType?.ToList();
                     if (__tmp34 == null) __tmp34 = new List<global::com.torvinex.wolf.config.ElementSpriteByTypeTO>();
                     int fieldNumber16 = source.FieldNumber;
                     do
@@ -1057,6 +1060,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.EndSubItem(subToken36, source);
                         __r35.Add(__r33);
                     } while (source.TryReadFieldHeader(fieldNumber16));
+                    instance.elementSpritesByType = __tmp34.ToArray();
                 }
                 break;
 
@@ -1373,7 +1377,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 {
                     // Field 200 holds StringKeyStringValuePair entries. Each pair is read as a
                     // separate sub-item and appended, with no check for duplicate keys.
-                    var __tmp152 = instance.extensions;
+                    var __tmp152 = instance.extensions?.ToList();
                     if (__tmp152 == null) __tmp152 = new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
                     int fieldNumber16 = source.FieldNumber;
                     do
@@ -1384,6 +1388,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.EndSubItem(subToken154, source);
                         __r153.Add(__r151);
                     } while (source.TryReadFieldHeader(fieldNumber16));
+                    instance.extensions = __tmp152.ToArray();
                 }
                 break;
 

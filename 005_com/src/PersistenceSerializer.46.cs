@@ -133,7 +133,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				ProtoWriter.WriteInt32(5, dest);
 			}
 		}
-		List<EntityStatTO> statss = obj.stats;
+		List<EntityStatTO> statss = obj.stats?.ToList();
 		if(statss != null)
 		{
 			List<EntityStatTO>.Enumerator enumerator4 = statss.GetEnumerator();

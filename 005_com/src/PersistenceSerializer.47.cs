@@ -326,7 +326,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             case 11:
                 if ((object)obj == null) ProtoReader.NoteObject(obj = new com.torvinex.wolf.config.AbilityTemplateTO(), source);
                 {
-                    global::System.Collections.Generic.List<com.torvinex.wolf.config.EntityStatTO> stats = obj.stats;
+                    global::System.Collections.Generic.List<com.torvinex.wolf.config.EntityStatTO> stats = obj.stats?.ToList();
                     if (stats == null)
                         stats = new global::System.Collections.Generic.List<com.torvinex.wolf.config.EntityStatTO>();
                     int fieldNumber;
@@ -341,6 +341,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.EndSubItem(token, source);
                         stats.Add(stat);
                     } while (source.TryReadFieldHeader(fieldNumber));
+                    obj.stats = stats.ToArray();
                 }
                 break;
             case 12:

@@ -312,7 +312,7 @@ global::ProtoBuf.ProtoWriter.WriteString(ctx,writer);
 while(true){
 // The list field is named token while the local SubItemToken is also named token; they are
 // unrelated.
-global::System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> seq=obj.token;
+global::System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> seq=obj.token?.ToList();
 if(seq==null)break;
 for(int index=0,count=seq.Count;index<count;index++){
 global::com.torvinex.wolf.config.EnvironmentStringTO elem=seq[index];
@@ -351,7 +351,7 @@ continue;
 case 2:
 if(obj==null)global::ProtoBuf.ProtoReader.NoteObject(obj=new global::com.torvinex.wolf.config.AdjustEventTemplateTO(),reader);
 {
-global::System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> ctx=obj.token;
+global::System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> ctx=obj.token?.ToList();
 if(ctx==null)ctx=new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO>();
 int field2=reader.FieldNumber;
 do {global::System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> ctx0=ctx;
@@ -360,6 +360,7 @@ global::com.torvinex.wolf.config.EnvironmentStringTO ctx1=Read((global::com.torv
 global::ProtoBuf.ProtoReader.EndSubItem(token,reader);
 ctx0.Add(ctx1);
 } while(reader.TryReadFieldHeader(field2));
+obj.token = ctx.ToArray();
 }
 continue;
 case 100:

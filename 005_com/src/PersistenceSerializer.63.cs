@@ -184,7 +184,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
             ProtoBuf.ProtoWriter.WriteString(prefab, writer);
         }
-        System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentalEffectTemplateTO> effects = value.environmentalEffects;
+        System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentalEffectTemplateTO> effects = value.environmentalEffects?.ToList();
         ProtoBuf.SubItemToken token;
         if (effects != null) {
             foreach (com.torvinex.wolf.config.EnvironmentalEffectTemplateTO effect in effects) {
@@ -245,7 +245,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     value = created;
                 }
-                System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentalEffectTemplateTO> effects = value.environmentalEffects;
+                System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentalEffectTemplateTO> effects = value.environmentalEffects?.ToList();
                 if (effects == null) {
                     effects = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentalEffectTemplateTO>();
                 }
@@ -256,6 +256,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     effects.Add(effect);
                 } while (reader.TryReadFieldHeader(listField));
+                value.environmentalEffects = effects.ToArray();
                 continue;
             }
             // Field 100 carries key/value extension pairs, as written by the matching Write.

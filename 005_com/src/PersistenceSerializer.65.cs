@@ -331,7 +331,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				global::ProtoBuf.ProtoWriter.WriteString(__item, writer);
 			}
 		}
-		List<global::com.torvinex.wolf.config.EnvironmentSecondsTO> __envDurationSeconds = value.envDurationSeconds;
+		List<global::com.torvinex.wolf.config.EnvironmentSecondsTO> __envDurationSeconds = value.envDurationSeconds?.ToList();
 		if (__envDurationSeconds != null)
 		{
 			var __x = __envDurationSeconds;
@@ -534,7 +534,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						value = new global::com.torvinex.wolf.config.ContestStageTO();
 						global::ProtoBuf.ProtoReader.NoteObject(value, reader);
 					}
-					List<global::com.torvinex.wolf.config.EnvironmentSecondsTO> __typedRef8 = value.envDurationSeconds;
+					List<global::com.torvinex.wolf.config.EnvironmentSecondsTO> __typedRef8 = value.envDurationSeconds?.ToList();
 					if (__typedRef8 == null) __typedRef8 = new List<global::com.torvinex.wolf.config.EnvironmentSecondsTO>();
 					int __enum1 = reader.FieldNumber;
 					do
@@ -546,6 +546,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 						__x.Add(__typeditem2);
 					}
 					while (reader.TryReadFieldHeader(__enum1));
+					value.envDurationSeconds = __typedRef8.ToArray();
 					break;
 				}
 				case 100:

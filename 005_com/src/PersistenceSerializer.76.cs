@@ -42,12 +42,13 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> facebookLoginIos = value.facebookLoginIos;
+                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> facebookLoginIos = value.facebookLoginIos?.ToList();
                     if (facebookLoginIos == null)
                     {
                         facebookLoginIos = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO>();
                     }
                     // FieldNumber is captured before the loop because TryReadFieldHeader only
+                    value.facebookLoginIos = facebookLoginIos.ToArray();
                     // consumes the next header when it matches this number. A different number is
                     // left unread for the outer ReadFieldHeader.
                     int num3 = source.FieldNumber;
@@ -74,7 +75,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> facebookLoginAndroid = value.facebookLoginAndroid;
+                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> facebookLoginAndroid = value.facebookLoginAndroid?.ToList();
                     if (facebookLoginAndroid == null)
                     {
                         facebookLoginAndroid = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -89,6 +90,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list2.Add(item2);
                     }
                     while (source.TryReadFieldHeader(num4));
+                    value.facebookLoginAndroid = facebookLoginAndroid.ToArray();
                     break;
                 case 32:
                     if (value==null)
@@ -97,7 +99,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> googlePlayLoginIos = value.googlePlayLoginIos;
+                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> googlePlayLoginIos = value.googlePlayLoginIos?.ToList();
                     if (googlePlayLoginIos == null)
                     {
                         googlePlayLoginIos = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -112,6 +114,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list3.Add(item3);
                     }
                     while (source.TryReadFieldHeader(num5));
+                    value.googlePlayLoginIos = googlePlayLoginIos.ToArray();
                     break;
                 case 33:
                     if (value==null)
@@ -120,7 +123,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> googlePlayLoginAndroid = value.googlePlayLoginAndroid;
+                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> googlePlayLoginAndroid = value.googlePlayLoginAndroid?.ToList();
                     if (googlePlayLoginAndroid == null)
                     {
                         googlePlayLoginAndroid = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -135,6 +138,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list4.Add(item4);
                     }
                     while (source.TryReadFieldHeader(num6));
+                    value.googlePlayLoginAndroid = googlePlayLoginAndroid.ToArray();
                     break;
                 case 34:
                     if (value==null)
@@ -143,7 +147,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> eliteMode = value.eliteMode;
+                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> eliteMode = value.eliteMode?.ToList();
                     if (eliteMode == null)
                     {
                         eliteMode = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -158,6 +162,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list5.Add(item5);
                     }
                     while (source.TryReadFieldHeader(num7));
+                    value.eliteMode = eliteMode.ToArray();
                     break;
                 case 35:
                     if (value==null)
@@ -166,7 +171,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> gameCenterLoginIos = value.gameCenterLoginIos;
+                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> gameCenterLoginIos = value.gameCenterLoginIos?.ToList();
                     if (gameCenterLoginIos == null)
                     {
                         gameCenterLoginIos = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -181,6 +186,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list6.Add(item6);
                     }
                     while (source.TryReadFieldHeader(num8));
+                    value.gameCenterLoginIos = gameCenterLoginIos.ToArray();
                     break;
                 case 36:
                     if (value==null)
@@ -189,7 +195,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> bundleTimelines = value.bundleTimelines;
+                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> bundleTimelines = value.bundleTimelines?.ToList();
                     if (bundleTimelines == null)
                     {
                         bundleTimelines = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -204,6 +210,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list7.Add(item7);
                     }
                     while (source.TryReadFieldHeader(num9));
+                    value.bundleTimelines = bundleTimelines.ToArray();
                     break;
                 case 37:
                     if (value==null)
@@ -212,7 +219,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> adxIos = value.adxIos;
+                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> adxIos = value.adxIos?.ToList();
                     if (adxIos == null)
                     {
                         adxIos = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -227,6 +234,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list8.Add(item8);
                     }
                     while (source.TryReadFieldHeader(num10));
+                    value.adxIos = adxIos.ToArray();
                     break;
                 case 38:
                     if (value==null)
@@ -235,7 +243,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> titanEnhance = value.titanEnhance;
+                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> titanEnhance = value.titanEnhance?.ToList();
                     if (titanEnhance == null)
                     {
                         titanEnhance = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -250,6 +258,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list9.Add(item9);
                     }
                     while (source.TryReadFieldHeader(num11));
+                    value.titanEnhance = titanEnhance.ToArray();
                     break;
                 case 39:
                     if (value==null)
@@ -258,7 +267,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> allianceProjectContributionsCooldown = value.allianceProjectContributionsCooldown;
+                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> allianceProjectContributionsCooldown = value.allianceProjectContributionsCooldown?.ToList();
                     if (allianceProjectContributionsCooldown == null)
                     {
                         allianceProjectContributionsCooldown = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -273,6 +282,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list10.Add(item10);
                     }
                     while (source.TryReadFieldHeader(num12));
+                    value.allianceProjectContributionsCooldown = allianceProjectContributionsCooldown.ToArray();
                     break;
                 case 40:
                     if (value==null)
@@ -281,7 +291,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> battleCameraTracking = value.battleCameraTracking;
+                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> battleCameraTracking = value.battleCameraTracking?.ToList();
                     if (battleCameraTracking == null)
                     {
                         battleCameraTracking = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -296,6 +306,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list11.Add(item11);
                     }
                     while (source.TryReadFieldHeader(num13));
+                    value.battleCameraTracking = battleCameraTracking.ToArray();
                     break;
                 case 41:
                     if (value==null)
@@ -304,7 +315,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> notificationPrefs = value.notificationPrefs;
+                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO> notificationPrefs = value.notificationPrefs?.ToList();
                     if (notificationPrefs == null)
                     {
                         notificationPrefs = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -319,6 +330,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list12.Add(item12);
                     }
                     while (source.TryReadFieldHeader(num14));
+                    value.notificationPrefs = notificationPrefs.ToArray();
                     break;
                 case 42:
                     if (value == null)
@@ -327,7 +339,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    List<com.torvinex.wolf.config.EnvironmentBoolTO> userFingerprinting = value.userFingerprinting;
+                    List<com.torvinex.wolf.config.EnvironmentBoolTO> userFingerprinting = value.userFingerprinting?.ToList();
                     if (userFingerprinting == null)
                     {
                         userFingerprinting = new List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -342,6 +354,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list13.Add(item13);
                     }
                     while (source.TryReadFieldHeader(num15));
+                    value.userFingerprinting = userFingerprinting.ToArray();
                     break;
 
                 case 43:
@@ -351,7 +364,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    List<com.torvinex.wolf.config.EnvironmentBoolTO> goldHarvestBonusPerk = value.goldHarvestBonusPerk;
+                    List<com.torvinex.wolf.config.EnvironmentBoolTO> goldHarvestBonusPerk = value.goldHarvestBonusPerk?.ToList();
                     if (goldHarvestBonusPerk == null)
                     {
                         goldHarvestBonusPerk = new List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -366,6 +379,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list14.Add(item14);
                     }
                     while (source.TryReadFieldHeader(num16));
+                    value.goldHarvestBonusPerk = goldHarvestBonusPerk.ToArray();
                     break;
 
                 case 44:
@@ -375,7 +389,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    List<com.torvinex.wolf.config.EnvironmentBoolTO> avatarsEnabled = value.avatarsEnabled;
+                    List<com.torvinex.wolf.config.EnvironmentBoolTO> avatarsEnabled = value.avatarsEnabled?.ToList();
                     if (avatarsEnabled == null)
                     {
                         avatarsEnabled = new List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -390,6 +404,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list15.Add(item15);
                     }
                     while (source.TryReadFieldHeader(num17));
+                    value.avatarsEnabled = avatarsEnabled.ToArray();
                     break;
 
                 case 45:
@@ -399,7 +414,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    List<com.torvinex.wolf.config.EnvironmentBoolTO> delphineHonourTransfer = value.delphineHonourTransfer;
+                    List<com.torvinex.wolf.config.EnvironmentBoolTO> delphineHonourTransfer = value.delphineHonourTransfer?.ToList();
                     if (delphineHonourTransfer == null)
                     {
                         delphineHonourTransfer = new List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -414,6 +429,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list16.Add(item16);
                     }
                     while (source.TryReadFieldHeader(num18));
+                    value.delphineHonourTransfer = delphineHonourTransfer.ToArray();
                     break;
 
                 case 46:
@@ -423,7 +439,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    List<com.torvinex.wolf.config.EnvironmentBoolTO> recordOngoingBattle = value.recordOngoingBattle;
+                    List<com.torvinex.wolf.config.EnvironmentBoolTO> recordOngoingBattle = value.recordOngoingBattle?.ToList();
                     if (recordOngoingBattle == null)
                     {
                         recordOngoingBattle = new List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -438,6 +454,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list17.Add(item17);
                     }
                     while (source.TryReadFieldHeader(num19));
+                    value.recordOngoingBattle = recordOngoingBattle.ToArray();
                     break;
 
                 case 47:
@@ -447,7 +464,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    List<com.torvinex.wolf.config.EnvironmentBoolTO> restoreOngoingBattle = value.restoreOngoingBattle;
+                    List<com.torvinex.wolf.config.EnvironmentBoolTO> restoreOngoingBattle = value.restoreOngoingBattle?.ToList();
                     if (restoreOngoingBattle == null)
                     {
                         restoreOngoingBattle = new List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -462,6 +479,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list18.Add(item18);
                     }
                     while (source.TryReadFieldHeader(num20));
+                    value.restoreOngoingBattle = restoreOngoingBattle.ToArray();
                     break;
 
                 case 48:
@@ -471,7 +489,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    List<com.torvinex.wolf.config.EnvironmentBoolTO> leagueHoppingSimpleRules = value.leagueHoppingSimpleRules;
+                    List<com.torvinex.wolf.config.EnvironmentBoolTO> leagueHoppingSimpleRules = value.leagueHoppingSimpleRules?.ToList();
                     if (leagueHoppingSimpleRules == null)
                     {
                         leagueHoppingSimpleRules = new List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -486,6 +504,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list19.Add(item19);
                     }
                     while (source.TryReadFieldHeader(num21));
+                    value.leagueHoppingSimpleRules = leagueHoppingSimpleRules.ToArray();
                     break;
 
                 case 49:
@@ -495,7 +514,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    List<com.torvinex.wolf.config.EnvironmentBoolTO> noahPassAndroid = value.noahPassAndroid;
+                    List<com.torvinex.wolf.config.EnvironmentBoolTO> noahPassAndroid = value.noahPassAndroid?.ToList();
                     if (noahPassAndroid == null)
                     {
                         noahPassAndroid = new List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -510,6 +529,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list20.Add(item20);
                     }
                     while (source.TryReadFieldHeader(num22));
+                    value.noahPassAndroid = noahPassAndroid.ToArray();
                     break;
 
                 case 50:
@@ -519,7 +539,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    List<com.torvinex.wolf.config.EnvironmentBoolTO> noahPassIos = value.noahPassIos;
+                    List<com.torvinex.wolf.config.EnvironmentBoolTO> noahPassIos = value.noahPassIos?.ToList();
                     if (noahPassIos == null)
                     {
                         noahPassIos = new List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -534,6 +554,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list21.Add(item21);
                     }
                     while (source.TryReadFieldHeader(num23));
+                    value.noahPassIos = noahPassIos.ToArray();
                     break;
 
                 case 51:
@@ -567,7 +588,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    List<com.torvinex.wolf.config.EnvironmentBoolTO> shareReplay = value.shareReplay;
+                    List<com.torvinex.wolf.config.EnvironmentBoolTO> shareReplay = value.shareReplay?.ToList();
                     if (shareReplay == null)
                     {
                         shareReplay = new List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -582,6 +603,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list23.Add(item23);
                     }
                     while (source.TryReadFieldHeader(num25));
+                    value.shareReplay = shareReplay.ToArray();
                     break;
 
                 case 54:
@@ -591,7 +613,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    List<com.torvinex.wolf.config.EnvironmentBoolTO> adjustTracking = value.adjustTracking;
+                    List<com.torvinex.wolf.config.EnvironmentBoolTO> adjustTracking = value.adjustTracking?.ToList();
                     if (adjustTracking == null)
                     {
                         adjustTracking = new List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -606,6 +628,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list24.Add(item24);
                     }
                     while (source.TryReadFieldHeader(num26));
+                    value.adjustTracking = adjustTracking.ToArray();
                     break;
 
                 case 55:
@@ -615,7 +638,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    List<com.torvinex.wolf.config.EnvironmentBoolTO> herculesMinWarParticipants = value.herculesMinWarParticipants;
+                    List<com.torvinex.wolf.config.EnvironmentBoolTO> herculesMinWarParticipants = value.herculesMinWarParticipants?.ToList();
                     if (herculesMinWarParticipants == null)
                     {
                         herculesMinWarParticipants = new List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -630,6 +653,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list25.Add(item25);
                     }
                     while (source.TryReadFieldHeader(num27));
+                    value.herculesMinWarParticipants = herculesMinWarParticipants.ToArray();
                     break;
 
                 case 56:
@@ -639,7 +663,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    List<com.torvinex.wolf.config.EnvironmentBoolTO> herculesServerSwrveIapConsume = value.herculesServerSwrveIapConsume;
+                    List<com.torvinex.wolf.config.EnvironmentBoolTO> herculesServerSwrveIapConsume = value.herculesServerSwrveIapConsume?.ToList();
                     if (herculesServerSwrveIapConsume == null)
                     {
                         herculesServerSwrveIapConsume = new List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -654,6 +678,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list26.Add(item26);
                     }
                     while (source.TryReadFieldHeader(num28));
+                    value.herculesServerSwrveIapConsume = herculesServerSwrveIapConsume.ToArray();
                     break;
 
                 case 57:
@@ -663,7 +688,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    List<com.torvinex.wolf.config.EnvironmentBoolTO> dailyRewards = value.dailyRewards;
+                    List<com.torvinex.wolf.config.EnvironmentBoolTO> dailyRewards = value.dailyRewards?.ToList();
                     if (dailyRewards == null)
                     {
                         dailyRewards = new List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -678,6 +703,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list27.Add(item27);
                     }
                     while (source.TryReadFieldHeader(num29));
+                    value.dailyRewards = dailyRewards.ToArray();
                     break;
 
                 case 59:
@@ -687,7 +713,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    List<com.torvinex.wolf.config.EnvironmentBoolTO> modifyVillageInputValidation = value.modifyVillageInputValidation;
+                    List<com.torvinex.wolf.config.EnvironmentBoolTO> modifyVillageInputValidation = value.modifyVillageInputValidation?.ToList();
                     if (modifyVillageInputValidation == null)
                     {
                         modifyVillageInputValidation = new List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -702,6 +728,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list28.Add(item28);
                     }
                     while (source.TryReadFieldHeader(num30));
+                    value.modifyVillageInputValidation = modifyVillageInputValidation.ToArray();
                     break;
 
                 case 60:
@@ -711,7 +738,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(fcTO, source);
                         value = fcTO;
                     }
-                    List<com.torvinex.wolf.config.EnvironmentBoolTO> setInAppPurchaseTimelinesInputValidation = value.setInAppPurchaseTimelinesInputValidation;
+                    List<com.torvinex.wolf.config.EnvironmentBoolTO> setInAppPurchaseTimelinesInputValidation = value.setInAppPurchaseTimelinesInputValidation?.ToList();
                     if (setInAppPurchaseTimelinesInputValidation == null)
                     {
                         setInAppPurchaseTimelinesInputValidation = new List<com.torvinex.wolf.config.EnvironmentBoolTO>();
@@ -726,6 +753,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list29.Add(item29);
                     }
                     while (source.TryReadFieldHeader(num31));
+                    value.setInAppPurchaseTimelinesInputValidation = setInAppPurchaseTimelinesInputValidation.ToArray();
                     break;
 
                 // Field 200 carries free key/value extras as StringKeyStringValuePair

@@ -872,13 +872,13 @@ private static com.torvinex.wolf.config.GameConfigTO Read(com.torvinex.wolf.conf
 						value = new com.torvinex.wolf.config.GameConfigTO();
 						ProtoBuf.ProtoReader.NoteObject((object)value, source);
 					}
-					System.Collections.Generic.List<com.torvinex.wolf.config.FaqCategoryTO> tmp496 = value.faqCategories; if (tmp496 == null) { tmp496 = new System.Collections.Generic.List<com.torvinex.wolf.config.FaqCategoryTO>(); }
+					System.Collections.Generic.List<com.torvinex.wolf.config.FaqCategoryTO> tmp496 = value.faqCategories?.ToList(); if (tmp496 == null) { tmp496 = new System.Collections.Generic.List<com.torvinex.wolf.config.FaqCategoryTO>(); }
 					num = source.FieldNumber;
 					do { System.Collections.Generic.List<com.torvinex.wolf.config.FaqCategoryTO> next = tmp496;
 					token = ProtoBuf.ProtoReader.StartSubItem(source);
 					com.torvinex.wolf.config.FaqCategoryTO tmp497= Read((com.torvinex.wolf.config.FaqCategoryTO)null, source);
 					ProtoBuf.ProtoReader.EndSubItem(token, source);
-					next.Add(tmp497); } while (source.TryReadFieldHeader(num));break; }
+					next.Add(tmp497); } while (source.TryReadFieldHeader(num)); value.faqCategories = tmp496.ToArray(); break; }
 			case 63: 
 				{
 					if (value == null)

@@ -256,7 +256,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue58  = value.passableUnityErrorCodes;
+                  var subValue58  = value.passableUnityErrorCodes?.ToList();
                   if (subValue58 == null) subValue58 = new System.Collections.Generic.List<System.Int32>();
                   // Integer lists accept two layouts. Entries can arrive one varint per field
                   // header, or packed: a single length-delimited block, marked by wire type
@@ -285,6 +285,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                       }
                       ProtoBuf.ProtoReader.EndSubItem(token58, source);
                   }
+                  value.passableUnityErrorCodes = subValue58.ToArray();
               }
               break;
               case 59:
@@ -292,7 +293,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue59  = value.ignoredErrorCodes;
+                  var subValue59  = value.ignoredErrorCodes?.ToList();
                   if (subValue59 == null) subValue59 = new System.Collections.Generic.List<System.Int32>();
                   // Same two-layout handling as the error-code list above. Items are signed int32
                   // varints.
@@ -313,6 +314,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                       }
                       ProtoBuf.ProtoReader.EndSubItem(token59, source);
                   }
+                  value.ignoredErrorCodes = subValue59.ToArray();
               }
               break;
               case 60:
@@ -800,7 +802,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue122  = value.memberLastActivityThresholdsMins;
+                  var subValue122  = value.memberLastActivityThresholdsMins?.ToList();
                   if (subValue122 == null) subValue122 = new System.Collections.Generic.List<System.Single>();
                   // Float lists also accept an unpacked layout and a packed layout. In the packed
                   // layout, HasSubValue is told to expect Fixed32, so it checks for four-byte
@@ -824,6 +826,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                       }
                       ProtoBuf.ProtoReader.EndSubItem(token122, source);
                   }
+                  value.memberLastActivityThresholdsMins = subValue122.ToArray();
               }
               break;
               case 123:

@@ -150,7 +150,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
     }
     private static void Write(com.torvinex.wolf.config.GotoURLActionTO obj, ProtoBuf.ProtoWriter dest) {
         if(obj.GetType() != typeof(com.torvinex.wolf.config.GotoURLActionTO)) ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.GotoURLActionTO), obj.GetType());
-        System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentStringTO> tmp19 = obj.url;
+        System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentStringTO> tmp19 = obj.url?.ToList();
         if(tmp19 != null) {
             foreach(var tmp18 in tmp19) {
                 // Each list element is its own field-1 entry; WireType.String is the
@@ -175,7 +175,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         ProtoBuf.ProtoReader.NoteObject(tmp11, source);
                         obj = tmp11;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentStringTO> tmp12 = obj.url;
+                    System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentStringTO> tmp12 = obj.url?.ToList();
                     if(tmp12 == null) tmp12 = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentStringTO>();
                     {
                         // Consecutive entries with the same field number are consumed in one pass.
@@ -190,6 +190,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                             ProtoBuf.ProtoReader.EndSubItem(tmp16, source);
                             tmp12.Add(tmp17);
                         } while(source.TryReadFieldHeader(fieldNumber));
+                    obj.url = tmp12.ToArray();
                     }
                     break;
                 default:

@@ -327,7 +327,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
 			ProtoWriter.WriteString(name, dest);
 		}
-		List<com.torvinex.wolf.config.EnvironmentStringTO> googlePlaySku = instance.googlePlaySku;
+		List<com.torvinex.wolf.config.EnvironmentStringTO> googlePlaySku = instance.googlePlaySku?.ToList();
 		if (googlePlaySku != null)
 		{
 			List<com.torvinex.wolf.config.EnvironmentStringTO>.Enumerator enumerator = googlePlaySku.GetEnumerator();
@@ -343,7 +343,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		List<com.torvinex.wolf.config.EnvironmentStringTO> appStoreSku = instance.appStoreSku;
+		List<com.torvinex.wolf.config.EnvironmentStringTO> appStoreSku = instance.appStoreSku?.ToList();
 		if (appStoreSku != null)
 		{
 			List<com.torvinex.wolf.config.EnvironmentStringTO>.Enumerator enumerator = appStoreSku.GetEnumerator();
@@ -434,7 +434,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					List<com.torvinex.wolf.config.EnvironmentStringTO> googlePlaySku = instance.googlePlaySku;
+					List<com.torvinex.wolf.config.EnvironmentStringTO> googlePlaySku = instance.googlePlaySku?.ToList();
 					if (googlePlaySku == null)
 					{
 						googlePlaySku = new List<com.torvinex.wolf.config.EnvironmentStringTO>();
@@ -448,6 +448,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
+					instance.googlePlaySku = googlePlaySku.ToArray();
 					break;
 				}
 			case 4:
@@ -458,7 +459,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					List<com.torvinex.wolf.config.EnvironmentStringTO> appStoreSku = instance.appStoreSku;
+					List<com.torvinex.wolf.config.EnvironmentStringTO> appStoreSku = instance.appStoreSku?.ToList();
 					if (appStoreSku == null)
 					{
 						appStoreSku = new List<com.torvinex.wolf.config.EnvironmentStringTO>();
@@ -472,6 +473,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
+					instance.appStoreSku = appStoreSku.ToArray();
 					break;
 				}
 			case 5:

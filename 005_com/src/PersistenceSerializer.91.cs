@@ -541,7 +541,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				global::ProtoBuf.ProtoWriter.WriteString(__optVal11, dest);
 			}
 		}
-		System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> __memberCopy12 = instance.googlePlayId;
+		System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> __memberCopy12 = instance.googlePlayId?.ToList();
 		if (__memberCopy12 != null)
 		{
 			foreach (global::com.torvinex.wolf.config.EnvironmentStringTO __curItem2 in __memberCopy12)
@@ -552,7 +552,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				global::ProtoBuf.ProtoWriter.EndSubItem(__token3, dest);
 			}
 		}
-		System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> __memberCopy13 = instance.gameCenterId;
+		System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> __memberCopy13 = instance.gameCenterId?.ToList();
 		if (__memberCopy13 != null)
 		{
 			foreach (global::com.torvinex.wolf.config.EnvironmentStringTO __curItem3 in __memberCopy13)

@@ -185,7 +185,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 					if (((object)(obj)) is null) {
 						ProtoBuf.ProtoReader.NoteObject(((object)(obj = new global::com.torvinex.wolf.config.QuestTemplateTO())), source);
 					}
-					global::System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> list = obj.googlePlayId;
+					global::System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> list = obj.googlePlayId?.ToList();
 					if (list is null) {
 						list = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO>();
 					}
@@ -198,6 +198,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 						list.Add(item);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
+					obj.googlePlayId = list.ToArray();
 					break;
 				}
 				case 13:
@@ -205,7 +206,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 					if (((object)(obj)) is null) {
 						ProtoBuf.ProtoReader.NoteObject(((object)(obj = new global::com.torvinex.wolf.config.QuestTemplateTO())), source);
 					}
-					global::System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> list = obj.gameCenterId;
+					global::System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> list = obj.gameCenterId?.ToList();
 					if (list is null) {
 						list = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO>();
 					}
@@ -218,6 +219,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 						list.Add(item);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
+					obj.gameCenterId = list.ToArray();
 					break;
 				}
 				case 14:

@@ -194,7 +194,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 6:
                 {
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.SpellTemplateTO(), reader);
-                    var __x__f_levels = obj.levels;
+                    var __x__f_levels = obj.levels?.ToList();
                     if (__x__f_levels == null) __x__f_levels = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.SpellLevelTO>();
                     int num;
                     num = reader.FieldNumber;
@@ -208,6 +208,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         global::ProtoBuf.ProtoReader.EndSubItem(tok, reader);
                         tmp.Add(__val);
                     } while (reader.TryReadFieldHeader(num));
+                    obj.levels = __x__f_levels.ToArray();
                     break;
                 }
                 case 7:
@@ -243,7 +244,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 10:
                 {
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.SpellTemplateTO(), reader);
-                    var __x__f_extensions = obj.extensions;
+                    var __x__f_extensions = obj.extensions?.ToList();
                     if (__x__f_extensions == null) __x__f_extensions = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
                     int num;
                     num = reader.FieldNumber;
@@ -255,12 +256,13 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         global::ProtoBuf.ProtoReader.EndSubItem(tok, reader);
                         tmp.Add(__val);
                     } while (reader.TryReadFieldHeader(num));
+                    obj.extensions = __x__f_extensions.ToArray();
                     break;
                 }
                 case 11:
                 {
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.SpellTemplateTO(), reader);
-                    var __x__f_displayDamages = obj.displayDamages;
+                    var __x__f_displayDamages = obj.displayDamages?.ToList();
                     if (__x__f_displayDamages == null) __x__f_displayDamages = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.DamageInfoTO>();
                     int num;
                     num = reader.FieldNumber;
@@ -272,12 +274,13 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         global::ProtoBuf.ProtoReader.EndSubItem(tok, reader);
                         tmp.Add(__val);
                     } while (reader.TryReadFieldHeader(num));
+                    obj.displayDamages = __x__f_displayDamages.ToArray();
                     break;
                 }
                 case 12:
                 {
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.config.SpellTemplateTO(), reader);
-                    var __x__f_displayDurations = obj.displayDurations;
+                    var __x__f_displayDurations = obj.displayDurations?.ToList();
                     if (__x__f_displayDurations == null) __x__f_displayDurations = new global::System.Collections.Generic.List<float>();
                     // Durations are accepted in both encodings. A Fixed32 header means one float
                     // per header, repeated. A length-delimited header means a packed block of
@@ -298,6 +301,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Fixed32, reader)) __x__f_displayDurations.Add(reader.ReadSingle());
                         global::ProtoBuf.ProtoReader.EndSubItem(tok, reader);
                     }
+                    obj.displayDurations = __x__f_displayDurations.ToArray();
                     break;
                 }
                 case 15:
