@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using Abilities = com.torvinex.wolf.config.Abilities;
 using AbilityTag = com.torvinex.wolf.config.AbilityTag;
 using AbilityTemplate = com.torvinex.wolf.config.AbilityTemplate;
 using AlliancePortalTemplate = com.torvinex.wolf.config.AlliancePortalTemplate;
@@ -491,7 +490,7 @@ public static class EntityStatDisplayUtils
                         };
                     }
                 }
-                else if (settings.SubstatDisplay == EntityStatSettings.SubStateDisplayType.Inline)
+                else if (settings.SubstatDisplay == EntityStatSettings.SubStateDisplayType.Unroll)
                 {
                     result.Add(dmgStat);
                     result.Add(speedStat);

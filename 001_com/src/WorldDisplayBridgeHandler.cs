@@ -1,4 +1,3 @@
-using com.torvinex.fabric.common;
 using com.torvinex.wolf.config;
 using UnityEngine;
 
@@ -32,7 +31,7 @@ public class WorldDisplayBridgeHandler : MonoBehaviour
 
 	void HandleHudChanged(SetHudAction hud)
 	{
-		if (hud == null || hud.type == HudType.None)
+		if (hud == null || hud.type == HudType.NoHud)
 		{
 			if (View.HudUi)
 				View.HudUi.Close();

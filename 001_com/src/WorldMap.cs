@@ -1,10 +1,8 @@
 using System;
 using System.Collections;
-using TorviNex.Common.Analytics;
 using UnityEngine;
 using Wolf;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.server;
 
 /// <summary>
 /// Scene view for the world map; spawns one node per feature that is shown to this player and pans
