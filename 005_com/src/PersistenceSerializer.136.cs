@@ -282,14 +282,30 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             case 223: Write((com.torvinex.wolf.commands.ReqLeaderboardDashboard)value, dest); return;
             case 224: Write((com.torvinex.wolf.commands.ReqLeaveAlliance)value, dest); return;
             case 225: Write((com.torvinex.wolf.commands.ReqNameVillage)value, dest); return;
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.ReqNewPlayer
             case 226: Write((com.torvinex.wolf.commands.ReqNewPlayer)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.ReqNudgeContest
             case 227: Write((com.torvinex.wolf.commands.ReqNudgeContest)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.ReqOnlineStatus
             case 228: Write((com.torvinex.wolf.commands.ReqOnlineStatus)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.ReqPayForBattle
             case 229: Write((com.torvinex.wolf.commands.ReqPayForBattle)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.ReqPayToSkipBuilding
             case 230: Write((com.torvinex.wolf.commands.ReqPayToSkipBuilding)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.ReqPayToSkipContest
             case 231: Write((com.torvinex.wolf.commands.ReqPayToSkipContest)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.ReqPayToSkipProjectDonation
             case 232: Write((com.torvinex.wolf.commands.ReqPayToSkipProjectDonation)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.ReqPayToSkipTroop
             case 233: Write((com.torvinex.wolf.commands.ReqPayToSkipTroop)value, dest); return;
+#endif
             case 234: Write((com.torvinex.wolf.commands.ReqPoll)value, dest); return;
             case 235: Write((com.torvinex.wolf.commands.ReqReconcileAttacks)value, dest); return;
             case 236: Write((com.torvinex.wolf.commands.ReqReconcileEliteStage)value, dest); return;
@@ -368,19 +384,45 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             case 304: Write((com.torvinex.wolf.commands.RespFindAlliance)value, dest); return;
             case 305: Write((com.torvinex.wolf.commands.RespFindPlayerToAttack)value, dest); return;
             // The nested KickStatus follows its parent RespKickMember (318) directly.
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespFinishBuilding
             case 306: Write((com.torvinex.wolf.commands.RespFinishBuilding)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespFinishTroop
             case 307: Write((com.torvinex.wolf.commands.RespFinishTroop)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespFreeTopup
             case 308: Write((com.torvinex.wolf.commands.RespFreeTopup)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespGetAllianceMembers
             case 309: Write((com.torvinex.wolf.commands.RespGetAllianceMembers)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespGetAllianceProjects
             case 310: Write((com.torvinex.wolf.commands.RespGetAllianceProjects)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespGetAllianceRecommendations
             case 311: Write((com.torvinex.wolf.commands.RespGetAllianceRecommendations)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespGetAlllianceContestHistory
             case 312: Write((com.torvinex.wolf.commands.RespGetAlllianceContestHistory)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespGetChat
             case 313: Write((com.torvinex.wolf.commands.RespGetChat)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespGetCMS
             case 314: Write((com.torvinex.wolf.commands.RespGetCMS)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespGetWarProgress
             case 315: Write((com.torvinex.wolf.commands.RespGetWarProgress)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespHarvestResource
             case 316: Write((com.torvinex.wolf.commands.RespHarvestResource)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespHarvestStones
             case 317: Write((com.torvinex.wolf.commands.RespHarvestStones)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Write for commands.RespKickMember
             case 318: Write((com.torvinex.wolf.commands.RespKickMember)value, dest); return;
+#endif
             case 319: Write((com.torvinex.wolf.commands.RespKickMember.KickStatus)value, dest); return;
             case 320: Write((com.torvinex.wolf.commands.RespLeaderboard)value, dest); return;
             case 321: Write((com.torvinex.wolf.commands.RespLeaderboardDashboard)value, dest); return;
@@ -601,7 +643,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             case 520: Write((com.torvinex.wolf.config.GameConfigTO)value, dest); return;
             case 521: Write((com.torvinex.wolf.config.GiveSquadsActionTO)value, dest); return;
             case 522: Write((com.torvinex.wolf.config.GlobalRequirementTO)value, dest); return;
+#if SERIALIZER_011_SHAPES // no piece holds a Write for config.GlobalsTO
             case 523: Write((com.torvinex.wolf.config.GlobalsTO)value, dest); return;
+#endif
             case 524: Write((com.torvinex.wolf.config.GotoCampaignActionTO)value, dest); return;
             case 525: Write((com.torvinex.wolf.config.GotoHomeworldActionTO)value, dest); return;
             case 526: Write((com.torvinex.wolf.config.GotoShopActionTO)value, dest); return;
@@ -647,9 +691,15 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             case 564: Write((com.torvinex.wolf.config.NotificationGroup)value, dest); return;
             case 565: Write((com.torvinex.wolf.config.NotificationParameterTO)value, dest); return;
             case 566: Write((com.torvinex.wolf.config.NotificationPref)value, dest); return;
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for config.NotificationTemplateTO
             case 567: Write((com.torvinex.wolf.config.NotificationTemplateTO)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for config.OpenDialogActionTO
             case 568: Write((com.torvinex.wolf.config.OpenDialogActionTO)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Write for config.PanCameraActionTO
             case 569: Write((com.torvinex.wolf.config.PanCameraActionTO)value, dest); return;
+#endif
             case 570: Write((com.torvinex.wolf.config.PatternLayerTO)value, dest); return;
             case 571: Write((com.torvinex.wolf.config.PerkModifierRequirementTO)value, dest); return;
             case 572: Write((com.torvinex.wolf.config.PerkModifierType)value, dest); return;
@@ -809,10 +859,18 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             case 711: Write((com.torvinex.wolf.model.BattleSetupTO)value, dest); return;
             case 712: Write((com.torvinex.wolf.model.BattleSquadTO)value, dest); return;
             // The nested DeployType follows its parent BattleSquadTO (712) directly.
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for model.BattleSquadTO.DeployType
             case 713: Write((com.torvinex.wolf.model.BattleSquadTO.DeployType)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for model.CampaignBattleInfoTO
             case 714: Write((com.torvinex.wolf.model.CampaignBattleInfoTO)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for model.CampaignInfoTO
             case 715: Write((com.torvinex.wolf.model.CampaignInfoTO)value, dest); return;
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for model.ChatTO
             case 716: Write((com.torvinex.wolf.model.ChatTO)value, dest); return;
+#endif
             // ChatTO.Scope shares its short name with SystemMessageTO.Scope at key 383. The parent
             // type in the cast is what separates them.
             case 717: Write((com.torvinex.wolf.model.ChatTO.Scope)value, dest); return;
@@ -889,13 +947,19 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             case 781: Write((com.torvinex.wolf.newsconfig.NewsConfigTO)value, dest); return;
             case 782: Write((com.torvinex.wolf.newsconfig.NewsFeedStoryItemTO)value, dest); return;
             case 783: Write((com.torvinex.wolf.newsconfig.NewsFeedStoryStatus)value, dest); return;
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for newsconfig.NewsFeedStoryTO
             case 784: Write((com.torvinex.wolf.newsconfig.NewsFeedStoryTO)value, dest); return;
+#endif
             // The newsconfig StringKeyStringValuePair is a separate type from the config,
             // langconfig and serverconfig ones.
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for newsconfig.StringKeyStringValuePair
             case 785: Write((com.torvinex.wolf.newsconfig.StringKeyStringValuePair)value, dest); return;
+#endif
             // Keys 786 to 817 belong to the serverconfig namespace. It starts one past the last
             // newsconfig key, 785.
+#if SERIALIZER_011_SHAPES // no piece holds a Write for serverconfig.AllianceRecommendationConfigTO
             case 786: Write((com.torvinex.wolf.serverconfig.AllianceRecommendationConfigTO)value, dest); return;
+#endif
             case 787: Write((com.torvinex.wolf.serverconfig.AttackFrequencyConfigTO)value, dest); return;
             case 788: Write((com.torvinex.wolf.serverconfig.BattleRewardChestTO)value, dest); return;
             case 789: Write((com.torvinex.wolf.serverconfig.BattleValidatorConfigTO)value, dest); return;
@@ -923,7 +987,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             case 808: Write((com.torvinex.wolf.serverconfig.PromoCodeRewardTO)value, dest); return;
             case 809: Write((com.torvinex.wolf.serverconfig.RecommendedLeagueLevelTO)value, dest); return;
             case 810: Write((com.torvinex.wolf.serverconfig.RewardSetTO)value, dest); return;
+#if SERIALIZER_011_SHAPES // no piece holds a Write for serverconfig.ServerConfigTO
             case 811: Write((com.torvinex.wolf.serverconfig.ServerConfigTO)value, dest); return;
+#endif
             case 812: Write((com.torvinex.wolf.serverconfig.ShardConfigTO)value, dest); return;
             // This StringKeyStringValuePair is the serverconfig one, the fourth type with that
             // short name.
@@ -931,7 +997,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             case 814: Write((com.torvinex.wolf.serverconfig.SystemConfigTO)value, dest); return;
             case 815: Write((com.torvinex.wolf.serverconfig.TroopMigrationTO)value, dest); return;
             case 816: Write((com.torvinex.wolf.serverconfig.ValidationConfigTO)value, dest); return;
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for serverconfig.WarConfigTO
             case 817: Write((com.torvinex.wolf.serverconfig.WarConfigTO)value, dest); return;
+#endif
             // Keys 818 to 822 belong to the validator namespace. Key 822 is the highest one
             // handled, so any key from 823 up falls to default and writes nothing.
             case 818: Write((com.torvinex.wolf.validator.ReqValidateBattle)value, dest); return;

@@ -267,16 +267,32 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     case 223: return Read((com.torvinex.wolf.commands.ReqLeaderboardDashboard)value, source);
                     case 224: return Read((com.torvinex.wolf.commands.ReqLeaveAlliance)value, source);
                     case 225: return Read((com.torvinex.wolf.commands.ReqNameVillage)value, source);
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.ReqNewPlayer
                     case 226: return Read((com.torvinex.wolf.commands.ReqNewPlayer)value, source);
+#endif
                     // commands.ReqNudgeContest (227) and admin.ReqNudgeContest (72) share a short
                     // name but not a key.
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.ReqNudgeContest
                     case 227: return Read((com.torvinex.wolf.commands.ReqNudgeContest)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.ReqOnlineStatus
                     case 228: return Read((com.torvinex.wolf.commands.ReqOnlineStatus)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.ReqPayForBattle
                     case 229: return Read((com.torvinex.wolf.commands.ReqPayForBattle)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.ReqPayToSkipBuilding
                     case 230: return Read((com.torvinex.wolf.commands.ReqPayToSkipBuilding)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.ReqPayToSkipContest
                     case 231: return Read((com.torvinex.wolf.commands.ReqPayToSkipContest)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.ReqPayToSkipProjectDonation
                     case 232: return Read((com.torvinex.wolf.commands.ReqPayToSkipProjectDonation)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.ReqPayToSkipTroop
                     case 233: return Read((com.torvinex.wolf.commands.ReqPayToSkipTroop)value, source);
+#endif
                     case 234: return Read((com.torvinex.wolf.commands.ReqPoll)value, source);
                     case 235: return Read((com.torvinex.wolf.commands.ReqReconcileAttacks)value, source);
                     case 236: return Read((com.torvinex.wolf.commands.ReqReconcileEliteStage)value, source);
@@ -350,22 +366,48 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     case 302: return Read((com.torvinex.wolf.commands.RespEnhanceTitan)value, source);
                     case 303: return Read((com.torvinex.wolf.commands.RespFetchVillageLayout)value, source);
                     case 304: return Read((com.torvinex.wolf.commands.RespFindAlliance)value, source);
+#if SERIALIZER_011_SHAPES // no piece holds a Read for commands.RespFindPlayerToAttack
                     case 305: return Read((com.torvinex.wolf.commands.RespFindPlayerToAttack)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespFinishBuilding
                     case 306: return Read((com.torvinex.wolf.commands.RespFinishBuilding)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespFinishTroop
                     case 307: return Read((com.torvinex.wolf.commands.RespFinishTroop)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespFreeTopup
                     case 308: return Read((com.torvinex.wolf.commands.RespFreeTopup)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespGetAllianceMembers
                     case 309: return Read((com.torvinex.wolf.commands.RespGetAllianceMembers)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespGetAllianceProjects
                     case 310: return Read((com.torvinex.wolf.commands.RespGetAllianceProjects)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespGetAllianceRecommendations
                     case 311: return Read((com.torvinex.wolf.commands.RespGetAllianceRecommendations)value, source);
+#endif
                     // The type name RespGetAlllianceContestHistory is spelled with three l's and
                     // must stay as written. Sorted by that spelling, it lands after
                     // RespGetAllianceRecommendations rather than next to its request at 212.
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespGetAlllianceContestHistory
                     case 312: return Read((com.torvinex.wolf.commands.RespGetAlllianceContestHistory)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespGetChat
                     case 313: return Read((com.torvinex.wolf.commands.RespGetChat)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespGetCMS
                     case 314: return Read((com.torvinex.wolf.commands.RespGetCMS)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespGetWarProgress
                     case 315: return Read((com.torvinex.wolf.commands.RespGetWarProgress)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespHarvestResource
                     case 316: return Read((com.torvinex.wolf.commands.RespHarvestResource)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for commands.RespHarvestStones
                     case 317: return Read((com.torvinex.wolf.commands.RespHarvestStones)value, source);
+#endif
                     case 318: return Read((com.torvinex.wolf.commands.RespKickMember)value, source);
                     case 319: return _319(value, source);
                     case 320: return Read((com.torvinex.wolf.commands.RespLeaderboard)value, source);
@@ -619,8 +661,12 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     case 564: return _564(value, source);
                     case 565: return Read((com.torvinex.wolf.config.NotificationParameterTO)value, source);
                     case 566: return _566(value, source);
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for config.NotificationTemplateTO
                     case 567: return Read((com.torvinex.wolf.config.NotificationTemplateTO)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for config.OpenDialogActionTO
                     case 568: return Read((com.torvinex.wolf.config.OpenDialogActionTO)value, source);
+#endif
                     case 569: return Read((com.torvinex.wolf.config.PanCameraActionTO)value, source);
                     case 570: return Read((com.torvinex.wolf.config.PatternLayerTO)value, source);
                     case 571: return Read((com.torvinex.wolf.config.PerkModifierRequirementTO)value, source);
@@ -767,11 +813,19 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     case 709: return Read((com.torvinex.wolf.model.BattleReplayTO)value, source);
                     case 710: return Read((com.torvinex.wolf.model.BattleResultTO)value, source);
                     case 711: return Read((com.torvinex.wolf.model.BattleSetupTO)value, source);
+#if SERIALIZER_011_SHAPES // no piece holds a Read for model.BattleSquadTO
                     case 712: return Read((com.torvinex.wolf.model.BattleSquadTO)value, source);
+#endif
                     case 713: return _713(value, source);
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for model.CampaignBattleInfoTO
                     case 714: return Read((com.torvinex.wolf.model.CampaignBattleInfoTO)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for model.CampaignInfoTO
                     case 715: return Read((com.torvinex.wolf.model.CampaignInfoTO)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for model.ChatTO
                     case 716: return Read((com.torvinex.wolf.model.ChatTO)value, source);
+#endif
                     case 717: return _717(value, source);
                     case 718: return Read((com.torvinex.wolf.model.CompletedQuestCollectionTO)value, source);
                     case 719: return Read((com.torvinex.wolf.model.CompletedQuestTO)value, source);
@@ -839,8 +893,12 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     case 781: return Read((com.torvinex.wolf.newsconfig.NewsConfigTO)value, source);
                     case 782: return Read((com.torvinex.wolf.newsconfig.NewsFeedStoryItemTO)value, source);
                     case 783: return _783(value, source);
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for newsconfig.NewsFeedStoryTO
                     case 784: return Read((com.torvinex.wolf.newsconfig.NewsFeedStoryTO)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for newsconfig.StringKeyStringValuePair
                     case 785: return Read((com.torvinex.wolf.newsconfig.StringKeyStringValuePair)value, source);
+#endif
                     case 786: return Read((com.torvinex.wolf.serverconfig.AllianceRecommendationConfigTO)value, source);
                     case 787: return Read((com.torvinex.wolf.serverconfig.AttackFrequencyConfigTO)value, source);
                     case 788: return Read((com.torvinex.wolf.serverconfig.BattleRewardChestTO)value, source);
@@ -871,8 +929,12 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     case 813: return Read((com.torvinex.wolf.serverconfig.StringKeyStringValuePair)value, source);
                     case 814: return Read((com.torvinex.wolf.serverconfig.SystemConfigTO)value, source);
                     case 815: return Read((com.torvinex.wolf.serverconfig.TroopMigrationTO)value, source);
+#if SERIALIZER_011_SHAPES // no piece holds a Read for serverconfig.ValidationConfigTO
                     case 816: return Read((com.torvinex.wolf.serverconfig.ValidationConfigTO)value, source);
+#endif
+#if SERIALIZER_011_SHAPES // no piece holds a Read or Write for serverconfig.WarConfigTO
                     case 817: return Read((com.torvinex.wolf.serverconfig.WarConfigTO)value, source);
+#endif
                     case 818: return Read((com.torvinex.wolf.validator.ReqValidateBattle)value, source);
                     case 819: return Read((com.torvinex.wolf.validator.RespValidateBattle)value, source);
                     case 820: return _820(value, source);

@@ -29,9 +29,8 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         }
         if(obj.villageLayout != null) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(obj.villageLayout, dest);
-            Write(obj.villageLayout, dest);
-            global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+            // The built VillageLayout is a raksha item: its own protobuf bytes are the nested message.
+            global::ProtoBuf.ProtoWriter.WriteBytes(obj.villageLayout.ToBytes(), dest);
         }
         if(obj.config != null) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
@@ -64,9 +63,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                     break;
                 case 2:
-                    token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                    obj.villageLayout = Read(obj.villageLayout, source);
-                    global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+                    obj.villageLayout = global::raksha.ProtoItem.FromBytes<global::com.torvinex.wolf.config.VillageLayout>(global::ProtoBuf.ProtoReader.AppendBytes(null, source));
                     break;
                 case 3:
                     token = global::ProtoBuf.ProtoReader.StartSubItem(source);
