@@ -115,7 +115,9 @@ public sealed partial class PersistenceSerializer : TypeModel
                 switch (tmp)
                 {
                     case AbilityTargets.Enemy: ProtoWriter.WriteInt32((int)0, writer); break;
+#if SERIALIZER_011_SHAPES // AbilityTargets.Enemy repeats label value 0 after the enum remap; the first case is kept
                     case AbilityTargets.Enemy: ProtoWriter.WriteInt32((int)1, writer); break;
+#endif
                     case AbilityTargets.Self: ProtoWriter.WriteInt32((int)2, writer); break;
                     default:
                         ProtoWriter.ThrowEnumException(writer, tmp);

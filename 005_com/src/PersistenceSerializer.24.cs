@@ -424,7 +424,9 @@ using ProtoBuf.Meta;
                 case com.torvinex.wolf.commands.NotificationType.RelicBiddingChanged: ProtoWriter.WriteInt32(23, writer); break;
                 case com.torvinex.wolf.commands.NotificationType.GiftSent: ProtoWriter.WriteInt32(24, writer); break;
                 case com.torvinex.wolf.commands.NotificationType.InventoryItemExpired: ProtoWriter.WriteInt32(25, writer); break;
+#if SERIALIZER_011_SHAPES // NotificationType.SystemMessage repeats label value 16 after the enum remap; the first case is kept
                 case com.torvinex.wolf.commands.NotificationType.SystemMessage: ProtoWriter.WriteInt32(26, writer); break;
+#endif
                 default:
                     // A value that is not a declared member, such as one cast from an integer,
                     // throws instead of writing a number the reader would reject.

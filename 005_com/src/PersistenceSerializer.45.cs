@@ -57,18 +57,26 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
                 break;
             // GET_CMS is 7. The number 6 is skipped, so the table is not a simple running index.
+#if SERIALIZER_011_SHAPES // ReqRepType.GetCMS repeats label value 4 after the enum remap; the first case is kept
             case com.torvinex.wolf.commands.ReqRepType.GetCMS:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
                 break;
+#endif
+#if SERIALIZER_011_SHAPES // ReqRepType.Sync repeats label value 2 after the enum remap; the first case is kept
             case com.torvinex.wolf.commands.ReqRepType.Sync:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer);
                 break;
+#endif
+#if SERIALIZER_011_SHAPES // ReqRepType.FindPlayerToAttack repeats label value 3 after the enum remap; the first case is kept
             case com.torvinex.wolf.commands.ReqRepType.FindPlayerToAttack:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer);
                 break;
+#endif
+#if SERIALIZER_011_SHAPES // ReqRepType.EditVillage repeats label value 5 after the enum remap; the first case is kept
             case com.torvinex.wolf.commands.ReqRepType.EditVillage:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer);
                 break;
+#endif
             case com.torvinex.wolf.commands.ReqRepType.SaveBattle:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)11, writer);
                 break;
@@ -98,9 +106,11 @@ public sealed partial class PersistenceSerializer : TypeModel {
             case com.torvinex.wolf.commands.ReqRepType.HarvestResource:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)22, writer);
                 break;
+#if SERIALIZER_011_SHAPES // ReqRepType.SendChat repeats label value 17 after the enum remap; the first case is kept
             case com.torvinex.wolf.commands.ReqRepType.SendChat:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)23, writer);
                 break;
+#endif
             case com.torvinex.wolf.commands.ReqRepType.GetChat:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)24, writer);
                 break;
@@ -184,9 +194,11 @@ public sealed partial class PersistenceSerializer : TypeModel {
             case com.torvinex.wolf.commands.ReqRepType.SetPersonalFlag:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)52, writer);
                 break;
+#if SERIALIZER_011_SHAPES // ReqRepType.SetAllianceFlag repeats label value 49 after the enum remap; the first case is kept
             case com.torvinex.wolf.commands.ReqRepType.SetAllianceFlag:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)53, writer);
                 break;
+#endif
             case com.torvinex.wolf.commands.ReqRepType.VisitPlayer:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)54, writer);
                 break;
@@ -202,9 +214,11 @@ public sealed partial class PersistenceSerializer : TypeModel {
             case com.torvinex.wolf.commands.ReqRepType.SelectAdvisor:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)58, writer);
                 break;
+#if SERIALIZER_011_SHAPES // ReqRepType.OnlineStatus repeats label value 55 after the enum remap; the first case is kept
             case com.torvinex.wolf.commands.ReqRepType.OnlineStatus:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)59, writer);
                 break;
+#endif
             case com.torvinex.wolf.commands.ReqRepType.CompleteQuest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)60, writer);
                 break;

@@ -323,9 +323,11 @@ public sealed partial class PersistenceSerializer : TypeModel
                 case EntityStatType.EntityStatType3:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
+#if SERIALIZER_011_SHAPES // EntityStatType.Number repeats label value 1 after the enum remap; the first case is kept
                 case EntityStatType.Number:
                     ProtoWriter.WriteInt32(4, writer);
                     break;
+#endif
                 case EntityStatType.EntityStatType5:
                     ProtoWriter.WriteInt32(5, writer);
                     break;
@@ -634,9 +636,11 @@ public sealed partial class PersistenceSerializer : TypeModel
             case EntityStatType.EntityStatType3:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
+#if SERIALIZER_011_SHAPES // EntityStatType.Number repeats label value 1 after the enum remap; the first case is kept
             case EntityStatType.Number:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
+#endif
             case EntityStatType.EntityStatType5:
                 ProtoWriter.WriteInt32(5, writer);
                 break;

@@ -278,7 +278,11 @@ if(((object)(obj)).GetType() != typeof(com.torvinex.wolf.config.EnvironmentBoolT
 { string tmp = obj.environment; if(tmp!= null && tmp.Length > 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer); ProtoBuf.ProtoWriter.WriteString(tmp, writer); } }
 { bool tmp = obj.value; if(tmp != default(bool)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteBoolean(tmp, writer); } }
 { string tmp = obj.buildEnv; if(tmp!= null && tmp.Length > 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer); ProtoBuf.ProtoWriter.WriteString(tmp, writer); } }
-{ com.torvinex.wolf.config.DevicePlatform tmp = obj.platform; if (tmp != default(com.torvinex.wolf.config.DevicePlatform)) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer); switch (tmp) { case com.torvinex.wolf.config.DevicePlatform.UnknownPlatform: ProtoBuf.ProtoWriter.WriteInt32(0, writer); break; case com.torvinex.wolf.config.DevicePlatform.IOS: ProtoBuf.ProtoWriter.WriteInt32(1, writer); break; case com.torvinex.wolf.config.DevicePlatform.Android: ProtoBuf.ProtoWriter.WriteInt32(2, writer); break; case com.torvinex.wolf.config.DevicePlatform.Android: ProtoBuf.ProtoWriter.WriteInt32(3, writer); break; default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, tmp); break; } } }
+{ com.torvinex.wolf.config.DevicePlatform tmp = obj.platform; if (tmp != default(com.torvinex.wolf.config.DevicePlatform)) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer); switch (tmp) { case com.torvinex.wolf.config.DevicePlatform.UnknownPlatform: ProtoBuf.ProtoWriter.WriteInt32(0, writer); break; case com.torvinex.wolf.config.DevicePlatform.IOS: ProtoBuf.ProtoWriter.WriteInt32(1, writer); break; case com.torvinex.wolf.config.DevicePlatform.Android: ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+#if SERIALIZER_011_SHAPES // DevicePlatform.Android repeats label value 2 after the enum remap; the first case is kept
+ case com.torvinex.wolf.config.DevicePlatform.Android: ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+#endif
+ default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, tmp); break; } } }
 { string tmp = obj.envGroup; if(tmp!= null && tmp.Length > 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer); ProtoBuf.ProtoWriter.WriteString(tmp, writer); } }
 // Preserved unknown fields go out last, after the five known ones.
 ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -364,7 +368,11 @@ if(((object)(obj)).GetType() != typeof(com.torvinex.wolf.config.EnvironmentIntTO
 { string tmp = obj.environment; if(tmp!= null && tmp.Length > 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer); ProtoBuf.ProtoWriter.WriteString(tmp, writer); } }
 { int tmp = obj.value; if(tmp != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.SignedVariant, writer); ProtoBuf.ProtoWriter.WriteInt32(tmp, writer); } }
 { string tmp = obj.buildEnv; if(tmp!= null && tmp.Length > 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer); ProtoBuf.ProtoWriter.WriteString(tmp, writer); } }
-{ com.torvinex.wolf.config.DevicePlatform tmp = obj.platform; if (tmp != default(com.torvinex.wolf.config.DevicePlatform)) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer); switch (tmp) { case com.torvinex.wolf.config.DevicePlatform.UnknownPlatform: ProtoBuf.ProtoWriter.WriteInt32(0, writer); break; case com.torvinex.wolf.config.DevicePlatform.IOS: ProtoBuf.ProtoWriter.WriteInt32(1, writer); break; case com.torvinex.wolf.config.DevicePlatform.Android: ProtoBuf.ProtoWriter.WriteInt32(2, writer); break; case com.torvinex.wolf.config.DevicePlatform.Android: ProtoBuf.ProtoWriter.WriteInt32(3, writer); break; default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, tmp); break; } } }
+{ com.torvinex.wolf.config.DevicePlatform tmp = obj.platform; if (tmp != default(com.torvinex.wolf.config.DevicePlatform)) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer); switch (tmp) { case com.torvinex.wolf.config.DevicePlatform.UnknownPlatform: ProtoBuf.ProtoWriter.WriteInt32(0, writer); break; case com.torvinex.wolf.config.DevicePlatform.IOS: ProtoBuf.ProtoWriter.WriteInt32(1, writer); break; case com.torvinex.wolf.config.DevicePlatform.Android: ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+#if SERIALIZER_011_SHAPES // DevicePlatform.Android repeats label value 2 after the enum remap; the first case is kept
+ case com.torvinex.wolf.config.DevicePlatform.Android: ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+#endif
+ default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, tmp); break; } } }
 { string tmp = obj.envGroup; if(tmp!= null && tmp.Length > 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer); ProtoBuf.ProtoWriter.WriteString(tmp, writer); } }
 // Preserved unknown fields are appended last so they survive the round trip.
 ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

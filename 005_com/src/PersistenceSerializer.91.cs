@@ -290,9 +290,11 @@ public sealed partial class PersistenceSerializer : TypeModel
 			case global::com.torvinex.wolf.config.QuestStates.Completed:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
+#if SERIALIZER_011_SHAPES // QuestStates.Completed repeats label value 2 after the enum remap; the first case is kept
 			case global::com.torvinex.wolf.config.QuestStates.Completed:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
+#endif
 			default:
 				// Any value outside the four named members throws rather than writing an
 				// unreadable number.
@@ -393,9 +395,11 @@ public sealed partial class PersistenceSerializer : TypeModel
 		case global::com.torvinex.wolf.config.QuestStates.Completed:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			break;
+#if SERIALIZER_011_SHAPES // QuestStates.Completed repeats label value 2 after the enum remap; the first case is kept
 		case global::com.torvinex.wolf.config.QuestStates.Completed:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 			break;
+#endif
 		default:
 			global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
 			break;

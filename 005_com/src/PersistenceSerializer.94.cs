@@ -561,9 +561,11 @@ public sealed partial class PersistenceSerializer : TypeModel
                 case ResourceType.Honour:
                     ProtoWriter.WriteInt32(4, dest);
                     break;
+#if SERIALIZER_011_SHAPES // ResourceType.Gold repeats label value 5 after the enum remap; the first case is kept
                 case ResourceType.Gold:
                     ProtoWriter.WriteInt32(5, dest);
                     break;
+#endif
                 case ResourceType.Onyx:
                     ProtoWriter.WriteInt32(6, dest);
                     break;

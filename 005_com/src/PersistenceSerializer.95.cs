@@ -240,9 +240,11 @@ public sealed partial class PersistenceSerializer : TypeModel
           case global::com.torvinex.wolf.config.ResourceType.Honour:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
             break;
+#if SERIALIZER_011_SHAPES // ResourceType.Gold repeats label value 5 after the enum remap; the first case is kept
           case global::com.torvinex.wolf.config.ResourceType.Gold:
             global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
             break;
+#endif
           case global::com.torvinex.wolf.config.ResourceType.Onyx:
             global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
             break;
@@ -393,9 +395,11 @@ public sealed partial class PersistenceSerializer : TypeModel
           case global::com.torvinex.wolf.config.ResourceType.Honour:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
             break;
+#if SERIALIZER_011_SHAPES // ResourceType.Gold repeats label value 5 after the enum remap; the first case is kept
           case global::com.torvinex.wolf.config.ResourceType.Gold:
             global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
             break;
+#endif
           case global::com.torvinex.wolf.config.ResourceType.Onyx:
             global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
             break;
@@ -686,9 +690,11 @@ public sealed partial class PersistenceSerializer : TypeModel
           case global::com.torvinex.wolf.config.ResourceType.Honour:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
             break;
+#if SERIALIZER_011_SHAPES // ResourceType.Gold repeats label value 5 after the enum remap; the first case is kept
           case global::com.torvinex.wolf.config.ResourceType.Gold:
             global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
             break;
+#endif
           case global::com.torvinex.wolf.config.ResourceType.Onyx:
             global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
             break;

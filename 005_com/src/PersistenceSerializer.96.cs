@@ -98,9 +98,11 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
       case com.torvinex.wolf.config.ResourceType.Honour:
         global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.Honour, dest);
         break;
+#if SERIALIZER_011_SHAPES // ResourceType.Gold repeats label value 5 after the enum remap; the first case is kept
       case com.torvinex.wolf.config.ResourceType.Gold:
         global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.Gold, dest);
         break;
+#endif
       case com.torvinex.wolf.config.ResourceType.Onyx:
         global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.ResourceType.Onyx, dest);
         break;
@@ -198,9 +200,11 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         case com.torvinex.wolf.config.RewardSourceType.DailyCampaign:
           global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.DailyCampaign, dest);
           break;
+#if SERIALIZER_011_SHAPES // RewardSourceType.IAP repeats label value 2 after the enum remap; the first case is kept
         case com.torvinex.wolf.config.RewardSourceType.IAP:
           global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.IAP, dest);
           break;
+#endif
         case com.torvinex.wolf.config.RewardSourceType.LiveTotaliserEvent:
           global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.LiveTotaliserEvent, dest);
           break;
@@ -335,9 +339,11 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
       case com.torvinex.wolf.config.RewardSourceType.DailyCampaign:
         global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.DailyCampaign, dest);
         break;
+#if SERIALIZER_011_SHAPES // RewardSourceType.IAP repeats label value 2 after the enum remap; the first case is kept
       case com.torvinex.wolf.config.RewardSourceType.IAP:
         global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.IAP, dest);
         break;
+#endif
       case com.torvinex.wolf.config.RewardSourceType.LiveTotaliserEvent:
         global::ProtoBuf.ProtoWriter.WriteInt32((int) com.torvinex.wolf.config.RewardSourceType.LiveTotaliserEvent, dest);
         break;

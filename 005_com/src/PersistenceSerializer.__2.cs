@@ -437,15 +437,19 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     case com.torvinex.wolf.config.ContestType.KingdomLeague:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)2), ___dest);
                         break;
+#if SERIALIZER_011_SHAPES // ContestType.KingdomLeague repeats label value 3 after the enum remap; the first case is kept
                     case com.torvinex.wolf.config.ContestType.KingdomLeague:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)3), ___dest);
                         break;
+#endif
                     case com.torvinex.wolf.config.ContestType.EliteMode:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)4), ___dest);
                         break;
+#if SERIALIZER_011_SHAPES // ContestType.EliteMode repeats label value 4 after the enum remap; the first case is kept
                     case com.torvinex.wolf.config.ContestType.EliteMode:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)5), ___dest);
                         break;
+#endif
                     case com.torvinex.wolf.config.ContestType.RelicLeague:
                         ProtoBuf.ProtoWriter.WriteInt32(((int)6), ___dest);
                         break;

@@ -21,9 +21,11 @@ using com.torvinex.wolf.config;
           case LayoutEntityType.Building:
             ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             break;
+#if SERIALIZER_011_SHAPES // LayoutEntityType.Building repeats label value 1 after the enum remap; the first case is kept
           case LayoutEntityType.Building:
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             break;
+#endif
           case LayoutEntityType.Troop:
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             break;
@@ -218,9 +220,11 @@ using com.torvinex.wolf.config;
         case LayoutEntityType.Building:
           ProtoBuf.ProtoWriter.WriteInt32(0, writer);
           break;
+#if SERIALIZER_011_SHAPES // LayoutEntityType.Building repeats label value 1 after the enum remap; the first case is kept
         case LayoutEntityType.Building:
           ProtoBuf.ProtoWriter.WriteInt32(1, writer);
           break;
+#endif
         case LayoutEntityType.Troop:
           ProtoBuf.ProtoWriter.WriteInt32(2, writer);
           break;

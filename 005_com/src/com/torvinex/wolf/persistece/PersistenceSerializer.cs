@@ -481,9 +481,11 @@ using System.Collections.Generic;
 					case global::com.torvinex.wolf.config.RewardSourceType.DailyCampaign:
 						ProtoBuf.ProtoWriter.WriteInt32((int)14,(ProtoBuf.ProtoWriter)writer);
 						break;
+#if SERIALIZER_011_SHAPES // RewardSourceType.Quest repeats label value 9 after the enum remap; the first case is kept
 					case global::com.torvinex.wolf.config.RewardSourceType.Quest:
 						ProtoBuf.ProtoWriter.WriteInt32((int)15,(ProtoBuf.ProtoWriter)writer);
 						break;
+#endif
 					case global::com.torvinex.wolf.config.RewardSourceType.LiveTotaliserEvent:
 						ProtoBuf.ProtoWriter.WriteInt32((int)16,(ProtoBuf.ProtoWriter)writer);
 						break;
