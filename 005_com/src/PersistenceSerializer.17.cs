@@ -24,7 +24,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					// or throws. Wire values map 0 ERROR, 1 NOT_FOUND, 2 INVALID_STATE, 3
 					// NOT_ENOUGH_PARTICIPANTS, 4 ALREADY_STARTED, 5 QUEUED, 6 STARTED, so a 4 on
 					// the wire becomes ALREADY_STARTED.
-					com.torvinex.wolf.commands.StartStatus value = com.torvinex.wolf.commands.StartStatus.ERROR;
+					com.torvinex.wolf.commands.StartStatus value = com.torvinex.wolf.commands.StartStatus.UnknownStartStatus;
 					int num = source.ReadInt32();
 					if (num != 0)
 					{
@@ -77,7 +77,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					}
 					else
 					{
-						value = com.torvinex.wolf.commands.StartStatus.ERROR;
+						value = com.torvinex.wolf.commands.StartStatus.UnknownStartStatus;
 					}
 					instance.status = value;
 					break;

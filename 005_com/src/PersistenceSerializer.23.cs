@@ -65,7 +65,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
     }
     NotificationType typeTmp = obj.type;
     // TYPE_Generic is never written, so an absent field 2 is how that type is carried on the wire.
-    if (typeTmp != NotificationType.TYPE_Generic) {
+    if (typeTmp != NotificationType.Unknown) {
       ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       NotificationType typeType = typeTmp;
       // Only underlying values 0 to 26 are accepted. A new enum member needs a case here, or

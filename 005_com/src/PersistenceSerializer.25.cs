@@ -89,7 +89,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             // COOP_WAVES is treated as the default and never written. The reader leaves battleType
             // untouched when field 12 is absent. So COOP_WAVES comes back only if the receiving
             // object already holds it.
-            com.torvinex.wolf.config.BattleType value = obj.battleType; if(value != com.torvinex.wolf.config.BattleType.COOP_WAVES){
+            com.torvinex.wolf.config.BattleType value = obj.battleType; if(value != com.torvinex.wolf.config.BattleType.BTUnknown){
                 ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, writer);
                 // Each known member is written under its own number. Any other value, such as an
                 // int cast to BattleType, throws here rather than putting an unmapped number on

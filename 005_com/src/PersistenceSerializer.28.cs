@@ -627,16 +627,16 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			switch (scope)
 			{
-			case global::com.torvinex.wolf.model.ChatTO.Scope.COUNTRY:
-			case global::com.torvinex.wolf.model.ChatTO.Scope.TROLL:
+			case global::com.torvinex.wolf.model.ChatTO.Scope.Unknown:
+			case global::com.torvinex.wolf.model.ChatTO.Scope.KingdomRaid:
 			case global::com.torvinex.wolf.model.ChatTO.Scope.Global:
 			case global::com.torvinex.wolf.model.ChatTO.Scope.Alliance:
-			case global::com.torvinex.wolf.model.ChatTO.Scope.WORLD:
-			case global::com.torvinex.wolf.model.ChatTO.Scope.RTLOCAL:
-			case global::com.torvinex.wolf.model.ChatTO.Scope.CONTEST:
-			case global::com.torvinex.wolf.model.ChatTO.Scope.GUILD:
-			case global::com.torvinex.wolf.model.ChatTO.Scope.RTFEED:
-			case global::com.torvinex.wolf.model.ChatTO.Scope.PERCEPS:
+			case global::com.torvinex.wolf.model.ChatTO.Scope.PersonalTournament:
+			case global::com.torvinex.wolf.model.ChatTO.Scope.Whisper:
+			case global::com.torvinex.wolf.model.ChatTO.Scope.Lords:
+			case global::com.torvinex.wolf.model.ChatTO.Scope.KingdomLeague:
+			case global::com.torvinex.wolf.model.ChatTO.Scope.RelicLeague:
+			case global::com.torvinex.wolf.model.ChatTO.Scope.RelicWar:
 				ProtoWriter.WriteInt32((int)scope, b);
 				break;
 			default:

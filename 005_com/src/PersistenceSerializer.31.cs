@@ -57,10 +57,10 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
         if (a == null) pb::ProtoReader.NoteObject(a = new global::com.torvinex.wolf.commands.ReqReportOffence(), b);
         int __calculatedvalue = b.ReadInt32();
         switch (__calculatedvalue) {
-          case (int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonSpammer:
-          case (int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonLanguageProfanity:
-          case (int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonSports:
-          case (int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonAdvertising:
+          case (int) global::com.torvinex.wolf.commands.ReportReason.ReportReasonUnknown:
+          case (int) global::com.torvinex.wolf.commands.ReportReason.OffensiveChat:
+          case (int) global::com.torvinex.wolf.commands.ReportReason.OffensivePlayerName:
+          case (int) global::com.torvinex.wolf.commands.ReportReason.OffensiveAllianceName:
             a.reason = (global::com.torvinex.wolf.commands.ReportReason) __calculatedvalue;
             break;
           default:

@@ -26,7 +26,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             case 9: return global::com.torvinex.wolf.commands.ReqRepType.SelectAdvisor;
             case 10: return global::com.torvinex.wolf.commands.ReqRepType.UpgradeBuilding;
             case 11: return global::com.torvinex.wolf.commands.ReqRepType.FinishBuilding;
+#if SERIALIZER_011_SHAPES // wire 12 is a gap in the built ReqRepType (no member to read it into)
             case 12: return global::com.torvinex.wolf.commands.ReqRepType.CONFIRM_CLAN;
+#endif
             case 14: return global::com.torvinex.wolf.commands.ReqRepType.SaveCampaignBattle;
             case 15: return global::com.torvinex.wolf.commands.ReqRepType.SaveBattle;
             case 16: return global::com.torvinex.wolf.commands.ReqRepType.HarvestResource;

@@ -36,7 +36,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             global::com.torvinex.wolf.commands.ReqRepType val = obj.type;
             // A type of _NONE writes nothing at all, neither header nor value, so the reader sees
             // field 2 as absent rather than set.
-            if (val != com.torvinex.wolf.commands.ReqRepType._NONE)
+            if (val != com.torvinex.wolf.commands.ReqRepType.UnknownReqRepType)
             {
                 // The header is written before the switch validates the value. If the value is
                 // rejected below, dest already holds this header with no value after it, and the

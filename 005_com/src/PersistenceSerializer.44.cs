@@ -109,11 +109,13 @@ public sealed partial class PersistenceSerializer : TypeModel
                                     tmp173 = com.torvinex.wolf.commands.ReqRepType.FinishBuilding;
                                     break;
                                 }
+#if SERIALIZER_011_SHAPES // wire 12 is a gap in the built ReqRepType (no member to read it into)
                             case 12:
                                 {
                                     tmp173 = com.torvinex.wolf.commands.ReqRepType.reqPlayerQueryDenormalisedVillageState;
                                     break;
                                 }
+#endif
                             // Code 13 has no case and is rejected.
                             case 14:
                                 {

@@ -80,7 +80,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             case com.torvinex.wolf.commands.ReqRepType.SaveBattle:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)11, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ATTACK_ME:
+            case com.torvinex.wolf.commands.ReqRepType.AttackMe:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)12, writer);
                 break;
             // BUY_BUILDING is 14, after ATTACK_ME at 12. The number 13 is left unused.

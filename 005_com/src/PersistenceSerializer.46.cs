@@ -125,7 +125,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					ProtoWriter.WriteInt32(4, dest);
 					continue;
 				}
-				if(oen2 != global::com.torvinex.wolf.config.AbilityTag.Spawn)
+				if(oen2 != global::com.torvinex.wolf.config.AbilityTag.ManualCast)
 				{
 					ProtoWriter.ThrowEnumException(dest, oen2);
 					continue;
