@@ -398,6 +398,7 @@ private static com.torvinex.wolf.model.AllianceMembershipRequestTO Read(com.torv
 						if (previousRole_v != null) instance.previousRole = previousRole_v;
 						continue;
 						}
+#if SERIALIZER_011_SHAPES // built PersonalFlag is a raksha item, not a protobuf-net type
 					case 15: {
 						if (instance == null) { instance = new com.torvinex.wolf.model.AllianceMembershipRequestTO(); ProtoReader.NoteObject(instance, source); }
 						SubItemToken playerFlag_tok = ProtoReader.StartSubItem(source);
@@ -409,6 +410,7 @@ private static com.torvinex.wolf.model.AllianceMembershipRequestTO Read(com.torv
 						if (playerFlag_v != null) instance.playerFlag = playerFlag_v;
 						continue;
 						}
+#endif
 					default: {
 					if (instance == null) { instance = new com.torvinex.wolf.model.AllianceMembershipRequestTO(); ProtoReader.NoteObject(instance, source); }
 					source.SkipField();

@@ -83,12 +83,14 @@ using ProtoBuf.Meta;
 					ProtoWriter.EndSubItem(token_stats, dest);
 				}
 			}
+#if SERIALIZER_011_SHAPES // built PersonalFlag is a raksha item, not a protobuf-net type
 			if(obj.flag != null) {
 				ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, dest);
 				SubItemToken token_flag = ProtoWriter.StartSubItem(obj.flag, dest);
 					Write(obj.flag, dest);
 					ProtoWriter.EndSubItem(token_flag, dest);
 			}
+#endif
 			// Unknown fields captured while reading are written last, so data from a newer schema
 			// passes through unchanged.
 		}
@@ -116,6 +118,7 @@ using ProtoBuf.Meta;
 				case 4: if(obj==null) { obj = new global::com.torvinex.wolf.model.AllianceMemberTO(); ProtoReader.NoteObject(obj, source); }
 				obj.honor = source.ReadInt32();
 				break;
+#if SERIALIZER_011_SHAPES // built field is StatTO, the piece handles StatsByTimeTO
 				case 5: if(obj==null) { obj = new global::com.torvinex.wolf.model.AllianceMemberTO(); ProtoReader.NoteObject(obj, source); }
 				{
 					List<global::com.torvinex.wolf.model.StatsByTimeTO> _stats = obj.stats;
@@ -137,6 +140,7 @@ using ProtoBuf.Meta;
 					while (source.TryReadFieldHeader(fieldNumber));
 				}
 				break;
+#endif
 				case 6: if(obj==null) { obj = new global::com.torvinex.wolf.model.AllianceMemberTO(); ProtoReader.NoteObject(obj, source); }
 				SubItemToken flag_token = ProtoReader.StartSubItem(source);
 				

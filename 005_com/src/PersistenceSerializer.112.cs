@@ -19,6 +19,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             switch (num)
             {
+#if SERIALIZER_011_SHAPES // built field holds WorldTrigger, a raksha item, not a protobuf-net type
                 case 3:
                 {
                     // The object is created lazily, so a caller-supplied instance is merged into
@@ -55,6 +56,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ;
                     continue;
                 }
+#endif
                 default:
                 {
                     if ((obj == null))
@@ -223,6 +225,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     if (inputs != null) obj.inputs = inputs.ToArray();
                     continue;
                 }
+#if SERIALIZER_011_SHAPES // built BattleSquadTO is a raksha item, not a protobuf-net type
                 case 2:
                 {
                     if ((obj == null))
@@ -250,6 +253,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     if (squads != null) obj.squads = squads.ToArray();
                     continue;
                 }
+#endif
                 case 3:
                 {
                     if ((obj == null))

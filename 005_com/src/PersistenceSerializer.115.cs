@@ -554,6 +554,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj101.battleResult = importValue101;
                     continue;
                 }
+#if SERIALIZER_011_SHAPES // built VillageLayout is a raksha item, not a protobuf-net type
                 case 2: {
                     if (instance == null) {
                         instance = new global::com.torvinex.wolf.model.FullReplayTO();
@@ -567,6 +568,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj102.villageLayout = importValue102;
                     continue;
                 }
+#endif
                 case 3: {
                     if (instance == null) {
                         instance = new global::com.torvinex.wolf.model.FullReplayTO();

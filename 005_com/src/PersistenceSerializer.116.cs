@@ -13,6 +13,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         // loop; each case ends in continue so the next header is read.
         for (int fieldNumber; ( fieldNumber = reader.ReadFieldHeader() ) > 0; ) {
             switch (fieldNumber) {
+#if SERIALIZER_011_SHAPES // built field holds BaseReward, a raksha item, not a protobuf-net type
                 case 1:
                     if (object.ReferenceEquals(obj, null)) {
                         obj = new global::com.torvinex.wolf.model.InventoryItemTO();
@@ -33,6 +34,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         target.reward = reward;
                     }
                     continue;
+#endif
                 case 2:
                     if (object.ReferenceEquals(obj, null)) {
                         obj = new global::com.torvinex.wolf.model.InventoryItemTO();

@@ -617,6 +617,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					obj.battleId = battleId;
 				}
 				continue;
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
 			case 5:
 			{
 				if (obj == null)
@@ -652,6 +653,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				obj = created;
 			}
 			source.SkipField();
+#endif
 		}
 		if (obj == null)
 		{

@@ -148,10 +148,12 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 
                 com.torvinex.wolf.model.PlayerLeaderBoardItemTO target = item;
                 string clide = reader.ReadString();
+#if SERIALIZER_011_SHAPES // built PlayerLeaderBoardItemTO has no clide
                 if (clide == null) {
                 } else {
                     target.clide = clide;
                 }
+#endif
             } else if (field == 2) {
                 if (item == null) {
                     item = new com.torvinex.wolf.model.PlayerLeaderBoardItemTO();
@@ -160,10 +162,12 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 
                 com.torvinex.wolf.model.PlayerLeaderBoardItemTO target = item;
                 string playerName = reader.ReadString();
+#if SERIALIZER_011_SHAPES // built PlayerLeaderBoardItemTO has no playerName
                 if (playerName == null) {
                 } else {
                     target.playerName = playerName;
                 }
+#endif
             } else if (field == 3) {
                 if (item == null) {
                     item = new com.torvinex.wolf.model.PlayerLeaderBoardItemTO();
@@ -192,10 +196,12 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 com.torvinex.wolf.model.AllianceTO alliance = Read(existing, reader);
                 ProtoReader.EndSubItem(token, reader);
                 // A null result leaves any existing alliance in place rather than clearing it.
+#if SERIALIZER_011_SHAPES // built PlayerLeaderBoardItemTO has no alliance
                 if (alliance == null) {
                 } else {
                     target.alliance = alliance;
                 }
+#endif
             } else if (field == 6) {
                 if (item == null) {
                     item = new com.torvinex.wolf.model.PlayerLeaderBoardItemTO();
@@ -338,6 +344,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         }
 
         com.torvinex.wolf.model.CampaignInfoTO campaignInfo = player.campaignInfo;
+#if SERIALIZER_011_SHAPES // built CampaignInfoTO is a raksha item, not a protobuf-net type
         if (campaignInfo == null) {
         } else {
             ProtoWriter.WriteFieldHeader(14, WireType.String, writer);
@@ -345,6 +352,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             Write(campaignInfo, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
+#endif
 
         global::System.Collections.Generic.List<com.torvinex.wolf.model.StatTO> stats = player.stats?.ToList();
         if (stats == null) {
@@ -410,10 +418,12 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 SubItemToken token = ProtoReader.StartSubItem(reader);
                 com.torvinex.wolf.config.VillageLayoutTO villageLayout = Read(existing, reader);
                 ProtoReader.EndSubItem(token, reader);
+#if SERIALIZER_011_SHAPES // built field holds VillageLayout, a raksha item, not a protobuf-net type
                 if (villageLayout == null) {
                 } else {
                     target.villageLayout = villageLayout;
                 }
+#endif
             } else if (field == 6) {
                 if (player == null) {
                     player = new com.torvinex.wolf.model.PlayerTO();

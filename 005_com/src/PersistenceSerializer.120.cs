@@ -104,6 +104,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             }
         }
         scg::List<com.torvinex.wolf.model.CompletedQuestTO> list3;
+#if SERIALIZER_011_SHAPES // built ProfileExtraTO has no completedQuests
         {
             list3 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).completedQuests;
             if(list3 != null)
@@ -120,7 +121,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 }
             }
         }
+#endif
         scg::List<com.torvinex.wolf.model.StatTO> list4;
+#if SERIALIZER_011_SHAPES // built ProfileExtraTO has no stats
         {
             list4 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).stats;
             if(list4 != null)
@@ -137,7 +140,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 }
             }
         }
+#endif
         scg::List<com.torvinex.wolf.model.OwnedBoostTO> list5;
+#if SERIALIZER_011_SHAPES // built ProfileExtraTO has no boosts
         {
             list5 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).boosts;
             if(list5 != null)
@@ -154,6 +159,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 }
             }
         }
+#endif
         int val3;
         {
             val3 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).tutorialGroup;
@@ -185,6 +191,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             }
         }
         com.torvinex.wolf.model.CampaignInfoTO nestedVal4;
+#if SERIALIZER_011_SHAPES // built ProfileExtraTO has no campaignInfo
         {
             nestedVal4 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).campaignInfo;
             if (nestedVal4 != null)
@@ -195,6 +202,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 ProtoBuf.ProtoWriter.EndSubItem(subItemToken, writer);
             }
         }
+#endif
         {
             val3 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).battleStage;
             if(val3 != default(int))
@@ -204,6 +212,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             }
         }
         scg::List<com.torvinex.wolf.model.InventoryItemTO> list6;
+#if SERIALIZER_011_SHAPES // built ProfileExtraTO has no inventory
         {
             list6 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).inventory;
             if(list6 != null)
@@ -220,6 +229,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 }
             }
         }
+#endif
         {
             val3 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).nameChangesAvailable;
             if(val3 != default(int))
@@ -310,6 +320,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
             }
         }
         scg::List<com.torvinex.wolf.model.StatsByTimeTO> list9;
+#if SERIALIZER_011_SHAPES // built ProfileExtraTO has no statsByTime
         {
             list9 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).statsByTime;
             if (list9 != null)
@@ -327,6 +338,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 }
             }
         }
+#endif
         {
             // val2 is reused for the later string fields. Here too, null and the empty string are
             // both omitted.

@@ -91,6 +91,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         if (adviserTitanId != null) obj.adviserTitanId = adviserTitanId;
                         break;
                     }
+#if SERIALIZER_011_SHAPES // built ProfileExtraTO has no completedQuests
                 case 9:
                     {
                         if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);}
@@ -106,6 +107,8 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         } while (source.TryReadFieldHeader(field));
                         break;
                     }
+#endif
+#if SERIALIZER_011_SHAPES // built ProfileExtraTO has no stats
                 case 10:
                     {
                         if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);}
@@ -121,6 +124,8 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         } while (source.TryReadFieldHeader(field));
                         break;
                     }
+#endif
+#if SERIALIZER_011_SHAPES // built ProfileExtraTO has no boosts
                 case 13:
                     {
                         if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);}
@@ -136,6 +141,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         } while (source.TryReadFieldHeader(field));
                         break;
                     }
+#endif
                 case 14: if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);} obj.tutorialGroup = source.ReadInt32(); break;
                 case 15:
                     {
@@ -147,6 +153,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         break;
                     }
                 case 16: if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);} obj.freeBattleStoneTopups = source.ReadInt32(); break;
+#if SERIALIZER_011_SHAPES // built ProfileExtraTO has no campaignInfo
                 case 18:
                     {
                         if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);}
@@ -156,7 +163,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         if (campaignInfo != null) obj.campaignInfo = campaignInfo;
                         break;
                     }
+#endif
                 case 19: if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);} obj.battleStage = source.ReadInt32(); break;
+#if SERIALIZER_011_SHAPES // built ProfileExtraTO has no inventory
                 case 20:
                     {
                         if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);}
@@ -172,6 +181,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         } while (source.TryReadFieldHeader(field));
                         break;
                     }
+#endif
                 case 21: if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);} obj.nameChangesAvailable = source.ReadInt32(); break;
                 case 22:
                     {
@@ -220,6 +230,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         break;
                     }
                 case 24: if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);} obj.offenceReportCount = source.ReadInt32(); break;
+#if SERIALIZER_011_SHAPES // built ProfileExtraTO has no statsByTime
                 case 25:
                     {
                         if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);}
@@ -235,6 +246,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         } while (source.TryReadFieldHeader(field));
                         break;
                     }
+#endif
                 case 26:
                     {
                         if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);}
@@ -319,6 +331,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteString(val_name_10080, dest);
         }
         var val_resources_10081 = obj.resources;
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
         if(val_resources_10081 != null)
         {
             // Each resource becomes its own length-prefixed field 4 entry, the repeated unpacked
@@ -334,6 +347,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
         }
+#endif
         long val_lastPollTime_10082 = obj.lastPollTime;
         // A timestamp of exactly 0 is not written, so 0 cannot be told apart from unset when read
         // back.

@@ -280,10 +280,12 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 											global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
 											global::com.torvinex.wolf.config.PersonalFlagTO personalFlagTO = global::PersistenceSerializer.Read(val, reader);
 											global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
+#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
 											if (personalFlagTO != null)
 											{
 												obj5.flag = personalFlagTO;
 											}
+#endif
 										}
 									}
 									else

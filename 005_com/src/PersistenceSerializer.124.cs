@@ -285,6 +285,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     obj.spent = source.ReadBoolean();
                     continue;
                 }
+#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
                 case 5: {
                     if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopDonationTO(), source);
                     global::com.torvinex.wolf.model.TroopDonationTO tmp_6;
@@ -304,6 +305,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     if(null != tmp_9) { tmp_6.senderFlag = tmp_9; }
                     continue;
                 }
+#endif
             }
             if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopDonationTO(), source);
             source.SkipField();
@@ -525,6 +527,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     obj.timestamp = source.ReadInt64();
                     continue;
                 }
+#if SERIALIZER_011_SHAPES // built field holds VillageLayout, a raksha item, not a protobuf-net type
                 case 2: {
                     if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.VillageSnapshotTO(), source);
                     global::com.torvinex.wolf.model.VillageSnapshotTO tmp_0;
@@ -544,6 +547,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     if(null != tmp_3) { tmp_0.layout = tmp_3; }
                     continue;
                 }
+#endif
                 case 3: {
                     if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.VillageSnapshotTO(), source);
                     global::com.torvinex.wolf.model.VillageSnapshotTO tmp_4;

@@ -503,6 +503,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
                 continue;
             }
+#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
             if (field == 9)
             {
                 // The existing flag is passed in, so a second field 9 in the same stream merges
@@ -518,6 +519,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
                 continue;
             }
+#endif
             reader.SkipField();
         }
         if (value == null)

@@ -204,12 +204,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO> stories = a.stories?.ToList();
         if (stories != null) {
             System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO> list = stories;
+#if SERIALIZER_011_SHAPES // no piece reads or writes NewsFeedStoryTO
             foreach (com.torvinex.wolf.newsconfig.NewsFeedStoryTO item in list) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
                 ProtoBuf.SubItemToken sub = ProtoBuf.ProtoWriter.StartSubItem(item, b);
                 Write(item, b);
                 ProtoBuf.ProtoWriter.EndSubItem(sub, b);
             }
+#endif
         }
         string version = a.version;
         if (version != null && version != "") {

@@ -40,6 +40,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     (obj).maxBattleHistoryItems = source.ReadUInt32();
                     break;
                 }
+#if SERIALIZER_011_SHAPES // no piece reads or writes ValidationConfigTO
                 case 4: {
                     if(obj==null) {object __newObj = new com.torvinex.wolf.serverconfig.ServerConfigTO(); global::ProtoBuf.ProtoReader.NoteObject(__newObj, source); obj=(global::com.torvinex.wolf.serverconfig.ServerConfigTO)__newObj;}
                     // StartSubItem bounds the reader to this length-delimited section. The nested
@@ -58,6 +59,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     }
                     break;
                 }
+#endif
                 case 5: {
                     if(obj==null) {object __newObj = new com.torvinex.wolf.serverconfig.ServerConfigTO(); global::ProtoBuf.ProtoReader.NoteObject(__newObj, source); obj=(global::com.torvinex.wolf.serverconfig.ServerConfigTO)__newObj;}
                     // Sub-message read. It follows the same merge rule as validationConfig: the
@@ -86,6 +88,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     (obj).pollingOverlapSecs = source.ReadUInt32();
                     break;
                 }
+#if SERIALIZER_011_SHAPES // no piece reads or writes WarConfigTO
                 case 9: {
                     if(obj==null) {object __newObj = new com.torvinex.wolf.serverconfig.ServerConfigTO(); global::ProtoBuf.ProtoReader.NoteObject(__newObj, source); obj=(global::com.torvinex.wolf.serverconfig.ServerConfigTO)__newObj;}
                     // Bounded sub-message read that merges into the existing warConfig.
@@ -98,6 +101,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     }
                     break;
                 }
+#endif
                 case 10: {
                     if(obj==null) {object __newObj = new com.torvinex.wolf.serverconfig.ServerConfigTO(); global::ProtoBuf.ProtoReader.NoteObject(__newObj, source); obj=(global::com.torvinex.wolf.serverconfig.ServerConfigTO)__newObj;}
                     // New entries are appended to whatever list obj already holds, so reading into

@@ -199,6 +199,7 @@ public sealed partial class PersistenceSerializer : TypeModel
       ProtoWriter.EndSubItem(token, dest);
     }
     ServerConfigTO serverConfig = obj.serverConfig;
+#if SERIALIZER_011_SHAPES // no piece reads or writes ServerConfigTO
     if (serverConfig != null)
     {
       // The server config is framed the same way as the game config, as a length-delimited
@@ -208,6 +209,7 @@ public sealed partial class PersistenceSerializer : TypeModel
       PersistenceSerializer.Write(serverConfig, dest);
       ProtoWriter.EndSubItem(token, dest);
     }
+#endif
     ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
   }
 

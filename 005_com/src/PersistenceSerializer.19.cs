@@ -552,9 +552,8 @@ public sealed partial class PersistenceSerializer : TypeModel
             if (val != null)
             {
                 ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-                var token = ProtoWriter.StartSubItem(val, dest);
-                Write(val, dest);
-                ProtoWriter.EndSubItem(token, dest);
+                // The built VillageLayout is a raksha item: its own protobuf bytes are the nested message.
+                ProtoWriter.WriteBytes(val.ToBytes(), dest);
             }
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -584,11 +583,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     {
                         if (obj == null) ProtoReader.NoteObject(obj = new com.torvinex.wolf.admin.RespLoadTestBattle(), source);
                         // The same merge rule applies to villageLayout for a repeated field 3.
-                        var val = obj.villageLayout;
-                        token = ProtoReader.StartSubItem(source);
-                        var newVal = Read(val, source);
-                        ProtoReader.EndSubItem(token, source);
-                        if (newVal != null) obj.villageLayout = newVal;
+                        obj.villageLayout = global::raksha.ProtoItem.FromBytes<global::com.torvinex.wolf.config.VillageLayout>(ProtoReader.AppendBytes(null, source));
                         break;
                     }
                 // Field 1 and any other unknown number are kept as extension data, not discarded.

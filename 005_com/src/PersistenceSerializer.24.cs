@@ -133,6 +133,7 @@ using ProtoBuf.Meta;
                     }
                     continue;
                 }
+#if SERIALIZER_011_SHAPES // built ChatTO is a raksha item, not a protobuf-net type
                 if (field != 5) {
                 } else {
                     if ((object)instance == null) {
@@ -149,6 +150,7 @@ using ProtoBuf.Meta;
                     }
                     continue;
                 }
+#endif
                 if (field != 6) {
                 } else {
                     if ((object)instance == null) {

@@ -41,6 +41,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
                     ProtoBuf.ProtoWriter.WriteString(item, writer);}
         }
+#if SERIALIZER_011_SHAPES // built field holds WorldTrigger, a raksha item, not a protobuf-net type
         {
             // Each trigger is its own length-delimited sub-message. Every StartSubItem must be
             // matched by EndSubItem, or the length prefix and every later field are corrupted.
@@ -50,6 +51,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                         Write(item, writer);
                         ProtoBuf.ProtoWriter.EndSubItem(token, writer);}}
         }
+#endif
         {
             // Zero is not written, so the reader keeps whatever field 7 already holds. A nonzero
             // value costs a one-byte header (7 << 3 | 0 = 0x38) plus its varint.
@@ -57,6 +59,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt64(value, writer);}
         }
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
         {
             System.Collections.Generic.List<com.torvinex.wolf.config.ResourceTO> list = obj.winResources; if(list != null) { foreach(com.torvinex.wolf.config.ResourceTO item in list) {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, writer);
@@ -64,6 +67,8 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                         Write(item, writer);
                         ProtoBuf.ProtoWriter.EndSubItem(token, writer);}}
         }
+#endif
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
         {
             System.Collections.Generic.List<com.torvinex.wolf.config.ResourceTO> list = obj.lossResources; if(list != null) { foreach(com.torvinex.wolf.config.ResourceTO item in list) {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, writer);
@@ -71,6 +76,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                         Write(item, writer);
                         ProtoBuf.ProtoWriter.EndSubItem(token, writer);}}
         }
+#endif
         {
             com.torvinex.wolf.commands.MatchMakingPickStats value = obj.pickStats; if(value != null){
                 ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, writer);
@@ -211,6 +217,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     if (list != null) obj.defenderPerkIds = list.ToArray();
                 }
                 break;
+#if SERIALIZER_011_SHAPES // built field holds WorldTrigger, a raksha item, not a protobuf-net type
             case 6:
                 if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -226,12 +233,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     } while(reader.TryReadFieldHeader(fieldNumber));
                 }
                 break;
+#endif
             case 7:
                 if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;}
                 obj.villageSnapshotTimestamp = reader.ReadInt64();
                 break;
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
             case 8:
                 if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -245,6 +254,8 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     } while(reader.TryReadFieldHeader(fieldNumber));
                 }
                 break;
+#endif
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
             case 9:
                 if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -258,6 +269,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     } while(reader.TryReadFieldHeader(fieldNumber));
                 }
                 break;
+#endif
             case 10:
                 if((Object)(obj) == ((Object)(null))) { com.torvinex.wolf.commands.PlayerToAttackTO created = new com.torvinex.wolf.commands.PlayerToAttackTO();
                     ProtoBuf.ProtoReader.NoteObject(created, reader);

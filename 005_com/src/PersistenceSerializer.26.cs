@@ -131,18 +131,22 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
     if (typedInstance.GetType() != typeof(com.torvinex.wolf.commands.ReqBuyResource)) pbc::TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqBuyResource), instance.GetType());
     // Nested messages use the length-delimited wire type. StartSubItem and EndSubItem fill in the
     // length prefix around the nested Write.
+#if SERIALIZER_011_SHAPES // built Resource is a raksha item, not a protobuf-net type
     if (typedInstance.spendResource != null) {
       pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.String, writer);
       pb::SubItemToken token = pb::ProtoWriter.StartSubItem(typedInstance.spendResource, writer);
       Write(typedInstance.spendResource, writer);
       pb::ProtoWriter.EndSubItem(token, writer);
     }
+#endif
+#if SERIALIZER_011_SHAPES // built Resource is a raksha item, not a protobuf-net type
     if (typedInstance.purchaseResource != null) {
       pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.String, writer);
       pb::SubItemToken token = pb::ProtoWriter.StartSubItem(typedInstance.purchaseResource, writer);
       Write(typedInstance.purchaseResource, writer);
       pb::ProtoWriter.EndSubItem(token, writer);
     }
+#endif
   }
 
   /// <summary>
@@ -152,6 +156,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
   static com.torvinex.wolf.commands.ReqBuyResource Read(com.torvinex.wolf.commands.ReqBuyResource instance, pb::ProtoReader reader) {
     int num;
     while ((num = reader.ReadFieldHeader()) > 0) switch (num) {
+#if SERIALIZER_011_SHAPES // built Resource is a raksha item, not a protobuf-net type
       case 1: {  // spendResource
         if (instance == null) {
         instance = new com.torvinex.wolf.commands.ReqBuyResource();
@@ -168,6 +173,8 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       if (newInstance != null) instance.spendResource = newInstance;
       break;
       }
+#endif
+#if SERIALIZER_011_SHAPES // built Resource is a raksha item, not a protobuf-net type
       case 2: {  // purchaseResource
         if (instance == null) {
         instance = new com.torvinex.wolf.commands.ReqBuyResource();
@@ -180,6 +187,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       if (newInstance != null) instance.purchaseResource = newInstance;
       break;
       }
+#endif
       default:
         if (instance == null) {
         instance = new com.torvinex.wolf.commands.ReqBuyResource();
@@ -449,17 +457,20 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
     if (typedInstance.GetType() != typeof(com.torvinex.wolf.commands.ReqClaimChest)) pbc::TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqClaimChest), instance.GetType());
     // With a null reward the message carries no field 1, and Read then leaves reward at the class
     // default.
+#if SERIALIZER_011_SHAPES // built BaseReward is a raksha item, not a protobuf-net type
     if (typedInstance.reward != null) {
       pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.String, writer);
       pb::SubItemToken token = pb::ProtoWriter.StartSubItem(typedInstance.reward, writer);
       Write(typedInstance.reward, writer);
       pb::ProtoWriter.EndSubItem(token, writer);
     }
+#endif
   }
 
   static com.torvinex.wolf.commands.ReqClaimChest Read(com.torvinex.wolf.commands.ReqClaimChest instance, pb::ProtoReader reader) {
     int num;
     while ((num = reader.ReadFieldHeader()) > 0) switch (num) {
+#if SERIALIZER_011_SHAPES // built BaseReward is a raksha item, not a protobuf-net type
       case 1: {  // reward
         if (instance == null) {
         instance = new com.torvinex.wolf.commands.ReqClaimChest();
@@ -472,6 +483,7 @@ public sealed partial class PersistenceSerializer : pbm::TypeModel {
       if (newInstance != null) instance.reward = newInstance;
       break;
       }
+#endif
       default:
         if (instance == null) {
         instance = new com.torvinex.wolf.commands.ReqClaimChest();

@@ -120,6 +120,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         {
             var __typed = instance;
             var propValue = __typed.reward;
+#if SERIALIZER_011_SHAPES // built BaseReward is a raksha item, not a protobuf-net type
             if (propValue != null)
             {
                 // WireType.String is the length-delimited wire type. Sub-messages use it as well
@@ -131,6 +132,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::PersistenceSerializer.Write(propValue, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(__token, dest);
             }
+#endif
         }
         {
             var __typed = instance;
@@ -151,6 +153,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         while ((num = source.ReadFieldHeader()) > 0)
             switch (num)
             {
+#if SERIALIZER_011_SHAPES // built field holds BaseReward, a raksha item, not a protobuf-net type
                 case 1:
                     {
                         if (instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqConsumeInventory(), source);
@@ -162,6 +165,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         if (tmpValue != null) __typed.reward = tmpValue;
                     }
                     continue;
+#endif
                 case 2:
                     {
                         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqConsumeInventory(), source);
@@ -416,6 +420,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         {
             var __typed = instance;
             var propValue = __typed.spent;
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
             if (propValue != null)
             {
                 // The cast assumes spent is a List<ResourceTO>.
@@ -435,6 +440,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     }
                 }
             }
+#endif
         }
     }
 
@@ -464,6 +470,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         if (tmpValue != null) __typed.troopId = tmpValue;
                     }
                     continue;
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
                 case 3:
                     {
                         if (instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqDonateTroop(), source);
@@ -491,6 +498,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         while (source.TryReadFieldHeader(fieldNumber)); if (oldValue != null) __typed.spent = oldValue.ToArray(); if (tmpValue != null) __typed.spent = tmpValue.ToArray();
                     }
                     continue;
+#endif
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqDonateTroop(), source);
                     source.SkipField();
@@ -582,6 +590,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         {
             var __typed = instance;
             var propValue = __typed.rewards;
+#if SERIALIZER_011_SHAPES // built field holds BaseReward, a raksha item, not a protobuf-net type
             if (propValue != null)
             {
                 System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseRewardTO> items = (System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseRewardTO>)propValue;
@@ -596,6 +605,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     }
                 }
             }
+#endif
         }
     }
 
@@ -617,6 +627,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         if (tmpValue != null) __typed.titanId = tmpValue;
                     }
                     continue;
+#if SERIALIZER_011_SHAPES // built field holds BaseReward, a raksha item, not a protobuf-net type
                 case 2:
                     {
                         if (instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqEnhanceTitan(), source);
@@ -635,6 +646,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         while (source.TryReadFieldHeader(fieldNumber)); if (oldValue != null) __typed.rewards = oldValue.ToArray(); if (tmpValue != null) __typed.rewards = tmpValue.ToArray();
                     }
                     continue;
+#endif
                 default:
                     if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::com.torvinex.wolf.commands.ReqEnhanceTitan(), source);
                     source.SkipField();

@@ -192,6 +192,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoReader.NoteObject(obj = new ReqHarvestResource(), reader);
           obj.buildingId = reader.ReadInt32();
           continue;
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
         case 2:
           if (obj == null)
             ProtoReader.NoteObject(obj = new ReqHarvestResource(), reader);
@@ -208,6 +209,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             continue;
           }
           continue;
+#endif
         case 3:
           if (obj == null)
             ProtoReader.NoteObject(obj = new ReqHarvestResource(), reader);

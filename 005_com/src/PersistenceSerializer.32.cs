@@ -221,6 +221,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					String __comment_value = source.ReadString();
 					if (__comment_value != null) @__typed_valuecomment.comment = __comment_value;
 					break;
+#if SERIALIZER_011_SHAPES // built Resource is a raksha item, not a protobuf-net type
 				case 2:
 					if (value == null) { value = new global::com.torvinex.wolf.commands.ReqRequestTroopDonation(); ProtoReader.NoteObject(value, source); }
 					var @__typed_valuespent = value;
@@ -234,6 +235,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					ProtoReader.EndSubItem(tserspent, source);
 					if (__spent_value != null) @__typed_valuespent.spent = __spent_value;
 					break;
+#endif
 				default:
 					if (value == null) { value = new global::com.torvinex.wolf.commands.ReqRequestTroopDonation(); ProtoReader.NoteObject(value, source); }
 					source.SkipField();

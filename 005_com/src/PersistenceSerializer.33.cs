@@ -85,6 +85,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      {var tmp = instance;
                     prop = source.ReadString();
                      if(prop != null) tmp.targetClide = prop;}continue;
+#if SERIALIZER_011_SHAPES // built field holds BaseAction, a raksha item, not a protobuf-net type
                     case 5:
 
                     if (instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSendChat(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
@@ -104,6 +105,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      global::ProtoBuf.ProtoReader.EndSubItem(tok, source);
                     tmp.Add(item);
                      } while (source.TryReadFieldHeader(fieldNumber)); if (tmp != null) instance.actions = tmp.ToArray(); }continue;
+#endif
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSendChat(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     // Unknown field numbers are kept as extension data instead of being dropped.
@@ -147,6 +149,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             {
                 switch (num)
                 {
+#if SERIALIZER_011_SHAPES // built AllianceFlag is a raksha item, not a protobuf-net type
                     case 1:
 
                     if (instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetAllianceFlag(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
@@ -157,6 +160,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     var val = Read(instance.flag, source);
                      global::ProtoBuf.ProtoReader.EndSubItem(tok, source);
                      if(val != null) tmp.flag = val;}continue;
+#endif
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetAllianceFlag(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     source.SkipField();
@@ -261,6 +265,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             {
                 switch (num)
                 {
+#if SERIALIZER_011_SHAPES // built PersonalFlag is a raksha item, not a protobuf-net type
                     case 1:
 
                     if (instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetPersonalFlag(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
@@ -269,6 +274,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     var val = Read(instance.flag, source);
                      global::ProtoBuf.ProtoReader.EndSubItem(tok, source);
                      if(val != null) tmp.flag = val;}continue;
+#endif
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetPersonalFlag(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     source.SkipField();

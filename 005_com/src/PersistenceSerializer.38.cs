@@ -329,9 +329,8 @@ private static void Write(global::com.torvinex.wolf.commands.RespReplay obj, glo
 	}
 	if(obj.villageLayout != null) {
 		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
-		var __sub = global::ProtoBuf.ProtoWriter.StartSubItem(obj.villageLayout, writer);
-		Write(obj.villageLayout, writer);
-		ProtoBuf.ProtoWriter.EndSubItem(__sub, writer);
+		// The built VillageLayout is a raksha item: its own protobuf bytes are the nested message.
+		global::ProtoBuf.ProtoWriter.WriteBytes(obj.villageLayout.ToBytes(), writer);
 	}
 	if(obj.titanLevels != null) {
 		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
@@ -371,10 +370,7 @@ private static global::com.torvinex.wolf.commands.RespReplay Read(global::com.to
 					global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
 					obj = tmp;
 				}
-				var __sub = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-				var value = Read(obj.villageLayout, reader);
-				global::ProtoBuf.ProtoReader.EndSubItem(__sub, reader);
-				if(value != null) obj.villageLayout = value;
+				obj.villageLayout = global::raksha.ProtoItem.FromBytes<global::com.torvinex.wolf.config.VillageLayout>(global::ProtoBuf.ProtoReader.AppendBytes(null, reader));
 			}
 			break;
 		case 3:

@@ -38,6 +38,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 if (player5 != null) recordInstance4.player = player5;
                 continue;
             }
+#if SERIALIZER_011_SHAPES // built field is GameConfig, the piece handles GameConfigTO
             if (fieldNumber == 2) {
                 if (instance == null) {
                     RespSync player = new RespSync();
@@ -52,6 +53,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 if (config != null) recordInstance5.gameConfig = config;
                 continue;
             }
+#endif
             if (fieldNumber == 3) {
                 if (instance == null) {
                     RespSync player = new RespSync();
@@ -169,6 +171,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 if (contestTos1 != null) instance.contest = contestTos1.ToArray();
                 continue;
             }
+#if SERIALIZER_011_SHAPES // built field is LangConfig, the piece handles LangConfigTO
             if (fieldNumber == 8) {
                 if (instance == null) {
                     RespSync player = new RespSync();
@@ -185,6 +188,8 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 if (langConfigTo != null) recordInstance1.langConfig = langConfigTo;
                 continue;
             }
+#endif
+#if SERIALIZER_011_SHAPES // built field is NewsConfig, the piece handles NewsConfigTO
             if (fieldNumber == 9) {
                 if (instance == null) {
                     RespSync player = new RespSync();
@@ -200,6 +205,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 if (newsConfigTo != null) recordInstance1.newsConfig = newsConfigTo;
                 continue;
             }
+#endif
             if (fieldNumber == 10) {
                 if (instance == null) {
                     RespSync player = new RespSync();

@@ -484,6 +484,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
             }
         }
+#if SERIALIZER_011_SHAPES // built field holds Position, a raksha item, not a protobuf-net type
         {
             com.torvinex.wolf.config.PositionTO val = instance.buildingPosition;
             if (((val) != (( (com.torvinex.wolf.config.PositionTO) null )))) {
@@ -496,6 +497,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 }
             }
         }
+#endif
         {
             long val = instance.startTime;
             if (((val) != ((long)(0)))) {
@@ -520,6 +522,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     instance.buildingId = source.ReadUInt32();
                     break;
                 }
+#if SERIALIZER_011_SHAPES // built field holds Position, a raksha item, not a protobuf-net type
                 case (int)(2): {
                     if (instance == null) {
                         instance = new com.torvinex.wolf.commands.RewardClaimDataTO();
@@ -536,6 +539,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     }
                     break;
                 }
+#endif
                 case (int)(3): {
                     if (instance == null) {
                         instance = new com.torvinex.wolf.commands.RewardClaimDataTO();
@@ -597,6 +601,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
         }
+#if SERIALIZER_011_SHAPES // built field holds BaseReward, a raksha item, not a protobuf-net type
         {
             com.torvinex.wolf.config.BaseRewardTO val = instance.rewardTemplate;
             if (((val) != (( (com.torvinex.wolf.config.BaseRewardTO) null )))) {
@@ -609,6 +614,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 }
             }
         }
+#endif
         {
             string val = instance.pvpMapLocation;
             if (((object)( val ) != (object)( (string) null ))) {
@@ -621,6 +627,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 }
             }
         }
+#if SERIALIZER_011_SHAPES // built field holds BaseReward, a raksha item, not a protobuf-net type
         {
             System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO> val = instance.possibleRewards;
             if (((object)( val ) != (object)( (System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO>) null ))) {
@@ -638,6 +645,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 }
             }
         }
+#endif
         // This comes after all known fields, matching the order used by the other Write methods.
     }
 }

@@ -56,6 +56,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					instance.claimed = source.ReadBoolean();
 					continue;
 				}
+#if SERIALIZER_011_SHAPES // built BaseReward is a raksha item, not a protobuf-net type
 				case 4:
 				{
 					if (instance == null)
@@ -79,6 +80,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					}
 					continue;
 				}
+#endif
 				case 5:
 				{
 					if (instance == null)
@@ -94,6 +96,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					}
 					continue;
 				}
+#if SERIALIZER_011_SHAPES // built field is BaseReward[], the piece handles List<BaseRewardTO>
 				case 6:
 				{
 					if (instance == null)
@@ -118,6 +121,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					while (source.TryReadFieldHeader(num2));
 					continue;
 				}
+#endif
 			}
 			if (instance == null)
 			{
@@ -723,6 +727,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					}
 					continue;
 				}
+#if SERIALIZER_011_SHAPES // built PersonalFlag is a raksha item, not a protobuf-net type
 				case 3:
 				{
 					if (instance == null)
@@ -740,6 +745,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					}
 					continue;
 				}
+#endif
 			}
 			if (instance == null)
 			{

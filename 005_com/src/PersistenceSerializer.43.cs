@@ -72,6 +72,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 }
             }
         }
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
         if(true)
         {
             // A null preResources list and an empty one produce identical output: no field 3 at
@@ -106,6 +107,8 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 }
             }
         }
+#endif
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
         if(true)
         {
             // postResources follows the same rules as preResources but uses field 4. Keeping the
@@ -125,6 +128,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 }
             }
         }
+#endif
         if(true)
         {
             // updatedStates is written as repeated field 5, one length-delimited StatTO record per
@@ -257,6 +261,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 ProtoBuf.ProtoWriter.EndSubItem(val2, dest);
             }
         }
+#if SERIALIZER_011_SHAPES // built WolfServiceReq has no updateProfileExtra
         if(true)
         {
             global::com.torvinex.wolf.commands.ReqUpdateProfileExtra val;
@@ -268,9 +273,11 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 ProtoBuf.ProtoWriter.EndSubItem(val2, dest);
             }
         }
+#endif
         if(true)
         {
             global::com.torvinex.wolf.commands.ReqPayToSkipBuilding val;
+#if SERIALIZER_011_SHAPES // built ReqPayToSkipBuilding is a raksha item, not a protobuf-net type
             if ((val = obj.payToSkipBuilding) != null)
             {
                 // Field numbers in this range are not contiguous: 109, 116, 117, 124, 128 and 138
@@ -282,6 +289,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 Write(val, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(val2, dest);
             }
+#endif
         }
         if(true)
         {
@@ -512,6 +520,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         if(true)
         {
             global::com.torvinex.wolf.commands.ReqNudgeContest val;
+#if SERIALIZER_011_SHAPES // built ReqNudgeContest is a raksha item, not a protobuf-net type
             if ((val = obj.nudgeContest) != null)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(135, ProtoBuf.WireType.String, dest);
@@ -519,6 +528,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 Write(val, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(val2, dest);
             }
+#endif
         }
         if(true)
         {
@@ -660,6 +670,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         if(true)
         {
             global::com.torvinex.wolf.commands.ReqPayToSkipContest val;
+#if SERIALIZER_011_SHAPES // built ReqPayToSkipContest is a raksha item, not a protobuf-net type
             if ((val = obj.payToSkipContest) != null)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(149, ProtoBuf.WireType.String, dest);
@@ -667,6 +678,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 Write(val, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(val2, dest);
             }
+#endif
         }
         if(true)
         {
@@ -682,6 +694,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         if(true)
         {
             global::com.torvinex.wolf.commands.ReqOnlineStatus val;
+#if SERIALIZER_011_SHAPES // built ReqOnlineStatus is a raksha item, not a protobuf-net type
             if ((val = obj.onlineStatus) != null)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(151, ProtoBuf.WireType.String, dest);
@@ -689,6 +702,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 Write(val, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(val2, dest);
             }
+#endif
         }
         if(true)
         {
@@ -770,6 +784,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         if(true)
         {
             global::com.torvinex.wolf.commands.ReqPayForBattle val;
+#if SERIALIZER_011_SHAPES // built ReqPayForBattle is a raksha item, not a protobuf-net type
             if ((val = obj.payForBattle) != null)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(159, ProtoBuf.WireType.String, dest);
@@ -777,6 +792,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 Write(val, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(val2, dest);
             }
+#endif
         }
         if(true)
         {
@@ -894,6 +910,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         if(true)
         {
             global::com.torvinex.wolf.commands.ReqPayToSkipTroop val;
+#if SERIALIZER_011_SHAPES // built ReqPayToSkipTroop is a raksha item, not a protobuf-net type
             if ((val = obj.payToSkipTroop) != null)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(170, ProtoBuf.WireType.String, dest);
@@ -901,6 +918,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 Write(val, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(val2, dest);
             }
+#endif
         }
         if(true)
         {
@@ -960,6 +978,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         if(true)
         {
             global::com.torvinex.wolf.commands.ReqPayToSkipProjectDonation val;
+#if SERIALIZER_011_SHAPES // built ReqPayToSkipProjectDonation is a raksha item, not a protobuf-net type
             if ((val = obj.payToSkipProjectDonation) != null)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(176, ProtoBuf.WireType.String, dest);
@@ -967,6 +986,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 Write(val, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(val2, dest);
             }
+#endif
         }
         if(true)
         {

@@ -541,6 +541,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         wolfServiceReq1.type = tmp173;
                         continue;
                     }
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
                 case 3:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -569,6 +570,8 @@ public sealed partial class PersistenceSerializer : TypeModel
                         if (list2 != null) value.preResources = list2.ToArray();
                         continue;
                     }
+#endif
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
                 case 4:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -588,6 +591,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         if (list4 != null) value.postResources = list4.ToArray();
                         continue;
                     }
+#endif
                 case 5:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -716,6 +720,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             wolfServiceReq19.finishBuilding = reqFinishBuilding1;
                         continue;
                     }
+#if SERIALIZER_011_SHAPES // built WolfServiceReq has no updateProfileExtra
                 case 108:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -727,7 +732,9 @@ public sealed partial class PersistenceSerializer : TypeModel
                             wolfServiceReq21.updateProfileExtra = reqUpdateProfileExtra1;
                         continue;
                     }
+#endif
                 // Field 109 has no case, so it is kept as extension data.
+#if SERIALIZER_011_SHAPES // built ReqPayToSkipBuilding is a raksha item, not a protobuf-net type
                 case 110:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -739,6 +746,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             wolfServiceReq23.payToSkipBuilding = reqPayToSkipBuilding1;
                         continue;
                     }
+#endif
                 case 111:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -962,6 +970,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             wolfServiceReq63.startContest = reqStartContest1;
                         continue;
                     }
+#if SERIALIZER_011_SHAPES // built ReqNudgeContest is a raksha item, not a protobuf-net type
                 case 135:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -973,6 +982,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             wolfServiceReq65.nudgeContest = reqNudgeContest1;
                         continue;
                     }
+#endif
                 case 136:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -1106,6 +1116,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             wolfServiceReq89.reqNameVillage = reqNameVillage1;
                         continue;
                     }
+#if SERIALIZER_011_SHAPES // built ReqPayToSkipContest is a raksha item, not a protobuf-net type
                 case 149:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -1117,6 +1128,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             wolfServiceReq91.payToSkipContest = reqPayToSkipContest1;
                         continue;
                     }
+#endif
                 case 150:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -1128,6 +1140,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             wolfServiceReq93.selectAdvisor = reqSelectAdvisor1;
                         continue;
                     }
+#if SERIALIZER_011_SHAPES // built ReqOnlineStatus is a raksha item, not a protobuf-net type
                 case 151:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -1139,6 +1152,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             wolfServiceReq95.onlineStatus = reqOnlineStatus1;
                         continue;
                     }
+#endif
                 case 152:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -1216,6 +1230,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             wolfServiceReq109.buyChest = reqBuyChest1;
                         continue;
                     }
+#if SERIALIZER_011_SHAPES // built ReqPayForBattle is a raksha item, not a protobuf-net type
                 case 159:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -1227,6 +1242,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             wolfServiceReq111.payForBattle = reqPayForBattle1;
                         continue;
                     }
+#endif
                 case 160:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -1337,6 +1353,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             wolfServiceReq131.finishTroop = reqFinishTroop1;
                         continue;
                     }
+#if SERIALIZER_011_SHAPES // built ReqPayToSkipTroop is a raksha item, not a protobuf-net type
                 case 170:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -1348,6 +1365,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             wolfServiceReq133.payToSkipTroop = reqPayToSkipTroop1;
                         continue;
                     }
+#endif
                 case 171:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -1403,6 +1421,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             wolfServiceReq143.consumeInventory = reqConsumeInventory1;
                         continue;
                     }
+#if SERIALIZER_011_SHAPES // built ReqPayToSkipProjectDonation is a raksha item, not a protobuf-net type
                 case 176:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -1414,6 +1433,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             wolfServiceReq145.payToSkipProjectDonation = reqPayToSkipProjectDonation1;
                         continue;
                     }
+#endif
                 case 177:
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
@@ -1624,6 +1644,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         continue;
                     }
                 default:
+#if SERIALIZER_011_SHAPES // built WolfServiceReq is a raksha item, not a protobuf-net type
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
                         // Unknown fields are stored on the object rather than skipped. This is why
@@ -1632,6 +1653,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         source.AppendExtensionData(value);
                         continue;
                     }
+#endif
             }
         // This covers a message with no fields at all. The caller still gets a registered,
         // default-valued instance instead of null.

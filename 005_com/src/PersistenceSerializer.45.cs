@@ -433,6 +433,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             com.torvinex.wolf.commands.RespGetCMS respGetCMS = obj.respGetCMS;
             // A null payload writes no bytes at all, not even a header. The reader therefore sees
             // the field as absent rather than empty.
+#if SERIALIZER_011_SHAPES // built RespGetCMS is a raksha item, not a protobuf-net type
             if(respGetCMS != null) {
                 // Field 50 sits apart from the 100+ block used by the other payloads. Fields are
                 // still emitted in ascending number order, and any new field should keep that
@@ -450,6 +451,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 // field.
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             // Field 100 starts the contiguous block of command results. Nothing here enforces that
             // only the payload matching `type` is set, so several payloads can appear in one
             // message.
@@ -507,12 +509,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespFinishBuilding finishBuilding = obj.finishBuilding;
+#if SERIALIZER_011_SHAPES // built RespFinishBuilding is a raksha item, not a protobuf-net type
             if(finishBuilding != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(107, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(finishBuilding, writer);
                 Write(finishBuilding, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespUpdateProfileExtra updateProfileExtra = obj.updateProfileExtra;
             if(updateProfileExtra != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(108, global::ProtoBuf.WireType.String, writer);
@@ -536,12 +540,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespHarvestResource harvestResource = obj.harvestResource;
+#if SERIALIZER_011_SHAPES // built RespHarvestResource is a raksha item, not a protobuf-net type
             if(harvestResource != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(112, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(harvestResource, writer);
                 Write(harvestResource, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespSendChat sendChat = obj.sendChat;
             if(sendChat != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(113, global::ProtoBuf.WireType.String, writer);
@@ -550,12 +556,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespGetChat getChat = obj.getChat;
+#if SERIALIZER_011_SHAPES // built RespGetChat is a raksha item, not a protobuf-net type
             if(getChat != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(114, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(getChat, writer);
                 Write(getChat, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespPoll poll = obj.poll;
             if(poll != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(115, global::ProtoBuf.WireType.String, writer);
@@ -565,12 +573,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
             }
             // Field 118 follows 115; fields 116 and 117 are not written by this method.
             com.torvinex.wolf.commands.RespHarvestStones harvestStones = obj.harvestStones;
+#if SERIALIZER_011_SHAPES // built RespHarvestStones is a raksha item, not a protobuf-net type
             if(harvestStones != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(118, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(harvestStones, writer);
                 Write(harvestStones, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespUpgradeTitan upgradeTitan = obj.upgradeTitan;
             if(upgradeTitan != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(119, global::ProtoBuf.WireType.String, writer);
@@ -615,12 +625,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespGetAllianceMembers getAllianceMembers = obj.getAllianceMembers;
+#if SERIALIZER_011_SHAPES // built RespGetAllianceMembers is a raksha item, not a protobuf-net type
             if(getAllianceMembers != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(126, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(getAllianceMembers, writer);
                 Write(getAllianceMembers, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespFindAlliance findAlliance = obj.findAlliance;
             if(findAlliance != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(127, global::ProtoBuf.WireType.String, writer);
@@ -637,12 +649,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespKickMember kickMember = obj.kickMember;
+#if SERIALIZER_011_SHAPES // built RespKickMember is a raksha item, not a protobuf-net type
             if(kickMember != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(130, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(kickMember, writer);
                 Write(kickMember, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespSyncAllianceMembership syncAllianceMembership = obj.syncAllianceMembership;
             if(syncAllianceMembership != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(131, global::ProtoBuf.WireType.String, writer);
@@ -658,12 +672,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespGetAllianceProjects getAllianceProjects = obj.getAllianceProjects;
+#if SERIALIZER_011_SHAPES // built RespGetAllianceProjects is a raksha item, not a protobuf-net type
             if(getAllianceProjects != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(133, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(getAllianceProjects, writer);
                 Write(getAllianceProjects, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespStartContest startContest = obj.startContest;
             if(startContest != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(134, global::ProtoBuf.WireType.String, writer);
@@ -679,12 +695,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespGetWarProgress getWarProgress = obj.getWarProgress;
+#if SERIALIZER_011_SHAPES // built RespGetWarProgress is a raksha item, not a protobuf-net type
             if(getWarProgress != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(136, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(getWarProgress, writer);
                 Write(getWarProgress, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespAttackContestNode attackContestNode = obj.attackContestNode;
             if(attackContestNode != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(137, global::ProtoBuf.WireType.String, writer);
@@ -751,12 +769,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
             }
             // The member type name RespGetAlllianceContestHistory is used exactly as declared.
             com.torvinex.wolf.commands.RespGetAlllianceContestHistory allianceContestHistory = obj.allianceContestHistory;
+#if SERIALIZER_011_SHAPES // built RespGetAlllianceContestHistory is a raksha item, not a protobuf-net type
             if(allianceContestHistory != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(147, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(allianceContestHistory, writer);
                 Write(allianceContestHistory, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespNameVillage respNameVillage = obj.respNameVillage;
             if(respNameVillage != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(148, global::ProtoBuf.WireType.String, writer);
@@ -898,19 +918,23 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespFreeTopup freeTopup = obj.freeTopup;
+#if SERIALIZER_011_SHAPES // built RespFreeTopup is a raksha item, not a protobuf-net type
             if(freeTopup != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(168, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(freeTopup, writer);
                 Write(freeTopup, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespFinishTroop finishTroop = obj.finishTroop;
+#if SERIALIZER_011_SHAPES // built RespFinishTroop is a raksha item, not a protobuf-net type
             if(finishTroop != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(169, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(finishTroop, writer);
                 Write(finishTroop, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespPayToSkipTroop payToSkipTroop = obj.payToSkipTroop;
             if(payToSkipTroop != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(170, global::ProtoBuf.WireType.String, writer);
@@ -984,12 +1008,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespGetAllianceRecommendations getAllianceRecommendations = obj.getAllianceRecommendations;
+#if SERIALIZER_011_SHAPES // built RespGetAllianceRecommendations is a raksha item, not a protobuf-net type
             if(getAllianceRecommendations != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(180, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(getAllianceRecommendations, writer);
                 Write(getAllianceRecommendations, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespRecordOngoingBattleStart recordOngoingBattleStart = obj.recordOngoingBattleStart;
             if(recordOngoingBattleStart != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(181, global::ProtoBuf.WireType.String, writer);

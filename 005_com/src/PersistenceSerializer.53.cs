@@ -126,6 +126,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.EndSubItem(tok, dest);
 		}
 		com.torvinex.wolf.config.PanCameraActionTO panCameraAction = ob.PanCameraAction;
+#if SERIALIZER_011_SHAPES // no piece reads or writes PanCameraActionTO
 		if (panCameraAction != null)
 		{
 			ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.String, dest);
@@ -133,6 +134,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			PersistenceSerializer.Write(panCameraAction, dest);
 			ProtoWriter.EndSubItem(tok, dest);
 		}
+#endif
 		com.torvinex.wolf.config.LockCameraActionTO lockCameraAction = ob.LockCameraAction;
 		if (lockCameraAction != null)
 		{
@@ -158,6 +160,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoWriter.EndSubItem(tok, dest);
 		}
 		com.torvinex.wolf.config.OpenDialogActionTO openDialogAction = ob.OpenDialogAction;
+#if SERIALIZER_011_SHAPES // no piece reads or writes OpenDialogActionTO
 		if (openDialogAction != null)
 		{
 			ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.String, dest);
@@ -165,6 +168,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			PersistenceSerializer.Write(openDialogAction, dest);
 			ProtoWriter.EndSubItem(tok, dest);
 		}
+#endif
 		com.torvinex.wolf.config.WorldGameEventActionTO worldGameEventAction = ob.WorldGameEventAction;
 		if (worldGameEventAction != null)
 		{

@@ -349,6 +349,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 continue;
             }
             // Field 25 fills OpenDialogAction.
+#if SERIALIZER_011_SHAPES // no piece reads or writes OpenDialogActionTO
             if (25 == num)
             {
                 if (instance == null)
@@ -368,6 +369,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                 }
                 continue;
             }
+#endif
             // Field 26 fills WorldGameEventAction.
             if (26 == num)
             {

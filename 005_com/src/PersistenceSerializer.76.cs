@@ -557,6 +557,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     value.noahPassIos = noahPassIos.ToArray();
                     break;
 
+#if SERIALIZER_011_SHAPES // built FeatureConfigTO has no framptInputValidation
                 case 51:
                     if (value == null)
                     {
@@ -580,6 +581,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     }
                     while (source.TryReadFieldHeader(num24));
                     break;
+#endif
 
                 case 53:
                     if (value == null)

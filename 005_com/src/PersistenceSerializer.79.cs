@@ -452,6 +452,7 @@ using com.torvinex.wolf.config;
             if(notificationsValue != null)
             {
                 var __items = notificationsValue;
+#if SERIALIZER_011_SHAPES // no piece reads or writes NotificationTemplateTO
                 foreach(var __item in __items)
                 {
                     ProtoWriter.WriteFieldHeader(38, WireType.String, __writer);
@@ -459,6 +460,7 @@ using com.torvinex.wolf.config;
                     Write((NotificationTemplateTO)__item, __writer);
                     ProtoWriter.EndSubItem(__token, __writer);
                 }
+#endif
             }
             var boostsValue = GameConfigTO.boosts;
             if(boostsValue != null)
@@ -833,6 +835,7 @@ using com.torvinex.wolf.config;
             // Each settings block from 101 to 106 is a single nested message, not a list. When the
             // block is null, its field is left out entirely. When it is present, it is written
             // exactly once.
+#if SERIALIZER_011_SHAPES // no piece reads or writes GlobalsTO
             if(globalsValue != null)
             {
                 // The settings blocks are written after the version and after every list, which
@@ -845,6 +848,7 @@ using com.torvinex.wolf.config;
                 Write((GlobalsTO)globalsValue, __writer);
                 ProtoWriter.EndSubItem(__token, __writer);
             }
+#endif
             var uiConfigValue = GameConfigTO.uiConfig;
             if(uiConfigValue != null)
             {

@@ -538,6 +538,7 @@ private static com.torvinex.wolf.config.GameConfigTO Read(com.torvinex.wolf.conf
 					com.torvinex.wolf.config.PlayerStatTO tmp449= Read((com.torvinex.wolf.config.PlayerStatTO)null, source);
 					ProtoBuf.ProtoReader.EndSubItem(token, source);
 					next.Add(tmp449); } while (source.TryReadFieldHeader(num)); if (tmp448 != null) value.playerStats = tmp448.ToArray();break; }
+#if SERIALIZER_011_SHAPES // no piece reads or writes NotificationTemplateTO
 			case 38: 
 				{
 					if (value == null)
@@ -552,6 +553,7 @@ private static com.torvinex.wolf.config.GameConfigTO Read(com.torvinex.wolf.conf
 					com.torvinex.wolf.config.NotificationTemplateTO tmp451= Read((com.torvinex.wolf.config.NotificationTemplateTO)null, source);
 					ProtoBuf.ProtoReader.EndSubItem(token, source);
 					next.Add(tmp451); } while (source.TryReadFieldHeader(num)); if (tmp450 != null) value.notifications = tmp450.ToArray();break; }
+#endif
 			case 39: 
 				{
 					if (value == null)

@@ -185,12 +185,14 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   } while (source.TryReadFieldHeader(tmpLocal20)); if (subValue20 != null) value.lodLowModels = subValue20.ToArray();
               }
               break;
+#if SERIALIZER_011_SHAPES // built GlobalsTO has no lodLowAndroidGraphicsMemory
               case 21:
               if(value == null) {
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               value.lodLowAndroidGraphicsMemory = source.ReadUInt32();
               break;
+#endif
               case 22:
               if(value == null) {
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
@@ -239,12 +241,14 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   } while (source.TryReadFieldHeader(tmpLocal25)); if (subValue25 != null) value.resBarVisibility = subValue25.ToArray();
               }
               break;
+#if SERIALIZER_011_SHAPES // built GlobalsTO has no lowMemoryThresholdMb
               case 26:
               if(value == null) {
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               value.lowMemoryThresholdMb = source.ReadUInt32();
               break;
+#endif
               case 27:
               if(value == null) {
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);

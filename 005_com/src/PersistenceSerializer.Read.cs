@@ -108,6 +108,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     while (source.TryReadFieldHeader(listField));
                     if (donations != null) instance.donations = donations.ToArray();
                     break;
+#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
                 case 6:
                     if (instance == null)
                     {
@@ -128,6 +129,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         flagTarget.playerFlag = flag;
                     }
                     break;
+#endif
                 default:
                     if (instance == null)
                     {

@@ -349,6 +349,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					instance.modifyTime = reader.ReadUInt64();
 					break;
 				}
+#if SERIALIZER_011_SHAPES // built AllianceFlag is a raksha item, not a protobuf-net type
 				case 11:
 				{
 					if (instance == null) {
@@ -369,6 +370,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					}
 					break;
 				}
+#endif
 				case 12:
 				{
 					if (instance == null) {

@@ -516,6 +516,7 @@
                         {
                         }
                         break;
+#if SERIALIZER_011_SHAPES // built RespGetCMS is a raksha item, not a protobuf-net type
                     case 50:
                         if(instance == null)
                         {
@@ -548,6 +549,7 @@
                         {
                         }
                         break;
+#endif
                     case 100:
                         if(instance == null)
                         {
@@ -570,6 +572,7 @@
                         {
                         }
                         break;
+#if SERIALIZER_011_SHAPES // built RespFindPlayerToAttack is a raksha item, not a protobuf-net type
                     case 101:
                         if(instance == null)
                         {
@@ -588,6 +591,7 @@
                         {
                         }
                         break;
+#endif
                     case 102:
                         if(instance == null)
                         {
@@ -678,6 +682,7 @@
                         {
                         }
                         break;
+#if SERIALIZER_011_SHAPES // built RespFinishBuilding is a raksha item, not a protobuf-net type
                     case 107:
                         if(instance == null)
                         {
@@ -696,6 +701,8 @@
                         {
                         }
                         break;
+#endif
+#if SERIALIZER_011_SHAPES // built WolfServiceResp has no updateProfileExtra
                     case 108:
                         if(instance == null)
                         {
@@ -714,6 +721,7 @@
                         {
                         }
                         break;
+#endif
                     case 110:
                         if(instance == null)
                         {
@@ -750,6 +758,7 @@
                         {
                         }
                         break;
+#if SERIALIZER_011_SHAPES // built RespHarvestResource is a raksha item, not a protobuf-net type
                     case 112:
                         if(instance == null)
                         {
@@ -768,6 +777,7 @@
                         {
                         }
                         break;
+#endif
                     case 113:
                         if(instance == null)
                         {
@@ -786,6 +796,7 @@
                         {
                         }
                         break;
+#if SERIALIZER_011_SHAPES // built RespGetChat is a raksha item, not a protobuf-net type
                     case 114:
                         if(instance == null)
                         {
@@ -804,6 +815,7 @@
                         {
                         }
                         break;
+#endif
                     case 115:
                         if(instance == null)
                         {
@@ -822,6 +834,7 @@
                         {
                         }
                         break;
+#if SERIALIZER_011_SHAPES // built RespHarvestStones is a raksha item, not a protobuf-net type
                     case 118:
                         if(instance == null)
                         {
@@ -840,6 +853,7 @@
                         {
                         }
                         break;
+#endif
                     case 119:
                         if(instance == null)
                         {
@@ -948,6 +962,7 @@
                         {
                         }
                         break;
+#if SERIALIZER_011_SHAPES // built RespGetAllianceMembers is a raksha item, not a protobuf-net type
                     case 126:
                         if(instance == null)
                         {
@@ -966,6 +981,7 @@
                         {
                         }
                         break;
+#endif
                     case 127:
                         if(instance == null)
                         {
@@ -1056,6 +1072,7 @@
                         {
                         }
                         break;
+#if SERIALIZER_011_SHAPES // built RespGetAllianceProjects is a raksha item, not a protobuf-net type
                     case 133:
                         if(instance == null)
                         {
@@ -1074,6 +1091,7 @@
                         {
                         }
                         break;
+#endif
                     case 134:
                         if(instance == null)
                         {
@@ -1110,6 +1128,7 @@
                         {
                         }
                         break;
+#if SERIALIZER_011_SHAPES // built RespGetWarProgress is a raksha item, not a protobuf-net type
                     case 136:
                         if(instance == null)
                         {
@@ -1128,6 +1147,7 @@
                         {
                         }
                         break;
+#endif
                     case 137:
                         if(instance == null)
                         {
@@ -1290,6 +1310,7 @@
                         {
                         }
                         break;
+#if SERIALIZER_011_SHAPES // built RespGetAlllianceContestHistory is a raksha item, not a protobuf-net type
                     case 147:
                         if(instance == null)
                         {
@@ -1308,6 +1329,7 @@
                         {
                         }
                         break;
+#endif
                     case 148:
                         if(instance == null)
                         {
@@ -1668,6 +1690,7 @@
                         {
                         }
                         break;
+#if SERIALIZER_011_SHAPES // built RespFreeTopup is a raksha item, not a protobuf-net type
                     case 168:
                         if(instance == null)
                         {
@@ -1686,6 +1709,8 @@
                         {
                         }
                         break;
+#endif
+#if SERIALIZER_011_SHAPES // built RespFinishTroop is a raksha item, not a protobuf-net type
                     case 169:
                         if(instance == null)
                         {
@@ -1704,6 +1729,7 @@
                         {
                         }
                         break;
+#endif
                     case 170:
                         if(instance == null)
                         {
@@ -1884,6 +1910,7 @@
                         {
                         }
                         break;
+#if SERIALIZER_011_SHAPES // built RespGetAllianceRecommendations is a raksha item, not a protobuf-net type
                     case 180:
                         if(instance == null)
                         {
@@ -1902,6 +1929,7 @@
                         {
                         }
                         break;
+#endif
                     case 181:
                         if(instance == null)
                         {
