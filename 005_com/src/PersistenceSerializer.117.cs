@@ -645,6 +645,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				while (source.TryReadFieldHeader(fieldNumber));
 				continue;
 			}
+#endif
 			}
 			if (obj == null)
 			{
@@ -653,7 +654,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 				obj = created;
 			}
 			source.SkipField();
-#endif
 		}
 		if (obj == null)
 		{

@@ -1206,6 +1206,8 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         // unchanged. This lets a round-trip through this type keep fields it does not itself
         // declare. This call must remain after the known fields to keep the ascending order for
         // everything this method writes itself.
+#if SERIALIZER_011_SHAPES // built WolfServiceReq is a raksha item, not IExtensible: it holds no extension data
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
+#endif
     }
 }

@@ -1644,16 +1644,18 @@ public sealed partial class PersistenceSerializer : TypeModel
                         continue;
                     }
                 default:
-#if SERIALIZER_011_SHAPES // built WolfServiceReq is a raksha item, not a protobuf-net type
                     {
                         if (value == null) { value = new com.torvinex.wolf.commands.WolfServiceReq(); ProtoReader.NoteObject(value, source); }
                         // Unknown fields are stored on the object rather than skipped. This is why
                         // the object must exist before this call, and it lets fields from newer
                         // senders be kept instead of lost.
+#if SERIALIZER_011_SHAPES // built WolfServiceReq is a raksha item, not IExtensible: it holds no extension data
                         source.AppendExtensionData(value);
+#else
+                        source.SkipField();
+#endif
                         continue;
                     }
-#endif
             }
         // This covers a message with no fields at all. The caller still gets a registered,
         // default-valued instance instead of null.

@@ -517,6 +517,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
 #endif
+#if SERIALIZER_011_SHAPES // built WolfServiceResp has no updateProfileExtra
             com.torvinex.wolf.commands.RespUpdateProfileExtra updateProfileExtra = obj.updateProfileExtra;
             if(updateProfileExtra != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(108, global::ProtoBuf.WireType.String, writer);
@@ -524,6 +525,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 Write(updateProfileExtra, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             // Field 110 follows 108; field 109 is not written by this method.
             com.torvinex.wolf.commands.RespPayToSkipBuilding payToSkipBuilding = obj.payToSkipBuilding;
             if(payToSkipBuilding != null) {

@@ -491,7 +491,9 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				if (obj == null) {obj = new com.torvinex.wolf.admin.BackupAllianceTO(); ProtoReader.NoteObject(obj, reader);}
 				// The list is reused if it already exists, so members from a separate,
 				// non-adjacent run of field 2 are appended to the ones read before.
+#if SERIALIZER_011_SHAPES // built BackupAllianceTO.members is a read-only list it always holds
 				if (obj.members == null) obj.members = new List<global::com.torvinex.wolf.model.AllianceMemberTO>();
+#endif
 				int fieldNumber_vMembers = reader.FieldNumber;
 				// The first header has already been consumed by the outer loop. This loop then
 				// takes every directly following entry with the same field number.
@@ -508,7 +510,9 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			
 			case 3:
 				if (obj == null) {obj = new com.torvinex.wolf.admin.BackupAllianceTO(); ProtoReader.NoteObject(obj, reader);}
+#if SERIALIZER_011_SHAPES // built BackupAllianceTO.projects is a read-only list it always holds
 				if (obj.projects == null) obj.projects = new List<global::com.torvinex.wolf.model.AllianceProjectStatusTO>();
+#endif
 				int fieldNumber_vProjects = reader.FieldNumber;
 				do {
 					SubItemToken token_vProjects_item = ProtoReader.StartSubItem(reader);
