@@ -141,6 +141,7 @@ using ProtoBuf.Meta;
 				}
 				break;
 #endif
+#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
 				case 6: if(obj==null) { obj = new global::com.torvinex.wolf.model.AllianceMemberTO(); ProtoReader.NoteObject(obj, source); }
 				SubItemToken flag_token = ProtoReader.StartSubItem(source);
 				
@@ -151,6 +152,7 @@ using ProtoBuf.Meta;
 				ProtoReader.EndSubItem(flag_token, source);
 				// A null result keeps the current flag.
 				if(flag != null) obj.flag = flag;
+#endif
 				break;
 				// Unrecognised field numbers are stored, not dropped, so they can be written back.
 				default: if(obj == null) { obj = new global::com.torvinex.wolf.model.AllianceMemberTO(); ProtoReader.NoteObject(obj, source); }

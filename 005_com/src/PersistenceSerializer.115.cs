@@ -518,6 +518,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             Write(val97, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
+#if SERIALIZER_011_SHAPES // built field holds VillageLayout, a raksha item, not a protobuf-net type
         global::com.torvinex.wolf.config.VillageLayoutTO instanceVillageLayout = (global::com.torvinex.wolf.config.VillageLayoutTO) instance.villageLayout;
         if (instanceVillageLayout != null) {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
@@ -525,6 +526,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             Write(instanceVillageLayout, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
+#endif
         global::com.torvinex.wolf.model.TitanLevelsTO val98 = instance.titanLevels;
         if (val98 != null) {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
@@ -659,6 +661,7 @@ public sealed partial class PersistenceSerializer : TypeModel
     {
         if (instance.GetType() != typeof(global::com.torvinex.wolf.model.InventoryItemTO))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.model.InventoryItemTO), instance.GetType());
+#if SERIALIZER_011_SHAPES // built field holds BaseReward, a raksha item, not a protobuf-net type
         global::com.torvinex.wolf.config.BaseRewardTO val100 = instance.reward;
         if (val100 != null) {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
@@ -666,6 +669,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             Write(val100, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
+#endif
         // count is always written, including 0, so a zero count overwrites whatever the reader's
         // instance held.
         int num96 = (int) instance.count;

@@ -551,6 +551,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		}
 		// Raided resources are written unpacked as sub-messages under field 5; a null list writes
 		// nothing.
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
 		global::System.Collections.Generic.List<com.torvinex.wolf.config.ResourceTO> raided = obj.raided;
 		if (raided != null)
 		{
@@ -564,6 +565,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
+#endif
 	}
 
 	private static com.torvinex.wolf.model.PlayedCampaignNodeTO Read(com.torvinex.wolf.model.PlayedCampaignNodeTO obj, ProtoBuf.ProtoReader source)

@@ -66,6 +66,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.model.PlayerLeaderBoardItemTO), item.GetType());
         }
 
+#if SERIALIZER_011_SHAPES // built PlayerLeaderBoardItemTO has no clide
         string clide = item.clide;
         // Both null and empty strings are omitted from the output, so on reading they come back as
         // whatever the entry's default is; the two cannot be told apart after a round trip.
@@ -75,7 +76,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoWriter.WriteString(clide, writer);
         } else {
         }
+#endif
 
+#if SERIALIZER_011_SHAPES // built PlayerLeaderBoardItemTO has no playerName
         string playerName = item.playerName;
         if (playerName == null) {
         } else if (!object.Equals(playerName, "")) {
@@ -83,6 +86,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoWriter.WriteString(playerName, writer);
         } else {
         }
+#endif
 
         // Score is written even when it is zero, unlike position and score2, so a zero score is
         // present on the wire.
@@ -99,6 +103,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoWriter.WriteInt32(position, writer);
         }
 
+#if SERIALIZER_011_SHAPES // built PlayerLeaderBoardItemTO has no alliance
         com.torvinex.wolf.model.AllianceTO alliance = item.alliance;
         if (alliance == null) {
         } else {
@@ -109,6 +114,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             Write(alliance, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
+#endif
 
         // The player is nested as a full sub-message, so the whole record, lists included, is
         // written inside this entry.
@@ -191,16 +197,18 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 com.torvinex.wolf.model.PlayerLeaderBoardItemTO target = item;
                 // The alliance already on the entry is passed in so the nested read merges into
                 // it; when several field 5 records arrive, later ones update the same object.
+#if SERIALIZER_011_SHAPES // built PlayerLeaderBoardItemTO has no alliance
                 com.torvinex.wolf.model.AllianceTO existing = item.alliance;
                 SubItemToken token = ProtoReader.StartSubItem(reader);
                 com.torvinex.wolf.model.AllianceTO alliance = Read(existing, reader);
                 ProtoReader.EndSubItem(token, reader);
                 // A null result leaves any existing alliance in place rather than clearing it.
-#if SERIALIZER_011_SHAPES // built PlayerLeaderBoardItemTO has no alliance
                 if (alliance == null) {
                 } else {
                     target.alliance = alliance;
                 }
+#else
+                reader.SkipField();
 #endif
             } else if (field == 6) {
                 if (item == null) {
@@ -268,6 +276,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoWriter.EndSubItem(token, writer);
         }
 
+#if SERIALIZER_011_SHAPES // built field holds VillageLayout, a raksha item, not a protobuf-net type
         com.torvinex.wolf.config.VillageLayoutTO villageLayout = player.villageLayout;
         if (villageLayout == null) {
         } else {
@@ -276,6 +285,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             Write(villageLayout, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
+#endif
 
         com.torvinex.wolf.model.ProfileExtraTO profileExtra = player.profileExtra;
         if (profileExtra == null) {
@@ -414,15 +424,17 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 }
 
                 com.torvinex.wolf.model.PlayerTO target = player;
+#if SERIALIZER_011_SHAPES // built field holds VillageLayout, a raksha item, not a protobuf-net type
                 com.torvinex.wolf.config.VillageLayoutTO existing = player.villageLayout;
                 SubItemToken token = ProtoReader.StartSubItem(reader);
                 com.torvinex.wolf.config.VillageLayoutTO villageLayout = Read(existing, reader);
                 ProtoReader.EndSubItem(token, reader);
-#if SERIALIZER_011_SHAPES // built field holds VillageLayout, a raksha item, not a protobuf-net type
                 if (villageLayout == null) {
                 } else {
                     target.villageLayout = villageLayout;
                 }
+#else
+                reader.SkipField();
 #endif
             } else if (field == 6) {
                 if (player == null) {
@@ -544,6 +556,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 
                 com.torvinex.wolf.model.PlayerTO target = player;
                 // The existing campaign info is merged into in the same way.
+#if SERIALIZER_011_SHAPES // built field holds CampaignInfoTO, a raksha item, not a protobuf-net type
                 com.torvinex.wolf.model.CampaignInfoTO existing = player.campaignInfo;
                 SubItemToken token = ProtoReader.StartSubItem(reader);
                 com.torvinex.wolf.model.CampaignInfoTO campaignInfo = Read(existing, reader);
@@ -552,6 +565,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 } else {
                     target.campaignInfo = campaignInfo;
                 }
+#else
+                reader.SkipField();
+#endif
             } else if (field == 15) {
                 if (player == null) {
                     player = new com.torvinex.wolf.model.PlayerTO();

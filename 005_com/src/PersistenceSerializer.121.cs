@@ -374,6 +374,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(val_previousOnlineTime_10088, dest);
         }
+#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
         global::com.torvinex.wolf.config.PersonalFlagTO val_flag_10089 = obj.flag;
         // A null flag writes nothing. A flag whose own fields are all defaults still writes field
         // 9 with a zero-length body, which reads back as a present, empty flag.
@@ -383,6 +384,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val_flag_10089, dest);
             Write(val_flag_10089, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+#endif
         }
         int val_league_10091 = obj.league;
         if (val_league_10091 != 0)

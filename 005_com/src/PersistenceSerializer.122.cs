@@ -276,15 +276,17 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 											// The existing flag is passed in so the nested read
 											// can fill it in place; only a non-null result
 											// replaces it.
+#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
 											global::com.torvinex.wolf.config.PersonalFlagTO val = obj.flag;
 											global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
 											global::com.torvinex.wolf.config.PersonalFlagTO personalFlagTO = global::PersistenceSerializer.Read(val, reader);
 											global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
-#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
 											if (personalFlagTO != null)
 											{
 												obj5.flag = personalFlagTO;
 											}
+#else
+											reader.SkipField();
 #endif
 										}
 									}
@@ -347,6 +349,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						}
 						// Resources form a repeated field, so every consecutive entry with field
 						// number 5 is collected in this one loop.
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
 						list = obj.resources;
 						if (list == null)
 						{
@@ -364,6 +367,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 							obj7.Add(resourceTO);
 						}
 						while (reader.TryReadFieldHeader(fieldNumber));
+#else
+						reader.SkipField();
+#endif
 					}
 				}
 				else
@@ -643,6 +649,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		}
 		// Resource and stolen lists use separate field numbers, 2 and 3, so a reader can keep the
 		// two lists apart even when their entries interleave.
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
 		global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO> resource = obj.resource;
 		if (resource != null)
 		{
@@ -658,6 +665,8 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				}
 			}
 		}
+#endif
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
 		global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO> stolen = obj.stolen;
 		if (stolen != null)
 		{
@@ -673,6 +682,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				}
 			}
 		}
+#endif
 		// Only non-RANDOM types reach the wire. The mapping is RANDOM 0, WORKSHOP 1, HEALTH 2,
 		// DAMAGE 3 and SPEED 4; the numbers are fixed by the format and do not depend on the
 		// enum's own values.
@@ -813,6 +823,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						}
 						// Field 3 fills the stolen list; field 2 below fills the resource list
 						// with the same element reader.
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
 						list = obj.stolen;
 						if (list == null)
 						{
@@ -831,6 +842,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 							obj3.Add(resourceTO);
 						}
 						while (reader.TryReadFieldHeader(fieldNumber));
+#else
+						reader.SkipField();
+#endif
 					}
 				}
 				else
@@ -841,6 +855,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						global::ProtoBuf.ProtoReader.NoteObject(_new4, reader);
 						obj = _new4;
 					}
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
 					list = obj.resource;
 					if (list == null)
 					{
@@ -856,6 +871,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						obj4.Add(resourceTO2);
 					}
 					while (reader.TryReadFieldHeader(fieldNumber2));
+#else
+					reader.SkipField();
+#endif
 				}
 			}
 			else

@@ -236,6 +236,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteBoolean((bool)def_spent, dest);
         }
+#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
         global::com.torvinex.wolf.config.PersonalFlagTO tmp_2;
         // senderFlag is nested as a length-delimited sub-message and written by the PersonalFlagTO
         // overload.
@@ -248,6 +249,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             PersistenceSerializer.Write(tmp_2, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(token_, dest);
         }
+#endif
     }
     private static global::com.torvinex.wolf.model.TroopDonationTO Read(global::com.torvinex.wolf.model.TroopDonationTO obj, global::ProtoBuf.ProtoReader source) {
         int num;
@@ -500,6 +502,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         // non-null.
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt64(obj.timestamp /* field:timestamp */, dest);
+#if SERIALIZER_011_SHAPES // built field holds VillageLayout, a raksha item, not a protobuf-net type
         global::com.torvinex.wolf.config.VillageLayoutTO tmp_layout;
         if((tmp_layout = obj.layout /* field:layout */) != null) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -510,6 +513,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             PersistenceSerializer.Write(tmp_layout, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(token_, dest);
         }
+#endif
         global::com.torvinex.wolf.model.TitanLevelsTO tmp_titanLevels;
         if((tmp_titanLevels = obj.titanLevels /* field:titanLevels */) != null) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);

@@ -415,6 +415,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(8, WireType.String, writer);
             ProtoWriter.WriteString(role, writer);
         }
+#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
         PersonalFlagTO flag = value.flag;
         if (flag != null)
         {
@@ -423,6 +424,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             Write(flag, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
+#endif
     }
 
     private static WarPlayerProgressTO Read(WarPlayerProgressTO value, ProtoReader reader)

@@ -233,6 +233,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if ((object) a == null) {
                     ProtoBuf.ProtoReader.NoteObject((object) (a = new com.torvinex.wolf.newsconfig.NewsConfigTO()), b);
                 }
+#if SERIALIZER_011_SHAPES // no piece reads or writes NewsFeedStoryTO
                 System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO> list = a.stories?.ToList();
                 if (list == null) {
                     list = new System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO>();
@@ -246,6 +247,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     __target.Add(story);
                 } while (b.TryReadFieldHeader(read));
                 if (list != null) a.stories = list.ToArray();
+#else
+                b.SkipField();
+#endif
                 continue;
             }
             // Must stay equal to the field number used for version in Write.

@@ -188,8 +188,10 @@ public sealed partial class PersistenceSerializer : TypeModel
         { return Read(value==null ? default(global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus) : (global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus)value, reader); }
     internal static object _704(object value, global::ProtoBuf.ProtoReader reader)
         { return Read(value==null ? default(global::com.torvinex.wolf.model.AllianceTO.AllianceType) : (global::com.torvinex.wolf.model.AllianceTO.AllianceType)value, reader); }
+#if SERIALIZER_011_SHAPES // no piece reads or writes BattleSquadTO.DeployType
     internal static object _713(object value, global::ProtoBuf.ProtoReader reader)
         { return Read(value==null ? default(global::com.torvinex.wolf.model.BattleSquadTO.DeployType) : (global::com.torvinex.wolf.model.BattleSquadTO.DeployType)value, reader); }
+#endif
     /// <summary>
     /// ChatTO.Scope must keep its full path, because SystemMessageTO.Scope shares the short name.
     /// </summary>

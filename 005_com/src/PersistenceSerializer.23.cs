@@ -175,6 +175,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
       } // _WriteBattleResultTO
       ProtoWriter.EndSubItem(token, writer);
     }
+#if SERIALIZER_011_SHAPES // built ChatTO is a raksha item, not a protobuf-net type
     ChatTO chatTmp = obj.chat;
     if (chatTmp != null) {
       ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
@@ -184,6 +185,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
       } // _WriteChatTO
       ProtoWriter.EndSubItem(token1, writer);
     }
+#endif
     RewardTO rewardTmp = obj.reward;
     if (rewardTmp != null) {
       ProtoWriter.WriteFieldHeader(6, WireType.String, writer);

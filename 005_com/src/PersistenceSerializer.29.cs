@@ -165,6 +165,7 @@ public sealed partial class PersistenceSerializer : TypeModel
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(buildingId, writer);
     // A null harvested is simply left out. Only the missing field 2 shows that it is absent.
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
     ResourceTO harvested = obj.harvested;
     if (harvested != null)
     {
@@ -175,6 +176,7 @@ public sealed partial class PersistenceSerializer : TypeModel
       PersistenceSerializer.Write(harvested, writer);
       ProtoWriter.EndSubItem(token, writer);
     }
+#endif
     long harvestTime = obj.harvestTime;
     ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt64(harvestTime, writer);

@@ -195,7 +195,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         {
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
             ProtoWriter.WriteString(__typed_valuecomment, dest);
-        }global::com.torvinex.wolf.config.ResourceTO __typed_valuespent = value.spent;
+        }
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
+        global::com.torvinex.wolf.config.ResourceTO __typed_valuespent = value.spent;
         if (__typed_valuespent != null)
         {
             ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -204,6 +206,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             var tok = ProtoWriter.StartSubItem(__typed_valuespent, dest);Write(__typed_valuespent, dest);
             ProtoWriter.EndSubItem(tok, dest);
         }
+#endif
     }
 
     /// <summary>
@@ -410,7 +413,9 @@ default: ProtoWriter.ThrowEnumException(dest, __typed_valuescope); break;
         {
             ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
             ProtoWriter.WriteString(__typed_valuetargetClide, dest);
-        }System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> __typed_valueactions = value.actions;
+        }
+#if SERIALIZER_011_SHAPES // built field holds BaseAction, a raksha item, not a protobuf-net type
+        System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> __typed_valueactions = value.actions;
         // A null list and an empty list both write nothing, so a reader cannot tell them apart.
         if (__typed_valueactions != null)
         {
@@ -423,5 +428,6 @@ default: ProtoWriter.ThrowEnumException(dest, __typed_valuescope); break;
                 ProtoWriter.EndSubItem(tok, dest);
             }
         }
+#endif
     }
 }

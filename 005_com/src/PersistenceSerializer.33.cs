@@ -124,6 +124,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // Only the exact type is accepted. A subclass could carry fields this method does not
             // write, so it throws instead of truncating them.
             if((object)instance.GetType() != (object)typeof(global::com.torvinex.wolf.commands.ReqSetAllianceFlag)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.ReqSetAllianceFlag), instance.GetType());
+#if SERIALIZER_011_SHAPES // built field holds AllianceFlag, a raksha item, not a protobuf-net type
             global::com.torvinex.wolf.config.AllianceFlagTO tmp;
             tmp = instance.flag;
             // A null flag writes nothing, and the reader then leaves flag unchanged.
@@ -139,6 +140,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 Write(tmp, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
+#endif
             // Extension data collected on read is written after the known fields, which completes
             // the round trip of unknown fields.
         }
@@ -248,6 +250,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         private static void Write(global::com.torvinex.wolf.commands.ReqSetPersonalFlag instance, global::ProtoBuf.ProtoWriter dest)
         {
             if((object)instance.GetType() != (object)typeof(global::com.torvinex.wolf.commands.ReqSetPersonalFlag)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.ReqSetPersonalFlag), instance.GetType());
+#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
             global::com.torvinex.wolf.config.PersonalFlagTO tmp;
             tmp = instance.flag;
             if(tmp != null)
@@ -257,6 +260,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 Write(tmp, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
+#endif
         }
         private static global::com.torvinex.wolf.commands.ReqSetPersonalFlag Read(global::com.torvinex.wolf.commands.ReqSetPersonalFlag instance, global::ProtoBuf.ProtoReader source)
         {

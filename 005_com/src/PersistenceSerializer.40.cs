@@ -328,6 +328,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             PersistenceSerializer.Write(player, destination);
             ProtoWriter.EndSubItem(token, destination);
         }
+#if SERIALIZER_011_SHAPES // built field holds GameConfig, a raksha item, not a protobuf-net type
         GameConfigTO gameConfig = playerSyncWithClient.gameConfig;
         if (gameConfig != null) {
             ProtoWriter.WriteFieldHeader(2, WireType.String, destination);
@@ -335,6 +336,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             PersistenceSerializer.Write(gameConfig, destination);
             ProtoWriter.EndSubItem(token, destination);
         }
+#endif
         List<AllianceMembershipRequestTO> membershipNotifications = playerSyncWithClient.recentMembershipNotifications?.ToList();
         if (membershipNotifications != null) {
             // Each element gets its own field header, in the repeated (not packed) form that the
@@ -390,6 +392,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoWriter.EndSubItem(token, destination);
             }
         }
+#if SERIALIZER_011_SHAPES // built field holds LangConfig, a raksha item, not a protobuf-net type
         LangConfigTO langConfig = playerSyncWithClient.langConfig;
         if (langConfig != null) {
             ProtoWriter.WriteFieldHeader(8, WireType.String, destination);
@@ -397,6 +400,8 @@ public sealed partial class PersistenceSerializer : TypeModel {
             PersistenceSerializer.Write(langConfig, destination);
             ProtoWriter.EndSubItem(token, destination);
         }
+#endif
+#if SERIALIZER_011_SHAPES // built field holds NewsConfig, a raksha item, not a protobuf-net type
         NewsConfigTO newsConfig = playerSyncWithClient.newsConfig;
         if (newsConfig != null) {
             ProtoWriter.WriteFieldHeader(9, WireType.String, destination);
@@ -404,6 +409,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             PersistenceSerializer.Write(newsConfig, destination);
             ProtoWriter.EndSubItem(token, destination);
         }
+#endif
         PlayerToAttackTO activeAttack = playerSyncWithClient.activeAttack;
         if (activeAttack != null) {
             ProtoWriter.WriteFieldHeader(10, WireType.String, destination);

@@ -676,6 +676,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
 			ProtoWriter.WriteString(targetClide, dest);
 		}
+#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
 		com.torvinex.wolf.config.PersonalFlagTO playerFlag = instance.playerFlag;
 		if (playerFlag != null)
 		{
@@ -684,6 +685,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			Write(playerFlag, dest);
 			ProtoWriter.EndSubItem(token2, dest);
 		}
+#endif
 	}
 
 	private static com.torvinex.wolf.commands.TroopDonationNotificationTO Read(com.torvinex.wolf.commands.TroopDonationNotificationTO instance, ProtoBuf.ProtoReader source)
@@ -811,6 +813,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				ProtoWriter.EndSubItem(token, dest);
 			}
 		}
+#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
 		com.torvinex.wolf.config.PersonalFlagTO playerFlag = instance.playerFlag;
 		if (playerFlag != null)
 		{
@@ -819,6 +822,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			Write(playerFlag, dest);
 			ProtoWriter.EndSubItem(token2, dest);
 		}
+#endif
 		// Extension data goes last, after all known fields, so unknown fields captured on read are
 		// written back unchanged.
 	}

@@ -449,6 +449,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
+#if SERIALIZER_011_SHAPES // built FeatureConfigTO has no framptInputValidation
 		var tmp21 = (List<global::com.torvinex.wolf.config.EnvironmentBoolTO>)obj.framptInputValidation;
 		if(tmp21 != null)
 		{
@@ -461,6 +462,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
+#endif
 		// Numbers jump from 51 to 53 here and from 57 to 59 below. Since the number alone
 		// identifies a list on the wire, a new feature must not take a number already in use.
 		var tmp22 = obj.shareReplay?.ToList();

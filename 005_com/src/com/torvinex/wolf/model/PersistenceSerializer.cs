@@ -101,6 +101,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 			ProtoWriter.WriteUInt64(modifyTime, writer);
 		}
+#if SERIALIZER_011_SHAPES // built field holds AllianceFlag, a raksha item, not a protobuf-net type
 		com.torvinex.wolf.config.AllianceFlagTO flag = default(com.torvinex.wolf.config.AllianceFlagTO);
 		flag = instance.flag;
 		if (flag != null) {
@@ -112,6 +113,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			Write(flag, writer);
 			ProtoWriter.EndSubItem(token, writer);
 		}
+#endif
 		int league = default(int);
 		league = instance.league;
 		if (league != (int)(0)) {
@@ -811,6 +813,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 	/// </summary>
 	private static void Write(com.torvinex.wolf.model.BattleExtraTO instance, ProtoWriter writer) {
 		if (instance.GetType() != typeof(com.torvinex.wolf.model.BattleExtraTO)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.model.BattleExtraTO), instance.GetType());
+#if SERIALIZER_011_SHAPES // built field holds WorldTrigger, a raksha item, not a protobuf-net type
 		List<com.torvinex.wolf.config.WorldTriggerTO> triggers = default(List<com.torvinex.wolf.config.WorldTriggerTO>);
 		triggers = instance.triggers;
 		if (triggers != null) {
@@ -831,6 +834,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				enumerator.Dispose();
 			}
 		}
+#endif
 	}
 }
 
