@@ -384,8 +384,8 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val_flag_10089, dest);
             Write(val_flag_10089, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
-#endif
         }
+#endif
         int val_league_10091 = obj.league;
         if (val_league_10091 != 0)
         {
