@@ -30,7 +30,7 @@ namespace Tests.PersistenceSerializer
             return new ReqValidateBattle
             {
                 configUrl = "http://127.0.0.1/gameconfig.bytes",
-                villageLayout = new VillageLayoutTO(),
+                villageLayout = new VillageLayout { entities = new[] { new LayoutEntity { entityId = "e1", x = 2f, y = 3f } } },
                 battleResult = new BattleResultTO
                 {
                     battleId = "b1", attackerClide = "att", defenderClide = "def", attackerWon = true, destruction = 73,
@@ -46,7 +46,7 @@ namespace Tests.PersistenceSerializer
         {
             var back = RoundTrip(Request());
             Assert.Equal("http://127.0.0.1/gameconfig.bytes", back.configUrl);
-            Assert.NotNull(back.villageLayout);
+            Assert.Equal("e1", Assert.Single(back.villageLayout.entities).entityId);
             Assert.Null(back.config);
             var r = back.battleResult;
             Assert.Equal("b1", r.battleId);
