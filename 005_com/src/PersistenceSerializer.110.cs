@@ -288,6 +288,7 @@ private static void Write(com.torvinex.wolf.model.AllianceMembershipRequestTO in
 			ProtoWriter.WriteFieldHeader(14, WireType.String, dest);
 			ProtoWriter.WriteString(val_l10, dest);
 		}
+#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
 		com.torvinex.wolf.config.PersonalFlagTO val_l11 = instance.playerFlag;
 		if(val_l11 != null)
 		{
@@ -298,6 +299,7 @@ private static void Write(com.torvinex.wolf.model.AllianceMembershipRequestTO in
 			Write(val_l11, dest);
 			ProtoWriter.EndSubItem(val_tok, dest);
 		}
+#endif
 }
 private static com.torvinex.wolf.model.AllianceMembershipRequestTO Read(com.torvinex.wolf.model.AllianceMembershipRequestTO instance, global::ProtoBuf.ProtoReader source){
 			int fieldNumber;

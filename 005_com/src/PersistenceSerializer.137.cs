@@ -816,7 +816,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 #if SERIALIZER_011_SHAPES // no piece holds a Read for model.BattleSquadTO
                     case 712: return Read((com.torvinex.wolf.model.BattleSquadTO)value, source);
 #endif
+#if SERIALIZER_011_SHAPES // no piece reads BattleSquadTO.DeployType (its reader _713 is kept out)
                     case 713: return _713(value, source);
+#endif
 #if SERIALIZER_011_SHAPES // no piece holds a Read or Write for model.CampaignBattleInfoTO
                     case 714: return Read((com.torvinex.wolf.model.CampaignBattleInfoTO)value, source);
 #endif
