@@ -294,7 +294,7 @@ public class AllianceProjectDefaultContextMenu : AllianceProjectContextMenu {
 			}
 
 			// The hex tag colours the slash and needed amount, e.g. "1,200[ffab06]/5,000".
-			PopulateUtil.Populate(progressAmountLabel, current.AddCommasToNumber() + "[ffab06]/" + needed.AddCommasToNumber());
+			PopulateUtil.Populate(progressAmountLabel, StringUtils.AddCommasToNumber(current) + "[ffab06]/" + needed.AddCommasToNumber());
 		}
 
 		activeTabs.SetActiveTab(0);

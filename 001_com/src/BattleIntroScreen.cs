@@ -220,7 +220,7 @@ public class BattleIntroScreen : BaseDialog
         StoredResources rewardResources = new StoredResources();
         // The pair of true and false flags picks which rewards are displayed. The battle start
         // time lets time-based resource drop events apply. A null list leaves the rewards empty.
-        List<Resource> fillInResources = setup.GetAttackerRewardResourcesForDisplay(true, false, ResourceDropEventUtils.GetBattleStartTimeFromSetup(setup));
+        List<Resource> fillInResources = setup.GetAttackerRewardResourcesForDisplay(true, false, (long)ResourceDropEventUtils.GetBattleStartTimeFromSetup(setup));
         if ( fillInResources != null )
         {
             rewardResources.Add(fillInResources);
@@ -308,7 +308,7 @@ public class BattleIntroScreen : BaseDialog
 
                 foreach( ResourceAmountSymbol symbol in bars )
                 {
-                    if ( symbol.Type == ResourceType.Chest )
+                    if ( symbol.Type == ResourceType.Custom )
                     {
                         // Each chest bar takes the next winning chest in list order. Once the
                         // chests run out, the bar is hidden and the next-chest label is shown

@@ -27,7 +27,7 @@ public class ContactUsDialog : BaseDialog
             bool hasTransacted = Session.Instance.Profile.Stats.GetStat( "iap-spend" ) > 0;
             bool isVip = Session.Instance.Profile.profileExtraTo.isVip;
             // Reg timestamp is converted to date and not kept as server time for this check as clock corrections will affect the player's start date.
-            var regDate = DateUtils.ToDateTimeMs(DeviceSettings.RegistrationTimestamp);
+            var regDate = DateUtils.ToDateTimeMs((ulong)DeviceSettings.RegistrationTimestamp);
             bool isNewUser = (ServerTime.Now - regDate).TotalDays < 7;
 
             // Flag 2 is for new, paying or VIP players and flag 1 for everyone else. A topic with

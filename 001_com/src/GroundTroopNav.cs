@@ -307,7 +307,7 @@ public class GroundTroopNav : EntityNavigation
 		TileContainer nextTile = Tiles.Get(detPos.x, detPos.y);
 		if (nextTile != null)
 		{
-			var group = nextTile.CollidableEntityDistanceGroups[nextTile.GetCollidableGroup(TileWorldUtils.SQRT_TWO_HALF)];
+			var group = nextTile.CollidableEntityDistanceGroups[nextTile.GetCollidableGroup(TileContainer.ONE_OVER_SQRT2)];
 			for (int i = group.Count - 1; i >= 0; i--)
 			{
 				TileEntity obstacle = group[i];

@@ -308,7 +308,7 @@ public static class PointsEventExtension
     /// <summary>
     /// eventId is not used in the ordering.
     /// </summary>
-    public static List<LeaderboardEventReward> GetOrderedLeaderboardRewards(LeaderboardEventReward[] leaderboardEventRewards, string eventId)
+    public static List<LeaderboardEventReward> GetOrderedLeaderboardRewards(this LeaderboardEventReward[] leaderboardEventRewards, string eventId)
     {
         var orderedReward = new List<LeaderboardEventReward>(leaderboardEventRewards);
         orderedReward.Sort(RewardSorter);
