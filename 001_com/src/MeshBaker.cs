@@ -319,6 +319,13 @@ public sealed partial class MeshBaker
 	bool AssertSameBatch(IList<SkinnedMeshRenderer> renderers){
 		return AssertSameMaterial(renderers) && AssertVertexLimit(renderers);
 	}
+	bool AssertSameMaterial(IList<SkinnedMeshRenderer> renderers){
+		Material first = renderers[0].sharedMaterial ?? renderers[0].material;
+		foreach(SkinnedMeshRenderer r in renderers){
+			if((r.sharedMaterial ?? r.material) != first) return false;
+		}
+		return true;
+	}
 	bool AssertVertexLimit(IEnumerable renderers){
 		int vertices = 0;
 		foreach(SkinnedMeshRenderer r in renderers){

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using TorviNex.DataModel;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Shows owned rune material as a grid capped at mithrilCap. Each slot is marked active, owned, and

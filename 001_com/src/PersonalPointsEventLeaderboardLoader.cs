@@ -47,7 +47,7 @@ public class PersonalPointsEventLeaderboardLoader : PointsEventLeaderboardLoader
 			{
 				// Zero-based reward index plus one; no matching reward (-1) gives a PlayerRank of
 				// 0.
-				rewardLoader.PlayerRank = pointsEvent.FindLeaderboardEventRewardIndexForRank(orderedEventRewards, myItem.rewardPosition, LeaderboardUtil.GetScore(myItem)) + 1;
+				rewardLoader.PlayerRank = orderedEventRewards.FindLeaderboardEventRewardIndexForRank(myItem.rewardPosition, LeaderboardUtil.GetScore(myItem)) + 1;
 				rewardLoader.SetPlayerPosition(myItem.rewardPosition);
 			}
 			
@@ -64,7 +64,7 @@ public class PersonalPointsEventLeaderboardLoader : PointsEventLeaderboardLoader
 				{
 					if (item.TooltipAnchor != null && item.TooltipAnchor is LeaderboardEventRewardsTooltipAnchor)
 					{
-						int rewardIndex = pointsEvent.FindLeaderboardEventRewardIndexForRank(orderedEventRewards, myItem.rewardPosition, LeaderboardUtil.GetScore(myItem));
+						int rewardIndex = orderedEventRewards.FindLeaderboardEventRewardIndexForRank(myItem.rewardPosition, LeaderboardUtil.GetScore(myItem));
 						if (rewardIndex >= 0)
 						{
 							((LeaderboardEventRewardsTooltipAnchor)item.TooltipAnchor).ShowTooltip(orderedEventRewards[rewardIndex]);
@@ -77,7 +77,7 @@ public class PersonalPointsEventLeaderboardLoader : PointsEventLeaderboardLoader
 	
 	protected override int GetRewardIndexForItem(PlayerLeaderBoardItemTO item)
 	{
-		return pointsEvent.FindLeaderboardEventRewardIndexForRank(orderedEventRewards, item.rewardPosition, LeaderboardUtil.GetScore(item));
+		return orderedEventRewards.FindLeaderboardEventRewardIndexForRank(item.rewardPosition, LeaderboardUtil.GetScore(item));
 	}
 	
 	

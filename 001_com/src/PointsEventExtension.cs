@@ -340,7 +340,7 @@ public static class PointsEventExtension
         return (b.minPoints).CompareTo(a.minPoints);
     }
 
-    public static int FindLeaderboardEventRewardIndexForRank(List<LeaderboardEventReward> sortedReward, int rank, long score)
+    public static int FindLeaderboardEventRewardIndexForRank(this List<LeaderboardEventReward> sortedReward, int rank, long score)
     {
         if (sortedReward != null)
         {

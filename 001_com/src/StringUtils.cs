@@ -54,7 +54,12 @@ public static class StringUtils
         return retStr;
     }
 
-    public static string AddCommasToNumber(int num)
+    public static string AddCommasToFloat(float num, int numDecimals)
+    {
+        return AddCommasToNumber(num, numDecimals);
+    }
+
+    public static string AddCommasToNumber(this int num)
 	{
 		// Assign number a default string representation
 		string numStr = num.ToString("n0", SALang.Culture);

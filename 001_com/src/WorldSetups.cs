@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using com.torvinex.wolf.api;
+using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using UnityEngine;

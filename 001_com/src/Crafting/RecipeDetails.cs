@@ -128,7 +128,7 @@ namespace Crafting
 			{
 				IconBorderTitle.gameObject.SetActive( true );
 				IconBorderTitle.text = Lang.Tran( rarity.name );
-				borderColor = rarity.colour.ParseColor();
+				borderColor = CmsConverter.ParseColor( rarity.colour );
 			}
 
 			IconBorder.color = borderColor;

@@ -293,6 +293,12 @@ public class NewsFeedStoryItem : RakshaItem {
 	[DefaultValue("")]
 	public string callToActionButtonText2 = String.Empty;
 
+	/// <summary>
+	/// Read by the news feed's image preload; no key of this model carries it, so it stays empty.
+	/// </summary>
+	[DefaultValue("")]
+	public string actionButtonImageUrl = String.Empty;
+
 
 	public NewsFeedStoryItem() {
 	}
