@@ -123,6 +123,14 @@ public static class DateUtils
 	}
 	
 	/// <summary>
+	/// The full time span as a countdown label or craft time shows it (see CreateFullTimeSpanString).
+	/// </summary>
+	public static string CreateCountdownFullTimeSpanString(TimeSpan timespan, string fallbackString = "")
+	{
+		return CreateFullTimeSpanString(timespan, fallbackString);
+	}
+
+	/// <summary>
 	/// "D" is the long date pattern of SALang.Culture, not of the device culture.
 	/// </summary>
 	public static string CreateFriendlyDateString(DateTime dateTime)

@@ -5,7 +5,6 @@ using comms;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using Fabric;
-using SquadCommand;
 using UI.Squads;
 using Wolf;
 

@@ -59,7 +59,7 @@ public static class PopulateUtil
 
     public static void Populate(UILabel label, com.torvinex.wolf.langconfig.Translation content)
     {
-        Populate(label, Lang.Tran(content));
+        Populate(label, Lang.Tran(content.id));
     }
 
     public static void PopulateAlliance(UILabel label, String roleId, Int32 castleLevel)

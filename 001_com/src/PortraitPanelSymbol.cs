@@ -1413,7 +1413,7 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic
         SetTemplateData(data);
     }
 
-    public void SetTemplate(BaseReward template, int quantity, bool largeReward = false)
+    public void SetTemplate(BaseReward template, int quantity = 1, bool largeReward = false)
     {
 
         if (template is TitanLevelReward)
@@ -1583,7 +1583,7 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic
         SetTemplateData(data);
     }
 
-    public void SetTemplate(CraftingResourceReward craftingResourceReward, int quantity, bool largeReward)
+    public void SetTemplate(CraftingResourceReward craftingResourceReward, int quantity = 1, bool largeReward = false)
     {
         this.template = craftingResourceReward;
         TemplateData data = new TemplateData();
@@ -1868,7 +1868,7 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic
         this.SetTemplateData(data);
     }
 
-    public void SetTemplate(EvolutionMaterialReward evoMatTemplate, int quantity, bool largeReward)
+    public void SetTemplate(EvolutionMaterialReward evoMatTemplate, int quantity = 1, bool largeReward = false)
     {
         this.template = evoMatTemplate;
         TemplateData data = new TemplateData();

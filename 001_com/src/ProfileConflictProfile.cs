@@ -91,9 +91,9 @@ public class ProfileConflictProfile : MonoBehaviour
 		// The card fills in on reply; when offline only an error is logged and the loading
 		// indicator stays visible.
 		pl.Execute(
-		   delegate(WolfServiceResp resp)
+		   delegate(com.torvinex.wolf.commands.WolfServiceResp resp)
 		   {
-			  if (resp.status == RespStatus.OK &&
+			  if (resp.status == com.torvinex.wolf.commands.RespStatus.OK &&
 			      resp.visitPlayer != null &&
 			      resp.visitPlayer.player != null &&
 			      resp.visitPlayer.player.profile != null) 

@@ -283,7 +283,7 @@ public class QuestDialog : BaseDialog
                     // time. The end time is exclusive.
                     long now = DateUtils.DateTimeToUnixMSTimestamp(Wolf.BasicServerTime.Instance.GetCurrentTime());
 
-                    if (now >= timedQuest.startTime && now < timedQuest.endTime)
+                    if (now >= (long)timedQuest.startTime && now < (long)timedQuest.endTime)
                     {
                         timedQuests.Add(timedQuest);
                     }
