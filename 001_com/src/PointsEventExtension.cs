@@ -406,7 +406,7 @@ public static class PointsEventExtension
 
     // Reward for win condition
 
-    public static ResourceDropCondition GetDropConditionFromBattleType(BattleType battleType)
+    public static ResourceDropCondition GetDropConditionFromBattleType(this BattleType battleType)
     {
         switch (battleType)
         {

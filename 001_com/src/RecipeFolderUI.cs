@@ -1,5 +1,6 @@
 using Holoville.HOTween;
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// A folder tile in the recipe browser. It fades in on Setup and fires a selection event when

@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using comms;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.model.rq;
-using com.torvinex.wolf.handlers;
 
 /// <summary>
 /// Sign-up dialog for one relic. Setup may run before or after Start, and SetupDialog only runs

@@ -50,7 +50,7 @@ public class RelicsDialog : BaseDialog
       if (!hasAlreadyIntroRelicTutorial)
       {
          // Set has seen tutorial
-         Session.Instance.Profile.Info.SetSwitch(keyRelicTutorial, true, serverUpdate: true);
+         Session.Instance.Profile.Info.SetSwitch(keyRelicTutorial, true, sendToServer: true);
 
          // Show tutorial, just in the client
          TutorialSlideDialog.ShowDialog("relic-war-instruction");

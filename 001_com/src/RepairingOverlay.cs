@@ -21,7 +21,7 @@ public class RepairingOverlay : WorldTrackingUI
 	public static RepairingOverlay Create(TileEntity entity)
 	{
 		// Falls back to the baked UI config when the live config has no repairing overlay asset.
-		UnityAsset uiAsset = Config.UIConfig.repairingOverlayUI ?? Config.SharedBaked.uiConfig.repairingOverlayUI;
+		com.torvinex.wolf.config.UnityAsset uiAsset = Config.UIConfig.repairingOverlayUI ?? Config.SharedBaked.uiConfig.repairingOverlayUI;
 		if (uiAsset == null)
 		{
 			return null;

@@ -71,7 +71,7 @@ public class ReportDialog : BaseDialog
             // maps to OFFENSIVE_PLAYER_NAME, so reordering either list changes the reason that
             // gets sent.
             bool isName = (reasonList.items.IndexOf(reasonList.value) == 0);
-            var reason = isName ? ReportReason.OFFENSIVE_PLAYER_NAME : ReportReason.OFFENSIVE_CHAT;
+            var reason = isName ? ReportReason.OffensivePlayerName : ReportReason.OffensiveChat;
             comms.ReportOffenceCommand.ReportPlayer(targetId, reason, srcNotification);            
         }
         else if (reportType == ReportType.Alliance)

@@ -207,7 +207,7 @@ public class ResourcePredicate : BasePredicate
 	                        // Player can still buy a bigger storage to move up the cap limit so directly take them to the shop
 	                        StoreDirectionAction action = new StoreDirectionAction(Config.GameHandle.Root);
 	                        action.building_id = shopBuildings.First().id;
-	                        Session.Instance.Actions.Run(action);
+	                        Session.Instance.Actions.Run(new BaseAction[] { action });
 	                        // Success is false because opening the shop does not meet the
 	                        // requirement.
 	                        result.Success = false;

@@ -76,7 +76,7 @@ public class ScoutingHud : BaseBattleHud {
                 ResourceDropCondition idealCondition = pvp.GetBattleType().GetDropConditionFromBattleType();
                 // Battle types mapped to DC_DEFAULT have no event drops, so the event display
                 // stays hidden.
-                if(idealCondition != ResourceDropCondition.DC_DEFAULT) {
+                if(idealCondition != ResourceDropCondition.DropCondNone) {
                     foreach(PointsEvent pEvent in activeEvents) {
                         // Cannot drop if not in the correct alliance.
                         if(pEvent.eventType == LeaderboardEventType.Kingdom && Session.Instance.Profile.Alliance == null) {

@@ -290,7 +290,7 @@ public static class SpellUtils
 		return replacements;
 	}
 
-	public static string GetDetailTextForDefensiveAbility(DefensiveAbilityTemplate defAbility, EffectTemplate[] effects)
+	public static string GetDetailTextForDefensiveAbility(this DefensiveAbilityTemplate defAbility, EffectTemplate[] effects)
 	{
 		if (defAbility != null)
 		{

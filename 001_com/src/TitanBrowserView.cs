@@ -331,7 +331,7 @@ public class TroopSelectorDraggableTroop : UIDragDropItem {
 							levelRange = new IntRange(Config.GameHandle.Root) {min = buildingWhichProvidesTroop.level, max = buildingWhichProvidesTroop.level}
 						};
 
-						BasePredicate buildingRequirement = new BuildingRequirement(Config.GameHandle.Root) {quantityRequired = quantityRequired, selector = buildingSelector};
+						RequirementTemplate buildingRequirement = new BuildingRequirement(Config.GameHandle.Root) {quantityRequired = quantityRequired, selector = buildingSelector};
 						predicates.Add(BasePredicate.Create(buildingRequirement));
 					}
 				}
@@ -517,7 +517,7 @@ public class TroopSelectorDraggableTroop : UIDragDropItem {
 
 	public void OnInfoClicked(){
 		TroopDetailDialog dialog = TroopDetailDialog.Show();
-		dialog.SetTemplate(Troop, show3DHoblin: false);
+		dialog.SetTemplate(Troop);
 		dialog.SetTroops(Session.Instance.Profile.Troops.GetTroopsAvailable());
 	}
 };

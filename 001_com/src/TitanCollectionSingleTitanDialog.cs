@@ -804,8 +804,8 @@ public class TitanCollectionSingleTitanDialog : BaseDialog {
                 GameObjectUtils.SetActiveIfExists(UpgResetPrestigeButton, true);
                 if (UpgResetPrestigeButton != null) {
 					ResourceAmountSymbol ras = UpgResetPrestigeButton.gameObject.GetComponent<ResourceAmountSymbol>();
-                    if (ras != null && Config.Shared.globals.titanPrestigeResetCost != null) {
-						ras.SetCost(Config.Shared.globals.titanPrestigeResetCost);
+                    if (ras != null && Config.Shared.globals.titanPrestigeResetCost is CurrencyReward) {
+						ras.SetCost(((CurrencyReward)Config.Shared.globals.titanPrestigeResetCost).resource);
 					}
                 }
             }

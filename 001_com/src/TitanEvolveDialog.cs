@@ -217,7 +217,7 @@ public class TitanEvolveDialog : BaseDialog
         
         if (evoPrefab != null)
         {
-            GameObject materialObject = ResourceLoader.Instance.LoadInto(MaterialRoot.transform, evoPrefab);
+            GameObject materialObject = ResourceLoader.Instance.LoadInto(MaterialRoot.transform, evoPrefab, Vector3.zero);
             // A 3D prefab takes priority over the sprite icon and is scaled up threefold.
             materialObject.transform.localScale = Vector3.one * 3.0f;
         }

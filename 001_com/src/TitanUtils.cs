@@ -10,7 +10,7 @@ using UnityEngine;
 /// </summary>
 public static class TitanUtils {
     //-- Spells -------------------------------------------------------------------------------------------------------//
-    public static List<Spell> GetSpells(TitanTemplate titan, int level, Rarity titanRarity, bool includeLevelZero = false) {
+    public static List<Spell> GetSpells(this TitanTemplate titan, int level, Rarity titanRarity, bool includeLevelZero = false) {
         List<Spell> spells = new List<Spell>();
         TitanUpgradePath titanUpgrade = titan.upgradePath;
         // The level is clamped to the last upgrade level, so higher levels reuse the top level's
@@ -128,14 +128,14 @@ public static class TitanUtils {
     
     //-- Unit Stats ---------------------------------------------------------------------------------------------------//
     
-    public static TitanUpgradePathLevel GetUpgradePathLevel(TitanTemplate titan, int titanLevel) {
+    public static TitanUpgradePathLevel GetUpgradePathLevel(this TitanTemplate titan, int titanLevel) {
         TitanUpgradePathLevel[] levels = titan.upgradePath.levels; 
         // This is not clamped. An out-of-range level gives null, and a negative level is not
         // guarded against.
         return titanLevel < levels.Length ? levels[titanLevel] : null;
     }
     
-    public static List<EntityStat> GetBattleTroopStats(TitanTemplate titan, int titanLevel) {
+    public static List<EntityStat> GetBattleTroopStats(this TitanTemplate titan, int titanLevel) {
         if (titan.battleTroop == null) {
             return new List<EntityStat>();
         }

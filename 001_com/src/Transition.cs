@@ -179,7 +179,7 @@ public class Transition : MonoBehaviour {
         }
         if (bgImage != null)
         {
-            UnityAsset uAsset = TimedThemeUtils.GetLoadingScreenForLastUsedTheme();
+            com.torvinex.wolf.config.UnityAsset uAsset = TimedThemeUtils.GetLoadingScreenForLastUsedTheme();
             if (uAsset != null)
             {
                 if (ResourceLoader.Instance.IsLoaded(uAsset.id))

@@ -4,7 +4,7 @@ using UnityEngine;
 public static class NGUITools
 {
 	/// <summary>Adds an empty child object on the parent's layer.</summary>
-	public static GameObject AddChild(GameObject parent)
+	public static GameObject AddChild(this GameObject parent)
 	{
 		var go = new GameObject();
 		if (parent != null)
@@ -20,7 +20,7 @@ public static class NGUITools
 	}
 
 	/// <summary>Instantiates the prefab as a child of the parent, on the parent's layer.</summary>
-	public static GameObject AddChild(GameObject parent, GameObject prefab)
+	public static GameObject AddChild(this GameObject parent, GameObject prefab)
 	{
 		var go = Object.Instantiate(prefab) as GameObject;
 		if (go != null && parent != null)

@@ -406,7 +406,7 @@ namespace TitanCollection
         /// Badges are checked in config order; the first one whose range holds the position is
         /// applied and the method returns.
         /// </summary>
-        public static void GetCollectionBadge(int globalLeaderboardPosition, UISprite sprite, UILabel label, UISprite badgeBanner)
+        public static void GetCollectionBadge(int globalLeaderboardPosition, UISprite sprite, UILabel label = null, UISprite badgeBanner = null)
         {
             var collectionBadges = Config.Shared.titanCollectionPoints.badges;
 
