@@ -14,8 +14,7 @@ public class TitleScreenSprite : MonoBehaviour
         {
             ResourceLoader.Instance.LoadInto(
                 this.GetComponent<UISprite>(),
-                gameConfig.uiConfig.titleScreenTexture,
-                recycle: true);
+                gameConfig.uiConfig.titleScreenTexture);
         }
     }
 }

@@ -73,7 +73,7 @@ public class Tooltip : MonoBehaviour
 			if(cta)
 			{
 				CtaButton.SetText(Lang.Tran("button-show-me", "Show me"));
-				CtaButton.ResetOnClick(sym => predicate.Act(ctx));
+				CtaButton.ResetOnClick(sym => predicate.Act(ctx, null));
 			}
 		}
 	}

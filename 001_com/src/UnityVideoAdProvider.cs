@@ -48,7 +48,7 @@ public class UnityVideoAdProvider : IVideoAdProvider
 	public void EnableLogging(bool enabled)
 	{
 		// Switches the SDK between full debug output and no output.
-		Advertisement.debugLevel = enabled ? Advertisement.DebugLevel.DEBUG : Advertisement.DebugLevel.NONE;
+		Advertisement.debugLevel = enabled ? Advertisement.DebugLevel.Debug : Advertisement.DebugLevel.None;
 	}
 
 	const string gameId = "YOUR_UNITY_ADS_GAME_ID";

@@ -81,7 +81,7 @@ public class VillageMinerNav: VillagerNav
     IEnumerator CelebrateTask ()
     {
         // casting a celebrate ability, this might be better off just calling a function!
-        AbilityTemplate celebrate = Config.Shared.villagerConfig.celebrateAbility;
+        com.torvinex.wolf.config.AbilityTemplate celebrate = Config.Shared.villagerConfig.celebrateAbility;
         if (celebrate != null)
         {
             Abilities.CastCustomAbility (celebrate, CastData.CreateSelfCast (entity), false);

@@ -3,7 +3,6 @@ using UnityEngine;
 using comms;
 using com.torvinex.wolf.config;
 using Com.TorviNex.LitJson;
-using TorviNex.AnalyticsDispatcher;
 using Com.TorviNex.Json;
 
 /** HUD for visits.

@@ -230,7 +230,7 @@ public class WallExtendEffect : MonoBehaviour
             {
                 // place a wall from the inventory
                 var layoutItem = inventoryWalls[i - offset];
-                var finalWall = editor.PlaceInventoryBuildingOnCanvas(layoutItem, pos);
+                var finalWall = editor.PlaceInventoryBuildingOnCanvas(layoutItem, pos, false, Vector3.zero, false);
                 if (finalWall != null)
                 {
                     editor.InventoryItems.Remove(layoutItem);

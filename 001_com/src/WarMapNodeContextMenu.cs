@@ -84,7 +84,7 @@ public class WarMapNodeContextMenu : MonoBehaviour
                 Alliance nodeAlliance = node.GetAlliance();
                 // The node's alliance is used so the emblem comes from the defending player's
                 // progress.
-                WarPlayerProgressTO playerProgressTO = node.WarStage.FindPlayerProgress(nodeClide, nodeAlliance.Id);
+                com.torvinex.wolf.model.WarPlayerProgressTO playerProgressTO = node.WarStage.FindPlayerProgress(nodeClide, nodeAlliance.Id);
                 if(playerProgressTO != null && playerEmblem != null)
                 {
                     playerEmblem.Setup(playerProgressTO.flag, playerProgressTO.clide);
@@ -206,7 +206,7 @@ public class WarMapNodeContextMenu : MonoBehaviour
 
     private bool ShouldShowRewards([NotNull]WarMapNodeView warNode)
     {
-        WarPlayerProgressTO playerProgress = nodeView.WarStage.FindPlayerProgress(Session.Instance.Profile);
+        com.torvinex.wolf.model.WarPlayerProgressTO playerProgress = nodeView.WarStage.FindPlayerProgress(Session.Instance.Profile);
         if(playerProgress == null)
         {
             return false;
@@ -235,7 +235,7 @@ public class WarMapNodeContextMenu : MonoBehaviour
                 string nodeAllianceId = nodeView.Progress.alliance.id;
                 List<BattleReplayId> allianceReplays = replays.FindAll(r =>
                         {
-                            WarPlayerProgressTO progress = warStage.FindPlayerProgress(r.AttackClide, nodeAllianceId);
+                            com.torvinex.wolf.model.WarPlayerProgressTO progress = warStage.FindPlayerProgress(r.AttackClide, nodeAllianceId);
                             return progress != null && progress.wins > nodeView.NodeIndex;
                         });
 

@@ -41,7 +41,7 @@ public class WarMapNodeSelectedOverlayUI : MapNodeOverlayUI
                         {
                             // A battle costs one morale, matching the morale > 0 check in
                             // BattleClicked.
-                            battleCost.Set(ResourceType.Morale, 1, false);
+                            battleCost.Set(com.torvinex.wolf.config.ResourceType.Morale, 1, false);
                             battleCost.Show();
                         }
                     }
