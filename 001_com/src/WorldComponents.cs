@@ -1,4 +1,3 @@
-using com.torvinex.raksha;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using System;

@@ -902,7 +902,7 @@ public class WorldEditor : TileWorldComponent
           TileEntity boughtBuilding = World.Factory.Add
             (
               temp,
-              Owners.GetOwner((int)EntitiesOwner.DEFENSIVE),
+              World.DefensiveOwner,
               World.Factory.GenerateId(),
               position.x,
               position.y

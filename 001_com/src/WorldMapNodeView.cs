@@ -1,6 +1,5 @@
 using System;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.server;
 
 public class WorldMapNodeView : BaseMapNodeView
 {

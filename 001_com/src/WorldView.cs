@@ -4,8 +4,6 @@ using UnityEngine;
 using Bounds = UnityEngine.Bounds;
 using System.Collections;
 using System.Collections.Generic;
-using com.torvinex.wolf.shared.events;
-using LODEvaluator = WolfSystems.ModelPool.LODEvaluator;
 
 using Debug = UnityEngine.Debug;
 
@@ -255,7 +253,7 @@ public class WorldView : BaseSceneView
                 ResourceLoader.Instance.Pool.Retain( "canvas_" + worldAssetId, worldPrefab );
             }
 
-            GameObject canvasRoot = ResourceLoader.Instantiate(worldPrefab);
+            GameObject canvasRoot = (GameObject)ResourceLoader.Instantiate(worldPrefab);
 
             if (canvasRoot)
             {

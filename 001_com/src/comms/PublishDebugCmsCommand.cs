@@ -22,7 +22,8 @@ namespace comms
         {
             req.publishDebugCMS = new ReqPublishDebugCMS()
             {
-                config = Config.Shared.gameConfigTO
+                // The game holds its config as the raksha model; its bytes are read back as the TO the request carries.
+                config = (com.torvinex.wolf.config.GameConfigTO)new PersistenceSerializer().Deserialize(new System.IO.MemoryStream(raksha.ProtoOutput.ToBytes(Config.Shared)), null, typeof(com.torvinex.wolf.config.GameConfigTO))
             };
         }
 

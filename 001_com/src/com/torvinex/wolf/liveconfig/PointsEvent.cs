@@ -156,7 +156,7 @@ namespace com.torvinex.wolf.liveconfig {
     
     public TitanGearCurrencyDrop[] titanGearAdditionalDrops = new TitanGearCurrencyDrop[0];
     
-    public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
+    public raksha.StringKeyStringValuePair[] extensions = new raksha.StringKeyStringValuePair[0];
     
     public PointsEvent() {
     }
@@ -319,7 +319,7 @@ namespace com.torvinex.wolf.liveconfig {
             this.titanGearAdditionalDrops = ((TitanGearCurrencyDrop[])(_input.ReadObjects(typeof(TitanGearCurrencyDrop))));
             break;
           case 100:
-            this.extensions = ((StringKeyStringValuePair[])(_input.ReadObjects(typeof(StringKeyStringValuePair))));
+            this.extensions = ((raksha.StringKeyStringValuePair[])(_input.ReadObjects(typeof(raksha.StringKeyStringValuePair))));
             break;
           default:
             _input.Skip();
