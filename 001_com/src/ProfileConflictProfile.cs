@@ -6,6 +6,7 @@ using Wolf;
 using JsonFx.Json;
 using System.Linq;
 using com.torvinex.rpc.userservice;
+using com.torvinex.wolf.commands;
 
 public class ProfileConflictProfile : MonoBehaviour
 {
@@ -91,7 +92,7 @@ public class ProfileConflictProfile : MonoBehaviour
 		// The card fills in on reply; when offline only an error is logged and the loading
 		// indicator stays visible.
 		pl.Execute(
-		   delegate(com.torvinex.wolf.commands.WolfServiceResp resp)
+		   delegate(WolfServiceResp resp)
 		   {
 			  if (resp.status == com.torvinex.wolf.commands.RespStatus.OK &&
 			      resp.visitPlayer != null &&

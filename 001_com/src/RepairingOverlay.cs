@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 
 public class RepairingOverlay : WorldTrackingUI
@@ -21,7 +22,7 @@ public class RepairingOverlay : WorldTrackingUI
 	public static RepairingOverlay Create(TileEntity entity)
 	{
 		// Falls back to the baked UI config when the live config has no repairing overlay asset.
-		com.torvinex.wolf.config.UnityAsset uiAsset = Config.UIConfig.repairingOverlayUI ?? Config.SharedBaked.uiConfig.repairingOverlayUI;
+		UnityAsset uiAsset = Config.UIConfig.repairingOverlayUI ?? Config.SharedBaked.uiConfig.repairingOverlayUI;
 		if (uiAsset == null)
 		{
 			return null;

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Loading screen kept alive by Locks; it fades out on the first LateUpdate with no locks left.
@@ -179,7 +180,7 @@ public class Transition : MonoBehaviour {
         }
         if (bgImage != null)
         {
-            com.torvinex.wolf.config.UnityAsset uAsset = TimedThemeUtils.GetLoadingScreenForLastUsedTheme();
+            UnityAsset uAsset = TimedThemeUtils.GetLoadingScreenForLastUsedTheme();
             if (uAsset != null)
             {
                 if (ResourceLoader.Instance.IsLoaded(uAsset.id))

@@ -1,6 +1,7 @@
 using System.Collections;
 using Pathfinding;
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 /// <summary>
 /// Miner villager that appears at the mine, walks to the behind of its smelter, works, and walks
@@ -81,7 +82,7 @@ public class VillageMinerNav: VillagerNav
     IEnumerator CelebrateTask ()
     {
         // casting a celebrate ability, this might be better off just calling a function!
-        com.torvinex.wolf.config.AbilityTemplate celebrate = Config.Shared.villagerConfig.celebrateAbility;
+        AbilityTemplate celebrate = Config.Shared.villagerConfig.celebrateAbility;
         if (celebrate != null)
         {
             Abilities.CastCustomAbility (celebrate, CastData.CreateSelfCast (entity), false);

@@ -4,6 +4,7 @@ using JetBrains.Annotations;
 using UnityEngine;
 using com.torvinex.wolf.config;
 using System.Linq;
+using com.torvinex.wolf.model;
 
 /// <summary>
 /// Menu for one war map node offering battle, replay and scout actions.
@@ -84,7 +85,7 @@ public class WarMapNodeContextMenu : MonoBehaviour
                 Alliance nodeAlliance = node.GetAlliance();
                 // The node's alliance is used so the emblem comes from the defending player's
                 // progress.
-                com.torvinex.wolf.model.WarPlayerProgressTO playerProgressTO = node.WarStage.FindPlayerProgress(nodeClide, nodeAlliance.Id);
+                WarPlayerProgressTO playerProgressTO = node.WarStage.FindPlayerProgress(nodeClide, nodeAlliance.Id);
                 if(playerProgressTO != null && playerEmblem != null)
                 {
                     playerEmblem.Setup(playerProgressTO.flag, playerProgressTO.clide);
@@ -206,7 +207,7 @@ public class WarMapNodeContextMenu : MonoBehaviour
 
     private bool ShouldShowRewards([NotNull]WarMapNodeView warNode)
     {
-        com.torvinex.wolf.model.WarPlayerProgressTO playerProgress = nodeView.WarStage.FindPlayerProgress(Session.Instance.Profile);
+        WarPlayerProgressTO playerProgress = nodeView.WarStage.FindPlayerProgress(Session.Instance.Profile);
         if(playerProgress == null)
         {
             return false;
@@ -235,7 +236,7 @@ public class WarMapNodeContextMenu : MonoBehaviour
                 string nodeAllianceId = nodeView.Progress.alliance.id;
                 List<BattleReplayId> allianceReplays = replays.FindAll(r =>
                         {
-                            com.torvinex.wolf.model.WarPlayerProgressTO progress = warStage.FindPlayerProgress(r.AttackClide, nodeAllianceId);
+                            WarPlayerProgressTO progress = warStage.FindPlayerProgress(r.AttackClide, nodeAllianceId);
                             return progress != null && progress.wins > nodeView.NodeIndex;
                         });
 

@@ -1,6 +1,7 @@
 using System;
 
 using UnityEngine;
+using com.torvinex.wolf.config;
 
 public class WarMapNodeSelectedOverlayUI : MapNodeOverlayUI
 {
@@ -41,7 +42,7 @@ public class WarMapNodeSelectedOverlayUI : MapNodeOverlayUI
                         {
                             // A battle costs one morale, matching the morale > 0 check in
                             // BattleClicked.
-                            battleCost.Set(com.torvinex.wolf.config.ResourceType.Morale, 1, false);
+                            battleCost.Set(ResourceType.Morale, 1, false);
                             battleCost.Show();
                         }
                     }

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
-using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using UnityEngine;
+using com.torvinex.wolf.commands;
 
 /// <summary>
 /// Win and loss rewards of a battle setup, plus extra win rewards per points event.
