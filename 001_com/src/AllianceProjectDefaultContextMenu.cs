@@ -5,16 +5,12 @@ using Fabric;
 
 using UnityEngine;
 
-using com.torvinex.layout;
 
 
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
-using com.torvinex.wolf.dump;
 using com.torvinex.wolf.liveconfig;
-using com.torvinex.wolf.network;
 using com.torvinex.wolf.model;
-using com.torvinex.wolf.predicates;
 
 /// <summary>
 /// Context menu for one alliance project, showing one of three states: disabled (requirement unmet

@@ -28,6 +28,14 @@ public static class DateUtils
 		return UnixTimeStampToDateTime((long)unixTimeStampInMS);
 	}
 	
+	/// <summary>
+	/// The config and model times are unsigned milliseconds.
+	/// </summary>
+	public static DateTime UnixTimeStampToDateTime(ulong unixTimeStampInMS)
+	{
+		return epoch.AddMilliseconds(unixTimeStampInMS);
+	}
+	
 	public static long DateTimeToUnixMSTimestamp(DateTime dateTime)
 	{
 		return (long)(dateTime - epoch).TotalMilliseconds;

@@ -2,10 +2,8 @@ using System;
 using com.torvinex.wolf.config;
 using System.Collections.Generic;
 using TorviNex.Lang;
-using Logger = TorviNex.Logger.Logger;
 using Wolf;
 
-using wk.Managedblock;
 using com.torvinex.wolf.model;
 using comms;
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -35,7 +36,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             // WaitActionTO already holds true.
             if (tmp != true)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteBoolean(tmp, writer);
             }
         }
@@ -107,15 +108,15 @@ public sealed partial class PersistenceSerializer : TypeModel
             // a default value is left out.
             if (tmp != default(AbilityTargets))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // Wire numbers are tied to member names, not to the enum's numeric values.
                 // Reordering or renumbering AbilityTargets leaves the format unchanged, but a
                 // value outside these three names throws instead of being written.
                 switch (tmp)
                 {
-                    case AbilityTargets.own: ProtoWriter.WriteInt32((int)0, writer); break;
-                    case AbilityTargets.enemy: ProtoWriter.WriteInt32((int)1, writer); break;
-                    case AbilityTargets.enemybuilding: ProtoWriter.WriteInt32((int)2, writer); break;
+                    case AbilityTargets.Enemy: ProtoWriter.WriteInt32((int)0, writer); break;
+                    case AbilityTargets.Enemy: ProtoWriter.WriteInt32((int)1, writer); break;
+                    case AbilityTargets.Self: ProtoWriter.WriteInt32((int)2, writer); break;
                     default:
                         ProtoWriter.ThrowEnumException(writer, tmp);
                         break;
@@ -142,7 +143,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             // Each string gets its own header with tag 5, so an empty list writes nothing. After
             // reading, an empty list cannot be told apart from a null one.
-            List<string> scratch = value.abilities;
+            List<string> scratch = value.abilities?.ToList();
             foreach (string tmp in scratch)
             {
                 ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
@@ -167,9 +168,9 @@ public sealed partial class PersistenceSerializer : TypeModel
                         // producing an undefined enum value.
                         switch (raw)
                         {
-                            case 0: value.caster = AbilityTargets.own; break;
-                            case 1: value.caster = AbilityTargets.enemy; break;
-                            case 2: value.caster = AbilityTargets.enemybuilding; break;
+                            case 0: value.caster = AbilityTargets.Enemy; break;
+                            case 1: value.caster = AbilityTargets.Enemy; break;
+                            case 2: value.caster = AbilityTargets.Self; break;
                             default:
                                 reader.ThrowEnumException(typeof(AbilityTargets), raw);
                                 break;
@@ -186,7 +187,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     break;
                 case 5:
                     if (value == null) { value = new WorldAbilityActionTO(); ProtoReader.NoteObject(value, reader); }
-                    List<string> list = value.abilities;
+                    List<string> list = value.abilities?.ToList();
                     if (list == null) list = new List<string>();
                     // The first item's header was already consumed by the switch.
                     // TryReadFieldHeader consumes only further headers with tag 5, so a different
@@ -196,6 +197,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         list.Add(reader.ReadString());
                     }
                     while (reader.TryReadFieldHeader(5));
+                    if (list != null) value.abilities = list.ToArray();
                     break;
                 default:
                     if (value == null) { value = new WorldAbilityActionTO(); ProtoReader.NoteObject(value, reader); }
@@ -264,16 +266,16 @@ public sealed partial class PersistenceSerializer : TypeModel
             BooleanOrDontCare tmp = value.loseIfNoTroopsLeft;
             // A dont_care value is skipped, so a missing field means dont_care only if the
             // instance already holds dont_care. The same rule applies to fields 2 and 3 below.
-            if (tmp != BooleanOrDontCare.dont_care)
+            if (tmp != BooleanOrDontCare.DontCare)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // Each branch writes the same numbers 0, 1 and 2 as the reader expects. The
                 // dont_care branch is unreachable here because that value is filtered out above.
                 switch (tmp)
                 {
-                    case BooleanOrDontCare.no: ProtoWriter.WriteInt32((int)0, writer); break;
-                    case BooleanOrDontCare.yes: ProtoWriter.WriteInt32((int)1, writer); break;
-                    case BooleanOrDontCare.dont_care: ProtoWriter.WriteInt32((int)2, writer); break;
+                    case BooleanOrDontCare.False: ProtoWriter.WriteInt32((int)0, writer); break;
+                    case BooleanOrDontCare.True: ProtoWriter.WriteInt32((int)1, writer); break;
+                    case BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32((int)2, writer); break;
                     default:
                         ProtoWriter.ThrowEnumException(writer, tmp);
                         break;
@@ -282,14 +284,14 @@ public sealed partial class PersistenceSerializer : TypeModel
         }
         {
             BooleanOrDontCare tmp = value.showResultScreen;
-            if (tmp != BooleanOrDontCare.dont_care)
+            if (tmp != BooleanOrDontCare.DontCare)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 switch (tmp)
                 {
-                    case BooleanOrDontCare.no: ProtoWriter.WriteInt32((int)0, writer); break;
-                    case BooleanOrDontCare.yes: ProtoWriter.WriteInt32((int)1, writer); break;
-                    case BooleanOrDontCare.dont_care: ProtoWriter.WriteInt32((int)2, writer); break;
+                    case BooleanOrDontCare.False: ProtoWriter.WriteInt32((int)0, writer); break;
+                    case BooleanOrDontCare.True: ProtoWriter.WriteInt32((int)1, writer); break;
+                    case BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32((int)2, writer); break;
                     default:
                         ProtoWriter.ThrowEnumException(writer, tmp);
                         break;
@@ -298,14 +300,14 @@ public sealed partial class PersistenceSerializer : TypeModel
         }
         {
             BooleanOrDontCare tmp = value.winFromCastleDestroy;
-            if (tmp != BooleanOrDontCare.dont_care)
+            if (tmp != BooleanOrDontCare.DontCare)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 switch (tmp)
                 {
-                    case BooleanOrDontCare.no: ProtoWriter.WriteInt32((int)0, writer); break;
-                    case BooleanOrDontCare.yes: ProtoWriter.WriteInt32((int)1, writer); break;
-                    case BooleanOrDontCare.dont_care: ProtoWriter.WriteInt32((int)2, writer); break;
+                    case BooleanOrDontCare.False: ProtoWriter.WriteInt32((int)0, writer); break;
+                    case BooleanOrDontCare.True: ProtoWriter.WriteInt32((int)1, writer); break;
+                    case BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32((int)2, writer); break;
                     default:
                         ProtoWriter.ThrowEnumException(writer, tmp);
                         break;
@@ -327,9 +329,9 @@ public sealed partial class PersistenceSerializer : TypeModel
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
-                            case 0: value.loseIfNoTroopsLeft = BooleanOrDontCare.no; break;
-                            case 1: value.loseIfNoTroopsLeft = BooleanOrDontCare.yes; break;
-                            case 2: value.loseIfNoTroopsLeft = BooleanOrDontCare.dont_care; break;
+                            case 0: value.loseIfNoTroopsLeft = BooleanOrDontCare.False; break;
+                            case 1: value.loseIfNoTroopsLeft = BooleanOrDontCare.True; break;
+                            case 2: value.loseIfNoTroopsLeft = BooleanOrDontCare.DontCare; break;
                             default:
                                 reader.ThrowEnumException(typeof(BooleanOrDontCare), raw);
                                 break;
@@ -342,9 +344,9 @@ public sealed partial class PersistenceSerializer : TypeModel
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
-                            case 0: value.showResultScreen = BooleanOrDontCare.no; break;
-                            case 1: value.showResultScreen = BooleanOrDontCare.yes; break;
-                            case 2: value.showResultScreen = BooleanOrDontCare.dont_care; break;
+                            case 0: value.showResultScreen = BooleanOrDontCare.False; break;
+                            case 1: value.showResultScreen = BooleanOrDontCare.True; break;
+                            case 2: value.showResultScreen = BooleanOrDontCare.DontCare; break;
                             default:
                                 reader.ThrowEnumException(typeof(BooleanOrDontCare), raw);
                                 break;
@@ -357,9 +359,9 @@ public sealed partial class PersistenceSerializer : TypeModel
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
-                            case 0: value.winFromCastleDestroy = BooleanOrDontCare.no; break;
-                            case 1: value.winFromCastleDestroy = BooleanOrDontCare.yes; break;
-                            case 2: value.winFromCastleDestroy = BooleanOrDontCare.dont_care; break;
+                            case 0: value.winFromCastleDestroy = BooleanOrDontCare.False; break;
+                            case 1: value.winFromCastleDestroy = BooleanOrDontCare.True; break;
+                            case 2: value.winFromCastleDestroy = BooleanOrDontCare.DontCare; break;
                             default:
                                 reader.ThrowEnumException(typeof(BooleanOrDontCare), raw);
                                 break;
@@ -430,14 +432,14 @@ public sealed partial class PersistenceSerializer : TypeModel
             // Here the skipped value is no, not dont_care as in WorldBattleParamsActionTO. Each
             // field has its own default, so a missing field 1 leaves isSpell at whatever the
             // instance already holds.
-            if (tmp != BooleanOrDontCare.no)
+            if (tmp != BooleanOrDontCare.False)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 switch (tmp)
                 {
-                    case BooleanOrDontCare.no: ProtoWriter.WriteInt32((int)0, writer); break;
-                    case BooleanOrDontCare.yes: ProtoWriter.WriteInt32((int)1, writer); break;
-                    case BooleanOrDontCare.dont_care: ProtoWriter.WriteInt32((int)2, writer); break;
+                    case BooleanOrDontCare.False: ProtoWriter.WriteInt32((int)0, writer); break;
+                    case BooleanOrDontCare.True: ProtoWriter.WriteInt32((int)1, writer); break;
+                    case BooleanOrDontCare.DontCare: ProtoWriter.WriteInt32((int)2, writer); break;
                     default:
                         ProtoWriter.ThrowEnumException(writer, tmp);
                         break;
@@ -460,7 +462,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             // written.
             if (tmp != default(bool))
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteBoolean(tmp, writer);
             }
         }
@@ -479,9 +481,9 @@ public sealed partial class PersistenceSerializer : TypeModel
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
-                            case 0: value.isSpell = BooleanOrDontCare.no; break;
-                            case 1: value.isSpell = BooleanOrDontCare.yes; break;
-                            case 2: value.isSpell = BooleanOrDontCare.dont_care; break;
+                            case 0: value.isSpell = BooleanOrDontCare.False; break;
+                            case 1: value.isSpell = BooleanOrDontCare.True; break;
+                            case 2: value.isSpell = BooleanOrDontCare.DontCare; break;
                             default:
                                 reader.ThrowEnumException(typeof(BooleanOrDontCare), raw);
                                 break;
@@ -518,13 +520,13 @@ public sealed partial class PersistenceSerializer : TypeModel
             EntityEventType tmp = value.type;
             // The value clicked is treated as the default and omitted, so only mapped is written
             // as 1.
-            if (tmp != EntityEventType.clicked)
+            if (tmp != EntityEventType.Killed)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 switch (tmp)
                 {
-                    case EntityEventType.clicked: ProtoWriter.WriteInt32((int)0, writer); break;
-                    case EntityEventType.mapped: ProtoWriter.WriteInt32((int)1, writer); break;
+                    case EntityEventType.Killed: ProtoWriter.WriteInt32((int)0, writer); break;
+                    case EntityEventType.Selected: ProtoWriter.WriteInt32((int)1, writer); break;
                     // Values other than clicked and mapped cannot be encoded and throw.
                     default:
                         ProtoWriter.ThrowEnumException(writer, tmp);
@@ -558,8 +560,8 @@ public sealed partial class PersistenceSerializer : TypeModel
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
-                            case 0: value.type = EntityEventType.clicked; break;
-                            case 1: value.type = EntityEventType.mapped; break;
+                            case 0: value.type = EntityEventType.Killed; break;
+                            case 1: value.type = EntityEventType.Selected; break;
                             // Only 0 and 1 are defined. Any other number throws instead of being
                             // kept as extension data.
                             default:

@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 using global::System;
 
@@ -20,16 +21,16 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         global::com.torvinex.wolf.config.WorldVariableMode mode = obj.mode;
         // static maps to wire value 0 and is the omitted default. The reader assigns mode only
         // when field 2 is present, so an absent field leaves the target's existing mode in place.
-        if (mode != global::com.torvinex.wolf.config.WorldVariableMode.@static)
+        if (mode != global::com.torvinex.wolf.config.WorldVariableMode.Add)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             // Only the three listed members have wire values. Any other value cast into the enum
             // throws here, so the writer never emits a number the reader would reject.
             switch (mode)
             {
-                case global::com.torvinex.wolf.config.WorldVariableMode.@static: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-                case global::com.torvinex.wolf.config.WorldVariableMode.increase: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-                case global::com.torvinex.wolf.config.WorldVariableMode.decrease: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+                case global::com.torvinex.wolf.config.WorldVariableMode.Add: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+                case global::com.torvinex.wolf.config.WorldVariableMode.Set: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+                case global::com.torvinex.wolf.config.WorldVariableMode.Max: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
                 // Reaching this branch means mode holds a value outside the three members, and
                 // writing stops with an exception.
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, mode); break;
@@ -79,9 +80,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     int rawMode = reader.ReadInt32();
                     switch(rawMode)
                     {
-                        case 0: mode = global::com.torvinex.wolf.config.WorldVariableMode.@static; break;
-                        case 1: mode = global::com.torvinex.wolf.config.WorldVariableMode.increase; break;
-                        case 2: mode = global::com.torvinex.wolf.config.WorldVariableMode.decrease; break;
+                        case 0: mode = global::com.torvinex.wolf.config.WorldVariableMode.Add; break;
+                        case 1: mode = global::com.torvinex.wolf.config.WorldVariableMode.Set; break;
+                        case 2: mode = global::com.torvinex.wolf.config.WorldVariableMode.Max; break;
                         // Wire values outside 0 to 2 throw instead of being kept as extension
                         // data. Adding a member to the enum therefore needs matching cases in
                         // every mode switch of this file, on both the write and the read side.
@@ -112,12 +113,12 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         // Unlike the mode field inside WorldVariableActionTO, this always writes field 1, even for
         // static. A standalone mode therefore always produces a header followed by at least the
         // value 0.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::com.torvinex.wolf.config.WorldVariableMode.@static: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-            case global::com.torvinex.wolf.config.WorldVariableMode.increase: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::com.torvinex.wolf.config.WorldVariableMode.decrease: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+            case global::com.torvinex.wolf.config.WorldVariableMode.Add: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+            case global::com.torvinex.wolf.config.WorldVariableMode.Set: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+            case global::com.torvinex.wolf.config.WorldVariableMode.Max: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
@@ -129,9 +130,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         int rawMode = reader.ReadInt32();
         switch(rawMode)
         {
-            case 0: result = global::com.torvinex.wolf.config.WorldVariableMode.@static; break;
-            case 1: result = global::com.torvinex.wolf.config.WorldVariableMode.increase; break;
-            case 2: result = global::com.torvinex.wolf.config.WorldVariableMode.decrease; break;
+            case 0: result = global::com.torvinex.wolf.config.WorldVariableMode.Add; break;
+            case 1: result = global::com.torvinex.wolf.config.WorldVariableMode.Set; break;
+            case 2: result = global::com.torvinex.wolf.config.WorldVariableMode.Max; break;
             default: reader.ThrowEnumException(typeof(global::com.torvinex.wolf.config.WorldVariableMode), rawMode); break;
         }
         return result;
@@ -213,7 +214,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(seconds, writer);
         }
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> actions = obj.actions;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> actions = obj.actions?.ToList();
         if (actions != null)
         {
             // Each element gets its own field 2 header and a length-prefixed body. An empty list
@@ -232,7 +233,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         // whatever value it already holds.
         if (worldBound != true)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteBoolean(worldBound, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
@@ -250,7 +251,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     continue;
                 case 2:
                     if (obj == null) { global::com.torvinex.wolf.config.WorldWaitActionTO created = new global::com.torvinex.wolf.config.WorldWaitActionTO(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> actions = obj.actions;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> actions = obj.actions?.ToList();
                     if (actions == null) actions = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO>();
                     int actionsField = reader.FieldNumber;
                     // TryReadFieldHeader consumes the next header only when it carries the same
@@ -268,6 +269,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             list.Add(item);
                         }
                     } while (reader.TryReadFieldHeader(actionsField));
+                    if (actions != null) obj.actions = actions.ToArray();
                     continue;
                 case 3:
                     if (obj == null) { global::com.torvinex.wolf.config.WorldWaitActionTO created = new global::com.torvinex.wolf.config.WorldWaitActionTO(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
@@ -333,7 +335,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     {
         if ((object)(((object)obj).GetType()) != (object)typeof(global::com.torvinex.wolf.langconfig.LangConfigTO)) ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.langconfig.LangConfigTO), ((object)obj).GetType());
         
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.TranslationTO> translations = obj.translations;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.TranslationTO> translations = obj.translations?.ToList();
         if (translations != null)
         {
             foreach (global::com.torvinex.wolf.langconfig.TranslationTO translation in translations)
@@ -346,7 +348,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
         }
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.LanguageConfigTO> languages = obj.languages;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.LanguageConfigTO> languages = obj.languages?.ToList();
         if (languages != null)
         {
             foreach (global::com.torvinex.wolf.langconfig.LanguageConfigTO language in languages)
@@ -394,7 +396,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             {
                 case 1:
                     if (obj == null) { global::com.torvinex.wolf.langconfig.LangConfigTO created = new global::com.torvinex.wolf.langconfig.LangConfigTO(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.TranslationTO> translations = obj.translations;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.TranslationTO> translations = obj.translations?.ToList();
                     if (translations == null) translations = new global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.TranslationTO>();
                     // The field number is captured once so that the loop accepts only further
                     // translation entries.
@@ -409,10 +411,11 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             list.Add(item);
                         }
                     } while (reader.TryReadFieldHeader(translationsField));
+                    if (translations != null) obj.translations = translations.ToArray();
                     continue;
                 case 2:
                     if (obj == null) { global::com.torvinex.wolf.langconfig.LangConfigTO created = new global::com.torvinex.wolf.langconfig.LangConfigTO(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.LanguageConfigTO> languages = obj.languages;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.LanguageConfigTO> languages = obj.languages?.ToList();
                     if (languages == null) languages = new global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.LanguageConfigTO>();
                     int languagesField = reader.FieldNumber;
                     do
@@ -425,6 +428,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             list.Add(item);
                         }
                     } while (reader.TryReadFieldHeader(languagesField));
+                    if (languages != null) obj.languages = languages.ToArray();
                     continue;
                 case 100:
                     if (obj == null) { global::com.torvinex.wolf.langconfig.LangConfigTO created = new global::com.torvinex.wolf.langconfig.LangConfigTO(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
@@ -467,7 +471,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     {
         if ((object)(((object)obj).GetType()) != (object)typeof(global::com.torvinex.wolf.langconfig.LangSettingsTO)) ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.langconfig.LangSettingsTO), ((object)obj).GetType());
         
-        global::System.Collections.Generic.List<string> bakedTexts = obj.bakedTexts;
+        global::System.Collections.Generic.List<string> bakedTexts = obj.bakedTexts?.ToList();
         if (bakedTexts != null)
         {
             // Each string goes under its own field 2 header, and list order is kept on the wire.
@@ -477,7 +481,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.WriteString(bakedText, writer);
             }
         }
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.StringKeyStringValuePair> extensions = obj.extensions;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
         if (extensions != null)
         {
             foreach (global::com.torvinex.wolf.langconfig.StringKeyStringValuePair extension in extensions)
@@ -501,7 +505,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 // extension data and are written back after bakedTexts and extensions.
                 case 2:
                     if (obj == null) { global::com.torvinex.wolf.langconfig.LangSettingsTO created = new global::com.torvinex.wolf.langconfig.LangSettingsTO(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
-                    global::System.Collections.Generic.List<string> bakedTexts = obj.bakedTexts;
+                    global::System.Collections.Generic.List<string> bakedTexts = obj.bakedTexts?.ToList();
                     if (bakedTexts == null) bakedTexts = new global::System.Collections.Generic.List<string>();
                     int bakedTextsField = reader.FieldNumber;
                     do
@@ -509,10 +513,11 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         // Strings are appended in wire order, one per field 2 entry.
                         bakedTexts.Add(reader.ReadString());
                     } while (reader.TryReadFieldHeader(bakedTextsField));
+                    if (bakedTexts != null) obj.bakedTexts = bakedTexts.ToArray();
                     continue;
                 case 5:
                     if (obj == null) { global::com.torvinex.wolf.langconfig.LangSettingsTO created = new global::com.torvinex.wolf.langconfig.LangSettingsTO(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.StringKeyStringValuePair> extensions = obj.extensions;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
                     if (extensions == null) extensions = new global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.StringKeyStringValuePair>();
                     int extensionsField = reader.FieldNumber;
                     do
@@ -525,6 +530,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             list.Add(item);
                         }
                     } while (reader.TryReadFieldHeader(extensionsField));
+                    if (extensions != null) obj.extensions = extensions.ToArray();
                     continue;
                 default:
                     if (obj == null) { global::com.torvinex.wolf.langconfig.LangSettingsTO created = new global::com.torvinex.wolf.langconfig.LangSettingsTO(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
@@ -557,7 +563,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         // whose omitted value is true.
         if ((bool)enabled != false)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteBoolean(enabled, writer);
         }
         String defaultCulture = obj.defaultCulture;
@@ -566,7 +572,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(defaultCulture, writer);
         }
-        global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.StringKeyStringValuePair> extensions = obj.extensions;
+        global::System.Collections.Generic.List<global::com.torvinex.wolf.langconfig.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
         if (extensions != null)
         {
             foreach (global::com.torvinex.wolf.langconfig.StringKeyStringValuePair extension in extensions)

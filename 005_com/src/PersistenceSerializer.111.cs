@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -9,38 +10,38 @@ using ProtoBuf.Meta;
 			// wire value must equal the member's numeric value; renumbering a member changes what
 			// old data decodes to.
 			int tag = source.ReadInt32();
-			if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.OPEN) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.OPEN;
+			if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Unknown) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Unknown;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.ACCEPTED) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.ACCEPTED;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Requested) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Requested;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.PENDING) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.PENDING;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Approved) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Approved;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.DENIED) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.DENIED;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Joined) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Joined;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.CANCELED) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.CANCELED;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Declined) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Declined;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.BLOCKED) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.BLOCKED;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Cancelled) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Cancelled;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.BLOCKED_ELSEWHERE) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.BLOCKED_ELSEWHERE;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Left) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Left;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.INVITED) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.INVITED;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Invited) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Invited;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.IN_ALLIANCE) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.IN_ALLIANCE;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.LEFT_ALLIANCE) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.LEFT_ALLIANCE;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked;
 			}
-			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.KICKED) {
-				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.KICKED;
+			else if(tag == (int)global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged) {
+				result = global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged;
 			}
 			else source.ThrowEnumException(typeof(global::com.torvinex.wolf.model.AllianceMembershipRequestTO.AllianceMembershipStatus), tag);
 			return result;
@@ -90,7 +91,6 @@ using ProtoBuf.Meta;
 			}
 			// Unknown fields captured while reading are written last, so data from a newer schema
 			// passes through unchanged.
-			ProtoWriter.AppendExtensionData(obj, dest);
 		}
 		/// <summary>
 		/// The loop runs until ReadFieldHeader returns 0, which marks the end of the enclosing
@@ -150,7 +150,7 @@ using ProtoBuf.Meta;
 				break;
 				// Unrecognised field numbers are stored, not dropped, so they can be written back.
 				default: if(obj == null) { obj = new global::com.torvinex.wolf.model.AllianceMemberTO(); ProtoReader.NoteObject(obj, source); }
-				source.AppendExtensionData(obj); break;
+				source.SkipField(); break;
 			}
 		}
 			// A message with no fields still produces an instance, so callers never get null for a
@@ -166,7 +166,7 @@ using ProtoBuf.Meta;
 			// donated is written even at zero, unlike the optional fields. The reader therefore
 			// always sees an explicit value.
 			ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(obj.donated, dest);
+				ProtoWriter.WriteInt32((int)obj.donated64, dest);
 			// A zero timestamp is treated as unset and omitted. Reading it back yields the type's
 			// default.
 			if(obj.lastDonationTimestamp != 0L) {
@@ -191,7 +191,6 @@ using ProtoBuf.Meta;
 				ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest);
 				ProtoWriter.WriteString(obj.playerName, dest);
 			}
-			ProtoWriter.AppendExtensionData(obj, dest);
 		}
 		private static global::com.torvinex.wolf.model.AllianceProjectDonationTO Read(global::com.torvinex.wolf.model.AllianceProjectDonationTO obj, ProtoReader source) { while(source.ReadFieldHeader() > 0) {
 			switch(source.FieldNumber) {
@@ -200,7 +199,7 @@ using ProtoBuf.Meta;
 				if(clide != null) obj.clide = clide;
 				break;
 				case 2: if(obj==null) { obj = new global::com.torvinex.wolf.model.AllianceProjectDonationTO(); ProtoReader.NoteObject(obj, source); }
-				obj.donated = source.ReadInt32();
+				obj.donated64 = source.ReadInt32();
 				break;
 				case 3: if(obj==null) { obj = new global::com.torvinex.wolf.model.AllianceProjectDonationTO(); ProtoReader.NoteObject(obj, source); }
 				obj.lastDonationTimestamp = source.ReadInt64();
@@ -220,7 +219,7 @@ using ProtoBuf.Meta;
 				if(playerName != null) obj.playerName = playerName;
 				break;
 				default: if(obj == null) { obj = new global::com.torvinex.wolf.model.AllianceProjectDonationTO(); ProtoReader.NoteObject(obj, source); }
-				source.AppendExtensionData(obj); break;
+				source.SkipField(); break;
 			}
 		}
 			if(obj == null) { obj = new global::com.torvinex.wolf.model.AllianceProjectDonationTO(); ProtoReader.NoteObject(obj, source); }
@@ -233,7 +232,7 @@ using ProtoBuf.Meta;
 			}
 			// totalDonated and completed are always written, including 0 and false.
 			ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(obj.totalDonated, dest);
+				ProtoWriter.WriteInt32((int)obj.totalDonated64, dest);
 			ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 				ProtoWriter.WriteBoolean(obj.completed, dest);
 			if(obj.donations != null) {
@@ -252,7 +251,6 @@ using ProtoBuf.Meta;
 					ProtoWriter.WriteString(item, dest);
 				}
 			}
-			ProtoWriter.AppendExtensionData(obj, dest);
 		}
 		private static global::com.torvinex.wolf.model.AllianceProjectStatusTO Read(global::com.torvinex.wolf.model.AllianceProjectStatusTO obj, ProtoReader source) { while(source.ReadFieldHeader() > 0) {
 			switch(source.FieldNumber) {
@@ -261,14 +259,14 @@ using ProtoBuf.Meta;
 				if(projectTemplateId != null) obj.projectTemplateId = projectTemplateId;
 				break;
 				case 2: if(obj==null) { obj = new global::com.torvinex.wolf.model.AllianceProjectStatusTO(); ProtoReader.NoteObject(obj, source); }
-				obj.totalDonated = source.ReadInt32();
+				obj.totalDonated64 = source.ReadInt32();
 				break;
 				case 3: if(obj==null) { obj = new global::com.torvinex.wolf.model.AllianceProjectStatusTO(); ProtoReader.NoteObject(obj, source); }
 				obj.completed = source.ReadBoolean();
 				break;
 				case 4: if(obj==null) { obj = new global::com.torvinex.wolf.model.AllianceProjectStatusTO(); ProtoReader.NoteObject(obj, source); }
 				{
-					List<global::com.torvinex.wolf.model.AllianceProjectDonationTO> _donations = obj.donations;
+					List<global::com.torvinex.wolf.model.AllianceProjectDonationTO> _donations = obj.donations?.ToList();
 					if(_donations == null)
 						_donations = new List<global::com.torvinex.wolf.model.AllianceProjectDonationTO>();
 					int fieldNumber = source.FieldNumber;
@@ -279,11 +277,12 @@ using ProtoBuf.Meta;
 						_donations.Add(donation);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
+					if (_donations != null) obj.donations = _donations.ToArray();
 				}
 				break;
 				case 5: if(obj==null) { obj = new global::com.torvinex.wolf.model.AllianceProjectStatusTO(); ProtoReader.NoteObject(obj, source); }
 				{
-					List<string> _currentPerkIds = obj.currentPerkIds;
+					List<string> _currentPerkIds = obj.currentPerkIds?.ToList();
 					if(_currentPerkIds == null)
 						_currentPerkIds = new List<string>();
 					int fieldNumber = source.FieldNumber;
@@ -291,10 +290,11 @@ using ProtoBuf.Meta;
 					// written in.
 					do { _currentPerkIds.Add(source.ReadString()); }
 					while (source.TryReadFieldHeader(fieldNumber));
+					if (_currentPerkIds != null) obj.currentPerkIds = _currentPerkIds.ToArray();
 				}
 				break;
 				default: if(obj == null) { obj = new global::com.torvinex.wolf.model.AllianceProjectStatusTO(); ProtoReader.NoteObject(obj, source); }
-				source.AppendExtensionData(obj); break;
+				source.SkipField(); break;
 			}
 		}
 			if(obj == null) { obj = new global::com.torvinex.wolf.model.AllianceProjectStatusTO(); ProtoReader.NoteObject(obj, source); }
@@ -318,7 +318,6 @@ using ProtoBuf.Meta;
 				ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
 				ProtoWriter.WriteInt32(obj.score, dest);
 			}
-			ProtoWriter.AppendExtensionData(obj, dest);
 		}
 		private static global::com.torvinex.wolf.model.AllianceSearchTO Read(global::com.torvinex.wolf.model.AllianceSearchTO obj, ProtoReader source) { while(source.ReadFieldHeader() > 0) {
 			switch(source.FieldNumber) {
@@ -339,7 +338,7 @@ using ProtoBuf.Meta;
 				obj.score = source.ReadInt32();
 				break;
 				default: if(obj == null) { obj = new global::com.torvinex.wolf.model.AllianceSearchTO(); ProtoReader.NoteObject(obj, source); }
-				source.AppendExtensionData(obj); break;
+				source.SkipField(); break;
 			}
 		}
 			if(obj == null) { obj = new global::com.torvinex.wolf.model.AllianceSearchTO(); ProtoReader.NoteObject(obj, source); }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -65,7 +66,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     // Unknown field numbers are stored on obj so that AppendExtensionData can
                     // write them back out, letting fields this code does not know survive a round
                     // trip.
-                    source.AppendExtensionData(obj);
+                    source.SkipField();
                     continue;
                 }
             }
@@ -92,7 +93,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.model.BattleReplayTO), obj.GetType());
         }
-        System.Collections.Generic.List<com.torvinex.wolf.model.PlayerInputTO> inputs = obj.inputs;
+        System.Collections.Generic.List<com.torvinex.wolf.model.PlayerInputTO> inputs = obj.inputs?.ToList();
         if ((inputs != null))
         {
             System.Collections.Generic.List<com.torvinex.wolf.model.PlayerInputTO> list = inputs;
@@ -106,7 +107,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
-        System.Collections.Generic.List<com.torvinex.wolf.model.BattleSquadTO> squads = obj.squads;
+        System.Collections.Generic.List<com.torvinex.wolf.model.BattleSquadTO> squads = obj.squads?.ToList();
         if ((squads != null))
         {
             System.Collections.Generic.List<com.torvinex.wolf.model.BattleSquadTO> list = squads;
@@ -136,7 +137,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             // bytes, while a value of 1 takes a single byte.
             ProtoWriter.WriteInt32(randomSeed, dest);
         }
-        System.Collections.Generic.List<string> boostsUsed = obj.boostsUsed;
+        System.Collections.Generic.List<string> boostsUsed = obj.boostsUsed?.ToList();
         if ((boostsUsed != null))
         {
             System.Collections.Generic.List<string> list = boostsUsed;
@@ -164,7 +165,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(configVersion, dest);
         }
-        System.Collections.Generic.List<com.torvinex.wolf.model.SurvivingBuildingTO> survivingBuildings = obj.survivingBuildings;
+        System.Collections.Generic.List<com.torvinex.wolf.model.SurvivingBuildingTO> survivingBuildings = obj.survivingBuildings?.ToList();
         if ((survivingBuildings != null))
         {
             System.Collections.Generic.List<com.torvinex.wolf.model.SurvivingBuildingTO> list = survivingBuildings;
@@ -183,7 +184,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteInt32(engineVersion, dest);
         }
         // Unknown fields captured on read are written last, after all known fields.
-        ProtoWriter.AppendExtensionData(obj, dest);
     }
     /// <summary>
     /// Reads a BattleReplayTO, merging into obj when given. A scalar field that appears more than
@@ -204,7 +204,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(created, source);
                         obj = created;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.model.PlayerInputTO> inputs = obj.inputs;
+                    System.Collections.Generic.List<com.torvinex.wolf.model.PlayerInputTO> inputs = obj.inputs?.ToList();
                     if ((inputs == null))
                     {
                         inputs = new System.Collections.Generic.List<com.torvinex.wolf.model.PlayerInputTO>();
@@ -220,6 +220,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     }
                     while (source.TryReadFieldHeader(read))
                         ;
+                    if (inputs != null) obj.inputs = inputs.ToArray();
                     continue;
                 }
                 case 2:
@@ -230,7 +231,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(created, source);
                         obj = created;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.model.BattleSquadTO> squads = obj.squads;
+                    System.Collections.Generic.List<com.torvinex.wolf.model.BattleSquadTO> squads = obj.squads?.ToList();
                     if ((squads == null))
                     {
                         squads = new System.Collections.Generic.List<com.torvinex.wolf.model.BattleSquadTO>();
@@ -246,6 +247,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     }
                     while (source.TryReadFieldHeader(read))
                         ;
+                    if (squads != null) obj.squads = squads.ToArray();
                     continue;
                 }
                 case 3:
@@ -283,7 +285,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(created, source);
                         obj = created;
                     }
-                    System.Collections.Generic.List<string> boostsUsed = obj.boostsUsed;
+                    System.Collections.Generic.List<string> boostsUsed = obj.boostsUsed?.ToList();
                     if ((boostsUsed == null))
                     {
                         boostsUsed = new System.Collections.Generic.List<string>();
@@ -297,6 +299,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     }
                     while (source.TryReadFieldHeader(read))
                         ;
+                    if (boostsUsed != null) obj.boostsUsed = boostsUsed.ToArray();
                     continue;
                 }
                 case 6:
@@ -340,7 +343,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(created, source);
                         obj = created;
                     }
-                    System.Collections.Generic.List<com.torvinex.wolf.model.SurvivingBuildingTO> survivingBuildings = obj.survivingBuildings;
+                    System.Collections.Generic.List<com.torvinex.wolf.model.SurvivingBuildingTO> survivingBuildings = obj.survivingBuildings?.ToList();
                     if ((survivingBuildings == null))
                     {
                         survivingBuildings = new System.Collections.Generic.List<com.torvinex.wolf.model.SurvivingBuildingTO>();
@@ -356,6 +359,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     }
                     while (source.TryReadFieldHeader(read))
                         ;
+                    if (survivingBuildings != null) obj.survivingBuildings = survivingBuildings.ToArray();
                     continue;
                 }
                 case 11:
@@ -377,7 +381,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(created, source);
                         obj = created;
                     }
-                    source.AppendExtensionData(obj);
+                    source.SkipField();
                     continue;
                 }
             }
@@ -492,7 +496,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(attackerHonourChange, dest);
         }
-        System.Collections.Generic.List<string> defenderPerkIds = obj.defenderPerkIds;
+        System.Collections.Generic.List<string> defenderPerkIds = obj.defenderPerkIds?.ToList();
         if ((defenderPerkIds != null))
         {
             System.Collections.Generic.List<string> list = defenderPerkIds;
@@ -504,7 +508,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.WriteString(perkId, dest);
             }
         }
-        System.Collections.Generic.List<string> attackerPerkIds = obj.attackerPerkIds;
+        System.Collections.Generic.List<string> attackerPerkIds = obj.attackerPerkIds?.ToList();
         if ((attackerPerkIds != null))
         {
             System.Collections.Generic.List<string> list = attackerPerkIds;
@@ -639,12 +643,11 @@ public sealed partial class PersistenceSerializer : TypeModel
                 }
             }
         }
-        string chestWon = obj.chestWon;
+        string chestWon = obj.defunctChestWon;
         if ((chestWon != null) && (chestWon != ""))
         {
             ProtoWriter.WriteFieldHeader(36, global::ProtoBuf.WireType.String, dest);
             ProtoWriter.WriteString(chestWon, dest);
         }
-        ProtoWriter.AppendExtensionData(obj, dest);
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.model;
@@ -15,25 +16,25 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
   /// </summary>
   private static void Write(ChatTO.Scope obj, ProtoWriter dest) {
     ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-    if(obj == ChatTO.Scope.World) {
+    if(obj == ChatTO.Scope.Unknown) {
       ProtoWriter.WriteInt32(0, dest);
-    } else if(obj == ChatTO.Scope.Guild) {
+    } else if(obj == ChatTO.Scope.Global) {
       ProtoWriter.WriteInt32(1, dest);
-    } else if(obj == ChatTO.Scope.Admin) {
+    } else if(obj == ChatTO.Scope.Alliance) {
       ProtoWriter.WriteInt32(2, dest);
-    } else if(obj == ChatTO.Scope.Report) {
+    } else if(obj == ChatTO.Scope.KingdomRaid) {
       ProtoWriter.WriteInt32(3, dest);
-    } else if(obj == ChatTO.Scope.LFG) {
+    } else if(obj == ChatTO.Scope.PersonalTournament) {
       ProtoWriter.WriteInt32(4, dest);
-    } else if(obj == ChatTO.Scope.Room) {
+    } else if(obj == ChatTO.Scope.Whisper) {
       ProtoWriter.WriteInt32(5, dest);
-    } else if(obj == ChatTO.Scope.PrivateRoom) {
+    } else if(obj == ChatTO.Scope.Lords) {
       ProtoWriter.WriteInt32(6, dest);
-    } else if(obj == ChatTO.Scope.System) {
+    } else if(obj == ChatTO.Scope.KingdomLeague) {
       ProtoWriter.WriteInt32(7, dest);
-    } else if(obj == ChatTO.Scope.GlobalRoom) {
+    } else if(obj == ChatTO.Scope.RelicLeague) {
       ProtoWriter.WriteInt32(9, dest);
-    } else if(obj == ChatTO.Scope.GlobalPrivate) {
+    } else if(obj == ChatTO.Scope.RelicWar) {
       ProtoWriter.WriteInt32(10, dest);
     } else {
       ProtoWriter.ThrowEnumException(dest, obj);
@@ -49,25 +50,25 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     ChatTO.Scope result = default(ChatTO.Scope);
     int value = source.ReadInt32();
     if(value == (int)0) {
-      result = ChatTO.Scope.World;
+      result = ChatTO.Scope.Unknown;
     } else if(value == (int)1) {
-      result = ChatTO.Scope.Guild;
+      result = ChatTO.Scope.Global;
     } else if(value == (int)2) {
-      result = ChatTO.Scope.Admin;
+      result = ChatTO.Scope.Alliance;
     } else if(value == (int)3) {
-      result = ChatTO.Scope.Report;
+      result = ChatTO.Scope.KingdomRaid;
     } else if(value == (int)4) {
-      result = ChatTO.Scope.LFG;
+      result = ChatTO.Scope.PersonalTournament;
     } else if(value == (int)5) {
-      result = ChatTO.Scope.Room;
+      result = ChatTO.Scope.Whisper;
     } else if(value == (int)6) {
-      result = ChatTO.Scope.PrivateRoom;
+      result = ChatTO.Scope.Lords;
     } else if(value == (int)7) {
-      result = ChatTO.Scope.System;
+      result = ChatTO.Scope.KingdomLeague;
     } else if(value == (int)9) {
-      result = ChatTO.Scope.GlobalRoom;
+      result = ChatTO.Scope.RelicLeague;
     } else if(value == (int)10) {
-      result = ChatTO.Scope.GlobalPrivate;
+      result = ChatTO.Scope.RelicWar;
     } else {
       source.ThrowEnumException(typeof(ChatTO.Scope), value);
     }
@@ -78,7 +79,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     // Subclasses are rejected because only this type's fields are written. A derived type's extra
     // state would be silently lost.
     if(obj.GetType() != typeof(CompletedQuestCollectionTO)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CompletedQuestCollectionTO), obj.GetType());
-    List<CompletedQuestTO> val_quests = obj.quests;
+    List<CompletedQuestTO> val_quests = obj.quests?.ToList();
     if(val_quests != null) {
       using(var enumerator = val_quests.GetEnumerator()) {
         while(enumerator.MoveNext()) {
@@ -90,7 +91,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         }
       }
     }
-    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   /// <summary>
@@ -105,7 +105,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
           obj = new CompletedQuestCollectionTO();
           ProtoReader.NoteObject(obj, source);
         }
-        List<CompletedQuestTO> val_quests = obj.quests;
+        List<CompletedQuestTO> val_quests = obj.quests?.ToList();
         // A freshly created list is filled but never assigned to obj.quests, so items read while
         // quests is null end up only in that local list. Items read into an existing list
         // accumulate on each merge.
@@ -121,13 +121,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
           ProtoReader.EndSubItem(val_token, source);
           val_quests.Add(val_item);
         } while(source.TryReadFieldHeader(val_fieldNumber));
+        if (val_quests != null) obj.quests = val_quests.ToArray();
         continue;
       }
       if(obj == null) {
         obj = new CompletedQuestCollectionTO();
         ProtoReader.NoteObject(obj, source);
       }
-      source.AppendExtensionData(obj);
+      source.SkipField();
     }
     // An empty message still yields an instance, never null, so callers get an empty collection
     // and not a missing one.
@@ -156,7 +157,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
       ProtoWriter.WriteInt64(val_completedTime, dest);
     }
     
-    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   private static com.torvinex.wolf.model.CompletedQuestTO Read(CompletedQuestTO obj, ProtoReader source) {
@@ -187,7 +187,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         obj = new CompletedQuestTO();
         ProtoReader.NoteObject(obj, source);
       }
-      source.AppendExtensionData(obj);
+      source.SkipField();
     }
     if(obj == null) {
       obj = new CompletedQuestTO();
@@ -227,7 +227,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
       ProtoWriter.WriteInt32(val_lastScore, dest);
     }
     
-    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   /// <summary>
@@ -288,7 +287,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         obj = new ContestHistoryTO();
         ProtoReader.NoteObject(obj, source);
       }
-      source.AppendExtensionData(obj);
+      source.SkipField();
     }
     if(obj == null) {
       obj = new ContestHistoryTO();
@@ -337,7 +336,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
       ProtoWriter.EndSubItem(val_2, dest);
     }
     
-    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   private static com.torvinex.wolf.model.ContestParticipantUpdateTO Read(ContestParticipantUpdateTO obj, ProtoReader source) {
@@ -410,7 +408,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         obj = new ContestParticipantUpdateTO();
         ProtoReader.NoteObject(obj, source);
       }
-      source.AppendExtensionData(obj);
+      source.SkipField();
     }
     if(obj == null) {
       obj = new ContestParticipantUpdateTO();
@@ -510,23 +508,23 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     ContestType val_contestType = obj.contestType;
     // ContestType.None is never written, so a reader that finds no field 15 must treat the contest
     // type as None. The None branch inside this block is therefore never reached.
-    if(val_contestType != ContestType.None) {
+    if(val_contestType != ContestType.ContestTypeUnknown) {
       ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, dest);
-      if(val_contestType == ContestType.None) {
+      if(val_contestType == ContestType.ContestTypeUnknown) {
         ProtoWriter.WriteInt32(0, dest);
       } else if(val_contestType == ContestType.War) {
         ProtoWriter.WriteInt32(1, dest);
-      } else if(val_contestType == ContestType.PT) {
+      } else if(val_contestType == ContestType.PersonalTournament) {
         ProtoWriter.WriteInt32(2, dest);
-      } else if(val_contestType == ContestType.KL) {
+      } else if(val_contestType == ContestType.KingdomLeague) {
         ProtoWriter.WriteInt32(3, dest);
-      } else if(val_contestType == ContestType.Elite) {
+      } else if(val_contestType == ContestType.EliteMode) {
         ProtoWriter.WriteInt32(4, dest);
-      } else if(val_contestType == ContestType.Tournament) {
+      } else if(val_contestType == ContestType.RelicWar) {
         ProtoWriter.WriteInt32(5, dest);
-      } else if(val_contestType == ContestType.Event) {
+      } else if(val_contestType == ContestType.RelicLeague) {
         ProtoWriter.WriteInt32(6, dest);
-      } else if(val_contestType == ContestType.Raid) {
+      } else if(val_contestType == ContestType.ContestTypeUnused5) {
         ProtoWriter.WriteInt32(7, dest);
       } else {
         ProtoWriter.ThrowEnumException(dest, val_contestType);
@@ -541,6 +539,5 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     }
     
     // Unknown fields captured at read time are emitted last, after all known fields.
-    ProtoWriter.AppendExtensionData(obj, dest);
   }
 }

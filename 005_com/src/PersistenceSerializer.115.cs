@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -151,14 +152,14 @@ public sealed partial class PersistenceSerializer : TypeModel
                     int val99 = source.ReadInt32();
                     com.torvinex.wolf.config.ContestType obj99;
                     switch (val99) {
-                        case 0: obj99 = com.torvinex.wolf.config.ContestType.ARENA; break;
-                        case 1: obj99 = com.torvinex.wolf.config.ContestType.DIVISION; break;
-                        case 2: obj99 = com.torvinex.wolf.config.ContestType.ELITE_CONTEST; break;
-                        case 3: obj99 = com.torvinex.wolf.config.ContestType.KING_LEAGUE; break;
-                        case 4: obj99 = com.torvinex.wolf.config.ContestType.POWER_TOURNEY; break;
-                        case 5: obj99 = com.torvinex.wolf.config.ContestType.QUARTERFINALS; break;
-                        case 6: obj99 = com.torvinex.wolf.config.ContestType.TOP_128; break;
-                        case 7: obj99 = com.torvinex.wolf.config.ContestType.WAR; break;
+                        case 0: obj99 = com.torvinex.wolf.config.ContestType.ContestTypeUnknown; break;
+                        case 1: obj99 = com.torvinex.wolf.config.ContestType.War; break;
+                        case 2: obj99 = com.torvinex.wolf.config.ContestType.PersonalTournament; break;
+                        case 3: obj99 = com.torvinex.wolf.config.ContestType.KingdomLeague; break;
+                        case 4: obj99 = com.torvinex.wolf.config.ContestType.EliteMode; break;
+                        case 5: obj99 = com.torvinex.wolf.config.ContestType.RelicWar; break;
+                        case 6: obj99 = com.torvinex.wolf.config.ContestType.RelicLeague; break;
+                        case 7: obj99 = com.torvinex.wolf.config.ContestType.War; break;
                         // Only wire values 0 through 7 are accepted. Any other number throws
                         // through ThrowEnumException, and the default assignment after that call
                         // exists only to satisfy definite assignment.
@@ -183,7 +184,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 instance = new global::com.torvinex.wolf.model.ContestTO();
                 ProtoReader.NoteObject(instance, source);
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         // An empty message never enters the loop. This block still returns a fresh instance, so
         // callers get a non-null result even for zero bytes of input.
@@ -210,7 +211,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         }
         // Extension data gathered by Read goes out after the known fields, so unknown fields from
         // newer data are written back unchanged. Protobuf readers accept fields in any order.
-        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.model.EliteProgressTO Read(global::com.torvinex.wolf.model.EliteProgressTO instance, global::ProtoBuf.ProtoReader source)
@@ -232,7 +232,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 instance = new global::com.torvinex.wolf.model.EliteProgressTO();
                 ProtoReader.NoteObject(instance, source);
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         if (instance == null) {
             instance = new global::com.torvinex.wolf.model.EliteProgressTO();
@@ -255,7 +255,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         // header (0x12) and length prefix, so the list is not packed and its order on the wire is
         // list order.
         if (instance.fixtures != null) {
-            List<global::com.torvinex.wolf.model.FixtureTO> list90 = (List<global::com.torvinex.wolf.model.FixtureTO>) instance.fixtures;
+            List<global::com.torvinex.wolf.model.FixtureTO> list90 = instance.fixtures?.ToList();
             int loopCount90 = (list90 == null ? 0 : list90.Count);
             for (int loop90 = 0; loop90 < loopCount90; loop90++) {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
@@ -268,7 +268,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
-        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.model.FixtureListTO Read(global::com.torvinex.wolf.model.FixtureListTO instance, global::ProtoBuf.ProtoReader source)
@@ -289,7 +288,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         instance = new global::com.torvinex.wolf.model.FixtureListTO();
                         ProtoReader.NoteObject(instance, source);
                     }
-                    List<global::com.torvinex.wolf.model.FixtureTO> list94 = instance.fixtures;
+                    List<global::com.torvinex.wolf.model.FixtureTO> list94 = instance.fixtures?.ToList();
                     if (list94 == null)
                         list94 = new List<global::com.torvinex.wolf.model.FixtureTO>();
                     // Consecutive entries with the same field number are drained in this loop.
@@ -305,6 +304,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.EndSubItem(token, source);
                         obj94.Add(importValue94);
                     } while (source.TryReadFieldHeader(tagNum));
+                    if (list94 != null) instance.fixtures = list94.ToArray();
                     continue;
                 }
             }
@@ -312,7 +312,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 instance = new global::com.torvinex.wolf.model.FixtureListTO();
                 ProtoReader.NoteObject(instance, source);
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         if (instance == null) {
             instance = new global::com.torvinex.wolf.model.FixtureListTO();
@@ -326,7 +326,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         if (instance.GetType() != typeof(global::com.torvinex.wolf.model.FixturesTO))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.model.FixturesTO), instance.GetType());
         if (instance.fixtureList != null) {
-            List<global::com.torvinex.wolf.model.FixtureListTO> list91 = (List<global::com.torvinex.wolf.model.FixtureListTO>) instance.fixtureList;
+            List<global::com.torvinex.wolf.model.FixtureListTO> list91 = instance.fixtureList?.ToList();
             int loopCount91 = (list91 == null ? 0 : list91.Count);
             for (int loop91 = 0; loop91 < loopCount91; loop91++) {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
@@ -343,7 +343,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num90, dest);
         }
-        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.model.FixturesTO Read(global::com.torvinex.wolf.model.FixturesTO instance, global::ProtoBuf.ProtoReader source)
@@ -356,7 +355,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         instance = new global::com.torvinex.wolf.model.FixturesTO();
                         ProtoReader.NoteObject(instance, source);
                     }
-                    List<global::com.torvinex.wolf.model.FixtureListTO> list93 = instance.fixtureList;
+                    List<global::com.torvinex.wolf.model.FixtureListTO> list93 = instance.fixtureList?.ToList();
                     if (list93 == null)
                         list93 = new List<global::com.torvinex.wolf.model.FixtureListTO>();
                     int tagNum = source.FieldNumber;
@@ -367,6 +366,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.EndSubItem(token, source);
                         obj93.Add(importValue93);
                     } while (source.TryReadFieldHeader(tagNum));
+                    if (list93 != null) instance.fixtureList = list93.ToArray();
                     continue;
                 }
                 case 2: {
@@ -382,7 +382,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 instance = new global::com.torvinex.wolf.model.FixturesTO();
                 ProtoReader.NoteObject(instance, source);
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         if (instance == null) {
             instance = new global::com.torvinex.wolf.model.FixturesTO();
@@ -426,7 +426,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
             ProtoWriter.WriteString(val95, dest);
         }
-        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.model.FixtureTO Read(global::com.torvinex.wolf.model.FixtureTO instance, global::ProtoBuf.ProtoReader source)
@@ -496,7 +495,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 instance = new global::com.torvinex.wolf.model.FixtureTO();
                 ProtoReader.NoteObject(instance, source);
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         if (instance == null) {
             instance = new global::com.torvinex.wolf.model.FixtureTO();
@@ -533,7 +532,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             Write(val98, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
-        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.model.FullReplayTO Read(global::com.torvinex.wolf.model.FullReplayTO instance, global::ProtoBuf.ProtoReader source)
@@ -587,7 +585,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 instance = new global::com.torvinex.wolf.model.FullReplayTO();
                 ProtoReader.NoteObject(instance, source);
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         if (instance == null) {
             instance = new global::com.torvinex.wolf.model.FullReplayTO();
@@ -603,7 +601,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         // A null items list writes no field 1 at all. Items are written one framed record each and
         // are read back in the same order.
         if (instance.items != null) {
-            List<global::com.torvinex.wolf.model.InventoryItemTO> list99 = (List<global::com.torvinex.wolf.model.InventoryItemTO>) instance.items;
+            List<global::com.torvinex.wolf.model.InventoryItemTO> list99 = instance.items?.ToList();
             int loopCount99 = (list99 == null ? 0 : list99.Count);
             for (int loop99 = 0; loop99 < loopCount99; loop99++) {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
@@ -613,7 +611,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
-        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::com.torvinex.wolf.model.InventoryCollectionTO Read(global::com.torvinex.wolf.model.InventoryCollectionTO instance, global::ProtoBuf.ProtoReader source)
@@ -626,7 +623,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         instance = new global::com.torvinex.wolf.model.InventoryCollectionTO();
                         ProtoReader.NoteObject(instance, source);
                     }
-                    List<global::com.torvinex.wolf.model.InventoryItemTO> list102 = instance.items;
+                    List<global::com.torvinex.wolf.model.InventoryItemTO> list102 = instance.items?.ToList();
                     if (list102 == null)
                         list102 = new List<global::com.torvinex.wolf.model.InventoryItemTO>();
                     int tagNum = source.FieldNumber;
@@ -639,6 +636,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.EndSubItem(token, source);
                         obj105.Add(importValue105);
                     } while (source.TryReadFieldHeader(tagNum));
+                    if (list102 != null) instance.items = list102.ToArray();
                     continue;
                 }
             }
@@ -646,7 +644,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 instance = new global::com.torvinex.wolf.model.InventoryCollectionTO();
                 ProtoReader.NoteObject(instance, source);
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         if (instance == null) {
             instance = new global::com.torvinex.wolf.model.InventoryCollectionTO();
@@ -678,6 +676,5 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt64(val101, dest);
         }
-        ProtoWriter.AppendExtensionData(instance, dest);
     }
 }

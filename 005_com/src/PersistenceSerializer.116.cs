@@ -1,3 +1,4 @@
+using System.Linq;
 using ProtoBuf;
 using ProtoBuf.Meta;
 public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel {
@@ -54,7 +55,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     // Unknown field numbers are stored on the object, and the writers emit them
                     // again through AppendExtensionData. This way, data from a newer format
                     // survives a read, modify and write cycle.
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     continue;
             }
         }
@@ -106,7 +107,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(secondsToAchieveScore, writer);
         // Unknown fields kept from an earlier read are written last, after every known field.
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Same rules as the inventory reader: the object is created on the first header, field 1
@@ -176,7 +176,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         obj = new global::com.torvinex.wolf.model.KLProgressItemTO();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     continue;
             }
         }
@@ -207,7 +207,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             Write(obj.fixtures, writer);
             ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     private static global::com.torvinex.wolf.model.KLProgressTO Read(com.torvinex.wolf.model.KLProgressTO obj, global::ProtoBuf.ProtoReader reader) {
         for (int fieldNumber; ( fieldNumber = reader.ReadFieldHeader() ) > 0; ) {
@@ -217,12 +216,12 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         obj = new global::com.torvinex.wolf.model.KLProgressTO();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.model.KLProgressItemTO> items = obj.klProgressItems;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.model.KLProgressItemTO> items = obj.klProgressItems?.ToList();
                     // The list is created only when missing. Entries are appended to any list
                     // already present, so reading into a populated object adds to it rather than
                     // replacing it.
                     if (( items == null )) {
-                        items = ( obj.klProgressItems = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.KLProgressItemTO>() );
+                        items = ( new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.KLProgressItemTO>() );
                     }
                     int itemsField = reader.FieldNumber;
                     // Consecutive field 1 entries are consumed in one pass. TryReadFieldHeader
@@ -239,6 +238,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         itemList.Add(item);
                     }
                     while (reader.TryReadFieldHeader(itemsField));
+                    if (items != null) obj.klProgressItems = items.ToArray();
                     continue;
                 case 2:
                     if (object.ReferenceEquals(obj, null)) {
@@ -261,7 +261,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         obj = new global::com.torvinex.wolf.model.KLProgressTO();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     continue;
             }
         }
@@ -279,67 +279,67 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         // reordering enum members does not change stored data. A new member needs a case both in
         // this switch and in the reader below.
         switch (type) {
-            case global::com.torvinex.wolf.config.LeaderboardType.Pvp:
+            case global::com.torvinex.wolf.config.LeaderboardType.UnknownLeaderboard:
                 // Pvp maps to 0 and is still written, since field 1 is always emitted whatever its
                 // value.
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Troops_Destroyed:
+            case global::com.torvinex.wolf.config.LeaderboardType.PlayerHonour:
                 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Buildings_Destroyed:
+            case global::com.torvinex.wolf.config.LeaderboardType.AllianceRank:
                 ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Victories_Won:
+            case global::com.torvinex.wolf.config.LeaderboardType.DailyPlatinum:
                 ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Damage_Done:
+            case global::com.torvinex.wolf.config.LeaderboardType.DailyPlatinumYesterday:
                 ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Total_Victories:
+            case global::com.torvinex.wolf.config.LeaderboardType.AllianceWarsWon:
                 ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Best_Time:
+            case global::com.torvinex.wolf.config.LeaderboardType.PlayerTitanMasteryDeprecated:
                 ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Gold_Mined:
+            case global::com.torvinex.wolf.config.LeaderboardType.EliteLeaderboard:
                 ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Pvp_Current_League:
+            case global::com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreak:
                 ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Pvp_National:
+            case global::com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardAllTime:
                 ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Pvp_All_Victories:
+            case global::com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreakAllTime:
                 ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                 break;
             // No member maps to 11; the numbers go from 10 straight to 12.
-            case global::com.torvinex.wolf.config.LeaderboardType.Troops_Destroyed_Alliance:
+            case global::com.torvinex.wolf.config.LeaderboardType.AllianceTitanMasteryDeprecated:
                 ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Buildings_Destroyed_Alliance:
+            case global::com.torvinex.wolf.config.LeaderboardType.LeaderboardEvent:
                 ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Victories_Won_Alliance:
+            case global::com.torvinex.wolf.config.LeaderboardType.ArenaSeason:
                 ProtoBuf.ProtoWriter.WriteInt32(14, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Damage_Done_Alliance:
+            case global::com.torvinex.wolf.config.LeaderboardType.ArenaHonour:
                 ProtoBuf.ProtoWriter.WriteInt32(15, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Gold_Mined_Alliance:
+            case global::com.torvinex.wolf.config.LeaderboardType.RelicDonations:
                 ProtoBuf.ProtoWriter.WriteInt32(16, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Crystals_Mined:
+            case global::com.torvinex.wolf.config.LeaderboardType.PlayerTitanCollection:
                 ProtoBuf.ProtoWriter.WriteInt32(17, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Crystals_Mined_Alliance:
+            case global::com.torvinex.wolf.config.LeaderboardType.AllianceTitanCollection:
                 ProtoBuf.ProtoWriter.WriteInt32(18, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.Best_League:
+            case global::com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard19:
                 ProtoBuf.ProtoWriter.WriteInt32(19, writer);
                 break;
-            case global::com.torvinex.wolf.config.LeaderboardType.National:
+            case global::com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard20:
                 ProtoBuf.ProtoWriter.WriteInt32(20, writer);
                 break;
             default:
@@ -383,7 +383,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             Write(obj.myAllianceItem, writer);
             ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     private static global::com.torvinex.wolf.model.LeaderboardDataTO Read(com.torvinex.wolf.model.LeaderboardDataTO obj, global::ProtoBuf.ProtoReader reader) {
         for (int fieldNumber; ( fieldNumber = reader.ReadFieldHeader() ) > 0; ) {
@@ -400,64 +399,64 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     // Troops_Destroyed_Alliance, while 11 falls to the default and throws.
                     switch (rawType) {
                         case 0:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Pvp;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.UnknownLeaderboard;
                             break;
                         case 1:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Troops_Destroyed;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.PlayerHonour;
                             break;
                         case 2:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Buildings_Destroyed;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.AllianceRank;
                             break;
                         case 3:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Victories_Won;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.DailyPlatinum;
                             break;
                         case 4:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Damage_Done;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.DailyPlatinumYesterday;
                             break;
                         case 5:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Total_Victories;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.AllianceWarsWon;
                             break;
                         case 6:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Best_Time;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.PlayerTitanMasteryDeprecated;
                             break;
                         case 7:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Gold_Mined;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.EliteLeaderboard;
                             break;
                         case 8:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Pvp_Current_League;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreak;
                             break;
                         case 9:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Pvp_National;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardAllTime;
                             break;
                         case 10:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Pvp_All_Victories;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.EliteLeaderboardByStreakAllTime;
                             break;
                         case 12:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Troops_Destroyed_Alliance;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.AllianceTitanMasteryDeprecated;
                             break;
                         case 13:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Buildings_Destroyed_Alliance;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.LeaderboardEvent;
                             break;
                         case 14:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Victories_Won_Alliance;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.ArenaSeason;
                             break;
                         case 15:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Damage_Done_Alliance;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.ArenaHonour;
                             break;
                         case 16:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Gold_Mined_Alliance;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.RelicDonations;
                             break;
                         case 17:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Crystals_Mined;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.PlayerTitanCollection;
                             break;
                         case 18:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Crystals_Mined_Alliance;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.AllianceTitanCollection;
                             break;
                         case 19:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.Best_League;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard19;
                             break;
                         case 20:
-                            type = global::com.torvinex.wolf.config.LeaderboardType.National;
+                            type = global::com.torvinex.wolf.config.LeaderboardType.UnusedLeaderboard20;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(com.torvinex.wolf.config.LeaderboardType), rawType);
@@ -475,9 +474,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         obj = new global::com.torvinex.wolf.model.LeaderboardDataTO();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PlayerLeaderBoardItemTO> items = obj.items;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PlayerLeaderBoardItemTO> items = obj.items?.ToList();
                     if (( items == null )) {
-                        items = ( obj.items = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PlayerLeaderBoardItemTO>() );
+                        items = ( new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.PlayerLeaderBoardItemTO>() );
                     }
                     // Same repeated-field handling as klProgressItems: consecutive field 2 entries
                     // in one pass, fresh objects, appended to any existing list.
@@ -490,15 +489,16 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         itemList.Add(item);
                     }
                     while (reader.TryReadFieldHeader(itemsField));
+                    if (items != null) obj.items = items.ToArray();
                     continue;
                 case 3:
                     if (object.ReferenceEquals(obj, null)) {
                         obj = new global::com.torvinex.wolf.model.LeaderboardDataTO();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    global::System.Collections.Generic.List<global::com.torvinex.wolf.model.AllianceSearchTO> allianceItems = obj.allianceItems;
+                    global::System.Collections.Generic.List<global::com.torvinex.wolf.model.AllianceSearchTO> allianceItems = obj.allianceItems?.ToList();
                     if (( allianceItems == null )) {
-                        allianceItems = ( obj.allianceItems = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.AllianceSearchTO>() );
+                        allianceItems = ( new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.AllianceSearchTO>() );
                     }
                     // Field 3 follows the same rules; player and alliance entries fill separate
                     // lists even when they interleave on the wire.
@@ -511,6 +511,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         allianceList.Add(allianceItem);
                     }
                     while (reader.TryReadFieldHeader(allianceItemsField));
+                    if (allianceItems != null) obj.allianceItems = allianceItems.ToArray();
                     continue;
                 case 4:
                     if (object.ReferenceEquals(obj, null)) {
@@ -555,7 +556,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         obj = new global::com.torvinex.wolf.model.LeaderboardDataTO();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    reader.AppendExtensionData(obj);
+                    reader.SkipField();
                     continue;
             }
         }
@@ -572,10 +573,10 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     private static void Write(com.torvinex.wolf.model.LogLevel obj, ProtoWriter writer) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (obj) {
-            case global::com.torvinex.wolf.model.LogLevel.Debug:
+            case global::com.torvinex.wolf.model.LogLevel.Log_None:
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::com.torvinex.wolf.model.LogLevel.Critical:
+            case global::com.torvinex.wolf.model.LogLevel.Log_Debug:
                 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
             default:
@@ -591,9 +592,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         int value = reader.ReadInt32();
         switch (value) {
             case 0:
-                return global::com.torvinex.wolf.model.LogLevel.Debug;
+                return global::com.torvinex.wolf.model.LogLevel.Log_None;
             case 1:
-                return global::com.torvinex.wolf.model.LogLevel.Critical;
+                return global::com.torvinex.wolf.model.LogLevel.Log_Debug;
             default:
                 // Any value other than 0 or 1 throws instead of producing an undefined LogLevel.
                 reader.ThrowEnumException(typeof(global::com.torvinex.wolf.model.LogLevel), value);
@@ -625,6 +626,5 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed32, writer);
         ProtoBuf.ProtoWriter.WriteSingle(newY, writer);
         // Unknown fields from an earlier read are written after the five known fields.
-        ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
@@ -68,7 +69,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			}
 			// Any field number other than 1 to 5 is stored as extension data on the object, not
 			// dropped, so it can be re-emitted on write.
-			source.AppendExtensionData(obj);
+			source.SkipField();
 		}
 		// An empty message still yields a new instance with default members rather than null.
 		if (obj == null)
@@ -88,7 +89,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.model.NotificationPrefCollectionTO), ((object)obj).GetType());
 		}
-		global::System.Collections.Generic.List<com.torvinex.wolf.config.NotificationPref> notifications = obj.notifications;
+		global::System.Collections.Generic.List<com.torvinex.wolf.config.NotificationPref> notifications = obj.notifications?.ToList();
 		if (notifications != null)
 		{
 			global::System.Collections.Generic.List<com.torvinex.wolf.config.NotificationPref>.Enumerator enumerator = notifications.GetEnumerator();
@@ -154,7 +155,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 		}
 		// Unknown fields captured on read are written back after the known ones, so data from
 		// newer versions survives a read-write round trip.
-		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
 	private static com.torvinex.wolf.model.NotificationPrefCollectionTO Read(com.torvinex.wolf.model.NotificationPrefCollectionTO obj, ProtoBuf.ProtoReader source)
@@ -171,7 +171,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoBuf.ProtoReader.NoteObject(created, source);
 					obj = created;
 				}
-				source.AppendExtensionData(obj);
+				source.SkipField();
 				continue;
 			}
 			if (obj == null)
@@ -180,7 +180,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoReader.NoteObject(created, source);
 				obj = created;
 			}
-			List<com.torvinex.wolf.config.NotificationPref> list = obj.notifications;
+			List<com.torvinex.wolf.config.NotificationPref> list = obj.notifications?.ToList();
 			// A freshly created list is filled but never assigned back to obj.notifications here,
 			// so items land only in a list the object already holds.
 			if (list == null)
@@ -269,7 +269,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					target.Add(item);
 				}
 				ProtoBuf.ProtoReader.EndSubItem(token, source);
-			}
+			} if (list != null) obj.notifications = list.ToArray();
 		}
 		if (obj == null)
 		{
@@ -296,7 +296,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 		int count = obj.count;
 		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteInt32(count, dest);
-		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
 	private static com.torvinex.wolf.model.OwnedBoostTO Read(com.torvinex.wolf.model.OwnedBoostTO obj, ProtoBuf.ProtoReader source)
@@ -337,7 +336,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoReader.NoteObject(created, source);
 				obj = created;
 			}
-			source.AppendExtensionData(obj);
+			source.SkipField();
 		}
 		if (obj == null)
 		{
@@ -360,7 +359,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
 			ProtoBuf.ProtoWriter.WriteString(groupId, dest);
 		}
-		global::System.Collections.Generic.List<com.torvinex.wolf.model.PlayedCampaignNodeTO> playedNodes = obj.playedNodes;
+		global::System.Collections.Generic.List<com.torvinex.wolf.model.PlayedCampaignNodeTO> playedNodes = obj.playedNodes?.ToList();
 		if (playedNodes != null)
 		{
 			global::System.Collections.Generic.List<com.torvinex.wolf.model.PlayedCampaignNodeTO>.Enumerator enumerator = playedNodes.GetEnumerator();
@@ -375,7 +374,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
 	private static com.torvinex.wolf.model.PlayedCampaignGroupTO Read(com.torvinex.wolf.model.PlayedCampaignGroupTO obj, ProtoBuf.ProtoReader source)
@@ -408,7 +406,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				}
 				// As with the preferences, a new list created here is filled but not stored back
 				// on obj.playedNodes.
-				List<com.torvinex.wolf.model.PlayedCampaignNodeTO> list = obj.playedNodes;
+				List<com.torvinex.wolf.model.PlayedCampaignNodeTO> list = obj.playedNodes?.ToList();
 				if (list == null)
 				{
 					list = new global::System.Collections.Generic.List<com.torvinex.wolf.model.PlayedCampaignNodeTO>();
@@ -425,6 +423,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					target.Add(item);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
+				if (list != null) obj.playedNodes = list.ToArray();
 				continue;
 			}
 			}
@@ -434,7 +433,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoReader.NoteObject(created, source);
 				obj = created;
 			}
-			source.AppendExtensionData(obj);
+			source.SkipField();
 		}
 		if (obj == null)
 		{
@@ -451,7 +450,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.model.PlayedCampaignNodeCollectionTO), ((object)obj).GetType());
 		}
-		global::System.Collections.Generic.List<com.torvinex.wolf.model.PlayedCampaignNodeTO> playedNodes = obj.playedNodes;
+		global::System.Collections.Generic.List<com.torvinex.wolf.model.PlayedCampaignNodeTO> playedNodes = obj.playedNodes?.ToList();
 		if (playedNodes != null)
 		{
 			global::System.Collections.Generic.List<com.torvinex.wolf.model.PlayedCampaignNodeTO>.Enumerator enumerator = playedNodes.GetEnumerator();
@@ -466,7 +465,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
 	private static com.torvinex.wolf.model.PlayedCampaignNodeCollectionTO Read(com.torvinex.wolf.model.PlayedCampaignNodeCollectionTO obj, ProtoBuf.ProtoReader source)
@@ -484,7 +482,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 					ProtoBuf.ProtoReader.NoteObject(created, source);
 					obj = created;
 				}
-				source.AppendExtensionData(obj);
+				source.SkipField();
 				continue;
 			}
 			if (obj == null)
@@ -493,7 +491,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoReader.NoteObject(created, source);
 				obj = created;
 			}
-			List<com.torvinex.wolf.model.PlayedCampaignNodeTO> list = obj.playedNodes;
+			List<com.torvinex.wolf.model.PlayedCampaignNodeTO> list = obj.playedNodes?.ToList();
 			if (list == null)
 			{
 				list = new global::System.Collections.Generic.List<com.torvinex.wolf.model.PlayedCampaignNodeTO>();
@@ -508,6 +506,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				target.Add(item);
 			}
 			while (source.TryReadFieldHeader(fieldNumber));
+			if (list != null) obj.playedNodes = list.ToArray();
 		}
 		if (obj == null)
 		{
@@ -565,7 +564,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
 	private static com.torvinex.wolf.model.PlayedCampaignNodeTO Read(com.torvinex.wolf.model.PlayedCampaignNodeTO obj, ProtoBuf.ProtoReader source)
@@ -653,7 +651,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoReader.NoteObject(created, source);
 				obj = created;
 			}
-			source.AppendExtensionData(obj);
+			source.SkipField();
 		}
 		if (obj == null)
 		{
@@ -686,7 +684,6 @@ public sealed partial class PersistenceSerializer : TypeModel
 		uint tickCount = obj.tickCount;
 		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteUInt32(tickCount, dest);
-		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
 	private static com.torvinex.wolf.model.PlayerInputCameraTO Read(com.torvinex.wolf.model.PlayerInputCameraTO obj, ProtoBuf.ProtoReader source)
@@ -739,7 +736,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				ProtoBuf.ProtoReader.NoteObject(created, source);
 				obj = created;
 			}
-			source.AppendExtensionData(obj);
+			source.SkipField();
 		}
 		if (obj == null)
 		{
@@ -774,6 +771,5 @@ public sealed partial class PersistenceSerializer : TypeModel
 		int spellLevel = obj.spellLevel;
 		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteInt32(spellLevel, dest);
-		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf;
 
@@ -11,43 +12,43 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         int number = reader.ReadInt32();
         switch (number) {
             case 0:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.ACTIVE_EFFECT;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Unknown;
                 break;
             case 1:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.CHAT_MESSAGE;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.DeploySquad;
                 break;
             case 2:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.TROOP_DONATION;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.DeployBuilding;
                 break;
             case 3:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.ALLIANCE_MEMBERSHIP_REQUEST;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.CastSpell;
                 break;
             case 4:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.PURCHASE_INVENTORY_SHOP_ITEM;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Ended;
                 break;
             case 5:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.CONSUME_INVENTORY_ITEM;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Camera;
                 break;
             case 6:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.LEAGUE_REWARD;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.CommandUnit;
                 break;
             case 7:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.LEADERBOARD_SCORES;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Unused7;
                 break;
             case 8:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.LEADERBOARD_ALLIANCE_SCORES;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Unused8;
                 break;
             case 9:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.ALLIANCE_TROPHIES;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Unused9;
                 break;
             case 10:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.BUY_EXTRA_INBOX_SLOTS;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Unused10;
                 break;
             case 11:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.LINK_PLAYER_FROM_CLIENT;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Unused11;
                 break;
             case 12:
-                result = com.torvinex.wolf.model.PlayerInputTO.Type.USER_SEGMENT;
+                result = com.torvinex.wolf.model.PlayerInputTO.Type.Unused12;
                 break;
             default:
                 // Any number outside 0 to 12 throws rather than falling back to a default kind, so
@@ -129,7 +130,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 
         // Extension data goes last, after all known fields, so unknown fields captured on reading
         // are written back.
-        ProtoWriter.AppendExtensionData(item, writer);
     }
 
     private static com.torvinex.wolf.model.PlayerLeaderBoardItemTO Read(com.torvinex.wolf.model.PlayerLeaderBoardItemTO item, ProtoReader reader) {
@@ -229,7 +229,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoReader.NoteObject(item, reader);
                 }
 
-                reader.AppendExtensionData(item);
+                reader.SkipField();
             }
         }
 
@@ -289,7 +289,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoWriter.EndSubItem(token, writer);
         }
 
-        global::System.Collections.Generic.List<com.torvinex.wolf.model.ContestHistoryTO> contestHistory = player.contestHistory;
+        global::System.Collections.Generic.List<com.torvinex.wolf.model.ContestHistoryTO> contestHistory = player.contestHistory?.ToList();
         if (contestHistory == null) {
         } else {
             // Each list element gets its own field 10 header, so a list of three contests produces
@@ -306,7 +306,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             }
         }
 
-        global::System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO> donatedTroops = player.donatedTroops;
+        global::System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO> donatedTroops = player.donatedTroops?.ToList();
         if (donatedTroops == null) {
         } else {
             global::System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO>.Enumerator donationEnumerator = donatedTroops.GetEnumerator();
@@ -346,7 +346,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoWriter.EndSubItem(token, writer);
         }
 
-        global::System.Collections.Generic.List<com.torvinex.wolf.model.StatTO> stats = player.stats;
+        global::System.Collections.Generic.List<com.torvinex.wolf.model.StatTO> stats = player.stats?.ToList();
         if (stats == null) {
         } else {
             global::System.Collections.Generic.List<com.torvinex.wolf.model.StatTO>.Enumerator statEnumerator = stats.GetEnumerator();
@@ -359,7 +359,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             }
         }
 
-        global::System.Collections.Generic.List<com.torvinex.wolf.model.StatsByTimeTO> statsByTime = player.statsByTime;
+        global::System.Collections.Generic.List<com.torvinex.wolf.model.StatsByTimeTO> statsByTime = player.statsByTime?.ToList();
         if (statsByTime == null) {
         } else {
             global::System.Collections.Generic.List<com.torvinex.wolf.model.StatsByTimeTO>.Enumerator statsByTimeEnumerator = statsByTime.GetEnumerator();
@@ -372,7 +372,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             }
         }
 
-        ProtoWriter.AppendExtensionData(player, writer);
     }
 
     /// <summary>
@@ -451,7 +450,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoReader.NoteObject(player, reader);
                 }
 
-                global::System.Collections.Generic.List<com.torvinex.wolf.model.ContestHistoryTO> contestHistory = player.contestHistory;
+                global::System.Collections.Generic.List<com.torvinex.wolf.model.ContestHistoryTO> contestHistory = player.contestHistory?.ToList();
                 if (contestHistory == null) {
                     contestHistory = new global::System.Collections.Generic.List<com.torvinex.wolf.model.ContestHistoryTO>();
                 }
@@ -468,13 +467,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoReader.EndSubItem(token, reader);
                     list.Add(contest);
                 } while (reader.TryReadFieldHeader(fieldNumber));
+                if (contestHistory != null) player.contestHistory = contestHistory.ToArray();
             } else if (field == 11) {
                 if (player == null) {
                     player = new com.torvinex.wolf.model.PlayerTO();
                     ProtoReader.NoteObject(player, reader);
                 }
 
-                global::System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO> donatedTroops = player.donatedTroops;
+                global::System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO> donatedTroops = player.donatedTroops?.ToList();
                 if (donatedTroops == null) {
                     donatedTroops = new global::System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO>();
                 }
@@ -491,6 +491,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoReader.EndSubItem(token, reader);
                     list.Add(donation);
                 } while (reader.TryReadFieldHeader(fieldNumber));
+                if (donatedTroops != null) player.donatedTroops = donatedTroops.ToArray();
             } else if (field == 12) {
                 if (player == null) {
                     player = new com.torvinex.wolf.model.PlayerTO();
@@ -547,7 +548,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoReader.NoteObject(player, reader);
                 }
 
-                global::System.Collections.Generic.List<com.torvinex.wolf.model.StatTO> stats = player.stats;
+                global::System.Collections.Generic.List<com.torvinex.wolf.model.StatTO> stats = player.stats?.ToList();
                 if (stats == null) {
                     stats = new global::System.Collections.Generic.List<com.torvinex.wolf.model.StatTO>();
                 }
@@ -561,13 +562,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoReader.EndSubItem(token, reader);
                     list.Add(stat);
                 } while (reader.TryReadFieldHeader(fieldNumber));
+                if (stats != null) player.stats = stats.ToArray();
             } else if (field == 16) {
                 if (player == null) {
                     player = new com.torvinex.wolf.model.PlayerTO();
                     ProtoReader.NoteObject(player, reader);
                 }
 
-                global::System.Collections.Generic.List<com.torvinex.wolf.model.StatsByTimeTO> statsByTime = player.statsByTime;
+                global::System.Collections.Generic.List<com.torvinex.wolf.model.StatsByTimeTO> statsByTime = player.statsByTime?.ToList();
                 if (statsByTime == null) {
                     statsByTime = new global::System.Collections.Generic.List<com.torvinex.wolf.model.StatsByTimeTO>();
                 }
@@ -581,6 +583,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoReader.EndSubItem(token, reader);
                     list.Add(entry);
                 } while (reader.TryReadFieldHeader(fieldNumber));
+                if (statsByTime != null) player.statsByTime = statsByTime.ToArray();
             } else {
                 // Field numbers this reader does not know, including 3, 4, 5, 8 and 9, are kept as
                 // extension data on the player.
@@ -589,7 +592,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoReader.NoteObject(player, reader);
                 }
 
-                reader.AppendExtensionData(player);
+                reader.SkipField();
             }
         }
 

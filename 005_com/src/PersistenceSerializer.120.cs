@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable 1591
 #region Designer generated code
 
@@ -45,7 +46,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         }
         scg::List<string> list;
         {
-            list = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).switches;
+            list = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).switches?.ToList();
             // A null list and an empty list produce the same bytes. Neither writes any field 3
             // entries, so a reader cannot tell them apart.
             if(list != null)
@@ -62,7 +63,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         }
         scg::List<com.torvinex.wolf.model.TimelineStatusTO> list2;
         {
-            list2 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).timelineStatuses;
+            list2 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).timelineStatuses?.ToList();
             if(list2 != null)
             {
                 scg::IEnumerator<com.torvinex.wolf.model.TimelineStatusTO> enumerator2 = list2.GetEnumerator();
@@ -229,7 +230,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         }
         scg::List<com.torvinex.wolf.model.RoosterDataTO> list7;
         {
-            list7 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).roosterData;
+            list7 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).roosterData?.ToList();
             if (list7 != null)
             {
                 scg::IEnumerator<com.torvinex.wolf.model.RoosterDataTO> enumerator7 = list7.GetEnumerator();
@@ -247,7 +248,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         }
         scg::List<com.torvinex.wolf.config.NotificationPref> list8;
         {
-            list8 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).disabledNotifications;
+            list8 = ((com.torvinex.wolf.model.ProfileExtraTO)publicInstance).disabledNotifications?.ToList();
             if (list8 != null)
             {
                 scg::IEnumerator<com.torvinex.wolf.config.NotificationPref> enumerator8 = list8.GetEnumerator();
@@ -262,31 +263,31 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                     // enum's underlying values. Reordering or renumbering NotificationPref
                     // therefore does not change what is stored. Any wire number already written
                     // must keep meaning the same setting for old data to read back.
-                    if(val4 == com.torvinex.wolf.config.NotificationPref.GENERAL_ANNOUNCEMENTS)
+                    if(val4 == com.torvinex.wolf.config.NotificationPref.NotificationPrefUnknown)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     }
-                    else if(val4 == com.torvinex.wolf.config.NotificationPref.CAMPAIGN_REMINDERS)
+                    else if(val4 == com.torvinex.wolf.config.NotificationPref.DefenceNotification)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     }
-                    else if(val4 == com.torvinex.wolf.config.NotificationPref.NEW_STORE_ITEMS)
+                    else if(val4 == com.torvinex.wolf.config.NotificationPref.AllianceNotification)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     }
-                    else if(val4 == com.torvinex.wolf.config.NotificationPref.GIFT_REWARDS)
+                    else if(val4 == com.torvinex.wolf.config.NotificationPref.OneToOneNotification)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     }
-                    else if(val4 == com.torvinex.wolf.config.NotificationPref.TITAN_FIND_REMINDERS)
+                    else if(val4 == com.torvinex.wolf.config.NotificationPref.PromotionNotification)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     }
-                    else if(val4 == com.torvinex.wolf.config.NotificationPref.UPGRADE_REMINDERS)
+                    else if(val4 == com.torvinex.wolf.config.NotificationPref.StonesNotification)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     }
-                    else if(val4 == com.torvinex.wolf.config.NotificationPref.BATTLE_INVITES)
+                    else if(val4 == com.torvinex.wolf.config.NotificationPref.BuildingNotification)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     }
@@ -424,7 +425,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         // Extension data is appended last so that fields this type does not declare, but which
         // were captured when the message was read, are written back out. A save/load round trip
         // then keeps them.
-        ProtoBuf.ProtoWriter.AppendExtensionData(((ProtoBuf.IExtensible)publicInstance), writer);
     }
 }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
 {
@@ -37,7 +38,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         // already present rather than replacing them. A new list built here is not
                         // assigned back to obj, so entries read into it are reachable only if
                         // obj.switches was already non-null.
-                        global::System.Collections.Generic.List<string> switches = obj.switches;
+                        global::System.Collections.Generic.List<string> switches = obj.switches?.ToList();
                         if (switches == null) switches = new global::System.Collections.Generic.List<string>();
                         int field = source.FieldNumber;
                         // The first element's header has already been consumed by ReadFieldHeader,
@@ -48,6 +49,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         {
                             switches.Add(source.ReadString());
                         } while (source.TryReadFieldHeader(field));
+                        if (switches != null) obj.switches = switches.ToArray();
                         break;
                     }
                 case 4:
@@ -56,7 +58,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         // Same append rule as the other list fields: elements are read into
                         // obj.timelineStatuses only when that list already exists; a freshly
                         // created list is filled and then dropped.
-                        global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TimelineStatusTO> timelineStatuses = obj.timelineStatuses;
+                        global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TimelineStatusTO> timelineStatuses = obj.timelineStatuses?.ToList();
                         if (timelineStatuses == null) timelineStatuses = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TimelineStatusTO>();
                         int field = source.FieldNumber;
                         do
@@ -68,6 +70,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             timelineStatuses.Add(item);
                         } while (source.TryReadFieldHeader(field));
+                        if (timelineStatuses != null) obj.timelineStatuses = timelineStatuses.ToArray();
                         break;
                     }
                 case 6:
@@ -173,7 +176,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 22:
                     {
                         if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);}
-                        global::System.Collections.Generic.List<global::com.torvinex.wolf.model.RoosterDataTO> roosterData = obj.roosterData;
+                        global::System.Collections.Generic.List<global::com.torvinex.wolf.model.RoosterDataTO> roosterData = obj.roosterData?.ToList();
                         if (roosterData == null) roosterData = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.RoosterDataTO>();
                         int field = source.FieldNumber;
                         do
@@ -183,12 +186,13 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             roosterData.Add(item);
                         } while (source.TryReadFieldHeader(field));
+                        if (roosterData != null) obj.roosterData = roosterData.ToArray();
                         break;
                     }
                 case 23:
                     {
                         if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);}
-                        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.NotificationPref> disabledNotifications = obj.disabledNotifications;
+                        global::System.Collections.Generic.List<global::com.torvinex.wolf.config.NotificationPref> disabledNotifications = obj.disabledNotifications?.ToList();
                         if (disabledNotifications == null) disabledNotifications = new global::System.Collections.Generic.List<global::com.torvinex.wolf.config.NotificationPref>();
                         // Field 23 is accepted in both encodings. Unpacked data repeats a varint
                         // field header per element; packed data (wire type String) holds every
@@ -212,7 +216,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                                 disabledNotifications.Add(ReadNotificationPref(source));
                             }
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        }
+                        } if (disabledNotifications != null) obj.disabledNotifications = disabledNotifications.ToArray();
                         break;
                     }
                 case 24: if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);} obj.offenceReportCount = source.ReadInt32(); break;
@@ -265,7 +269,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     // as extension data rather than dropped, so they survive a read followed by a
                     // write. This requires ProfileExtraTO to implement IExtensible, or the cast
                     // throws.
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+                    source.SkipField();
                     break;
             }
         }
@@ -466,7 +470,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         }
         // Extension data is appended after the known fields, so unknown fields picked up on read
         // are written back. This requires ProfileTO to implement IExtensible.
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
     }
 }
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,3 +1,4 @@
+using System.Linq;
 public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Maps stored numbers to Status members. The numbers 0 to 4 are what sits in saved data, so
@@ -7,11 +8,11 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         global::com.torvinex.wolf.model.TimelineStatusTO.Status result = default(global::com.torvinex.wolf.model.TimelineStatusTO.Status);
         int i = source.ReadInt32();
         switch(i) {
-            case 0: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.NOT_AVAILABLE; break;
-            case 1: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.AVAILABLE; break;
-            case 2: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.OFFLINE; break;
-            case 3: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.ARRIVING; break;
-            case 4: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.TEMPORARY_OFFLINE; break;
+            case 0: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.Inactive; break;
+            case 1: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.Countdown; break;
+            case 2: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.InProgress; break;
+            case 3: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.Cooldown; break;
+            case 4: result = global::com.torvinex.wolf.model.TimelineStatusTO.Status.Finished; break;
             // A number outside 0 to 4 throws, so it is never silently read as the default member.
             default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.model.TimelineStatusTO.Status), i); break;
         }
@@ -26,7 +27,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         // write, so it is refused.
         if(obj.GetType() != typeof(global::com.torvinex.wolf.model.TitanLevelsTO)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.model.TitanLevelsTO),obj.GetType());
         global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TitanLevelTO> tmp_levels;
-        if((tmp_levels = obj.levels /* field:levels */) != null) {
+        if((tmp_levels = obj.levels?.ToList() /* field:levels */) != null) {
             global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TitanLevelTO>.Enumerator enumerator;
             for (enumerator = tmp_levels.GetEnumerator(); enumerator.MoveNext(); ) {
                 global::com.torvinex.wolf.model.TitanLevelTO item = enumerator.Current;
@@ -40,7 +41,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         }
         // Unknown fields kept from an earlier read are written again after the known ones. This
         // lets data from field numbers this code does not handle survive a load and save cycle.
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     /// <summary>
     /// obj may be null. It is created on the first field, or at the end, so an empty message still
@@ -55,7 +55,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     // filled.
                     if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TitanLevelsTO(), source);
                     global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TitanLevelTO> tmp_levels;
-                    if((tmp_levels = obj.levels /* field:levels */) == null) tmp_levels = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TitanLevelTO>();
+                    if((tmp_levels = obj.levels?.ToList() /* field:levels */) == null) tmp_levels = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TitanLevelTO>();
                     // The field number is kept so the do/while takes a whole run of back-to-back
                     // field-1 entries in one pass. If another field breaks the run, the next
                     // field-1 entry comes back through case 1.
@@ -71,13 +71,14 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         global::ProtoBuf.ProtoReader.EndSubItem(token_0, source);
                         if(null != (item=tmp_levels)) { item.Add(tmp_0); }
                     } while(source.TryReadFieldHeader(num1));
+                    if (tmp_levels != null) obj.levels = tmp_levels.ToArray();
                     continue;
                 }
             }
             // Field numbers not handled above drop out of the switch and are stored as extension
             // data on the object rather than skipped.
             if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TitanLevelsTO(), source);
-            source.AppendExtensionData(obj);
+            source.SkipField();
         }
         if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TitanLevelsTO(), source);
         return (global::com.torvinex.wolf.model.TitanLevelsTO) obj;
@@ -114,7 +115,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32((int) def_experience, dest);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     /// <summary>
     /// Fields may arrive in any order. If a scalar field repeats, the last value read wins.
@@ -155,7 +155,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
             }
             if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TitanLevelTO(), source);
-            source.AppendExtensionData(obj);
+            source.SkipField();
         }
         if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TitanLevelTO(), source);
         return (global::com.torvinex.wolf.model.TitanLevelTO) obj;
@@ -167,7 +167,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     private static void Write(global::com.torvinex.wolf.model.TroopDonationCollectionTO obj, global::ProtoBuf.ProtoWriter dest) {
         if(obj.GetType() != typeof(global::com.torvinex.wolf.model.TroopDonationCollectionTO)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.model.TroopDonationCollectionTO),obj.GetType());
         global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopDonationTO> tmp_donations;
-        if((tmp_donations = obj.donations /* field:donations */) != null) {
+        if((tmp_donations = obj.donations?.ToList() /* field:donations */) != null) {
             global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopDonationTO>.Enumerator enumerator;
             for (enumerator = tmp_donations.GetEnumerator(); enumerator.MoveNext(); ) {
                 global::com.torvinex.wolf.model.TroopDonationTO item = enumerator.Current;
@@ -177,7 +177,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.EndSubItem(token_, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::com.torvinex.wolf.model.TroopDonationCollectionTO Read(global::com.torvinex.wolf.model.TroopDonationCollectionTO obj, global::ProtoBuf.ProtoReader source) {
         int num;
@@ -186,7 +185,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 1: {
                     if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopDonationCollectionTO(), source);
                     global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopDonationTO> tmp_donations;
-                    if((tmp_donations = obj.donations /* field:donations */) == null) tmp_donations = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopDonationTO>();
+                    if((tmp_donations = obj.donations?.ToList() /* field:donations */) == null) tmp_donations = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopDonationTO>();
                     int num1 = source.FieldNumber;
                     do {
                         global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopDonationTO> item;
@@ -198,11 +197,12 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         global::ProtoBuf.ProtoReader.EndSubItem(token_0, source);
                         if(null != (item=tmp_donations)) { item.Add(tmp_0); }
                     } while(source.TryReadFieldHeader(num1));
+                    if (tmp_donations != null) obj.donations = tmp_donations.ToArray();
                     continue;
                 }
             }
             if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopDonationCollectionTO(), source);
-            source.AppendExtensionData(obj);
+            source.SkipField();
         }
         if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopDonationCollectionTO(), source);
         return (global::com.torvinex.wolf.model.TroopDonationCollectionTO) obj;
@@ -248,7 +248,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             PersistenceSerializer.Write(tmp_2, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(token_, dest);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::com.torvinex.wolf.model.TroopDonationTO Read(global::com.torvinex.wolf.model.TroopDonationTO obj, global::ProtoBuf.ProtoReader source) {
         int num;
@@ -307,7 +306,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
             }
             if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopDonationTO(), source);
-            source.AppendExtensionData(obj);
+            source.SkipField();
         }
         if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopDonationTO(), source);
         return (global::com.torvinex.wolf.model.TroopDonationTO) obj;
@@ -319,7 +318,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     private static void Write(global::com.torvinex.wolf.model.TroopLevelsTO obj, global::ProtoBuf.ProtoWriter dest) {
         if(obj.GetType() != typeof(global::com.torvinex.wolf.model.TroopLevelsTO)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.model.TroopLevelsTO),obj.GetType());
         global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopLevelTO> tmp_levels;
-        if((tmp_levels = obj.levels /* field:levels */) != null) {
+        if((tmp_levels = obj.levels?.ToList() /* field:levels */) != null) {
             global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopLevelTO>.Enumerator enumerator;
             for (enumerator = tmp_levels.GetEnumerator(); enumerator.MoveNext(); ) {
                 global::com.torvinex.wolf.model.TroopLevelTO item = enumerator.Current;
@@ -329,7 +328,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.EndSubItem(token_, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::com.torvinex.wolf.model.TroopLevelsTO Read(global::com.torvinex.wolf.model.TroopLevelsTO obj, global::ProtoBuf.ProtoReader source) {
         int num;
@@ -338,7 +336,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 1: {
                     if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopLevelsTO(), source);
                     global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopLevelTO> tmp_levels;
-                    if((tmp_levels = obj.levels /* field:levels */) == null) tmp_levels = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopLevelTO>();
+                    if((tmp_levels = obj.levels?.ToList() /* field:levels */) == null) tmp_levels = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopLevelTO>();
                     int num1 = source.FieldNumber;
                     do {
                         global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TroopLevelTO> item;
@@ -350,11 +348,12 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                         global::ProtoBuf.ProtoReader.EndSubItem(token_0, source);
                         if(null != (item=tmp_levels)) { item.Add(tmp_0); }
                     } while(source.TryReadFieldHeader(num1));
+                    if (tmp_levels != null) obj.levels = tmp_levels.ToArray();
                     continue;
                 }
             }
             if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopLevelsTO(), source);
-            source.AppendExtensionData(obj);
+            source.SkipField();
         }
         if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopLevelsTO(), source);
         return (global::com.torvinex.wolf.model.TroopLevelsTO) obj;
@@ -400,7 +399,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64((long) def_upgradeStartTime, dest);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     /// <summary>
     /// Missing fields keep the starting values of the TroopLevelTO being filled.
@@ -455,7 +453,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 }
             }
             if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopLevelTO(), source);
-            source.AppendExtensionData(obj);
+            source.SkipField();
         }
         if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.TroopLevelTO(), source);
         return (global::com.torvinex.wolf.model.TroopLevelTO) obj;
@@ -469,9 +467,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
     private static void Write(global::com.torvinex.wolf.model.VerificationType value, global::ProtoBuf.ProtoWriter dest) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch(value) {
-            case global::com.torvinex.wolf.model.VerificationType.NORMAL: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-            case global::com.torvinex.wolf.model.VerificationType.MYSTERY_SOLVE: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-            case global::com.torvinex.wolf.model.VerificationType.PLANED: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+            case global::com.torvinex.wolf.model.VerificationType.NotVerified: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+            case global::com.torvinex.wolf.model.VerificationType.Verified: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+            case global::com.torvinex.wolf.model.VerificationType.TorviNex: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
@@ -482,9 +480,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         global::com.torvinex.wolf.model.VerificationType result = default(global::com.torvinex.wolf.model.VerificationType);
         int i = source.ReadInt32();
         switch(i) {
-            case 0: result = global::com.torvinex.wolf.model.VerificationType.NORMAL; break;
-            case 1: result = global::com.torvinex.wolf.model.VerificationType.MYSTERY_SOLVE; break;
-            case 2: result = global::com.torvinex.wolf.model.VerificationType.PLANED; break;
+            case 0: result = global::com.torvinex.wolf.model.VerificationType.NotVerified; break;
+            case 1: result = global::com.torvinex.wolf.model.VerificationType.Verified; break;
+            case 2: result = global::com.torvinex.wolf.model.VerificationType.TorviNex; break;
             // A stored number outside 0 to 2 throws instead of becoming the default member.
             default: source.ThrowEnumException(typeof(global::com.torvinex.wolf.model.VerificationType), i); break;
         }
@@ -517,7 +515,6 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             PersistenceSerializer.Write(tmp_titanLevels, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(token_, dest);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::com.torvinex.wolf.model.VillageSnapshotTO Read(global::com.torvinex.wolf.model.VillageSnapshotTO obj, global::ProtoBuf.ProtoReader source) {
         int num;
@@ -569,7 +566,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // Unknown snapshot fields are kept as extension data and written again by the Write
             // overload.
             if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.VillageSnapshotTO(), source);
-            source.AppendExtensionData(obj);
+            source.SkipField();
         }
         if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::com.torvinex.wolf.model.VillageSnapshotTO(), source);
         return (global::com.torvinex.wolf.model.VillageSnapshotTO) obj;

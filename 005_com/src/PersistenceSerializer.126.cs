@@ -1,3 +1,4 @@
+using System.Linq;
 public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Reads one war progress item. Fields 2 and 3 are repeated sub-messages, 4 is a nested
@@ -14,7 +15,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if ((object) a == null) {
                     ProtoBuf.ProtoReader.NoteObject((object) (a = new com.torvinex.wolf.model.WarProgressItemTO()), b);
                 }
-                list = a.nodes;
+                list = a.nodes?.ToList();
                 if (list == null) {
                     list = new System.Collections.Generic.List<com.torvinex.wolf.model.WarNodeTO>();
                 }
@@ -35,13 +36,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.EndSubItem(sub, b);
                     __target.Add(node);
                 } while (b.TryReadFieldHeader(read));
+                if (list != null) a.nodes = list.ToArray();
                 continue;
             }
             if (key == 3) {
                 if ((object) a == null) {
                     ProtoBuf.ProtoReader.NoteObject((object) (a = new com.torvinex.wolf.model.WarProgressItemTO()), b);
                 }
-                System.Collections.Generic.List<com.torvinex.wolf.model.WarPlayerProgressTO> list2 = a.playerProgress;
+                System.Collections.Generic.List<com.torvinex.wolf.model.WarPlayerProgressTO> list2 = a.playerProgress?.ToList();
                 if (list2 == null) {
                     list2 = new System.Collections.Generic.List<com.torvinex.wolf.model.WarPlayerProgressTO>();
                 }
@@ -53,6 +55,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.EndSubItem(sub, b);
                     __target.Add(progress);
                 } while (b.TryReadFieldHeader(read));
+                if (list2 != null) a.playerProgress = list2.ToArray();
                 continue;
             }
             if (key == 4) {
@@ -100,7 +103,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             }
             // Fields this model does not know are stored on the object. The matching Write emits
             // them again through AppendExtensionData, so they survive a read/write round trip.
-            b.AppendExtensionData((ProtoBuf.IExtensible) a);
+            b.SkipField();
         }
         // A message with no fields at all still produces an object, so this method never returns
         // null.
@@ -119,7 +122,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         if (((object) a).GetType() != typeof(com.torvinex.wolf.model.WarProgressTO)) {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.model.WarProgressTO), ((object) a).GetType());
         }
-        System.Collections.Generic.List<com.torvinex.wolf.model.WarProgressItemTO> warProgressItems = a.warProgressItems;
+        System.Collections.Generic.List<com.torvinex.wolf.model.WarProgressItemTO> warProgressItems = a.warProgressItems?.ToList();
         if (warProgressItems != null) {
             System.Collections.Generic.List<com.torvinex.wolf.model.WarProgressItemTO> list = warProgressItems;
             // Each item becomes its own field 1 entry. A null list and an empty list both write
@@ -139,7 +142,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.ProtoWriter.WriteString(associatedContestId, b);
         }
         // Unknown fields captured on read are written after the known ones.
-        ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) a, b);
     }
     /// <summary>
     /// Inverse of the Write above; a null a is replaced by a new instance, and a non-null a has
@@ -152,7 +154,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if ((object) a == null) {
                     ProtoBuf.ProtoReader.NoteObject((object) (a = new com.torvinex.wolf.model.WarProgressTO()), b);
                 }
-                System.Collections.Generic.List<com.torvinex.wolf.model.WarProgressItemTO> list = a.warProgressItems;
+                System.Collections.Generic.List<com.torvinex.wolf.model.WarProgressItemTO> list = a.warProgressItems?.ToList();
                 if (list == null) {
                     list = new System.Collections.Generic.List<com.torvinex.wolf.model.WarProgressItemTO>();
                 }
@@ -165,6 +167,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.EndSubItem(sub, b);
                     __target.Add(item);
                 } while (b.TryReadFieldHeader(read));
+                if (list != null) a.warProgressItems = list.ToArray();
                 continue;
             }
             if (key == 2) {
@@ -183,7 +186,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             if ((object) a == null) {
                 ProtoBuf.ProtoReader.NoteObject((object) (a = new com.torvinex.wolf.model.WarProgressTO()), b);
             }
-            b.AppendExtensionData((ProtoBuf.IExtensible) a);
+            b.SkipField();
         }
         if ((object) a == null) {
             ProtoBuf.ProtoReader.NoteObject((object) (a = new com.torvinex.wolf.model.WarProgressTO()), b);
@@ -198,7 +201,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         if (((object) a).GetType() != typeof(com.torvinex.wolf.newsconfig.NewsConfigTO)) {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.newsconfig.NewsConfigTO), ((object) a).GetType());
         }
-        System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO> stories = a.stories;
+        System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO> stories = a.stories?.ToList();
         if (stories != null) {
             System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO> list = stories;
             foreach (com.torvinex.wolf.newsconfig.NewsFeedStoryTO item in list) {
@@ -228,7 +231,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if ((object) a == null) {
                     ProtoBuf.ProtoReader.NoteObject((object) (a = new com.torvinex.wolf.newsconfig.NewsConfigTO()), b);
                 }
-                System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO> list = a.stories;
+                System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO> list = a.stories?.ToList();
                 if (list == null) {
                     list = new System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO>();
                 }
@@ -240,6 +243,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.EndSubItem(sub, b);
                     __target.Add(story);
                 } while (b.TryReadFieldHeader(read));
+                if (list != null) a.stories = list.ToArray();
                 continue;
             }
             // Must stay equal to the field number used for version in Write.
@@ -309,7 +313,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteBoolean(enabled, b);
         }
-        System.Collections.Generic.List<com.torvinex.wolf.config.BaseActionTO> ctaActions = a.ctaActions;
+        System.Collections.Generic.List<com.torvinex.wolf.config.BaseActionTO> ctaActions = a.ctaActions?.ToList();
         if (ctaActions != null) {
             System.Collections.Generic.List<com.torvinex.wolf.config.BaseActionTO> list = ctaActions;
             foreach (com.torvinex.wolf.config.BaseActionTO item in list) {
@@ -419,7 +423,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if ((object) a == null) {
                     ProtoBuf.ProtoReader.NoteObject((object) (a = new com.torvinex.wolf.newsconfig.NewsFeedStoryItemTO()), b);
                 }
-                System.Collections.Generic.List<com.torvinex.wolf.config.BaseActionTO> list = a.ctaActions;
+                System.Collections.Generic.List<com.torvinex.wolf.config.BaseActionTO> list = a.ctaActions?.ToList();
                 if (list == null) {
                     list = new System.Collections.Generic.List<com.torvinex.wolf.config.BaseActionTO>();
                 }
@@ -433,6 +437,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.EndSubItem(sub, b);
                     __target.Add(action);
                 } while (b.TryReadFieldHeader(read));
+                if (list != null) a.ctaActions = list.ToArray();
                 continue;
             }
             if (key == 20) {
@@ -474,17 +479,17 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(com.torvinex.wolf.newsconfig.NewsFeedStoryStatus a, ProtoBuf.ProtoWriter b) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
-        if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.None) {
+        if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Draft) {
             ProtoBuf.ProtoWriter.WriteInt32(1, b);
-        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.New) {
+        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Preview) {
             ProtoBuf.ProtoWriter.WriteInt32(2, b);
-        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Daily) {
+        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Live) {
             ProtoBuf.ProtoWriter.WriteInt32(3, b);
-        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Weekly) {
+        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Stopped) {
             ProtoBuf.ProtoWriter.WriteInt32(4, b);
-        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Monthly) {
+        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Trashed) {
             ProtoBuf.ProtoWriter.WriteInt32(5, b);
-        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Seasonal) {
+        } else if (a == com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Hidden) {
             ProtoBuf.ProtoWriter.WriteInt32(6, b);
         } else {
             ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
@@ -499,17 +504,17 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         // The value is read as a 32-bit varint, matching the WriteInt32 calls on the write side.
         int num = b.ReadInt32();
         if (num == 1) {
-            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.None;
+            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Draft;
         } else if (num == 2) {
-            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.New;
+            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Preview;
         } else if (num == 3) {
-            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Daily;
+            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Live;
         } else if (num == 4) {
-            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Weekly;
+            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Stopped;
         } else if (num == 5) {
-            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Monthly;
+            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Trashed;
         } else if (num == 6) {
-            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Seasonal;
+            result = com.torvinex.wolf.newsconfig.NewsFeedStoryStatus.Hidden;
         } else {
             b.ThrowEnumException(typeof(com.torvinex.wolf.newsconfig.NewsFeedStoryStatus), num);
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -189,7 +190,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             }
         }
         // Extension data captured during Read is written after the known fields.
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
     private static com.torvinex.wolf.commands.AllianceLeagueChangeTO Read(com.torvinex.wolf.commands.AllianceLeagueChangeTO instance, ProtoReader source)
     {
@@ -216,7 +216,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     instance = new com.torvinex.wolf.commands.AllianceLeagueChangeTO();
                     ProtoReader.NoteObject(instance, source);
                 }
-                source.AppendExtensionData((IExtensible)instance);
+                source.SkipField();
                 break;
         }
         if((object)instance == null) {
@@ -240,7 +240,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             }
         }
         {
-            int value = (int)(instance.playerDonated);
+            int value = (int)(instance.playerDonated64);
             // This field is written unconditionally, so 0 appears on the wire. As an int32 varint,
             // a negative value is sign-extended and takes ten bytes, for example -1.
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
@@ -256,7 +256,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         }
         {
             // Like playerDonated, totalDonated is always written, even when it is 0.
-            int value = (int)(instance.totalDonated);
+            int value = (int)(instance.totalDonated64);
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(value, dest);
         }
@@ -270,7 +270,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.WriteString(value, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
     private static com.torvinex.wolf.commands.AllianceProjectDonationNotifcationTO Read(com.torvinex.wolf.commands.AllianceProjectDonationNotifcationTO instance, ProtoReader source)
     {
@@ -291,7 +290,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     instance = new com.torvinex.wolf.commands.AllianceProjectDonationNotifcationTO();
                     ProtoReader.NoteObject(instance, source);
                 }
-                instance.playerDonated = source.ReadInt32();
+                instance.playerDonated64 = source.ReadInt32();
             break;
             case 3:
                 if((object)instance == null) {
@@ -306,7 +305,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     instance = new com.torvinex.wolf.commands.AllianceProjectDonationNotifcationTO();
                     ProtoReader.NoteObject(instance, source);
                 }
-                instance.totalDonated = source.ReadInt32();
+                instance.totalDonated64 = source.ReadInt32();
             break;
             case 5:
                 if((object)instance == null) {
@@ -321,7 +320,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     instance = new com.torvinex.wolf.commands.AllianceProjectDonationNotifcationTO();
                     ProtoReader.NoteObject(instance, source);
                 }
-                source.AppendExtensionData((IExtensible)instance);
+                source.SkipField();
                 break;
         }
         if((object)instance == null) {
@@ -452,7 +451,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             }
         }
         {
-            global::System.Collections.Generic.List<com.torvinex.wolf.commands.WolfServiceReq> list = (global::System.Collections.Generic.List<com.torvinex.wolf.commands.WolfServiceReq>)(instance.requests);
+            global::System.Collections.Generic.List<com.torvinex.wolf.commands.WolfServiceReq> list = (instance.requests)?.ToList();
             // A null list and an empty list both write nothing, so a reader cannot tell them
             // apart.
             if(list != null)
@@ -469,7 +468,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 }
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
     private static com.torvinex.wolf.commands.BatchReq Read(com.torvinex.wolf.commands.BatchReq instance, ProtoReader source)
     {
@@ -591,7 +589,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 // When requests already holds a list, decoded items are appended to it rather than
                 // replacing it. Reading into a populated instance adds to the requests it already
                 // has.
-                global::System.Collections.Generic.List<com.torvinex.wolf.commands.WolfServiceReq> list = instance.requests ?? new global::System.Collections.Generic.List<com.torvinex.wolf.commands.WolfServiceReq>();
+                global::System.Collections.Generic.List<com.torvinex.wolf.commands.WolfServiceReq> list = instance.requests?.ToList() ?? new global::System.Collections.Generic.List<com.torvinex.wolf.commands.WolfServiceReq>();
                 // This keeps the current field number, 20, so the loop below can match the headers
                 // that follow.
                 int read = source.FieldNumber;
@@ -604,14 +602,14 @@ public sealed partial class PersistenceSerializer : TypeModel
                     ProtoReader.EndSubItem(itemToken, source);
                     list.Add(item);
                 }
-                while(source.TryReadFieldHeader(read));
+                while(source.TryReadFieldHeader(read)); if (list != null) instance.requests = list.ToArray();
             break;
             default:
                 if((object)instance == null) {
                     instance = new com.torvinex.wolf.commands.BatchReq();
                     ProtoReader.NoteObject(instance, source);
                 }
-                source.AppendExtensionData((IExtensible)instance);
+                source.SkipField();
                 break;
         }
         if((object)instance == null) {

@@ -15,99 +15,99 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         int wireValue = source.ReadInt32();
         switch (wireValue)
         {
-            case 0: return global::com.torvinex.wolf.commands.ReqRepType.ACQUIRE_TERRITORY;
-            case 1: return global::com.torvinex.wolf.commands.ReqRepType.REMOVE_ATTACK;
-            case 2: return global::com.torvinex.wolf.commands.ReqRepType.FORCE_SWAP;
-            case 3: return global::com.torvinex.wolf.commands.ReqRepType.HEARTBEAT;
-            case 4: return global::com.torvinex.wolf.commands.ReqRepType.LOGIN;
-            case 5: return global::com.torvinex.wolf.commands.ReqRepType.CREATE_CLAN;
-            case 7: return global::com.torvinex.wolf.commands.ReqRepType.CONFIRM_SECONDARY_PURCHASE;
-            case 8: return global::com.torvinex.wolf.commands.ReqRepType.SEND_CHAT;
-            case 9: return global::com.torvinex.wolf.commands.ReqRepType.SELECT_ADVISOR;
-            case 10: return global::com.torvinex.wolf.commands.ReqRepType.CONFIRM_TERRITORY;
-            case 11: return global::com.torvinex.wolf.commands.ReqRepType.SKIP;
+            case 0: return global::com.torvinex.wolf.commands.ReqRepType.UnknownReqRepType;
+            case 1: return global::com.torvinex.wolf.commands.ReqRepType.Batch;
+            case 2: return global::com.torvinex.wolf.commands.ReqRepType.Sync;
+            case 3: return global::com.torvinex.wolf.commands.ReqRepType.FindPlayerToAttack;
+            case 4: return global::com.torvinex.wolf.commands.ReqRepType.GetCMS;
+            case 5: return global::com.torvinex.wolf.commands.ReqRepType.EditVillage;
+            case 7: return global::com.torvinex.wolf.commands.ReqRepType.SaveBattle;
+            case 8: return global::com.torvinex.wolf.commands.ReqRepType.SendChat;
+            case 9: return global::com.torvinex.wolf.commands.ReqRepType.SelectAdvisor;
+            case 10: return global::com.torvinex.wolf.commands.ReqRepType.UpgradeBuilding;
+            case 11: return global::com.torvinex.wolf.commands.ReqRepType.FinishBuilding;
             case 12: return global::com.torvinex.wolf.commands.ReqRepType.CONFIRM_CLAN;
-            case 14: return global::com.torvinex.wolf.commands.ReqRepType.SAVE_CAMPAIGN_BATTLE;
-            case 15: return global::com.torvinex.wolf.commands.ReqRepType.SAVE_BATTLE;
-            case 16: return global::com.torvinex.wolf.commands.ReqRepType.FETCH_ENEMIES;
-            case 17: return global::com.torvinex.wolf.commands.ReqRepType.CREATE_TRAINING;
-            case 18: return global::com.torvinex.wolf.commands.ReqRepType.STOP_TRAINING;
-            case 19: return global::com.torvinex.wolf.commands.ReqRepType.INIT_RAID_SCOUT;
-            case 22: return global::com.torvinex.wolf.commands.ReqRepType.RESET_TERRITORIES;
-            case 23: return global::com.torvinex.wolf.commands.ReqRepType.FETCH_FRIENDS;
-            case 24: return global::com.torvinex.wolf.commands.ReqRepType.FETCH_ZONES;
-            case 25: return global::com.torvinex.wolf.commands.ReqRepType.CREATE_ARMY;
-            case 26: return global::com.torvinex.wolf.commands.ReqRepType.FILL_WITH_TROOPS;
-            case 27: return global::com.torvinex.wolf.commands.ReqRepType.FETCH_WAR_TABLE_BY_REGION;
-            case 29: return global::com.torvinex.wolf.commands.ReqRepType.VERIFY_RAID_TARGET;
-            case 30: return global::com.torvinex.wolf.commands.ReqRepType.PING_TROOP;
-            case 31: return global::com.torvinex.wolf.commands.ReqRepType.FETCH_TROOPS;
-            case 33: return global::com.torvinex.wolf.commands.ReqRepType.SWITCH_BETWEEN_INVENTORIES;
-            case 34: return global::com.torvinex.wolf.commands.ReqRepType.INIT_RESOURCE_UPGRADE;
-            case 35: return global::com.torvinex.wolf.commands.ReqRepType.INIT_CITY_HALL_UPGRADE;
-            case 36: return global::com.torvinex.wolf.commands.ReqRepType.INIT_CITY_DEFENDER_UPGRADE;
-            case 37: return global::com.torvinex.wolf.commands.ReqRepType.INIT_CAMPAIGN_UNITS_SEARCH;
-            case 38: return global::com.torvinex.wolf.commands.ReqRepType.INIT_CAMPAIGN_BATTLE;
-            case 39: return global::com.torvinex.wolf.commands.ReqRepType.INIT_FOOD_PRODUCTION;
-            case 40: return global::com.torvinex.wolf.commands.ReqRepType.INIT_BOOST_COMMAND_CENTER;
-            case 41: return global::com.torvinex.wolf.commands.ReqRepType.INIT_BARRACKS_UPGRADE;
-            case 43: return global::com.torvinex.wolf.commands.ReqRepType.CLAN_MANAGEMENT_ACCEPT_NEW_MEMBER;
-            case 44: return global::com.torvinex.wolf.commands.ReqRepType.JOIN_CLAN;
-            case 45: return global::com.torvinex.wolf.commands.ReqRepType.LEAVE_CLAN;
-            case 46: return global::com.torvinex.wolf.commands.ReqRepType.CREATE_ALLIANCE;
-            case 47: return global::com.torvinex.wolf.commands.ReqRepType.REQUEST_MEMBERSHIP;
-            case 48: return global::com.torvinex.wolf.commands.ReqRepType.LEAVE_ALLIANCE;
-            case 49: return global::com.torvinex.wolf.commands.ReqRepType.TALK_WITH_ADVISOR;
-            case 50: return global::com.torvinex.wolf.commands.ReqRepType.PING_STRUCTURE;
-            case 51: return global::com.torvinex.wolf.commands.ReqRepType.INIT_CAMPAIGN_3STARS_BONUS;
-            case 52: return global::com.torvinex.wolf.commands.ReqRepType.CLAN_MANAGEMENT_DECLINE_PLAYER;
-            case 53: return global::com.torvinex.wolf.commands.ReqRepType.GET_CLAN_SUMMARY;
-            case 54: return global::com.torvinex.wolf.commands.ReqRepType.INVITE_TO_CLAN;
-            case 55: return global::com.torvinex.wolf.commands.ReqRepType.DELETE_ARMY;
-            case 56: return global::com.torvinex.wolf.commands.ReqRepType.INIT_DONATE_TROOPS;
-            case 57: return global::com.torvinex.wolf.commands.ReqRepType.INIT_BOOST_RESOURCE;
-            case 58: return global::com.torvinex.wolf.commands.ReqRepType.GIVE_TROOPS;
-            case 59: return global::com.torvinex.wolf.commands.ReqRepType.UNITE_TROOPS;
-            case 60: return global::com.torvinex.wolf.commands.ReqRepType.SPLIT_TROOPS;
-            case 61: return global::com.torvinex.wolf.commands.ReqRepType.RENAME_ARMY;
-            case 67: return global::com.torvinex.wolf.commands.ReqRepType.PAY;
-            case 68: return global::com.torvinex.wolf.commands.ReqRepType.RENAME_PLAYER;
-            case 69: return global::com.torvinex.wolf.commands.ReqRepType.SEND_APNS_TOKEN;
-            case 70: return global::com.torvinex.wolf.commands.ReqRepType.CLAN_MANAGEMENT_SEE_INFO;
-            case 71: return global::com.torvinex.wolf.commands.ReqRepType.DEBUG_RESET_CLAN_INVITES;
-            case 72: return global::com.torvinex.wolf.commands.ReqRepType.JOIN_ALLIANCE;
-            case 73: return global::com.torvinex.wolf.commands.ReqRepType.DEBUG_CHANGE_RESOURCE_AMOUNT;
-            case 74: return global::com.torvinex.wolf.commands.ReqRepType.GET_RANGES;
-            case 75: return global::com.torvinex.wolf.commands.ReqRepType.GET_CLANS;
-            case 76: return global::com.torvinex.wolf.commands.ReqRepType.GET_BATTLE_REPORT;
-            case 77: return global::com.torvinex.wolf.commands.ReqRepType.GET_BATTLE_REPORT_LIST;
-            case 78: return global::com.torvinex.wolf.commands.ReqRepType.CHANGE_LANGUAGE;
-            case 79: return global::com.torvinex.wolf.commands.ReqRepType.INIT_TROOP_UPGRADE;
-            case 80: return global::com.torvinex.wolf.commands.ReqRepType.LEVEL_UP_EQUIPMENT;
-            case 81: return global::com.torvinex.wolf.commands.ReqRepType.CEASEFIRE;
-            case 82: return global::com.torvinex.wolf.commands.ReqRepType.INIT_BOOST_PEDIA;
-            case 83: return global::com.torvinex.wolf.commands.ReqRepType.GET_PUBLIC_PLAYER_DATA;
-            case 84: return global::com.torvinex.wolf.commands.ReqRepType.RENAME_CLAN;
-            case 85: return global::com.torvinex.wolf.commands.ReqRepType.UNIT_TIER_UPDATE;
-            case 86: return global::com.torvinex.wolf.commands.ReqRepType.INIT_INSTANT_UPGRADE;
-            case 87: return global::com.torvinex.wolf.commands.ReqRepType.INIT_LUCK_SPIN;
-            case 88: return global::com.torvinex.wolf.commands.ReqRepType.INIT_SHIELD_PURCHASE;
-            case 89: return global::com.torvinex.wolf.commands.ReqRepType.INIT_DAILY_ATTEMPT;
-            case 90: return global::com.torvinex.wolf.commands.ReqRepType.INIT_BOOST_SHORT_DURATION;
-            case 91: return global::com.torvinex.wolf.commands.ReqRepType.INIT_MYSTERY_BOX;
-            case 92: return global::com.torvinex.wolf.commands.ReqRepType.INIT_AID_PACKAGE;
-            case 93: return global::com.torvinex.wolf.commands.ReqRepType.DEBUG_RESTORE_LIFE;
-            case 94: return global::com.torvinex.wolf.commands.ReqRepType.DEBUG_RESET_BUILD_TIMERS;
-            case 95: return global::com.torvinex.wolf.commands.ReqRepType.INIT_BOOST_TRAINING;
-            case 96: return global::com.torvinex.wolf.commands.ReqRepType.FETCH_ZONE_STRUCTURES;
-            case 97: return global::com.torvinex.wolf.commands.ReqRepType.INIT_AID_TIMER_EXTEND;
-            case 98: return global::com.torvinex.wolf.commands.ReqRepType.INIT_SENATE_INVADE;
-            case 99: return global::com.torvinex.wolf.commands.ReqRepType.SEARCH_PLAYER;
-            case 100: return global::com.torvinex.wolf.commands.ReqRepType.CLAN_MANAGEMENT_PROMOTE;
-            case 101: return global::com.torvinex.wolf.commands.ReqRepType.TRAINING_RETRAIN;
-            case 102: return global::com.torvinex.wolf.commands.ReqRepType.INIT_TRAINING_UPGRADE;
-            case 103: return global::com.torvinex.wolf.commands.ReqRepType.INIT_RESOURCE_PRODUCTION;
-            case 104: return global::com.torvinex.wolf.commands.ReqRepType.DEBUG_CHANGE_ZONE;
+            case 14: return global::com.torvinex.wolf.commands.ReqRepType.SaveCampaignBattle;
+            case 15: return global::com.torvinex.wolf.commands.ReqRepType.SaveBattle;
+            case 16: return global::com.torvinex.wolf.commands.ReqRepType.HarvestResource;
+            case 17: return global::com.torvinex.wolf.commands.ReqRepType.SendChat;
+            case 18: return global::com.torvinex.wolf.commands.ReqRepType.GetChat;
+            case 19: return global::com.torvinex.wolf.commands.ReqRepType.Poll;
+            case 22: return global::com.torvinex.wolf.commands.ReqRepType.HarvestStones;
+            case 23: return global::com.torvinex.wolf.commands.ReqRepType.UpgradeTitan;
+            case 24: return global::com.torvinex.wolf.commands.ReqRepType.ReconcileAttacks;
+            case 25: return global::com.torvinex.wolf.commands.ReqRepType.FetchVillageLayout;
+            case 26: return global::com.torvinex.wolf.commands.ReqRepType.ClaimReward;
+            case 27: return global::com.torvinex.wolf.commands.ReqRepType.CreateAlliance;
+            case 29: return global::com.torvinex.wolf.commands.ReqRepType.LeaveAlliance;
+            case 30: return global::com.torvinex.wolf.commands.ReqRepType.GetAllianceMembers;
+            case 31: return global::com.torvinex.wolf.commands.ReqRepType.FindAlliance;
+            case 33: return global::com.torvinex.wolf.commands.ReqRepType.ChangeRole;
+            case 34: return global::com.torvinex.wolf.commands.ReqRepType.KickMember;
+            case 35: return global::com.torvinex.wolf.commands.ReqRepType.SyncAllianceMembership;
+            case 36: return global::com.torvinex.wolf.commands.ReqRepType.ContributeToAllianceProject;
+            case 37: return global::com.torvinex.wolf.commands.ReqRepType.GetAllianceProjects;
+            case 38: return global::com.torvinex.wolf.commands.ReqRepType.StartContest;
+            case 39: return global::com.torvinex.wolf.commands.ReqRepType.NudgeContest;
+            case 40: return global::com.torvinex.wolf.commands.ReqRepType.GetWarProgress;
+            case 41: return global::com.torvinex.wolf.commands.ReqRepType.AttackContestNode;
+            case 43: return global::com.torvinex.wolf.commands.ReqRepType.ChallengeToContest;
+            case 44: return global::com.torvinex.wolf.commands.ReqRepType.ClaimChest;
+            case 45: return global::com.torvinex.wolf.commands.ReqRepType.LeaderboardDashboard;
+            case 46: return global::com.torvinex.wolf.commands.ReqRepType.CreateAlliance;
+            case 47: return global::com.torvinex.wolf.commands.ReqRepType.RequestMembership;
+            case 48: return global::com.torvinex.wolf.commands.ReqRepType.LeaveAlliance;
+            case 49: return global::com.torvinex.wolf.commands.ReqRepType.SetAllianceFlag;
+            case 50: return global::com.torvinex.wolf.commands.ReqRepType.VisitPlayer;
+            case 51: return global::com.torvinex.wolf.commands.ReqRepType.GetAllianceContestHistory;
+            case 52: return global::com.torvinex.wolf.commands.ReqRepType.NameVillage;
+            case 53: return global::com.torvinex.wolf.commands.ReqRepType.PayToSkipContest;
+            case 54: return global::com.torvinex.wolf.commands.ReqRepType.SelectAdvisor;
+            case 55: return global::com.torvinex.wolf.commands.ReqRepType.OnlineStatus;
+            case 56: return global::com.torvinex.wolf.commands.ReqRepType.CompleteQuest;
+            case 57: return global::com.torvinex.wolf.commands.ReqRepType.RegisterDevice;
+            case 58: return global::com.torvinex.wolf.commands.ReqRepType.UpdateAllianceSettings;
+            case 59: return global::com.torvinex.wolf.commands.ReqRepType.RequestMembership;
+            case 60: return global::com.torvinex.wolf.commands.ReqRepType.ClaimMembership;
+            case 61: return global::com.torvinex.wolf.commands.ReqRepType.ApproveMembership;
+            case 67: return global::com.torvinex.wolf.commands.ReqRepType.BuyChest;
+            case 68: return global::com.torvinex.wolf.commands.ReqRepType.PayForBattle;
+            case 69: return global::com.torvinex.wolf.commands.ReqRepType.CancelWaitingContest;
+            case 70: return global::com.torvinex.wolf.commands.ReqRepType.ChargeBuilding;
+            case 71: return global::com.torvinex.wolf.commands.ReqRepType.SetAllianceName;
+            case 72: return global::com.torvinex.wolf.commands.ReqRepType.ReconcileEliteStage;
+            case 73: return global::com.torvinex.wolf.commands.ReqRepType.ChangeBuilding;
+            case 74: return global::com.torvinex.wolf.commands.ReqRepType.UpgradeTroop;
+            case 75: return global::com.torvinex.wolf.commands.ReqRepType.StartPurchase;
+            case 76: return global::com.torvinex.wolf.commands.ReqRepType.ConsumePurchase;
+            case 77: return global::com.torvinex.wolf.commands.ReqRepType.FreeTopup;
+            case 78: return global::com.torvinex.wolf.commands.ReqRepType.FinishTroop;
+            case 79: return global::com.torvinex.wolf.commands.ReqRepType.PayToSkipTroop;
+            case 80: return global::com.torvinex.wolf.commands.ReqRepType.StartCampaignBattle;
+            case 81: return global::com.torvinex.wolf.commands.ReqRepType.SaveCampaignBattle;
+            case 82: return global::com.torvinex.wolf.commands.ReqRepType.SetInAppPurchaseTimelines;
+            case 83: return global::com.torvinex.wolf.commands.ReqRepType.StashReward;
+            case 84: return global::com.torvinex.wolf.commands.ReqRepType.ConsumeInventory;
+            case 85: return global::com.torvinex.wolf.commands.ReqRepType.PayToSkipProjectDonation;
+            case 86: return global::com.torvinex.wolf.commands.ReqRepType.EnhanceTitan;
+            case 87: return global::com.torvinex.wolf.commands.ReqRepType.UpdateRoosters;
+            case 88: return global::com.torvinex.wolf.commands.ReqRepType.ReportOffence;
+            case 89: return global::com.torvinex.wolf.commands.ReqRepType.GetAllianceRecommendations;
+            case 90: return global::com.torvinex.wolf.commands.ReqRepType.RecordOngoingBattleStart;
+            case 91: return global::com.torvinex.wolf.commands.ReqRepType.RecordOngoingBattleInput;
+            case 92: return global::com.torvinex.wolf.commands.ReqRepType.RequestTroopDonation;
+            case 93: return global::com.torvinex.wolf.commands.ReqRepType.DonateTroop;
+            case 94: return global::com.torvinex.wolf.commands.ReqRepType.RedeemPromoCode;
+            case 95: return global::com.torvinex.wolf.commands.ReqRepType.UpdateAdviserTitan;
+            case 96: return global::com.torvinex.wolf.commands.ReqRepType.UpdatePreviousBattleSetup;
+            case 97: return global::com.torvinex.wolf.commands.ReqRepType.UpdateDisabledNotifications;
+            case 98: return global::com.torvinex.wolf.commands.ReqRepType.UpdateSwitches;
+            case 99: return global::com.torvinex.wolf.commands.ReqRepType.UpdatePushNotificationTimes;
+            case 100: return global::com.torvinex.wolf.commands.ReqRepType.UpdateRateGame;
+            case 101: return global::com.torvinex.wolf.commands.ReqRepType.StartKingdomLeague;
+            case 102: return global::com.torvinex.wolf.commands.ReqRepType.StartPersonalTournament;
+            case 103: return global::com.torvinex.wolf.commands.ReqRepType.StartEliteMode;
+            case 104: return global::com.torvinex.wolf.commands.ReqRepType.ClaimLoginReward;
             default:
                 // Wire numbers with no case throw instead of becoming an unnamed cast value. This
                 // covers the gaps (6, 13, 20, 21, 28, 32, 42, 62 to 66) and anything above 104.
@@ -138,7 +138,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         {
             ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
             ProtoWriter.WriteString(__typed_valuecomment, dest);
-        }ProtoWriter.AppendExtensionData(value, dest);
+        }
     }
 
     /// <summary>
@@ -173,7 +173,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					// AppendExtensionData in Write emits them again, so they survive a decode and
 					// re-encode.
 					if (value == null) { value = new global::com.torvinex.wolf.commands.ReqRequestMembership(); ProtoReader.NoteObject(value, source); }
-					source.AppendExtensionData(value);
+					source.SkipField();
 					break;
 			}
 		// A message with no fields still returns a fresh instance, so callers never get null back.
@@ -201,7 +201,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // length-delimited. That is why the header uses WireType.String.
             var tok = ProtoWriter.StartSubItem(__typed_valuespent, dest);Write(__typed_valuespent, dest);
             ProtoWriter.EndSubItem(tok, dest);
-        }ProtoWriter.AppendExtensionData(value, dest);
+        }
     }
 
     /// <summary>
@@ -234,7 +234,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					break;
 				default:
 					if (value == null) { value = new global::com.torvinex.wolf.commands.ReqRequestTroopDonation(); ProtoReader.NoteObject(value, source); }
-					source.AppendExtensionData(value);
+					source.SkipField();
 					break;
 			}
 		if (value == null) { value = new global::com.torvinex.wolf.commands.ReqRequestTroopDonation(); ProtoReader.NoteObject(value, source); }
@@ -254,7 +254,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
             var tok = ProtoWriter.StartSubItem(__typed_valuebattleResult, dest);Write(__typed_valuebattleResult, dest);
             ProtoWriter.EndSubItem(tok, dest);
-        }ProtoWriter.AppendExtensionData(value, dest);
+        }
     }
 
     /// <summary>
@@ -277,7 +277,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					break;
 				default:
 					if (value == null) { value = new global::com.torvinex.wolf.commands.ReqSaveBattle(); ProtoReader.NoteObject(value, source); }
-					source.AppendExtensionData(value);
+					source.SkipField();
 					break;
 			}
 		if (value == null) { value = new global::com.torvinex.wolf.commands.ReqSaveBattle(); ProtoReader.NoteObject(value, source); }
@@ -296,7 +296,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
             var tok = ProtoWriter.StartSubItem(__typed_valuebattleLog, dest);Write(__typed_valuebattleLog, dest);
             ProtoWriter.EndSubItem(tok, dest);
-        }ProtoWriter.AppendExtensionData(value, dest);
+        }
     }
 
     /// <summary>
@@ -318,7 +318,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					break;
 				default:
 					if (value == null) { value = new global::com.torvinex.wolf.commands.ReqSaveCampaignBattle(); ProtoReader.NoteObject(value, source); }
-					source.AppendExtensionData(value);
+					source.SkipField();
 					break;
 			}
 		if (value == null) { value = new global::com.torvinex.wolf.commands.ReqSaveCampaignBattle(); ProtoReader.NoteObject(value, source); }
@@ -338,7 +338,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         {
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
             ProtoWriter.WriteString(__typed_valuetitanId, dest);
-        }ProtoWriter.AppendExtensionData(value, dest);
+        }
     }
 
     /// <summary>
@@ -358,7 +358,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					break;
 				default:
 					if (value == null) { value = new global::com.torvinex.wolf.commands.ReqSelectAdvisor(); ProtoReader.NoteObject(value, source); }
-					source.AppendExtensionData(value);
+					source.SkipField();
 					break;
 			}
 		if (value == null) { value = new global::com.torvinex.wolf.commands.ReqSelectAdvisor(); ProtoReader.NoteObject(value, source); }
@@ -382,16 +382,16 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 // The scope header is written on every call, even for UNDEFINED, which goes out as 0. The
 // numbering skips 8, so CLAN_REQUEST is 9 and ALLIANCE_REQUEST is 10. Keep these numbers in step
 // with whatever reads scope back.
-ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);switch(__typed_valuescope) {case global::com.torvinex.wolf.model.ChatTO.Scope.UNDEFINED: ProtoWriter.WriteInt32(0, dest); break;
-case global::com.torvinex.wolf.model.ChatTO.Scope.LOCAL: ProtoWriter.WriteInt32(1, dest); break;
-case global::com.torvinex.wolf.model.ChatTO.Scope.PRIVATE: ProtoWriter.WriteInt32(2, dest); break;
-case global::com.torvinex.wolf.model.ChatTO.Scope.CLAN: ProtoWriter.WriteInt32(3, dest); break;
-case global::com.torvinex.wolf.model.ChatTO.Scope.ALLIANCE: ProtoWriter.WriteInt32(4, dest); break;
-case global::com.torvinex.wolf.model.ChatTO.Scope.CONTEST: ProtoWriter.WriteInt32(5, dest); break;
-case global::com.torvinex.wolf.model.ChatTO.Scope.ADMIN_TICKER: ProtoWriter.WriteInt32(6, dest); break;
-case global::com.torvinex.wolf.model.ChatTO.Scope.GLOBAL: ProtoWriter.WriteInt32(7, dest); break;
-case global::com.torvinex.wolf.model.ChatTO.Scope.CLAN_REQUEST: ProtoWriter.WriteInt32(9, dest); break;
-case global::com.torvinex.wolf.model.ChatTO.Scope.ALLIANCE_REQUEST: ProtoWriter.WriteInt32(10, dest); break;
+ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);switch(__typed_valuescope) {case global::com.torvinex.wolf.model.ChatTO.Scope.Unknown: ProtoWriter.WriteInt32(0, dest); break;
+case global::com.torvinex.wolf.model.ChatTO.Scope.Global: ProtoWriter.WriteInt32(1, dest); break;
+case global::com.torvinex.wolf.model.ChatTO.Scope.Alliance: ProtoWriter.WriteInt32(2, dest); break;
+case global::com.torvinex.wolf.model.ChatTO.Scope.KingdomRaid: ProtoWriter.WriteInt32(3, dest); break;
+case global::com.torvinex.wolf.model.ChatTO.Scope.PersonalTournament: ProtoWriter.WriteInt32(4, dest); break;
+case global::com.torvinex.wolf.model.ChatTO.Scope.Whisper: ProtoWriter.WriteInt32(5, dest); break;
+case global::com.torvinex.wolf.model.ChatTO.Scope.Lords: ProtoWriter.WriteInt32(6, dest); break;
+case global::com.torvinex.wolf.model.ChatTO.Scope.KingdomLeague: ProtoWriter.WriteInt32(7, dest); break;
+case global::com.torvinex.wolf.model.ChatTO.Scope.RelicLeague: ProtoWriter.WriteInt32(9, dest); break;
+case global::com.torvinex.wolf.model.ChatTO.Scope.RelicWar: ProtoWriter.WriteInt32(10, dest); break;
 // Any scope outside the ten listed members throws, including an integer cast to ChatTO.Scope.
 default: ProtoWriter.ThrowEnumException(dest, __typed_valuescope); break;
 }
@@ -418,6 +418,6 @@ default: ProtoWriter.ThrowEnumException(dest, __typed_valuescope); break;
                 var tok = ProtoWriter.StartSubItem(item, dest);Write(item, dest);
                 ProtoWriter.EndSubItem(tok, dest);
             }
-        }ProtoWriter.AppendExtensionData(value, dest);
+        }
     }
 }

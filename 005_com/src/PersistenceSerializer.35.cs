@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -76,7 +77,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     // Unknown field numbers are stored on the instance as extension data rather
                     // than dropped. The matching Write appends them again, so fields this model
                     // does not know survive a read/write round trip.
-                    reader.AppendExtensionData(instance);
+                    reader.SkipField();
                     break;
             }
         }
@@ -102,7 +103,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqUpdateRoosters), instance.GetType());
         }
-        List<RoosterDataTO> roosters = instance.roosters;
+        List<RoosterDataTO> roosters = instance.roosters?.ToList();
         if (roosters != null)
         {
             // Each element gets its own field header, not packed encoding. A null list and an
@@ -117,7 +118,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     /// <summary>
@@ -139,7 +139,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(reqUpdateRoosters, reader);
                             instance = reqUpdateRoosters;
                         }
-                        List<RoosterDataTO> roosters = instance.roosters;
+                        List<RoosterDataTO> roosters = instance.roosters?.ToList();
                         if (roosters == null)
                         {
                             roosters = new List<RoosterDataTO>();
@@ -158,6 +158,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             list2.Add(item);
                         }
                         while (reader.TryReadFieldHeader(fieldNumber));
+                        if (roosters != null) instance.roosters = roosters.ToArray();
                         break;
                     }
                     
@@ -169,7 +170,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(reqUpdateRoosters2, reader);
                             instance = reqUpdateRoosters2;
                         }
-                        reader.AppendExtensionData(instance);
+                        reader.SkipField();
                         break;
                     }
             }
@@ -192,7 +193,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.ReqUpdateSwitches), instance.GetType());
         }
-        List<string> switches = instance.switches;
+        List<string> switches = instance.switches?.ToList();
         if (switches != null)
         {
             foreach (string str in switches)
@@ -201,7 +202,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.WriteString(str, writer);
             }
         }
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     /// <summary>
@@ -223,7 +223,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(reqUpdateSwitches, reader);
                             instance = reqUpdateSwitches;
                         }
-                        List<string> switches = instance.switches;
+                        List<string> switches = instance.switches?.ToList();
                         if (switches == null)
                         {
                             switches = new List<string>();
@@ -234,6 +234,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             switches.Add(reader.ReadString());
                         }
                         while (reader.TryReadFieldHeader(fieldNumber));
+                        if (switches != null) instance.switches = switches.ToArray();
                         break;
                     }
                     
@@ -245,7 +246,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(reqUpdateSwitches2, reader);
                             instance = reqUpdateSwitches2;
                         }
-                        reader.AppendExtensionData(instance);
+                        reader.SkipField();
                         break;
                     }
             }
@@ -288,7 +289,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         // byte.
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt64(startTime, writer);
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     /// <summary>
@@ -345,7 +345,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(reqUpgradeBuilding4, reader);
                         instance = reqUpgradeBuilding4;
                     }
-                    reader.AppendExtensionData(instance);
+                    reader.SkipField();
                     break;
             }
         }
@@ -378,7 +378,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         int upgradeLevel = instance.upgradeLevel;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(upgradeLevel, writer);
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     /// <summary>
@@ -424,7 +423,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(reqUpgradeTitan3, reader);
                         instance = reqUpgradeTitan3;
                     }
-                    reader.AppendExtensionData(instance);
+                    reader.SkipField();
                     break;
             }
         }
@@ -462,7 +461,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         long startTime = instance.startTime;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt64(startTime, writer);
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     /// <summary>
@@ -524,7 +522,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(reqUpgradeTroop4, reader);
                         instance = reqUpgradeTroop4;
                     }
-                    reader.AppendExtensionData(instance);
+                    reader.SkipField();
                     break;
             }
         }
@@ -558,7 +556,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
             ProtoWriter.WriteString(contestNodeId, writer);
         }
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     /// <summary>
@@ -610,7 +607,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(reqVisitPlayer3, reader);
                         instance = reqVisitPlayer3;
                     }
-                    reader.AppendExtensionData(instance);
+                    reader.SkipField();
                     break;
             }
         }
@@ -635,26 +632,26 @@ public sealed partial class PersistenceSerializer : TypeModel
         RespApproveMembership.ApproveMembershipStatus status = instance.status;
         // ok maps to wire value 0 and is not written. A reader that finds no field 1 therefore
         // never assigns status.
-        if (status != RespApproveMembership.ApproveMembershipStatus.ok)
+        if (status != RespApproveMembership.ApproveMembershipStatus.Unknown)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             // The mapping is by name, not by the enum's numeric value. For example, allies_full is
             // always sent as 1 whatever number the enum gives it, so reordering the enum members
             // does not change the wire format.
             RespApproveMembership.ApproveMembershipStatus status2 = status;
-            if (status2 == RespApproveMembership.ApproveMembershipStatus.ok)
+            if (status2 == RespApproveMembership.ApproveMembershipStatus.Unknown)
             {
                 ProtoWriter.WriteInt32(0, writer);
             }
-            else if (status2 == RespApproveMembership.ApproveMembershipStatus.allies_full)
+            else if (status2 == RespApproveMembership.ApproveMembershipStatus.Ok)
             {
                 ProtoWriter.WriteInt32(1, writer);
             }
-            else if (status2 == RespApproveMembership.ApproveMembershipStatus.not_a_member)
+            else if (status2 == RespApproveMembership.ApproveMembershipStatus.Full)
             {
                 ProtoWriter.WriteInt32(2, writer);
             }
-            else if (status2 == RespApproveMembership.ApproveMembershipStatus.application_full)
+            else if (status2 == RespApproveMembership.ApproveMembershipStatus.OutOfDate)
             {
                 ProtoWriter.WriteInt32(3, writer);
             }
@@ -665,7 +662,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoWriter.ThrowEnumException(writer, status2);
             }
         }
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     /// <summary>
@@ -692,19 +688,19 @@ public sealed partial class PersistenceSerializer : TypeModel
                         int num = reader.ReadInt32();
                         if (num == 0)
                         {
-                            status = RespApproveMembership.ApproveMembershipStatus.ok;
+                            status = RespApproveMembership.ApproveMembershipStatus.Unknown;
                         }
                         else if (num == 1)
                         {
-                            status = RespApproveMembership.ApproveMembershipStatus.allies_full;
+                            status = RespApproveMembership.ApproveMembershipStatus.Ok;
                         }
                         else if (num == 2)
                         {
-                            status = RespApproveMembership.ApproveMembershipStatus.not_a_member;
+                            status = RespApproveMembership.ApproveMembershipStatus.Full;
                         }
                         else if (num == 3)
                         {
-                            status = RespApproveMembership.ApproveMembershipStatus.application_full;
+                            status = RespApproveMembership.ApproveMembershipStatus.OutOfDate;
                         }
                         else
                         {
@@ -723,7 +719,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(respApproveMembership2, reader);
                         instance = respApproveMembership2;
                     }
-                    reader.AppendExtensionData(instance);
+                    reader.SkipField();
                     break;
             }
         }
@@ -743,19 +739,19 @@ public sealed partial class PersistenceSerializer : TypeModel
     private static void Write(RespApproveMembership.ApproveMembershipStatus instance, ProtoWriter writer)
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        if (instance == RespApproveMembership.ApproveMembershipStatus.ok)
+        if (instance == RespApproveMembership.ApproveMembershipStatus.Unknown)
         {
             ProtoWriter.WriteInt32(0, writer);
         }
-        else if (instance == RespApproveMembership.ApproveMembershipStatus.allies_full)
+        else if (instance == RespApproveMembership.ApproveMembershipStatus.Ok)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
-        else if (instance == RespApproveMembership.ApproveMembershipStatus.not_a_member)
+        else if (instance == RespApproveMembership.ApproveMembershipStatus.Full)
         {
             ProtoWriter.WriteInt32(2, writer);
         }
-        else if (instance == RespApproveMembership.ApproveMembershipStatus.application_full)
+        else if (instance == RespApproveMembership.ApproveMembershipStatus.OutOfDate)
         {
             ProtoWriter.WriteInt32(3, writer);
         }
@@ -775,19 +771,19 @@ public sealed partial class PersistenceSerializer : TypeModel
         int num = reader.ReadInt32();
         if (num == 0)
         {
-            status = RespApproveMembership.ApproveMembershipStatus.ok;
+            status = RespApproveMembership.ApproveMembershipStatus.Unknown;
         }
         else if (num == 1)
         {
-            status = RespApproveMembership.ApproveMembershipStatus.allies_full;
+            status = RespApproveMembership.ApproveMembershipStatus.Ok;
         }
         else if (num == 2)
         {
-            status = RespApproveMembership.ApproveMembershipStatus.not_a_member;
+            status = RespApproveMembership.ApproveMembershipStatus.Full;
         }
         else if (num == 3)
         {
-            status = RespApproveMembership.ApproveMembershipStatus.application_full;
+            status = RespApproveMembership.ApproveMembershipStatus.OutOfDate;
         }
         else
         {
@@ -816,7 +812,6 @@ public sealed partial class PersistenceSerializer : TypeModel
             Write(playerToAttack, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     private static RespAttackContestNode Read(RespAttackContestNode instance, ProtoReader reader)
@@ -857,7 +852,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject(respAttackContestNode2, reader);
                         instance = respAttackContestNode2;
                     }
-                    reader.AppendExtensionData(instance);
+                    reader.SkipField();
                     break;
             }
         }
@@ -879,7 +874,6 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(RespAttackMe), instance.GetType());
         }
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 
     /// <summary>
@@ -897,7 +891,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                 ProtoReader.NoteObject(respAttackMe, reader);
                 instance = respAttackMe;
             }
-            reader.AppendExtensionData(instance);
+            reader.SkipField();
         }
         if (instance == null)
         {
@@ -918,6 +912,5 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(RespBuyBuilding), instance.GetType());
         }
-        ProtoWriter.AppendExtensionData(instance, writer);
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf.Meta;
 public sealed partial class PersistenceSerializer : TypeModel {
@@ -21,7 +22,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				}
 				// Unknown fields are stored on the object rather than skipped. The matching Write
 				// can then emit them again, so a round trip keeps fields this model does not know.
-				source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+				source.SkipField();
 				continue;
 			}
 			if (value == null) {
@@ -34,13 +35,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			int num2 = source.ReadInt32();
 			switch (num2) {
 			case 0:
-				status = com.torvinex.wolf.commands.RespKickMember.KickStatus.Successful;
+				status = com.torvinex.wolf.commands.RespKickMember.KickStatus.Unknown;
 				break;
 			case 1:
-				status = com.torvinex.wolf.commands.RespKickMember.KickStatus.InBattle;
+				status = com.torvinex.wolf.commands.RespKickMember.KickStatus.Ok;
 				break;
 			case 2:
-				status = com.torvinex.wolf.commands.RespKickMember.KickStatus.InRefractoryPeriod;
+				status = com.torvinex.wolf.commands.RespKickMember.KickStatus.NotAllowed;
 				break;
 			default:
 				// An unlisted wire number throws, so the assignment below is never reached with a
@@ -66,13 +67,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
 	private static void Write(com.torvinex.wolf.commands.RespKickMember.KickStatus value, global::ProtoBuf.ProtoWriter dest) {
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (value) {
-		case com.torvinex.wolf.commands.RespKickMember.KickStatus.Successful:
+		case com.torvinex.wolf.commands.RespKickMember.KickStatus.Unknown:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 			break;
-		case com.torvinex.wolf.commands.RespKickMember.KickStatus.InBattle:
+		case com.torvinex.wolf.commands.RespKickMember.KickStatus.Ok:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 			break;
-		case com.torvinex.wolf.commands.RespKickMember.KickStatus.InRefractoryPeriod:
+		case com.torvinex.wolf.commands.RespKickMember.KickStatus.NotAllowed:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			break;
 		default:
@@ -90,11 +91,11 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		int num = source.ReadInt32();
 		switch (num) {
 		case 0:
-			return com.torvinex.wolf.commands.RespKickMember.KickStatus.Successful;
+			return com.torvinex.wolf.commands.RespKickMember.KickStatus.Unknown;
 		case 1:
-			return com.torvinex.wolf.commands.RespKickMember.KickStatus.InBattle;
+			return com.torvinex.wolf.commands.RespKickMember.KickStatus.Ok;
 		case 2:
-			return com.torvinex.wolf.commands.RespKickMember.KickStatus.InRefractoryPeriod;
+			return com.torvinex.wolf.commands.RespKickMember.KickStatus.NotAllowed;
 		default:
 			source.ThrowEnumException(typeof(com.torvinex.wolf.commands.RespKickMember.KickStatus), num);
 			return default(com.torvinex.wolf.commands.RespKickMember.KickStatus);
@@ -119,7 +120,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		}
 		// Extension data goes after the known fields, writing back the unknown fields captured
 		// when the message was read.
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespLeaderboard Read(com.torvinex.wolf.commands.RespLeaderboard value, global::ProtoBuf.ProtoReader source) {
@@ -130,7 +130,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespLeaderboard();
 					global::ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+				source.SkipField();
 				continue;
 			}
 			if (value == null) {
@@ -159,7 +159,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespLeaderboardDashboard)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespLeaderboardDashboard), value.GetType());
 		}
-		System.Collections.Generic.List<com.torvinex.wolf.model.LeaderboardDataTO> leaderboards = value.leaderboards;
+		System.Collections.Generic.List<com.torvinex.wolf.model.LeaderboardDataTO> leaderboards = value.leaderboards?.ToList();
 		if (leaderboards != null) {
 			System.Collections.Generic.List<com.torvinex.wolf.model.LeaderboardDataTO> obj = leaderboards;
 			foreach (com.torvinex.wolf.model.LeaderboardDataTO item in obj) {
@@ -171,7 +171,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespLeaderboardDashboard Read(com.torvinex.wolf.commands.RespLeaderboardDashboard value, global::ProtoBuf.ProtoReader source) {
@@ -182,14 +181,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespLeaderboardDashboard();
 					global::ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+				source.SkipField();
 				continue;
 			}
 			if (value == null) {
 				value = new com.torvinex.wolf.commands.RespLeaderboardDashboard();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			System.Collections.Generic.List<com.torvinex.wolf.model.LeaderboardDataTO> leaderboards = value.leaderboards;
+			System.Collections.Generic.List<com.torvinex.wolf.model.LeaderboardDataTO> leaderboards = value.leaderboards?.ToList();
 			if (leaderboards == null) {
 				leaderboards = new System.Collections.Generic.List<com.torvinex.wolf.model.LeaderboardDataTO>();
 			}
@@ -205,6 +204,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				leaderboards.Add(item);
 			}
 			while (source.TryReadFieldHeader(fieldNumber));
+			if (leaderboards != null) value.leaderboards = leaderboards.ToArray();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespLeaderboardDashboard();
@@ -220,7 +220,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespLeaveAlliance)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespLeaveAlliance), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	/// <summary>
@@ -234,7 +233,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespLeaveAlliance();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespLeaveAlliance();
@@ -251,19 +250,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		// Success is treated as the default and left off the wire. The reader only assigns result
 		// when field 1 is present, so an omitted Success reads back as Success only if a new
 		// RespNameVillage starts with result equal to Success.
-		if (result != com.torvinex.wolf.commands.SetNameResult.Success) {
+		if (result != com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult) {
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			switch (result) {
-			case com.torvinex.wolf.commands.SetNameResult.Success:
+			case com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult:
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
-			case com.torvinex.wolf.commands.SetNameResult.UnknownError:
+			case com.torvinex.wolf.commands.SetNameResult.NameChangeOk:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case com.torvinex.wolf.commands.SetNameResult.Forbidden:
+			case com.torvinex.wolf.commands.SetNameResult.NoPermissionsToChangeName:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
-			case com.torvinex.wolf.commands.SetNameResult.AlreadyExists:
+			case com.torvinex.wolf.commands.SetNameResult.NoNameChangesAvailable:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
 			default:
@@ -271,7 +270,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				break;
 			}
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespNameVillage Read(com.torvinex.wolf.commands.RespNameVillage value, global::ProtoBuf.ProtoReader source) {
@@ -283,7 +281,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespNameVillage();
 					global::ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+				source.SkipField();
 				continue;
 			}
 			if (value == null) {
@@ -295,16 +293,16 @@ public sealed partial class PersistenceSerializer : TypeModel {
 			int num2 = source.ReadInt32();
 			switch (num2) {
 			case 0:
-				result = com.torvinex.wolf.commands.SetNameResult.Success;
+				result = com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult;
 				break;
 			case 1:
-				result = com.torvinex.wolf.commands.SetNameResult.UnknownError;
+				result = com.torvinex.wolf.commands.SetNameResult.NameChangeOk;
 				break;
 			case 2:
-				result = com.torvinex.wolf.commands.SetNameResult.Forbidden;
+				result = com.torvinex.wolf.commands.SetNameResult.NoPermissionsToChangeName;
 				break;
 			case 3:
-				result = com.torvinex.wolf.commands.SetNameResult.AlreadyExists;
+				result = com.torvinex.wolf.commands.SetNameResult.NoNameChangesAvailable;
 				break;
 			default:
 				source.ThrowEnumException(typeof(com.torvinex.wolf.commands.SetNameResult), num2);
@@ -323,7 +321,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespNewPlayer)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespNewPlayer), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespNewPlayer Read(com.torvinex.wolf.commands.RespNewPlayer value, global::ProtoBuf.ProtoReader source) {
@@ -333,7 +330,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespNewPlayer();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespNewPlayer();
@@ -349,7 +346,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespNudgeContest)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespNudgeContest), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespNudgeContest Read(com.torvinex.wolf.commands.RespNudgeContest value, global::ProtoBuf.ProtoReader source) {
@@ -359,7 +355,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespNudgeContest();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespNudgeContest();
@@ -372,7 +368,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespOnlineStatus)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespOnlineStatus), value.GetType());
 		}
-		System.Collections.Generic.List<com.torvinex.wolf.commands.PlayerOnlineTO> onlineStatus = value.onlineStatus;
+		System.Collections.Generic.List<com.torvinex.wolf.commands.PlayerOnlineTO> onlineStatus = value.onlineStatus?.ToList();
 		if (onlineStatus != null) {
 			System.Collections.Generic.List<com.torvinex.wolf.commands.PlayerOnlineTO> obj = onlineStatus;
 			foreach (com.torvinex.wolf.commands.PlayerOnlineTO item in obj) {
@@ -384,7 +380,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespOnlineStatus Read(com.torvinex.wolf.commands.RespOnlineStatus value, global::ProtoBuf.ProtoReader source) {
@@ -395,14 +390,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
 					value = new com.torvinex.wolf.commands.RespOnlineStatus();
 					global::ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+				source.SkipField();
 				continue;
 			}
 			if (value == null) {
 				value = new com.torvinex.wolf.commands.RespOnlineStatus();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			System.Collections.Generic.List<com.torvinex.wolf.commands.PlayerOnlineTO> onlineStatus = value.onlineStatus;
+			System.Collections.Generic.List<com.torvinex.wolf.commands.PlayerOnlineTO> onlineStatus = value.onlineStatus?.ToList();
 			if (onlineStatus == null) {
 				onlineStatus = new System.Collections.Generic.List<com.torvinex.wolf.commands.PlayerOnlineTO>();
 			}
@@ -418,6 +413,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				onlineStatus.Add(item);
 			}
 			while (source.TryReadFieldHeader(fieldNumber));
+			if (onlineStatus != null) value.onlineStatus = onlineStatus.ToArray();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespOnlineStatus();
@@ -430,7 +426,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespPayForBattle)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespPayForBattle), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespPayForBattle Read(com.torvinex.wolf.commands.RespPayForBattle value, global::ProtoBuf.ProtoReader source) {
@@ -440,7 +435,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespPayForBattle();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespPayForBattle();
@@ -453,7 +448,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespPayToSkipBuilding)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespPayToSkipBuilding), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespPayToSkipBuilding Read(com.torvinex.wolf.commands.RespPayToSkipBuilding value, global::ProtoBuf.ProtoReader source) {
@@ -463,7 +457,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespPayToSkipBuilding();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespPayToSkipBuilding();
@@ -476,7 +470,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespPayToSkipContest)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespPayToSkipContest), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespPayToSkipContest Read(com.torvinex.wolf.commands.RespPayToSkipContest value, global::ProtoBuf.ProtoReader source) {
@@ -486,7 +479,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespPayToSkipContest();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespPayToSkipContest();
@@ -499,7 +492,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespPayToSkipProjectDonation)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespPayToSkipProjectDonation), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespPayToSkipProjectDonation Read(com.torvinex.wolf.commands.RespPayToSkipProjectDonation value, global::ProtoBuf.ProtoReader source) {
@@ -509,7 +501,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespPayToSkipProjectDonation();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespPayToSkipProjectDonation();
@@ -522,7 +514,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespPayToSkipTroop)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespPayToSkipTroop), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespPayToSkipTroop Read(com.torvinex.wolf.commands.RespPayToSkipTroop value, global::ProtoBuf.ProtoReader source) {
@@ -532,7 +523,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespPayToSkipTroop();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespPayToSkipTroop();
@@ -545,7 +536,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespPoll)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespPoll), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	/// <summary>
@@ -559,7 +549,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespPoll();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespPoll();
@@ -572,7 +562,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespReconcileAttacks)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespReconcileAttacks), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespReconcileAttacks Read(com.torvinex.wolf.commands.RespReconcileAttacks value, global::ProtoBuf.ProtoReader source) {
@@ -582,7 +571,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespReconcileAttacks();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespReconcileAttacks();
@@ -595,7 +584,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
 		if (value.GetType() != typeof(com.torvinex.wolf.commands.RespReconcileEliteStage)) {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.commands.RespReconcileEliteStage), value.GetType());
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 
 	private static com.torvinex.wolf.commands.RespReconcileEliteStage Read(com.torvinex.wolf.commands.RespReconcileEliteStage value, global::ProtoBuf.ProtoReader source) {
@@ -605,7 +593,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
 				value = new com.torvinex.wolf.commands.RespReconcileEliteStage();
 				global::ProtoBuf.ProtoReader.NoteObject(value, source);
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)value);
+			source.SkipField();
 		}
 		if (value == null) {
 			value = new com.torvinex.wolf.commands.RespReconcileEliteStage();

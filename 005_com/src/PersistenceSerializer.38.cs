@@ -11,7 +11,6 @@ private static void Write(global::com.torvinex.wolf.commands.RespRecordOngoingBa
 	if((object)((object)obj).GetType() != (object)typeof(global::com.torvinex.wolf.commands.RespRecordOngoingBattleInput)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.RespRecordOngoingBattleInput), ((object)obj).GetType());
 	// Unknown fields captured on read are written after the known ones. For this type they are the
 	// whole message.
-	ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 }
 private static global::com.torvinex.wolf.commands.RespRecordOngoingBattleInput Read(global::com.torvinex.wolf.commands.RespRecordOngoingBattleInput obj, global::ProtoBuf.ProtoReader reader)
 {
@@ -29,7 +28,7 @@ private static global::com.torvinex.wolf.commands.RespRecordOngoingBattleInput R
 			// These replies define no fields of their own, so every field that arrives is stored
 			// as extension data. Write appends it back, so a decode followed by an encode keeps
 			// the bytes the server sent.
-			reader.AppendExtensionData(obj);
+			reader.SkipField();
 	}
 
 	// An empty message still yields a non-null instance, so callers always get an object back,
@@ -44,7 +43,6 @@ private static global::com.torvinex.wolf.commands.RespRecordOngoingBattleInput R
 private static void Write(global::com.torvinex.wolf.commands.RespRecordOngoingBattleStart obj, global::ProtoBuf.ProtoWriter writer)
 {
 	if((object)((object)obj).GetType() != (object)typeof(global::com.torvinex.wolf.commands.RespRecordOngoingBattleStart)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.RespRecordOngoingBattleStart), ((object)obj).GetType());
-	ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 }
 private static global::com.torvinex.wolf.commands.RespRecordOngoingBattleStart Read(global::com.torvinex.wolf.commands.RespRecordOngoingBattleStart obj, global::ProtoBuf.ProtoReader reader)
 {
@@ -55,7 +53,7 @@ private static global::com.torvinex.wolf.commands.RespRecordOngoingBattleStart R
 				global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
 				obj = tmp;
 			}
-			reader.AppendExtensionData(obj);
+			reader.SkipField();
 	}
 
 	if(obj == null) {
@@ -71,43 +69,43 @@ private static void Write(global::com.torvinex.wolf.commands.RespRedeemPromoCode
 	// Unlike RespRequestMembership, the result is always written, even when it holds the default
 	// value, so every encoded reply carries field 1.
 	var __enumValue = obj.result;
-	ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+	ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 	// The wire numbers come from this explicit table, not from the enum's underlying values, so
 	// reordering or renumbering enum members leaves the wire format unchanged. Reordering these
 	// cases' numbers does change it. The table must stay identical to the one in Read.
 	switch(__enumValue)
 	{
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_SUCCESS:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unknown:
 			ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INVALID:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Ok:
 			ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_USER_ALREADY_REDEEMED:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Expired:
 			ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_MAX_REDEMPTION:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeAlreadyRedeemed:
 			ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INCOMPLETE_TUTORIAL:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeTypeAlreadyRedeemed:
 			ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_CUSTOMERS_LEVEL:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.InvalidCode:
 			ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_MACHINE_LEVEL:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.NotActiveYet:
 			ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_TOTAL_GAMES_PLAYED:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused1:
 			ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_TOTAL_GAMES_WON:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused2:
 			ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INVALID_TIME:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused3:
 			ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_FAILED:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused4:
 			ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 			break;
 		default:
@@ -116,7 +114,6 @@ private static void Write(global::com.torvinex.wolf.commands.RespRedeemPromoCode
 	}
 	// Extension data goes last, after field 1, so fields kept from a read are re-emitted unchanged
 	// after the known field.
-	ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 }
 private static global::com.torvinex.wolf.commands.RespRedeemPromoCode Read(global::com.torvinex.wolf.commands.RespRedeemPromoCode obj, global::ProtoBuf.ProtoReader reader)
 {
@@ -135,37 +132,37 @@ private static global::com.torvinex.wolf.commands.RespRedeemPromoCode Read(globa
 				switch(__temp)
 				{
 					case 0:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_SUCCESS;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unknown;
 						break;
 					case 1:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INVALID;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Ok;
 						break;
 					case 2:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_USER_ALREADY_REDEEMED;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Expired;
 						break;
 					case 3:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_MAX_REDEMPTION;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeAlreadyRedeemed;
 						break;
 					case 4:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INCOMPLETE_TUTORIAL;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeTypeAlreadyRedeemed;
 						break;
 					case 5:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_CUSTOMERS_LEVEL;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.InvalidCode;
 						break;
 					case 6:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_MACHINE_LEVEL;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.NotActiveYet;
 						break;
 					case 7:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_TOTAL_GAMES_PLAYED;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused1;
 						break;
 					case 8:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_TOTAL_GAMES_WON;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused2;
 						break;
 					case 9:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INVALID_TIME;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused3;
 						break;
 					case 10:
-						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_FAILED;
+						__enumValue.result = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused4;
 						break;
 					default:
 						// Any result code outside 0 to 10 throws instead of going into extension
@@ -186,7 +183,7 @@ private static global::com.torvinex.wolf.commands.RespRedeemPromoCode Read(globa
 				global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
 				obj = tmp;
 			}
-			reader.AppendExtensionData(obj);
+			reader.SkipField();
 			break;
 	}
 
@@ -203,40 +200,40 @@ private static global::com.torvinex.wolf.commands.RespRedeemPromoCode Read(globa
 /// </summary>
 private static void Write(global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult __enumValue, global::ProtoBuf.ProtoWriter writer)
 {
-	ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+	ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 	switch(__enumValue)
 	{
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_SUCCESS:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unknown:
 			ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INVALID:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Ok:
 			ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_USER_ALREADY_REDEEMED:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Expired:
 			ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_MAX_REDEMPTION:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeAlreadyRedeemed:
 			ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INCOMPLETE_TUTORIAL:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeTypeAlreadyRedeemed:
 			ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_CUSTOMERS_LEVEL:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.InvalidCode:
 			ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_MACHINE_LEVEL:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.NotActiveYet:
 			ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_TOTAL_GAMES_PLAYED:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused1:
 			ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_TOTAL_GAMES_WON:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused2:
 			ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INVALID_TIME:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused3:
 			ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_FAILED:
+		case com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused4:
 			ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 			break;
 		default:
@@ -256,37 +253,37 @@ private static global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemProm
 	switch(__temp)
 	{
 		case 0:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_SUCCESS;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unknown;
 			break;
 		case 1:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INVALID;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Ok;
 			break;
 		case 2:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_USER_ALREADY_REDEEMED;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Expired;
 			break;
 		case 3:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_MAX_REDEMPTION;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeAlreadyRedeemed;
 			break;
 		case 4:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INCOMPLETE_TUTORIAL;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.CodeTypeAlreadyRedeemed;
 			break;
 		case 5:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_CUSTOMERS_LEVEL;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.InvalidCode;
 			break;
 		case 6:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_MACHINE_LEVEL;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.NotActiveYet;
 			break;
 		case 7:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_TOTAL_GAMES_PLAYED;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused1;
 			break;
 		case 8:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_LOW_TOTAL_GAMES_WON;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused2;
 			break;
 		case 9:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_INVALID_TIME;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused3;
 			break;
 		case 10:
-			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.REDEEM_PROMOCODE_RESULT_FAILED;
+			__enumValue = global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult.Unused4;
 			break;
 		default:
 			reader.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemPromoCodeResult), __temp);
@@ -297,7 +294,6 @@ private static global::com.torvinex.wolf.commands.RespRedeemPromoCode.RedeemProm
 private static void Write(global::com.torvinex.wolf.commands.RespRegisterDevice obj, global::ProtoBuf.ProtoWriter writer)
 {
 	if((object)((object)obj).GetType() != (object)typeof(global::com.torvinex.wolf.commands.RespRegisterDevice)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.RespRegisterDevice), ((object)obj).GetType());
-	ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 }
 private static global::com.torvinex.wolf.commands.RespRegisterDevice Read(global::com.torvinex.wolf.commands.RespRegisterDevice obj, global::ProtoBuf.ProtoReader reader)
 {
@@ -308,7 +304,7 @@ private static global::com.torvinex.wolf.commands.RespRegisterDevice Read(global
 				global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
 				obj = tmp;
 			}
-			reader.AppendExtensionData(obj);
+			reader.SkipField();
 	}
 
 	if(obj == null) {
@@ -343,7 +339,6 @@ private static void Write(global::com.torvinex.wolf.commands.RespReplay obj, glo
 		Write(obj.titanLevels, writer);
 		ProtoBuf.ProtoWriter.EndSubItem(__sub, writer);
 	}
-	ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 }
 private static global::com.torvinex.wolf.commands.RespReplay Read(global::com.torvinex.wolf.commands.RespReplay obj, global::ProtoBuf.ProtoReader reader)
 {
@@ -404,7 +399,7 @@ private static global::com.torvinex.wolf.commands.RespReplay Read(global::com.to
 			}
 			// Field numbers other than 1 to 3 are kept as extension data rather than dropped, and
 			// are re-emitted by Write after the three known sub-messages.
-			reader.AppendExtensionData(obj);
+			reader.SkipField();
 			break;
 	}
 
@@ -418,7 +413,6 @@ private static global::com.torvinex.wolf.commands.RespReplay Read(global::com.to
 private static void Write(global::com.torvinex.wolf.commands.RespReportOffence obj, global::ProtoBuf.ProtoWriter writer)
 {
 	if((object)((object)obj).GetType() != (object)typeof(global::com.torvinex.wolf.commands.RespReportOffence)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.RespReportOffence), ((object)obj).GetType());
-	ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 }
 private static global::com.torvinex.wolf.commands.RespReportOffence Read(global::com.torvinex.wolf.commands.RespReportOffence obj, global::ProtoBuf.ProtoReader reader)
 {
@@ -429,7 +423,7 @@ private static global::com.torvinex.wolf.commands.RespReportOffence Read(global:
 				global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
 				obj = tmp;
 			}
-			reader.AppendExtensionData(obj);
+			reader.SkipField();
 	}
 
 	if(obj == null) {
@@ -447,33 +441,33 @@ private static void Write(global::com.torvinex.wolf.commands.RespRequestMembersh
 	// check is on the underlying enum value, not on the wire number in the table below.
 	if(0 != (int)obj.status) {
 		var __enumValue = obj.status;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		// The wire numbers 0 to 7 are fixed by this table. The reader maps them back in the same
 		// order, and a status with no case throws here rather than writing a bad value.
 		switch(__enumValue)
 		{
-			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_SUCCESS:
+			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unknown:
 				ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
-			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_EXISTS:
+			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Ok:
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
-			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_VALIDATION_FAIELD:
+			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Full:
 				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
-			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_POSSIBLY_OFFENSIVE:
+			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.TooManyRequests:
 				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
-			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_NOT_UNIQUE:
+			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Empty:
 				ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 				break;
-			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_EMPTY:
+			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Closed:
 				ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 				break;
-			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_NULL:
+			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unused2:
 				ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 				break;
-			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_CHANGED_RECENTLY:
+			case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unused3:
 				ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 				break;
 			default:
@@ -481,7 +475,6 @@ private static void Write(global::com.torvinex.wolf.commands.RespRequestMembersh
 				break;
 		}
 	}
-	ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 }
 private static global::com.torvinex.wolf.commands.RespRequestMembership Read(global::com.torvinex.wolf.commands.RespRequestMembership obj, global::ProtoBuf.ProtoReader reader)
 {
@@ -502,28 +495,28 @@ private static global::com.torvinex.wolf.commands.RespRequestMembership Read(glo
 				switch(__temp)
 				{
 					case 0:
-						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_SUCCESS;
+						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unknown;
 						break;
 					case 1:
-						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_EXISTS;
+						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Ok;
 						break;
 					case 2:
-						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_VALIDATION_FAIELD;
+						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Full;
 						break;
 					case 3:
-						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_POSSIBLY_OFFENSIVE;
+						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.TooManyRequests;
 						break;
 					case 4:
-						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_NOT_UNIQUE;
+						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Empty;
 						break;
 					case 5:
-						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_EMPTY;
+						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Closed;
 						break;
 					case 6:
-						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_NULL;
+						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unused2;
 						break;
 					case 7:
-						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_CHANGED_RECENTLY;
+						__enumValue.status = global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unused3;
 						break;
 					default:
 						// An unknown status number throws, matching the promo-code reader, so
@@ -540,7 +533,7 @@ private static global::com.torvinex.wolf.commands.RespRequestMembership Read(glo
 				global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
 				obj = tmp;
 			}
-			reader.AppendExtensionData(obj);
+			reader.SkipField();
 			break;
 	}
 
@@ -557,31 +550,31 @@ private static global::com.torvinex.wolf.commands.RespRequestMembership Read(glo
 /// </summary>
 private static void Write(global::com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus __enumValue, global::ProtoBuf.ProtoWriter writer)
 {
-	ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+	ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 	switch(__enumValue)
 	{
-		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_SUCCESS:
+		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unknown:
 			ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_EXISTS:
+		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Ok:
 			ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_VALIDATION_FAIELD:
+		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Full:
 			ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_POSSIBLY_OFFENSIVE:
+		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.TooManyRequests:
 			ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_NOT_UNIQUE:
+		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Empty:
 			ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_EMPTY:
+		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Closed:
 			ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_NULL:
+		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unused2:
 			ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 			break;
-		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.REQUEST_MEMBERSHIP_FAILURE_NAME_CHANGED_RECENTLY:
+		case com.torvinex.wolf.commands.RespRequestMembership.RequestMembershipStatus.Unused3:
 			ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 			break;
 		default:

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
@@ -57,7 +58,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     ProtoReader.NoteObject(player, source);
                     instance = player;
                 }
-                List<AllianceMembershipRequestTO> recentMembershipNotifications = instance.recentMembershipNotifications;
+                List<AllianceMembershipRequestTO> recentMembershipNotifications = instance.recentMembershipNotifications?.ToList();
                 if (recentMembershipNotifications == null) recentMembershipNotifications = new List<AllianceMembershipRequestTO>();
                 // The field number is kept so TryReadFieldHeader can take in the whole run of
                 // adjacent entries with this number in one pass. It consumes the next header only
@@ -75,6 +76,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     requestTos.Add(req);
                 }
                 while (source.TryReadFieldHeader(num));
+                if (recentMembershipNotifications != null) instance.recentMembershipNotifications = recentMembershipNotifications.ToArray();
                 continue;
             }
             if (fieldNumber == 4) {
@@ -83,7 +85,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     ProtoReader.NoteObject(player, source);
                     instance = player;
                 }
-                List<NotificationTO> notificationTos1 = instance.historicNotifications;
+                List<NotificationTO> notificationTos1 = instance.historicNotifications?.ToList();
                 if (notificationTos1 == null) notificationTos1 = new List<NotificationTO>();
                 // Same run-reading pattern as field 3: adjacent field-4 entries are read in one
                 // pass.
@@ -97,6 +99,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     notificationTos2.Add(notification);
                 }
                 while (source.TryReadFieldHeader(num));
+                if (notificationTos1 != null) instance.historicNotifications = notificationTos1.ToArray();
                 continue;
             }
             if (fieldNumber == 5) {
@@ -105,7 +108,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     ProtoReader.NoteObject(player, source);
                     instance = player;
                 }
-                List<NotificationTO> notificationTos1 = instance.missedNotifications;
+                List<NotificationTO> notificationTos1 = instance.missedNotifications?.ToList();
                 if (notificationTos1 == null) notificationTos1 = new List<NotificationTO>();
                 // Same run-reading pattern as field 3. Fields 4 and 5 share the NotificationTO
                 // layout but fill separate lists.
@@ -119,6 +122,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     notificationTos2.Add(notification);
                 }
                 while (source.TryReadFieldHeader(num));
+                if (notificationTos1 != null) instance.missedNotifications = notificationTos1.ToArray();
                 continue;
             }
             if (fieldNumber == 6) {
@@ -127,7 +131,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     ProtoReader.NoteObject(player, source);
                     instance = player;
                 }
-                List<BattleResultTO> battleResultTos1 = instance.attackLog;
+                List<BattleResultTO> battleResultTos1 = instance.attackLog?.ToList();
                 if (battleResultTos1 == null) battleResultTos1 = new List<BattleResultTO>();
                 // Same run-reading pattern as field 3, applied to the battle log.
                 int num = source.FieldNumber;
@@ -140,6 +144,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     battleResultTos2.Add(battleResult);
                 }
                 while (source.TryReadFieldHeader(num));
+                if (battleResultTos1 != null) instance.attackLog = battleResultTos1.ToArray();
                 continue;
             }
             if (fieldNumber == 7) {
@@ -148,7 +153,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     ProtoReader.NoteObject(player, source);
                     instance = player;
                 }
-                List<ContestTO> contestTos1 = instance.contest;
+                List<ContestTO> contestTos1 = instance.contest?.ToList();
                 if (contestTos1 == null) contestTos1 = new List<ContestTO>();
                 // Same run-reading pattern as field 3, applied to the contest list.
                 int num = source.FieldNumber;
@@ -161,6 +166,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     contestTos2.Add(contest);
                 }
                 while (source.TryReadFieldHeader(num));
+                if (contestTos1 != null) instance.contest = contestTos1.ToArray();
                 continue;
             }
             if (fieldNumber == 8) {
@@ -227,7 +233,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoReader.NoteObject(player, source);
                 instance = player;
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         // An empty message still yields a new RespSync, never null, so callers get an object with
         // all defaults.
@@ -263,37 +269,37 @@ public sealed partial class PersistenceSerializer : TypeModel {
                                                     source.ThrowEnumException(typeof (RespStatus), num);
                                                 }
                                                 else
-                                                    respStatus = RespStatus.ServerShutDown;
+                                                    respStatus = RespStatus.UNUSED4;
                                             }
                                             else
-                                                respStatus = RespStatus.UserFrozen;
+                                                respStatus = RespStatus.UNUSED3;
                                         }
                                         else
-                                            respStatus = RespStatus.OutdatedUserData;
+                                            respStatus = RespStatus.UNUSED2;
                                     }
                                     else
-                                        respStatus = RespStatus.PlayerHasNoKingdom;
+                                        respStatus = RespStatus.UNUSED1;
                                 }
                                 else
-                                    respStatus = RespStatus.PlayerIsInAnotherKingdom;
+                                    respStatus = RespStatus.PLAYING_ON_ANOTHER_DEVICE;
                             }
                             else
-                                respStatus = RespStatus.PlayerHasNoAlliance;
+                                respStatus = RespStatus.SERVER_BUSY;
                         }
                         else
-                            respStatus = RespStatus.PlayerIsInAnotherAlliance;
+                            respStatus = RespStatus.SERVER_ERROR;
                     }
                     else
-                        respStatus = RespStatus.InvalidOfferedResource;
+                        respStatus = RespStatus.RELOAD;
                 }
                 else
-                    respStatus = RespStatus.PlayerHasNoEnoughResources;
+                    respStatus = RespStatus.NOT_AUTHORIZED;
             }
             else
-                respStatus = RespStatus.Success;
+                respStatus = RespStatus.OK;
         }
         else
-            respStatus = RespStatus.Failure;
+            respStatus = RespStatus.UNKNOWN_RESP;
         return respStatus;
     }
 
@@ -323,7 +329,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             PersistenceSerializer.Write(gameConfig, destination);
             ProtoWriter.EndSubItem(token, destination);
         }
-        List<AllianceMembershipRequestTO> membershipNotifications = playerSyncWithClient.recentMembershipNotifications;
+        List<AllianceMembershipRequestTO> membershipNotifications = playerSyncWithClient.recentMembershipNotifications?.ToList();
         if (membershipNotifications != null) {
             // Each element gets its own field header, in the repeated (not packed) form that the
             // reader's run loop expects. An empty list writes nothing, just like a null list, so a
@@ -336,7 +342,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoWriter.EndSubItem(token, destination);
             }
         }
-        List<NotificationTO> historicNotifications = playerSyncWithClient.historicNotifications;
+        List<NotificationTO> historicNotifications = playerSyncWithClient.historicNotifications?.ToList();
         if (historicNotifications != null) {
             // Written in list order. The reader appends in wire order, so element order survives a
             // round trip.
@@ -348,7 +354,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoWriter.EndSubItem(token, destination);
             }
         }
-        List<NotificationTO> missedNotifications = playerSyncWithClient.missedNotifications;
+        List<NotificationTO> missedNotifications = playerSyncWithClient.missedNotifications?.ToList();
         if (missedNotifications != null) {
             foreach (NotificationTO to in missedNotifications)
             {
@@ -358,7 +364,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoWriter.EndSubItem(token, destination);
             }
         }
-        List<BattleResultTO> attackLog = playerSyncWithClient.attackLog;
+        List<BattleResultTO> attackLog = playerSyncWithClient.attackLog?.ToList();
         if (attackLog != null) {
             foreach (BattleResultTO battleResultTo in attackLog)
             {
@@ -368,7 +374,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoWriter.EndSubItem(token, destination);
             }
         }
-        List<ContestTO> contest = playerSyncWithClient.contest;
+        List<ContestTO> contest = playerSyncWithClient.contest?.ToList();
         if (contest != null) {
             foreach (ContestTO contestTo in contest)
             {
@@ -408,7 +414,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
         }
         // Extension data goes last, after all known fields, and carries back any unknown fields
         // collected by Read.
-        ProtoWriter.AppendExtensionData(playerSyncWithClient, destination);
     }
 
     /// <summary>
@@ -418,17 +423,17 @@ public sealed partial class PersistenceSerializer : TypeModel {
     /// </summary>
     private static void Write(RespStatus value, ProtoWriter dest) {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        if (value != RespStatus.Failure) {
-            if (value != RespStatus.Success) {
-                if (value != RespStatus.PlayerHasNoEnoughResources) {
-                    if (value != RespStatus.InvalidOfferedResource) {
-                        if (value != RespStatus.PlayerIsInAnotherAlliance) {
-                            if (value != RespStatus.PlayerHasNoAlliance) {
-                                if (value != RespStatus.PlayerIsInAnotherKingdom) {
-                                    if (value != RespStatus.PlayerHasNoKingdom) {
-                                        if (value != RespStatus.OutdatedUserData) {
-                                            if (value != RespStatus.UserFrozen) {
-                                                if (value != RespStatus.ServerShutDown) {
+        if (value != RespStatus.UNKNOWN_RESP) {
+            if (value != RespStatus.OK) {
+                if (value != RespStatus.NOT_AUTHORIZED) {
+                    if (value != RespStatus.RELOAD) {
+                        if (value != RespStatus.SERVER_ERROR) {
+                            if (value != RespStatus.SERVER_BUSY) {
+                                if (value != RespStatus.PLAYING_ON_ANOTHER_DEVICE) {
+                                    if (value != RespStatus.UNUSED1) {
+                                        if (value != RespStatus.UNUSED2) {
+                                            if (value != RespStatus.UNUSED3) {
+                                                if (value != RespStatus.UNUSED4) {
                                                     // A RespStatus value outside this table, such as one
                                                     // produced by a cast, throws instead of writing an
                                                     // unmapped code.
@@ -477,7 +482,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(RespStashReward), playerOpensStashWithClient.GetType());
         // With nothing stored, this produces an empty message, which Read turns back into a new
         // RespStashReward.
-        ProtoWriter.AppendExtensionData(playerOpensStashWithClient, destination);
     }
 
     /// <summary>
@@ -492,7 +496,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoReader.NoteObject(player, source);
                 instance = player;
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         if (instance == null) {
             RespStashReward respStashReward = new RespStashReward();
@@ -509,7 +513,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
     private static void Write(RespStartPurchase purchase, ProtoWriter destination) {
         if (purchase.GetType() != typeof (RespStartPurchase))
             TypeModel.ThrowUnexpectedSubtype(typeof (RespStartPurchase), purchase.GetType());
-        ProtoWriter.AppendExtensionData(purchase, destination);
     }
 
     /// <summary>
@@ -524,7 +527,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoReader.NoteObject(player, source);
                 instance = player;
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         if (instance == null) {
             RespStartPurchase respStartPurchase = new RespStartPurchase();
@@ -549,13 +552,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
         // StartStatus is mapped by explicit table to 0 through 6 in this order. It must match the
         // table in the Read below and both tables for RespStartKingdomLeague, since all four
         // encode the same enum.
-        if (startStatus != StartStatus.ContestedAddressBookPageAlreadyRented) {
-            if (startStatus != StartStatus.CurrentLeaguePeriodStarted) {
-                if (startStatus != StartStatus.LastLeaguePeriodFinished) {
-                    if (startStatus != StartStatus.ContestAlreadyCounted) {
-                        if (startStatus != StartStatus.WeeklyAttackLimitReached) {
-                            if (startStatus != StartStatus.PlayerHasTooManyClans) {
-                                if (startStatus != StartStatus.FreshContest)
+        if (startStatus != StartStatus.UnknownStartStatus) {
+            if (startStatus != StartStatus.Ok) {
+                if (startStatus != StartStatus.AlreadyStarted) {
+                    if (startStatus != StartStatus.NotAllowed) {
+                        if (startStatus != StartStatus.Unavailable) {
+                            if (startStatus != StartStatus.Unused5) {
+                                if (startStatus != StartStatus.Unused6)
                                     ProtoWriter.ThrowEnumException(destination, recordValue);
                                 else
                                     ProtoWriter.WriteInt32(6, destination);
@@ -584,7 +587,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
             PersistenceSerializer.Write(contest, destination);
             ProtoWriter.EndSubItem(token, destination);
         }
-        ProtoWriter.AppendExtensionData(instance, destination);
     }
 
     /// <summary>
@@ -617,25 +619,25 @@ public sealed partial class PersistenceSerializer : TypeModel {
                                             source.ThrowEnumException(typeof (StartStatus), num);
                                         }
                                         else
-                                            startStatus = StartStatus.FreshContest;
+                                            startStatus = StartStatus.Unused6;
                                     }
                                     else
-                                        startStatus = StartStatus.PlayerHasTooManyClans;
+                                        startStatus = StartStatus.Unused5;
                                 }
                                 else
-                                    startStatus = StartStatus.WeeklyAttackLimitReached;
+                                    startStatus = StartStatus.Unavailable;
                             }
                             else
-                                startStatus = StartStatus.ContestAlreadyCounted;
+                                startStatus = StartStatus.NotAllowed;
                         }
                         else
-                            startStatus = StartStatus.LastLeaguePeriodFinished;
+                            startStatus = StartStatus.AlreadyStarted;
                     }
                     else
-                        startStatus = StartStatus.CurrentLeaguePeriodStarted;
+                        startStatus = StartStatus.Ok;
                 }
                 else
-                    startStatus = StartStatus.ContestedAddressBookPageAlreadyRented;
+                    startStatus = StartStatus.UnknownStartStatus;
                 recordInstance.status = startStatus;
                 continue;
             }
@@ -659,7 +661,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoReader.NoteObject(player, source);
                 instance = player;
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         // An empty message still yields a new object.
         if (instance == null) {
@@ -682,13 +684,13 @@ public sealed partial class PersistenceSerializer : TypeModel {
         StartStatus startStatus1 = startStatus;
         // This table must match the other three StartStatus tables, so that any StartStatus value
         // is written with the same number here as in the tournament writer.
-        if (startStatus1 != StartStatus.ContestedAddressBookPageAlreadyRented) {
-            if (startStatus1 != StartStatus.CurrentLeaguePeriodStarted) {
-                if (startStatus1 != StartStatus.LastLeaguePeriodFinished) {
-                    if (startStatus1 != StartStatus.ContestAlreadyCounted) {
-                        if (startStatus1 != StartStatus.WeeklyAttackLimitReached) {
-                            if (startStatus1 != StartStatus.PlayerHasTooManyClans) {
-                                if (startStatus1 != StartStatus.FreshContest)
+        if (startStatus1 != StartStatus.UnknownStartStatus) {
+            if (startStatus1 != StartStatus.Ok) {
+                if (startStatus1 != StartStatus.AlreadyStarted) {
+                    if (startStatus1 != StartStatus.NotAllowed) {
+                        if (startStatus1 != StartStatus.Unavailable) {
+                            if (startStatus1 != StartStatus.Unused5) {
+                                if (startStatus1 != StartStatus.Unused6)
                                     ProtoWriter.ThrowEnumException(destination, startStatus);
                                 else
                                     ProtoWriter.WriteInt32(6, destination);
@@ -717,7 +719,6 @@ public sealed partial class PersistenceSerializer : TypeModel {
             PersistenceSerializer.Write(contest, destination);
             ProtoWriter.EndSubItem(token, destination);
         }
-        ProtoWriter.AppendExtensionData(recordToWrite, destination);
     }
 
     /// <summary>
@@ -746,25 +747,25 @@ public sealed partial class PersistenceSerializer : TypeModel {
                                             source.ThrowEnumException(typeof (StartStatus), num);
                                         }
                                         else
-                                            startStatus = StartStatus.FreshContest;
+                                            startStatus = StartStatus.Unused6;
                                     }
                                     else
-                                        startStatus = StartStatus.PlayerHasTooManyClans;
+                                        startStatus = StartStatus.Unused5;
                                 }
                                 else
-                                    startStatus = StartStatus.WeeklyAttackLimitReached;
+                                    startStatus = StartStatus.Unavailable;
                             }
                             else
-                                startStatus = StartStatus.ContestAlreadyCounted;
+                                startStatus = StartStatus.NotAllowed;
                         }
                         else
-                            startStatus = StartStatus.LastLeaguePeriodFinished;
+                            startStatus = StartStatus.AlreadyStarted;
                     }
                     else
-                        startStatus = StartStatus.CurrentLeaguePeriodStarted;
+                        startStatus = StartStatus.Ok;
                 }
                 else
-                    startStatus = StartStatus.ContestedAddressBookPageAlreadyRented;
+                    startStatus = StartStatus.UnknownStartStatus;
                 recordInstance.status = startStatus;
                 continue;
             }
@@ -788,7 +789,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoReader.NoteObject(league, source);
                 instance = league;
             }
-            source.AppendExtensionData(instance);
+            source.SkipField();
         }
         // An empty message still returns a new RespStartKingdomLeague, never null.
         if (instance == null) {

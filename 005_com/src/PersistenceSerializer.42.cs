@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -125,7 +126,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			}
 			// Unknown field numbers are kept as extension data and not dropped. The matching Write
 			// appends them back, so data from a newer schema survives a read-write round trip.
-			source.AppendExtensionData(instance);
+			source.SkipField();
 		}
 		// An empty message, or one with no fields at all, still produces an instance. This Read
 		// never returns null, even when called with null.
@@ -144,13 +145,13 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		// be renumbered. For example, NAME_EXISTS is written as header byte 8 (field 1 << 3 |
 		// varint 0) followed by 2.
 		ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-		if (value != global::com.torvinex.wolf.commands.SetNameResult.SUCCESS)
+		if (value != global::com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult)
 		{
-			if (value != global::com.torvinex.wolf.commands.SetNameResult.INVALID_NAME)
+			if (value != global::com.torvinex.wolf.commands.SetNameResult.NameChangeOk)
 			{
-				if (value != global::com.torvinex.wolf.commands.SetNameResult.NAME_EXISTS)
+				if (value != global::com.torvinex.wolf.commands.SetNameResult.NoPermissionsToChangeName)
 				{
-					if (value != global::com.torvinex.wolf.commands.SetNameResult.USER_NAME_IN_USE)
+					if (value != global::com.torvinex.wolf.commands.SetNameResult.NoNameChangesAvailable)
 					{
 						ProtoWriter.ThrowEnumException(dest, value);
 					}
@@ -184,16 +185,16 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		switch (num)
 		{
 			case 0:
-				result = global::com.torvinex.wolf.commands.SetNameResult.SUCCESS;
+				result = global::com.torvinex.wolf.commands.SetNameResult.UnknownSetNameResult;
 				break;
 			case 1:
-				result = global::com.torvinex.wolf.commands.SetNameResult.INVALID_NAME;
+				result = global::com.torvinex.wolf.commands.SetNameResult.NameChangeOk;
 				break;
 			case 2:
-				result = global::com.torvinex.wolf.commands.SetNameResult.NAME_EXISTS;
+				result = global::com.torvinex.wolf.commands.SetNameResult.NoPermissionsToChangeName;
 				break;
 			case 3:
-				result = global::com.torvinex.wolf.commands.SetNameResult.USER_NAME_IN_USE;
+				result = global::com.torvinex.wolf.commands.SetNameResult.NoNameChangesAvailable;
 				break;
 			default:
 				source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.SetNameResult), num);
@@ -221,7 +222,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoWriter.WriteInt64(num, dest);
 		}
-		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	private static com.torvinex.wolf.commands.ShieldChangeTO Read(com.torvinex.wolf.commands.ShieldChangeTO instance, ProtoBuf.ProtoReader source)
@@ -236,7 +236,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					instance = new com.torvinex.wolf.commands.ShieldChangeTO();
 					ProtoReader.NoteObject(instance, source);
 				}
-				source.AppendExtensionData(instance);
+				source.SkipField();
 			}
 			else
 			{
@@ -261,19 +261,19 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		// The wire values 0..6 follow the order of the checks below and must match the switch in
 		// the StartStatus Read.
 		ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-		if (value != global::com.torvinex.wolf.commands.StartStatus.SUCCESS)
+		if (value != global::com.torvinex.wolf.commands.StartStatus.UnknownStartStatus)
 		{
-			if (value != global::com.torvinex.wolf.commands.StartStatus.FAIL_LEVEL_REQ)
+			if (value != global::com.torvinex.wolf.commands.StartStatus.Ok)
 			{
-				if (value != global::com.torvinex.wolf.commands.StartStatus.FAIL_WEAPON_REQ)
+				if (value != global::com.torvinex.wolf.commands.StartStatus.AlreadyStarted)
 				{
-					if (value != global::com.torvinex.wolf.commands.StartStatus.FAIL_PARTY_REQ)
+					if (value != global::com.torvinex.wolf.commands.StartStatus.NotAllowed)
 					{
-						if (value != global::com.torvinex.wolf.commands.StartStatus.FAIL_UNLOCK_REQ)
+						if (value != global::com.torvinex.wolf.commands.StartStatus.Unavailable)
 						{
-							if (value != global::com.torvinex.wolf.commands.StartStatus.FAIL_WRONG_LOCATION)
+							if (value != global::com.torvinex.wolf.commands.StartStatus.Unused5)
 							{
-								if (value != global::com.torvinex.wolf.commands.StartStatus.FAIL_NO_ENERGY)
+								if (value != global::com.torvinex.wolf.commands.StartStatus.Unused6)
 								{
 									ProtoWriter.ThrowEnumException(dest, value);
 								}
@@ -320,25 +320,25 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		switch (num)
 		{
 			case 0:
-				result = global::com.torvinex.wolf.commands.StartStatus.SUCCESS;
+				result = global::com.torvinex.wolf.commands.StartStatus.UnknownStartStatus;
 				break;
 			case 1:
-				result = global::com.torvinex.wolf.commands.StartStatus.FAIL_LEVEL_REQ;
+				result = global::com.torvinex.wolf.commands.StartStatus.Ok;
 				break;
 			case 2:
-				result = global::com.torvinex.wolf.commands.StartStatus.FAIL_WEAPON_REQ;
+				result = global::com.torvinex.wolf.commands.StartStatus.AlreadyStarted;
 				break;
 			case 3:
-				result = global::com.torvinex.wolf.commands.StartStatus.FAIL_PARTY_REQ;
+				result = global::com.torvinex.wolf.commands.StartStatus.NotAllowed;
 				break;
 			case 4:
-				result = global::com.torvinex.wolf.commands.StartStatus.FAIL_UNLOCK_REQ;
+				result = global::com.torvinex.wolf.commands.StartStatus.Unavailable;
 				break;
 			case 5:
-				result = global::com.torvinex.wolf.commands.StartStatus.FAIL_WRONG_LOCATION;
+				result = global::com.torvinex.wolf.commands.StartStatus.Unused5;
 				break;
 			case 6:
-				result = global::com.torvinex.wolf.commands.StartStatus.FAIL_NO_ENERGY;
+				result = global::com.torvinex.wolf.commands.StartStatus.Unused6;
 				break;
 			default:
 				source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.StartStatus), num);
@@ -353,9 +353,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		// Only DEFAULT (0) and AVATAR_ITEMS (1) are mapped. Any other StoreType value throws when
 		// written.
 		ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-		if (value != global::com.torvinex.wolf.commands.StoreType.DEFAULT)
+		if (value != global::com.torvinex.wolf.commands.StoreType.GOOGLE_PLAY)
 		{
-			if (value != global::com.torvinex.wolf.commands.StoreType.AVATAR_ITEMS)
+			if (value != global::com.torvinex.wolf.commands.StoreType.APP_STORE)
 			{
 				ProtoWriter.ThrowEnumException(dest, value);
 			}
@@ -377,10 +377,10 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		switch (num)
 		{
 			case 0:
-				result = global::com.torvinex.wolf.commands.StoreType.DEFAULT;
+				result = global::com.torvinex.wolf.commands.StoreType.GOOGLE_PLAY;
 				break;
 			case 1:
-				result = global::com.torvinex.wolf.commands.StoreType.AVATAR_ITEMS;
+				result = global::com.torvinex.wolf.commands.StoreType.APP_STORE;
 				break;
 			default:
 				source.ThrowEnumException(typeof(global::com.torvinex.wolf.commands.StoreType), num);
@@ -419,18 +419,18 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		com.torvinex.wolf.commands.SystemMessageTO.Scope scope = instance.scope;
 		// NORMAL is omitted as the default. Any other scope gets header byte 32 (field 4 << 3 |
 		// varint 0) followed by its number, for example 34 for REWARD as 32, 2.
-		if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.NORMAL)
+		if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.Prompt)
 		{
 			ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-			if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.NORMAL)
+			if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.Prompt)
 			{
-				if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.SCHEDULED)
+				if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.Toast)
 				{
-					if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.REWARD)
+					if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused2)
 					{
-						if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.INVITATION)
+						if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused3)
 						{
-							if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.CLIDE_DONATION_REQ)
+							if (scope != com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused4)
 							{
 								ProtoWriter.ThrowEnumException(dest, scope);
 							}
@@ -459,7 +459,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				ProtoWriter.WriteInt32(0, dest);
 			}
 		}
-		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	private static com.torvinex.wolf.commands.SystemMessageTO Read(com.torvinex.wolf.commands.SystemMessageTO instance, ProtoBuf.ProtoReader source)
@@ -536,27 +535,27 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 									}
 									else
 									{
-										scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.CLIDE_DONATION_REQ;
+										scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused4;
 									}
 								}
 								else
 								{
-									scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.INVITATION;
+									scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused3;
 								}
 							}
 							else
 							{
-								scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.REWARD;
+								scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused2;
 							}
 						}
 						else
 						{
-							scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.SCHEDULED;
+							scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.Toast;
 						}
 					}
 					else
 					{
-						scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.NORMAL;
+						scope = com.torvinex.wolf.commands.SystemMessageTO.Scope.Prompt;
 					}
 					envelopeOwner3.scope = scope;
 					continue;
@@ -567,7 +566,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				instance = new com.torvinex.wolf.commands.SystemMessageTO();
 				ProtoReader.NoteObject(instance, source);
 			}
-			source.AppendExtensionData(instance);
+			source.SkipField();
 		}
 		if (instance == null)
 		{
@@ -582,15 +581,15 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		// This form writes its own field-1 header and is used when a Scope is serialized on its
 		// own. Inside SystemMessageTO the scope is written as field 4 instead.
 		ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-		if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.NORMAL)
+		if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.Prompt)
 		{
-			if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.SCHEDULED)
+			if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.Toast)
 			{
-				if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.REWARD)
+				if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused2)
 				{
-					if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.INVITATION)
+					if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused3)
 					{
-						if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.CLIDE_DONATION_REQ)
+						if (value != com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused4)
 						{
 							ProtoWriter.ThrowEnumException(dest, value);
 						}
@@ -627,19 +626,19 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		switch (num)
 		{
 			case 0:
-				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.NORMAL;
+				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.Prompt;
 				break;
 			case 1:
-				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.SCHEDULED;
+				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.Toast;
 				break;
 			case 2:
-				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.REWARD;
+				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused2;
 				break;
 			case 3:
-				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.INVITATION;
+				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused3;
 				break;
 			case 4:
-				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.CLIDE_DONATION_REQ;
+				result = com.torvinex.wolf.commands.SystemMessageTO.Scope.Unused4;
 				break;
 			default:
 				source.ThrowEnumException(typeof(com.torvinex.wolf.commands.SystemMessageTO.Scope), num);
@@ -681,7 +680,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			Write(playerFlag, dest);
 			ProtoWriter.EndSubItem(token2, dest);
 		}
-		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	private static com.torvinex.wolf.commands.TroopDonationNotificationTO Read(com.torvinex.wolf.commands.TroopDonationNotificationTO instance, ProtoBuf.ProtoReader source)
@@ -748,7 +746,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				instance = new com.torvinex.wolf.commands.TroopDonationNotificationTO();
 				ProtoReader.NoteObject(instance, source);
 			}
-			source.AppendExtensionData(instance);
+			source.SkipField();
 		}
 		if (instance == null)
 		{
@@ -791,7 +789,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
 			ProtoWriter.WriteString(text3, dest);
 		}
-		System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO> donations = instance.donations;
+		System.Collections.Generic.List<com.torvinex.wolf.model.TroopDonationTO> donations = instance.donations?.ToList();
 		// A null list writes nothing. An empty list also writes nothing, so the two cannot be
 		// distinguished after reading.
 		if (donations != null)
@@ -817,7 +815,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		}
 		// Extension data goes last, after all known fields, so unknown fields captured on read are
 		// written back unchanged.
-		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 }

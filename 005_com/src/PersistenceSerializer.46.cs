@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -26,20 +27,20 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			ProtoWriter.WriteFieldHeader((int)2, WireType.Fixed32, dest);
 			ProtoWriter.WriteSingle(chances, dest);
 		}
-		List<AbilityTargets> targetss = obj.targets;
+		List<AbilityTargets> targetss = obj.targets?.ToList();
 		if(targetss != null)
 		{
 			List<AbilityTargets>.Enumerator enumerator7 = targetss.GetEnumerator();
 			while(enumerator7.MoveNext())
 			{
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				AbilityTargets oen3 = enumerator7.Current;
 				if(oen3 == global::com.torvinex.wolf.config.AbilityTargets.Self)
 				{
 					ProtoWriter.WriteInt32(0, dest);
 					continue;
 				}
-				if(oen3 == global::com.torvinex.wolf.config.AbilityTargets.Enemies)
+				if(oen3 == global::com.torvinex.wolf.config.AbilityTargets.Friendly)
 				{
 					ProtoWriter.WriteInt32(1, dest);
 					continue;
@@ -86,7 +87,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			Write(areaRanges, dest);
 			ProtoWriter.EndSubItem(sit8, dest);
 		}
-		List<string> preferencess = obj.preferences;
+		List<string> preferencess = obj.preferences?.ToList();
 		if(preferencess != null)
 		{
 			List<string>.Enumerator enumerator6 = preferencess.GetEnumerator();
@@ -96,30 +97,30 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				ProtoWriter.WriteString(enumerator6.Current, dest);
 			}
 		}
-		List<AbilityTag> tagss = obj.tags;
+		List<AbilityTag> tagss = obj.tags?.ToList();
 		if(tagss != null)
 		{
 			List<AbilityTag>.Enumerator enumerator5 = tagss.GetEnumerator();
 			while(enumerator5.MoveNext())
 			{
-				ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
 				AbilityTag oen2 = enumerator5.Current;
-				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.DirectDamage)
+				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.Primary)
 				{
 					ProtoWriter.WriteInt32(1, dest);
 					continue;
 				}
-				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.DamageOverTime)
+				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.SpawnAnyDir)
 				{
 					ProtoWriter.WriteInt32(2, dest);
 					continue;
 				}
-				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.Healing)
+				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.SpawnOnTarget)
 				{
 					ProtoWriter.WriteInt32(3, dest);
 					continue;
 				}
-				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.HealingOverTime)
+				if(oen2 == global::com.torvinex.wolf.config.AbilityTag.PreferenceOnly)
 				{
 					ProtoWriter.WriteInt32(4, dest);
 					continue;
@@ -144,7 +145,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				ProtoWriter.EndSubItem(sit7, dest);
 			}
 		}
-		List<StringKeyStringValuePair> extensionss = obj.extensions;
+		List<StringKeyStringValuePair> extensionss = obj.extensions?.ToList();
 		if(extensionss != null)
 		{
 			List<StringKeyStringValuePair>.Enumerator enumerator3 = extensionss.GetEnumerator();
@@ -165,83 +166,83 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		uint maxTargetss = obj.maxTargets;
 		if(maxTargetss != (uint)0)
 		{
-			ProtoWriter.WriteFieldHeader((int)14, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader((int)14, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(maxTargetss, dest);
 		}
 		AbilityAnimationType troopAnimations = obj.troopAnimation;
-		if(troopAnimations != global::com.torvinex.wolf.config.AbilityAnimationType.None)
+		if(troopAnimations != global::com.torvinex.wolf.config.AbilityAnimationType.Attack)
 		{
-			ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
 			AbilityAnimationType oen1 = troopAnimations;
-			if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.None)
+			if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Attack)
 			{
 				ProtoWriter.WriteInt32(0, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.PullIn)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.SecondaryAttack)
 			{
 				ProtoWriter.WriteInt32(1, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.PullOut)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Idle)
 			{
 				ProtoWriter.WriteInt32(2, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.CallOut)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Celebrate)
 			{
 				ProtoWriter.WriteInt32(3, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Ward)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Yawn)
 			{
 				ProtoWriter.WriteInt32(4, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Deploy)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Prey)
 			{
 				ProtoWriter.WriteInt32(5, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Shield)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Talk)
 			{
 				ProtoWriter.WriteInt32(6, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Bloodlust)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Sleep)
 			{
 				ProtoWriter.WriteInt32(7, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Revenge)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Awake)
 			{
 				ProtoWriter.WriteInt32(8, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Advance)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Travel)
 			{
 				ProtoWriter.WriteInt32(9, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.SpectreWeb)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.UnsetAnimation)
 			{
 				ProtoWriter.WriteInt32(10, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.GemPowerUp)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType11)
 			{
 				ProtoWriter.WriteInt32(11, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.GemBattleCry)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType12)
 			{
 				ProtoWriter.WriteInt32(12, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.GemPush)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType13)
 			{
 				ProtoWriter.WriteInt32(13, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.GemAltar)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType14)
 			{
 				ProtoWriter.WriteInt32(14, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Slap)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType15)
 			{
 				ProtoWriter.WriteInt32(15, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.GemChronoshift)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType16)
 			{
 				ProtoWriter.WriteInt32(16, dest);
 			}
-			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.Weaponize)
+			else if(oen1 == global::com.torvinex.wolf.config.AbilityAnimationType.AbilityAnimationType17)
 			{
 				ProtoWriter.WriteInt32(17, dest);
 			}
@@ -251,15 +252,15 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			}
 		}
 		ManaBarMode manaBars = obj.manaBar;
-		if(manaBars != global::com.torvinex.wolf.config.ManaBarMode.Always)
+		if(manaBars != global::com.torvinex.wolf.config.ManaBarMode.None)
 		{
-			ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
 			ManaBarMode oen0 = manaBars;
-			if(oen0 == global::com.torvinex.wolf.config.ManaBarMode.Always)
+			if(oen0 == global::com.torvinex.wolf.config.ManaBarMode.None)
 			{
 				ProtoWriter.WriteInt32(1, dest);
 			}
-			else if(oen0 == global::com.torvinex.wolf.config.ManaBarMode.Bar)
+			else if(oen0 == global::com.torvinex.wolf.config.ManaBarMode.FullWhenReady)
 			{
 				ProtoWriter.WriteInt32(2, dest);
 			}
@@ -280,7 +281,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteFieldHeader(20, WireType.String, dest);
             ProtoWriter.WriteString(castOverlays, dest);
         }
-		List<string> targetableFlagss = obj.targetableFlags;
+		List<string> targetableFlagss = obj.targetableFlags?.ToList();
         if(targetableFlagss != null)
         {
             List<string>.Enumerator enumerator2 = targetableFlagss.GetEnumerator();
@@ -298,7 +299,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			Write(damages, dest);
 			ProtoWriter.EndSubItem(sit5, dest);
 		}
-		List<string> effectss = obj.effects;
+		List<string> effectss = obj.effects?.ToList();
 		if(effectss != null)
 		{
 			List<string>.Enumerator enumerator = effectss.GetEnumerator();
@@ -308,7 +309,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				ProtoWriter.WriteString(enumerator.Current, dest);
 			}
 		}
-		List<string> spawnTroopss = obj.spawnTroops;
+		List<string> spawnTroopss = obj.spawnTroops?.ToList();
 		if(spawnTroopss != null)
 		{
 			List<string>.Enumerator enumerator0 = spawnTroopss.GetEnumerator();
@@ -318,7 +319,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				ProtoWriter.WriteString(enumerator0.Current, dest);
 			}
 		}
-		List<string> spawnProjectiless = obj.spawnProjectiles;
+		List<string> spawnProjectiless = obj.spawnProjectiles?.ToList();
 		if(spawnProjectiless != null)
 		{
 			List<string>.Enumerator enumerator1 = spawnProjectiless.GetEnumerator();
@@ -334,7 +335,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 			ProtoWriter.WriteFieldHeader((int)104, WireType.Fixed32, dest);
 			ProtoWriter.WriteSingle(spawnDistances, dest);
 		}
-		List<string> childAbilitiess = obj.childAbilities;
+		List<string> childAbilitiess = obj.childAbilities?.ToList();
 		if(childAbilitiess != null)
 		{
 			List<string>.Enumerator enumerator8 = childAbilitiess.GetEnumerator();

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using com.torvinex.wolf.config;
@@ -67,7 +68,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					value = obj;
 				}
 				{
-					List<string> obj = value.perks;
+					List<string> obj = value.perks?.ToList();
 					if (obj == null)
 					{
 						obj = new global::System.Collections.Generic.List<string>();
@@ -80,6 +81,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					{
 						obj.Add(source.ReadString());
 					} while (source.TryReadFieldHeader(fieldNumber));
+					if (obj != null) value.perks = obj.ToArray();
 				}
 				break;
 			case 6:
@@ -170,7 +172,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					value = obj;
 				}
 				{
-					List<RewardsPerResourceTO> obj = value.donationRewards;
+					List<RewardsPerResourceTO> obj = value.donationRewards?.ToList();
 					if (obj == null)
 					{
 						obj = new global::System.Collections.Generic.List<RewardsPerResourceTO>();
@@ -187,6 +189,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 						obj.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
+					if (obj != null) value.donationRewards = obj.ToArray();
 				}
 				break;
 			case 14:
@@ -245,7 +248,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					value = obj;
 				}
 				{
-					List<StringKeyStringValuePair> obj = value.extensions;
+					List<StringKeyStringValuePair> obj = value.extensions?.ToList();
 					if (obj == null)
 					{
 						obj = new global::System.Collections.Generic.List<StringKeyStringValuePair>();
@@ -258,6 +261,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 						obj.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
+					if (obj != null) value.extensions = obj.ToArray();
 				}
 				break;
 			// Unknown field numbers are stored on the object rather than dropped, so a later write
@@ -291,13 +295,13 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
-		case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.NONE:
+		case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AllowOnRaidMap:
 			global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 			break;
-		case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.JOINER:
+		case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.NeverOnRaidMap:
 			global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 			break;
-		case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.INVITER:
+		case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AlwaysOnRaidMap:
 			global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 			break;
 		// A value outside the three known members is rejected rather than written as its raw
@@ -318,13 +322,13 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		switch (num)
 		{
 		case 0:
-			result = com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.NONE;
+			result = com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AllowOnRaidMap;
 			break;
 		case 1:
-			result = com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.JOINER;
+			result = com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.NeverOnRaidMap;
 			break;
 		case 2:
-			result = com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.INVITER;
+			result = com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AlwaysOnRaidMap;
 			break;
 		default:
 			source.ThrowEnumException(typeof(com.torvinex.wolf.config.AllianceRoleKingdomRaidMode), num);
@@ -484,7 +488,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		var tmp6 = value.changeRoles;
 		if (null != tmp6)
 		{
-			var tmp6_ = (System.Collections.Generic.List<string>)tmp6;
+			var tmp6_ = tmp6?.ToList();
 			// Each role name gets its own field-10 header. An empty list writes nothing and reads
 			// back like a missing field.
 			foreach(var tmp7 in tmp6_)
@@ -496,60 +500,60 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		var tmp8 = value.perkModifierType;
 		// PERK_MODIFIER_NONE is the default and is skipped. The other members map to fixed wire
 		// numbers 1 to 16.
-		if (tmp8 != com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_NONE)
+		if (tmp8 != com.torvinex.wolf.config.PerkModifierType.Unassigned)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
 			switch (tmp8)
 			{
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_NONE:
+			case com.torvinex.wolf.config.PerkModifierType.Unassigned:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_BUILDING_CONSTRUCTION_TIME:
+			case com.torvinex.wolf.config.PerkModifierType.OffensiveGoldBonus:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_BUILDING_UPGRADE_TIME:
+			case com.torvinex.wolf.config.PerkModifierType.DefensiveHpMultiplier:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_RESEARCH_TIME:
+			case com.torvinex.wolf.config.PerkModifierType.AllianceMemberCapAdd:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_TROOP_TRAINING_TIME:
+			case com.torvinex.wolf.config.PerkModifierType.AllianceLordCapAdd:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_ACADEMY_TRAINING_TIME:
+			case com.torvinex.wolf.config.PerkModifierType.AllianceTreasurerCapAdd:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_DARK_TRAINING_TIME:
+			case com.torvinex.wolf.config.PerkModifierType.AllianceChampionCapAdd:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_MARCH_SPEED:
+			case com.torvinex.wolf.config.PerkModifierType.AllianceDefenderCapAdd:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_LANDMARK_DEFENSE_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.HarvestGoldBonus:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_TROOP_ATTACK_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.OffensivePlatinumBonus:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_TROOP_DEFENSE_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.AllianceSquireCapAdd:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_TROOP_HITPOINT_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.AllianceMaxPortalLevel:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_ACADEMY_ATTACK_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.DailyElementBonusMana:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_ACADEMY_DEFENSE_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.ExtraOffensiveSquad:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)13, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_ACADEMY_HITPOINT_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.ExtraDefensiveSquad:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)14, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_DARK_ATTACK_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.EventCurrencyBonus:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)15, dest);
 				break;
-			case com.torvinex.wolf.config.PerkModifierType.PERK_MODIFIER_DARK_DEFENSE_BOOST:
+			case com.torvinex.wolf.config.PerkModifierType.DefensiveHpMultiplierNonAlliance:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)16, dest);
 				break;
 			// An enum value with no wire number throws, so unknown modifiers never reach the
@@ -580,18 +584,18 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		var tmp12 = value.kingdomRaidMode;
 		// NONE is omitted, and JOINER and INVITER are written as 1 and 2, matching the standalone
 		// enum writer above.
-		if (tmp12 != com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.NONE)
+		if (tmp12 != com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AllowOnRaidMap)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Variant, dest);
 			switch (tmp12)
 			{
-			case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.NONE:
+			case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AllowOnRaidMap:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 				break;
-			case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.JOINER:
+			case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.NeverOnRaidMap:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 				break;
-			case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.INVITER:
+			case com.torvinex.wolf.config.AllianceRoleKingdomRaidMode.AlwaysOnRaidMap:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 				break;
 			default:
@@ -616,7 +620,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 		var tmp15 = value.extensions;
 		if (null != tmp15)
 		{
-			var tmp15_ = (System.Collections.Generic.List<StringKeyStringValuePair>)tmp15;
+			var tmp15_ = tmp15?.ToList();
 			foreach(var tmp16 in tmp15_)
 			{
 				// Each pair is a length-delimited sub-message. StartSubItem and EndSubItem produce

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -354,7 +355,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     }
                     // Values are appended to whatever the list already holds, so merging into an
                     // existing instance grows the list rather than resetting it.
-                    List<float> list = instance.collidableRadiusRanges;
+                    List<float> list = instance.collidableRadiusRanges?.ToList();
                     if (list == null) {
                         list = new List<float>();
                     }
@@ -382,7 +383,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                             list.Add(reader.ReadSingle());
                         }
                         ProtoReader.EndSubItem(token, reader);
-                    }
+                    } if (list != null) instance.collidableRadiusRanges = list.ToArray();
                     continue;
                 }
                 case 65: {
@@ -393,7 +394,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     }
                     // This follows the same rules as collidableRadiusRanges: values are appended,
                     // and both packed and unpacked forms are accepted.
-                    List<float> list = instance.collidableRadiusRangesCanvas;
+                    List<float> list = instance.collidableRadiusRangesCanvas?.ToList();
                     if (list == null) {
                         list = new List<float>();
                     }
@@ -411,7 +412,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                             list.Add(reader.ReadSingle());
                         }
                         ProtoReader.EndSubItem(token, reader);
-                    }
+                    } if (list != null) instance.collidableRadiusRangesCanvas = list.ToArray();
                     continue;
                 }
                 case 66: {
@@ -646,7 +647,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     }
                     // String lists have only the unpacked form, because length-delimited strings
                     // cannot be packed. Each entry carries its own field header.
-                    List<string> list = instance.targetedOverlays;
+                    List<string> list = instance.targetedOverlays?.ToList();
                     if (list == null) {
                         list = new List<string>();
                     }
@@ -658,6 +659,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         // kept as they are.
                         list.Add(reader.ReadString());
                     } while (reader.TryReadFieldHeader(fieldNumber));
+                    if (list != null) instance.targetedOverlays = list.ToArray();
                     continue;
                 }
                 case 87: {
@@ -666,7 +668,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         ProtoReader.NoteObject(created, reader);
                         instance = created;
                     }
-                    List<string> list = instance.targetableOverlays;
+                    List<string> list = instance.targetableOverlays?.ToList();
                     if (list == null) {
                         list = new List<string>();
                     }
@@ -674,6 +676,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     do {
                         list.Add(reader.ReadString());
                     } while (reader.TryReadFieldHeader(fieldNumber));
+                    if (list != null) instance.targetableOverlays = list.ToArray();
                     continue;
                 }
                 case 88: {
@@ -706,7 +709,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         instance = created;
                     }
                     // Same as field 86: unpacked strings appended in stream order.
-                    List<string> list = instance.troopTargetedOverlays;
+                    List<string> list = instance.troopTargetedOverlays?.ToList();
                     if (list == null) {
                         list = new List<string>();
                     }
@@ -714,6 +717,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     do {
                         list.Add(reader.ReadString());
                     } while (reader.TryReadFieldHeader(fieldNumber));
+                    if (list != null) instance.troopTargetedOverlays = list.ToArray();
                     continue;
                 }
                 case 91: {
@@ -722,7 +726,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         ProtoReader.NoteObject(created, reader);
                         instance = created;
                     }
-                    List<string> list = instance.troopTargetableOverlays;
+                    List<string> list = instance.troopTargetableOverlays?.ToList();
                     if (list == null) {
                         list = new List<string>();
                     }
@@ -730,6 +734,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     do {
                         list.Add(reader.ReadString());
                     } while (reader.TryReadFieldHeader(fieldNumber));
+                    if (list != null) instance.troopTargetableOverlays = list.ToArray();
                     continue;
                 }
                 case 200: {
@@ -740,7 +745,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                     }
                     // Extension pairs are appended to any existing entries. Keys are not
                     // deduplicated, so a repeated key gives two entries.
-                    List<com.torvinex.wolf.config.StringKeyStringValuePair> pairs = instance.extensions;
+                    List<com.torvinex.wolf.config.StringKeyStringValuePair> pairs = instance.extensions?.ToList();
                     if (pairs == null) {
                         pairs = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                     }
@@ -758,6 +763,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                         // Read returns a new object in that case.
                         targetPairs.Add(pair);
                     } while (reader.TryReadFieldHeader(fieldNumber));
+                    if (pairs != null) instance.extensions = pairs.ToArray();
                     continue;
                 }
             }
@@ -795,19 +801,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoWriter.ThrowEnumException(writer, value);
                 break;
             }
-            case com.torvinex.wolf.config.BattleDirectorStage.Start: {
+            case com.torvinex.wolf.config.BattleDirectorStage.NotStarted: {
                 ProtoWriter.WriteInt32(0, writer);
                 break;
             }
-            case com.torvinex.wolf.config.BattleDirectorStage.Battle: {
+            case com.torvinex.wolf.config.BattleDirectorStage.Started: {
                 ProtoWriter.WriteInt32(1, writer);
                 break;
             }
-            case com.torvinex.wolf.config.BattleDirectorStage.Complete: {
+            case com.torvinex.wolf.config.BattleDirectorStage.Finished: {
                 ProtoWriter.WriteInt32(2, writer);
                 break;
             }
-            case com.torvinex.wolf.config.BattleDirectorStage.BattleEndArena: {
+            case com.torvinex.wolf.config.BattleDirectorStage.Any: {
                 ProtoWriter.WriteInt32(3, writer);
                 break;
             }
@@ -828,19 +834,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 break;
             }
             case 0: {
-                result = com.torvinex.wolf.config.BattleDirectorStage.Start;
+                result = com.torvinex.wolf.config.BattleDirectorStage.NotStarted;
                 break;
             }
             case 1: {
-                result = com.torvinex.wolf.config.BattleDirectorStage.Battle;
+                result = com.torvinex.wolf.config.BattleDirectorStage.Started;
                 break;
             }
             case 2: {
-                result = com.torvinex.wolf.config.BattleDirectorStage.Complete;
+                result = com.torvinex.wolf.config.BattleDirectorStage.Finished;
                 break;
             }
             case 3: {
-                result = com.torvinex.wolf.config.BattleDirectorStage.BattleEndArena;
+                result = com.torvinex.wolf.config.BattleDirectorStage.Any;
                 break;
             }
         }
@@ -859,19 +865,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoWriter.ThrowEnumException(writer, value);
                 break;
             }
-            case com.torvinex.wolf.config.BattleDraggingState.BattleSpell: {
+            case com.torvinex.wolf.config.BattleDraggingState.AnyDraggingState: {
                 ProtoWriter.WriteInt32(0, writer);
                 break;
             }
-            case com.torvinex.wolf.config.BattleDraggingState.BuildingMove: {
+            case com.torvinex.wolf.config.BattleDraggingState.NotDragging: {
                 ProtoWriter.WriteInt32(1, writer);
                 break;
             }
-            case com.torvinex.wolf.config.BattleDraggingState.BuildingPurchase: {
+            case com.torvinex.wolf.config.BattleDraggingState.DraggingTroop: {
                 ProtoWriter.WriteInt32(2, writer);
                 break;
             }
-            case com.torvinex.wolf.config.BattleDraggingState.HomeTroopPurchase: {
+            case com.torvinex.wolf.config.BattleDraggingState.DraggingSpell: {
                 ProtoWriter.WriteInt32(3, writer);
                 break;
             }
@@ -891,19 +897,19 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 break;
             }
             case 0: {
-                result = com.torvinex.wolf.config.BattleDraggingState.BattleSpell;
+                result = com.torvinex.wolf.config.BattleDraggingState.AnyDraggingState;
                 break;
             }
             case 1: {
-                result = com.torvinex.wolf.config.BattleDraggingState.BuildingMove;
+                result = com.torvinex.wolf.config.BattleDraggingState.NotDragging;
                 break;
             }
             case 2: {
-                result = com.torvinex.wolf.config.BattleDraggingState.BuildingPurchase;
+                result = com.torvinex.wolf.config.BattleDraggingState.DraggingTroop;
                 break;
             }
             case 3: {
-                result = com.torvinex.wolf.config.BattleDraggingState.HomeTroopPurchase;
+                result = com.torvinex.wolf.config.BattleDraggingState.DraggingSpell;
                 break;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -243,7 +244,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(created, source);
                             instance = created;
                         }
-                        List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions;
+                        List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
                         if (extensions == null)
                         {
                             extensions = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -266,6 +267,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             target.Add(item);
                         }
                         while (source.TryReadFieldHeader(listFieldNumber));
+                        if (extensions != null) instance.extensions = extensions.ToArray();
                         continue;
                     }
             }
@@ -324,7 +326,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         // followed by value byte 0x11.
         if (buildingType != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             switch (buildingType)
             {
                 case (com.torvinex.wolf.config.BuildingType)0:
@@ -411,7 +413,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         // Each list entry is written as its own field-100 record rather than one combined block,
         // which is the shape the reader's do/while loop consumes. Field 100 with wire type 2 gives
         // tag (100 << 3) | 2 = 802, encoded as the two-byte varint 0xA2 0x06.
-        List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions;
+        List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = obj.extensions?.ToList();
         if (extensions != null)
         {
             List<com.torvinex.wolf.config.StringKeyStringValuePair>.Enumerator enumerator = extensions.GetEnumerator();
@@ -538,7 +540,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(created, source);
                             instance = created;
                         }
-                        List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions;
+                        List<com.torvinex.wolf.config.StringKeyStringValuePair> extensions = instance.extensions?.ToList();
                         if (extensions == null)
                         {
                             extensions = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -553,6 +555,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             target.Add(item);
                         }
                         while (source.TryReadFieldHeader(listFieldNumber));
+                        if (extensions != null) instance.extensions = extensions.ToArray();
                         continue;
                     }
             }
@@ -603,7 +606,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         bool onCanvas = obj.onCanvas;
         if (onCanvas)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(onCanvas, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -785,7 +788,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         // rather than being written.
         if (underConstruction != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             switch (underConstruction)
             {
                 case (com.torvinex.wolf.config.BooleanOrDontCare)0:
@@ -817,7 +820,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         // Same rule as underConstruction: only 1 and 2 reach the output, under field 5.
         if (readyToFinish != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             switch (readyToFinish)
             {
                 case (com.torvinex.wolf.config.BooleanOrDontCare)0:

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -138,7 +139,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(defensiveAbilityTemplateTO8, source);
                             value = defensiveAbilityTemplateTO8;
                         }
-                        List<global::com.torvinex.wolf.config.DamageInfoTO> list = value.displayDamages ?? new List<global::com.torvinex.wolf.config.DamageInfoTO>();
+                        List<global::com.torvinex.wolf.config.DamageInfoTO> list = value.displayDamages?.ToList() ?? new List<global::com.torvinex.wolf.config.DamageInfoTO>();
                         {
                             // Repeated message fields are not packed: each DamageInfoTO arrives as
                             // its own field-8 entry. The do/while reads this entry and keeps going
@@ -158,7 +159,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             }
                             while (source.TryReadFieldHeader(fieldNumber));
                             continue;
-                        }
+                        } if (list != null) value.displayDamages = list.ToArray();
                     }
                 case 9:
                     {
@@ -168,7 +169,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(defensiveAbilityTemplateTO9, source);
                             value = defensiveAbilityTemplateTO9;
                         }
-                        List<float> list2 = value.displayDurations ?? new List<float>();
+                        List<float> list2 = value.displayDurations?.ToList() ?? new List<float>();
                         // Both encodings of a repeated float are accepted. The packed form is one
                         // length-delimited block of 4-byte floats; for example, three durations
                         // give a 12-byte payload under a single field-9 header. The unpacked form
@@ -193,7 +194,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                                 list2.Add(source.ReadSingle());
                             }
                             while (source.TryReadFieldHeader(fieldNumber));
-                        }
+                        } if (list2 != null) value.displayDurations = list2.ToArray();
                         continue;
                     }
                 // Field 100 holds string key/value pairs. DialogTemplateTO uses the same number
@@ -206,7 +207,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(defensiveAbilityTemplateTO10, source);
                             value = defensiveAbilityTemplateTO10;
                         }
-                        List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list3 = value.extensions ?? new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
+                        List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list3 = value.extensions?.ToList() ?? new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
                         {
                             int fieldNumber = source.FieldNumber;
                             do
@@ -218,7 +219,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             }
                             while (source.TryReadFieldHeader(fieldNumber));
                             continue;
-                        }
+                        } if (list3 != null) value.extensions = list3.ToArray();
                     }
             }
             // Only field numbers the switch does not handle reach this point, because every case
@@ -375,11 +376,11 @@ public sealed partial class PersistenceSerializer : TypeModel
     {
         // The value is wrapped as field 1 of its own message, encoded as a varint.
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        if (value == global::com.torvinex.wolf.config.DevicePlatform.NONE)
+        if (value == global::com.torvinex.wolf.config.DevicePlatform.UnknownPlatform)
         {
             ProtoWriter.WriteInt32(0, writer);
         }
-        else if (value == global::com.torvinex.wolf.config.DevicePlatform.iOS)
+        else if (value == global::com.torvinex.wolf.config.DevicePlatform.IOS)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
@@ -387,7 +388,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             ProtoWriter.WriteInt32(2, writer);
         }
-        else if (value == global::com.torvinex.wolf.config.DevicePlatform.Simulator)
+        else if (value == global::com.torvinex.wolf.config.DevicePlatform.StandAlone)
         {
             ProtoWriter.WriteInt32(3, writer);
         }
@@ -406,11 +407,11 @@ public sealed partial class PersistenceSerializer : TypeModel
         int num = source.ReadInt32();
         if (num == 0)
         {
-            result = global::com.torvinex.wolf.config.DevicePlatform.NONE;
+            result = global::com.torvinex.wolf.config.DevicePlatform.UnknownPlatform;
         }
         else if (num == 1)
         {
-            result = global::com.torvinex.wolf.config.DevicePlatform.iOS;
+            result = global::com.torvinex.wolf.config.DevicePlatform.IOS;
         }
         else if (num == 2)
         {
@@ -418,7 +419,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         }
         else if (num == 3)
         {
-            result = global::com.torvinex.wolf.config.DevicePlatform.Simulator;
+            result = global::com.torvinex.wolf.config.DevicePlatform.StandAlone;
         }
         else
         {
@@ -432,15 +433,15 @@ public sealed partial class PersistenceSerializer : TypeModel
     private static void Write(global::com.torvinex.wolf.config.DialogChoice value, ProtoWriter writer)
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        if (value == global::com.torvinex.wolf.config.DialogChoice.CANCEL)
+        if (value == global::com.torvinex.wolf.config.DialogChoice.NoDialog)
         {
             ProtoWriter.WriteInt32(0, writer);
         }
-        else if (value == global::com.torvinex.wolf.config.DialogChoice.CONFIRM)
+        else if (value == global::com.torvinex.wolf.config.DialogChoice.NameVillage)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
-        else if (value == global::com.torvinex.wolf.config.DialogChoice.OTHER)
+        else if (value == global::com.torvinex.wolf.config.DialogChoice.PersonalFlag)
         {
             ProtoWriter.WriteInt32(2, writer);
         }
@@ -459,15 +460,15 @@ public sealed partial class PersistenceSerializer : TypeModel
         int num = source.ReadInt32();
         if (num == 0)
         {
-            result = global::com.torvinex.wolf.config.DialogChoice.CANCEL;
+            result = global::com.torvinex.wolf.config.DialogChoice.NoDialog;
         }
         else if (num == 1)
         {
-            result = global::com.torvinex.wolf.config.DialogChoice.CONFIRM;
+            result = global::com.torvinex.wolf.config.DialogChoice.NameVillage;
         }
         else if (num == 2)
         {
-            result = global::com.torvinex.wolf.config.DialogChoice.OTHER;
+            result = global::com.torvinex.wolf.config.DialogChoice.PersonalFlag;
         }
         else
         {
@@ -500,7 +501,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteString(text2, dest);
         }
         List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list;
-        if ((list = value.extensions) != null)
+        if ((list = value.extensions?.ToList()) != null)
         {
             // Each pair gets its own header and length prefix; the list is not packed, which is
             // what the matching Read's do/while expects. An empty list writes nothing, so nothing
@@ -560,7 +561,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             ProtoReader.NoteObject(dialogTemplateTO3, source);
                             value = dialogTemplateTO3;
                         }
-                        List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list = value.extensions ?? new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
+                        List<global::com.torvinex.wolf.config.StringKeyStringValuePair> list = value.extensions?.ToList() ?? new List<global::com.torvinex.wolf.config.StringKeyStringValuePair>();
                         {
                             int fieldNumber = source.FieldNumber;
                             do
@@ -572,7 +573,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                             }
                             while (source.TryReadFieldHeader(fieldNumber));
                             continue;
-                        }
+                        } if (list != null) value.extensions = list.ToArray();
                     }
             }
             if (value == null)
@@ -678,7 +679,7 @@ public sealed partial class PersistenceSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.config.DisruptEffectTO), value.GetType());
         }
         List<string> list;
-        if ((list = value.abilitiesOnFinish) != null)
+        if ((list = value.abilitiesOnFinish?.ToList()) != null)
         {
             foreach (string text in list)
             {
@@ -703,7 +704,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     ProtoReader.NoteObject(disruptEffectTO, source);
                     value = disruptEffectTO;
                 }
-                List<string> list = value.abilitiesOnFinish ?? new List<string>();
+                List<string> list = value.abilitiesOnFinish?.ToList() ?? new List<string>();
                 {
                     int fieldNumber = source.FieldNumber;
                     do
@@ -714,7 +715,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                     }
                     while (source.TryReadFieldHeader(fieldNumber));
                     continue;
-                }
+                } if (list != null) value.abilitiesOnFinish = list.ToArray();
             }
             if (value == null)
             {

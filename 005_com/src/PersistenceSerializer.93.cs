@@ -1,3 +1,4 @@
+using System.Linq;
 using ProtoBuf;
 using Config = com.torvinex.wolf.config;
 
@@ -11,14 +12,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         int num = source.ReadInt32();
         switch(num)
         {
-        case 0: return Config.RequirementOperator.Equal;
-        case 1: return Config.RequirementOperator.GreaterThanOrEqual;
-        case 2: return Config.RequirementOperator.LesserThanOrEqual;
+        case 0: return Config.RequirementOperator.And;
+        case 1: return Config.RequirementOperator.Or;
+        case 2: return Config.RequirementOperator.Not;
         }
         source.ThrowEnumException(typeof(Config.RequirementOperator), num);
         // The compiler needs a return on every path, but ThrowEnumException throws, so this line
         // is not reached after an unknown value.
-        return Config.RequirementOperator.Equal;
+        return Config.RequirementOperator.And;
     }
     static void Write(Config.RequirementQuestTO obj, ProtoWriter dest)
     {
@@ -106,7 +107,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
         }
         // A null list and an empty list both write nothing. Each entry becomes a separate field 2
         // record, in list order, and reading appends entries in that same order.
-        System.Collections.Generic.List<Config.StringKeyStringValuePair> list1 = obj.extensions;
+        System.Collections.Generic.List<Config.StringKeyStringValuePair> list1 = obj.extensions?.ToList();
         if(list1 != null)
         {
             foreach(Config.StringKeyStringValuePair item1 in list1)

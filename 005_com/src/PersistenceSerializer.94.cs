@@ -1,3 +1,4 @@
+using System.Linq;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
@@ -36,7 +37,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         ProtoReader.NoteObject((object) (value = new RequirementTemplateTO()), source);
                     // Field 2 is a repeated field, so entries are appended to what value already
                     // holds rather than replacing it.
-                    List<StringKeyStringValuePair> local1 = value.extensions ?? new List<StringKeyStringValuePair>();
+                    List<StringKeyStringValuePair> local1 = value.extensions?.ToList() ?? new List<StringKeyStringValuePair>();
                     // The field number is captured so the loop below can keep reading entries only
                     // while the next header repeats this same number.
                     int fieldNumber1 = source.FieldNumber;
@@ -53,7 +54,7 @@ public sealed partial class PersistenceSerializer : TypeModel
                         StringKeyStringValuePair local4 = local3;
                         local2.Add(local4);
                     }
-                    while (source.TryReadFieldHeader(fieldNumber1));
+                    while (source.TryReadFieldHeader(fieldNumber1)); if (local1 != null) value.extensions = local1.ToArray();
                     break;
                 // Field 3 has no case here, so a field 3 in the data falls to the default branch
                 // and is kept as extension data.
@@ -535,7 +536,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         ResourceType resourceType = value.type;
         // NONE is the default, so it is left out of the output entirely. A reader that finds no
         // field 1 ends up with the default again.
-        if (resourceType != ResourceType.NONE)
+        if (resourceType != ResourceType.NA)
         {
             // The header is written only after the NONE check, so no header is ever written
             // without a value after it.
@@ -545,34 +546,34 @@ public sealed partial class PersistenceSerializer : TypeModel
             // always written as 2 even if its underlying enum value differs.
             switch (resourceType)
             {
-                case ResourceType.NONE:
+                case ResourceType.NA:
                     ProtoWriter.WriteInt32(0, dest);
                     break;
-                case ResourceType.MANA:
+                case ResourceType.Platinum:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case ResourceType.GOLD:
+                case ResourceType.Gold:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
-                case ResourceType.GLORY:
+                case ResourceType.Stones:
                     ProtoWriter.WriteInt32(3, dest);
                     break;
-                case ResourceType.CHEST:
+                case ResourceType.Honour:
                     ProtoWriter.WriteInt32(4, dest);
                     break;
-                case ResourceType.LORE:
+                case ResourceType.Gold:
                     ProtoWriter.WriteInt32(5, dest);
                     break;
-                case ResourceType.MATERIAL:
+                case ResourceType.Onyx:
                     ProtoWriter.WriteInt32(6, dest);
                     break;
-                case ResourceType.DUST:
+                case ResourceType.ContestPoints:
                     ProtoWriter.WriteInt32(7, dest);
                     break;
-                case ResourceType.STAT_POINTS:
+                case ResourceType.Morale:
                     ProtoWriter.WriteInt32(8, dest);
                     break;
-                case ResourceType.PERK_POINTS:
+                case ResourceType.Custom:
                     ProtoWriter.WriteInt32(9, dest);
                     break;
                 // An enum value with no mapping throws rather than writing a number that readers

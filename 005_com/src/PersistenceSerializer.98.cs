@@ -1,3 +1,4 @@
+using System.Linq;
 public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 {
 	/// <summary>
@@ -62,7 +63,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					ProtoBuf.ProtoReader.NoteObject(shopCategoryTO7, reader);
 					value = shopCategoryTO7;
 				}
-				System.Collections.Generic.List<com.torvinex.wolf.config.ShopCategoryItemTO> list = value.items;
+				System.Collections.Generic.List<com.torvinex.wolf.config.ShopCategoryItemTO> list = value.items?.ToList();
 				if (list == null)
 				{
 					list = new System.Collections.Generic.List<com.torvinex.wolf.config.ShopCategoryItemTO>();
@@ -86,6 +87,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					list2.Add(shopCategoryItemTO);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
+				if (list != null) value.items = list.ToArray();
 				break;
 			// Extensions use field 10 here but field 100 for chest offers. These numbers are part
 			// of the wire format and must match the writer.
@@ -97,7 +99,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					ProtoBuf.ProtoReader.NoteObject(shopCategoryTO8, reader);
 					value = shopCategoryTO8;
 				}
-				System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list3 = value.extensions;
+				System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list3 = value.extensions?.ToList();
 				if (list3 == null)
 				{
 					list3 = new System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -112,6 +114,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					list4.Add(stringKeyStringValuePair);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber2));
+				if (list3 != null) value.extensions = list3.ToArray();
 				break;
 			}
 			// Unrecognized field numbers go into the object's extension data instead of being
@@ -186,7 +189,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
 			ProtoBuf.ProtoWriter.WriteString(text4, writer);
 		}
-		System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list = value.extensions;
+		System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list = value.extensions?.ToList();
 		if (list != null)
 		{
 			foreach (com.torvinex.wolf.config.StringKeyStringValuePair current in list)
@@ -300,7 +303,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					ProtoBuf.ProtoReader.NoteObject(shopChestItemTO10, reader);
 					value = shopChestItemTO10;
 				}
-				System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list = value.extensions;
+				System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> list = value.extensions?.ToList();
 				if (list == null)
 				{
 					list = new System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
@@ -315,6 +318,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					list2.Add(stringKeyStringValuePair);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
+				if (list != null) value.extensions = list.ToArray();
 				break;
 			}
 			default:
@@ -424,7 +428,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		com.torvinex.wolf.config.BattleType battleType = value.battleType;
 		// EPIC_BATTLE is not written at all. A reader that finds no field 3 never touches
 		// battleType, so the object keeps whatever its constructor set.
-		if (battleType != com.torvinex.wolf.config.BattleType.EPIC_BATTLE)
+		if (battleType != com.torvinex.wolf.config.BattleType.BTUnknown)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			// Wire numbers are mapped by name, 0 to 5, so the bytes do not depend on the enum's
@@ -432,22 +436,22 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			// case here and in Read.
 			switch (battleType)
 			{
-			case com.torvinex.wolf.config.BattleType.EPIC_BATTLE:
+			case com.torvinex.wolf.config.BattleType.BTUnknown:
 				ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
-			case com.torvinex.wolf.config.BattleType.REVENGE_BATTLE:
+			case com.torvinex.wolf.config.BattleType.BTPvP:
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
-			case com.torvinex.wolf.config.BattleType.SCOUTING_BATTLE:
+			case com.torvinex.wolf.config.BattleType.BTCampaign:
 				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
-			case com.torvinex.wolf.config.BattleType.MOPUP_BATTLE:
+			case com.torvinex.wolf.config.BattleType.BTWar:
 				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
-			case com.torvinex.wolf.config.BattleType.TEST_BATTLE:
+			case com.torvinex.wolf.config.BattleType.BTDailyCampaign:
 				ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 				break;
-			case com.torvinex.wolf.config.BattleType.RANDOMTOWN_BATTLE:
+			case com.torvinex.wolf.config.BattleType.BTGuardian:
 				ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 				break;
 			default:
@@ -511,22 +515,22 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				switch (num2)
 				{
 				case 0:
-					battleType = com.torvinex.wolf.config.BattleType.EPIC_BATTLE;
+					battleType = com.torvinex.wolf.config.BattleType.BTUnknown;
 					break;
 				case 1:
-					battleType = com.torvinex.wolf.config.BattleType.REVENGE_BATTLE;
+					battleType = com.torvinex.wolf.config.BattleType.BTPvP;
 					break;
 				case 2:
-					battleType = com.torvinex.wolf.config.BattleType.SCOUTING_BATTLE;
+					battleType = com.torvinex.wolf.config.BattleType.BTCampaign;
 					break;
 				case 3:
-					battleType = com.torvinex.wolf.config.BattleType.MOPUP_BATTLE;
+					battleType = com.torvinex.wolf.config.BattleType.BTWar;
 					break;
 				case 4:
-					battleType = com.torvinex.wolf.config.BattleType.TEST_BATTLE;
+					battleType = com.torvinex.wolf.config.BattleType.BTDailyCampaign;
 					break;
 				case 5:
-					battleType = com.torvinex.wolf.config.BattleType.RANDOMTOWN_BATTLE;
+					battleType = com.torvinex.wolf.config.BattleType.BTGuardian;
 					break;
 				default:
 					// An unknown wire number throws rather than being kept as extension data,
@@ -665,7 +669,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.SpawnCanvasEnvironmentalVfxActionTO), value.GetType());
 		}
-		System.Collections.Generic.List<string> list = value.vfxPrefabs;
+		System.Collections.Generic.List<string> list = value.vfxPrefabs?.ToList();
 		if (list != null)
 		{
 			foreach (string current in list)
@@ -692,7 +696,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					ProtoBuf.ProtoReader.NoteObject(spawnCanvasEnvironmentalVfxActionTO, reader);
 					value = spawnCanvasEnvironmentalVfxActionTO;
 				}
-				System.Collections.Generic.List<string> list = value.vfxPrefabs;
+				System.Collections.Generic.List<string> list = value.vfxPrefabs?.ToList();
 				if (list == null)
 				{
 					list = new System.Collections.Generic.List<string>();
@@ -705,6 +709,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					list.Add(reader.ReadString());
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
+				if (list != null) value.vfxPrefabs = list.ToArray();
 				break;
 			}
 			default:
@@ -807,7 +812,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.config.SpellLevelTO), value.GetType());
 		}
-		System.Collections.Generic.List<string> list = value.abilities;
+		System.Collections.Generic.List<string> list = value.abilities?.ToList();
 		if (list != null)
 		{
 			foreach (string current in list)
@@ -844,7 +849,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					ProtoBuf.ProtoReader.NoteObject(spellLevelTO, reader);
 					value = spellLevelTO;
 				}
-				System.Collections.Generic.List<string> list = value.abilities;
+				System.Collections.Generic.List<string> list = value.abilities?.ToList();
 				if (list == null)
 				{
 					list = new System.Collections.Generic.List<string>();
@@ -856,6 +861,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					list.Add(reader.ReadString());
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
+				if (list != null) value.abilities = list.ToArray();
 				break;
 			}
 			case 2:

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -45,71 +46,71 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     break;
                 }
                 case 0: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_TRADE_CRYSTAL_CURRENCY_AMOUNT;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.Unassigned;
                     break;
                 }
                 case 1: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_INSTANT_BUILD_VILLAGER_ROLE;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.OffensiveGoldBonus;
                     break;
                 }
                 case 2: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_WOOD_PRODUCTION_AMOUNT;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.DefensiveHpMultiplier;
                     break;
                 }
                 case 3: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_FOOD_PRODUCTION_AMOUNT;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.AllianceMemberCapAdd;
                     break;
                 }
                 case 4: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_STONE_PRODUCTION_AMOUNT;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.AllianceLordCapAdd;
                     break;
                 }
                 case 5: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_METAL_PRODUCTION_AMOUNT;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.AllianceTreasurerCapAdd;
                     break;
                 }
                 case 6: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_TRADE_RESOURCES_AMOUNT;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.AllianceChampionCapAdd;
                     break;
                 }
                 case 7: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_PARTY_DURATION;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.AllianceDefenderCapAdd;
                     break;
                 }
                 case 8: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_TRADE_DURATION;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.HarvestGoldBonus;
                     break;
                 }
                 case 9: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_RAID_DURATION;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.OffensivePlatinumBonus;
                     break;
                 }
                 case 10: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_BUILDING_DURATION;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.AllianceSquireCapAdd;
                     break;
                 }
                 case 11: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_BOOST_PRODUCTION_DURATION;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.AllianceMaxPortalLevel;
                     break;
                 }
                 case 12: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_BOOST_PRODUCTION_INCREASE;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.DailyElementBonusMana;
                     break;
                 }
                 case 13: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_STATIC_ENCOUNTER_KILL_FLASHES;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ExtraOffensiveSquad;
                     break;
                 }
                 case 14: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_STATIC_ENCOUNTER_FLASH_COST_REDUCTION;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ExtraDefensiveSquad;
                     break;
                 }
                 case 15: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_MAX_BUILDER_QUEUE_SLOTS;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.EventCurrencyBonus;
                     break;
                 }
                 case 16: {
-                    tmp2 = com.torvinex.wolf.config.PerkModifierType.ADD_STATIC_ENCOUNTER_SUCCESS_RATE;
+                    tmp2 = com.torvinex.wolf.config.PerkModifierType.DefensiveHpMultiplierNonAlliance;
                     break;
                 }}
                 tmp.perkType = tmp2;
@@ -210,7 +211,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ThrowUnexpectedSubtype(typeof (com.torvinex.wolf.config.VillageLayoutTO), tmp.GetType());
         }
         {
-            List<com.torvinex.wolf.config.LayoutEntityTO> vec = tmp.entities;
+            List<com.torvinex.wolf.config.LayoutEntityTO> vec = tmp.entities?.ToList();
             if(vec != null) {
                 var a0 = vec;
                 foreach (var el in a0) {
@@ -247,7 +248,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     ProtoReader.NoteObject(zzz = new com.torvinex.wolf.config.VillageLayoutTO(), source);
                     tmp = zzz;
                 }
-                var vec = tmp.entities;
+                var vec = tmp.entities?.ToList();
                 if(vec == null) {
                     vec = new List<com.torvinex.wolf.config.LayoutEntityTO>();
                 }
@@ -259,7 +260,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     com.torvinex.wolf.config.LayoutEntityTO item = Read((com.torvinex.wolf.config.LayoutEntityTO)null, source);
                     ProtoReader.EndSubItem(tok0, source);
                     vec.Add(item);
-                } while (source.TryReadFieldHeader(fieldNumber0));
+                } while (source.TryReadFieldHeader(fieldNumber0)); if (vec != null) tmp.entities = vec.ToArray();
                 break;
             }}
         }
@@ -332,7 +333,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         {
             // Extension pairs use field 200, well away from the numbered settings. They are
             // written in list order, each as its own length-prefixed record.
-            List<com.torvinex.wolf.config.StringKeyStringValuePair> vec = tmp.extensions;
+            List<com.torvinex.wolf.config.StringKeyStringValuePair> vec = tmp.extensions?.ToList();
             if(vec != null) {
                 foreach (var el in vec) {
                     ProtoWriter.WriteFieldHeader(200, WireType.String, dest);
@@ -486,7 +487,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     ProtoReader.NoteObject(zzz = new com.torvinex.wolf.config.VillagerConfigTO(), source);
                     tmp = zzz;
                 }
-                var vec = tmp.extensions;
+                var vec = tmp.extensions?.ToList();
                 if(vec == null) {
                     vec = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                 }
@@ -497,7 +498,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     com.torvinex.wolf.config.StringKeyStringValuePair item = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, source);
                     ProtoReader.EndSubItem(tok0, source);
                     vec.Add(item);
-                } while (source.TryReadFieldHeader(fieldNumber0));
+                } while (source.TryReadFieldHeader(fieldNumber0)); if (vec != null) tmp.extensions = vec.ToArray();
                 break;
             }}
         }
@@ -541,7 +542,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         {
             // Links go out as one field 6 record per element, in list order. They are not a packed
             // block. A null list writes nothing.
-            List<string> vec = tmp.links;
+            List<string> vec = tmp.links?.ToList();
             if(vec != null) {
                 foreach (string el in vec) {
                     ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
@@ -571,7 +572,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteSingle(a6, dest);
         }
         {
-            List<string> vec = tmp.abilities;
+            List<string> vec = tmp.abilities?.ToList();
             if(vec != null) {
                 foreach (string el in vec) {
                     ProtoWriter.WriteFieldHeader(10, WireType.String, dest);
@@ -598,7 +599,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             ProtoWriter.WriteSingle(a9, dest);
         }
         {
-            List<com.torvinex.wolf.config.StringKeyStringValuePair> vec = tmp.extensions;
+            List<com.torvinex.wolf.config.StringKeyStringValuePair> vec = tmp.extensions?.ToList();
             if(vec != null) {
                 foreach (var el in vec) {
                     ProtoWriter.WriteFieldHeader(200, WireType.String, dest);
@@ -672,7 +673,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     ProtoReader.NoteObject(zzz = new com.torvinex.wolf.config.VillagerPathNodeTO(), source);
                     tmp = zzz;
                 }
-                var vec = tmp.links;
+                var vec = tmp.links?.ToList();
                 if(vec == null) {
                     vec = new List<string>();
                 }
@@ -680,7 +681,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 // case again.
                 int fieldNumber0 = source.FieldNumber; do {
                     vec.Add(source.ReadString());
-                } while (source.TryReadFieldHeader(fieldNumber0));
+                } while (source.TryReadFieldHeader(fieldNumber0)); if (vec != null) tmp.links = vec.ToArray();
                 break;
             }
             case 7: {
@@ -716,14 +717,14 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     ProtoReader.NoteObject(zzz = new com.torvinex.wolf.config.VillagerPathNodeTO(), source);
                     tmp = zzz;
                 }
-                var vec = tmp.abilities;
+                var vec = tmp.abilities?.ToList();
                 if(vec == null) {
                     vec = new List<string>();
                 }
                 // Same run-reading as for links, for field 10 ability names.
                 int fieldNumber0 = source.FieldNumber; do {
                     vec.Add(source.ReadString());
-                } while (source.TryReadFieldHeader(fieldNumber0));
+                } while (source.TryReadFieldHeader(fieldNumber0)); if (vec != null) tmp.abilities = vec.ToArray();
                 break;
             }
             case 11: {
@@ -762,7 +763,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     ProtoReader.NoteObject(zzz = new com.torvinex.wolf.config.VillagerPathNodeTO(), source);
                     tmp = zzz;
                 }
-                var vec = tmp.extensions;
+                var vec = tmp.extensions?.ToList();
                 if(vec == null) {
                     vec = new List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                 }
@@ -771,7 +772,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     com.torvinex.wolf.config.StringKeyStringValuePair item = Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, source);
                     ProtoReader.EndSubItem(tok0, source);
                     vec.Add(item);
-                } while (source.TryReadFieldHeader(fieldNumber0));
+                } while (source.TryReadFieldHeader(fieldNumber0)); if (vec != null) tmp.extensions = vec.ToArray();
                 break;
             }}
         }

@@ -1,6 +1,6 @@
+using System.Linq;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace com.torvinex.wolf.config
-{
+using com.torvinex.wolf.config;
     public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeModel
     {
     /// <summary>
@@ -56,7 +56,7 @@ namespace com.torvinex.wolf.config
                     }
                     // Repeated field: each node arrives as its own length-delimited entry carrying
                     // field number 3.
-                    var tmpcampaignNodes = value.campaignNodes;
+                    var tmpcampaignNodes = value.campaignNodes?.ToList();
                     if(tmpcampaignNodes == null) tmpcampaignNodes = new global::System.Collections.Generic.List<com.torvinex.wolf.config.CampaignNodeTO>();
                     {
                         // The field number is captured so the loop below only consumes headers
@@ -73,7 +73,7 @@ namespace com.torvinex.wolf.config
                             global::ProtoBuf.ProtoReader.EndSubItem(tmpsubItem, source);
                             tmpcampaignNodes.Add(tmpnewItem);
                         } while (source.TryReadFieldHeader(fieldnumber));
-                    }
+                    } if (tmpcampaignNodes != null) value.campaignNodes = tmpcampaignNodes.ToArray();
                     continue;
                 case 4:
                     if(value == null) 
@@ -173,7 +173,7 @@ namespace com.torvinex.wolf.config
                     }
                     // Extensions use field 100 in this type, while CampaignLevelTO uses field 10.
                     // The two field numbers are not interchangeable.
-                    var tmpextensions = value.extensions;
+                    var tmpextensions = value.extensions?.ToList();
                     if(tmpextensions == null) tmpextensions = new global::System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                     {
                         var fieldnumber = source.FieldNumber;
@@ -183,7 +183,7 @@ namespace com.torvinex.wolf.config
                             global::ProtoBuf.ProtoReader.EndSubItem(tmpsubItem, source);
                             tmpextensions.Add(tmpnewItem);
                         } while (source.TryReadFieldHeader(fieldnumber));
-                    }
+                    } if (tmpextensions != null) value.extensions = tmpextensions.ToArray();
                     continue;
             }
         }
@@ -233,7 +233,7 @@ namespace com.torvinex.wolf.config
             {
                 // Each trigger gets its own header, not a packed block, and list order is kept. A
                 // null or empty list writes nothing.
-                foreach(var tmpitem in ((global::System.Collections.Generic.List<com.torvinex.wolf.config.WorldTriggerTO>)tmp))
+                foreach(var tmpitem in (tmp?.ToList()))
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
                     var tmpsubItem = global::ProtoBuf.ProtoWriter.StartSubItem(tmpitem, dest);
@@ -259,7 +259,7 @@ namespace com.torvinex.wolf.config
             var tmp = value.loot;
             if(tmp != null)
             {
-                foreach(var tmpitem in ((global::System.Collections.Generic.List<com.torvinex.wolf.config.ResourceTO>)tmp))
+                foreach(var tmpitem in (tmp?.ToList()))
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
                     var tmpsubItem = global::ProtoBuf.ProtoWriter.StartSubItem(tmpitem, dest);
@@ -272,7 +272,7 @@ namespace com.torvinex.wolf.config
             var tmp = value.extensions;
             if(tmp != null)
             {
-                foreach(var tmpitem in ((global::System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>)tmp))
+                foreach(var tmpitem in (tmp?.ToList()))
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
                     var tmpsubItem = global::ProtoBuf.ProtoWriter.StartSubItem(tmpitem, dest);
@@ -384,7 +384,7 @@ namespace com.torvinex.wolf.config
                         value = new com.torvinex.wolf.config.CampaignLevelTO();
                         global::ProtoBuf.ProtoReader.NoteObject(value, source);
                     }
-                    var tmptriggers = value.triggers;
+                    var tmptriggers = value.triggers?.ToList();
                     if(tmptriggers == null) tmptriggers = new global::System.Collections.Generic.List<com.torvinex.wolf.config.WorldTriggerTO>();
                     {
                         var fieldnumber = source.FieldNumber;
@@ -394,7 +394,7 @@ namespace com.torvinex.wolf.config
                             global::ProtoBuf.ProtoReader.EndSubItem(tmpsubItem_3, source);
                             tmptriggers.Add(tmpnewItem);
                         } while (source.TryReadFieldHeader(fieldnumber));
-                    }
+                    } if (tmptriggers != null) value.triggers = tmptriggers.ToArray();
                     continue;
                 case 6:
                     if(value == null) 
@@ -411,7 +411,7 @@ namespace com.torvinex.wolf.config
                         value = new com.torvinex.wolf.config.CampaignLevelTO();
                         global::ProtoBuf.ProtoReader.NoteObject(value, source);
                     }
-                    var tmploot = value.loot;
+                    var tmploot = value.loot?.ToList();
                     if(tmploot == null) tmploot = new global::System.Collections.Generic.List<com.torvinex.wolf.config.ResourceTO>();
                     {
                         var fieldnumber = source.FieldNumber;
@@ -421,7 +421,7 @@ namespace com.torvinex.wolf.config
                             global::ProtoBuf.ProtoReader.EndSubItem(tmpsubItem_5, source);
                             tmploot.Add(tmpnewItem);
                         } while (source.TryReadFieldHeader(fieldnumber));
-                    }
+                    } if (tmploot != null) value.loot = tmploot.ToArray();
                     continue;
                 case 10:
                     if(value == null) 
@@ -429,7 +429,7 @@ namespace com.torvinex.wolf.config
                         value = new com.torvinex.wolf.config.CampaignLevelTO();
                         global::ProtoBuf.ProtoReader.NoteObject(value, source);
                     }
-                    var tmpextensions = value.extensions;
+                    var tmpextensions = value.extensions?.ToList();
                     if(tmpextensions == null) tmpextensions = new global::System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>();
                     {
                         var fieldnumber = source.FieldNumber;
@@ -439,7 +439,7 @@ namespace com.torvinex.wolf.config
                             global::ProtoBuf.ProtoReader.EndSubItem(tmpsubItem_7, source);
                             tmpextensions.Add(tmpnewItem);
                         } while (source.TryReadFieldHeader(fieldnumber));
-                    }
+                    } if (tmpextensions != null) value.extensions = tmpextensions.ToArray();
                     continue;
                 case 11:
                     if(value == null) 
@@ -607,7 +607,7 @@ namespace com.torvinex.wolf.config
             if(tmp != null)
             {
                 // Rewards are written one sub-message per entry under field 2, in list order.
-                foreach(var tmpitem in ((global::System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO>)tmp))
+                foreach(var tmpitem in (tmp?.ToList()))
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
                     var tmpsubItem = global::ProtoBuf.ProtoWriter.StartSubItem(tmpitem, dest);
@@ -620,7 +620,7 @@ namespace com.torvinex.wolf.config
             var tmp = value.type;
             // CONDITION is the default and is never written, so a missing field 3 must read back
             // as CONDITION.
-            if(tmp != com.torvinex.wolf.config.CampaignNodeType.CONDITION)
+            if(tmp != com.torvinex.wolf.config.CampaignNodeType.UnknownCampaignNodeType)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 // The wire numbers come from this switch, not from the enum's underlying values.
@@ -629,19 +629,19 @@ namespace com.torvinex.wolf.config
                 // A value outside the listed members, such as a cast integer, throws instead of
                 // being written.
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp); break;
-                case com.torvinex.wolf.config.CampaignNodeType.CONDITION: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.REWARD: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.VICTORY: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.VILLAGE: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.OVERVIEW: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.WAIT_FOR_S2S: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.WORLD_MAP: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.CAMPAIGN: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.DEFEAT: global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.GROUP: global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.RESCUE_CONFIRMATION: global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.SHOW_MESSAGE: global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest); break;
-                case com.torvinex.wolf.config.CampaignNodeType.TROOP_SELECTION: global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnknownCampaignNodeType: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.PvE_Attack: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.PvP: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.Story: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.PvE_Defense: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnusedCampaignNodeType1: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnusedCampaignNodeType2: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnusedCampaignNodeType3: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnusedCampaignNodeType4: global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnusedCampaignNodeType5: global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnusedCampaignNodeType6: global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnusedCampaignNodeType7: global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest); break;
+                case com.torvinex.wolf.config.CampaignNodeType.UnusedCampaignNodeType8: global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest); break;
                 }
             }
         }
@@ -699,5 +699,5 @@ namespace com.torvinex.wolf.config
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }
     }
-}
+
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

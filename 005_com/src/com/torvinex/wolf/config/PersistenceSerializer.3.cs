@@ -1,6 +1,7 @@
+using System.Linq;
 using System.Collections.Generic;
 
-namespace com.torvinex.wolf.config {
+using com.torvinex.wolf.config;
 
   public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
     private static void Write(LayoutEntityTO value, ProtoBuf.ProtoWriter writer) {
@@ -11,19 +12,19 @@ namespace com.torvinex.wolf.config {
       LayoutEntityType type = value.type;
       // BUILDING, at wire value 0, is treated as the default and is never written. A record with
       // no field 1 reads back with whatever type a new LayoutEntityTO starts with.
-      if (type != LayoutEntityType.BUILDING) {
+      if (type != LayoutEntityType.Building) {
         // Wire values come from this mapping, not from the enum's numeric values. Reordering the
         // enum members changes nothing on the wire, but changing these numbers breaks saved data.
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         LayoutEntityType layoutEntityType = type;
         switch (layoutEntityType) {
-          case LayoutEntityType.BUILDING:
+          case LayoutEntityType.Building:
             ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             break;
-          case LayoutEntityType.DERBIS:
+          case LayoutEntityType.Building:
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             break;
-          case LayoutEntityType.OBSTACLE:
+          case LayoutEntityType.Troop:
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             break;
           default:
@@ -98,13 +99,13 @@ namespace com.torvinex.wolf.config {
             int num1 = reader.ReadInt32();
             switch (num1) {
               case 0:
-                layoutEntityType = LayoutEntityType.BUILDING;
+                layoutEntityType = LayoutEntityType.Building;
                 break;
               case 1:
-                layoutEntityType = LayoutEntityType.DERBIS;
+                layoutEntityType = LayoutEntityType.Building;
                 break;
               case 2:
-                layoutEntityType = LayoutEntityType.OBSTACLE;
+                layoutEntityType = LayoutEntityType.Troop;
                 break;
               default:
                 // An unknown wire value such as 3 throws, so this code cannot load records holding
@@ -214,13 +215,13 @@ namespace com.torvinex.wolf.config {
     private static void Write(LayoutEntityType value, ProtoBuf.ProtoWriter writer) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
       switch (value) {
-        case LayoutEntityType.BUILDING:
+        case LayoutEntityType.Building:
           ProtoBuf.ProtoWriter.WriteInt32(0, writer);
           break;
-        case LayoutEntityType.DERBIS:
+        case LayoutEntityType.Building:
           ProtoBuf.ProtoWriter.WriteInt32(1, writer);
           break;
-        case LayoutEntityType.OBSTACLE:
+        case LayoutEntityType.Troop:
           ProtoBuf.ProtoWriter.WriteInt32(2, writer);
           break;
         default:
@@ -238,13 +239,13 @@ namespace com.torvinex.wolf.config {
       int num = reader.ReadInt32();
       switch (num) {
         case 0:
-          layoutEntityType = LayoutEntityType.BUILDING;
+          layoutEntityType = LayoutEntityType.Building;
           break;
         case 1:
-          layoutEntityType = LayoutEntityType.DERBIS;
+          layoutEntityType = LayoutEntityType.Building;
           break;
         case 2:
-          layoutEntityType = LayoutEntityType.OBSTACLE;
+          layoutEntityType = LayoutEntityType.Troop;
           break;
         default:
           reader.ThrowEnumException(typeof (LayoutEntityType), num);
@@ -264,66 +265,66 @@ namespace com.torvinex.wolf.config {
       ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
       LeaderboardType leaderboardType = type;
       switch (leaderboardType) {
-        case LeaderboardType.LEVEL:
+        case LeaderboardType.UnknownLeaderboard:
           ProtoBuf.ProtoWriter.WriteInt32(0, writer);
           break;
-        case LeaderboardType.XP:
+        case LeaderboardType.PlayerHonour:
           ProtoBuf.ProtoWriter.WriteInt32(1, writer);
           break;
-        case LeaderboardType.TROPHY:
+        case LeaderboardType.AllianceRank:
           ProtoBuf.ProtoWriter.WriteInt32(2, writer);
           break;
-        case LeaderboardType.TA_REMAINING:
+        case LeaderboardType.DailyPlatinum:
           ProtoBuf.ProtoWriter.WriteInt32(3, writer);
           break;
-        case LeaderboardType.TA_KILL:
+        case LeaderboardType.DailyPlatinumYesterday:
           ProtoBuf.ProtoWriter.WriteInt32(4, writer);
           break;
-        case LeaderboardType.LAB_KILL:
+        case LeaderboardType.AllianceWarsWon:
           ProtoBuf.ProtoWriter.WriteInt32(5, writer);
           break;
-        case LeaderboardType.CW_CONQUEST:
+        case LeaderboardType.PlayerTitanMasteryDeprecated:
           ProtoBuf.ProtoWriter.WriteInt32(6, writer);
           break;
-        case LeaderboardType.CW_CONQUEST_GAP:
+        case LeaderboardType.EliteLeaderboard:
           ProtoBuf.ProtoWriter.WriteInt32(7, writer);
           break;
-        case LeaderboardType.CW_FAME:
+        case LeaderboardType.EliteLeaderboardByStreak:
           ProtoBuf.ProtoWriter.WriteInt32(8, writer);
           break;
-        case LeaderboardType.CW_FAME_GAP:
+        case LeaderboardType.EliteLeaderboardAllTime:
           ProtoBuf.ProtoWriter.WriteInt32(9, writer);
           break;
-        case LeaderboardType.VW_GRAPHITE:
+        case LeaderboardType.EliteLeaderboardByStreakAllTime:
           ProtoBuf.ProtoWriter.WriteInt32(10, writer);
           break;
         // Wire value 11 is skipped: VW_GRAPHITE is 10 and VW_VOLUSIUM is 12. The reader has no
         // case for 11, so a record carrying it throws on load.
-        case LeaderboardType.VW_VOLUSIUM:
+        case LeaderboardType.AllianceTitanMasteryDeprecated:
           ProtoBuf.ProtoWriter.WriteInt32(12, writer);
           break;
-        case LeaderboardType.VW_CREDITS:
+        case LeaderboardType.LeaderboardEvent:
           ProtoBuf.ProtoWriter.WriteInt32(13, writer);
           break;
-        case LeaderboardType.EVENT_LEVEL_XP:
+        case LeaderboardType.ArenaSeason:
           ProtoBuf.ProtoWriter.WriteInt32(14, writer);
           break;
-        case LeaderboardType.EVENT_HQ_TIME:
+        case LeaderboardType.ArenaHonour:
           ProtoBuf.ProtoWriter.WriteInt32(15, writer);
           break;
-        case LeaderboardType.EVENT_SCORE:
+        case LeaderboardType.RelicDonations:
           ProtoBuf.ProtoWriter.WriteInt32(16, writer);
           break;
-        case LeaderboardType.TEAM_POINTS_EVENT:
+        case LeaderboardType.PlayerTitanCollection:
           ProtoBuf.ProtoWriter.WriteInt32(17, writer);
           break;
-        case LeaderboardType.EVENT_VICTORY_POINTS:
+        case LeaderboardType.AllianceTitanCollection:
           ProtoBuf.ProtoWriter.WriteInt32(18, writer);
           break;
-        case LeaderboardType.EVENT_DIAMONDS_COLLECTED:
+        case LeaderboardType.UnusedLeaderboard19:
           ProtoBuf.ProtoWriter.WriteInt32(19, writer);
           break;
-        case LeaderboardType.EVENT_SCORE_2:
+        case LeaderboardType.UnusedLeaderboard20:
           ProtoBuf.ProtoWriter.WriteInt32(20, writer);
           break;
         default:
@@ -382,65 +383,65 @@ namespace com.torvinex.wolf.config {
             int num1 = reader.ReadInt32();
             switch (num1) {
               case 0:
-                leaderboardType = LeaderboardType.LEVEL;
+                leaderboardType = LeaderboardType.UnknownLeaderboard;
                 break;
               case 1:
-                leaderboardType = LeaderboardType.XP;
+                leaderboardType = LeaderboardType.PlayerHonour;
                 break;
               case 2:
-                leaderboardType = LeaderboardType.TROPHY;
+                leaderboardType = LeaderboardType.AllianceRank;
                 break;
               case 3:
-                leaderboardType = LeaderboardType.TA_REMAINING;
+                leaderboardType = LeaderboardType.DailyPlatinum;
                 break;
               case 4:
-                leaderboardType = LeaderboardType.TA_KILL;
+                leaderboardType = LeaderboardType.DailyPlatinumYesterday;
                 break;
               case 5:
-                leaderboardType = LeaderboardType.LAB_KILL;
+                leaderboardType = LeaderboardType.AllianceWarsWon;
                 break;
               case 6:
-                leaderboardType = LeaderboardType.CW_CONQUEST;
+                leaderboardType = LeaderboardType.PlayerTitanMasteryDeprecated;
                 break;
               case 7:
-                leaderboardType = LeaderboardType.CW_CONQUEST_GAP;
+                leaderboardType = LeaderboardType.EliteLeaderboard;
                 break;
               case 8:
-                leaderboardType = LeaderboardType.CW_FAME;
+                leaderboardType = LeaderboardType.EliteLeaderboardByStreak;
                 break;
               case 9:
-                leaderboardType = LeaderboardType.CW_FAME_GAP;
+                leaderboardType = LeaderboardType.EliteLeaderboardAllTime;
                 break;
               case 10:
-                leaderboardType = LeaderboardType.VW_GRAPHITE;
+                leaderboardType = LeaderboardType.EliteLeaderboardByStreakAllTime;
                 break;
               // Keep this table in step with the writer; both leave out 11.
               case 12:
-                leaderboardType = LeaderboardType.VW_VOLUSIUM;
+                leaderboardType = LeaderboardType.AllianceTitanMasteryDeprecated;
                 break;
               case 13:
-                leaderboardType = LeaderboardType.VW_CREDITS;
+                leaderboardType = LeaderboardType.LeaderboardEvent;
                 break;
               case 14:
-                leaderboardType = LeaderboardType.EVENT_LEVEL_XP;
+                leaderboardType = LeaderboardType.ArenaSeason;
                 break;
               case 15:
-                leaderboardType = LeaderboardType.EVENT_HQ_TIME;
+                leaderboardType = LeaderboardType.ArenaHonour;
                 break;
               case 16:
-                leaderboardType = LeaderboardType.EVENT_SCORE;
+                leaderboardType = LeaderboardType.RelicDonations;
                 break;
               case 17:
-                leaderboardType = LeaderboardType.TEAM_POINTS_EVENT;
+                leaderboardType = LeaderboardType.PlayerTitanCollection;
                 break;
               case 18:
-                leaderboardType = LeaderboardType.EVENT_VICTORY_POINTS;
+                leaderboardType = LeaderboardType.AllianceTitanCollection;
                 break;
               case 19:
-                leaderboardType = LeaderboardType.EVENT_DIAMONDS_COLLECTED;
+                leaderboardType = LeaderboardType.UnusedLeaderboard19;
                 break;
               case 20:
-                leaderboardType = LeaderboardType.EVENT_SCORE_2;
+                leaderboardType = LeaderboardType.UnusedLeaderboard20;
                 break;
               default:
                 reader.ThrowEnumException(typeof (LeaderboardType), num1);
@@ -530,7 +531,7 @@ namespace com.torvinex.wolf.config {
     private static void Write(LeaderboardsDashboardConfigTO value, ProtoBuf.ProtoWriter writer) {
       if ((object) value.GetType() != (object) typeof (LeaderboardsDashboardConfigTO))
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (LeaderboardsDashboardConfigTO), value.GetType());
-      List<LeaderboardDashboardConfigTO> leaderboards = value.leaderboards;
+      List<LeaderboardDashboardConfigTO> leaderboards = value.leaderboards?.ToList();
       if (leaderboards != null) {
         using (List<LeaderboardDashboardConfigTO>.Enumerator enumerator = leaderboards.GetEnumerator()) {
           while (enumerator.MoveNext()) {
@@ -544,7 +545,7 @@ namespace com.torvinex.wolf.config {
           }
         }
       }
-      List<StringKeyStringValuePair> extensions = value.extensions;
+      List<StringKeyStringValuePair> extensions = value.extensions?.ToList();
       if (extensions != null) {
         using (List<StringKeyStringValuePair>.Enumerator enumerator = extensions.GetEnumerator()) {
           while (enumerator.MoveNext()) {
@@ -571,7 +572,7 @@ namespace com.torvinex.wolf.config {
               ProtoBuf.ProtoReader.NoteObject((object) newObj, reader);
               value = newObj;
             }
-            List<LeaderboardDashboardConfigTO> leaderboards = value.leaderboards;
+            List<LeaderboardDashboardConfigTO> leaderboards = value.leaderboards?.ToList();
             if (leaderboards == null) {
               leaderboards = new List<LeaderboardDashboardConfigTO>();
             }
@@ -588,6 +589,7 @@ namespace com.torvinex.wolf.config {
               collection.Add(newObj);
             }
             while (reader.TryReadFieldHeader(fieldNumber1));
+            if (leaderboards != null) value.leaderboards = leaderboards.ToArray();
             continue;
           case 1000:
             if (value == null) {
@@ -595,7 +597,7 @@ namespace com.torvinex.wolf.config {
               ProtoBuf.ProtoReader.NoteObject((object) newObj, reader);
               value = newObj;
             }
-            List<StringKeyStringValuePair> extensions = value.extensions;
+            List<StringKeyStringValuePair> extensions = value.extensions?.ToList();
             if (extensions == null) {
               extensions = new List<StringKeyStringValuePair>();
             }
@@ -609,6 +611,7 @@ namespace com.torvinex.wolf.config {
               collection.Add(newObj);
             }
             while (reader.TryReadFieldHeader(fieldNumber2));
+            if (extensions != null) value.extensions = extensions.ToArray();
             continue;
           default:
             if (value == null) {
@@ -635,64 +638,64 @@ namespace com.torvinex.wolf.config {
     private static void Write(LeaderboardType value, ProtoBuf.ProtoWriter writer) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
       switch (value) {
-        case LeaderboardType.LEVEL:
+        case LeaderboardType.UnknownLeaderboard:
           ProtoBuf.ProtoWriter.WriteInt32(0, writer);
           break;
-        case LeaderboardType.XP:
+        case LeaderboardType.PlayerHonour:
           ProtoBuf.ProtoWriter.WriteInt32(1, writer);
           break;
-        case LeaderboardType.TROPHY:
+        case LeaderboardType.AllianceRank:
           ProtoBuf.ProtoWriter.WriteInt32(2, writer);
           break;
-        case LeaderboardType.TA_REMAINING:
+        case LeaderboardType.DailyPlatinum:
           ProtoBuf.ProtoWriter.WriteInt32(3, writer);
           break;
-        case LeaderboardType.TA_KILL:
+        case LeaderboardType.DailyPlatinumYesterday:
           ProtoBuf.ProtoWriter.WriteInt32(4, writer);
           break;
-        case LeaderboardType.LAB_KILL:
+        case LeaderboardType.AllianceWarsWon:
           ProtoBuf.ProtoWriter.WriteInt32(5, writer);
           break;
-        case LeaderboardType.CW_CONQUEST:
+        case LeaderboardType.PlayerTitanMasteryDeprecated:
           ProtoBuf.ProtoWriter.WriteInt32(6, writer);
           break;
-        case LeaderboardType.CW_CONQUEST_GAP:
+        case LeaderboardType.EliteLeaderboard:
           ProtoBuf.ProtoWriter.WriteInt32(7, writer);
           break;
-        case LeaderboardType.CW_FAME:
+        case LeaderboardType.EliteLeaderboardByStreak:
           ProtoBuf.ProtoWriter.WriteInt32(8, writer);
           break;
-        case LeaderboardType.CW_FAME_GAP:
+        case LeaderboardType.EliteLeaderboardAllTime:
           ProtoBuf.ProtoWriter.WriteInt32(9, writer);
           break;
-        case LeaderboardType.VW_GRAPHITE:
+        case LeaderboardType.EliteLeaderboardByStreakAllTime:
           ProtoBuf.ProtoWriter.WriteInt32(10, writer);
           break;
-        case LeaderboardType.VW_VOLUSIUM:
+        case LeaderboardType.AllianceTitanMasteryDeprecated:
           ProtoBuf.ProtoWriter.WriteInt32(12, writer);
           break;
-        case LeaderboardType.VW_CREDITS:
+        case LeaderboardType.LeaderboardEvent:
           ProtoBuf.ProtoWriter.WriteInt32(13, writer);
           break;
-        case LeaderboardType.EVENT_LEVEL_XP:
+        case LeaderboardType.ArenaSeason:
           ProtoBuf.ProtoWriter.WriteInt32(14, writer);
           break;
-        case LeaderboardType.EVENT_HQ_TIME:
+        case LeaderboardType.ArenaHonour:
           ProtoBuf.ProtoWriter.WriteInt32(15, writer);
           break;
-        case LeaderboardType.EVENT_SCORE:
+        case LeaderboardType.RelicDonations:
           ProtoBuf.ProtoWriter.WriteInt32(16, writer);
           break;
-        case LeaderboardType.TEAM_POINTS_EVENT:
+        case LeaderboardType.PlayerTitanCollection:
           ProtoBuf.ProtoWriter.WriteInt32(17, writer);
           break;
-        case LeaderboardType.EVENT_VICTORY_POINTS:
+        case LeaderboardType.AllianceTitanCollection:
           ProtoBuf.ProtoWriter.WriteInt32(18, writer);
           break;
-        case LeaderboardType.EVENT_DIAMONDS_COLLECTED:
+        case LeaderboardType.UnusedLeaderboard19:
           ProtoBuf.ProtoWriter.WriteInt32(19, writer);
           break;
-        case LeaderboardType.EVENT_SCORE_2:
+        case LeaderboardType.UnusedLeaderboard20:
           ProtoBuf.ProtoWriter.WriteInt32(20, writer);
           break;
         default:
@@ -701,4 +704,4 @@ namespace com.torvinex.wolf.config {
       }
     }
   }
-}
+
