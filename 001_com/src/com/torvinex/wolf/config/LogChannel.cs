@@ -39,7 +39,6 @@ public class LogChannel : RakshaItem
     /// </summary>
     public const string COMMS = "comms";
     public const string CONTESTS = "contests";
-    public const string GENERAL = "general";
     
     
     
