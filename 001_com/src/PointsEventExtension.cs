@@ -340,7 +340,7 @@ public static class PointsEventExtension
         return (b.minPoints).CompareTo(a.minPoints);
     }
 
-    public static int FindLeaderboardEventRewardIndexForRank(List<LeaderboardEventReward> sortedReward, int rank, long score)
+    public static int FindLeaderboardEventRewardIndexForRank(this List<LeaderboardEventReward> sortedReward, int rank, long score)
     {
         if (sortedReward != null)
         {
@@ -406,7 +406,7 @@ public static class PointsEventExtension
 
     // Reward for win condition
 
-    public static ResourceDropCondition GetDropConditionFromBattleType(BattleType battleType)
+    public static ResourceDropCondition GetDropConditionFromBattleType(this BattleType battleType)
     {
         switch (battleType)
         {
