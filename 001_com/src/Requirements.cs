@@ -312,7 +312,7 @@ public static class Requirements
 	/// A missing context is replaced with one that has a null profile and target. Predicates that
 	/// need a profile, such as ResourcePredicate, then fail.
 	/// </summary>
-	public static EvalResult Eval(BasePredicate predicate, RequirementContext context = null)
+	public static EvalResult Eval(BasePredicate predicate = null, RequirementContext context = null)
 	{
 		if (context == null)
 		{

@@ -519,7 +519,7 @@ public static class WolfIAP
 	/// </summary>
 	static void consumePurchase(ConsumePurchaseResult consumePurchase)
 	{
-		if (consumePurchase.result == (int) ConsumePurchaseStatus.SUCCESS)
+		if (consumePurchase.result == PurchaseResult.ACCEPTED)
 		{
 			var profile = Session.Instance.Profile;
 			var parameters = new Dictionary<string, string>

@@ -17,7 +17,7 @@ namespace TitanCollection
         [SerializeField] private UILabel Title;
         [SerializeField] private UILabel Descripton;
 
-        public void Populate( TitanCollectionBadge badge, bool isLast )
+        public void Populate( com.torvinex.wolf.config.TitanCollectionBadge badge, bool isLast )
         {
             // The current-level banner is always hidden here.
             GameObjectUtils.SetActiveIfExists( CurrentLevelBanner, false );
@@ -81,7 +81,7 @@ namespace TitanCollection
             }
         }
 
-        private void PopulateCell( CollectionBadgeInfo info, TitanCollectionBadge template )
+        private void PopulateCell( CollectionBadgeInfo info, com.torvinex.wolf.config.TitanCollectionBadge template )
         {
             var collections = Config.Shared.titanCollectionPoints.badges;
             // The last badge is found by reference against the final config entry; an empty badge
