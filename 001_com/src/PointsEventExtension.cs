@@ -308,7 +308,7 @@ public static class PointsEventExtension
     /// <summary>
     /// eventId is not used in the ordering.
     /// </summary>
-    public static List<LeaderboardEventReward> GetOrderedLeaderboardRewards(LeaderboardEventReward[] leaderboardEventRewards, string eventId)
+    public static List<LeaderboardEventReward> GetOrderedLeaderboardRewards(this LeaderboardEventReward[] leaderboardEventRewards, string eventId)
     {
         var orderedReward = new List<LeaderboardEventReward>(leaderboardEventRewards);
         orderedReward.Sort(RewardSorter);
@@ -340,7 +340,7 @@ public static class PointsEventExtension
         return (b.minPoints).CompareTo(a.minPoints);
     }
 
-    public static int FindLeaderboardEventRewardIndexForRank(List<LeaderboardEventReward> sortedReward, int rank, long score)
+    public static int FindLeaderboardEventRewardIndexForRank(this List<LeaderboardEventReward> sortedReward, int rank, long score)
     {
         if (sortedReward != null)
         {
@@ -406,7 +406,7 @@ public static class PointsEventExtension
 
     // Reward for win condition
 
-    public static ResourceDropCondition GetDropConditionFromBattleType(BattleType battleType)
+    public static ResourceDropCondition GetDropConditionFromBattleType(this BattleType battleType)
     {
         switch (battleType)
         {

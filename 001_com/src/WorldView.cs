@@ -4,7 +4,6 @@ using UnityEngine;
 using Bounds = UnityEngine.Bounds;
 using System.Collections;
 using System.Collections.Generic;
-using com.torvinex.wolf.shared.events;
 
 using Debug = UnityEngine.Debug;
 
@@ -254,7 +253,7 @@ public class WorldView : BaseSceneView
                 ResourceLoader.Instance.Pool.Retain( "canvas_" + worldAssetId, worldPrefab );
             }
 
-            GameObject canvasRoot = ResourceLoader.Instantiate(worldPrefab);
+            GameObject canvasRoot = (GameObject)ResourceLoader.Instantiate(worldPrefab);
 
             if (canvasRoot)
             {

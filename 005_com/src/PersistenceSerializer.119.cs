@@ -66,6 +66,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.wolf.model.PlayerLeaderBoardItemTO), item.GetType());
         }
 
+#if SERIALIZER_011_SHAPES // built PlayerLeaderBoardItemTO has no clide
         string clide = item.clide;
         // Both null and empty strings are omitted from the output, so on reading they come back as
         // whatever the entry's default is; the two cannot be told apart after a round trip.
@@ -75,7 +76,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoWriter.WriteString(clide, writer);
         } else {
         }
+#endif
 
+#if SERIALIZER_011_SHAPES // built PlayerLeaderBoardItemTO has no playerName
         string playerName = item.playerName;
         if (playerName == null) {
         } else if (!object.Equals(playerName, "")) {
@@ -83,6 +86,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoWriter.WriteString(playerName, writer);
         } else {
         }
+#endif
 
         // Score is written even when it is zero, unlike position and score2, so a zero score is
         // present on the wire.
@@ -99,6 +103,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoWriter.WriteInt32(position, writer);
         }
 
+#if SERIALIZER_011_SHAPES // built PlayerLeaderBoardItemTO has no alliance
         com.torvinex.wolf.model.AllianceTO alliance = item.alliance;
         if (alliance == null) {
         } else {
@@ -109,6 +114,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             Write(alliance, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
+#endif
 
         // The player is nested as a full sub-message, so the whole record, lists included, is
         // written inside this entry.
@@ -148,10 +154,12 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 
                 com.torvinex.wolf.model.PlayerLeaderBoardItemTO target = item;
                 string clide = reader.ReadString();
+#if SERIALIZER_011_SHAPES // built PlayerLeaderBoardItemTO has no clide
                 if (clide == null) {
                 } else {
                     target.clide = clide;
                 }
+#endif
             } else if (field == 2) {
                 if (item == null) {
                     item = new com.torvinex.wolf.model.PlayerLeaderBoardItemTO();
@@ -160,10 +168,12 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 
                 com.torvinex.wolf.model.PlayerLeaderBoardItemTO target = item;
                 string playerName = reader.ReadString();
+#if SERIALIZER_011_SHAPES // built PlayerLeaderBoardItemTO has no playerName
                 if (playerName == null) {
                 } else {
                     target.playerName = playerName;
                 }
+#endif
             } else if (field == 3) {
                 if (item == null) {
                     item = new com.torvinex.wolf.model.PlayerLeaderBoardItemTO();
@@ -187,6 +197,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 com.torvinex.wolf.model.PlayerLeaderBoardItemTO target = item;
                 // The alliance already on the entry is passed in so the nested read merges into
                 // it; when several field 5 records arrive, later ones update the same object.
+#if SERIALIZER_011_SHAPES // built PlayerLeaderBoardItemTO has no alliance
                 com.torvinex.wolf.model.AllianceTO existing = item.alliance;
                 SubItemToken token = ProtoReader.StartSubItem(reader);
                 com.torvinex.wolf.model.AllianceTO alliance = Read(existing, reader);
@@ -196,6 +207,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 } else {
                     target.alliance = alliance;
                 }
+#else
+                reader.SkipField();
+#endif
             } else if (field == 6) {
                 if (item == null) {
                     item = new com.torvinex.wolf.model.PlayerLeaderBoardItemTO();
@@ -262,6 +276,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             ProtoWriter.EndSubItem(token, writer);
         }
 
+#if SERIALIZER_011_SHAPES // built field holds VillageLayout, a raksha item, not a protobuf-net type
         com.torvinex.wolf.config.VillageLayoutTO villageLayout = player.villageLayout;
         if (villageLayout == null) {
         } else {
@@ -270,6 +285,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             Write(villageLayout, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
+#endif
 
         com.torvinex.wolf.model.ProfileExtraTO profileExtra = player.profileExtra;
         if (profileExtra == null) {
@@ -338,6 +354,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         }
 
         com.torvinex.wolf.model.CampaignInfoTO campaignInfo = player.campaignInfo;
+#if SERIALIZER_011_SHAPES // built CampaignInfoTO is a raksha item, not a protobuf-net type
         if (campaignInfo == null) {
         } else {
             ProtoWriter.WriteFieldHeader(14, WireType.String, writer);
@@ -345,6 +362,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
             Write(campaignInfo, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
+#endif
 
         global::System.Collections.Generic.List<com.torvinex.wolf.model.StatTO> stats = player.stats?.ToList();
         if (stats == null) {
@@ -406,6 +424,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 }
 
                 com.torvinex.wolf.model.PlayerTO target = player;
+#if SERIALIZER_011_SHAPES // built field holds VillageLayout, a raksha item, not a protobuf-net type
                 com.torvinex.wolf.config.VillageLayoutTO existing = player.villageLayout;
                 SubItemToken token = ProtoReader.StartSubItem(reader);
                 com.torvinex.wolf.config.VillageLayoutTO villageLayout = Read(existing, reader);
@@ -414,6 +433,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 } else {
                     target.villageLayout = villageLayout;
                 }
+#else
+                reader.SkipField();
+#endif
             } else if (field == 6) {
                 if (player == null) {
                     player = new com.torvinex.wolf.model.PlayerTO();
@@ -534,6 +556,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
 
                 com.torvinex.wolf.model.PlayerTO target = player;
                 // The existing campaign info is merged into in the same way.
+#if SERIALIZER_011_SHAPES // built field holds CampaignInfoTO, a raksha item, not a protobuf-net type
                 com.torvinex.wolf.model.CampaignInfoTO existing = player.campaignInfo;
                 SubItemToken token = ProtoReader.StartSubItem(reader);
                 com.torvinex.wolf.model.CampaignInfoTO campaignInfo = Read(existing, reader);
@@ -542,6 +565,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 } else {
                     target.campaignInfo = campaignInfo;
                 }
+#else
+                reader.SkipField();
+#endif
             } else if (field == 15) {
                 if (player == null) {
                     player = new com.torvinex.wolf.model.PlayerTO();

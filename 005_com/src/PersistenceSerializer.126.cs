@@ -204,12 +204,14 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
         System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO> stories = a.stories?.ToList();
         if (stories != null) {
             System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO> list = stories;
+#if SERIALIZER_011_SHAPES // no piece reads or writes NewsFeedStoryTO
             foreach (com.torvinex.wolf.newsconfig.NewsFeedStoryTO item in list) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
                 ProtoBuf.SubItemToken sub = ProtoBuf.ProtoWriter.StartSubItem(item, b);
                 Write(item, b);
                 ProtoBuf.ProtoWriter.EndSubItem(sub, b);
             }
+#endif
         }
         string version = a.version;
         if (version != null && version != "") {
@@ -231,6 +233,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                 if ((object) a == null) {
                     ProtoBuf.ProtoReader.NoteObject((object) (a = new com.torvinex.wolf.newsconfig.NewsConfigTO()), b);
                 }
+#if SERIALIZER_011_SHAPES // no piece reads or writes NewsFeedStoryTO
                 System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO> list = a.stories?.ToList();
                 if (list == null) {
                     list = new System.Collections.Generic.List<com.torvinex.wolf.newsconfig.NewsFeedStoryTO>();
@@ -244,6 +247,9 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel {
                     __target.Add(story);
                 } while (b.TryReadFieldHeader(read));
                 if (list != null) a.stories = list.ToArray();
+#else
+                b.SkipField();
+#endif
                 continue;
             }
             // Must stay equal to the field number used for version in Write.

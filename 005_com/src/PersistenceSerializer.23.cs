@@ -65,7 +65,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
     }
     NotificationType typeTmp = obj.type;
     // TYPE_Generic is never written, so an absent field 2 is how that type is carried on the wire.
-    if (typeTmp != NotificationType.TYPE_Generic) {
+    if (typeTmp != NotificationType.Unknown) {
       ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       NotificationType typeType = typeTmp;
       // Only underlying values 0 to 26 are accepted. A new enum member needs a case here, or
@@ -175,6 +175,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
       } // _WriteBattleResultTO
       ProtoWriter.EndSubItem(token, writer);
     }
+#if SERIALIZER_011_SHAPES // built ChatTO is a raksha item, not a protobuf-net type
     ChatTO chatTmp = obj.chat;
     if (chatTmp != null) {
       ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
@@ -184,6 +185,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
       } // _WriteChatTO
       ProtoWriter.EndSubItem(token1, writer);
     }
+#endif
     RewardTO rewardTmp = obj.reward;
     if (rewardTmp != null) {
       ProtoWriter.WriteFieldHeader(6, WireType.String, writer);

@@ -26,7 +26,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             case 9: return global::com.torvinex.wolf.commands.ReqRepType.SelectAdvisor;
             case 10: return global::com.torvinex.wolf.commands.ReqRepType.UpgradeBuilding;
             case 11: return global::com.torvinex.wolf.commands.ReqRepType.FinishBuilding;
+#if SERIALIZER_011_SHAPES // wire 12 is a gap in the built ReqRepType (no member to read it into)
             case 12: return global::com.torvinex.wolf.commands.ReqRepType.CONFIRM_CLAN;
+#endif
             case 14: return global::com.torvinex.wolf.commands.ReqRepType.SaveCampaignBattle;
             case 15: return global::com.torvinex.wolf.commands.ReqRepType.SaveBattle;
             case 16: return global::com.torvinex.wolf.commands.ReqRepType.HarvestResource;
@@ -193,7 +195,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         {
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
             ProtoWriter.WriteString(__typed_valuecomment, dest);
-        }global::com.torvinex.wolf.config.ResourceTO __typed_valuespent = value.spent;
+        }
+#if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
+        global::com.torvinex.wolf.config.ResourceTO __typed_valuespent = value.spent;
         if (__typed_valuespent != null)
         {
             ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -202,6 +206,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             var tok = ProtoWriter.StartSubItem(__typed_valuespent, dest);Write(__typed_valuespent, dest);
             ProtoWriter.EndSubItem(tok, dest);
         }
+#endif
     }
 
     /// <summary>
@@ -219,6 +224,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					String __comment_value = source.ReadString();
 					if (__comment_value != null) @__typed_valuecomment.comment = __comment_value;
 					break;
+#if SERIALIZER_011_SHAPES // built Resource is a raksha item, not a protobuf-net type
 				case 2:
 					if (value == null) { value = new global::com.torvinex.wolf.commands.ReqRequestTroopDonation(); ProtoReader.NoteObject(value, source); }
 					var @__typed_valuespent = value;
@@ -232,6 +238,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					ProtoReader.EndSubItem(tserspent, source);
 					if (__spent_value != null) @__typed_valuespent.spent = __spent_value;
 					break;
+#endif
 				default:
 					if (value == null) { value = new global::com.torvinex.wolf.commands.ReqRequestTroopDonation(); ProtoReader.NoteObject(value, source); }
 					source.SkipField();
@@ -406,7 +413,9 @@ default: ProtoWriter.ThrowEnumException(dest, __typed_valuescope); break;
         {
             ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
             ProtoWriter.WriteString(__typed_valuetargetClide, dest);
-        }System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> __typed_valueactions = value.actions;
+        }
+#if SERIALIZER_011_SHAPES // built field holds BaseAction, a raksha item, not a protobuf-net type
+        System.Collections.Generic.List<global::com.torvinex.wolf.config.BaseActionTO> __typed_valueactions = value.actions;
         // A null list and an empty list both write nothing, so a reader cannot tell them apart.
         if (__typed_valueactions != null)
         {
@@ -419,5 +428,6 @@ default: ProtoWriter.ThrowEnumException(dest, __typed_valuescope); break;
                 ProtoWriter.EndSubItem(tok, dest);
             }
         }
+#endif
     }
 }

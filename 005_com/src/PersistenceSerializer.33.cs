@@ -85,6 +85,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      {var tmp = instance;
                     prop = source.ReadString();
                      if(prop != null) tmp.targetClide = prop;}continue;
+#if SERIALIZER_011_SHAPES // built field holds BaseAction, a raksha item, not a protobuf-net type
                     case 5:
 
                     if (instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSendChat(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
@@ -104,6 +105,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                      global::ProtoBuf.ProtoReader.EndSubItem(tok, source);
                     tmp.Add(item);
                      } while (source.TryReadFieldHeader(fieldNumber)); if (tmp != null) instance.actions = tmp.ToArray(); }continue;
+#endif
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSendChat(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     // Unknown field numbers are kept as extension data instead of being dropped.
@@ -122,6 +124,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             // Only the exact type is accepted. A subclass could carry fields this method does not
             // write, so it throws instead of truncating them.
             if((object)instance.GetType() != (object)typeof(global::com.torvinex.wolf.commands.ReqSetAllianceFlag)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.ReqSetAllianceFlag), instance.GetType());
+#if SERIALIZER_011_SHAPES // built field holds AllianceFlag, a raksha item, not a protobuf-net type
             global::com.torvinex.wolf.config.AllianceFlagTO tmp;
             tmp = instance.flag;
             // A null flag writes nothing, and the reader then leaves flag unchanged.
@@ -137,6 +140,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 Write(tmp, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
+#endif
             // Extension data collected on read is written after the known fields, which completes
             // the round trip of unknown fields.
         }
@@ -147,6 +151,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             {
                 switch (num)
                 {
+#if SERIALIZER_011_SHAPES // built AllianceFlag is a raksha item, not a protobuf-net type
                     case 1:
 
                     if (instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetAllianceFlag(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
@@ -157,6 +162,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     var val = Read(instance.flag, source);
                      global::ProtoBuf.ProtoReader.EndSubItem(tok, source);
                      if(val != null) tmp.flag = val;}continue;
+#endif
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetAllianceFlag(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     source.SkipField();
@@ -244,6 +250,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
         private static void Write(global::com.torvinex.wolf.commands.ReqSetPersonalFlag instance, global::ProtoBuf.ProtoWriter dest)
         {
             if((object)instance.GetType() != (object)typeof(global::com.torvinex.wolf.commands.ReqSetPersonalFlag)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.torvinex.wolf.commands.ReqSetPersonalFlag), instance.GetType());
+#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
             global::com.torvinex.wolf.config.PersonalFlagTO tmp;
             tmp = instance.flag;
             if(tmp != null)
@@ -253,6 +260,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 Write(tmp, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
+#endif
         }
         private static global::com.torvinex.wolf.commands.ReqSetPersonalFlag Read(global::com.torvinex.wolf.commands.ReqSetPersonalFlag instance, global::ProtoBuf.ProtoReader source)
         {
@@ -261,6 +269,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             {
                 switch (num)
                 {
+#if SERIALIZER_011_SHAPES // built PersonalFlag is a raksha item, not a protobuf-net type
                     case 1:
 
                     if (instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetPersonalFlag(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
@@ -269,6 +278,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     var val = Read(instance.flag, source);
                      global::ProtoBuf.ProtoReader.EndSubItem(tok, source);
                      if(val != null) tmp.flag = val;}continue;
+#endif
                     default:
                     if(instance == null) { instance = new global::com.torvinex.wolf.commands.ReqSetPersonalFlag(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     source.SkipField();

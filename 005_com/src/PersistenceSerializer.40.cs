@@ -38,6 +38,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 if (player5 != null) recordInstance4.player = player5;
                 continue;
             }
+#if SERIALIZER_011_SHAPES // built field is GameConfig, the piece handles GameConfigTO
             if (fieldNumber == 2) {
                 if (instance == null) {
                     RespSync player = new RespSync();
@@ -52,6 +53,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 if (config != null) recordInstance5.gameConfig = config;
                 continue;
             }
+#endif
             if (fieldNumber == 3) {
                 if (instance == null) {
                     RespSync player = new RespSync();
@@ -169,6 +171,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 if (contestTos1 != null) instance.contest = contestTos1.ToArray();
                 continue;
             }
+#if SERIALIZER_011_SHAPES // built field is LangConfig, the piece handles LangConfigTO
             if (fieldNumber == 8) {
                 if (instance == null) {
                     RespSync player = new RespSync();
@@ -185,6 +188,8 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 if (langConfigTo != null) recordInstance1.langConfig = langConfigTo;
                 continue;
             }
+#endif
+#if SERIALIZER_011_SHAPES // built field is NewsConfig, the piece handles NewsConfigTO
             if (fieldNumber == 9) {
                 if (instance == null) {
                     RespSync player = new RespSync();
@@ -200,6 +205,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 if (newsConfigTo != null) recordInstance1.newsConfig = newsConfigTo;
                 continue;
             }
+#endif
             if (fieldNumber == 10) {
                 if (instance == null) {
                     RespSync player = new RespSync();
@@ -322,6 +328,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             PersistenceSerializer.Write(player, destination);
             ProtoWriter.EndSubItem(token, destination);
         }
+#if SERIALIZER_011_SHAPES // built field holds GameConfig, a raksha item, not a protobuf-net type
         GameConfigTO gameConfig = playerSyncWithClient.gameConfig;
         if (gameConfig != null) {
             ProtoWriter.WriteFieldHeader(2, WireType.String, destination);
@@ -329,6 +336,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             PersistenceSerializer.Write(gameConfig, destination);
             ProtoWriter.EndSubItem(token, destination);
         }
+#endif
         List<AllianceMembershipRequestTO> membershipNotifications = playerSyncWithClient.recentMembershipNotifications?.ToList();
         if (membershipNotifications != null) {
             // Each element gets its own field header, in the repeated (not packed) form that the
@@ -384,6 +392,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 ProtoWriter.EndSubItem(token, destination);
             }
         }
+#if SERIALIZER_011_SHAPES // built field holds LangConfig, a raksha item, not a protobuf-net type
         LangConfigTO langConfig = playerSyncWithClient.langConfig;
         if (langConfig != null) {
             ProtoWriter.WriteFieldHeader(8, WireType.String, destination);
@@ -391,6 +400,8 @@ public sealed partial class PersistenceSerializer : TypeModel {
             PersistenceSerializer.Write(langConfig, destination);
             ProtoWriter.EndSubItem(token, destination);
         }
+#endif
+#if SERIALIZER_011_SHAPES // built field holds NewsConfig, a raksha item, not a protobuf-net type
         NewsConfigTO newsConfig = playerSyncWithClient.newsConfig;
         if (newsConfig != null) {
             ProtoWriter.WriteFieldHeader(9, WireType.String, destination);
@@ -398,6 +409,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             PersistenceSerializer.Write(newsConfig, destination);
             ProtoWriter.EndSubItem(token, destination);
         }
+#endif
         PlayerToAttackTO activeAttack = playerSyncWithClient.activeAttack;
         if (activeAttack != null) {
             ProtoWriter.WriteFieldHeader(10, WireType.String, destination);

@@ -56,6 +56,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					instance.claimed = source.ReadBoolean();
 					continue;
 				}
+#if SERIALIZER_011_SHAPES // built BaseReward is a raksha item, not a protobuf-net type
 				case 4:
 				{
 					if (instance == null)
@@ -79,6 +80,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					}
 					continue;
 				}
+#endif
 				case 5:
 				{
 					if (instance == null)
@@ -94,6 +96,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					}
 					continue;
 				}
+#if SERIALIZER_011_SHAPES // built field is BaseReward[], the piece handles List<BaseRewardTO>
 				case 6:
 				{
 					if (instance == null)
@@ -118,6 +121,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					while (source.TryReadFieldHeader(num2));
 					continue;
 				}
+#endif
 			}
 			if (instance == null)
 			{
@@ -672,6 +676,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
 			ProtoWriter.WriteString(targetClide, dest);
 		}
+#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
 		com.torvinex.wolf.config.PersonalFlagTO playerFlag = instance.playerFlag;
 		if (playerFlag != null)
 		{
@@ -680,6 +685,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			Write(playerFlag, dest);
 			ProtoWriter.EndSubItem(token2, dest);
 		}
+#endif
 	}
 
 	private static com.torvinex.wolf.commands.TroopDonationNotificationTO Read(com.torvinex.wolf.commands.TroopDonationNotificationTO instance, ProtoBuf.ProtoReader source)
@@ -723,6 +729,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					}
 					continue;
 				}
+#if SERIALIZER_011_SHAPES // built PersonalFlag is a raksha item, not a protobuf-net type
 				case 3:
 				{
 					if (instance == null)
@@ -740,6 +747,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					}
 					continue;
 				}
+#endif
 			}
 			if (instance == null)
 			{
@@ -805,6 +813,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				ProtoWriter.EndSubItem(token, dest);
 			}
 		}
+#if SERIALIZER_011_SHAPES // built field holds PersonalFlag, a raksha item, not a protobuf-net type
 		com.torvinex.wolf.config.PersonalFlagTO playerFlag = instance.playerFlag;
 		if (playerFlag != null)
 		{
@@ -813,6 +822,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 			Write(playerFlag, dest);
 			ProtoWriter.EndSubItem(token2, dest);
 		}
+#endif
 		// Extension data goes last, after all known fields, so unknown fields captured on read are
 		// written back unchanged.
 	}

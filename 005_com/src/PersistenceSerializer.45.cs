@@ -57,22 +57,30 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
                 break;
             // GET_CMS is 7. The number 6 is skipped, so the table is not a simple running index.
+#if SERIALIZER_011_SHAPES // ReqRepType.GetCMS repeats label value 4 after the enum remap; the first case is kept
             case com.torvinex.wolf.commands.ReqRepType.GetCMS:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
                 break;
+#endif
+#if SERIALIZER_011_SHAPES // ReqRepType.Sync repeats label value 2 after the enum remap; the first case is kept
             case com.torvinex.wolf.commands.ReqRepType.Sync:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer);
                 break;
+#endif
+#if SERIALIZER_011_SHAPES // ReqRepType.FindPlayerToAttack repeats label value 3 after the enum remap; the first case is kept
             case com.torvinex.wolf.commands.ReqRepType.FindPlayerToAttack:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer);
                 break;
+#endif
+#if SERIALIZER_011_SHAPES // ReqRepType.EditVillage repeats label value 5 after the enum remap; the first case is kept
             case com.torvinex.wolf.commands.ReqRepType.EditVillage:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer);
                 break;
+#endif
             case com.torvinex.wolf.commands.ReqRepType.SaveBattle:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)11, writer);
                 break;
-            case com.torvinex.wolf.commands.ReqRepType.ATTACK_ME:
+            case com.torvinex.wolf.commands.ReqRepType.AttackMe:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)12, writer);
                 break;
             // BUY_BUILDING is 14, after ATTACK_ME at 12. The number 13 is left unused.
@@ -98,9 +106,11 @@ public sealed partial class PersistenceSerializer : TypeModel {
             case com.torvinex.wolf.commands.ReqRepType.HarvestResource:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)22, writer);
                 break;
+#if SERIALIZER_011_SHAPES // ReqRepType.SendChat repeats label value 17 after the enum remap; the first case is kept
             case com.torvinex.wolf.commands.ReqRepType.SendChat:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)23, writer);
                 break;
+#endif
             case com.torvinex.wolf.commands.ReqRepType.GetChat:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)24, writer);
                 break;
@@ -184,9 +194,11 @@ public sealed partial class PersistenceSerializer : TypeModel {
             case com.torvinex.wolf.commands.ReqRepType.SetPersonalFlag:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)52, writer);
                 break;
+#if SERIALIZER_011_SHAPES // ReqRepType.SetAllianceFlag repeats label value 49 after the enum remap; the first case is kept
             case com.torvinex.wolf.commands.ReqRepType.SetAllianceFlag:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)53, writer);
                 break;
+#endif
             case com.torvinex.wolf.commands.ReqRepType.VisitPlayer:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)54, writer);
                 break;
@@ -202,9 +214,11 @@ public sealed partial class PersistenceSerializer : TypeModel {
             case com.torvinex.wolf.commands.ReqRepType.SelectAdvisor:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)58, writer);
                 break;
+#if SERIALIZER_011_SHAPES // ReqRepType.OnlineStatus repeats label value 55 after the enum remap; the first case is kept
             case com.torvinex.wolf.commands.ReqRepType.OnlineStatus:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)59, writer);
                 break;
+#endif
             case com.torvinex.wolf.commands.ReqRepType.CompleteQuest:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)60, writer);
                 break;
@@ -419,6 +433,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
             com.torvinex.wolf.commands.RespGetCMS respGetCMS = obj.respGetCMS;
             // A null payload writes no bytes at all, not even a header. The reader therefore sees
             // the field as absent rather than empty.
+#if SERIALIZER_011_SHAPES // built RespGetCMS is a raksha item, not a protobuf-net type
             if(respGetCMS != null) {
                 // Field 50 sits apart from the 100+ block used by the other payloads. Fields are
                 // still emitted in ascending number order, and any new field should keep that
@@ -436,6 +451,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 // field.
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             // Field 100 starts the contiguous block of command results. Nothing here enforces that
             // only the payload matching `type` is set, so several payloads can appear in one
             // message.
@@ -493,12 +509,15 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespFinishBuilding finishBuilding = obj.finishBuilding;
+#if SERIALIZER_011_SHAPES // built RespFinishBuilding is a raksha item, not a protobuf-net type
             if(finishBuilding != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(107, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(finishBuilding, writer);
                 Write(finishBuilding, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
+#if SERIALIZER_011_SHAPES // built WolfServiceResp has no updateProfileExtra
             com.torvinex.wolf.commands.RespUpdateProfileExtra updateProfileExtra = obj.updateProfileExtra;
             if(updateProfileExtra != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(108, global::ProtoBuf.WireType.String, writer);
@@ -506,6 +525,7 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 Write(updateProfileExtra, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             // Field 110 follows 108; field 109 is not written by this method.
             com.torvinex.wolf.commands.RespPayToSkipBuilding payToSkipBuilding = obj.payToSkipBuilding;
             if(payToSkipBuilding != null) {
@@ -522,12 +542,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespHarvestResource harvestResource = obj.harvestResource;
+#if SERIALIZER_011_SHAPES // built RespHarvestResource is a raksha item, not a protobuf-net type
             if(harvestResource != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(112, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(harvestResource, writer);
                 Write(harvestResource, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespSendChat sendChat = obj.sendChat;
             if(sendChat != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(113, global::ProtoBuf.WireType.String, writer);
@@ -536,12 +558,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespGetChat getChat = obj.getChat;
+#if SERIALIZER_011_SHAPES // built RespGetChat is a raksha item, not a protobuf-net type
             if(getChat != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(114, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(getChat, writer);
                 Write(getChat, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespPoll poll = obj.poll;
             if(poll != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(115, global::ProtoBuf.WireType.String, writer);
@@ -551,12 +575,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
             }
             // Field 118 follows 115; fields 116 and 117 are not written by this method.
             com.torvinex.wolf.commands.RespHarvestStones harvestStones = obj.harvestStones;
+#if SERIALIZER_011_SHAPES // built RespHarvestStones is a raksha item, not a protobuf-net type
             if(harvestStones != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(118, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(harvestStones, writer);
                 Write(harvestStones, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespUpgradeTitan upgradeTitan = obj.upgradeTitan;
             if(upgradeTitan != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(119, global::ProtoBuf.WireType.String, writer);
@@ -601,12 +627,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespGetAllianceMembers getAllianceMembers = obj.getAllianceMembers;
+#if SERIALIZER_011_SHAPES // built RespGetAllianceMembers is a raksha item, not a protobuf-net type
             if(getAllianceMembers != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(126, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(getAllianceMembers, writer);
                 Write(getAllianceMembers, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespFindAlliance findAlliance = obj.findAlliance;
             if(findAlliance != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(127, global::ProtoBuf.WireType.String, writer);
@@ -623,12 +651,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespKickMember kickMember = obj.kickMember;
+#if SERIALIZER_011_SHAPES // built RespKickMember is a raksha item, not a protobuf-net type
             if(kickMember != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(130, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(kickMember, writer);
                 Write(kickMember, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespSyncAllianceMembership syncAllianceMembership = obj.syncAllianceMembership;
             if(syncAllianceMembership != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(131, global::ProtoBuf.WireType.String, writer);
@@ -644,12 +674,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespGetAllianceProjects getAllianceProjects = obj.getAllianceProjects;
+#if SERIALIZER_011_SHAPES // built RespGetAllianceProjects is a raksha item, not a protobuf-net type
             if(getAllianceProjects != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(133, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(getAllianceProjects, writer);
                 Write(getAllianceProjects, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespStartContest startContest = obj.startContest;
             if(startContest != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(134, global::ProtoBuf.WireType.String, writer);
@@ -665,12 +697,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespGetWarProgress getWarProgress = obj.getWarProgress;
+#if SERIALIZER_011_SHAPES // built RespGetWarProgress is a raksha item, not a protobuf-net type
             if(getWarProgress != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(136, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(getWarProgress, writer);
                 Write(getWarProgress, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespAttackContestNode attackContestNode = obj.attackContestNode;
             if(attackContestNode != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(137, global::ProtoBuf.WireType.String, writer);
@@ -737,12 +771,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
             }
             // The member type name RespGetAlllianceContestHistory is used exactly as declared.
             com.torvinex.wolf.commands.RespGetAlllianceContestHistory allianceContestHistory = obj.allianceContestHistory;
+#if SERIALIZER_011_SHAPES // built RespGetAlllianceContestHistory is a raksha item, not a protobuf-net type
             if(allianceContestHistory != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(147, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(allianceContestHistory, writer);
                 Write(allianceContestHistory, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespNameVillage respNameVillage = obj.respNameVillage;
             if(respNameVillage != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(148, global::ProtoBuf.WireType.String, writer);
@@ -884,19 +920,23 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespFreeTopup freeTopup = obj.freeTopup;
+#if SERIALIZER_011_SHAPES // built RespFreeTopup is a raksha item, not a protobuf-net type
             if(freeTopup != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(168, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(freeTopup, writer);
                 Write(freeTopup, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespFinishTroop finishTroop = obj.finishTroop;
+#if SERIALIZER_011_SHAPES // built RespFinishTroop is a raksha item, not a protobuf-net type
             if(finishTroop != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(169, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(finishTroop, writer);
                 Write(finishTroop, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespPayToSkipTroop payToSkipTroop = obj.payToSkipTroop;
             if(payToSkipTroop != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(170, global::ProtoBuf.WireType.String, writer);
@@ -970,12 +1010,14 @@ public sealed partial class PersistenceSerializer : TypeModel {
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             com.torvinex.wolf.commands.RespGetAllianceRecommendations getAllianceRecommendations = obj.getAllianceRecommendations;
+#if SERIALIZER_011_SHAPES // built RespGetAllianceRecommendations is a raksha item, not a protobuf-net type
             if(getAllianceRecommendations != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(180, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(getAllianceRecommendations, writer);
                 Write(getAllianceRecommendations, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
+#endif
             com.torvinex.wolf.commands.RespRecordOngoingBattleStart recordOngoingBattleStart = obj.recordOngoingBattleStart;
             if(recordOngoingBattleStart != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(181, global::ProtoBuf.WireType.String, writer);

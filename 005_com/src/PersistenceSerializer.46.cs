@@ -125,7 +125,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					ProtoWriter.WriteInt32(4, dest);
 					continue;
 				}
-				if(oen2 != global::com.torvinex.wolf.config.AbilityTag.Spawn)
+				if(oen2 != global::com.torvinex.wolf.config.AbilityTag.ManualCast)
 				{
 					ProtoWriter.ThrowEnumException(dest, oen2);
 					continue;
@@ -133,7 +133,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				ProtoWriter.WriteInt32(5, dest);
 			}
 		}
-		List<EntityStatTO> statss = obj.stats;
+		List<EntityStatTO> statss = obj.stats?.ToList();
 		if(statss != null)
 		{
 			List<EntityStatTO>.Enumerator enumerator4 = statss.GetEnumerator();

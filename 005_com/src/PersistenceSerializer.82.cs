@@ -185,12 +185,14 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   } while (source.TryReadFieldHeader(tmpLocal20)); if (subValue20 != null) value.lodLowModels = subValue20.ToArray();
               }
               break;
+#if SERIALIZER_011_SHAPES // built GlobalsTO has no lodLowAndroidGraphicsMemory
               case 21:
               if(value == null) {
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               value.lodLowAndroidGraphicsMemory = source.ReadUInt32();
               break;
+#endif
               case 22:
               if(value == null) {
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
@@ -239,12 +241,14 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   } while (source.TryReadFieldHeader(tmpLocal25)); if (subValue25 != null) value.resBarVisibility = subValue25.ToArray();
               }
               break;
+#if SERIALIZER_011_SHAPES // built GlobalsTO has no lowMemoryThresholdMb
               case 26:
               if(value == null) {
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               value.lowMemoryThresholdMb = source.ReadUInt32();
               break;
+#endif
               case 27:
               if(value == null) {
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
@@ -256,7 +260,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue58  = value.passableUnityErrorCodes;
+                  var subValue58  = value.passableUnityErrorCodes?.ToList();
                   if (subValue58 == null) subValue58 = new System.Collections.Generic.List<System.Int32>();
                   // Integer lists accept two layouts. Entries can arrive one varint per field
                   // header, or packed: a single length-delimited block, marked by wire type
@@ -285,6 +289,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                       }
                       ProtoBuf.ProtoReader.EndSubItem(token58, source);
                   }
+                  value.passableUnityErrorCodes = subValue58.ToArray();
               }
               break;
               case 59:
@@ -292,7 +297,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue59  = value.ignoredErrorCodes;
+                  var subValue59  = value.ignoredErrorCodes?.ToList();
                   if (subValue59 == null) subValue59 = new System.Collections.Generic.List<System.Int32>();
                   // Same two-layout handling as the error-code list above. Items are signed int32
                   // varints.
@@ -313,6 +318,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                       }
                       ProtoBuf.ProtoReader.EndSubItem(token59, source);
                   }
+                  value.ignoredErrorCodes = subValue59.ToArray();
               }
               break;
               case 60:
@@ -800,7 +806,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                   ProtoBuf.ProtoReader.NoteObject((value = new com.torvinex.wolf.config.GlobalsTO()), source);
               }
               {
-                  var subValue122  = value.memberLastActivityThresholdsMins;
+                  var subValue122  = value.memberLastActivityThresholdsMins?.ToList();
                   if (subValue122 == null) subValue122 = new System.Collections.Generic.List<System.Single>();
                   // Float lists also accept an unpacked layout and a packed layout. In the packed
                   // layout, HasSubValue is told to expect Fixed32, so it checks for four-byte
@@ -824,6 +830,7 @@ public sealed partial class PersistenceSerializer: TypeModel{
                       }
                       ProtoBuf.ProtoReader.EndSubItem(token122, source);
                   }
+                  value.memberLastActivityThresholdsMins = subValue122.ToArray();
               }
               break;
               case 123:

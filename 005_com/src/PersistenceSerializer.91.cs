@@ -290,9 +290,11 @@ public sealed partial class PersistenceSerializer : TypeModel
 			case global::com.torvinex.wolf.config.QuestStates.Completed:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
+#if SERIALIZER_011_SHAPES // QuestStates.Completed repeats label value 2 after the enum remap; the first case is kept
 			case global::com.torvinex.wolf.config.QuestStates.Completed:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
+#endif
 			default:
 				// Any value outside the four named members throws rather than writing an
 				// unreadable number.
@@ -393,9 +395,11 @@ public sealed partial class PersistenceSerializer : TypeModel
 		case global::com.torvinex.wolf.config.QuestStates.Completed:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			break;
+#if SERIALIZER_011_SHAPES // QuestStates.Completed repeats label value 2 after the enum remap; the first case is kept
 		case global::com.torvinex.wolf.config.QuestStates.Completed:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 			break;
+#endif
 		default:
 			global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
 			break;
@@ -541,7 +545,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				global::ProtoBuf.ProtoWriter.WriteString(__optVal11, dest);
 			}
 		}
-		System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> __memberCopy12 = instance.googlePlayId;
+		System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> __memberCopy12 = instance.googlePlayId?.ToList();
 		if (__memberCopy12 != null)
 		{
 			foreach (global::com.torvinex.wolf.config.EnvironmentStringTO __curItem2 in __memberCopy12)
@@ -552,7 +556,7 @@ public sealed partial class PersistenceSerializer : TypeModel
 				global::ProtoBuf.ProtoWriter.EndSubItem(__token3, dest);
 			}
 		}
-		System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> __memberCopy13 = instance.gameCenterId;
+		System.Collections.Generic.List<global::com.torvinex.wolf.config.EnvironmentStringTO> __memberCopy13 = instance.gameCenterId?.ToList();
 		if (__memberCopy13 != null)
 		{
 			foreach (global::com.torvinex.wolf.config.EnvironmentStringTO __curItem3 in __memberCopy13)
