@@ -186,57 +186,57 @@ namespace com.torvinex.wolf.config
                 // Key 0 marks the end of the message. If no recognized key appears before it, a
                 // plain BaseAction is used.
                 if (key == 0) break;
-                switch (key)
+                obj = key switch
                 {
-                    case 10: obj = new HighlightUiAction(); break;
-                    case 11: obj = new HighlightBuildingAction(); break;
-                    case 12: obj = new PromptAction(); break;
-                    case 13: obj = new SetSwitchAction(); break;
-                    case 14: obj = new GotoHomeworldAction(); break;
-                    case 15: obj = new GotoCampaignAction(); break;
-                    case 16: obj = new SetHudAction(); break;
-                    case 17: obj = new WorldAbilityAction(); break;
-                    case 18: obj = new WorldVariableAction(); break;
-                    case 19: obj = new WorldWaitAction(); break;
-                    case 20: obj = new WorldPauseAction(); break;
-                    case 21: obj = new PanCameraAction(); break;
-                    case 22: obj = new LockCameraAction(); break;
-                    case 23: obj = new ShakeCameraAction(); break;
-                    case 24: obj = new HighlightWorldAction(); break;
-                    case 25: obj = new OpenDialogAction(); break;
-                    case 26: obj = new WorldGameEventAction(); break;
-                    case 27: obj = new AddUiPrefabAction(); break;
-                    case 28: obj = new SetDeployZone(); break;
-                    case 29: obj = new ZoomCameraAction(); break;
-                    case 30: obj = new SetTitanGivenAction(); break;
-                    case 31: obj = new WaitAction(); break;
-                    case 32: obj = new InvalidateContextAction(); break;
-                    case 33: obj = new RemoveUiPrefabAction(); break;
-                    case 34: obj = new ActivateUiAction(); break;
-                    case 35: obj = new ManaAction(); break;
-                    case 36: obj = new CloseDialogAction(); break;
-                    case 37: obj = new ShowNewsFeedStoryAction(); break;
-                    case 38: obj = new GotoShopAction(); break;
-                    case 39: obj = new AnalyticAction(); break;
-                    case 40: obj = new DemonstrateDragAction(); break;
-                    case 41: obj = new GotoWorldMapAction(); break;
-                    case 42: obj = new UseBoostAction(); break;
-                    case 43: obj = new GiveSquadsAction(); break;
-                    case 44: obj = new WorldBattleParamsAction(); break;
-                    case 45: obj = new ChooseAdvisorAction(); break;
-                    case 46: obj = new RandomNameAction(); break;
-                    case 47: obj = new EndBattleAction(); break;
-                    case 48: obj = new AskForPushPermissionAction(); break;
-                    case 49: obj = new GotoURLAction(); break;
-                    case 50: obj = new StoreDirectionAction(); break;
-                    case 51: obj = new FakeBattleTimeAction(); break;
-                    case 52: obj = new ShowReplayAction(); break;
-                    case 53: obj = new SpawnCanvasEnvironmentalVfxAction(); break;
-                    case 54: obj = new GotoAllianceProjectAction(); break;
-                    case 60: obj = new GotoLeaderboardAction(); break;
-                    case 70: obj = new GotoCampaignMapAction(); break;
-                    default: obj = null; break;
-                }
+                    10 => new HighlightUiAction(),
+                    11 => new HighlightBuildingAction(),
+                    12 => new PromptAction(),
+                    13 => new SetSwitchAction(),
+                    14 => new GotoHomeworldAction(),
+                    15 => new GotoCampaignAction(),
+                    16 => new SetHudAction(),
+                    17 => new WorldAbilityAction(),
+                    18 => new WorldVariableAction(),
+                    19 => new WorldWaitAction(),
+                    20 => new WorldPauseAction(),
+                    21 => new PanCameraAction(),
+                    22 => new LockCameraAction(),
+                    23 => new ShakeCameraAction(),
+                    24 => new HighlightWorldAction(),
+                    25 => new OpenDialogAction(),
+                    26 => new WorldGameEventAction(),
+                    27 => new AddUiPrefabAction(),
+                    28 => new SetDeployZone(),
+                    29 => new ZoomCameraAction(),
+                    30 => new SetTitanGivenAction(),
+                    31 => new WaitAction(),
+                    32 => new InvalidateContextAction(),
+                    33 => new RemoveUiPrefabAction(),
+                    34 => new ActivateUiAction(),
+                    35 => new ManaAction(),
+                    36 => new CloseDialogAction(),
+                    37 => new ShowNewsFeedStoryAction(),
+                    38 => new GotoShopAction(),
+                    39 => new AnalyticAction(),
+                    40 => new DemonstrateDragAction(),
+                    41 => new GotoWorldMapAction(),
+                    42 => new UseBoostAction(),
+                    43 => new GiveSquadsAction(),
+                    44 => new WorldBattleParamsAction(),
+                    45 => new ChooseAdvisorAction(),
+                    46 => new RandomNameAction(),
+                    47 => new EndBattleAction(),
+                    48 => new AskForPushPermissionAction(),
+                    49 => new GotoURLAction(),
+                    50 => new StoreDirectionAction(),
+                    51 => new FakeBattleTimeAction(),
+                    52 => new ShowReplayAction(),
+                    53 => new SpawnCanvasEnvironmentalVfxAction(),
+                    54 => new GotoAllianceProjectAction(),
+                    60 => new GotoLeaderboardAction(),
+                    70 => new GotoCampaignMapAction(),
+                    _ => null,
+                };
                 // Unrecognized fields before the type key are skipped so the scan can continue.
                 if (obj == null) _input.Skip();
             }
