@@ -1,5 +1,3 @@
-// Not yet compiled: enable (remove this #if and its #endif) with a ProjectReference to 001_com/Game.csproj in tests/Tests.csproj once Game.csproj builds.
-#if GAME_PROJECT_BUILDS
 using System;
 using System.IO;
 using com.torvinex.wolf.admin;
@@ -97,4 +95,3 @@ namespace Tests.PersistenceSerializer
         }
     }
 }
-#endif
