@@ -99,5 +99,32 @@ namespace Tests.Model
             Assert.Same(stays, Assert.Single(alliance.Members.AllMembers));
             Assert.Equal(15, stays.Honor);
         }
+            [Fact]
+        public void MembershipChangesApplyOnlyToTheirOwnAlliance()
+        {
+            Alliance alliance = new Alliance("a1", "Apes");
+            Answer(alliance, MembersResponse(new AllianceMemberTO { clide = "c1", name = "One" }), null);
+            AllianceMembershipRequestTO kicked = new AllianceMembershipRequestTO { clide = "c1", allianceId = "other", status = AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked };
+
+            alliance.Members.Update(kicked);
+            Assert.NotNull(alliance.Members.Find("c1"));
+
+            kicked.allianceId = "a1";
+            alliance.Members.Update(kicked);
+            Assert.Null(alliance.Members.Find("c1"));
+        }
+
+        [Fact]
+        public void AllianceRoomIsListedOnlyWhileInAnAlliance()
+        {
+            Session.Instance.Chat.FindScopeChannel(ChatTO.Scope.Alliance, true);
+            Assert.Equal(new[] { ChatTO.Scope.Global }, Session.Instance.Chat.GetRoomChannels().ConvertAll(c => c.Scope).ToArray());
+
+            Alliance alliance = new Alliance("a1", "Apes");
+            Answer(alliance, MembersResponse(new AllianceMemberTO { clide = "me", name = "Ape" }), null);
+            Session.Instance.Profile.AllianceMembership = alliance.Members.Find("me");
+
+            Assert.Equal(new[] { ChatTO.Scope.Global, ChatTO.Scope.Alliance }, Session.Instance.Chat.GetRoomChannels().ConvertAll(c => c.Scope).ToArray());
+        }
     }
 }
