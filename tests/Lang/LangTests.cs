@@ -8,7 +8,7 @@ namespace Tests.Lang
     // Lang.Translator is one static slot, so every test that touches it runs in this one class.
     public class LangTests : IDisposable
     {
-        class DictTranslator : ITranslator
+        class DictTranslator : TorviNex.Lang.ITranslator
         {
             public readonly Dictionary<string, string> Texts = new Dictionary<string, string>();
             public string Tran(string id, Dictionary<string, string> replacements, string fallback)
