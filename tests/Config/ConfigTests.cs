@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests.Config
 {
-    [Collection("UnityEngine frame loop")]
+    [Collection("Engine")]
     public class ConfigTests
     {
         public ConfigTests()
