@@ -1,35 +1,80 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.langconfig;
 using raksha;
+using UnityEngine;
 using Xunit;
 
 namespace Tests.Config
 {
-    [Collection("UnityEngine frame loop")]
-    public class ConfigTests
+    [Collection("Engine")]
+    public class ConfigTests : IDisposable
     {
+        private readonly string folder;
+        private readonly string bakedPath;
+        private readonly string cachePath;
+
         public ConfigTests()
         {
-            UnityEngine.Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "tests-config-" + System.Guid.NewGuid().ToString("N"));
+            folder = Path.Combine(Path.GetTempPath(), "tests-config-" + Guid.NewGuid().ToString("N"));
+            Engine.Reset();
+            Application.persistentDataPath = Path.Combine(folder, "persistent");
+            Engine.ResourcesFolder = Path.Combine(folder, "Resources");
+            Directory.CreateDirectory(Engine.ResourcesFolder);
+            bakedPath = Path.Combine(Engine.ResourcesFolder, "gameconfig.bytes");
+            cachePath = Path.Combine(Application.persistentDataPath, "gameconfig.bytes");
             global::Config.Unload();
         }
 
-        [Fact]
-        public void GameConfigBytesGiveSharedGlobalsAndDefaultVillage()
+        public void Dispose()
         {
-            GameConfig written = new GameConfig();
-            written.globals = new Globals { seededGold = 1234, startVillage = "village1", deviceConfig = new DeviceConfig { androidLowMemoryThresholdMb = 77 } };
-            written.battleConfig = new BattleConfig();
-            byte[] bytes = ProtoOutput.ToBytes(written, 128);
+            global::Config.Unload();
+            Engine.Reset();
+            Engine.ResourcesFolder = null;
+        }
 
-            global::Config.GameHandle.SetAndSave(bytes);
+        private static byte[] GameConfigBytes(int seededGold, string startVillage)
+        {
+            GameConfig config = new GameConfig();
+            config.globals = new Globals { seededGold = seededGold, startVillage = startVillage };
+            return ProtoOutput.ToBytes(config, 128);
+        }
+
+        [Fact]
+        public void BakedGameConfigGivesSharedAndGlobals()
+        {
+            File.WriteAllBytes(bakedPath, GameConfigBytes(1234, "village1"));
 
             Assert.Equal(1234, global::Config.Shared.globals.seededGold);
-            Assert.Equal(1234, global::Config.Globals.seededGold);
-            Assert.Equal("village1", global::Config.GetDefaultVillageId());
-            Assert.Equal(77u, global::Config.DeviceConfig.androidLowMemoryThresholdMb);
+            Assert.Equal("village1", global::Config.Globals.startVillage);
+        }
+
+        [Fact]
+        public void SavedGameConfigIsLoadedOverTheBakedOneWhileTheAppVersionStays()
+        {
+            File.WriteAllBytes(bakedPath, GameConfigBytes(1, "baked"));
+            App.EnsureInit();
+            global::Config.GameHandle.SetAndSave(GameConfigBytes(2, "downloaded"));
+
+            // The next start of the same build: engine and config start afresh, the saved files stay.
+            Engine.Reset();
+            global::Config.Unload();
+
+            Assert.Equal(2, global::Config.Globals.seededGold);
+            Assert.Equal("downloaded", global::Config.GetDefaultVillageId());
+        }
+
+        [Fact]
+        public void SavedGameConfigIsDroppedForTheBakedOneWhenTheAppVersionChanged()
+        {
+            File.WriteAllBytes(bakedPath, GameConfigBytes(1, "baked"));
+            File.WriteAllBytes(cachePath, GameConfigBytes(2, "downloaded"));
+            DeviceSettings.LastLaunchedAppVersion = "0.0.1";
+
+            Assert.Equal(1, global::Config.Globals.seededGold);
+            Assert.False(File.Exists(cachePath));
         }
 
         [Fact]
