@@ -109,6 +109,14 @@ namespace Tests.GameComms
                     Frames.WriteFrame(stream, new byte[] { 1, 2, 3 });
                     Assert.True(FramesUntil(() => listener.Response != null));
                     Assert.Equal(new byte[] { 1, 2, 3 }, listener.Response.payload);
+
+                    // A message whose tokenid no call waits for is a push, not a reply.
+                    NetworkResponse push = null;
+                    network.OnPushMessageReceived += r => push = r;
+                    Frames.WriteFrame(stream, Write(new ServerClientMessageHeader { version = "1", tokenid = "BatchReq-1-1" }));
+                    Frames.WriteFrame(stream, new byte[] { 4 });
+                    Assert.True(FramesUntil(() => push != null));
+                    Assert.Equal(new byte[] { 1, 2, 3 }, listener.Response.payload);
                     Assert.Equal(0, listener.Disconnected);
                 }
             }
