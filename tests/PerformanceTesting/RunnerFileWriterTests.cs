@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests.PerformanceTesting
 {
-    [Collection("UnityEngine frame loop")]
+    [Collection("Engine")]
     public class RunnerFileWriterTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "perf-" + Guid.NewGuid().ToString("N"));
