@@ -65,7 +65,9 @@ namespace Tests.Validator
         // A battle the attacker ends at tick 40, played by the simulation; its result carries the recorded inputs.
         BattleResultTO PlayedBattle()
         {
-            BattleValidator.Run(new[] { "-c", configFile }); // no mode: loads the config and prints the usage
+            // As Run readies the process (its options stay set between calls, so the battle is not made through it).
+            Session.InitHeadless();
+            Config.GameHandle.Set(Config.GameHandle.LoadFromFile(configFile, Config.GameHandle.Root));
             var ended = new PlayerInputTO { type = PlayerInputTO.Type.Ended, tickNumber = 40 };
             var setup = new BattleResultTO { replay = new BattleReplayTO { inputs = new[] { ended } }, raidable = new RaidableTO() };
             return BattleValidator.RunValidation(Layout(), setup, null);
