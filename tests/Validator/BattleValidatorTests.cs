@@ -45,7 +45,7 @@ namespace Tests.Validator
             config.battleConfig = new BattleConfig();
             config.buildings = new[]
             {
-                new BuildingTemplate { id = "castle", name = "castle", type = BuildingType.Castle, width = 4, height = 4, hp = 1000, level = 1, mana = 10 },
+                new BuildingTemplate { id = "castle", name = "castle", type = BuildingType.Castle, width = 4, height = 4, hp = 1000, level = 1, mana = 10, tags = new[] { "castle" } },
                 new BuildingTemplate { id = "goldstorage", name = "goldstorage", type = BuildingType.Storage, width = 3, height = 3, hp = 400, level = 1, goldStorage = 5000, mana = 10 },
             };
             return config;
@@ -101,8 +101,26 @@ namespace Tests.Validator
             string output = Run("-c", configFile, "file", replayFile);
 
             Assert.Contains("attackerWon\tFalse\tFalse", output);
+            Assert.Contains("castleDestr\t0\t0", output);
             Assert.Contains("destruction\t" + played.destruction + "\t" + played.destruction, output);
             Assert.Contains("raidedGoldStor\t" + played.raidedGoldStorage + "\t" + played.raidedGoldStorage, output);
+        }
+
+        [Fact]
+        public void FileRequest_ValidatesASavedValidatorRequest()
+        {
+            BattleResultTO played = PlayedBattle();
+            string requestFile = Path.Combine(dir, "battle.request");
+            using (var stream = File.Create(requestFile))
+            {
+                var request = new ValidatorRequest { type = ValidatorReqRepType.ValidateBattle, validateBattle = new ReqValidateBattle { battleResult = played, villageLayout = Layout() } };
+                new global::PersistenceSerializer().Serialize(stream, request);
+            }
+
+            string output = Run("-c", configFile, "file-request", requestFile);
+
+            Assert.Contains("castleDestr\t0\t0", output);
+            Assert.Contains("destruction\t" + played.destruction + "\t" + played.destruction, output);
         }
 
         static int FreePort()
