@@ -67,7 +67,7 @@ namespace Tests.Validator
         {
             // As Run readies the process (its options stay set between calls, so the battle is not made through it).
             Session.InitHeadless();
-            Config.GameHandle.Set(Config.GameHandle.LoadFromFile(configFile, Config.GameHandle.Root));
+            global::Config.GameHandle.Set(global::Config.GameHandle.LoadFromFile(configFile, global::Config.GameHandle.Root));
             var ended = new PlayerInputTO { type = PlayerInputTO.Type.Ended, tickNumber = 40 };
             var setup = new BattleResultTO { replay = new BattleReplayTO { inputs = new[] { ended } }, raidable = new RaidableTO() };
             return BattleValidator.RunValidation(Layout(), setup, null);
