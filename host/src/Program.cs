@@ -1,0 +1,77 @@
+using System;
+using System.Globalization;
+using System.IO;
+using UnityEngine;
+
+namespace Host
+{
+    /// <summary>
+    /// Does the engine's part of the game's start: registers the scenes the code loads ("Main" holds a GameObject
+    /// with the Main component, "Blank" is empty), names the folder Resources loads from, sets PlayerPrefs
+    /// "OfflineMode" from the offline/online option, loads "Main" and runs frames until the game quits or the
+    /// given number of frames or seconds has passed. The engine stand-in prints the game's log to the console.
+    /// </summary>
+    public static class Program
+    {
+        private const string Usage =
+            "Host [--offline | --online] [--frames N] [--seconds S] [--resources DIR] [--data DIR]\n" +
+            "Host --write-config [DIR]\n" +
+            "  --offline        PlayerPrefs OfflineMode=1: the game's own offline (mocked) start\n" +
+            "  --online         PlayerPrefs OfflineMode=0: the online start\n" +
+            "  --frames N       stop after N frames (0: no limit)\n" +
+            "  --seconds S      stop after S seconds (0: no limit)\n" +
+            "  --resources DIR  the Resources folder (default: Resources beside the program)\n" +
+            "  --data DIR       Application.persistentDataPath (saves, PlayerPrefs)\n" +
+            "  --write-config   write the gameconfig the start needs into DIR (default: the Resources folder)";
+
+        public static int Main(string[] args)
+        {
+            int frames = 0;
+            float seconds = 0f;
+            int offlineMode = -1;
+            string resources = Path.Combine(AppContext.BaseDirectory, "Resources");
+            string data = null;
+            string writeConfig = null;
+            for (int i = 0; i < args.Length; i++)
+            {
+                string arg = args[i];
+                bool hasValue = i + 1 < args.Length && !args[i + 1].StartsWith("--");
+                if (arg == "--offline") offlineMode = 1;
+                else if (arg == "--online") offlineMode = 0;
+                else if (arg == "--frames" && hasValue) frames = int.Parse(args[++i], CultureInfo.InvariantCulture);
+                else if (arg == "--seconds" && hasValue) seconds = float.Parse(args[++i], CultureInfo.InvariantCulture);
+                else if (arg == "--resources" && hasValue) resources = Path.GetFullPath(args[++i]);
+                else if (arg == "--data" && hasValue) data = Path.GetFullPath(args[++i]);
+                else if (arg == "--write-config") writeConfig = hasValue ? Path.GetFullPath(args[++i]) : resources;
+                else
+                {
+                    Console.Error.WriteLine(Usage);
+                    return 2;
+                }
+            }
+
+            if (writeConfig != null)
+            {
+                string file = StartConfig.Write(writeConfig);
+                Console.WriteLine("Wrote " + file);
+                return 0;
+            }
+
+            if (data != null) Application.persistentDataPath = data;
+            Engine.ResourcesFolder = resources;
+            Engine.RegisterScene("Main", delegate { new GameObject("Main").AddComponent<global::Main>(); });
+            Engine.RegisterScene("Blank", null);
+            if (offlineMode >= 0)
+            {
+                PlayerPrefs.SetInt("OfflineMode", offlineMode);
+                PlayerPrefs.Save();
+            }
+
+            Engine.LoadScene("Main");
+            int run = Engine.Run(frames, seconds);
+            Engine.Shutdown();
+            Console.WriteLine("Host: " + run + " frames run" + (Engine.QuitRequested ? ", the game quit" : string.Empty));
+            return 0;
+        }
+    }
+}
