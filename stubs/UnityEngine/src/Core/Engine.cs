@@ -37,6 +37,7 @@ namespace UnityEngine
         private static readonly List<Object> s_DestroyQueue = new List<Object>();
         private static readonly Dictionary<string, Action> s_Scenes = new Dictionary<string, Action>();
         private static readonly List<string> s_SceneOrder = new List<string>();
+        private static readonly Dictionary<string, Action<GameObject>> s_Prefabs = new Dictionary<string, Action<GameObject>>();
         private static readonly Stopwatch s_Clock = Stopwatch.StartNew();
         private static string s_PendingScene;
         private static AsyncOperation s_PendingSceneOp;
@@ -74,6 +75,16 @@ namespace UnityEngine
         }
 
         public static bool HasScene(string name) { return name != null && s_Scenes.ContainsKey(name); }
+
+        // ---- prefab registry: the game's scripts a prefab the project does not hold carries ----
+        /// <summary>Names what a prefab carries (its setup adds the game's components); its blank placeholder gets them.</summary>
+        public static void RegisterPrefab(string path, Action<GameObject> setup) { s_Prefabs[path] = setup; }
+
+        internal static void SetUpPrefab(string path, GameObject prefab)
+        {
+            Action<GameObject> setup;
+            if (s_Prefabs.TryGetValue(path, out setup) && setup != null) setup(prefab);
+        }
 
         internal static int SceneCount { get { return s_SceneOrder.Count; } }
 

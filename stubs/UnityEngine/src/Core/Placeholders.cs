@@ -30,6 +30,7 @@ namespace UnityEngine
             if (slash >= 0) name = name.Substring(slash + 1);
             GameObject go = new GameObject(name, false);
             go.m_Placeholder = true;
+            Engine.SetUpPrefab(path, go);
             return go;
         }
 
@@ -38,6 +39,12 @@ namespace UnityEngine
         {
             Component c = o as Component;
             GameObject owner = c != null ? c.gameObject : null;
+            // A blank Animation has no clip, so nothing plays automatically.
+            Animation animation = o as Animation;
+            if (animation != null) animation.playAutomatically = false;
+            // A blank renderer has one blank material, as a renderer made in the editor has its default material.
+            Renderer renderer = o as Renderer;
+            if (renderer != null && renderer.sharedMaterial == null) renderer.sharedMaterial = new Material();
             for (Type t = o.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
             {
                 foreach (FieldInfo f in t.GetFields(DeclaredInstance))
