@@ -12,7 +12,7 @@ using raksha;
 /// </summary>
 public class PlayerCrafting : PlayerComponent 
 {
-    CraftingRecipeTO[] allCraftingRecipes;
+    CraftingRecipeTO[] allCraftingRecipes = new CraftingRecipeTO[0];
 
     #region PlayerComponent
 

@@ -16,6 +16,7 @@ public class PlayerInfo : PlayerComponent
     public int OwnedMithril = 0; 
 
     public PlayerInfo() {
+        DailyCampaign = new DailyCampaignInfoTO();
     }
 
     #region Actions
