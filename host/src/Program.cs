@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using com.torvinex.wolf.config;
 using UnityEngine;
 
 namespace Host
@@ -10,6 +12,8 @@ namespace Host
     /// with the Main component, "Blank" is empty), names the folder Resources loads from, sets PlayerPrefs
     /// "OfflineMode" from the offline/online option, loads "Main" and runs frames until the game quits or the
     /// given number of frames or seconds has passed. The engine stand-in prints the game's log to the console.
+    /// Prefabs the project does not hold load as blank placeholders; those whose script no caller asks for by its
+    /// own type ("TileWorldRunner" carries WorldView, "UI/SystemErrorDialog" BasicDialog) are named here with it.
     /// </summary>
     public static class Program
     {
@@ -61,6 +65,8 @@ namespace Host
             Engine.ResourcesFolder = resources;
             Engine.RegisterScene("Main", delegate { new GameObject("Main").AddComponent<global::Main>(); });
             Engine.RegisterScene("Blank", null);
+            Engine.RegisterPrefab("TileWorldRunner", delegate(GameObject prefab) { prefab.AddComponent<WorldView>(); });
+            Engine.RegisterPrefab("UI/SystemErrorDialog", delegate(GameObject prefab) { prefab.AddComponent<BasicDialog>(); });
             if (offlineMode >= 0)
             {
                 PlayerPrefs.SetInt("OfflineMode", offlineMode);
@@ -69,9 +75,23 @@ namespace Host
 
             Engine.LoadScene("Main");
             int run = Engine.Run(frames, seconds);
-            Engine.Shutdown();
             Console.WriteLine("Host: " + run + " frames run" + (Engine.QuitRequested ? ", the game quit" : string.Empty));
+            if (!Engine.QuitRequested) Console.WriteLine(DescribeWorldView());
+            Engine.Shutdown();
             return 0;
+        }
+
+        // What the run shows at its end: the world on view, its buildings and whether its HUD is shown.
+        private static string DescribeWorldView()
+        {
+            WorldView view = WorldView.Current;
+            if (!WorldView.IsReady()) return "Host: no world on view";
+            List<string> buildings = new List<string>();
+            foreach (TileEntity entity in view.World.Entities.Entities)
+                if (entity.Template is BuildingTemplate) buildings.Add(ConfigUtils.GetId(entity.Template));
+            bool hud = view.HudUi != null && view.HudUi.gameObject.activeInHierarchy && view.HudUi.VisiblityAnimation > 0f;
+            return "Host: world on view (" + view.World.Setup.GetType().Name + ") with buildings: " + string.Join(", ", buildings.ToArray())
+                + "; HUD " + (hud ? "shown" : "not shown");
         }
     }
 }

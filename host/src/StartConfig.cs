@@ -21,6 +21,7 @@ namespace Host
             config.version = "start";
             config.globals = new Globals();
             config.battleConfig = new BattleConfig();
+            config.uiConfig = new UIConfig();
 
             config.unityAssets = new[] { new UnityAsset { id = HomeCanvasAsset, path = HomeCanvasAsset, bundle_id = "core" } };
             config.canvases = new[] { new CanvasConfig { id = "home", prefab_id = HomeCanvasAsset, useAsHome = true } };
