@@ -17,38 +17,9 @@ namespace TorviNex.Lang
             return (Translator != null) && Translator.HasTran(id);
         }
 
-        public static bool HasTran(string id, bool reportMissing)
-        {
-            return HasTran(id);
-        }
-
         public static string Tran(string id, string fallback = null)
         {
             return Tran(id, null, fallback);
-        }
-
-        /// <summary>
-        /// A lookup with one replacement: [key] in the text becomes value.
-        /// </summary>
-        public static string Tran(string id, string key, string value, string fallback = null)
-        {
-            return Tran(id, new Dictionary<string, string> { { key, value } }, fallback);
-        }
-
-        /// <summary>
-        /// The same lookup as Tran, for callers that compare or reuse the text as it stands.
-        /// </summary>
-        public static string TranWithoutDebug(string id, string fallback = null)
-        {
-            return Tran(id, null, fallback);
-        }
-
-        /// <summary>
-        /// The description of a named thing is kept under its name id with "_desc" added.
-        /// </summary>
-        public static string TranDesc(string nameId)
-        {
-            return Tran(nameId + "_desc");
         }
 
         /// <summary>

@@ -50,17 +50,6 @@ namespace Tests.Lang
             Assert.Equal("3 left", TorviNex.Lang.Lang.Tran("missing",
                 new Dictionary<string, string> { { "n", "3" } }, "[n] left"));
             Assert.False(TorviNex.Lang.Lang.HasTran("missing"));
-            Assert.Equal("Level 4", TorviNex.Lang.Lang.Tran("missing", "level", "4", "Level [level]"));
-        }
-
-        [Fact]
-        public void TranDesc_ReadsTheNameIdDescKey()
-        {
-            var t = SetTranslator();
-            t.Texts["sword"] = "Sword";
-            t.Texts["sword_desc"] = "A sharp blade";
-            Assert.Equal("A sharp blade", TorviNex.Lang.Lang.TranDesc("sword"));
-            Assert.Equal("", TorviNex.Lang.Lang.TranWithoutDebug("nothing", string.Empty));
         }
 
         [Theory]
