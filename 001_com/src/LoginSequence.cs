@@ -176,7 +176,7 @@ public class LoginSequence
                 }
                 else if(!string.IsNullOrEmpty(sync.gameConfigVersion))
                 {
-                    session.cmsDownloader.RequestCMSUpdate(Config.GameHandle, sync.gameConfigVersion, sync.gameConfigPriorMD5, sync.gameConfigMD5, () => gameConfigReady = true);
+                    session.cmsDownloader.RequestCMSUpdate(Config.GameHandle, sync.gameConfigVersion, sync.gameConfigPriorMD5, sync.gameConfigMD5, () => gameConfigReady = true, true);
                 }
                 else
                 {
@@ -190,7 +190,7 @@ public class LoginSequence
                 }
                 else if(!string.IsNullOrEmpty(sync.langConfigVersion))
                 {
-                    session.cmsDownloader.RequestCMSUpdate(Config.LangHandle, sync.langConfigVersion, sync.langConfigPriorMD5, sync.langConfigMD5, () => langConfigReady = true);
+                    session.cmsDownloader.RequestCMSUpdate(Config.LangHandle, sync.langConfigVersion, sync.langConfigPriorMD5, sync.langConfigMD5, () => langConfigReady = true, true);
                 }
                 else
                 {

@@ -1,0 +1,343 @@
+// Stand-in for the game's server: a plain program that answers what the client's code writes and reads, so the
+// online start and the jobs that wait for the server run. It is not the game's server and keeps nothing between runs.
+// TCP: each message is two frames (4-byte big-endian length, then bytes), the gateway header then the body, as
+// com.torvinex.network.SANetwork writes them. "userservice" bodies are BaseReq/BaseResp (010's serializer): a login
+// answers OK with a ticket, clide and cinta; any other request a blank answer. "gameservice" bodies are raksha
+// BatchReq/BatchResp: every request is answered OK with its id and type and the blank RespXxx in the field that
+// matches its ReqXxx; Sync gets a player in the start village of the gameconfig served. HTTP: the gameconfig, gzip'd,
+// at AppConfig's cmsDownloadUrl.
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.IO.Compression;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Threading;
+using com.torvinex.network;
+using com.torvinex.network.proto;
+using com.torvinex.rpc.userservice;
+using com.torvinex.wolf.commands;
+using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
+using raksha;
+using RespStatus = com.torvinex.wolf.commands.RespStatus;
+
+namespace GameServerStandIn
+{
+    public class GameServer : IDisposable
+    {
+        private static readonly SANetworkSerializer headerSerializer = new SANetworkSerializer();
+        private static readonly Externalizer userService = new ProtobufExternalizer(new UserServicePersistenceSerializer());
+
+        private readonly byte[] configBytes;
+        private readonly GameConfig config;
+        private readonly RakshaRoot root = new RakshaRoot();
+        private readonly string configMD5;
+        private string configPath;
+        private readonly ConcurrentDictionary<string, string> clideByCinta = new ConcurrentDictionary<string, string>();
+        private readonly ConcurrentDictionary<string, string> clideByTicket = new ConcurrentDictionary<string, string>();
+        private TcpListener listener;
+        private HttpListener http;
+
+        public Action<string> Log = Console.WriteLine;
+
+        /// <summary>Loads the gameconfig it serves (raksha bytes); its RakshaRoot reads and writes the game bodies.</summary>
+        public GameServer(string gameConfigFile)
+        {
+            configBytes = File.ReadAllBytes(gameConfigFile);
+            config = ProtoInput.FromBytes<GameConfig>(configBytes, root);
+            config.RegisterToRoot(root, canReplaceDupDb: true);
+            using (MD5 md5 = MD5.Create())
+            {
+                configMD5 = BitConverter.ToString(md5.ComputeHash(configBytes)).Replace("-", string.Empty).ToLower();
+            }
+        }
+
+        /// <summary>Listens for the game on the host and port, and serves the config download at cmsDownloadUrl.</summary>
+        public void Start(string host, int port, string cmsDownloadUrl)
+        {
+            listener = new TcpListener(IPAddress.Parse(host), port);
+            listener.Start();
+            new Thread(AcceptLoop) { IsBackground = true }.Start();
+
+            // The client's CMSDownloader asks for cmsDownloadUrl with [CONFIG] = GameConfig, then <version>.gz.
+            Uri cms = new Uri(cmsDownloadUrl.Replace("[CONFIG]", ReqGetCMS.CMSType.GameConfig.ToString()) + WebUtility.UrlEncode(config.version) + ".gz");
+            configPath = cms.AbsolutePath;
+            http = new HttpListener();
+            http.Prefixes.Add(cms.GetLeftPart(UriPartial.Authority) + "/");
+            http.Start();
+            new Thread(HttpLoop) { IsBackground = true }.Start();
+            Log("GameServer: listening on " + host + ":" + port + "; gameconfig " + config.version + " at " + cms);
+        }
+
+        public void Dispose()
+        {
+            if (listener != null) listener.Stop();
+            if (http != null) http.Close();
+        }
+
+        private void AcceptLoop()
+        {
+            try
+            {
+                while (true)
+                {
+                    TcpClient client = listener.AcceptTcpClient();
+                    new Thread(() => Serve(client)) { IsBackground = true }.Start();
+                }
+            }
+            catch (Exception)
+            {
+                // stopped
+            }
+        }
+
+        private void Serve(TcpClient client)
+        {
+            using (client)
+            {
+                try
+                {
+                    Stream stream = client.GetStream();
+                    while (true)
+                    {
+                        byte[] headerBytes = ReadFrame(stream);
+                        byte[] body = ReadFrame(stream);
+                        if (headerBytes == null || body == null) return;
+                        ClientServerMessageHeader header;
+                        using (MemoryStream input = new MemoryStream(headerBytes))
+                        {
+                            header = (ClientServerMessageHeader)headerSerializer.Deserialize(input, null, typeof(ClientServerMessageHeader));
+                        }
+
+                        ServerClientMessageHeader answer = new ServerClientMessageHeader
+                        {
+                            version = header.version,
+                            tokenid = header.tokenid,
+                            timestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(),
+                            status = GatewayStatus.GW_OK
+                        };
+                        byte[] answerBody;
+                        if (header.service == "userservice")
+                        {
+                            answerBody = userService.GetBytes(Answer(userService.Parse<BaseReq>(body)));
+                        }
+                        else if (header.service == "gameservice")
+                        {
+                            answerBody = ProtoOutput.ToBytes(Answer(ProtoInput.FromBytes<BatchReq>(body, root), header.authentication));
+                        }
+                        else
+                        {
+                            Log("GameServer: no service " + header.service);
+                            answer.status = GatewayStatus.GW_ERROR;
+                            answerBody = new byte[0];
+                        }
+
+                        using (MemoryStream output = new MemoryStream())
+                        {
+                            headerSerializer.Serialize(output, answer);
+                            WriteFrame(stream, output.ToArray());
+                        }
+                        WriteFrame(stream, answerBody);
+                        stream.Flush();
+                    }
+                }
+                catch (Exception e)
+                {
+                    if (!(e is IOException)) Log("GameServer: " + e);
+                }
+            }
+        }
+
+        private BaseResp Answer(BaseReq req)
+        {
+            BaseResp resp = new BaseResp { id = req.id, type = req.type, status = ReqRepStatus.OK };
+            if (req.reqAllInOneLogin != null)
+            {
+                // A new device gets a new cinta; a cinta known to this run keeps its clide.
+                string cinta = string.IsNullOrEmpty(req.reqAllInOneLogin.cinta) ? Guid.NewGuid().ToString("N") : req.reqAllInOneLogin.cinta;
+                string clide = clideByCinta.GetOrAdd(cinta, _ => Guid.NewGuid().ToString("N"));
+                string ticket = Guid.NewGuid().ToString("N");
+                clideByTicket[ticket] = clide;
+                resp.clide = clide;
+                resp.respAllInOneLogin = new RespAllInOneLogin
+                {
+                    authenticationTicket = ticket,
+                    clide = clide,
+                    cinta = cinta,
+                    expiryTime = DateTimeOffset.UtcNow.AddDays(1).ToUnixTimeMilliseconds()
+                };
+            }
+            else
+            {
+                AnswerBlank(req, resp);
+            }
+            Log("GameServer: userservice " + req.type + " " + resp.status);
+            return resp;
+        }
+
+        private BatchResp Answer(BatchReq batch, string ticket)
+        {
+            BatchResp resp = new BatchResp { status = RespStatus.OK, serverTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() };
+            resp.responses = new WolfServiceResp[batch.requests.Length];
+            for (int i = 0; i < batch.requests.Length; i++)
+            {
+                WolfServiceReq req = batch.requests[i];
+                WolfServiceResp one = new WolfServiceResp { id = req.id, type = req.type, status = RespStatus.OK };
+                if (req.reqSync != null)
+                {
+                    string clide;
+                    clideByTicket.TryGetValue(ticket ?? string.Empty, out clide);
+                    one.respSync = Sync(clide);
+                }
+                else
+                {
+                    AnswerBlank(req, one);
+                }
+                resp.responses[i] = one;
+            }
+            Log("GameServer: gameservice batch " + batch.id + ": " + string.Join(", ", Array.ConvertAll(batch.requests, r => r.type + " #" + r.id)));
+            return resp;
+        }
+
+        /// <summary>
+        /// A player in the start village, with the starting resources Globals gives, marked debug as on a development
+        /// server; the served gameconfig is named by its version and md5, to be downloaded.
+        /// </summary>
+        private RespSync Sync(string clide)
+        {
+            Globals globals = config.globals;
+            CampaignLevel start = Array.Find(config.campaignLevels, level => level.id == globals.startVillage);
+            return new RespSync
+            {
+                player = new PlayerTO
+                {
+                    profile = new ProfileTO
+                    {
+                        clide = clide ?? string.Empty,
+                        name = "Player",
+                        debug = true,
+                        resources = new[]
+                        {
+                            new Resource { type = ResourceType.Gold, amount = globals.seededGold },
+                            new Resource { type = ResourceType.Platinum, amount = globals.seededPlatinum },
+                            new Resource { type = ResourceType.Premium, amount = globals.seededPremium },
+                            new Resource { type = ResourceType.Stones, amount = globals.seededStones },
+                            new Resource { type = ResourceType.Honour, amount = globals.seededHonour },
+                        }
+                    },
+                    profileExtra = new ProfileExtraTO
+                    {
+                        freeBattleStoneTopups = globals.initialFreeBattleStoneTopups,
+                        tutorialGroup = (int)globals.abTestTrackerTutorialGroup
+                    },
+                    villageLayout = start != null ? start.layout : null
+                },
+                gameConfigVersion = config.version,
+                gameConfigMD5 = configMD5
+            };
+        }
+
+        /// <summary>
+        /// Puts a blank RespXxx in the answer's member that matches the request's ReqXxx: by type name, else by member
+        /// name (allianceContestHistory); specialConsumePurchase answers in consumePurchase.
+        /// </summary>
+        private static void AnswerBlank(object req, object resp)
+        {
+            foreach (MemberInfo member in req.GetType().GetMembers(BindingFlags.Public | BindingFlags.Instance))
+            {
+                Type type = MemberType(member);
+                if (type == null || !type.Name.StartsWith("Req") || GetValue(member, req) == null) continue;
+                string name = member.Name == "specialConsumePurchase" ? "consumePurchase" : member.Name;
+                MemberInfo target = null;
+                foreach (MemberInfo candidate in resp.GetType().GetMembers(BindingFlags.Public | BindingFlags.Instance))
+                {
+                    Type candidateType = MemberType(candidate);
+                    if (candidateType == null) continue;
+                    if (candidateType.Name == "Resp" + type.Name.Substring(3)) { target = candidate; break; }
+                    if (candidate.Name == name && candidateType.Name.StartsWith("Resp")) target = candidate;
+                }
+                if (target == null) continue;
+                object blank = Activator.CreateInstance(MemberType(target));
+                if (target is FieldInfo) ((FieldInfo)target).SetValue(resp, blank);
+                else ((PropertyInfo)target).SetValue(resp, blank);
+            }
+        }
+
+        private static Type MemberType(MemberInfo member)
+        {
+            if (member is FieldInfo) return ((FieldInfo)member).FieldType;
+            PropertyInfo property = member as PropertyInfo;
+            return property != null && property.CanWrite && property.GetIndexParameters().Length == 0 ? property.PropertyType : null;
+        }
+
+        private static object GetValue(MemberInfo member, object item)
+        {
+            return member is FieldInfo ? ((FieldInfo)member).GetValue(item) : ((PropertyInfo)member).GetValue(item);
+        }
+
+        private void HttpLoop()
+        {
+            try
+            {
+                while (true)
+                {
+                    HttpListenerContext context = http.GetContext();
+                    HttpListenerResponse response = context.Response;
+                    if (context.Request.Url.AbsolutePath == configPath)
+                    {
+                        using (MemoryStream packed = new MemoryStream())
+                        {
+                            using (GZipStream gzip = new GZipStream(packed, CompressionMode.Compress, true))
+                            {
+                                gzip.Write(configBytes, 0, configBytes.Length);
+                            }
+                            response.ContentType = "application/gzip";
+                            response.ContentLength64 = packed.Length;
+                            response.OutputStream.Write(packed.ToArray(), 0, (int)packed.Length);
+                        }
+                        Log("GameServer: served " + context.Request.Url.AbsolutePath);
+                    }
+                    else
+                    {
+                        response.StatusCode = 404;
+                        Log("GameServer: not found " + context.Request.Url.AbsolutePath);
+                    }
+                    response.Close();
+                }
+            }
+            catch (Exception)
+            {
+                // stopped
+            }
+        }
+
+        private static void WriteFrame(Stream output, byte[] bytes)
+        {
+            int length = bytes.Length;
+            output.Write(new[] { (byte)(length >> 24), (byte)(length >> 16), (byte)(length >> 8), (byte)length }, 0, 4);
+            output.Write(bytes, 0, length);
+        }
+
+        private static byte[] ReadFrame(Stream input)
+        {
+            byte[] prefix = ReadFully(input, 4);
+            if (prefix == null) return null;
+            return ReadFully(input, (prefix[0] << 24) | (prefix[1] << 16) | (prefix[2] << 8) | prefix[3]);
+        }
+
+        private static byte[] ReadFully(Stream input, int length)
+        {
+            byte[] buffer = new byte[length];
+            for (int read = 0; read < length;)
+            {
+                int count = input.Read(buffer, read, length - read);
+                if (count <= 0) return null;
+                read += count;
+            }
+            return buffer;
+        }
+    }
+}
