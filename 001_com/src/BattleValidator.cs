@@ -51,11 +51,12 @@ public static class BattleValidator
 		Queue<string> argList = new Queue<string>(args);
 		ParseOptions(argList);
 
-		if (options.loadConfig != null) { Console.WriteLine("Currently at " + Directory.GetCurrentDirectory()); defaultConfigHandle.Set(defaultConfigHandle.LoadFromFile(options.loadConfig, defaultConfigHandle.Root)); Config.GameHandle.Set(defaultConfigHandle.Data); }
+		if (options.loadConfig != null) Console.WriteLine("Currently at " + Directory.GetCurrentDirectory());
 
 		switch (options.mode) {
 		case "file":
 			if (argList.Any()) {
+				LoadConfig();
 				FileValidation(argList.Dequeue(), serializer);
 			} else {
 				Usage();
@@ -64,6 +65,7 @@ public static class BattleValidator
 
         case "file-request":
             if (argList.Any()) {
+                LoadConfig();
                 FileValidationRequest(argList.Dequeue(), serializer);
             } else {
                 Usage();
@@ -73,10 +75,12 @@ public static class BattleValidator
 		case "server-any":
 			var address = options.mode == "server-local" ? IPAddress.Loopback : IPAddress.Any;
 			int port = argList.Any() ? Convert.ToInt32(argList.Dequeue()) : DEFAULT_PORT;
+			LoadConfig();
 			new BattleValidatorServer(address, port);
 			break;
 		case "http":
 			var uriPrefix = argList.Any() ? argList.Dequeue() : DEFAULT_HTTP;
+			LoadConfig();
 			var shutdownEvent = new ManualResetEvent(false);
 			var responders = new Dictionary<string, Action<HttpListenerContext>>() {
 				{ "/validate.proto", BattleValidatorHttpServer.WrapProtoResponder<ReqValidateBattle, RespValidateBattle>(ValidateRateLimited) },
@@ -96,6 +100,11 @@ public static class BattleValidator
 			Usage();
 			break;
 		}
+	}
+
+	// The gameconfig of -c/--config, loaded by the modes that validate.
+	static void LoadConfig() {
+		if (options.loadConfig != null) { defaultConfigHandle.Set(defaultConfigHandle.LoadFromFile(options.loadConfig, defaultConfigHandle.Root)); Config.GameHandle.Set(defaultConfigHandle.Data); }
 	}
 
 	static void ParseOptions(Queue<string> argList) {

@@ -116,9 +116,8 @@ public sealed partial class PersistenceSerializer : TypeModel
             foreach (com.torvinex.wolf.model.BattleSquadTO squad in list)
             {
                 ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-                SubItemToken token = ProtoWriter.StartSubItem(squad, dest);
-                PersistenceSerializer.Write(squad, dest);
-                ProtoWriter.EndSubItem(token, dest);
+                // The built BattleSquadTO is a raksha item: its own protobuf bytes are the nested message.
+                ProtoWriter.WriteBytes(squad.ToBytes(), dest);
             }
         }
         string titanConfigId = obj.titanConfigId;
@@ -185,6 +184,28 @@ public sealed partial class PersistenceSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(engineVersion, dest);
         }
+        string titanRarityId = obj.titanRarityId;
+        if ((titanRarityId != null) && (titanRarityId != ""))
+        {
+            ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, dest);
+            ProtoWriter.WriteString(titanRarityId, dest);
+        }
+        string tempTitanUniqueId = obj.tempTitanUniqueId;
+        if ((tempTitanUniqueId != null) && (tempTitanUniqueId != ""))
+        {
+            ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, dest);
+            ProtoWriter.WriteString(tempTitanUniqueId, dest);
+        }
+        foreach (string boost in obj.titanGearBoostsUsed ?? new string[0])
+        {
+            ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, dest);
+            ProtoWriter.WriteString(boost, dest);
+        }
+        foreach (string gear in obj.titanGearUsed ?? new string[0])
+        {
+            ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.String, dest);
+            ProtoWriter.WriteString(gear, dest);
+        }
         // Unknown fields captured on read are written last, after all known fields.
     }
     /// <summary>
@@ -225,7 +246,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                     if (inputs != null) obj.inputs = inputs.ToArray();
                     continue;
                 }
-#if SERIALIZER_011_SHAPES // built BattleSquadTO is a raksha item, not a protobuf-net type
                 case 2:
                 {
                     if ((obj == null))
@@ -243,9 +263,8 @@ public sealed partial class PersistenceSerializer : TypeModel
                     do
                     {
                         System.Collections.Generic.List<com.torvinex.wolf.model.BattleSquadTO> list = squads;
-                        SubItemToken token = ProtoReader.StartSubItem(source);
-                        com.torvinex.wolf.model.BattleSquadTO item = PersistenceSerializer.Read((com.torvinex.wolf.model.BattleSquadTO)null, source);
-                        ProtoReader.EndSubItem(token, source);
+                        // The built BattleSquadTO is a raksha item: the nested message is its own protobuf bytes.
+                        com.torvinex.wolf.model.BattleSquadTO item = raksha.ProtoItem.FromBytes<com.torvinex.wolf.model.BattleSquadTO>(ProtoReader.AppendBytes(null, source));
                         list.Add(item);
                     }
                     while (source.TryReadFieldHeader(read))
@@ -253,7 +272,6 @@ public sealed partial class PersistenceSerializer : TypeModel
                     if (squads != null) obj.squads = squads.ToArray();
                     continue;
                 }
-#endif
                 case 3:
                 {
                     if ((obj == null))
@@ -375,6 +393,51 @@ public sealed partial class PersistenceSerializer : TypeModel
                         obj = created;
                     }
                     obj.engineVersion = source.ReadInt32();
+                    continue;
+                }
+                case 12:
+                {
+                    if ((obj == null))
+                    {
+                        com.torvinex.wolf.model.BattleReplayTO created = new com.torvinex.wolf.model.BattleReplayTO();
+                        ProtoReader.NoteObject(created, source);
+                        obj = created;
+                    }
+                    obj.titanRarityId = source.ReadString();
+                    continue;
+                }
+                case 13:
+                {
+                    if ((obj == null))
+                    {
+                        com.torvinex.wolf.model.BattleReplayTO created = new com.torvinex.wolf.model.BattleReplayTO();
+                        ProtoReader.NoteObject(created, source);
+                        obj = created;
+                    }
+                    obj.tempTitanUniqueId = source.ReadString();
+                    continue;
+                }
+                case 14:
+                {
+                    if ((obj == null))
+                    {
+                        com.torvinex.wolf.model.BattleReplayTO created = new com.torvinex.wolf.model.BattleReplayTO();
+                        ProtoReader.NoteObject(created, source);
+                        obj = created;
+                    }
+                    // Each string element carries its own header; the outer loop comes back for the next one.
+                    obj.titanGearBoostsUsed = (obj.titanGearBoostsUsed ?? new string[0]).Concat(new[] { source.ReadString() }).ToArray();
+                    continue;
+                }
+                case 15:
+                {
+                    if ((obj == null))
+                    {
+                        com.torvinex.wolf.model.BattleReplayTO created = new com.torvinex.wolf.model.BattleReplayTO();
+                        ProtoReader.NoteObject(created, source);
+                        obj = created;
+                    }
+                    obj.titanGearUsed = (obj.titanGearUsed ?? new string[0]).Concat(new[] { source.ReadString() }).ToArray();
                     continue;
                 }
                 default:
@@ -532,17 +595,15 @@ public sealed partial class PersistenceSerializer : TypeModel
         if ((attackerAlliance != null))
         {
             ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.String, dest);
-            SubItemToken token = ProtoWriter.StartSubItem(attackerAlliance, dest);
-            PersistenceSerializer.Write(attackerAlliance, dest);
-            ProtoWriter.EndSubItem(token, dest);
+            // The built AllianceTO is a raksha item: its own protobuf bytes are the nested message.
+            ProtoWriter.WriteBytes(attackerAlliance.ToBytes(), dest);
         }
         com.torvinex.wolf.model.AllianceTO defenderAlliance = obj.defenderAlliance;
         if ((defenderAlliance != null))
         {
             ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.String, dest);
-            SubItemToken token = ProtoWriter.StartSubItem(defenderAlliance, dest);
-            PersistenceSerializer.Write(defenderAlliance, dest);
-            ProtoWriter.EndSubItem(token, dest);
+            // The built AllianceTO is a raksha item: its own protobuf bytes are the nested message.
+            ProtoWriter.WriteBytes(defenderAlliance.ToBytes(), dest);
         }
         string campaignId = obj.campaignId;
         if ((campaignId != null) && (campaignId != ""))
@@ -652,6 +713,78 @@ public sealed partial class PersistenceSerializer : TypeModel
         {
             ProtoWriter.WriteFieldHeader(36, global::ProtoBuf.WireType.String, dest);
             ProtoWriter.WriteString(chestWon, dest);
+        }
+        // Fields 37 to 50 of the built BattleResultTO; its raksha items (Resource, ResourceFromEventTO,
+        // SurvivalEventTO, FeatureConfig) go as their own protobuf bytes, enums as their numbers.
+        if ((obj.dailyCampaignId != null) && (obj.dailyCampaignId != ""))
+        {
+            ProtoWriter.WriteFieldHeader(37, global::ProtoBuf.WireType.String, dest);
+            ProtoWriter.WriteString(obj.dailyCampaignId, dest);
+        }
+        foreach (com.torvinex.wolf.config.Resource resource in obj.cost ?? new com.torvinex.wolf.config.Resource[0])
+        {
+            ProtoWriter.WriteFieldHeader(38, global::ProtoBuf.WireType.String, dest);
+            ProtoWriter.WriteBytes(resource.ToBytes(), dest);
+        }
+        foreach (com.torvinex.wolf.config.Resource resource in obj.bonusResources ?? new com.torvinex.wolf.config.Resource[0])
+        {
+            ProtoWriter.WriteFieldHeader(39, global::ProtoBuf.WireType.String, dest);
+            ProtoWriter.WriteBytes(resource.ToBytes(), dest);
+        }
+        foreach (string chest in obj.chestsWon ?? new string[0])
+        {
+            ProtoWriter.WriteFieldHeader(40, global::ProtoBuf.WireType.String, dest);
+            ProtoWriter.WriteString(chest, dest);
+        }
+        if (obj.contestType != 0)
+        {
+            ProtoWriter.WriteFieldHeader(41, global::ProtoBuf.WireType.Variant, dest);
+            ProtoWriter.WriteInt32((int)obj.contestType, dest);
+        }
+        if (obj.timeTaken != 0)
+        {
+            ProtoWriter.WriteFieldHeader(42, global::ProtoBuf.WireType.Variant, dest);
+            ProtoWriter.WriteInt32(obj.timeTaken, dest);
+        }
+        if (obj.finishedTimestamp != 0ul)
+        {
+            ProtoWriter.WriteFieldHeader(43, global::ProtoBuf.WireType.Variant, dest);
+            ProtoWriter.WriteUInt64(obj.finishedTimestamp, dest);
+        }
+        if ((obj.survivalEventId != null) && (obj.survivalEventId != ""))
+        {
+            ProtoWriter.WriteFieldHeader(44, global::ProtoBuf.WireType.String, dest);
+            ProtoWriter.WriteString(obj.survivalEventId, dest);
+        }
+        foreach (com.torvinex.wolf.model.ResourceFromEventTO resources in obj.defenderWinResourcesFromEvents ?? new com.torvinex.wolf.model.ResourceFromEventTO[0])
+        {
+            ProtoWriter.WriteFieldHeader(45, global::ProtoBuf.WireType.String, dest);
+            ProtoWriter.WriteBytes(resources.ToBytes(), dest);
+        }
+        foreach (com.torvinex.wolf.model.ResourceFromEventTO resources in obj.attackerWinResourcesFromEvents ?? new com.torvinex.wolf.model.ResourceFromEventTO[0])
+        {
+            ProtoWriter.WriteFieldHeader(46, global::ProtoBuf.WireType.String, dest);
+            ProtoWriter.WriteBytes(resources.ToBytes(), dest);
+        }
+        if (obj.attackerSurvivalEvent != null)
+        {
+            ProtoWriter.WriteFieldHeader(47, global::ProtoBuf.WireType.String, dest);
+            ProtoWriter.WriteBytes(obj.attackerSurvivalEvent.ToBytes(), dest);
+        }
+        if (obj.attackerCastleLevel != 0)
+        {
+            ProtoWriter.WriteFieldHeader(48, global::ProtoBuf.WireType.Variant, dest);
+            ProtoWriter.WriteInt32(obj.attackerCastleLevel, dest);
+        }
+        if (obj.liveFeatureFlags != null)
+        {
+            ProtoWriter.WriteFieldHeader(49, global::ProtoBuf.WireType.String, dest);
+            ProtoWriter.WriteBytes(obj.liveFeatureFlags.ToBytes(), dest);
+        }
+        if (obj.platform != 0)
+        {
+            ProtoWriter.WriteFieldHeader(50, global::ProtoBuf.WireType.Variant, dest);
+            ProtoWriter.WriteInt32((int)obj.platform, dest);
         }
     }
 }

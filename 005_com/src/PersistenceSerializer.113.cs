@@ -277,9 +277,8 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				}
 				com.torvinex.wolf.model.BattleResultTO obj11 = value;
 				com.torvinex.wolf.model.AllianceTO attackerAlliance = value.attackerAlliance;
-				token = ProtoBuf.ProtoReader.StartSubItem(source);
-				com.torvinex.wolf.model.AllianceTO obj12 = Read(attackerAlliance, source);
-				ProtoBuf.ProtoReader.EndSubItem(token, source);
+				// The built AllianceTO is a raksha item: the nested message is its own protobuf bytes.
+				com.torvinex.wolf.model.AllianceTO obj12 = raksha.ProtoItem.FromBytes<com.torvinex.wolf.model.AllianceTO>(ProtoBuf.ProtoReader.AppendBytes(null, source));
 				if (obj12 != null)
 				{
 					obj11.attackerAlliance = obj12;
@@ -295,9 +294,8 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 				}
 				com.torvinex.wolf.model.BattleResultTO obj13 = value;
 				com.torvinex.wolf.model.AllianceTO defenderAlliance = value.defenderAlliance;
-				token = ProtoBuf.ProtoReader.StartSubItem(source);
-				com.torvinex.wolf.model.AllianceTO obj14 = Read(defenderAlliance, source);
-				ProtoBuf.ProtoReader.EndSubItem(token, source);
+				// The built AllianceTO is a raksha item: the nested message is its own protobuf bytes.
+				com.torvinex.wolf.model.AllianceTO obj14 = raksha.ProtoItem.FromBytes<com.torvinex.wolf.model.AllianceTO>(ProtoBuf.ProtoReader.AppendBytes(null, source));
 				if (obj14 != null)
 				{
 					obj13.defenderAlliance = obj14;
@@ -487,6 +485,33 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
 					obj20.defunctChestWon = text11;
 				}
 				continue;
+			}
+			// Fields 37 to 50 of the built BattleResultTO, one element of a repeated field per header; its
+			// raksha items come as their own protobuf bytes.
+			if (fieldNumber >= 37 && fieldNumber <= 50)
+			{
+				if (object.ReferenceEquals(value, null))
+				{
+					value = new com.torvinex.wolf.model.BattleResultTO();
+					ProtoBuf.ProtoReader.NoteObject(value, source);
+				}
+				switch (fieldNumber)
+				{
+				case 37: value.dailyCampaignId = source.ReadString(); continue;
+				case 38: value.cost = (value.cost ?? new com.torvinex.wolf.config.Resource[0]).Concat(new[] { raksha.ProtoItem.FromBytes<com.torvinex.wolf.config.Resource>(ProtoBuf.ProtoReader.AppendBytes(null, source)) }).ToArray(); continue;
+				case 39: value.bonusResources = (value.bonusResources ?? new com.torvinex.wolf.config.Resource[0]).Concat(new[] { raksha.ProtoItem.FromBytes<com.torvinex.wolf.config.Resource>(ProtoBuf.ProtoReader.AppendBytes(null, source)) }).ToArray(); continue;
+				case 40: value.chestsWon = (value.chestsWon ?? new string[0]).Concat(new[] { source.ReadString() }).ToArray(); continue;
+				case 41: value.contestType = (com.torvinex.wolf.config.ContestType)source.ReadInt32(); continue;
+				case 42: value.timeTaken = source.ReadInt32(); continue;
+				case 43: value.finishedTimestamp = source.ReadUInt64(); continue;
+				case 44: value.survivalEventId = source.ReadString(); continue;
+				case 45: value.defenderWinResourcesFromEvents = (value.defenderWinResourcesFromEvents ?? new com.torvinex.wolf.model.ResourceFromEventTO[0]).Concat(new[] { raksha.ProtoItem.FromBytes<com.torvinex.wolf.model.ResourceFromEventTO>(ProtoBuf.ProtoReader.AppendBytes(null, source)) }).ToArray(); continue;
+				case 46: value.attackerWinResourcesFromEvents = (value.attackerWinResourcesFromEvents ?? new com.torvinex.wolf.model.ResourceFromEventTO[0]).Concat(new[] { raksha.ProtoItem.FromBytes<com.torvinex.wolf.model.ResourceFromEventTO>(ProtoBuf.ProtoReader.AppendBytes(null, source)) }).ToArray(); continue;
+				case 47: value.attackerSurvivalEvent = raksha.ProtoItem.FromBytes<com.torvinex.wolf.model.SurvivalEventTO>(ProtoBuf.ProtoReader.AppendBytes(null, source)); continue;
+				case 48: value.attackerCastleLevel = source.ReadInt32(); continue;
+				case 49: value.liveFeatureFlags = raksha.ProtoItem.FromBytes<com.torvinex.wolf.liveconfig.FeatureConfig>(ProtoBuf.ProtoReader.AppendBytes(null, source)); continue;
+				case 50: value.platform = (com.torvinex.wolf.config.DevicePlatform)source.ReadInt32(); continue;
+				}
 			}
 			// Field numbers with no case here, such as 10, 16 to 19 and 32, are kept as extension
 			// data rather than dropped. The matching Write can emit them again.

@@ -775,5 +775,11 @@ public sealed partial class PersistenceSerializer : TypeModel
 		int spellLevel = obj.spellLevel;
 		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteInt32(spellLevel, dest);
+		string rarityId = obj.rarityId;
+		if (rarityId != null && rarityId != "")
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, dest);
+			ProtoBuf.ProtoWriter.WriteString(rarityId, dest);
+		}
 	}
 }

@@ -59,6 +59,14 @@ public sealed partial class PersistenceSerializer : TypeModel
 				}
 				value.spellLevel = source.ReadInt32();
 				continue;
+			case 5:
+				if (value == null)
+				{
+					value = new PlayerInputCastSpellTO();
+					ProtoReader.NoteObject(value, source);
+				}
+				value.rarityId = source.ReadString();
+				continue;
 			}
 			// Field numbers not handled above are kept as extension data instead of being dropped,
 			// so newer fields survive a read and write round trip.

@@ -665,6 +665,13 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 				}
 			}
 		}
+#else
+		foreach (global::com.torvinex.wolf.config.Resource current in obj.resource)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
+			// The built Resource is a raksha item: its own protobuf bytes are the nested message.
+			global::ProtoBuf.ProtoWriter.WriteBytes(current.ToBytes(), writer);
+		}
 #endif
 #if SERIALIZER_011_SHAPES // built field holds Resource, a raksha item, not a protobuf-net type
 		global::System.Collections.Generic.List<global::com.torvinex.wolf.config.ResourceTO> stolen = obj.stolen;
@@ -681,6 +688,13 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					global::ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
 				}
 			}
+		}
+#else
+		foreach (global::com.torvinex.wolf.config.Resource current in obj.stolen)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
+			// The built Resource is a raksha item: its own protobuf bytes are the nested message.
+			global::ProtoBuf.ProtoWriter.WriteBytes(current.ToBytes(), writer);
 		}
 #endif
 		// Only non-RANDOM types reach the wire. The mapping is RANDOM 0, WORKSHOP 1, HEALTH 2,
@@ -843,7 +857,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 						}
 						while (reader.TryReadFieldHeader(fieldNumber));
 #else
-						reader.SkipField();
+						obj.stolen = obj.stolen.Concat(new[] { global::raksha.ProtoItem.FromBytes<global::com.torvinex.wolf.config.Resource>(global::ProtoBuf.ProtoReader.AppendBytes(null, reader)) }).ToArray();
 #endif
 					}
 				}
@@ -872,7 +886,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
 					}
 					while (reader.TryReadFieldHeader(fieldNumber2));
 #else
-					reader.SkipField();
+					obj.resource = obj.resource.Concat(new[] { global::raksha.ProtoItem.FromBytes<global::com.torvinex.wolf.config.Resource>(global::ProtoBuf.ProtoReader.AppendBytes(null, reader)) }).ToArray();
 #endif
 				}
 			}

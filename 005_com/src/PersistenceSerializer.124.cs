@@ -32,11 +32,8 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
             for (enumerator = tmp_levels.GetEnumerator(); enumerator.MoveNext(); ) {
                 global::com.torvinex.wolf.model.TitanLevelTO item = enumerator.Current;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-                // The token from StartSubItem must reach the matching EndSubItem. That call closes
-                // the length-delimited entry, so the body must be written between the two.
-                global::ProtoBuf.SubItemToken token_ = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
-                PersistenceSerializer.Write(item, dest);
-                global::ProtoBuf.ProtoWriter.EndSubItem(token_, dest);
+                // The built TitanLevelTO is a raksha item: its own protobuf bytes are the nested message.
+                global::ProtoBuf.ProtoWriter.WriteBytes(item.ToBytes(), dest);
             }
         }
         // Unknown fields kept from an earlier read are written again after the known ones. This
@@ -62,13 +59,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                     int num1 = source.FieldNumber;
                     do {
                         global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TitanLevelTO> item;
-                        global::ProtoBuf.SubItemToken token_0;
                         global::com.torvinex.wolf.model.TitanLevelTO tmp_0;
-                        token_0 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                        // Passing null makes each element a fresh TitanLevelTO read from its own
-                        // sub-message.
-                        tmp_0 = PersistenceSerializer.Read((global::com.torvinex.wolf.model.TitanLevelTO) null, source);
-                        global::ProtoBuf.ProtoReader.EndSubItem(token_0, source);
+                        // The built TitanLevelTO is a raksha item: each element is its own protobuf bytes.
+                        tmp_0 = global::raksha.ProtoItem.FromBytes<global::com.torvinex.wolf.model.TitanLevelTO>(global::ProtoBuf.ProtoReader.AppendBytes(null, source));
                         if(null != (item=tmp_levels)) { item.Add(tmp_0); }
                     } while(source.TryReadFieldHeader(num1));
                     if (tmp_levels != null) obj.levels = tmp_levels.ToArray();
