@@ -36,7 +36,8 @@ namespace Tests.Validator
             Directory.Delete(dir, true);
         }
 
-        // Globals, battleConfig and the two buildings of the layout.
+        // Globals, battleConfig, the two buildings of the layout (a defensive value, so troops target them) and a
+        // banner of soldiers whose ability hits.
         static GameConfig FewestRecords()
         {
             GameConfig config = new GameConfig();
@@ -45,9 +46,12 @@ namespace Tests.Validator
             config.battleConfig = new BattleConfig();
             config.buildings = new[]
             {
-                new BuildingTemplate { id = "castle", name = "castle", type = BuildingType.Castle, width = 4, height = 4, hp = 1000, level = 1, mana = 10, tags = new[] { "castle" } },
-                new BuildingTemplate { id = "goldstorage", name = "goldstorage", type = BuildingType.Storage, width = 3, height = 3, hp = 400, level = 1, goldStorage = 5000, mana = 10 },
+                new BuildingTemplate { id = "castle", name = "castle", type = BuildingType.Castle, width = 4, height = 4, hp = 1000, level = 1, mana = 10, defensiveValue = 1, tags = new[] { "castle" } },
+                new BuildingTemplate { id = "goldstorage", name = "goldstorage", type = BuildingType.Storage, width = 3, height = 3, hp = 400, level = 1, goldStorage = 5000, mana = 10, defensiveValue = 1 },
             };
+            config.abilities = new[] { new AbilityTemplate { id = "hit", cooldown = 1f, range = new FloatRange { max = 2 }, damage = new DamageInfo { min = 50, max = 50 } } };
+            config.troops = new[] { new TroopTemplate { id = "soldier", name = "soldier", hp = 100, speed = 2f, physicalRadius = 0.4f, level = 1, abilities_id = new[] { "hit" } } };
+            config.banners = new[] { new BannerTemplate { id = "banner", name = "banner", hp = 100, speed = 2f, defaultTroop_id = "soldier" } };
             return config;
         }
 
@@ -62,14 +66,26 @@ namespace Tests.Validator
             return layout;
         }
 
-        // A battle the attacker ends at tick 40, played by the simulation; its result carries the recorded inputs.
+        // Two squads deployed at the gold storage, which they destroy and raid before the attacker ends the battle at
+        // tick 60, played by the simulation; its result carries the recorded inputs, squads and raidable gold.
         BattleResultTO PlayedBattle()
         {
             // As Run readies the process (its options stay set between calls, so the battle is not made through it).
             Session.InitHeadless();
             global::Config.GameHandle.Set(global::Config.GameHandle.LoadFromFile(configFile, global::Config.GameHandle.Root));
-            var ended = new PlayerInputTO { type = PlayerInputTO.Type.Ended, tickNumber = 40 };
-            var setup = new BattleResultTO { replay = new BattleReplayTO { inputs = new[] { ended } }, raidable = new RaidableTO() };
+            var inputs = new[]
+            {
+                new PlayerInputTO { type = PlayerInputTO.Type.DeploySquad, tickNumber = 1, deploySquad = new PlayerInputDeploySquadTO { x = 10, y = 21, squardId = 1 } },
+                new PlayerInputTO { type = PlayerInputTO.Type.DeploySquad, tickNumber = 2, deploySquad = new PlayerInputDeploySquadTO { x = 10, y = 23, squardId = 2 } },
+                new PlayerInputTO { type = PlayerInputTO.Type.Ended, tickNumber = 60 },
+            };
+            var squads = new[]
+            {
+                new BattleSquadTO { squardId = 1, deployType = BattleSquadTO.DeployType.TroopPortal, bannerConfigId = "banner", troopConfigId = "soldier" },
+                new BattleSquadTO { squardId = 2, deployType = BattleSquadTO.DeployType.TroopPortal, bannerConfigId = "banner", troopConfigId = "soldier" },
+            };
+            var gold = new RaidableBuildingTO { buildingId = 2, type = RaidableBuildingTO.RaidableBuildingType.Storage, resource = new[] { new Resource { type = ResourceType.Gold, amount = 3000 } } };
+            var setup = new BattleResultTO { replay = new BattleReplayTO { inputs = inputs, squads = squads }, raidable = new RaidableTO { buildings = new[] { gold } } };
             return BattleValidator.RunValidation(Layout(), setup, null);
         }
 
@@ -89,9 +105,10 @@ namespace Tests.Validator
         }
 
         [Fact]
-        public void File_ValidatesASavedReplay_AndPrintsTheSimulatedResult()
+        public void File_ValidatesASavedReplayWithDeployedSquads_AndPrintsTheSimulatedResult()
         {
             BattleResultTO played = PlayedBattle();
+            Assert.True(played.destruction > 0 && played.raidedGoldStorage > 0);
             string replayFile = Path.Combine(dir, "battle.replay");
             using (var stream = File.Create(replayFile))
             {
@@ -187,6 +204,13 @@ namespace Tests.Validator
             var response = new JsonReader(Read(validated)).Deserialize<RespValidateBattle>();
             Assert.Equal(played.attackerWon, response.battleResult.attackerWon);
             Assert.Equal(played.destruction, response.battleResult.destruction);
+
+            var proto = new MemoryStream();
+            new global::PersistenceSerializer().Serialize(proto, new ReqValidateBattle { battleResult = played, villageLayout = Layout() });
+            byte[] answer = new WebClient().UploadData(prefix + "validate.proto", proto.ToArray());
+            var protoResponse = (RespValidateBattle)new global::PersistenceSerializer().Deserialize(new MemoryStream(answer), null, typeof(RespValidateBattle));
+            Assert.Equal(played.destruction, protoResponse.battleResult.destruction);
+            Assert.Equal(played.raidedGoldStorage, protoResponse.battleResult.raidedGoldStorage);
 
             HttpWebResponse malformed = Send(prefix + "validate.json", "{ not json");
             Assert.Equal(HttpStatusCode.BadRequest, malformed.StatusCode);
