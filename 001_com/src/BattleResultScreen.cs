@@ -295,7 +295,7 @@ public class BattleResultScreen : BaseDialog {
 
 		// The event lookup uses the battle's start time, so an event that ends mid-battle still
 		// counts.
-		ulong timeStampMs = (ulong)setup.PlayerToAttack.battleStartTime;
+		ulong timeStampMs = (ulong)director.GetBattleTimeStamp();
 
         List<Resource> rewards = World.Setup.GetAttackerRewardResourcesForDisplay(true, true, director.GetBattleFinishedTimeStamp());
         // Condensing merges duplicate resource types, so each event gets one page with the total

@@ -50,6 +50,8 @@ public static class Lang
     /// </summary>
     public static string Tran(string id, string key, string value, params string[] more)
     {
+        // A lone null after the value, as in Tran(id, key, value, null), is a null fallback.
+        more = more ?? new string[] { null };
         Dictionary<string, string> replacements = new Dictionary<string, string>();
         replacements[key] = value;
         string fallback = null;

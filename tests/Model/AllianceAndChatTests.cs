@@ -46,12 +46,15 @@ namespace Tests.Model
             return new WolfServiceResp { getAllianceMembers = new RespGetAllianceMembers { members = members } };
         }
 
-        // Answers the alliance's queued member request as the network does with a server reply.
+        // Answers the alliance's queued member request as the network does with a server reply
+        // (online: offline a request waiting for an answer ends in its offline callback).
         private static void Answer(Alliance alliance, WolfServiceResp resp, System.Action<WolfServiceResp> onResponse)
         {
+            DeviceSettings.MockedComms = false;
+            typeof(WolfNetwork).GetField("status", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Session.Instance.Network, WolfNetwork.WolfNetworkStatus.Disconnected);
             GetAllianceMembersCommand.Request(alliance, onResponse, null);
             CommandQueue queue = (CommandQueue)typeof(WolfNetwork).GetField("queue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Session.Instance.Network);
-            WolfServiceCommand command = queue.Confirmed(0);
+            WolfServiceCommand command = queue.Confirmed(queue.CreateBatch(1)[0].id);
             Assert.Equal(alliance.Id, command.Req.getAllianceMembers.allianceId);
             command.HandleResponse(resp);
         }

@@ -62,8 +62,8 @@ namespace comms
 			}
 
 			var resp = result.Response;
-			// With no changeRole section, nothing happens: no analytics and no dialog.
-			if (resp.changeRole != null) {
+			// Offline, or with no changeRole section, nothing happens: no analytics and no dialog.
+			if (!result.Offline && resp.changeRole != null) {
 				if (resp.changeRole.status == RespChangeRole.ChangeStatus.Ok) {
 					var myMembership = UserProfile.Current.AllianceMembership;
 

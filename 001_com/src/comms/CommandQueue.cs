@@ -20,6 +20,7 @@ namespace comms
 
         public void Clear()
         {
+            queue.Clear();
         }
 
         public void ReloadPersisted()
@@ -37,6 +38,7 @@ namespace comms
             {
                 command.BuildReq();
             }
+            command.Req.id = nextToEnqueue;
         }
 
         internal WolfServiceCommand Confirmed(int id)

@@ -41,8 +41,8 @@ namespace comms
 
 		protected override void Execute(WolfServiceReq req)
 		{
-			// Keeps a reference to the request object that the request envelope already holds.
-			Request = req.fetchRewards;
+			// Puts the command's request into the request envelope.
+			req.fetchRewards = Request;
 		}
 	}
 }

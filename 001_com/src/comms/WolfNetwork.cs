@@ -131,6 +131,13 @@ namespace comms
 
         internal void Execute(WolfServiceCommand request)
         {
+            // Offline no answer comes, so the built request ends in its offline callback.
+            if (DeviceSettings.MockedComms)
+            {
+                request.HandleOffline();
+                return;
+            }
+
             if (status == WolfNetworkStatus.Shutdown)
             {
                 GoOnline();
