@@ -1,0 +1,120 @@
+using System;
+using System.IO;
+using com.torvinex.wolf.config;
+using raksha;
+using UnityEngine;
+
+namespace Tests.Jobs
+{
+    /// <summary>
+    /// The game started offline in this process as host/ starts it: a fresh data folder, a Resources folder holding
+    /// the gameconfig written with the game's raksha writer (host's start config plus the records a job adds), the
+    /// scenes "Main" and "Blank", host's prefab registrations, PlayerPrefs OfflineMode=1, then "Main" loaded and
+    /// frames stepped until the home village is on view. Tests using it go in [Collection("Engine")].
+    /// </summary>
+    public sealed class OfflineGame : IDisposable
+    {
+        public const float FrameTime = 1f / 30f;
+
+        private readonly string folder;
+
+        public string DataFolder { get; private set; }
+        public string ResourcesFolder { get; private set; }
+        public GameConfig Config { get; private set; }
+
+        /// <summary>The game's log since the start (each line "Type: message").</summary>
+        public readonly System.Text.StringBuilder Log = new System.Text.StringBuilder();
+
+        public TileWorld World { get { return WorldView.Current.World; } }
+        public UserProfile Profile { get { return Session.Instance.Profile; } }
+        public StoredResources Resources { get { return Session.Instance.Profile.Resources; } }
+
+        private OfflineGame(string folder, GameConfig config)
+        {
+            this.folder = folder;
+            DataFolder = Path.Combine(folder, "data");
+            ResourcesFolder = Path.Combine(folder, "Resources");
+            Config = config;
+        }
+
+        /// <summary>Starts the game offline on a fresh data folder; addRecords adds to host's start config.</summary>
+        public static OfflineGame Start(Action<GameConfig> addRecords = null)
+        {
+            GameConfig config = global::Host.StartConfig.Create();
+            if (addRecords != null) addRecords(config);
+            OfflineGame game = new OfflineGame(Path.Combine(Path.GetTempPath(), "tests-jobs-" + Guid.NewGuid().ToString("N")), config);
+            Directory.CreateDirectory(game.ResourcesFolder);
+            File.WriteAllBytes(Path.Combine(game.ResourcesFolder, "gameconfig.bytes"), ProtoOutput.ToBytes(config));
+            game.Launch();
+            return game;
+        }
+
+        // The host's start, in this process.
+        private void Launch()
+        {
+            Engine.Reset();
+            global::Config.Unload();
+            WorldView.ClearCurrent();
+            Application.persistentDataPath = DataFolder;
+            Engine.ResourcesFolder = ResourcesFolder;
+            Engine.RegisterScene("Main", delegate { new GameObject("Main").AddComponent<global::Main>(); });
+            Engine.RegisterScene("Blank", null);
+            Engine.RegisterPrefab("TileWorldRunner", delegate(GameObject prefab) { prefab.AddComponent<WorldView>(); });
+            Engine.RegisterPrefab("UI/SystemErrorDialog", delegate(GameObject prefab) { prefab.AddComponent<BasicDialog>(); });
+            PlayerPrefs.SetInt("OfflineMode", 1);
+            PlayerPrefs.Save();
+            Application.logMessageReceived -= OnLog;
+            Application.logMessageReceived += OnLog;
+            Engine.LoadScene("Main");
+            if (!StepUntil(WorldView.IsReady, 3000)) throw new InvalidOperationException("the offline start did not reach the home village");
+        }
+
+        private void OnLog(string condition, string stackTrace, LogType type)
+        {
+            Log.Append(type).Append(": ").Append(condition).Append('\n');
+        }
+
+        /// <summary>Runs frames of FrameTime each.</summary>
+        public void Step(int frames = 1)
+        {
+            for (int i = 0; i < frames; i++) Engine.Step(FrameTime);
+        }
+
+        /// <summary>Runs frames until the condition holds (true) or maxFrames have run (false).</summary>
+        public bool StepUntil(Func<bool> condition, int maxFrames = 300)
+        {
+            for (int i = 0; i < maxFrames; i++)
+            {
+                if (condition()) return true;
+                Engine.Step(FrameTime);
+            }
+            return condition();
+        }
+
+        /// <summary>The first entity of the world built from the template with this id (null if none).</summary>
+        public TileEntity Find(string templateId)
+        {
+            foreach (TileEntity entity in World.Entities.Entities)
+                if (ConfigUtils.GetId(entity.Template) == templateId) return entity;
+            return null;
+        }
+
+        /// <summary>Quits as the player does (OnApplicationQuit) and starts again on the same data and Resources.</summary>
+        public void Restart()
+        {
+            Engine.Shutdown();
+            Launch();
+        }
+
+        public void Dispose()
+        {
+            Engine.Shutdown();
+            Application.logMessageReceived -= OnLog;
+            Engine.Reset();
+            global::Config.Unload();
+            WorldView.ClearCurrent();
+            Engine.ResourcesFolder = null;
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+        }
+    }
+}
