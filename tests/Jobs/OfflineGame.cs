@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
 using raksha;
+using comms;
 using UnityEngine;
 
 namespace Tests.Jobs
@@ -15,6 +19,7 @@ namespace Tests.Jobs
     public sealed class OfflineGame : IDisposable
     {
         public const float FrameTime = 1f / 30f;
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
         private readonly string folder;
 
@@ -55,6 +60,7 @@ namespace Tests.Jobs
             Engine.Reset();
             global::Config.Unload();
             WorldView.ClearCurrent();
+            ServerTime.Instance = null;
             Application.persistentDataPath = DataFolder;
             Engine.ResourcesFolder = ResourcesFolder;
             Engine.RegisterScene("Main", delegate { new GameObject("Main").AddComponent<global::Main>(); });
@@ -72,12 +78,20 @@ namespace Tests.Jobs
         private void OnLog(string condition, string stackTrace, LogType type)
         {
             Log.Append(type).Append(": ").Append(condition).Append('\n');
+            if (type == LogType.Exception) Log.Append(stackTrace).Append('\n');
         }
 
         /// <summary>Runs frames of FrameTime each.</summary>
         public void Step(int frames = 1)
         {
             for (int i = 0; i < frames; i++) Engine.Step(FrameTime);
+        }
+
+        /// <summary>Moves the server's clock on, as a server time sync would, and runs a frame.</summary>
+        public void PassTime(int seconds)
+        {
+            ServerTime.Instance.SetCurrentTime(ServerTime.NowMs + seconds * 1000L);
+            Step();
         }
 
         /// <summary>Runs frames until the condition holds (true) or maxFrames have run (false).</summary>
@@ -99,6 +113,48 @@ namespace Tests.Jobs
             return null;
         }
 
+        /// <summary>How many entities of the world are built from the template with this id.</summary>
+        public int Count(string templateId)
+        {
+            int count = 0;
+            foreach (TileEntity entity in World.Entities.Entities)
+                if (ConfigUtils.GetId(entity.Template) == templateId && !entity.IsRemoved) count++;
+            return count;
+        }
+
+        /// <summary>The requests of the given type waiting in the session's command queue.</summary>
+        public List<WolfServiceReq> Queued(ReqRepType type)
+        {
+            object queue = typeof(WolfNetwork).GetField("queue", Private).GetValue(Session.Instance.Network);
+            List<WolfServiceCommand> commands = (List<WolfServiceCommand>)typeof(CommandQueue).GetField("queue", Private).GetValue(queue);
+            List<WolfServiceReq> requests = new List<WolfServiceReq>();
+            foreach (WolfServiceCommand command in commands)
+                if (command.Req != null && command.Req.type == type) requests.Add(command.Req);
+            return requests;
+        }
+
+        /// <summary>
+        /// Gives the prefab of a config asset (a blank placeholder, the project does not hold it) the game script it
+        /// carries, as the prefab would; for a prefab the game asks by its base class only.
+        /// </summary>
+        public void AddScript<T>(UnityAsset asset) where T : Component
+        {
+            GameObject prefab = (GameObject)ResourceLoader.Instance.Load(asset);
+            if (prefab.GetComponent<T>() == null) prefab.AddComponent<T>();
+        }
+
+        /// <summary>Sends the click NGUI sends to a tapped object.</summary>
+        public static void Click(GameObject button)
+        {
+            button.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        }
+
+        /// <summary>Sets a serialized field as a prefab holds it.</summary>
+        public static void SetField(object target, string name, object value)
+        {
+            target.GetType().GetField(name, Private).SetValue(target, value);
+        }
+
         /// <summary>Quits as the player does (OnApplicationQuit) and starts again on the same data and Resources.</summary>
         public void Restart()
         {
@@ -113,6 +169,7 @@ namespace Tests.Jobs
             Engine.Reset();
             global::Config.Unload();
             WorldView.ClearCurrent();
+            ServerTime.Instance = null;
             Engine.ResourcesFolder = null;
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
         }

@@ -1,0 +1,117 @@
+using com.torvinex.wolf.commands;
+using com.torvinex.wolf.config;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.Jobs
+{
+    // Jobs on the village's buildings, from the offline start through the handlers their buttons call.
+    [Collection("Engine")]
+    public class BuildingJobsTests
+    {
+        // The shop tile as its dialog fills it: a portrait with its button, the tooltip button the prefab holds.
+        private static ButtonSymbol ShopTile(ShopCategoryItem item)
+        {
+            GameObject tile = new GameObject("ShopCategoryDialogItem");
+            GameObject portrait = new GameObject("Portrait");
+            portrait.transform.parent = tile.transform;
+            ButtonSymbol button = portrait.AddComponent<ButtonSymbol>();
+            ShopCategoryDialogItem shopItem = tile.AddComponent<ShopCategoryDialogItem>();
+            shopItem.Portrait = portrait.AddComponent<PortraitPanelSymbol>();
+            OfflineGame.SetField(shopItem, "tooltipButton", new GameObject("Tooltip"));
+            shopItem.Setup(null, item);
+            return button;
+        }
+
+        [Fact]
+        public void TowerBoughtInTheShopIsPlacedAndBuiltForItsGold()
+        {
+            using (OfflineGame game = JobRecords.Start())
+            {
+                ShopCategoryItem item = global::Config.Shared.shopCategories[0].items[0];
+                int towers = game.Count("tower1");
+                ButtonSymbol tile = ShopTile(item);
+
+                OfflineGame.Click(tile.gameObject);
+                WorldEditor editor = game.World.Editor;
+                Assert.True(editor.EditMode);
+                Assert.Equal("tower1", ConfigUtils.GetId(editor.PlacingEntity.Template));
+                editor.CommitEditMode();
+
+                Assert.Equal(towers + 1, game.Count("tower1"));
+                Assert.Equal(JobRecords.Gold - 100, game.Resources.Get(ResourceType.Gold));
+                WolfServiceReq req = Assert.Single(game.Queued(ReqRepType.BuyBuilding));
+                Assert.Equal("tower1", req.buyBuilding.targetTemplateId);
+
+                // With too little gold the tile starts no placement.
+                game.Resources.Set(ResourceType.Gold, 50);
+                editor.CancelEditMode();
+                OfflineGame.Click(tile.gameObject);
+                Assert.Null(editor.PlacingEntity);
+                Assert.Equal(50, game.Resources.Get(ResourceType.Gold));
+            }
+        }
+    
+        // The building's context panel as the context menu opens it: added to its holder, then populated.
+        private static CanvasContextUpgrade UpgradePanel(TileEntity building)
+        {
+            CanvasContextUpgrade panel = new GameObject("CanvasContextUpgrade").AddComponent<CanvasContextUpgrade>();
+            panel.Populate(building);
+            return panel;
+        }
+
+        [Fact]
+        public void TowerUpgradeStartsForGoldAndIsFinishedWhenItsTimeHasPassed()
+        {
+            using (OfflineGame game = JobRecords.Start())
+            {
+                TileEntity tower = game.Find("tower1");
+
+                // Too little gold for the next level: nothing starts.
+                game.Resources.Set(ResourceType.Gold, 150);
+                UpgradePanel(tower).UpgradeButtonClicked();
+                Assert.False(tower.Building.WorkInProgress);
+                Assert.Empty(game.Queued(ReqRepType.UpgradeBuilding));
+
+                game.Resources.Set(ResourceType.Gold, JobRecords.Gold);
+                UpgradePanel(tower).UpgradeButtonClicked();
+                Assert.True(tower.Building.WorkInProgress);
+                Assert.Equal(JobRecords.Gold - 200, game.Resources.Get(ResourceType.Gold));
+                Assert.Single(game.Queued(ReqRepType.UpgradeBuilding));
+
+                game.PassTime(601);
+                UpgradePanel(game.Find("tower1") ?? game.Find("tower2")).UpgradeButtonClicked();
+                game.Step(5);
+                Assert.Single(game.Queued(ReqRepType.FinishBuilding));
+                Assert.Equal(0, game.Count("tower1"));
+                Assert.False(game.Find("tower2").Building.WorkInProgress);
+            }
+        }
+
+        [Fact]
+        public void BuildingWorkIsSkippedForGemsAndNotWithoutThem()
+        {
+            using (OfflineGame game = JobRecords.Start())
+            {
+                TileEntity tower = game.Find("tower1");
+                UpgradePanel(tower).UpgradeButtonClicked();
+                int skipCost = tower.Building.GetSkipWorkCost();
+                Assert.True(skipCost > 0);
+
+                game.Resources.Set(ResourceType.Premium, 0);
+                UpgradePanel(tower).UpgradeButtonClicked();
+                Assert.True(tower.Building.WorkInProgress);
+                Assert.Empty(game.Queued(ReqRepType.PayToSkipBuilding));
+
+                game.Resources.Set(ResourceType.Premium, JobRecords.Gems);
+                UpgradePanel(tower).UpgradeButtonClicked();
+                game.Step(5);
+                WolfServiceReq req = Assert.Single(game.Queued(ReqRepType.PayToSkipBuilding));
+                Assert.Equal("tower2", req.payToSkipBuilding.upgradeTargetTemplateId);
+                Assert.Equal(JobRecords.Gems - req.payToSkipBuilding.spent.amount, game.Resources.Get(ResourceType.Premium));
+                Assert.InRange(req.payToSkipBuilding.spent.amount, 1, skipCost);
+                Assert.False(game.Find("tower2").Building.WorkInProgress);
+            }
+        }
+    }
+}

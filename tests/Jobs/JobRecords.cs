@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using com.torvinex.wolf.config;
+
+namespace Tests.Jobs
+{
+    /// <summary>
+    /// The gameconfig records the village jobs need, added to host's start config: a builder's hut in the village,
+    /// a tower in two levels on its upgrade path, the shop category selling the tower, and starting gold and gems.
+    /// </summary>
+    public static class JobRecords
+    {
+        public const int Gold = 1000;
+        public const int Gems = 100;
+
+        /// <summary>The offline game started with these records; the requirement dialog's prefab carries its script.</summary>
+        public static OfflineGame Start()
+        {
+            OfflineGame game = OfflineGame.Start(Add);
+            game.AddScript<RequirementDialog>(global::Config.Shared.uiConfig.defaultResourceRequirementDialog);
+            return game;
+        }
+
+        public static void Add(GameConfig config)
+        {
+            config.globals.seededGold = Gold;
+            config.globals.seededPremium = Gems;
+            config.globals.timeSkipFreeSecs = 0;
+            config.globals.timeSkipMin = 1;
+            config.globals.timeSkipHour = 30;
+            config.upgradePaths = new[]
+            {
+                new UpgradePath { id = "tower", name = "tower", maximumPerCastleLevel = new[] { 5, 5, 5 } },
+                new UpgradePath { id = "hut", name = "hut", maximumPerCastleLevel = new[] { 1, 1, 1 } },
+            };
+            List<BuildingTemplate> buildings = new List<BuildingTemplate>(config.buildings);
+            buildings.Add(new BuildingTemplate { id = "hut", name = "hut", upgradePath_id = "hut", type = BuildingType.Default, width = 2, height = 2, hp = 100, level = 1, providesBuilder = 1 });
+            buildings.Add(new BuildingTemplate { id = "tower1", name = "tower", upgradePath_id = "tower", type = BuildingType.Default, width = 2, height = 2, hp = 300, level = 1, cost = ResourceType.Gold.CreateResource(100), sellValue = ResourceType.Gold.CreateResource(50) });
+            buildings.Add(new BuildingTemplate { id = "tower2", name = "tower", upgradePath_id = "tower", type = BuildingType.Default, width = 2, height = 2, hp = 400, level = 2, upgradeSecs = 600, cost = ResourceType.Gold.CreateResource(200) });
+            config.buildings = buildings.ToArray();
+
+            List<LayoutEntity> layout = new List<LayoutEntity>(config.campaignLevels[0].layout.entities);
+            layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "hut", x = 26, y = 20, owner = 0, id = 3 });
+            layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "tower1", x = 20, y = 26, owner = 0, id = 4 });
+            config.campaignLevels[0].layout.entities = layout.ToArray();
+
+            // The dialog a requirement the player lacks opens (a prefab the project does not hold).
+            List<UnityAsset> assets = new List<UnityAsset>(config.unityAssets);
+            assets.Add(new UnityAsset { id = "requirement_dialog", path = "UI/RequirementDialog", bundle_id = "core" });
+            config.unityAssets = assets.ToArray();
+            config.uiConfig.defaultResourceRequirementDialog_id = "requirement_dialog";
+            config.uiConfig.imageResourceRequirementDialog_id = "requirement_dialog";
+            config.uiConfig.battleStoneRequirementDialog_id = "requirement_dialog";
+
+            config.shopCategories = new[] { new ShopCategory { id = "defence", name = "defence", items = new[] { new ShopCategoryItem { building_id = "tower1" } } } };
+        }
+    }
+}
