@@ -1,5 +1,6 @@
 using com.torvinex.wolf.commands;
 using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
 using UnityEngine;
 using Xunit;
 
@@ -111,6 +112,68 @@ namespace Tests.Jobs
                 Assert.Equal(JobRecords.Gems - req.payToSkipBuilding.spent.amount, game.Resources.Get(ResourceType.Premium));
                 Assert.InRange(req.payToSkipBuilding.spent.amount, 1, skipCost);
                 Assert.False(game.Find("tower2").Building.WorkInProgress);
+            }
+        }
+    
+        [Fact]
+        public void DecorationIsSoldForItsValueAndOtherBuildingsAreNot()
+        {
+            using (OfflineGame game = JobRecords.Start())
+            {
+                CanvasContextSell panel = new GameObject("CanvasContextSell").AddComponent<CanvasContextSell>();
+                panel.Populate(game.Find("statue"));
+                panel.SellButtonClicked();
+                game.PressDialogButton("Sell");
+
+                Assert.Equal(0, game.Count("statue"));
+                Assert.Equal(JobRecords.Gold + 50, game.Resources.Get(ResourceType.Gold));
+                WolfServiceReq req = Assert.Single(game.Queued(ReqRepType.SellBuilding));
+                Assert.Equal(5, req.sellBuilding.buildingId);
+
+                // A tower is no decoration: the sale is refused.
+                game.Step(10);
+                panel.Populate(game.Find("tower1"));
+                panel.SellButtonClicked();
+                game.PressDialogButton("Sell");
+                Assert.Equal(1, game.Count("tower1"));
+                Assert.Single(game.Queued(ReqRepType.SellBuilding));
+            }
+        }
+
+        // A drag of the selected building in edit mode, from its tile to another.
+        private static void Drag(WorldEditor editor, TileEntity entity, Vector3 to)
+        {
+            Vector3 at = entity.Position.TopLeft;
+            editor.StartMoving(at);
+            editor.UpdateMoving(to);
+            editor.StopMoving();
+        }
+
+        [Fact]
+        public void BuildingMovedInEditModeIsSentAndNotOntoAnOccupiedTile()
+        {
+            using (OfflineGame game = JobRecords.Start())
+            {
+                WorldEditor editor = game.World.Editor;
+                TileEntity statue = game.Find("statue");
+                Vector3 from = statue.Position.TopLeft;
+
+                // Onto the tower's tiles: the move stays invalid and the edit cannot be committed.
+                editor.StartEditMode();
+                editor.Select(statue);
+                Drag(editor, statue, game.Find("tower1").Position.TopLeft);
+                Assert.False(editor.CanCommitEditMode());
+                editor.CommitEditMode();
+                Assert.Empty(game.Queued(ReqRepType.EditVillage));
+
+                Drag(editor, statue, from + new Vector3(3, 0, 0));
+                editor.CommitEditMode();
+
+                Assert.False(editor.EditMode);
+                Assert.Equal(from + new Vector3(3, 0, 0), statue.Position.TopLeft);
+                MoveBuildingTO move = Assert.Single(Assert.Single(game.Queued(ReqRepType.EditVillage)).editVillage.moveBuildings);
+                Assert.Equal(from.x + 3, move.newX);
+                Assert.Equal(from.x, move.previousX);
             }
         }
     }

@@ -5,7 +5,7 @@ namespace Tests.Jobs
 {
     /// <summary>
     /// The gameconfig records the village jobs need, added to host's start config: a builder's hut in the village,
-    /// a tower in two levels on its upgrade path, the shop category selling the tower, and starting gold and gems.
+    /// a tower in two levels on its upgrade path, a statue (a decoration), the shop category selling the tower, and starting gold and gems.
     /// </summary>
     public static class JobRecords
     {
@@ -17,6 +17,19 @@ namespace Tests.Jobs
         {
             OfflineGame game = OfflineGame.Start(Add);
             game.AddScript<RequirementDialog>(global::Config.Shared.uiConfig.defaultResourceRequirementDialog);
+            // The title-headline dialog laid out as its prefab is: two buttons with a label each.
+            game.AddScript<BasicDialog>(global::Config.Shared.GetDialogById(BasicDialog.DefaultType).prefab, delegate(BasicDialog dialog)
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    UnityEngine.GameObject button = new UnityEngine.GameObject("Button" + i);
+                    button.transform.parent = dialog.transform;
+                    UnityEngine.GameObject label = new UnityEngine.GameObject("Label");
+                    label.transform.parent = button.transform;
+                    button.AddComponent<LabelSymbol>().InternalLabels = new[] { label.AddComponent<UILabel>() };
+                    dialog.Buttons.Add(button.AddComponent<ButtonSymbol>());
+                }
+            });
             return game;
         }
 
@@ -35,18 +48,22 @@ namespace Tests.Jobs
             List<BuildingTemplate> buildings = new List<BuildingTemplate>(config.buildings);
             buildings.Add(new BuildingTemplate { id = "hut", name = "hut", upgradePath_id = "hut", type = BuildingType.Default, width = 2, height = 2, hp = 100, level = 1, providesBuilder = 1 });
             buildings.Add(new BuildingTemplate { id = "tower1", name = "tower", upgradePath_id = "tower", type = BuildingType.Default, width = 2, height = 2, hp = 300, level = 1, cost = ResourceType.Gold.CreateResource(100), sellValue = ResourceType.Gold.CreateResource(50) });
+            buildings.Add(new BuildingTemplate { id = "statue", name = "statue", type = BuildingType.Decoration, width = 1, height = 1, hp = 10, level = 1, sellValue = ResourceType.Gold.CreateResource(50) });
             buildings.Add(new BuildingTemplate { id = "tower2", name = "tower", upgradePath_id = "tower", type = BuildingType.Default, width = 2, height = 2, hp = 400, level = 2, upgradeSecs = 600, cost = ResourceType.Gold.CreateResource(200) });
             config.buildings = buildings.ToArray();
 
             List<LayoutEntity> layout = new List<LayoutEntity>(config.campaignLevels[0].layout.entities);
             layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "hut", x = 26, y = 20, owner = 0, id = 3 });
             layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "tower1", x = 20, y = 26, owner = 0, id = 4 });
+            layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "statue", x = 30, y = 30, owner = 0, id = 5 });
             config.campaignLevels[0].layout.entities = layout.ToArray();
 
             // The dialog a requirement the player lacks opens (a prefab the project does not hold).
             List<UnityAsset> assets = new List<UnityAsset>(config.unityAssets);
             assets.Add(new UnityAsset { id = "requirement_dialog", path = "UI/RequirementDialog", bundle_id = "core" });
+            assets.Add(new UnityAsset { id = "basic_dialog", path = "UI/BasicDialog", bundle_id = "core" });
             config.unityAssets = assets.ToArray();
+            config.dialogs = new[] { new DialogTemplate { id = BasicDialog.DefaultType, prefab_id = "basic_dialog" } };
             config.uiConfig.defaultResourceRequirementDialog_id = "requirement_dialog";
             config.uiConfig.imageResourceRequirementDialog_id = "requirement_dialog";
             config.uiConfig.battleStoneRequirementDialog_id = "requirement_dialog";

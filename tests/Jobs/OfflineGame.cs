@@ -137,10 +137,24 @@ namespace Tests.Jobs
         /// Gives the prefab of a config asset (a blank placeholder, the project does not hold it) the game script it
         /// carries, as the prefab would; for a prefab the game asks by its base class only.
         /// </summary>
-        public void AddScript<T>(UnityAsset asset) where T : Component
+        public void AddScript<T>(UnityAsset asset, Action<T> setUp = null) where T : Component
         {
             GameObject prefab = (GameObject)ResourceLoader.Instance.Load(asset);
-            if (prefab.GetComponent<T>() == null) prefab.AddComponent<T>();
+            T script = prefab.GetComponent<T>() ?? prefab.AddComponent<T>();
+            if (setUp != null) setUp(script);
+        }
+
+        /// <summary>Presses the button of the dialog on show that bears this text.</summary>
+        public void PressDialogButton(string text)
+        {
+            BasicDialog dialog = (BasicDialog)RootUI.Instance.GetCurrentDialog();
+            foreach (ButtonSymbol button in dialog.Buttons)
+                if (button.GetComponent<LabelSymbol>().GetText(0) == text)
+                {
+                    Click(button.gameObject);
+                    return;
+                }
+            throw new InvalidOperationException("no button " + text + " on the dialog on show");
         }
 
         /// <summary>Sends the click NGUI sends to a tapped object.</summary>
