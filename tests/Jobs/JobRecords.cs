@@ -5,7 +5,7 @@ namespace Tests.Jobs
 {
     /// <summary>
     /// The gameconfig records the village jobs need, added to host's start config: a builder's hut in the village,
-    /// a tower in two levels on its upgrade path, a statue (a decoration), the shop category selling the tower, and starting gold and gems.
+    /// a tower in two levels on its upgrade path, a statue (a decoration), a well with two boost charges, a roost for a dragon and two dragons, the shop category selling the tower, and starting gold and gems.
     /// </summary>
     public static class JobRecords
     {
@@ -49,6 +49,9 @@ namespace Tests.Jobs
             buildings.Add(new BuildingTemplate { id = "hut", name = "hut", upgradePath_id = "hut", type = BuildingType.Default, width = 2, height = 2, hp = 100, level = 1, providesBuilder = 1 });
             buildings.Add(new BuildingTemplate { id = "tower1", name = "tower", upgradePath_id = "tower", type = BuildingType.Default, width = 2, height = 2, hp = 300, level = 1, cost = ResourceType.Gold.CreateResource(100), sellValue = ResourceType.Gold.CreateResource(50) });
             buildings.Add(new BuildingTemplate { id = "statue", name = "statue", type = BuildingType.Decoration, width = 1, height = 1, hp = 10, level = 1, sellValue = ResourceType.Gold.CreateResource(50) });
+            buildings.Add(new BuildingTemplate { id = "well", name = "well", type = BuildingType.Chargeable, width = 2, height = 2, hp = 100, level = 1,
+                charges = new[] { new BuildingCharge { durationSeconds = 600, costs = new[] { ResourceType.Gold.CreateResource(300) } }, new BuildingCharge { durationSeconds = 600, costs = new[] { ResourceType.Gold.CreateResource(500) } } } });
+            buildings.Add(new BuildingTemplate { id = "roost", name = "roost", type = BuildingType.TitanBattleTroop, width = 3, height = 3, hp = 100, level = 1 });
             buildings.Add(new BuildingTemplate { id = "tower2", name = "tower", upgradePath_id = "tower", type = BuildingType.Default, width = 2, height = 2, hp = 400, level = 2, upgradeSecs = 600, cost = ResourceType.Gold.CreateResource(200) });
             config.buildings = buildings.ToArray();
 
@@ -56,7 +59,14 @@ namespace Tests.Jobs
             layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "hut", x = 26, y = 20, owner = 0, id = 3 });
             layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "tower1", x = 20, y = 26, owner = 0, id = 4 });
             layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "statue", x = 30, y = 30, owner = 0, id = 5 });
+            layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "well", x = 14, y = 14, owner = 0, id = 6, building = new BuildingState() });
+            layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "roost", x = 26, y = 14, owner = 0, id = 7, building = new BuildingState() });
             config.campaignLevels[0].layout.entities = layout.ToArray();
+            config.troops = new[]
+            {
+                new TroopTemplate { id = "griffin", name = "griffin", level = 1, hp = 100 },
+                new TroopTemplate { id = "dragon", name = "dragon", level = 1, hp = 100 },
+            };
 
             // The dialog a requirement the player lacks opens (a prefab the project does not hold).
             List<UnityAsset> assets = new List<UnityAsset>(config.unityAssets);

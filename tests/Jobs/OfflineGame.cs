@@ -72,7 +72,7 @@ namespace Tests.Jobs
             Application.logMessageReceived -= OnLog;
             Application.logMessageReceived += OnLog;
             Engine.LoadScene("Main");
-            if (!StepUntil(WorldView.IsReady, 3000)) throw new InvalidOperationException("the offline start did not reach the home village");
+            if (!StepUntil(WorldView.IsReady, 3000)) throw new InvalidOperationException("the offline start did not reach the home village:\n" + Log);
         }
 
         private void OnLog(string condition, string stackTrace, LogType type)
@@ -142,6 +142,15 @@ namespace Tests.Jobs
             GameObject prefab = (GameObject)ResourceLoader.Instance.Load(asset);
             T script = prefab.GetComponent<T>() ?? prefab.AddComponent<T>();
             if (setUp != null) setUp(script);
+        }
+
+        /// <summary>
+        /// A panel or item the game instantiates from a prefab the project does not hold: the prefab loads as a blank
+        /// placeholder carrying the script (its serialized fields filled as an editor-built prefab has them), then a copy.
+        /// </summary>
+        public static T Panel<T>() where T : Component
+        {
+            return UnityEngine.Object.Instantiate(UnityEngine.Resources.Load<T>("Jobs/" + typeof(T).Name));
         }
 
         /// <summary>Presses the button of the dialog on show that bears this text.</summary>
