@@ -5,7 +5,7 @@ namespace Tests.Jobs
 {
     /// <summary>
     /// The gameconfig records the village jobs need, added to host's start config: a builder's hut in the village,
-    /// a tower in two levels on its upgrade path, a statue (a decoration), a well with two boost charges, a roost for a dragon and two dragons, the shop category selling the tower, and starting gold and gems.
+    /// a tower in two levels on its upgrade path, a statue (a decoration), a well with two boost charges, a roost for a dragon and two dragons, a gold mine, battle stones that come back, the shop category selling the tower, and starting gold and gems.
     /// </summary>
     public static class JobRecords
     {
@@ -37,6 +37,8 @@ namespace Tests.Jobs
         {
             config.globals.seededGold = Gold;
             config.globals.seededPremium = Gems;
+            config.globals.stonesCap = 6;
+            config.globals.stoneRechargeTimeSeconds = 600;
             config.globals.timeSkipFreeSecs = 0;
             config.globals.timeSkipMin = 1;
             config.globals.timeSkipHour = 30;
@@ -52,6 +54,7 @@ namespace Tests.Jobs
             buildings.Add(new BuildingTemplate { id = "well", name = "well", type = BuildingType.Chargeable, width = 2, height = 2, hp = 100, level = 1,
                 charges = new[] { new BuildingCharge { durationSeconds = 600, costs = new[] { ResourceType.Gold.CreateResource(300) } }, new BuildingCharge { durationSeconds = 600, costs = new[] { ResourceType.Gold.CreateResource(500) } } } });
             buildings.Add(new BuildingTemplate { id = "roost", name = "roost", type = BuildingType.TitanBattleTroop, width = 3, height = 3, hp = 100, level = 1 });
+            buildings.Add(new BuildingTemplate { id = "mine", name = "mine", type = BuildingType.Production, width = 3, height = 3, hp = 100, level = 1, productionResource = ResourceType.Gold, productionResourcePerSec = 1, productionResourceCap = 500 });
             buildings.Add(new BuildingTemplate { id = "tower2", name = "tower", upgradePath_id = "tower", type = BuildingType.Default, width = 2, height = 2, hp = 400, level = 2, upgradeSecs = 600, cost = ResourceType.Gold.CreateResource(200) });
             config.buildings = buildings.ToArray();
 
@@ -61,6 +64,7 @@ namespace Tests.Jobs
             layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "statue", x = 30, y = 30, owner = 0, id = 5 });
             layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "well", x = 14, y = 14, owner = 0, id = 6, building = new BuildingState() });
             layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "roost", x = 26, y = 14, owner = 0, id = 7, building = new BuildingState() });
+            layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "mine", x = 8, y = 20, owner = 0, id = 8, building = new BuildingState() });
             config.campaignLevels[0].layout.entities = layout.ToArray();
             config.troops = new[]
             {
