@@ -33,7 +33,7 @@ namespace Tests.Jobs
                 int towers = game.Count("tower1");
                 ButtonSymbol tile = ShopTile(item);
 
-                OfflineGame.Click(tile.gameObject);
+                OfflineGame.Click(tile);
                 WorldEditor editor = game.World.Editor;
                 Assert.True(editor.EditMode);
                 Assert.Equal("tower1", ConfigUtils.GetId(editor.PlacingEntity.Template));
@@ -47,7 +47,7 @@ namespace Tests.Jobs
                 // With too little gold the tile starts no placement.
                 game.Resources.Set(ResourceType.Gold, 50);
                 editor.CancelEditMode();
-                OfflineGame.Click(tile.gameObject);
+                OfflineGame.Click(tile);
                 Assert.Null(editor.PlacingEntity);
                 Assert.Equal(50, game.Resources.Get(ResourceType.Gold));
             }
@@ -178,3 +178,4 @@ namespace Tests.Jobs
         }
     }
 }
+

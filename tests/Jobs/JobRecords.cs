@@ -5,7 +5,7 @@ namespace Tests.Jobs
 {
     /// <summary>
     /// The gameconfig records the village jobs need, added to host's start config: a builder's hut in the village,
-    /// a tower in two levels on its upgrade path, a statue (a decoration), a well with two boost charges, a roost for a dragon and two dragons, a gold mine, battle stones that come back, the shop category selling the tower, and starting gold and gems.
+    /// a tower in two levels on its upgrade path, a statue (a decoration), a well with two boost charges, a roost for a dragon and two dragons, a gold mine, battle stones that come back, an archers' camp, a blacksmith and archers in three levels, the shop category selling the tower, and starting gold and gems.
     /// </summary>
     public static class JobRecords
     {
@@ -17,6 +17,7 @@ namespace Tests.Jobs
         {
             OfflineGame game = OfflineGame.Start(Add);
             game.AddScript<RequirementDialog>(global::Config.Shared.uiConfig.defaultResourceRequirementDialog);
+            game.AddScript<TroopUpgradeDialog>(global::Config.Shared.uiConfig.troopUpgradeDialogPrefab);
             // The title-headline dialog laid out as its prefab is: two buttons with a label each.
             game.AddScript<BasicDialog>(global::Config.Shared.GetDialogById(BasicDialog.DefaultType).prefab, delegate(BasicDialog dialog)
             {
@@ -45,6 +46,7 @@ namespace Tests.Jobs
             config.upgradePaths = new[]
             {
                 new UpgradePath { id = "tower", name = "tower", maximumPerCastleLevel = new[] { 5, 5, 5 } },
+                new UpgradePath { id = "archer", name = "archer", maximumPerCastleLevel = new[] { 1, 1, 1 } },
                 new UpgradePath { id = "hut", name = "hut", maximumPerCastleLevel = new[] { 1, 1, 1 } },
             };
             List<BuildingTemplate> buildings = new List<BuildingTemplate>(config.buildings);
@@ -55,6 +57,8 @@ namespace Tests.Jobs
                 charges = new[] { new BuildingCharge { durationSeconds = 600, costs = new[] { ResourceType.Gold.CreateResource(300) } }, new BuildingCharge { durationSeconds = 600, costs = new[] { ResourceType.Gold.CreateResource(500) } } } });
             buildings.Add(new BuildingTemplate { id = "roost", name = "roost", type = BuildingType.TitanBattleTroop, width = 3, height = 3, hp = 100, level = 1 });
             buildings.Add(new BuildingTemplate { id = "mine", name = "mine", type = BuildingType.Production, width = 3, height = 3, hp = 100, level = 1, productionResource = ResourceType.Gold, productionResourcePerSec = 1, productionResourceCap = 500 });
+            buildings.Add(new BuildingTemplate { id = "camp", name = "camp", type = BuildingType.TroopUnlock, width = 2, height = 2, hp = 100, level = 1, providesTroop_id = "archer1" });
+            buildings.Add(new BuildingTemplate { id = "smithy", name = "smithy", type = BuildingType.TroopUpgrade, width = 3, height = 3, hp = 100, level = 1 });
             buildings.Add(new BuildingTemplate { id = "tower2", name = "tower", upgradePath_id = "tower", type = BuildingType.Default, width = 2, height = 2, hp = 400, level = 2, upgradeSecs = 600, cost = ResourceType.Gold.CreateResource(200) });
             config.buildings = buildings.ToArray();
 
@@ -65,22 +69,29 @@ namespace Tests.Jobs
             layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "well", x = 14, y = 14, owner = 0, id = 6, building = new BuildingState() });
             layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "roost", x = 26, y = 14, owner = 0, id = 7, building = new BuildingState() });
             layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "mine", x = 8, y = 20, owner = 0, id = 8, building = new BuildingState() });
+            layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "camp", x = 8, y = 26, owner = 0, id = 9, building = new BuildingState() });
+            layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "smithy", x = 8, y = 8, owner = 0, id = 10, building = new BuildingState() });
             config.campaignLevels[0].layout.entities = layout.ToArray();
             config.troops = new[]
             {
                 new TroopTemplate { id = "griffin", name = "griffin", level = 1, hp = 100 },
                 new TroopTemplate { id = "dragon", name = "dragon", level = 1, hp = 100 },
+                new TroopTemplate { id = "archer1", name = "archer", upgradePath_id = "archer", level = 1, hp = 50 },
+                new TroopTemplate { id = "archer2", name = "archer", upgradePath_id = "archer", level = 2, hp = 60, upgradeSecs = 600, cost = ResourceType.Gold.CreateResource(300) },
+                new TroopTemplate { id = "archer3", name = "archer", upgradePath_id = "archer", level = 3, hp = 70, upgradeSecs = 600, cost = ResourceType.Gold.CreateResource(300) },
             };
 
             // The dialog a requirement the player lacks opens (a prefab the project does not hold).
             List<UnityAsset> assets = new List<UnityAsset>(config.unityAssets);
             assets.Add(new UnityAsset { id = "requirement_dialog", path = "UI/RequirementDialog", bundle_id = "core" });
+            assets.Add(new UnityAsset { id = "troop_upgrade_dialog", path = "UI/TroopUpgradeDialog", bundle_id = "core" });
             assets.Add(new UnityAsset { id = "basic_dialog", path = "UI/BasicDialog", bundle_id = "core" });
             config.unityAssets = assets.ToArray();
             config.dialogs = new[] { new DialogTemplate { id = BasicDialog.DefaultType, prefab_id = "basic_dialog" } };
             config.uiConfig.defaultResourceRequirementDialog_id = "requirement_dialog";
             config.uiConfig.imageResourceRequirementDialog_id = "requirement_dialog";
             config.uiConfig.battleStoneRequirementDialog_id = "requirement_dialog";
+            config.uiConfig.troopUpgradeDialogPrefab_id = "troop_upgrade_dialog";
 
             config.shopCategories = new[] { new ShopCategory { id = "defence", name = "defence", items = new[] { new ShopCategoryItem { building_id = "tower1" } } } };
         }

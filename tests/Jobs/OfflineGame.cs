@@ -160,16 +160,17 @@ namespace Tests.Jobs
             foreach (ButtonSymbol button in dialog.Buttons)
                 if (button.GetComponent<LabelSymbol>().GetText(0) == text)
                 {
-                    Click(button.gameObject);
+                    Click(button);
                     return;
                 }
             throw new InvalidOperationException("no button " + text + " on the dialog on show");
         }
 
-        /// <summary>Sends the click NGUI sends to a tapped object.</summary>
-        public static void Click(GameObject button)
+        /// <summary>Taps a button: NGUI sends the click to the collider it hits, the button's own or its InternalCollider.</summary>
+        public static void Click(ButtonSymbol button)
         {
-            button.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+            GameObject hit = button.InternalCollider ? button.InternalCollider.gameObject : button.gameObject;
+            hit.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
         }
 
         /// <summary>Sets a serialized field as a prefab holds it.</summary>
