@@ -5,7 +5,7 @@ namespace Tests.Jobs
 {
     /// <summary>
     /// The gameconfig records the village jobs need, added to host's start config: a builder's hut in the village,
-    /// a tower in two levels on its upgrade path, a statue (a decoration), a well with two boost charges, a roost for a dragon and two dragons, a gold mine, battle stones that come back, an archers' camp, a blacksmith and archers in three levels, the shop category selling the tower, and starting gold and gems.
+    /// a tower in two levels on its upgrade path, a statue (a decoration), a well with two boost charges, a roost for a dragon and two dragons, a gold mine, battle stones that come back, an archers' camp, a blacksmith and archers in three levels, a bastion taking an iron rune in two levels, the shop category selling the tower, and starting gold and gems.
     /// </summary>
     public static class JobRecords
     {
@@ -15,7 +15,8 @@ namespace Tests.Jobs
         /// <summary>The offline game started with these records; the requirement dialog's prefab carries its script.</summary>
         public static OfflineGame Start()
         {
-            OfflineGame game = OfflineGame.Start(Add);
+            // The live config's feature switches at their defaults (mithril on).
+            OfflineGame game = OfflineGame.Start(Add, new com.torvinex.wolf.liveconfig.LiveConfig { featureConfig = new com.torvinex.wolf.liveconfig.FeatureConfig() });
             game.AddScript<RequirementDialog>(global::Config.Shared.uiConfig.defaultResourceRequirementDialog);
             game.AddScript<TroopUpgradeDialog>(global::Config.Shared.uiConfig.troopUpgradeDialogPrefab);
             // The title-headline dialog laid out as its prefab is: two buttons with a label each.
@@ -38,6 +39,7 @@ namespace Tests.Jobs
         {
             config.globals.seededGold = Gold;
             config.globals.seededPremium = Gems;
+            config.globals.mithrilClearBuyCost = 20;
             config.globals.stonesCap = 6;
             config.globals.stoneRechargeTimeSeconds = 600;
             config.globals.timeSkipFreeSecs = 0;
@@ -59,6 +61,7 @@ namespace Tests.Jobs
             buildings.Add(new BuildingTemplate { id = "mine", name = "mine", type = BuildingType.Production, width = 3, height = 3, hp = 100, level = 1, productionResource = ResourceType.Gold, productionResourcePerSec = 1, productionResourceCap = 500 });
             buildings.Add(new BuildingTemplate { id = "camp", name = "camp", type = BuildingType.TroopUnlock, width = 2, height = 2, hp = 100, level = 1, providesTroop_id = "archer1" });
             buildings.Add(new BuildingTemplate { id = "smithy", name = "smithy", type = BuildingType.TroopUpgrade, width = 3, height = 3, hp = 100, level = 1 });
+            buildings.Add(new BuildingTemplate { id = "bastion", name = "bastion", type = BuildingType.MithrilUpgradeable, width = 2, height = 2, hp = 500, level = 1, mithrilUpgradeData_id = new[] { "ironrune" } });
             buildings.Add(new BuildingTemplate { id = "tower2", name = "tower", upgradePath_id = "tower", type = BuildingType.Default, width = 2, height = 2, hp = 400, level = 2, upgradeSecs = 600, cost = ResourceType.Gold.CreateResource(200) });
             config.buildings = buildings.ToArray();
 
@@ -71,7 +74,16 @@ namespace Tests.Jobs
             layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "mine", x = 8, y = 20, owner = 0, id = 8, building = new BuildingState() });
             layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "camp", x = 8, y = 26, owner = 0, id = 9, building = new BuildingState() });
             layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "smithy", x = 8, y = 8, owner = 0, id = 10, building = new BuildingState() });
+            layout.Add(new LayoutEntity { type = LayoutEntityType.Building, entityId = "bastion", x = 32, y = 20, owner = 0, id = 11, building = new BuildingState() });
             config.campaignLevels[0].layout.entities = layout.ToArray();
+            config.mithrilUpgradeData = new[]
+            {
+                new MithrilUpgradeData { id = "ironrune", name = "ironrune", levels = new[]
+                {
+                    new MithrilUpgradeDataLevel { costs = new[] { ResourceType.Mithril.CreateResource(40) } },
+                    new MithrilUpgradeDataLevel { costs = new[] { ResourceType.Mithril.CreateResource(60) } },
+                } },
+            };
             config.troops = new[]
             {
                 new TroopTemplate { id = "griffin", name = "griffin", level = 1, hp = 100 },

@@ -42,14 +42,18 @@ namespace Tests.Jobs
             Config = config;
         }
 
-        /// <summary>Starts the game offline on a fresh data folder; addRecords adds to host's start config.</summary>
-        public static OfflineGame Start(Action<GameConfig> addRecords = null)
+        /// <summary>
+        /// Starts the game offline on a fresh data folder; addRecords adds to host's start config; a live config given
+        /// is baked beside it (Resources/liveconfig.bytes).
+        /// </summary>
+        public static OfflineGame Start(Action<GameConfig> addRecords = null, com.torvinex.wolf.liveconfig.LiveConfig liveConfig = null)
         {
             GameConfig config = global::Host.StartConfig.Create();
             if (addRecords != null) addRecords(config);
             OfflineGame game = new OfflineGame(Path.Combine(Path.GetTempPath(), "tests-jobs-" + Guid.NewGuid().ToString("N")), config);
             Directory.CreateDirectory(game.ResourcesFolder);
             File.WriteAllBytes(Path.Combine(game.ResourcesFolder, "gameconfig.bytes"), ProtoOutput.ToBytes(config));
+            if (liveConfig != null) File.WriteAllBytes(Path.Combine(game.ResourcesFolder, "liveconfig.bytes"), ProtoOutput.ToBytes(liveConfig));
             game.Launch();
             return game;
         }
