@@ -52,7 +52,7 @@ namespace Tests.Jobs
                 Assert.Equal(50, game.Resources.Get(ResourceType.Gold));
             }
         }
-    
+
         // The building's context panel as the context menu opens it: added to its holder, then populated.
         private static CanvasContextUpgrade UpgradePanel(TileEntity building)
         {
@@ -114,7 +114,7 @@ namespace Tests.Jobs
                 Assert.False(game.Find("tower2").Building.WorkInProgress);
             }
         }
-    
+
         [Fact]
         public void DecorationIsSoldForItsValueAndOtherBuildingsAreNot()
         {

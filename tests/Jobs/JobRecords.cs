@@ -5,14 +5,20 @@ namespace Tests.Jobs
 {
     /// <summary>
     /// The gameconfig records the village jobs need, added to host's start config: a builder's hut in the village,
-    /// a tower in two levels on its upgrade path, a statue (a decoration), a well with two boost charges, a roost for a dragon and two dragons, a gold mine, battle stones that come back, an archers' camp, a blacksmith and archers in three levels, a bastion taking an iron rune in two levels, the shop category selling the tower, and starting gold and gems.
+    /// a tower in two levels on its upgrade path, a statue (a decoration), a well with two boost charges, a roost and
+    /// two dragons, a gold mine, battle stones that come back, an archers' camp, a blacksmith and archers in three
+    /// levels, a bastion taking an iron rune in two levels, the shop category selling the tower, the dialogs the jobs
+    /// open, starting gold and gems, and the time-skip prices.
     /// </summary>
     public static class JobRecords
     {
         public const int Gold = 1000;
         public const int Gems = 100;
 
-        /// <summary>The offline game started with these records; the requirement dialog's prefab carries its script.</summary>
+        /// <summary>
+        /// The offline game started with these records; the prefabs of the dialogs the jobs open (blank placeholders,
+        /// asked for by their base class) carry their scripts.
+        /// </summary>
         public static OfflineGame Start()
         {
             // The live config's feature switches at their defaults (mithril on).

@@ -25,7 +25,7 @@ namespace Tests.Jobs
                 WolfServiceReq req = Assert.Single(game.Queued(ReqRepType.ChargeBuilding));
                 Assert.Equal(1, req.chargeBuilding.newCharge);
 
-                // The second charge costs 500 gold; 700 held less 300 leaves too little after a refill elsewhere.
+                // The second charge costs 500 gold: refused with 400.
                 game.Resources.Set(ResourceType.Gold, 400);
                 panel.BoostClicked();
                 Assert.Equal(1, charges.Charges);
