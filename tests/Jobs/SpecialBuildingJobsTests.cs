@@ -53,7 +53,7 @@ namespace Tests.Jobs
                 Assert.Single(game.Queued(ReqRepType.ChangeBuilding));
             }
         }
-    
+
         private static GameObject[] Nodes(MithrilRuneWheel wheel)
         {
             GameObject[] nodes = new GameObject[5];
