@@ -9,11 +9,11 @@ namespace Host
 {
     /// <summary>
     /// Does the engine's part of the game's start: registers the scenes the code loads ("Main" holds a GameObject
-    /// with the Main component, "Blank" is empty), names the folder Resources loads from, sets PlayerPrefs
+    /// with the Main component and one with the JBConsole, "Blank" is empty), names the folder Resources loads from, sets PlayerPrefs
     /// "OfflineMode" from the offline/online option, loads "Main" and runs frames until the game quits or the
     /// given number of frames or seconds has passed. The engine stand-in prints the game's log to the console.
     /// Prefabs the project does not hold load as blank placeholders; those whose script no caller asks for by its
-    /// own type ("TileWorldRunner" carries WorldView, "UI/SystemErrorDialog" BasicDialog) are named here with it.
+    /// own type are named with it in the table of Prefabs.
     /// </summary>
     public static class Program
     {
@@ -62,11 +62,7 @@ namespace Host
             }
 
             if (data != null) Application.persistentDataPath = data;
-            Engine.ResourcesFolder = resources;
-            Engine.RegisterScene("Main", delegate { new GameObject("Main").AddComponent<global::Main>(); });
-            Engine.RegisterScene("Blank", null);
-            Engine.RegisterPrefab("TileWorldRunner", delegate(GameObject prefab) { prefab.AddComponent<WorldView>(); });
-            Engine.RegisterPrefab("UI/SystemErrorDialog", delegate(GameObject prefab) { prefab.AddComponent<BasicDialog>(); });
+            SetUp(resources);
             if (offlineMode >= 0)
             {
                 PlayerPrefs.SetInt("OfflineMode", offlineMode);
@@ -79,6 +75,22 @@ namespace Host
             if (!Engine.QuitRequested) Console.WriteLine(DescribeWorldView());
             Engine.Shutdown();
             return 0;
+        }
+
+        /// <summary>
+        /// The engine's part before "Main" loads: names the Resources folder, registers the scenes ("Main" holds the
+        /// Main object and the JBConsole object) and the prefab -> script table (Prefabs.Register).
+        /// </summary>
+        public static void SetUp(string resources)
+        {
+            Engine.ResourcesFolder = resources;
+            Engine.RegisterScene("Main", delegate
+            {
+                new GameObject("Main").AddComponent<global::Main>();
+                new GameObject("JBConsole").AddComponent<JBConsole>();
+            });
+            Engine.RegisterScene("Blank", null);
+            Prefabs.Register();
         }
 
         // What the run shows at its end: the world on view, its buildings and whether its HUD is shown.

@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using com.torvinex.wolf.config;
 using raksha;
 
@@ -8,12 +11,20 @@ namespace Host
     /// Writes the baked gameconfig the start needs (Resources/gameconfig.bytes, read by GameConfigHandle as the
     /// TextAsset "gameconfig") with the game's own raksha writer, from the fewest records that let the start run:
     /// Globals (defaults; its startVillage names the default village), battleConfig, the default village's
-    /// campaign level with a castle and a gold storage, their building templates, and the "home" canvas with its
-    /// asset entry (a core asset, so its ResourceLink loads from Resources/Managed).
+    /// campaign level with a castle and a gold storage, their building templates (two levels each), and the "home" canvas with its
+    /// asset entry (a core asset, so its ResourceLink loads from Resources/Managed). Each UnityAsset that uiConfig,
+    /// uiDialogMigration and battleConfig refer to is named too, a core asset whose id is its path
+    /// ("uiConfig/settingsDialog"; the battle overlays, one per tile size, "battleConfig/targetedOverlays/1"), with the
+    /// building info prefab ("UI/BuildingInfo") and the records screens read on opening: alliance roles and creation
+    /// cost, emblems and flag colours, the leaderboard dashboard and the battle cost. Prefabs.Register names the
+    /// script each of these prefabs carries.
     /// </summary>
     public static class StartConfig
     {
         public const string HomeCanvasAsset = "canvas_home";
+        public const string BuildingInfoAsset = "UI/BuildingInfo";
+        // The battle overlays are chosen by tile size (1 to this).
+        private const int OverlayTileSizes = 5;
 
         public static GameConfig Create()
         {
@@ -23,13 +34,45 @@ namespace Host
             config.battleConfig = new BattleConfig();
             config.uiConfig = new UIConfig();
 
-            config.unityAssets = new[] { new UnityAsset { id = HomeCanvasAsset, path = HomeCanvasAsset, bundle_id = "core" } };
+            config.uiDialogMigration = new UIDialogMigration();
+            config.battleConfig.battleCost = new Resource { type = ResourceType.Gold, amount = 10 };
+            config.globals.allianceCreateCost = new Resource { type = ResourceType.Gold, amount = 100 };
+            config.allianceRoleConfigs = new[]
+            {
+                new AllianceRole { id = "leader", canChangeFlag = true, canChangeSettings = true, canChangeName = true, approveJoiner = true, inviteJoiner = true, maxLimit = 1 },
+                new AllianceRole { id = "member" },
+            };
+            config.globals.allianceCreatorRole_id = "leader";
+            config.globals.allianceDefaultRole_id = "member";
+            config.emblems = new[] { new EmblemLayer { id = "emblem" } };
+            config.flagColours = new[] { new FlagColour { id = "red", colour = "ff0000" }, new FlagColour { id = "white", colour = "ffffff" } };
+            config.leaderboardConfig = new LeaderboardsDashboardConfig();
+
+            List<string> assets = new List<string> { HomeCanvasAsset, BuildingInfoAsset };
+            NameAssets(config.uiConfig, "uiConfig/", assets);
+            NameAssets(config.uiDialogMigration, "uiDialogMigration/", assets);
+            NameAssets(config.battleConfig, "battleConfig/", assets);
+            List<DialogTemplate> dialogs = new List<DialogTemplate>();
+            foreach (string type in Prefabs.BasicDialogTypes)
+            {
+                dialogs.Add(new DialogTemplate { id = type, prefab_id = DialogAsset(type) });
+                assets.Add(DialogAsset(type));
+            }
+            config.dialogs = dialogs.ToArray();
+            config.unityAssets = assets.ConvertAll(id => new UnityAsset { id = id, path = id, bundle_id = "core" }).ToArray();
+            config.buildingInfoTemplates = new[] { new BuildingInfoTemplate { id = "default", type = BuildingType.Default, infoPrefab_id = BuildingInfoAsset } };
             config.canvases = new[] { new CanvasConfig { id = "home", prefab_id = HomeCanvasAsset, useAsHome = true } };
 
+            // Each building has a second level: the castle's (the castle gives the one builder) is within the seeded gold,
+            // the gold storage's is not.
+            config.globals.seededGold = 1000;
+            config.upgradePaths = new[] { new UpgradePath { id = "castle" }, new UpgradePath { id = "goldstorage" } };
             config.buildings = new[]
             {
-                new BuildingTemplate { id = "castle", name = "castle", type = BuildingType.Castle, width = 4, height = 4, hp = 1000, level = 1 },
-                new BuildingTemplate { id = "goldstorage", name = "goldstorage", type = BuildingType.Storage, width = 3, height = 3, hp = 400, level = 1, goldStorage = 5000 },
+                new BuildingTemplate { id = "castle", name = "castle", upgradePath_id = "castle", type = BuildingType.Castle, width = 4, height = 4, hp = 1000, level = 1, providesBuilder = 1 },
+                new BuildingTemplate { id = "goldstorage", name = "goldstorage", upgradePath_id = "goldstorage", type = BuildingType.Storage, width = 3, height = 3, hp = 400, level = 1, goldStorage = 5000 },
+                new BuildingTemplate { id = "castle2", name = "castle", upgradePath_id = "castle", type = BuildingType.Castle, width = 4, height = 4, hp = 1500, level = 2, providesBuilder = 1, upgradeSecs = 60, cost = new Resource { type = ResourceType.Gold, amount = 500 } },
+                new BuildingTemplate { id = "goldstorage2", name = "goldstorage", upgradePath_id = "goldstorage", type = BuildingType.Storage, width = 3, height = 3, hp = 600, level = 2, goldStorage = 10000, upgradeSecs = 60, cost = new Resource { type = ResourceType.Gold, amount = 100000 } },
             };
 
             VillageLayout layout = new VillageLayout();
@@ -41,6 +84,34 @@ namespace Host
             config.campaignLevels = new[] { new CampaignLevel { id = config.globals.startVillage, name = "home", layout = layout } };
             return config;
         }
+
+        // Sets each "<name>_id" of the record whose property <name> is a UnityAsset to the path "<prefix><name>"; a
+        // UnityAsset[] of battleConfig (the overlays by tile size) gets one per tile size.
+        private static void NameAssets(object record, string prefix, List<string> assets)
+        {
+            foreach (FieldInfo field in record.GetType().GetFields())
+            {
+                if (!field.Name.EndsWith("_id")) continue;
+                string name = field.Name.Substring(0, field.Name.Length - 3);
+                PropertyInfo property = record.GetType().GetProperty(name);
+                if (property == null) continue;
+                if (property.PropertyType == typeof(UnityAsset))
+                {
+                    field.SetValue(record, prefix + name);
+                    assets.Add(prefix + name);
+                }
+                else if (property.PropertyType == typeof(UnityAsset[]) && record is BattleConfig)
+                {
+                    string[] ids = new string[OverlayTileSizes];
+                    for (int i = 0; i < ids.Length; i++) ids[i] = prefix + name + "/" + (i + 1);
+                    field.SetValue(record, ids);
+                    assets.AddRange(ids);
+                }
+            }
+        }
+
+        /// <summary>The prefab path of a BasicDialog type's dialog template.</summary>
+        public static string DialogAsset(string type) { return "dialogs/" + type; }
 
         /// <summary>Writes gameconfig.bytes into the folder and returns its path.</summary>
         public static string Write(string folder)

@@ -80,10 +80,13 @@ namespace UnityEngine
         /// <summary>Names what a prefab carries (its setup adds the game's components); its blank placeholder gets them.</summary>
         public static void RegisterPrefab(string path, Action<GameObject> setup) { s_Prefabs[path] = setup; }
 
+        // A managed link's path "Managed/<lod>/<asset id>" takes the registration of its asset id.
         internal static void SetUpPrefab(string path, GameObject prefab)
         {
             Action<GameObject> setup;
-            if (s_Prefabs.TryGetValue(path, out setup) && setup != null) setup(prefab);
+            if (!s_Prefabs.TryGetValue(path, out setup) && path.StartsWith("Managed/") && path.IndexOf('/', 8) > 0)
+                s_Prefabs.TryGetValue(path.Substring(path.IndexOf('/', 8) + 1), out setup);
+            if (setup != null) setup(prefab);
         }
 
         internal static int SceneCount { get { return s_SceneOrder.Count; } }

@@ -4,7 +4,8 @@
 // component added to a placeholder gets its serialized fields filled as an editor-built prefab would have them:
 // GameObject and Component fields with blank child objects (a few levels deep), strings empty, arrays and lists
 // empty, [Serializable] classes constructed. A missing ScriptableObject asset loads blank with its fields filled the
-// same way (an Object or GameObject field holds a blank prefab). Engine.BlankPlaceholders turns this off.
+// same way (an Object or GameObject field holds a blank prefab, set up as its path is registered: Engine.RegisterPrefab).
+// Engine.BlankPlaceholders turns this off.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -52,6 +53,23 @@ namespace UnityEngine
                     if (!Cloner.IsSerialized(f) || f.GetValue(o) != null) continue;
                     object value = BlankValue(owner, f.Name, f.FieldType, depth);
                     if (value != null) f.SetValue(o, value);
+                }
+            }
+        }
+
+        // A blank asset's blank prefab (a managed link's Resource) is a prefab of its own named after the asset, and
+        // carries what the asset's path is registered with (Engine.RegisterPrefab).
+        internal static void SetUpAssetPrefabs(Object asset, string path)
+        {
+            for (Type t = asset.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(DeclaredInstance))
+                {
+                    GameObject prefab = f.GetValue(asset) as GameObject;
+                    if (prefab == null || !prefab.m_Placeholder) continue;
+                    prefab.m_PlaceholderDepth = 0;
+                    prefab.name = asset.name;
+                    Engine.SetUpPrefab(path, prefab);
                 }
             }
         }

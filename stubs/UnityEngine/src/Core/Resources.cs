@@ -54,7 +54,11 @@ namespace UnityEngine
                 string name = path;
                 int slash = name.LastIndexOf('/');
                 blank.name = slash >= 0 ? name.Substring(slash + 1) : name;
-                if (blank is ScriptableObject) Placeholders.FillSerializedFields(blank, 0);
+                if (blank is ScriptableObject)
+                {
+                    Placeholders.FillSerializedFields(blank, 0);
+                    Placeholders.SetUpAssetPrefabs(blank, path);
+                }
                 return blank;
             }
             return null;

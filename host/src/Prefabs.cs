@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Host
+{
+    /// <summary>
+    /// The prefab -> script table: each prefab the game loads that the project does not hold, with the script it
+    /// carries, read from the code that opens it. A blank placeholder gains only the exact type a caller asks for, so
+    /// this names each prefab whose caller asks for a base type: every dialog (RootUI.AddDialog casts to BaseDialog),
+    /// the maps (SceneTransitions asks MapView) with their HUDs (MapView asks BaseHudUi) and cameras (tagged
+    /// MainCamera, so Camera.main finds them), the building context panel (CanvasContextMenu asks
+    /// CanvasContextBase), the chat sidebar, crafting, the kingdom league and leaderboard dialogs. The paths are those
+    /// the code loads ("UI/SystemErrorDialog") and those the shipped gameconfig names (StartConfig: the asset of
+    /// uiConfig.settingsDialog is "uiConfig/settingsDialog"); the engine stand-in applies a path's registration to its
+    /// managed link's resource ("Managed/&lt;lod&gt;/uiConfig/settingsDialog") too.
+    /// </summary>
+    public static class Prefabs
+    {
+        // Prefab path -> the script it carries.
+        private static readonly Dictionary<string, Type> Scripts = new Dictionary<string, Type>
+        {
+            // Dialogs the code loads by path.
+            { "UI/DevLoginDialog", typeof(DevLoginDialog) },
+            { "UI/TroopSelectDialog", typeof(BattleSetupTroopSelector) },
+            { "UI/TitanBrowseDialog", typeof(BattleSetupBrowseTitanPanel) },
+
+            // uiConfig's dialogs and panels.
+            { "uiConfig/messengerPanel", typeof(SideBar) },
+            { "uiConfig/leaderboardDialog", typeof(HonorLeaderboard) },
+            { "uiConfig/singleLeaderboardDialog", typeof(SingleLeaderboardDialog) },
+            { "uiConfig/flagSelectorUI", typeof(FlagCreatorDialog) },
+            { "uiConfig/allianceInfoDialog", typeof(AllianceInfoDialog) },
+            { "uiConfig/warLeaderboard", typeof(WarPlayersLeaderboard) },
+            { "uiConfig/contestFinishedDialog", typeof(ContestFinishedDialog) },
+            { "uiConfig/kingdomLeagueLeaderboard", typeof(KingdomLeagueLeaderboardDialog) },
+            { "uiConfig/leagueChangedDialog", typeof(LeagueChangedDialog) },
+            { "uiConfig/searchAllianceDialog", typeof(SearchAllianceDialog) },
+            { "uiConfig/findAllianceDialog", typeof(FindAllianceDialog) },
+            { "uiConfig/battleStoneUsedDialog", typeof(BattleStoneUsedDialog) },
+            { "uiConfig/troopUpgradesDialog", typeof(TroopUpgradesDialog) },
+            { "uiConfig/changeNameDialog", typeof(NamePlayerDialog) },
+            { "uiConfig/inventoryDialog", typeof(InventoryDialog) },
+            { "uiConfig/troopUpgradedDialog", typeof(UpgradedTroopDialog) },
+            { "uiConfig/reportOffenceDialog", typeof(ReportDialog) },
+            { "uiConfig/kingdomLeagueInactiveDialog", typeof(KingdomLeagueInactiveDialog) },
+            { "uiConfig/kingdomLeagueWaitingDialog", typeof(KingdomLeagueWaitingDialog) },
+            { "uiConfig/kingdomLeagueInprogressDialog", typeof(KingdomLeagueDialog) },
+            { "uiConfig/kingdomLeaguePostDialog", typeof(KingdomLeaguePostDialog) },
+            { "uiConfig/resumeBattleDialog", typeof(ResumeBattleDialog) },
+            { "uiConfig/diamondConfirmDialog", typeof(DiamondConfirmDialog) },
+            { "uiConfig/alliancePortalDialog", typeof(AlliancePortalDialog) },
+            { "uiConfig/donateTroopDialog", typeof(DonateTroopDialog) },
+            { "uiConfig/newsFeedPrefab", typeof(NewsFeed) },
+            { "uiConfig/questDialog", typeof(QuestDialog) },
+            { "uiConfig/boostSelectorDialog", typeof(BoostSelectorDialog) },
+            { "uiConfig/troopDetailDialogPrefab", typeof(TroopDetailDialog) },
+            { "uiConfig/profileConflictDialog", typeof(ProfileConflictDialog) },
+            { "uiConfig/profileConflictConfirmDialog", typeof(ProfileConflictConfirmDialog) },
+            { "uiConfig/hubDialog", typeof(HubDialog) },
+            { "uiConfig/settingsDialog", typeof(SettingsDialog) },
+            { "uiConfig/chestDialog", typeof(ChestDialog) },
+            { "uiConfig/rewardDialog", typeof(RewardDialog) },
+            { "uiConfig/materialRewardDialog", typeof(RewardDialog) },
+            { "uiConfig/titanRewardDialog", typeof(RewardDialog) },
+            { "uiConfig/statueUpgradeDialog", typeof(RewardDialog) },
+            { "uiConfig/giftReceivedDialog", typeof(RewardDialog) },
+            { "uiConfig/mithrilMaxedDialog", typeof(RewardDialog) },
+            { "uiConfig/redeemPromoCodeDialog", typeof(PromoCodeEntryDialog) },
+            { "uiConfig/promoCodeFailDialog", typeof(PromoCodeErrorDialog) },
+            { "uiConfig/troopUpgradeDialogPrefab", typeof(TroopUpgradeDialog) },
+            { "uiConfig/defaultResourceRequirementDialog", typeof(RequirementDialog) },
+            { "uiConfig/imageResourceRequirementDialog", typeof(RequirementDialog) },
+            { "uiConfig/battleStoneRequirementDialog", typeof(BattleStoneRequirementDialog) },
+            { "uiConfig/enhanceTitanDialog", typeof(TitanEnhanceDialog) },
+            { "uiConfig/allianceHubMenu", typeof(AllianceHubDialog) },
+            { "uiConfig/titanEnhanceLevelUpDialog", typeof(TitanEnhanceLevelUpDialog) },
+            { "uiConfig/notificationsDialog", typeof(NotificationsDialog) },
+            { "uiConfig/allianceProjectCompleteDialog", typeof(AllianceProjectCompleteDialog) },
+            { "uiConfig/selectAvatarDialog", typeof(AvatarDialog) },
+            { "uiConfig/defenceResultDialog", typeof(DefenceResultDialog) },
+            { "uiConfig/faqCategoriesDialog", typeof(ContactUsDialog) },
+            { "uiConfig/faqCategoryDialog", typeof(ContactUsCategoryDialog) },
+            { "uiConfig/titanLevelsDialog", typeof(TitanLevelsDialog) },
+            { "uiConfig/dailyRewardDialog", typeof(DailyRewardDialog) },
+            { "uiConfig/battleWinFX", typeof(BattleResultFXDialog) },
+            { "uiConfig/battleLoseFX", typeof(BattleResultFXDialog) },
+            { "uiConfig/dailyCampaignDialog", typeof(DailyCampaignDialog) },
+            { "uiConfig/allianceProjectLevelsDialog", typeof(AllianceProjectLevelsDialog) },
+            { "uiConfig/tavernCollectDialog", typeof(TavernCollectDialog) },
+            { "uiConfig/tavernConnectDialog", typeof(TavernConnectDialog) },
+            { "uiConfig/statueBrowseDialog", typeof(StatueBrowseDialog) },
+            { "uiConfig/totaliserDialog", typeof(PointsEventDialog) },
+            { "uiConfig/buyPointsDialog", typeof(BuyPointsDialog) },
+            { "uiConfig/titanTrialsDialog", typeof(TitanTrialsDialog) },
+            { "uiConfig/titanTrialsDetailDialog", typeof(TitanTrialsDetailDialog) },
+            { "uiConfig/evolveTitanDialog", typeof(TitanEvolveDialog) },
+            { "uiConfig/mithrilSelectDialog", typeof(MithrilSelectDialog) },
+            { "uiConfig/mithrilCollectionDialog", typeof(MithrilCollectionDialog) },
+            { "uiConfig/relicBiddingLostDialog", typeof(RelicBiddingLostDialog) },
+            { "uiConfig/relicWarContestFinishedDialog", typeof(RelicWarContestFinishedDialog) },
+            { "uiConfig/relicWarBiddingStartedDialog", typeof(RelicWarBiddingStartedDialog) },
+            { "uiConfig/searchPlayerDialog", typeof(SearchPlayerDialog) },
+            { "uiConfig/giftPlayerSelectDialog", typeof(SearchPlayerDialog) },
+            { "uiConfig/giftSelectDialog", typeof(GiftSelectDialog) },
+            { "uiConfig/giftSentDialog", typeof(GiftSentDialog) },
+            { "uiConfig/giftAllianceSelectDialog", typeof(GiftAllianceSelectDialog) },
+            { "uiConfig/giftAllianceBundleDialog", typeof(GiftAllianceBundleDialog) },
+            { "uiConfig/craftingDialog", typeof(Crafting.CraftingDialog) },
+            { "uiConfig/newCraftingDialog", typeof(Crafting.CraftingDialog) },
+            { "uiConfig/craftingElementDialog", typeof(CraftingElementDialog) },
+            { "uiConfig/itemExpiredDialog", typeof(ItemExpiredDialog) },
+            { "uiConfig/liveOpsBundleDialog", typeof(LiveOpsBundleDialog) },
+            { "uiConfig/liveOpsAllianceBundleDialog", typeof(LiveOpsBundleDialog) },
+            { "uiConfig/prestigeConfirmDialog", typeof(PrestigeConfirmDialog) },
+            { "uiConfig/spellTowerAncientInfoDialog", typeof(SpellTowerAncientInfoDialog) },
+            { "uiConfig/titanBrowserDialog", typeof(TitanCollectionDetailDialog) },
+            { "uiConfig/titanElementBrowserDialog", typeof(TitanCollectionDialog) },
+            { "uiConfig/titanCollectionDialog", typeof(TitanCollection.TtianCollectionDialog) },
+            { "uiConfig/titanCollectionLevelUp", typeof(TitanCollection.TitanCollectionLevelUpDialog) },
+            { "uiConfig/beastSelect", typeof(DragonSelectBrowser) },
+            { "uiConfig/beastInfoDialog", typeof(DragonInfoDialog) },
+            { "uiConfig/beastAlert", typeof(DragonAlertDialog) },
+            { "uiConfig/gachaDetails", typeof(GachaDetailsDialog) },
+            { "uiConfig/gdprDialog", typeof(GdprDialog) },
+
+            // uiDialogMigration's dialogs.
+            { "uiDialogMigration/AllianceLeaderboardDialog", typeof(AllianceLeaderboardDialog) },
+            { "uiDialogMigration/AllianceRoleChangeDialog", typeof(AllianceRoleChangeDialog) },
+            { "uiDialogMigration/BattleLogDialog", typeof(BattleLogDialog) },
+            { "uiDialogMigration/BattleLogDialogRedesign", typeof(BattleLogDialog) },
+            { "uiDialogMigration/BattleResult", typeof(BattleResultScreen) },
+            { "uiDialogMigration/BattleSequenceResult", typeof(BattleSequenceResultScreen) },
+            { "uiDialogMigration/CreateAllianceDialog", typeof(CreateAllianceDialog) },
+            { "uiDialogMigration/EmailAccessEntryDialog", typeof(EmailAccessDialog) },
+            { "uiDialogMigration/EnterAccessCodeDialog", typeof(EarlyAccessDialog) },
+            { "uiDialogMigration/JoinAllianceDialog", typeof(JoinAllianceDialog) },
+            { "uiDialogMigration/KingDefeatedDialog", typeof(KingDefeatedDialog) },
+            { "uiDialogMigration/LeagueLevelsDialog", typeof(LeagueLevelsDialog) },
+            { "uiDialogMigration/MessageEntryDialog", typeof(MessageEntryDialog) },
+            { "uiDialogMigration/NameYourVillageDialog", typeof(NamePlayerDialog) },
+            { "uiDialogMigration/RecoveryCodeDialog", typeof(RecoveryCodeDialog) },
+            { "uiDialogMigration/ShopDialog", typeof(ShopDialog) },
+            { "uiDialogMigration/WaitingJoinAllianceDialog", typeof(WaitingJoinAllianceDialog) },
+            { "uiDialogMigration/WarResultDialog", typeof(WarResultDialog) },
+
+            // The map HUDs, which the maps' prefabs name (MapView.MapUIPrefab).
+            { "UI/WorldMapUI", typeof(WorldMapUI) },
+            { "UI/AllianceMapUI", typeof(AllianceMapUI) },
+            { "UI/WarMapUI", typeof(WarMapUI) },
+            { "UI/CampaignMapUI", typeof(CampaignMapUI) },
+        };
+
+        // Map prefab path -> its map script and its HUD prefab.
+        private static readonly Dictionary<string, KeyValuePair<Type, string>> Maps = new Dictionary<string, KeyValuePair<Type, string>>
+        {
+            { "uiConfig/worldMapPrefab", new KeyValuePair<Type, string>(typeof(WorldMap), "UI/WorldMapUI") },
+            { "uiConfig/allianceMapPrefab", new KeyValuePair<Type, string>(typeof(AllianceMap), "UI/AllianceMapUI") },
+            { "uiConfig/warMapPrefab", new KeyValuePair<Type, string>(typeof(WarMap), "UI/WarMapUI") },
+            { "uiConfig/campaignMapPrefab", new KeyValuePair<Type, string>(typeof(CampaignMap), "UI/CampaignMapUI") },
+        };
+
+        // The loading screens (Transition.GetPrfab).
+        private static readonly string[] Transitions = { "UI/Transition", "UI/TransitionWolf", "UI/TransitionTransparent", "UI/TransitionBattle", "UI/TransitionAssetBundle", "UI/TransitionSurvivalBattle" };
+
+        // Dialog template prefabs BasicDialog.Show loads by type (StartConfig's dialogs), with the buttons they carry.
+        public static readonly string[] BasicDialogTypes = { "title-headline-1", "title-headline-2" };
+        private const int BasicDialogButtons = 2;
+
+        /// <summary>Registers every pair of the table with the engine (Engine.RegisterPrefab).</summary>
+        public static void Register()
+        {
+            foreach (KeyValuePair<string, Type> pair in Scripts)
+            {
+                Type script = pair.Value;
+                Engine.RegisterPrefab(pair.Key, delegate(GameObject prefab) { prefab.AddComponent(script); });
+            }
+            foreach (KeyValuePair<string, KeyValuePair<Type, string>> pair in Maps)
+            {
+                KeyValuePair<Type, string> map = pair.Value;
+                Engine.RegisterPrefab(pair.Key, delegate(GameObject prefab)
+                {
+                    MapView view = (MapView)prefab.AddComponent(map.Key);
+                    view.MapUIPrefab = Resources.Load<GameObject>(map.Value);
+                    TagMainCamera(view);
+                });
+            }
+            // A loading screen's fade-out ends with its clip's OnFadedOut event; the stand-in plays no clip events, so
+            // its placeholder has no fade-out clip and fades out at once (Transition.Out).
+            foreach (string path in Transitions)
+                Engine.RegisterPrefab(path, delegate(GameObject prefab) { prefab.AddComponent<Transition>().FadeOutClip = null; });
+            // The building info prefab (BuildingInfoTemplate.infoPrefab): the panel a tapped building opens; its upgrade
+            // button has no inspector-wired receiver, so the panel wires the click (CanvasContextUpgrade.Start).
+            Engine.RegisterPrefab(StartConfig.BuildingInfoAsset, delegate(GameObject prefab)
+            {
+                prefab.AddComponent<CanvasContextUpgrade>().UpgradeButton.GetComponent<ButtonSymbol>().ClickTarget = null;
+            });
+            Engine.RegisterPrefab("TileWorldRunner", delegate(GameObject prefab) { TagMainCamera(prefab.AddComponent<WorldView>()); });
+            // The connection-error dialog carries its one button (Continue: App.Restart).
+            Engine.RegisterPrefab("UI/SystemErrorDialog", delegate(GameObject prefab) { AddButtons(prefab.AddComponent<BasicDialog>(), "UI/SystemErrorDialog", 1); });
+            foreach (string type in BasicDialogTypes)
+            {
+                string path = StartConfig.DialogAsset(type);
+                Engine.RegisterPrefab(path, delegate(GameObject prefab) { AddButtons(prefab.AddComponent<BasicDialog>(), path, BasicDialogButtons); });
+            }
+        }
+
+        private static void TagMainCamera(BaseSceneView view)
+        {
+            view.Camera.theCamera.gameObject.tag = "MainCamera";
+        }
+
+        // The dialog's buttons, blank prefabs of their own ("<path>/Button0") under it.
+        private static void AddButtons(BasicDialog dialog, string path, int count)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                ButtonSymbol button = Resources.Load<ButtonSymbol>(path + "/Button" + i);
+                button.transform.SetParent(dialog.transform, false);
+                dialog.Buttons.Add(button);
+            }
+        }
+    }
+}

@@ -1,0 +1,95 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using com.torvinex.wolf.config;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.Screens
+{
+    // The screens, opened in-process after the host's offline start (Host.Program.SetUp, the shipped gameconfig
+    // beside the host, scene "Main") has reached the home village.
+    [Collection("Engine")]
+    public class ScreenTests : IDisposable
+    {
+        public ScreenTests()
+        {
+            Engine.Reset();
+            global::Config.Unload();
+            Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "tests-screens-" + Guid.NewGuid().ToString("N"));
+            string resources = Path.Combine(Path.GetDirectoryName(typeof(global::Host.Program).Assembly.Location), "Resources");
+            global::Host.Program.SetUp(resources);
+            PlayerPrefs.SetInt("OfflineMode", 1);
+            Engine.LoadScene("Main");
+            Assert.True(FramesUntil(AtHome), "the offline start reaches the home village " + Transition.State + " " + Session.Instance.Scenes.Travelling + " " + WorldView.IsReady() + " " + Session.Instance.Scenes.AtHomeLand() + " " + MapView.CurrentMap);
+        }
+
+        public void Dispose()
+        {
+            Engine.Reset();
+            global::Config.Unload();
+        }
+
+        private static bool AtHome()
+        {
+            return WorldView.IsReady() && Session.Instance.Scenes.AtHomeLand() && !Session.Instance.Scenes.TravellingOrTransitioning;
+        }
+
+        private static bool FramesUntil(Func<bool> done, float seconds = 20f)
+        {
+            DateTime until = DateTime.UtcNow.AddSeconds(seconds);
+            while (!done() && DateTime.UtcNow < until)
+            {
+                Engine.Step(0.05f);
+                Thread.Sleep(1);
+            }
+            return done();
+        }
+
+        private static void Frames(int count)
+        {
+            for (int i = 0; i < count; i++) Engine.Step(0.05f);
+        }
+
+        // A tap on a button reaches the collider it listens on.
+        private static void Click(ButtonSymbol button)
+        {
+            (button.InternalCollider ? button.InternalCollider.gameObject : button.gameObject).SendMessage("OnClick");
+            Frames(5);
+        }
+
+        private static TileEntity Building(string id)
+        {
+            return WorldView.Current.World.Entities.Entities.First(e => ConfigUtils.GetId(e.Template) == id);
+        }
+
+        [Fact]
+        public void TappedBuildingOpensItsUpgradePanelWhoseButtonStartsTheUpgradeOrShowsTheShortfall()
+        {
+            CanvasHud hud = (CanvasHud)WorldView.Current.HudUi;
+            TileEntity castle = Building("castle");
+            WorldView.Current.World.Editor.Select(castle);
+            Frames(5);
+
+            Assert.True(hud.ContextMenu.Opened);
+            CanvasContextUpgrade panel = hud.ContextMenu.GetComponentInChildren<CanvasContextUpgrade>();
+            Assert.NotNull(panel);
+            Assert.Same(castle, panel.CurrentEntity);
+
+            Click(panel.UpgradeButton.GetComponent<ButtonSymbol>());
+            Assert.True(castle.Building.WorkInProgress);
+            Assert.Equal(500, Session.Instance.Profile.Resources.Get(ResourceType.Gold));
+
+            // The gold storage's next level costs more gold than there is.
+            TileEntity storage = Building("goldstorage");
+            WorldView.Current.World.Editor.Select(storage);
+            Frames(5);
+            panel = hud.ContextMenu.GetComponentInChildren<CanvasContextUpgrade>();
+            Assert.Same(storage, panel.CurrentEntity);
+            Click(panel.UpgradeButton.GetComponent<ButtonSymbol>());
+            Assert.IsType<RequirementDialog>(RootUI.Instance.GetCurrentDialog());
+            Assert.False(storage.Building.WorkInProgress);
+        }
+    }
+}
