@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 
 namespace Host
@@ -151,14 +152,17 @@ namespace Host
             { "UI/CampaignMapUI", typeof(CampaignMapUI) },
         };
 
-        // Map prefab path -> its map script and its HUD prefab.
-        private static readonly Dictionary<string, KeyValuePair<Type, string>> Maps = new Dictionary<string, KeyValuePair<Type, string>>
+        // Map prefab path -> its map script, its HUD prefab and the script of its node prefab (null: it makes none).
+        private static readonly Dictionary<string, (Type Map, string Hud, Type Node)> Maps = new Dictionary<string, (Type, string, Type)>
         {
-            { "uiConfig/worldMapPrefab", new KeyValuePair<Type, string>(typeof(WorldMap), "UI/WorldMapUI") },
-            { "uiConfig/allianceMapPrefab", new KeyValuePair<Type, string>(typeof(AllianceMap), "UI/AllianceMapUI") },
-            { "uiConfig/warMapPrefab", new KeyValuePair<Type, string>(typeof(WarMap), "UI/WarMapUI") },
-            { "uiConfig/campaignMapPrefab", new KeyValuePair<Type, string>(typeof(CampaignMap), "UI/CampaignMapUI") },
+            { "uiConfig/worldMapPrefab", (typeof(WorldMap), "UI/WorldMapUI", typeof(WorldMapNodeView)) },
+            { "uiConfig/allianceMapPrefab", (typeof(AllianceMap), "UI/AllianceMapUI", null) },
+            { "uiConfig/warMapPrefab", (typeof(WarMap), "UI/WarMapUI", typeof(WarMapNodeView)) },
+            { "uiConfig/campaignMapPrefab", (typeof(CampaignMap), "UI/CampaignMapUI", typeof(CampaignMapNodeView)) },
         };
+
+        private const int MapSpawnPoints = 3;
+        private static readonly FieldInfo DefaultNodePrefab = typeof(MapView).GetField("defaultNodePrefab", BindingFlags.Instance | BindingFlags.NonPublic);
 
         // The loading screens (Transition.GetPrfab).
         private static readonly string[] Transitions = { "UI/Transition", "UI/TransitionWolf", "UI/TransitionTransparent", "UI/TransitionBattle", "UI/TransitionAssetBundle", "UI/TransitionSurvivalBattle" };
@@ -175,14 +179,25 @@ namespace Host
                 Type script = pair.Value;
                 Engine.RegisterPrefab(pair.Key, delegate(GameObject prefab) { prefab.AddComponent(script); });
             }
-            foreach (KeyValuePair<string, KeyValuePair<Type, string>> pair in Maps)
+            foreach (KeyValuePair<string, (Type Map, string Hud, Type Node)> pair in Maps)
             {
-                KeyValuePair<Type, string> map = pair.Value;
-                Engine.RegisterPrefab(pair.Key, delegate(GameObject prefab)
+                string path = pair.Key;
+                (Type Map, string Hud, Type Node) map = pair.Value;
+                Engine.RegisterPrefab(path, delegate(GameObject prefab)
                 {
-                    MapView view = (MapView)prefab.AddComponent(map.Key);
-                    view.MapUIPrefab = Resources.Load<GameObject>(map.Value);
+                    MapView view = (MapView)prefab.AddComponent(map.Map);
+                    view.MapUIPrefab = Resources.Load<GameObject>(map.Hud);
                     TagMainCamera(view);
+                    // Its node prefab (the serialized MapView.defaultNodePrefab) and the spawn points of its nodes,
+                    // children of its spawnPositions.
+                    if (map.Node != null) DefaultNodePrefab.SetValue(view, Resources.Load(path + "/node", map.Node));
+                    Transform spawns = prefab.transform.Find("spawnPositions");
+                    for (int i = 0; i < MapSpawnPoints; i++)
+                    {
+                        Transform spawn = Resources.Load<Transform>(path + "/spawn" + i);
+                        spawn.SetParent(spawns, false);
+                        spawn.localPosition = new Vector3(10f * i, 0f, 0f);
+                    }
                 });
             }
             // A loading screen's fade-out ends with its clip's OnFadedOut event; the stand-in plays no clip events, so

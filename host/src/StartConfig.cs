@@ -16,13 +16,16 @@ namespace Host
     /// uiDialogMigration and battleConfig refer to is named too, a core asset whose id is its path
     /// ("uiConfig/settingsDialog"; the battle overlays, one per tile size, "battleConfig/targetedOverlays/1"), with the
     /// building info prefab ("UI/BuildingInfo") and the records screens read on opening: alliance roles and creation
-    /// cost, emblems and flag colours, the leaderboard dashboard and the battle cost. Prefabs.Register names the
+    /// cost, emblems and flag colours, the leaderboard dashboard and the battle cost; and a campaign of one level. Prefabs.Register names the
     /// script each of these prefabs carries.
     /// </summary>
     public static class StartConfig
     {
         public const string HomeCanvasAsset = "canvas_home";
         public const string BuildingInfoAsset = "UI/BuildingInfo";
+        public const string Campaign = "campaign";
+        // The campaign's node on the world map.
+        public const string CampaignNodeAsset = "UI/CampaignNode";
         // The battle overlays are chosen by tile size (1 to this).
         private const int OverlayTileSizes = 5;
 
@@ -47,9 +50,12 @@ namespace Host
             config.emblems = new[] { new EmblemLayer { id = "emblem" } };
             config.flagColours = new[] { new FlagColour { id = "red", colour = "ff0000" }, new FlagColour { id = "white", colour = "ffffff" } };
             config.leaderboardConfig = new LeaderboardsDashboardConfig();
+            // Alliances open at castle level 2: a new player's alliance map is the preview.
+            config.requirements = new RequirementTemplate[] { new CastleLevelRequirement { id = "castle2", minCastleLevel = 2 } };
 
-            List<string> assets = new List<string> { HomeCanvasAsset, BuildingInfoAsset };
+            List<string> assets = new List<string> { HomeCanvasAsset, BuildingInfoAsset, CampaignNodeAsset };
             NameAssets(config.uiConfig, "uiConfig/", assets);
+            config.uiConfig.allianceButtonRequirement_id = "castle2";
             NameAssets(config.uiDialogMigration, "uiDialogMigration/", assets);
             NameAssets(config.battleConfig, "battleConfig/", assets);
             List<DialogTemplate> dialogs = new List<DialogTemplate>();
@@ -81,7 +87,22 @@ namespace Host
                 new LayoutEntity { type = LayoutEntityType.Building, entityId = "castle", x = 20, y = 20, owner = 0, id = 1 },
                 new LayoutEntity { type = LayoutEntityType.Building, entityId = "goldstorage", x = 14, y = 20, owner = 0, id = 2 },
             };
-            config.campaignLevels = new[] { new CampaignLevel { id = config.globals.startVillage, name = "home", layout = layout } };
+            // A campaign of one level to attack, laid out as the home village.
+            VillageLayout campLayout = new VillageLayout();
+            campLayout.entities = new[]
+            {
+                new LayoutEntity { type = LayoutEntityType.Building, entityId = "castle", x = 20, y = 20, owner = 0, id = 1 },
+                new LayoutEntity { type = LayoutEntityType.Building, entityId = "goldstorage", x = 14, y = 20, owner = 0, id = 2 },
+            };
+            config.campaignLevels = new[]
+            {
+                new CampaignLevel { id = config.globals.startVillage, name = "home", layout = layout },
+                new CampaignLevel { id = "camp", name = "camp", layout = campLayout, loot = new[] { new Resource { type = ResourceType.Gold, amount = 100 } } },
+            };
+            config.campaignGroups = new[]
+            {
+                new CampaignGroup { id = Campaign, name = Campaign, mapViewPrefab_id = CampaignNodeAsset, campaignNodes = new[] { new CampaignNode { id = "camp", name = "camp", campaignLevel_id = "camp" } } },
+            };
             return config;
         }
 

@@ -91,5 +91,53 @@ namespace Tests.Screens
             Assert.IsType<RequirementDialog>(RootUI.Instance.GetCurrentDialog());
             Assert.False(storage.Building.WorkInProgress);
         }
+
+        [Fact]
+        public void ScreensOpenWithTheirOwnClass()
+        {
+            Assert.IsType<SideBar>(SideBar.Current);
+
+            SettingsDialog.Show();
+            Frames(5);
+            Assert.IsType<SettingsDialog>(RootUI.Instance.GetCurrentDialog());
+
+            CreateAllianceDialog.Show();
+            Frames(5);
+            Assert.IsType<CreateAllianceDialog>(RootUI.Instance.GetCurrentDialog());
+
+            FindAllianceDialog.Show();
+            Frames(5);
+            Assert.IsType<FindAllianceDialog>(RootUI.Instance.GetCurrentDialog());
+
+            Crafting.CraftingDialogFactory.Show(Building("castle"));
+            Frames(5);
+            Assert.IsType<Crafting.CraftingDialog>(RootUI.Instance.GetCurrentDialog());
+
+            HonorLeaderboard.ShowDefaultToRunning();
+            Frames(5);
+            Assert.IsType<HonorLeaderboard>(RootUI.Instance.GetCurrentDialog());
+        }
+
+        private static T Travel<T>(Func<Coroutine> travel) where T : MapView
+        {
+            travel();
+            Assert.True(FramesUntil(() => MapView.CurrentMap is T && !Session.Instance.Scenes.TravellingOrTransitioning), "travel to " + typeof(T).Name);
+            return (T)MapView.CurrentMap;
+        }
+
+        [Fact]
+        public void TravelShowsEachMapWithItsHud()
+        {
+            WorldMap world = Travel<WorldMap>(() => Session.Instance.Scenes.GoToWorldMap());
+            Assert.IsType<WorldMapUI>(world.HudUi);
+            Assert.Same(world.Camera.theCamera, Camera.main);
+
+            AllianceMap alliance = Travel<AllianceMap>(() => Session.Instance.Scenes.GoToAllianceMap());
+            Assert.IsType<AllianceMapUI>(alliance.HudUi);
+
+            CampaignMap campaign = Travel<CampaignMap>(() => Session.Instance.Scenes.GoToCampaignMap(global::Config.Shared.GetCampaignGroupById(global::Host.StartConfig.Campaign)));
+            Assert.IsType<CampaignMapUI>(campaign.HudUi);
+            Assert.Equal("camp", campaign.Campaign.Nodes[0].NodeTemplate.id);
+        }
     }
 }
