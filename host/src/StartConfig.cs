@@ -97,7 +97,12 @@ namespace Host
             config.campaignLevels = new[]
             {
                 new CampaignLevel { id = config.globals.startVillage, name = "home", layout = layout },
-                new CampaignLevel { id = "camp", name = "camp", layout = campLayout, loot = new[] { new Resource { type = ResourceType.Gold, amount = 100 } } },
+                new CampaignLevel
+                {
+                    id = "camp", name = "camp", layout = campLayout, loot = new[] { new Resource { type = ResourceType.Gold, amount = 100 } },
+                    // On the battle's start its HUD shows (the campaign session shows none itself).
+                    triggers = new[] { new WorldTrigger { name = "hud", events = new WorldEvent[] { new WorldGameEvent { type = WorldGameEventType.Init } }, actions = new BaseAction[] { new SetHudAction { type = HudType.Battle } } } },
+                },
             };
             config.campaignGroups = new[]
             {

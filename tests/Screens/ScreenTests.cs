@@ -139,5 +139,22 @@ namespace Tests.Screens
             Assert.IsType<CampaignMapUI>(campaign.HudUi);
             Assert.Equal("camp", campaign.Campaign.Nodes[0].NodeTemplate.id);
         }
+
+        [Fact]
+        public void InACampaignBattleADestroyedBuildingIsRemovedAndTheResultScreenOpens()
+        {
+            CampaignMap map = Travel<CampaignMap>(() => Session.Instance.Scenes.GoToCampaignMap(global::Config.Shared.GetCampaignGroupById(global::Host.StartConfig.Campaign)));
+            map.Campaign.Nodes[0].Play();
+            Assert.True(FramesUntil(() => Session.Instance.Scenes.AtBattle() && !Session.Instance.Scenes.TravellingOrTransitioning), "the campaign battle");
+
+            TileEntity storage = Building("goldstorage");
+            storage.Status.SetHealth(0);
+            Frames(5);
+            Assert.True(storage.IsRemoved);
+            Assert.DoesNotContain(storage, WorldView.Current.World.Entities.Entities);
+
+            ((BaseBattleHud)WorldView.Current.HudUi).RetreatBattle();
+            Assert.True(FramesUntil(() => RootUI.Instance.GetCurrentDialog() is BattleResultScreen), "the battle result screen");
+        }
     }
 }
