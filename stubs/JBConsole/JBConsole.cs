@@ -1,4 +1,5 @@
-// Stand-in for the JBConsole in-game debug console: it keeps its menu entries and visibility and records the engine's log lines; nothing is drawn.
+// Stand-in for the JBConsole in-game debug console (one for the run, kept across scene loads): it keeps its menu entries
+// and visibility and records the engine's log lines; nothing is drawn.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -16,9 +17,19 @@ public class JBConsole : MonoBehaviour
 
 	public bool Visible { get; set; }
 
+	/// <summary>The paths of the menu entries added.</summary>
+	public ICollection<string> Menus { get { return menu.Keys; } }
+
+	// One console for the whole run, kept across scene loads; a later scene's copy removes itself.
 	void Awake()
 	{
-		if (_instance == null) _instance = this;
+		if (_instance != null)
+		{
+			Destroy(gameObject);
+			return;
+		}
+		_instance = this;
+		DontDestroyOnLoad(gameObject);
 		JBLogger.instance.Start();
 	}
 

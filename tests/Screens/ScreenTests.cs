@@ -156,5 +156,26 @@ namespace Tests.Screens
             ((BaseBattleHud)WorldView.Current.HudUi).RetreatBattle();
             Assert.True(FramesUntil(() => RootUI.Instance.GetCurrentDialog() is BattleResultScreen), "the battle result screen");
         }
+
+        [Fact]
+        public void ConnectionErrorDialogsButtonRestartsTheLogin()
+        {
+            App.Instance.Errors.ThrowNonCritical("dialog-disconnected");
+            Assert.True(FramesUntil(() => RootUI.Instance.GetCurrentDialog() is BasicDialog), "the connection-error dialog");
+            Assert.False(WorldView.IsReady());
+            BasicDialog dialog = (BasicDialog)RootUI.Instance.GetCurrentDialog();
+            Assert.Single(dialog.Buttons);
+
+            Click(dialog.Buttons[0]);
+            Assert.True(FramesUntil(AtHome), "the login after the restart");
+        }
+
+        [Fact]
+        public void ConsoleOfTheMainSceneGetsItsMenus()
+        {
+            WolfLogging.StartConsole();
+
+            Assert.Contains("dev/Test Logstash", JBConsole.instance.Menus);
+        }
     }
 }
