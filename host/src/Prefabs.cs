@@ -124,6 +124,9 @@ namespace Host
             { "uiConfig/beastAlert", typeof(DragonAlertDialog) },
             { "uiConfig/gachaDetails", typeof(GachaDetailsDialog) },
             { "uiConfig/gdprDialog", typeof(GdprDialog) },
+            // Shown through OnShowDialog, whose launcher asks BaseDialog (UiDialogLauncher.ShowDialog).
+            { "uiConfig/titanStatsDialog", typeof(BaseDialog) },
+            { "uiConfig/titanCollectionLeaderboard", typeof(BaseDialog) },
 
             // uiDialogMigration's dialogs.
             { "uiDialogMigration/AllianceLeaderboardDialog", typeof(AllianceLeaderboardDialog) },
@@ -213,6 +216,8 @@ namespace Host
             Engine.RegisterPrefab("TileWorldRunner", delegate(GameObject prefab) { TagMainCamera(prefab.AddComponent<WorldView>()); });
             // The connection-error dialog carries its one button (Continue: App.Restart).
             Engine.RegisterPrefab("UI/SystemErrorDialog", delegate(GameObject prefab) { AddButtons(prefab.AddComponent<BasicDialog>(), "UI/SystemErrorDialog", 1); });
+            // The screen-recording dialog is a BasicDialog of two buttons (ScreenRecordingDialog.Show).
+            Engine.RegisterPrefab("uiConfig/screenRecordingDialog", delegate(GameObject prefab) { AddButtons(prefab.AddComponent<BasicDialog>(), "uiConfig/screenRecordingDialog", BasicDialogButtons); });
             foreach (string type in BasicDialogTypes)
             {
                 string path = StartConfig.DialogAsset(type);
