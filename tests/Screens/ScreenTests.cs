@@ -22,7 +22,7 @@ namespace Tests.Screens
             global::Host.Program.SetUp(resources);
             PlayerPrefs.SetInt("OfflineMode", 1);
             Engine.LoadScene("Main");
-            Assert.True(FramesUntil(AtHome), "the offline start reaches the home village " + Transition.State + " " + Session.Instance.Scenes.Travelling + " " + WorldView.IsReady() + " " + Session.Instance.Scenes.AtHomeLand() + " " + MapView.CurrentMap);
+            Assert.True(FramesUntil(AtHome), "the offline start reaches the home village (loading screen: " + Transition.State + ")");
         }
 
         public void Dispose()
@@ -67,6 +67,7 @@ namespace Tests.Screens
         [Fact]
         public void TappedBuildingOpensItsUpgradePanelWhoseButtonStartsTheUpgradeOrShowsTheShortfall()
         {
+            Assert.Same(WorldView.Current.Camera.theCamera, Camera.main);
             CanvasHud hud = (CanvasHud)WorldView.Current.HudUi;
             TileEntity castle = Building("castle");
             WorldView.Current.World.Editor.Select(castle);
