@@ -240,6 +240,8 @@ namespace Host
             {
                 ButtonSymbol button = Resources.Load<ButtonSymbol>(path + "/Button" + i);
                 button.transform.SetParent(dialog.transform, false);
+                // Its label, which ButtonSymbol.SetText writes through its LabelSymbol.
+                button.GetComponent<LabelSymbol>().InternalLabels = new[] { button.GetComponent<UILabel>() };
                 dialog.Buttons.Add(button);
             }
         }

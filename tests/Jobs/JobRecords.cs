@@ -7,38 +7,19 @@ namespace Tests.Jobs
     /// The gameconfig records the village jobs need, added to host's start config: a builder's hut in the village,
     /// a tower in two levels on its upgrade path, a statue (a decoration), a well with two boost charges, a roost and
     /// two dragons, a gold mine, battle stones that come back, an archers' camp, a blacksmith and archers in three
-    /// levels, a bastion taking an iron rune in two levels, the shop category selling the tower, the dialogs the jobs
-    /// open, starting gold and gems, and the time-skip prices.
+    /// levels, a bastion taking an iron rune in two levels, the shop category selling the tower, starting gold and
+    /// gems, and the time-skip prices.
     /// </summary>
     public static class JobRecords
     {
         public const int Gold = 1000;
         public const int Gems = 100;
 
-        /// <summary>
-        /// The offline game started with these records; the prefabs of the dialogs the jobs open (blank placeholders,
-        /// asked for by their base class) carry their scripts.
-        /// </summary>
+        /// <summary>The offline game started with these records.</summary>
         public static OfflineGame Start()
         {
             // The live config's feature switches at their defaults (mithril on).
-            OfflineGame game = OfflineGame.Start(Add, new com.torvinex.wolf.liveconfig.LiveConfig { featureConfig = new com.torvinex.wolf.liveconfig.FeatureConfig() });
-            game.AddScript<RequirementDialog>(global::Config.Shared.uiConfig.defaultResourceRequirementDialog);
-            game.AddScript<TroopUpgradeDialog>(global::Config.Shared.uiConfig.troopUpgradeDialogPrefab);
-            // The title-headline dialog laid out as its prefab is: two buttons with a label each.
-            game.AddScript<BasicDialog>(global::Config.Shared.GetDialogById(BasicDialog.DefaultType).prefab, delegate(BasicDialog dialog)
-            {
-                for (int i = 0; i < 2; i++)
-                {
-                    UnityEngine.GameObject button = new UnityEngine.GameObject("Button" + i);
-                    button.transform.parent = dialog.transform;
-                    UnityEngine.GameObject label = new UnityEngine.GameObject("Label");
-                    label.transform.parent = button.transform;
-                    button.AddComponent<LabelSymbol>().InternalLabels = new[] { label.AddComponent<UILabel>() };
-                    dialog.Buttons.Add(button.AddComponent<ButtonSymbol>());
-                }
-            });
-            return game;
+            return OfflineGame.Start(Add, new com.torvinex.wolf.liveconfig.LiveConfig { featureConfig = new com.torvinex.wolf.liveconfig.FeatureConfig() });
         }
 
         public static void Add(GameConfig config)
@@ -98,18 +79,6 @@ namespace Tests.Jobs
                 new TroopTemplate { id = "archer2", name = "archer", upgradePath_id = "archer", level = 2, hp = 60, upgradeSecs = 600, cost = ResourceType.Gold.CreateResource(300) },
                 new TroopTemplate { id = "archer3", name = "archer", upgradePath_id = "archer", level = 3, hp = 70, upgradeSecs = 600, cost = ResourceType.Gold.CreateResource(300) },
             };
-
-            // The dialog a requirement the player lacks opens (a prefab the project does not hold).
-            List<UnityAsset> assets = new List<UnityAsset>(config.unityAssets);
-            assets.Add(new UnityAsset { id = "requirement_dialog", path = "UI/RequirementDialog", bundle_id = "core" });
-            assets.Add(new UnityAsset { id = "troop_upgrade_dialog", path = "UI/TroopUpgradeDialog", bundle_id = "core" });
-            assets.Add(new UnityAsset { id = "basic_dialog", path = "UI/BasicDialog", bundle_id = "core" });
-            config.unityAssets = assets.ToArray();
-            config.dialogs = new[] { new DialogTemplate { id = BasicDialog.DefaultType, prefab_id = "basic_dialog" } };
-            config.uiConfig.defaultResourceRequirementDialog_id = "requirement_dialog";
-            config.uiConfig.imageResourceRequirementDialog_id = "requirement_dialog";
-            config.uiConfig.battleStoneRequirementDialog_id = "requirement_dialog";
-            config.uiConfig.troopUpgradeDialogPrefab_id = "troop_upgrade_dialog";
 
             config.shopCategories = new[] { new ShopCategory { id = "defence", name = "defence", items = new[] { new ShopCategoryItem { building_id = "tower1" } } } };
         }

@@ -13,7 +13,7 @@ namespace Tests.Jobs
     /// <summary>
     /// The game started offline in this process as host/ starts it: a fresh data folder, a Resources folder holding
     /// the gameconfig written with the game's raksha writer (host's start config plus the records a job adds), the
-    /// scenes "Main" and "Blank", host's prefab registrations, PlayerPrefs OfflineMode=1, then "Main" loaded and
+    /// scenes "Main" and "Blank", host's prefab table (Program.SetUp), PlayerPrefs OfflineMode=1, then "Main" loaded and
     /// frames stepped until the home village is on view. Tests using it go in [Collection("Engine")].
     /// </summary>
     public sealed class OfflineGame : IDisposable
@@ -66,11 +66,7 @@ namespace Tests.Jobs
             WorldView.ClearCurrent();
             ServerTime.Instance = null;
             Application.persistentDataPath = DataFolder;
-            Engine.ResourcesFolder = ResourcesFolder;
-            Engine.RegisterScene("Main", delegate { new GameObject("Main").AddComponent<global::Main>(); });
-            Engine.RegisterScene("Blank", null);
-            Engine.RegisterPrefab("TileWorldRunner", delegate(GameObject prefab) { prefab.AddComponent<WorldView>(); });
-            Engine.RegisterPrefab("UI/SystemErrorDialog", delegate(GameObject prefab) { prefab.AddComponent<BasicDialog>(); });
+            global::Host.Program.SetUp(ResourcesFolder);
             PlayerPrefs.SetInt("OfflineMode", 1);
             PlayerPrefs.Save();
             Application.logMessageReceived -= OnLog;
@@ -135,17 +131,6 @@ namespace Tests.Jobs
             foreach (WolfServiceCommand command in commands)
                 if (command.Req != null && command.Req.type == type) requests.Add(command.Req);
             return requests;
-        }
-
-        /// <summary>
-        /// Gives the prefab of a config asset (a blank placeholder, the project does not hold it) the game script it
-        /// carries, as the prefab would; for a prefab the game asks by its base class only.
-        /// </summary>
-        public void AddScript<T>(UnityAsset asset, Action<T> setUp = null) where T : Component
-        {
-            GameObject prefab = (GameObject)ResourceLoader.Instance.Load(asset);
-            T script = prefab.GetComponent<T>() ?? prefab.AddComponent<T>();
-            if (setUp != null) setUp(script);
         }
 
         /// <summary>
