@@ -1,0 +1,117 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using com.torvinex.wolf.config;
+using comms;
+using UnityEngine;
+
+namespace Tests.Jobs
+{
+    /// <summary>
+    /// What the jobs of BattleJobsTests, TitanJobsTests, InventoryJobsTests and SocialJobsTests add to the offline
+    /// start: config records (assets, dialogs) and the ways a test reaches the game as a player does (a dialog the
+    /// project holds no prefab for, opened as its opener would; a button pressed; the requests waiting to be sent).
+    /// </summary>
+    public static class MoreJobRecords
+    {
+        /// <summary>Adds a core asset (its ResourceLink under Resources/Managed/core) and returns it.</summary>
+        public static UnityAsset Asset(GameConfig config, string id)
+        {
+            UnityAsset asset = new UnityAsset { id = id, path = id, bundle_id = "core" };
+            config.unityAssets = config.unityAssets.Concat(new[] { asset }).ToArray();
+            return asset;
+        }
+
+        /// <summary>Adds the dialog templates BasicDialog.Show names, all on one asset "basic_dialog".</summary>
+        public static void Dialogs(GameConfig config)
+        {
+            Asset(config, "basic_dialog");
+            config.dialogs = new[] { "title-headline-1", "title-headline-2" }
+                .Select(id => new DialogTemplate { id = id, prefab_id = "basic_dialog" }).ToArray();
+        }
+
+        /// <summary>
+        /// Gives the asset "basic_dialog" (see Dialogs) the layout of the game's title-headline dialogs: a BasicDialog
+        /// with a title, headline, body and two buttons; call after the start.
+        /// </summary>
+        public static void LinkBasicDialog()
+        {
+            GameObject prefab = new GameObject("basic_dialog");
+            BasicDialog dialog = prefab.AddComponent<BasicDialog>();
+            dialog.HeadlineLabel = Child(prefab, "Headline").AddComponent<UILabel>();
+            dialog.BodyLabel = Child(prefab, "Body").AddComponent<UILabel>();
+            for (int i = 0; i < 2; i++)
+            {
+                GameObject button = Child(prefab, "Button" + i);
+                button.AddComponent<LabelSymbol>().InternalLabels = new[] { Child(button, "Label").AddComponent<UILabel>() };
+                dialog.Buttons.Add(button.AddComponent<ButtonSymbol>());
+            }
+            prefab.SetActive(false);
+            Resources.Load<ResourceLink>("Managed/core/basic_dialog").Resource = prefab;
+        }
+
+        private static GameObject Child(GameObject parent, string name)
+        {
+            GameObject child = new GameObject(name);
+            child.transform.parent = parent.transform;
+            return child;
+        }
+
+        /// <summary>
+        /// Gives a core asset the prefab the game's opener expects: a blank placeholder carrying the script T, its
+        /// serialized fields filled as the editor leaves them; call after the start. Returns the prefab's T.
+        /// </summary>
+        public static T Link<T>(string assetId) where T : Component
+        {
+            GameObject prefab = Resources.Load<GameObject>("Jobs/" + assetId);
+            T script = prefab.AddComponent<T>();
+            Resources.Load<ResourceLink>("Managed/core/" + assetId).Resource = prefab;
+            return script;
+        }
+
+        /// <summary>The newest open BasicDialog (null if none).</summary>
+        public static BasicDialog TopBasicDialog()
+        {
+            return Object.FindObjectsOfType<BasicDialog>().LastOrDefault(d => d && d.gameObject.activeInHierarchy);
+        }
+
+        /// <summary>Clicks a button as NGUI does.</summary>
+        public static void Press(Component button)
+        {
+            button.gameObject.SendMessage("OnClick");
+        }
+
+        /// <summary>
+        /// A component from a prefab the project does not hold, opened under the UI root as the game opens its
+        /// dialogs: a blank placeholder prefab, its serialized fields filled as the editor leaves them.
+        /// </summary>
+        public static T Open<T>(string prefab) where T : Component
+        {
+            return RootUI.AddPrefab(Resources.Load<GameObject>("Jobs/" + prefab)).GetComponent<T>();
+        }
+
+        /// <summary>A private serialized field of a component (a reference the prefab holds).</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            for (System.Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new KeyNotFoundException(name);
+        }
+
+        /// <summary>The commands waiting in the network's queue, oldest first.</summary>
+        public static List<WolfServiceCommand> Queued()
+        {
+            object queue = Field<CommandQueue>(Session.Instance.Network, "queue");
+            return new List<WolfServiceCommand>(Field<List<WolfServiceCommand>>(queue, "queue"));
+        }
+
+        /// <summary>The newest queued command of this type (null if none).</summary>
+        public static T Queued<T>() where T : WolfServiceCommand
+        {
+            return Queued().OfType<T>().LastOrDefault();
+        }
+    }
+}

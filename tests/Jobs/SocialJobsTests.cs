@@ -1,0 +1,156 @@
+using System.Linq;
+using com.torvinex.wolf.commands;
+using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
+using comms;
+using Xunit;
+using static Tests.Jobs.MoreJobRecords;
+
+namespace Tests.Jobs
+{
+    /// <summary>Naming the player, settings and switches, chat and reports, the alliance flag and settings.</summary>
+    [Collection("Engine")]
+    public class SocialJobsTests
+    {
+        [Fact]
+        public void NamingThePlayerSetsTheNameAndQueuesItButRefusesAnInvalidName()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                config.uiDialogMigration = new UIDialogMigration { NameYourVillageDialog_id = Asset(config, "name_dialog").id };
+            }))
+            {
+                Link<NamePlayerDialog>("name_dialog");
+                NamePlayerDialog dialog = NamePlayerDialog.Show();
+                dialog.postNamingDialog = null;
+                game.Step();
+
+                dialog.input.value = "x";
+                dialog.ConfirmClicked();
+                Assert.Null(Queued<NamePlayerCommand>());
+                Assert.Equal("That name is not valid", dialog.errorText.text);
+
+                dialog.input.value = "Wolfhold";
+                dialog.ConfirmClicked();
+                Assert.Equal("Wolfhold", game.Profile.Name);
+                Assert.Equal("Wolfhold", Queued<NamePlayerCommand>().Req.reqNameVillage.villageName);
+            }
+        }
+
+        [Fact]
+        public void MusicVolumeIsKeptAndASwitchIsSentOnce()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                config.uiConfig.settingsDialog_id = Asset(config, "settings_dialog").id;
+                config.playerSwitches = new[] { new PlayerSwitch { id = "seen-map" } };
+            }))
+            {
+                Link<SettingsDialog>("settings_dialog");
+                SettingsDialog dialog = SettingsDialog.Show();
+                game.Step();
+                Field<UISlider>(dialog, "musicSlider").value = 0.25f;
+                Assert.Equal(0.25f, DeviceSettings.MusicVolume);
+
+                BaseAction[] actions = { new SetSwitchAction(global::Config.GameHandle.Root) { key_id = "seen-map" } };
+                Session.Instance.Actions.Run(actions);
+                game.Step(2);
+                Assert.Contains("seen-map", game.Profile.profileExtraTo.switches);
+                Assert.Contains("seen-map", Queued<UpdateSwitchesCommand>().Req.updateSwitches.switches);
+
+                int sent = Queued().Count;
+                Session.Instance.Actions.Run(actions);
+                game.Step(2);
+                Assert.Equal(sent, Queued().Count);
+            }
+        }
+
+        [Fact]
+        public void ChatIsSentToTheOpenChannelAndAPlayerReported()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                config.uiConfig.reportOffenceDialog_id = Asset(config, "report_dialog").id;
+                config.uiConfig.chatMessageUI_id = Asset(config, "chat_message").id;
+            }))
+            {
+                ChatChannel channel = Session.Instance.Chat.FindScopeChannel(ChatTO.Scope.Global, true);
+                Session.Instance.Chat.ActiveChannel = channel;
+                SideBarChannelPage page = Open<SideBarChannelPage>("SideBarChannelPage");
+                game.Step();
+                UIInput input = Field<UIInput>(page, "chatInput");
+
+                input.value = "   ";
+                page.OnChatSubmit();
+                Assert.Null(Queued<SendChatCommand>());
+
+                input.value = "hello wolves";
+                page.OnChatSubmit();
+                Assert.Equal("hello wolves", Queued<SendChatCommand>().Req.sendChat.message);
+                Assert.Equal("", input.value);
+                Assert.Single(channel.Chats);
+
+                Link<ReportDialog>("report_dialog");
+                ReportDialog report = ReportDialog.Show(ReportDialog.ReportType.Player, "clide-7");
+                game.Step();
+                UIPopupList reasons = Field<UIPopupList>(report, "reasonList");
+                report.SubmitClicked();
+                Assert.Null(Queued<ReportOffenceCommand>());
+                reasons.value = reasons.items[1];
+                report.SubmitClicked();
+                ReqReportOffence sent = Queued<ReportOffenceCommand>().Req.reportOffence;
+                Assert.Equal("clide-7", sent.clide);
+                Assert.Equal(ReportReason.OffensiveChat, sent.reason);
+            }
+        }
+
+        [Fact]
+        public void ALeaderSetsTheAllianceFlagAndWhoMayJoinAMemberCannot()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                config.uiConfig.flagSelectorUI_id = Asset(config, "flag_dialog").id;
+                config.flagColours = new[] { new FlagColour { id = "red" }, new FlagColour { id = "blue" } };
+                config.emblems = new[] { new EmblemLayer { id = "wolf" } };
+                config.allianceRoleConfigs = new[]
+                {
+                    new AllianceRole { id = "leader", canChangeFlag = true, canChangeSettings = true },
+                    new AllianceRole { id = "member" },
+                };
+            }))
+            {
+                Link<FlagCreatorDialog>("flag_dialog");
+                Alliance alliance = Session.Instance.Alliances.GetOrCreate("a-1", "Pack");
+                alliance.Members.Add(game.Profile, AllianceUtils.GetRole("member"));
+
+                FlagCreatorDialog dialog = FlagCreatorDialog.ShowAlliance();
+                game.Step();
+                Field<PaletteSelector>(dialog, "Colour1Palette").SetSelectedId("red");
+                dialog.OnConfirm();
+                Assert.Null(Queued<SetAllianceFlagCommand>());
+
+                alliance.Members.Add(game.Profile, AllianceUtils.GetRole("leader"));
+                dialog = FlagCreatorDialog.ShowAlliance();
+                game.Step();
+                Field<PaletteSelector>(dialog, "Colour1Palette").SetSelectedId("red");
+                Field<PaletteSelector>(dialog, "Colour2Palette").SetSelectedId("blue");
+                Field<PaletteSelector>(dialog, "ImagePalette").SetSelectedId("wolf");
+                dialog.OnConfirm();
+                AllianceFlag flag = Queued<SetAllianceFlagCommand>().Req.setAllianceFlag.flag;
+                Assert.Equal(new[] { "red", "blue", "wolf" }, new[] { flag.background_id, flag.foreground_id, flag.emblem_id });
+                Assert.Equal("wolf", alliance.Info.Flag.emblem_id);
+
+                AllianceSettingsPanel panel = Open<AllianceSettingsPanel>("AllianceSettingsPanel");
+                SATabbedUI openClose = Field<SATabbedUI>(panel, "openCloseTab");
+                for (int i = 0; i < 3; i++)
+                    openClose.AddTab(new UnityEngine.GameObject("tab" + i).AddComponent<ButtonSymbol>(), null);
+                game.Step();
+                Press(openClose.Tabs[1]);
+                UnityEngine.Object.Destroy(panel.gameObject);
+                game.Step();
+                Assert.Equal(AllianceTO.AllianceType.ByRequest, alliance.Info.Type);
+                Assert.Equal(AllianceTO.AllianceType.ByRequest, Queued<UpdateAllianceSettingsCommand>().Req.updateAllianceSettings.type);
+            }
+        }
+    }
+}
