@@ -22,6 +22,48 @@ namespace Tests.Jobs
             return asset;
         }
 
+        /// <summary>A titan "ember" (rarity "common", one gear slot) with an upgrade path costing 100, 200, 4000 gold.</summary>
+        public static void Titans(GameConfig config)
+        {
+            config.rarities = new[] { new Rarity { id = "common", order = 1 } };
+            config.titanUpgradePaths = new[]
+            {
+                new TitanUpgradePath { id = "ember-path", levels = new[]
+                {
+                    new TitanUpgradePathLevel(), new TitanUpgradePathLevel { cost = Gold(100) },
+                    new TitanUpgradePathLevel { cost = Gold(200) }, new TitanUpgradePathLevel { cost = Gold(4000) },
+                } },
+            };
+            config.titans = new[] { new TitanTemplate { id = "ember", name = "ember", upgradePath_id = "ember-path", baseRarity_id = "common", numberOfGearSlots = 1 } };
+        }
+
+        public static Resource Gold(int amount)
+        {
+            return new Resource { type = ResourceType.Gold, amount = amount };
+        }
+
+        /// <summary>
+        /// Ends the loading screen's fade-out as its clip's end event (Transition.OnFadedOut) does; the engine
+        /// stand-in's Animation plays no clip, so no event comes and the game would count as travelling.
+        /// </summary>
+        public static void FinishTransitions()
+        {
+            foreach (Transition transition in Object.FindObjectsOfType<Transition>())
+                if (Transition.State == TranstionState.FadingOut) transition.OnFadedOut();
+        }
+
+        /// <summary>Runs frames until the game has arrived where it was going (no scene travel, no loading screen).</summary>
+        public static bool Arrive(OfflineGame game, int maxFrames = 600)
+        {
+            return game.StepUntil(() => { FinishTransitions(); return !Session.Instance.Scenes.TravellingOrTransitioning; }, maxFrames);
+        }
+
+        /// <summary>The game's last warnings and errors, for a failed assertion's message.</summary>
+        public static string Why(OfflineGame game)
+        {
+            return string.Join("\n", game.Log.ToString().Split('\n').Where(l => !l.StartsWith("Log")).Reverse().Take(15).Reverse());
+        }
+
         /// <summary>Adds the dialog templates BasicDialog.Show names, all on one asset "basic_dialog".</summary>
         public static void Dialogs(GameConfig config)
         {
@@ -75,10 +117,12 @@ namespace Tests.Jobs
             return Object.FindObjectsOfType<BasicDialog>().LastOrDefault(d => d && d.gameObject.activeInHierarchy);
         }
 
-        /// <summary>Clicks a button as NGUI does.</summary>
+        /// <summary>Clicks a button as NGUI does (on its collider, where the button's touches arrive).</summary>
         public static void Press(Component button)
         {
-            button.gameObject.SendMessage("OnClick");
+            ButtonSymbol symbol = button as ButtonSymbol;
+            Component target = symbol != null && symbol.InternalCollider ? symbol.InternalCollider : button;
+            target.gameObject.SendMessage("OnClick");
         }
 
         /// <summary>

@@ -1,0 +1,254 @@
+using System.Linq;
+using com.torvinex.wolf.commands;
+using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
+using comms;
+using Xunit;
+using static Tests.Jobs.MoreJobRecords;
+
+namespace Tests.Jobs
+{
+    /// <summary>
+    /// Rewards claimed and stashed, inventory items used and sold, resources bought with premium, a real-money purchase
+    /// that fails, a titan trial's reward claimed.
+    /// </summary>
+    [Collection("Engine")]
+    public class InventoryJobsTests
+    {
+        private static CurrencyReward Currency(ResourceType type, int amount)
+        {
+            return new CurrencyReward { resource = new Resource { type = type, amount = amount } };
+        }
+
+        private static RewardDialog ShownReward(OfflineGame game, RewardTO reward)
+        {
+            RewardDialog.Enqueue(reward);
+            RewardDialog dialog = null;
+            Assert.True(game.StepUntil(() => (dialog = UnityEngine.Object.FindObjectsOfType<RewardDialog>().FirstOrDefault(d => d.gameObject.activeInHierarchy
+                && d.GetRewardCollection() != null && d.GetRewardCollection().rewardCounts.Any(c => c.rewards.Contains(reward)))) != null, 30), Why(game));
+            return dialog;
+        }
+
+        [Fact]
+        public void PremiumIsClaimedGoldStashedAndAClaimedRewardNotClaimedAgain()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                config.uiConfig.rewardDialog_id = Asset(config, "reward_dialog").id;
+            }))
+            {
+                Link<RewardDialog>("reward_dialog");
+                Assert.True(Arrive(game), Why(game));
+                int premium = game.Resources.Get(ResourceType.Premium);
+                RewardTO gems = new RewardTO { id = "r-1", rewardTemplate = Currency(ResourceType.Premium, 50) };
+                RewardDialog dialog = ShownReward(game, gems);
+                Press(Field<ButtonSymbol>(dialog, "ctaButton"));
+                Assert.Equal(premium + 50, game.Resources.Get(ResourceType.Premium));
+                Assert.Equal("r-1", Queued<ClaimRewardCommand>().Req.claimReward.rewardId);
+
+                int gold = game.Resources.Get(ResourceType.Gold);
+                game.Step(2);
+                dialog = ShownReward(game, new RewardTO { id = "r-2", rewardTemplate = Currency(ResourceType.Gold, 300) });
+                Press(Field<ButtonSymbol>(dialog, "ctaButton"));
+                Assert.Equal(gold, game.Resources.Get(ResourceType.Gold));
+                Assert.Equal("r-2", Queued<StashRewardCommand>().Req.stashReward.rewardId);
+                Assert.Contains(game.Profile.Inventory.Items, i => i.reward is CurrencyReward && ((CurrencyReward)i.reward).resource.amount == 300);
+
+                int sent = Queued().Count;
+                game.Step(2);
+                dialog = ShownReward(game, gems);
+                Press(Field<ButtonSymbol>(dialog, "ctaButton"));
+                Assert.Equal(sent, Queued().Count);
+                Assert.Equal(premium + 50, game.Resources.Get(ResourceType.Premium));
+            }
+        }
+
+        [Fact]
+        public void AStashedItemIsUsedAnotherSoldAndUseOverTheCapAsksFirst()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                Dialogs(config);
+                config.inventoryConfig = new InventoryConfig { inventoryDialog_id = Asset(config, "inventory_dialog").id };
+                config.craftingResources = new[] { new CraftingResourceTemplate { id = "iron", sellPrice = new Resource { type = ResourceType.Gold, amount = 40 } } };
+            }))
+            {
+                LinkBasicDialog();
+                Link<InventoryDialogNew>("inventory_dialog");
+                game.Resources.Set(ResourceType.Gold, 1000);
+                game.Profile.Inventory.Add(Currency(ResourceType.Gold, 300));
+                game.Profile.Inventory.Add(Currency(ResourceType.Gold, 4900));
+                game.Profile.Inventory.Add(new CraftingResourceReward(global::Config.GameHandle.Root) { craftingResource_id = "iron", quantity = 1 });
+                InventoryDialogNew dialog = InventoryDialogNew.Show();
+                game.Step();
+                InventoryItemTO[] items = game.Profile.Inventory.Items;
+
+                dialog.OnSelectItem(new InventoryItem(game.Profile, items[1], 0, 0, 0), true);
+                dialog.UseItem();
+                Assert.Null(Queued<ConsumeInventoryCommand>());
+                Assert.True(TopBasicDialog() != null, Why(game));
+                Press(TopBasicDialog().Buttons[0]);
+
+                dialog.OnSelectItem(new InventoryItem(game.Profile, items[0], 0, 0, 0), true);
+                dialog.UseItem();
+                Assert.Equal(1300, game.Resources.Get(ResourceType.Gold));
+                Assert.NotNull(Queued<ConsumeInventoryCommand>().Req.consumeInventory);
+                Assert.DoesNotContain(items[0], game.Profile.Inventory.Items);
+
+                dialog.OnSelectItem(new InventoryItem(game.Profile, items[2], 0, 0, 0), true);
+                dialog.SellItem();
+                Press(TopBasicDialog().Buttons[1]);
+                Assert.Equal(1340, game.Resources.Get(ResourceType.Gold));
+                Assert.NotNull(Queued<SellInventoryItemCommand>());
+                Assert.DoesNotContain(game.Profile.Inventory.Items, i => i.reward is CraftingResourceReward);
+            }
+        }
+
+        [Fact]
+        public void GoldIsBoughtWithPremiumButNotWithPremiumThePlayerLacks()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                Dialogs(config);
+                config.resourceBundles = new[] { new ResourceBundle { id = "gold-pack", type = ResourceType.Gold, absoluteAmount = 500, cost = new Resource { type = ResourceType.Premium, amount = 20 } } };
+            }))
+            {
+                LinkBasicDialog();
+                ShopCategoryDialogItem tile = Open<ShopCategoryDialogItem>("ShopCategoryDialogItem");
+                tile.Setup(null, new ShopCategoryItem(global::Config.GameHandle.Root) { resourceBundle_id = "gold-pack" });
+                game.Resources.Set(ResourceType.Gold, 100);
+
+                game.Resources.Set(ResourceType.Premium, 25);
+                Press(tile.Portrait.Button);
+                Assert.True(TopBasicDialog() != null, Why(game));
+                Press(TopBasicDialog().Buttons[0]);
+                Assert.Equal(5, game.Resources.Get(ResourceType.Premium));
+                Assert.Equal(600, game.Resources.Get(ResourceType.Gold));
+                Assert.Equal(500, Queued<BuyResourceCommand>().Req.buyResource.purchaseResource.amount);
+
+                int sent = Queued().Count;
+                Press(tile.Portrait.Button);
+                game.Step();
+                Assert.Equal(sent, Queued().Count);
+                Assert.Equal(600, game.Resources.Get(ResourceType.Gold));
+            }
+        }
+
+        [Fact]
+        public void ARealMoneyPurchaseFailsUnpaidAndGrantsNothing()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                Dialogs(config);
+                config.inAppPurchaseSkus = new[] { new InAppPurchaseSku { id = "gems-1", googlePlaySku = new[] { new EnvironmentString { value = "store.gems1" } } } };
+                config.inAppPurchaseBundles = new[] { new InAppPurchaseBundle { id = "gems-bundle", sku_id = "gems-1" } };
+            }))
+            {
+                LinkBasicDialog();
+                WolfIAP.Initialise();
+                ShopCategoryDialogItem tile = Open<ShopCategoryDialogItem>("ShopCategoryDialogItem");
+                tile.Setup(null, new ShopCategoryItem(global::Config.GameHandle.Root) { inAppPurchaseBundle_id = "gems-bundle" }, PurchaseContext.Self());
+                int premium = game.Resources.Get(ResourceType.Premium);
+
+                Press(tile.Portrait.Button);
+                StartPurchaseCommand start = null;
+                Assert.True(game.StepUntil(() => (start = Queued<StartPurchaseCommand>()) != null, 30), Why(game));
+                Assert.Equal("gems-bundle", start.Req.startPurchase.bundleId);
+                start.HandleResponse(new WolfServiceResp { startPurchase = new RespStartPurchase { status = RespStartPurchase.StartPurchaseStatus.Ok } });
+                game.StepUntil(() => TopBasicDialog() != null, 60);
+
+                Assert.True(TopBasicDialog() != null, Why(game));
+                Assert.Contains("not been charged", TopBasicDialog().BodyLabel.text);
+                Assert.Equal(premium, game.Resources.Get(ResourceType.Premium));
+                Assert.Null(Queued<ConsumePurchaseCommand>());
+            }
+        }
+
+        [Fact]
+        public void ATitanTrialRewardIsClaimedOnceItsThresholdIsReached()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                config.uiConfig.rewardDialog_id = Asset(config, "reward_dialog").id;
+                config.uiConfig.titanTrialsDetailDialog_id = Asset(config, "trial_dialog").id;
+                Titans(config);
+                config.titanTrials = new[]
+                {
+                    new TitanTrial
+                    {
+                        id = "trial-1", trialType = TitanTrialType.TTTLevel, amount = 3, titans_id = new[] { "ember" },
+                        rewardThresholds = new[] { new TitanTrialReward { threshold = 1f, reward = Currency(ResourceType.Premium, 40) } },
+                    },
+                };
+            }))
+            {
+                Link<RewardDialog>("reward_dialog");
+                Link<TitanTrialsDetailDialog>("trial_dialog");
+                global::Config.LiveConfig.featureConfig = new com.torvinex.wolf.liveconfig.FeatureConfig { titanTrials = true };
+                Assert.True(Arrive(game), Why(game));
+                TitanTrial trial = global::Config.Shared.titanTrials[0];
+                int premium = game.Resources.Get(ResourceType.Premium);
+                game.Profile.Titans.SetTitanLevel("ember", 2);
+
+                TitanTrialsDetailDialog trialDialog = TitanTrialsDetailDialog.Show(trial);
+                game.Step();
+                trialDialog.ClaimReward();
+                game.Step(2);
+                Assert.Null(UnityEngine.Object.FindObjectsOfType<RewardDialog>().FirstOrDefault(d => d.gameObject.activeInHierarchy));
+
+                game.Profile.Titans.SetTitanLevel("ember", 3);
+                trialDialog.ClaimReward();
+                RewardDialog dialog = null;
+                Assert.True(game.StepUntil(() => (dialog = UnityEngine.Object.FindObjectsOfType<RewardDialog>().FirstOrDefault(d => d.gameObject.activeInHierarchy)) != null, 30), Why(game));
+                Press(Field<ButtonSymbol>(dialog, "ctaButton"));
+                Assert.Equal(premium + 40, game.Resources.Get(ResourceType.Premium));
+                Assert.Equal("trial-1", Queued<ClaimTitanTrialCommand>().Req.claimTitanTrial.trialId);
+                Assert.Null(trial.GetClaimableReward(game.Profile));
+            }
+        }
+
+        [Fact]
+        public void CraftingStartsInAWorkshopOnceAndSpendsItsIngredients()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                Dialogs(config);
+                config.buildings = config.buildings.Concat(new[]
+                {
+                    new BuildingTemplate { id = "alchemy", name = "alchemy", type = BuildingType.AlchemyHut, width = 3, height = 3, hp = 300, level = 1 },
+                }).ToArray();
+                VillageLayout home = config.campaignLevels[0].layout;
+                home.entities = home.entities.Concat(new[] { new LayoutEntity { type = LayoutEntityType.Building, entityId = "alchemy", x = 26, y = 14, owner = 0, id = 3 } }).ToArray();
+                config.craftingRecipes = new[]
+                {
+                    new CraftingRecipeTemplate
+                    {
+                        id = "potion", name = "potion", craftingTimeSecs = 60, result = new BaseReward[] { Currency(ResourceType.Premium, 5) },
+                        ingredients = new[] { new CraftingRecipeIngredientTemplate { amount = 1, ingredientOptions = new[] { new CraftingRecipeOptionalIngredientTemplate { ingredientOptions = Currency(ResourceType.Gold, 100) } } } },
+                    },
+                };
+            }))
+            {
+                LinkBasicDialog();
+                TileEntity workshop = game.Find("alchemy");
+                CraftingRecipeTemplate potion = global::Config.Shared.craftingRecipes[0];
+                game.Resources.Set(ResourceType.Gold, 1000);
+                Crafting.CraftButton button = Open<Crafting.CraftButton>("CraftButton");
+                button.Setup(new Crafting.Recipe(potion, workshop), workshop);
+
+                button.OnCraftButton();
+                Press(TopBasicDialog().Buttons[0]);
+                Assert.Equal(900, game.Resources.Get(ResourceType.Gold));
+                Assert.Equal("potion", Queued<StartCraftingCommand>().Req.startCrafting.recipeId);
+                Assert.Same(potion, game.Profile.Crafting.FindCraftingRecipe(workshop));
+
+                int sent = Queued().Count;
+                game.Step();
+                button.OnCraftButton();
+                Press(TopBasicDialog().Buttons[0]);
+                Assert.Equal(sent, Queued().Count);
+                Assert.Equal(900, game.Resources.Get(ResourceType.Gold));
+            }
+        }
+    }
+}

@@ -1,0 +1,105 @@
+using System.Linq;
+using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
+using comms;
+using Xunit;
+using static Tests.Jobs.MoreJobRecords;
+
+namespace Tests.Jobs
+{
+    /// <summary>The titan adviser chosen, a titan upgraded, titan gear equipped, unequipped and sold.</summary>
+    [Collection("Engine")]
+    public class TitanJobsTests
+    {
+        [Fact]
+        public void AnAdviserIsChosenOnlyWhenTheActionNamesATitan()
+        {
+            using (OfflineGame game = OfflineGame.Start(Titans))
+            {
+                Session.Instance.Actions.Run(new BaseAction[] { new ChooseAdvisorAction(global::Config.GameHandle.Root) });
+                game.Step(2);
+                Assert.Null(Queued<ChooseAdviserCommand>());
+
+                Session.Instance.Actions.Run(new BaseAction[] { new ChooseAdvisorAction(global::Config.GameHandle.Root) { titan_id = "ember" } });
+                game.Step(2);
+                Assert.Equal("ember", game.Profile.profileExtraTo.adviserTitanId);
+                Assert.Equal(global::Config.Shared.globals.initAdvisorTitanLevel, game.Profile.Titans.GetTitanLevel("ember"));
+                Assert.Equal("ember", Queued<ChooseAdviserCommand>().Req.selectAdvisor.titanId);
+            }
+        }
+
+        [Fact]
+        public void ATitanIsUpgradedForItsGoldButNotPastWhatThePlayerHas()
+        {
+            using (OfflineGame game = OfflineGame.Start(Titans))
+            {
+                TitanTemplate ember = global::Config.Shared.GetTitanById("ember");
+                game.Profile.Name = "Wolfhold";
+                game.Profile.Titans.SetTitanLevel("ember", 1);
+                game.Resources.Set(ResourceType.Gold, 500);
+
+                BattleSetupTitanUpgradeDialog dialog = Open<BattleSetupTitanUpgradeDialog>("BattleSetupTitanUpgradeDialog");
+                dialog.SetTitan(ember, 2);
+                Press(dialog.UpgradeButton);
+                game.Step();
+                Assert.Equal(2, game.Profile.Titans.GetTitanLevel("ember"));
+                Assert.Equal(300, game.Resources.Get(ResourceType.Gold));
+                Assert.Equal(2, Queued<UpgradeTitanCommand>().Req.upgradeTitan.upgradeLevel);
+
+                int sent = Queued().Count;
+                dialog = Open<BattleSetupTitanUpgradeDialog>("BattleSetupTitanUpgradeDialog");
+                dialog.SetTitan(ember, 3);
+                Press(dialog.UpgradeButton);
+                game.Step();
+                Assert.Equal(2, game.Profile.Titans.GetTitanLevel("ember"));
+                Assert.Equal(300, game.Resources.Get(ResourceType.Gold));
+                Assert.Equal(sent, Queued().Count);
+            }
+        }
+
+        [Fact]
+        public void GearIsEquippedUnequippedAndSoldButNotSoldWhileWorn()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                Titans(config);
+                config.uiConfig.titanGearGearOverlayPrefab_id = Asset(config, "gear_overlay").id;
+                config.titanGear = new[]
+                {
+                    new TitanGearTemplate { id = "helm", name = "helm", rarity_id = "common", allowedAllTitans = true, sellPrice = new Resource { type = ResourceType.Gold, amount = 30 } },
+                };
+            }))
+            {
+                Link<TitanGearDialog>("gear_overlay");
+                global::Config.LiveConfig.featureConfig = new com.torvinex.wolf.liveconfig.FeatureConfig { titanGearEnabled = true };
+                FeatureFlags.ResetCache();
+                game.Profile.Titans.SetTitanLevel("ember", 1);
+                game.Profile.TitanGear.AddNewGear(new TitanGearReward(global::Config.GameHandle.Root) { gear_id = "helm", quantity = 1 });
+                TitanGearTO helm = game.Profile.TitanGear.GetAllGear().Single();
+                game.Resources.Set(ResourceType.Gold, 100);
+
+                TitanGearDialog.Show("ember", helm, TitanGearDialog.ShowAction.EQUIP);
+                game.Step();
+                TitanGearDialog dialog = UnityEngine.Object.FindObjectsOfType<TitanGearDialog>().Single();
+                TitanGearInformationDisplay display = Field<TitanGearInformationDisplay>(dialog, "InformationDisplay");
+                display.Populate(helm, 0, false, true, null);
+                display.OnEquipUnEquipClick();
+                Assert.Equal("ember", game.Profile.TitanGear.GetTitanGearIsEquipped(helm));
+                Assert.Equal("ember", Queued<TitanGearEquipCommand>().Req.titanGearEquip.titanId);
+
+                new TitanGearInventoryItem(game.Profile, helm, 0, 0, 0).DoSell();
+                Assert.Null(Queued<TitanGearSellCommand>());
+
+                display.Populate(helm, 0, true, true, null);
+                display.OnEquipUnEquipClick();
+                Assert.False(game.Profile.TitanGear.IsGearEquipped(helm));
+                Assert.NotNull(Queued<TitanGearUnEquipCommand>());
+
+                new TitanGearInventoryItem(game.Profile, helm, 0, 0, 0).DoSell();
+                Assert.Empty(game.Profile.TitanGear.GetAllGear());
+                Assert.Equal(130, game.Resources.Get(ResourceType.Gold));
+                Assert.NotNull(Queued<TitanGearSellCommand>());
+            }
+        }
+    }
+}
