@@ -6,17 +6,21 @@ using static Tests.Jobs.MoreJobRecords;
 
 namespace Tests.Jobs
 {
-    /// <summary>A campaign battle from the campaign map to its saved result.</summary>
+    /// <summary>A campaign battle from the campaign map through deploy to its saved result.</summary>
     [Collection("Engine")]
     public class BattleJobsTests
     {
         [Fact]
-        public void ACampaignBattleIsStartedFromTheMapAndSavedWhenItEnds()
+        public void ACampaignBattleIsPaidFromTheMapFoughtAndSavedButNotStartedWithoutTheFee()
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
                 config.uiConfig.campaignMapPrefab_id = Asset(config, "campaign_map").id;
+                config.battleConfig.battleSecondsGiven = 180;
+                config.buildings[0].mana = 100;
+                config.buildings[1].mana = 50;
                 config.globals.defaultCampaignMapNode_id = Asset(config, "campaign_node").id;
+                config.uiConfig.defaultResourceRequirementDialog_id = Asset(config, "requirement_dialog").id;
                 VillageLayout layout = new VillageLayout();
                 layout.entities = new[]
                 {
@@ -27,10 +31,16 @@ namespace Tests.Jobs
                 {
                     new CampaignLevel { id = "outpost", name = "Outpost", layout = layout, loot = new[] { Gold(500) }, canvas_id = "home" },
                 }).ToArray();
-                config.campaignGroups = new[] { new CampaignGroup { id = "story", campaignNodes = new[] { new CampaignNode { id = "n-1", campaignLevel_id = "outpost" } } } };
+                config.campaignGroups = new[]
+                {
+                    new CampaignGroup { id = "story", campaignNodes = new[] { new CampaignNode { id = "n-1", campaignLevel_id = "outpost", battleCost = new CurrencyReward { resource = Gold(50) } } } },
+                };
+                config.troops = new[] { new TroopTemplate { id = "grunt", name = "grunt", hp = 100, speed = 2, physicalRadius = 0.5f, level = 1 } };
+                config.banners = new[] { new BannerTemplate { id = "grunt-banner", name = "grunt-banner", numTroopSlots = 1, defaultTroop_id = "grunt" } };
             }))
             {
                 Link<CampaignMapNodeView>("campaign_node");
+                Link<RequirementDialog>("requirement_dialog");
                 CampaignMap map = Link<CampaignMap>("campaign_map");
                 new UnityEngine.GameObject("spawn-1").transform.SetParent(Field<UnityEngine.Transform>(map, "spawnPositions"), false);
                 Assert.True(Arrive(game), Why(game));
@@ -40,6 +50,15 @@ namespace Tests.Jobs
                 CampaignMapNodeView view = UnityEngine.Object.FindObjectsOfType<CampaignMapNodeView>().Single();
                 CampaignMapNodeUI nodeUi = Open<CampaignMapNodeUI>("CampaignMapNodeUI");
                 nodeUi.SetView(view);
+                game.Resources.Set(ResourceType.Gold, 20);
+                nodeUi.BattleClicked();
+                game.Step(5);
+                Assert.Null(Queued<StartCampaignCommand>());
+                Assert.False(TileWorld.Primary != null && TileWorld.Primary.Setup is CampaignWorldSetup);
+                RequirementDialog needGold = UnityEngine.Object.FindObjectsOfType<RequirementDialog>().Single();
+                needGold.Close();
+
+                game.Resources.Set(ResourceType.Gold, 1000);
                 nodeUi.BattleClicked();
 
                 Assert.True(game.StepUntil(() => TileWorld.Primary != null && TileWorld.Primary.Setup is CampaignWorldSetup, 600) && Arrive(game), Why(game));
@@ -49,6 +68,14 @@ namespace Tests.Jobs
 
                 TileWorld battle = TileWorld.Primary;
                 BattleDirector director = battle.FindComponent<BattleDirector>();
+                battle.AttackerState.GiveSquadsAction(new GiveSquadsAction(global::Config.GameHandle.Root) { troop_id = "grunt", banner_id = "grunt-banner" });
+                DeployTroopButton deploy = Open<DeployTroopButton>("DeployTroopButton");
+                deploy.SetSquad(battle.AttackerState.SquadsGiven.Last(), 0);
+                Assert.True(deploy.TryDeploy(new TilePosition(2, 2)));
+                Assert.True(game.StepUntil(() => director.Stage == BattleDirectorStage.Started, 60), Why(game));
+                Assert.NotNull(Queued<PayForCampaignBattleCommand>());
+                Assert.Equal(950, game.Resources.Get(ResourceType.Gold));
+
                 BaseBattleHud hud = UnityEngine.Object.FindObjectsOfType<BaseBattleHud>().FirstOrDefault();
                 if (hud != null) hud.RetreatBattle(); else director.Retreat();
                 Assert.True(game.StepUntil(() => director.Stage == BattleDirectorStage.Finished, 300), Why(game));
