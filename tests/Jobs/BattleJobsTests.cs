@@ -76,8 +76,8 @@ namespace Tests.Jobs
                 Assert.NotNull(Queued<PayForCampaignBattleCommand>());
                 Assert.Equal(950, game.Resources.Get(ResourceType.Gold));
 
-                BaseBattleHud hud = UnityEngine.Object.FindObjectsOfType<BaseBattleHud>().FirstOrDefault();
-                if (hud != null) hud.RetreatBattle(); else director.Retreat();
+                // What the battle HUD's exit button calls (BaseBattleHud.RetreatBattle); the HUD prefab is not held.
+                director.Retreat();
                 Assert.True(game.StepUntil(() => director.Stage == BattleDirectorStage.Finished, 300), Why(game));
                 game.Step(5);
 

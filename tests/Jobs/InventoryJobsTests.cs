@@ -10,7 +10,7 @@ namespace Tests.Jobs
 {
     /// <summary>
     /// Rewards claimed and stashed, inventory items used and sold, resources bought with premium, a real-money purchase
-    /// that fails, a titan trial's reward claimed.
+    /// that fails, a titan trial's reward claimed, crafting started.
     /// </summary>
     [Collection("Engine")]
     public class InventoryJobsTests
@@ -145,7 +145,7 @@ namespace Tests.Jobs
             }))
             {
                 LinkBasicDialog();
-                WolfIAP.Initialise();
+                WolfIAP.Initialise(); // as the online login does after its sync
                 ShopCategoryDialogItem tile = Open<ShopCategoryDialogItem>("ShopCategoryDialogItem");
                 tile.Setup(null, new ShopCategoryItem(global::Config.GameHandle.Root) { inAppPurchaseBundle_id = "gems-bundle" }, PurchaseContext.Self());
                 int premium = game.Resources.Get(ResourceType.Premium);
@@ -154,6 +154,7 @@ namespace Tests.Jobs
                 StartPurchaseCommand start = null;
                 Assert.True(game.StepUntil(() => (start = Queued<StartPurchaseCommand>()) != null, 30), Why(game));
                 Assert.Equal("gems-bundle", start.Req.startPurchase.bundleId);
+                // The game server's answer to the start-purchase RPC (no server answers offline); billing then refuses.
                 start.HandleResponse(new WolfServiceResp { startPurchase = new RespStartPurchase { status = RespStartPurchase.StartPurchaseStatus.Ok } });
                 game.StepUntil(() => TopBasicDialog() != null, 60);
 
