@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using GameServerStandIn;
 using Xunit;
@@ -13,31 +12,16 @@ namespace Tests.GameServer
         [Fact]
         public void OnlineStartThroughTheStandInReachesTheHomeVillage()
         {
-            string hostDll = typeof(global::Host.Program).Assembly.Location;
-            string resources = Path.Combine(Path.GetDirectoryName(hostDll), "Resources");
+            string resources = Path.Combine(Path.GetDirectoryName(typeof(global::Host.Program).Assembly.Location), "Resources");
             string data = Path.Combine(Path.GetTempPath(), "host-online-" + Guid.NewGuid().ToString("N"));
             AppConfig.EnvConfig env = AppConfig.envConfigs[0];
             using (GameServerStandIn.GameServer server = new GameServerStandIn.GameServer(Path.Combine(resources, "gameconfig.bytes")))
             {
                 server.Log = line => { };
                 server.Start(env.networkConfig.host, env.networkConfig.port, env.cmsDownloadUrl);
-                ProcessStartInfo info = new ProcessStartInfo("dotnet");
-                foreach (string arg in new[] { hostDll, "--online", "--seconds", "15", "--resources", resources, "--data", data })
-                    info.ArgumentList.Add(arg);
-                info.RedirectStandardOutput = true;
-                info.RedirectStandardError = true;
-                string log = string.Empty;
                 try
                 {
-                    using (Process process = Process.Start(info))
-                    {
-                        process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (info) log += e.Data + "\n"; };
-                        process.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (info) log += e.Data + "\n"; };
-                        process.BeginOutputReadLine();
-                        process.BeginErrorReadLine();
-                        if (!process.WaitForExit(120000)) process.Kill(true);
-                        process.WaitForExit();
-                    }
+                    string log = global::Tests.Host.HostStartTests.RunHost("--online", "15", data);
                     Assert.Contains("Authenticated status: OK", log);
                     Assert.Contains("Received: OK; Sync", log);
                     Assert.Contains("GameConfig: Applying bytes for start", log);

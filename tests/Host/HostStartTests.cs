@@ -7,26 +7,28 @@ namespace Tests.Host
 {
     public class HostStartTests
     {
-        // Runs the host offline in its own process (the engine stand-in is one static world per process) on a
-        // fresh data folder, with the baked gameconfig shipped beside it.
-        private static string RunHostOffline(string data)
+        // Runs the host in its own process (the engine stand-in is one static world per process) on the data folder,
+        // with the baked gameconfig shipped beside it, for the seconds given (killed after two minutes at most).
+        internal static string RunHost(string mode, string seconds, string data)
         {
             string hostDll = typeof(global::Host.Program).Assembly.Location;
             string resources = Path.Combine(Path.GetDirectoryName(hostDll), "Resources");
             ProcessStartInfo info = new ProcessStartInfo("dotnet");
-            foreach (string arg in new[] { hostDll, "--offline", "--seconds", "12", "--resources", resources, "--data", data })
+            foreach (string arg in new[] { hostDll, mode, "--seconds", seconds, "--resources", resources, "--data", data })
                 info.ArgumentList.Add(arg);
             info.RedirectStandardOutput = true;
             info.RedirectStandardError = true;
+            string log = string.Empty;
             using (Process process = Process.Start(info))
             {
-                string stderr = null;
-                process.ErrorDataReceived += (s, e) => { if (e.Data != null) stderr += e.Data + "\n"; };
+                process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (info) log += e.Data + "\n"; };
+                process.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (info) log += e.Data + "\n"; };
+                process.BeginOutputReadLine();
                 process.BeginErrorReadLine();
-                string output = process.StandardOutput.ReadToEnd();
+                if (!process.WaitForExit(120000)) process.Kill(true);
                 process.WaitForExit();
-                return output + stderr;
             }
+            return log;
         }
 
         [Fact]
@@ -35,7 +37,7 @@ namespace Tests.Host
             string data = Path.Combine(Path.GetTempPath(), "host-start-" + Guid.NewGuid().ToString("N"));
             try
             {
-                string log = RunHostOffline(data);
+                string log = RunHost("--offline", "12", data);
                 Assert.Contains("App Initialised", log);
                 Assert.Contains("creating new install", log);
                 Assert.Contains("Finished up scene travel", log);
