@@ -135,7 +135,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void ARealMoneyPurchaseFailsUnpaidAndGrantsNothing()
+        public void ARealMoneyPurchaseStopsOfflineBeforeBillingAndGrantsNothing()
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
@@ -145,21 +145,20 @@ namespace Tests.Jobs
             }))
             {
                 LinkBasicDialog();
+                Assert.True(Arrive(game), Why(game));
+                DeviceSettings.DebugIap = true; // billing logs what it is asked
                 WolfIAP.Initialise(); // as the online login does after its sync
                 ShopCategoryDialogItem tile = Open<ShopCategoryDialogItem>("ShopCategoryDialogItem");
                 tile.Setup(null, new ShopCategoryItem(global::Config.GameHandle.Root) { inAppPurchaseBundle_id = "gems-bundle" }, PurchaseContext.Self());
                 int premium = game.Resources.Get(ResourceType.Premium);
 
                 Press(tile.Portrait.Button);
-                StartPurchaseCommand start = null;
-                Assert.True(game.StepUntil(() => (start = Queued<StartPurchaseCommand>()) != null, 30), Why(game));
-                Assert.Equal("gems-bundle", start.Req.startPurchase.bundleId);
-                // The game server's answer to the start-purchase RPC (no server answers offline); billing then refuses.
-                start.HandleResponse(new WolfServiceResp { startPurchase = new RespStartPurchase { status = RespStartPurchase.StartPurchaseStatus.Ok } });
-                game.StepUntil(() => TopBasicDialog() != null, 60);
-
-                Assert.True(TopBasicDialog() != null, Why(game));
-                Assert.Contains("not been charged", TopBasicDialog().BodyLabel.text);
+                Assert.True(Session.Instance.Scenes.TravellingOrTransitioning);
+                // Offline the start-purchase request ends at once in its offline callback: the game stops there, takes
+                // its transition down and never asks billing to charge.
+                Assert.True(Arrive(game, 60), Why(game));
+                Assert.Contains("Not continuing with purchase", game.Log.ToString());
+                Assert.DoesNotContain("OpenIAB: purchaseProduct", game.Log.ToString());
                 Assert.Equal(premium, game.Resources.Get(ResourceType.Premium));
                 Assert.Null(Queued<ConsumePurchaseCommand>());
             }
