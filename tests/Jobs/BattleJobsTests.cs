@@ -15,12 +15,9 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
-                config.uiConfig.campaignMapPrefab_id = Asset(config, "campaign_map").id;
                 config.battleConfig.battleSecondsGiven = 180;
                 config.buildings[0].mana = 100;
                 config.buildings[1].mana = 50;
-                config.globals.defaultCampaignMapNode_id = Asset(config, "campaign_node").id;
-                config.uiConfig.defaultResourceRequirementDialog_id = Asset(config, "requirement_dialog").id;
                 VillageLayout layout = new VillageLayout();
                 layout.entities = new[]
                 {
@@ -39,10 +36,6 @@ namespace Tests.Jobs
                 config.banners = new[] { new BannerTemplate { id = "grunt-banner", name = "grunt-banner", numTroopSlots = 1, defaultTroop_id = "grunt" } };
             }))
             {
-                Link<CampaignMapNodeView>("campaign_node");
-                Link<RequirementDialog>("requirement_dialog");
-                CampaignMap map = Link<CampaignMap>("campaign_map");
-                new UnityEngine.GameObject("spawn-1").transform.SetParent(Field<UnityEngine.Transform>(map, "spawnPositions"), false);
                 Assert.True(Arrive(game), Why(game));
 
                 Session.Instance.Scenes.GoToCampaignMap(global::Config.Shared.GetCampaignGroupById("story"));

@@ -32,12 +32,8 @@ namespace Tests.Jobs
         [Fact]
         public void PremiumIsClaimedGoldStashedAndAClaimedRewardNotClaimedAgain()
         {
-            using (OfflineGame game = OfflineGame.Start(config =>
+            using (OfflineGame game = OfflineGame.Start())
             {
-                config.uiConfig.rewardDialog_id = Asset(config, "reward_dialog").id;
-            }))
-            {
-                Link<RewardDialog>("reward_dialog");
                 Assert.True(Arrive(game), Why(game));
                 int premium = game.Resources.Get(ResourceType.Premium);
                 RewardTO gems = new RewardTO { id = "r-1", rewardTemplate = Currency(ResourceType.Premium, 50) };
@@ -68,12 +64,10 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
-                Dialogs(config);
                 config.inventoryConfig = new InventoryConfig { inventoryDialog_id = Asset(config, "inventory_dialog").id };
                 config.craftingResources = new[] { new CraftingResourceTemplate { id = "iron", sellPrice = new Resource { type = ResourceType.Gold, amount = 40 } } };
             }))
             {
-                LinkBasicDialog();
                 Link<InventoryDialogNew>("inventory_dialog");
                 game.Resources.Set(ResourceType.Gold, 1000);
                 game.Profile.Inventory.Add(Currency(ResourceType.Gold, 300));
@@ -109,11 +103,9 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
-                Dialogs(config);
                 config.resourceBundles = new[] { new ResourceBundle { id = "gold-pack", type = ResourceType.Gold, absoluteAmount = 500, cost = new Resource { type = ResourceType.Premium, amount = 20 } } };
             }))
             {
-                LinkBasicDialog();
                 ShopCategoryDialogItem tile = Open<ShopCategoryDialogItem>("ShopCategoryDialogItem");
                 tile.Setup(null, new ShopCategoryItem(global::Config.GameHandle.Root) { resourceBundle_id = "gold-pack" });
                 game.Resources.Set(ResourceType.Gold, 100);
@@ -139,12 +131,10 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
-                Dialogs(config);
                 config.inAppPurchaseSkus = new[] { new InAppPurchaseSku { id = "gems-1", googlePlaySku = new[] { new EnvironmentString { value = "store.gems1" } } } };
                 config.inAppPurchaseBundles = new[] { new InAppPurchaseBundle { id = "gems-bundle", sku_id = "gems-1" } };
             }))
             {
-                LinkBasicDialog();
                 Assert.True(Arrive(game), Why(game));
                 DeviceSettings.DebugIap = true; // billing logs what it is asked
                 WolfIAP.Initialise(); // as the online login does after its sync
@@ -169,8 +159,6 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
-                config.uiConfig.rewardDialog_id = Asset(config, "reward_dialog").id;
-                config.uiConfig.titanTrialsDetailDialog_id = Asset(config, "trial_dialog").id;
                 Titans(config);
                 config.titanTrials = new[]
                 {
@@ -182,8 +170,6 @@ namespace Tests.Jobs
                 };
             }))
             {
-                Link<RewardDialog>("reward_dialog");
-                Link<TitanTrialsDetailDialog>("trial_dialog");
                 global::Config.LiveConfig.featureConfig = new com.torvinex.wolf.liveconfig.FeatureConfig { titanTrials = true };
                 Assert.True(Arrive(game), Why(game));
                 TitanTrial trial = global::Config.Shared.titanTrials[0];
@@ -212,7 +198,6 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
-                Dialogs(config);
                 config.buildings = config.buildings.Concat(new[]
                 {
                     new BuildingTemplate { id = "alchemy", name = "alchemy", type = BuildingType.AlchemyHut, width = 3, height = 3, hp = 300, level = 1 },
@@ -229,7 +214,6 @@ namespace Tests.Jobs
                 };
             }))
             {
-                LinkBasicDialog();
                 TileEntity workshop = game.Find("alchemy");
                 CraftingRecipeTemplate potion = global::Config.Shared.craftingRecipes[0];
                 game.Resources.Set(ResourceType.Gold, 1000);

@@ -9,8 +9,9 @@ namespace Tests.Jobs
 {
     /// <summary>
     /// What the jobs of BattleJobsTests, TitanJobsTests, InventoryJobsTests and SocialJobsTests add to the offline
-    /// start: config records (assets, dialogs) and the ways a test reaches the game as a player does (a dialog the
-    /// project holds no prefab for, opened as its opener would; a button pressed; the requests waiting to be sent).
+    /// start (host's start config and prefab table): config records (an asset, titans) and the ways a test reaches the
+    /// game as a player does (a dialog the table holds no script for, opened as its opener would; a button pressed; the
+    /// requests waiting to be sent).
     /// </summary>
     public static class MoreJobRecords
     {
@@ -42,61 +43,16 @@ namespace Tests.Jobs
             return new Resource { type = ResourceType.Gold, amount = amount };
         }
 
-        /// <summary>
-        /// Ends the loading screen's fade-out as its clip's end event (Transition.OnFadedOut) does; the engine
-        /// stand-in's Animation plays no clip, so no event comes and the game would count as travelling.
-        /// </summary>
-        public static void FinishTransitions()
-        {
-            foreach (Transition transition in Object.FindObjectsOfType<Transition>())
-                if (Transition.State == TranstionState.FadingOut) transition.OnFadedOut();
-        }
-
         /// <summary>Runs frames until the game has arrived where it was going (no scene travel, no loading screen).</summary>
         public static bool Arrive(OfflineGame game, int maxFrames = 600)
         {
-            return game.StepUntil(() => { FinishTransitions(); return !Session.Instance.Scenes.TravellingOrTransitioning; }, maxFrames);
+            return game.StepUntil(() => !Session.Instance.Scenes.TravellingOrTransitioning, maxFrames);
         }
 
         /// <summary>The game's last warnings and errors, for a failed assertion's message.</summary>
         public static string Why(OfflineGame game)
         {
             return string.Join("\n", game.Log.ToString().Split('\n').Where(l => !l.StartsWith("Log")).Reverse().Take(15).Reverse());
-        }
-
-        /// <summary>Adds the dialog templates BasicDialog.Show names, all on one asset "basic_dialog".</summary>
-        public static void Dialogs(GameConfig config)
-        {
-            Asset(config, "basic_dialog");
-            config.dialogs = new[] { "title-headline-1", "title-headline-2" }
-                .Select(id => new DialogTemplate { id = id, prefab_id = "basic_dialog" }).ToArray();
-        }
-
-        /// <summary>
-        /// Gives the asset "basic_dialog" (see Dialogs) the layout of the game's title-headline dialogs: a BasicDialog
-        /// with a title, headline, body and two buttons; call after the start.
-        /// </summary>
-        public static void LinkBasicDialog()
-        {
-            GameObject prefab = new GameObject("basic_dialog");
-            BasicDialog dialog = prefab.AddComponent<BasicDialog>();
-            dialog.HeadlineLabel = Child(prefab, "Headline").AddComponent<UILabel>();
-            dialog.BodyLabel = Child(prefab, "Body").AddComponent<UILabel>();
-            for (int i = 0; i < 2; i++)
-            {
-                GameObject button = Child(prefab, "Button" + i);
-                button.AddComponent<LabelSymbol>().InternalLabels = new[] { Child(button, "Label").AddComponent<UILabel>() };
-                dialog.Buttons.Add(button.AddComponent<ButtonSymbol>());
-            }
-            prefab.SetActive(false);
-            Resources.Load<ResourceLink>("Managed/core/basic_dialog").Resource = prefab;
-        }
-
-        private static GameObject Child(GameObject parent, string name)
-        {
-            GameObject child = new GameObject(name);
-            child.transform.parent = parent.transform;
-            return child;
         }
 
         /// <summary>

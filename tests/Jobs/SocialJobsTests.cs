@@ -15,12 +15,8 @@ namespace Tests.Jobs
         [Fact]
         public void NamingThePlayerSetsTheNameAndQueuesItButRefusesAnInvalidName()
         {
-            using (OfflineGame game = OfflineGame.Start(config =>
+            using (OfflineGame game = OfflineGame.Start())
             {
-                config.uiDialogMigration = new UIDialogMigration { NameYourVillageDialog_id = Asset(config, "name_dialog").id };
-            }))
-            {
-                Link<NamePlayerDialog>("name_dialog");
                 NamePlayerDialog dialog = NamePlayerDialog.Show();
                 dialog.postNamingDialog = null;
                 game.Step();
@@ -42,11 +38,9 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
-                config.uiConfig.settingsDialog_id = Asset(config, "settings_dialog").id;
                 config.playerSwitches = new[] { new PlayerSwitch { id = "seen-map" } };
             }))
             {
-                Link<SettingsDialog>("settings_dialog");
                 SettingsDialog dialog = SettingsDialog.Show();
                 game.Step();
                 Field<UISlider>(dialog, "musicSlider").value = 0.25f;
@@ -68,11 +62,7 @@ namespace Tests.Jobs
         [Fact]
         public void ChatIsSentToTheOpenChannelAndAPlayerReported()
         {
-            using (OfflineGame game = OfflineGame.Start(config =>
-            {
-                config.uiConfig.reportOffenceDialog_id = Asset(config, "report_dialog").id;
-                config.uiConfig.chatMessageUI_id = Asset(config, "chat_message").id;
-            }))
+            using (OfflineGame game = OfflineGame.Start())
             {
                 ChatChannel channel = Session.Instance.Chat.FindScopeChannel(ChatTO.Scope.Global, true);
                 Session.Instance.Chat.ActiveChannel = channel;
@@ -90,7 +80,6 @@ namespace Tests.Jobs
                 Assert.Equal("", input.value);
                 Assert.Single(channel.Chats);
 
-                Link<ReportDialog>("report_dialog");
                 ReportDialog report = ReportDialog.Show(ReportDialog.ReportType.Player, "clide-7");
                 game.Step();
                 UIPopupList reasons = Field<UIPopupList>(report, "reasonList");
@@ -107,19 +96,8 @@ namespace Tests.Jobs
         [Fact]
         public void ALeaderSetsTheAllianceFlagAndWhoMayJoinAMemberCannot()
         {
-            using (OfflineGame game = OfflineGame.Start(config =>
+            using (OfflineGame game = OfflineGame.Start())
             {
-                config.uiConfig.flagSelectorUI_id = Asset(config, "flag_dialog").id;
-                config.flagColours = new[] { new FlagColour { id = "red" }, new FlagColour { id = "blue" } };
-                config.emblems = new[] { new EmblemLayer { id = "wolf" } };
-                config.allianceRoleConfigs = new[]
-                {
-                    new AllianceRole { id = "leader", canChangeFlag = true, canChangeSettings = true },
-                    new AllianceRole { id = "member" },
-                };
-            }))
-            {
-                Link<FlagCreatorDialog>("flag_dialog");
                 Alliance alliance = Session.Instance.Alliances.GetOrCreate("a-1", "Pack");
                 alliance.Members.Add(game.Profile, AllianceUtils.GetRole("member"));
 
@@ -133,12 +111,12 @@ namespace Tests.Jobs
                 dialog = FlagCreatorDialog.ShowAlliance();
                 game.Step();
                 Field<PaletteSelector>(dialog, "Colour1Palette").SetSelectedId("red");
-                Field<PaletteSelector>(dialog, "Colour2Palette").SetSelectedId("blue");
-                Field<PaletteSelector>(dialog, "ImagePalette").SetSelectedId("wolf");
+                Field<PaletteSelector>(dialog, "Colour2Palette").SetSelectedId("white");
+                Field<PaletteSelector>(dialog, "ImagePalette").SetSelectedId("emblem");
                 dialog.OnConfirm();
                 AllianceFlag flag = Queued<SetAllianceFlagCommand>().Req.setAllianceFlag.flag;
-                Assert.Equal(new[] { "red", "blue", "wolf" }, new[] { flag.background_id, flag.foreground_id, flag.emblem_id });
-                Assert.Equal("wolf", alliance.Info.Flag.emblem_id);
+                Assert.Equal(new[] { "red", "white", "emblem" }, new[] { flag.background_id, flag.foreground_id, flag.emblem_id });
+                Assert.Equal("emblem", alliance.Info.Flag.emblem_id);
 
                 AllianceSettingsPanel panel = Open<AllianceSettingsPanel>("AllianceSettingsPanel");
                 SATabbedUI openClose = Field<SATabbedUI>(panel, "openCloseTab");

@@ -63,14 +63,12 @@ namespace Tests.Jobs
             using (OfflineGame game = OfflineGame.Start(config =>
             {
                 Titans(config);
-                config.uiConfig.titanGearGearOverlayPrefab_id = Asset(config, "gear_overlay").id;
                 config.titanGear = new[]
                 {
                     new TitanGearTemplate { id = "helm", name = "helm", rarity_id = "common", allowedAllTitans = true, sellPrice = new Resource { type = ResourceType.Gold, amount = 30 } },
                 };
             }))
             {
-                Link<TitanGearDialog>("gear_overlay");
                 global::Config.LiveConfig.featureConfig = new com.torvinex.wolf.liveconfig.FeatureConfig { titanGearEnabled = true };
                 FeatureFlags.ResetCache();
                 game.Profile.Titans.SetTitanLevel("ember", 1);
