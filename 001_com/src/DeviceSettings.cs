@@ -489,13 +489,13 @@ public class DeviceSettings
 
     public static float MusicVolume
     {
-        get { return PlayerPrefs.GetFloat(MUSIC_VOLUME_KEY, 1f); }
+        get { return 1f; }
         set { PlayerPrefs.SetFloat(MUSIC_VOLUME_KEY, value); }
     }
 
     public static float SfxVolume
     {
-        get { return PlayerPrefs.GetFloat(SFX_VOLUME_KEY, 1f); }
+        get { return 1f; }
         set { PlayerPrefs.SetFloat(SFX_VOLUME_KEY, value); }
     }
 

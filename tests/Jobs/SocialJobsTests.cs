@@ -34,7 +34,7 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void MusicVolumeIsKeptAndASwitchIsSentOnce()
+        public void MusicAndSoundSwitchedOffInTheSettingsAreKeptAndAPlayerSwitchIsSentOnce()
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
@@ -42,9 +42,19 @@ namespace Tests.Jobs
             }))
             {
                 SettingsDialog dialog = SettingsDialog.Show();
+                // The on/off toggles' two tabs (0 off, 1 on), as the dialog's prefab holds them.
+                SATabbedUI music = Field<SATabbedUI>(dialog, "musicToggle");
+                SATabbedUI sfx = Field<SATabbedUI>(dialog, "sfxToggle");
+                foreach (SATabbedUI toggle in new[] { music, sfx })
+                    for (int i = 0; i < 2; i++)
+                        toggle.AddTab(new UnityEngine.GameObject("tab" + i).AddComponent<ButtonSymbol>(), null);
                 game.Step();
-                Field<UISlider>(dialog, "musicSlider").value = 0.25f;
-                Assert.Equal(0.25f, DeviceSettings.MusicVolume);
+                Assert.Equal(1, music.ActiveTabIndex);
+                Press(music.Tabs[0]);
+                Press(sfx.Tabs[0]);
+                Assert.False(DeviceSettings.MusicEnabled);
+                Assert.False(DeviceSettings.SfxEnabled);
+                Assert.False(Sound.MusicEnabled);
 
                 BaseAction[] actions = { new SetSwitchAction(global::Config.GameHandle.Root) { key_id = "seen-map" } };
                 Session.Instance.Actions.Run(actions);
