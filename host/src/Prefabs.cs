@@ -25,6 +25,7 @@ namespace Host
             { "UI/DevLoginDialog", typeof(DevLoginDialog) },
             { "UI/TroopSelectDialog", typeof(BattleSetupTroopSelector) },
             { "UI/TitanBrowseDialog", typeof(BattleSetupBrowseTitanPanel) },
+            { "UI/BattleIntro", typeof(BattleIntroScreen) },
 
             // uiConfig's dialogs and panels.
             { "uiConfig/messengerPanel", typeof(SideBar) },

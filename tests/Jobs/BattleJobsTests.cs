@@ -6,7 +6,10 @@ using static Tests.Jobs.MoreJobRecords;
 
 namespace Tests.Jobs
 {
-    /// <summary>A campaign battle from the campaign map through deploy to its saved result.</summary>
+    /// <summary>
+    /// A campaign battle from the campaign map through deploy to its saved result; a PvP attack offline fought as the
+    /// local battle and replayed from its result screen.
+    /// </summary>
     [Collection("Engine")]
     public class BattleJobsTests
     {
@@ -76,6 +79,41 @@ namespace Tests.Jobs
 
                 Assert.Equal("n-1", Queued<SaveCampaignCommand>().Req.saveCampaignBattle.battleLog.campaignNodeId);
                 Assert.False(node.Completed);
+            }
+        }
+
+        [Fact]
+        public void APvPAttackOfflineFightsTheLocalBattleAndItsResultScreenReplaysIt()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                // Replay is offered once the tutorial is over (BattleResultScreen).
+                config.playerSwitches = new[] { new PlayerSwitch { id = "tutorialfinished" } };
+            }))
+            {
+                Assert.True(Arrive(game), Why(game));
+                Session.Instance.Scenes.GoToWorldMap();
+                Assert.True(game.StepUntil(() => MapView.CurrentMap is WorldMap, 600) && Arrive(game), Why(game));
+                ((WorldMapUI)MapView.CurrentMap.HudUi).OpenPVP();
+                Assert.True(game.StepUntil(() => TileWorld.Primary != null && TileWorld.Primary.Setup is PVPWorldSetup, 600) && Arrive(game), Why(game));
+
+                TileWorld battle = TileWorld.Primary;
+                BattleDirector director = battle.FindComponent<BattleDirector>();
+                director.Retreat();
+                BattleResultScreen screen = null;
+                Assert.True(game.StepUntil(() => (screen = RootUI.Instance.GetCurrentDialog() as BattleResultScreen) != null, 600), Why(game));
+
+                game.Step();
+                // The screen's prefab wires its Replay button to ReplayClicked.
+                ButtonSymbol replayButton = Field<ButtonSymbol>(screen, "replayButton");
+                replayButton.ClickTarget = screen.gameObject;
+                replayButton.ClickFunctionName = "ReplayClicked";
+                Press(replayButton);
+                Assert.True(game.StepUntil(() => TileWorld.Primary != null && TileWorld.Primary.Setup is ReplayWorldSetup, 600), Why(game));
+                ReplayWorldSetup replay = (ReplayWorldSetup)TileWorld.Primary.Setup;
+                Assert.True(replay.IsDirectFromBattle);
+                Assert.Same(battle.Setup.Layout, replay.Layout);
+                Assert.NotSame(battle, TileWorld.Primary);
             }
         }
     }
