@@ -7,20 +7,25 @@ using static Tests.Jobs.MoreJobRecords;
 namespace Tests.Jobs
 {
     /// <summary>
-    /// A campaign battle from the campaign map through deploy to its saved result; a PvP attack offline fought as the
-    /// local battle and replayed from its result screen.
+    /// A campaign battle from the campaign map through deploy to its saved result (stolen gold, node completed); a PvP
+    /// attack offline fought as the local battle and replayed from its result screen.
     /// </summary>
     [Collection("Engine")]
     public class BattleJobsTests
     {
         [Fact]
-        public void ACampaignBattleIsPaidFromTheMapFoughtAndSavedButNotStartedWithoutTheFee()
+        public void ACampaignBattleIsPaidFromTheMapWonWithItsGoldStolenAndSavedButNotStartedWithoutTheFee()
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
                 config.battleConfig.battleSecondsGiven = 180;
+                // As the battle validator's records: the castle (tagged so its fall wins) and the gold storage have
+                // a defensive value, so troops target them; the banner's soldiers hit.
                 config.buildings[0].mana = 100;
+                config.buildings[0].defensiveValue = 1;
+                config.buildings[0].tags = new[] { "castle" };
                 config.buildings[1].mana = 50;
+                config.buildings[1].defensiveValue = 1;
                 VillageLayout layout = new VillageLayout();
                 layout.entities = new[]
                 {
@@ -35,8 +40,9 @@ namespace Tests.Jobs
                 {
                     new CampaignGroup { id = "story", campaignNodes = new[] { new CampaignNode { id = "n-1", campaignLevel_id = "outpost", battleCost = new CurrencyReward { resource = Gold(50) } } } },
                 };
-                config.troops = new[] { new TroopTemplate { id = "grunt", name = "grunt", hp = 100, speed = 2, physicalRadius = 0.5f, level = 1 } };
-                config.banners = new[] { new BannerTemplate { id = "grunt-banner", name = "grunt-banner", numTroopSlots = 1, defaultTroop_id = "grunt" } };
+                config.abilities = new[] { new AbilityTemplate { id = "hit", cooldown = 1f, range = new FloatRange { max = 2 }, damage = new DamageInfo { min = 50, max = 50 } } };
+                config.troops = new[] { new TroopTemplate { id = "soldier", name = "soldier", hp = 100, speed = 2f, physicalRadius = 0.4f, level = 1, abilities_id = new[] { "hit" } } };
+                config.banners = new[] { new BannerTemplate { id = "banner", name = "banner", hp = 100, speed = 2f, defaultTroop_id = "soldier" } };
             }))
             {
                 Assert.True(Arrive(game), Why(game));
@@ -64,21 +70,29 @@ namespace Tests.Jobs
 
                 TileWorld battle = TileWorld.Primary;
                 BattleDirector director = battle.FindComponent<BattleDirector>();
-                battle.AttackerState.GiveSquadsAction(new GiveSquadsAction(global::Config.GameHandle.Root) { troop_id = "grunt", banner_id = "grunt-banner" });
-                DeployTroopButton deploy = Open<DeployTroopButton>("DeployTroopButton");
-                deploy.SetSquad(battle.AttackerState.SquadsGiven.Last(), 0);
-                Assert.True(deploy.TryDeploy(new TilePosition(2, 2)));
+                // Two squads deployed by the gold storage, as the battle validator's played battle has them.
+                for (int i = 0; i < 2; i++)
+                {
+                    battle.AttackerState.GiveSquadsAction(new GiveSquadsAction(global::Config.GameHandle.Root) { troop_id = "soldier", banner_id = "banner" });
+                    DeployTroopButton deploy = Open<DeployTroopButton>("DeployTroopButton");
+                    deploy.SetSquad(battle.AttackerState.SquadsGiven.Last(), 0);
+                    Assert.True(deploy.TryDeploy(new TilePosition(10, 21 + 2 * i)));
+                }
                 Assert.True(game.StepUntil(() => director.Stage == BattleDirectorStage.Started, 60), Why(game));
                 Assert.NotNull(Queued<PayForCampaignBattleCommand>());
                 Assert.Equal(950, game.Resources.Get(ResourceType.Gold));
 
-                // What the battle HUD's exit button calls (BaseBattleHud.RetreatBattle); the HUD prefab is not held.
-                director.Retreat();
-                Assert.True(game.StepUntil(() => director.Stage == BattleDirectorStage.Finished, 300), Why(game));
+                // The squads destroy and raid the gold storage and take the castle: the village falls, the battle ends.
+                TileEntity storage = game.Find("goldstorage");
+                Assert.True(game.StepUntil(() => director.Stage == BattleDirectorStage.Finished, 30 * 180), Why(game));
                 game.Step(5);
 
+                Assert.True(storage.IsRemoved && director.AttackerWon);
+                Assert.Equal(500, director.StolenResources.Get(ResourceType.Gold));
+                Assert.Equal(950 + 500, game.Resources.Get(ResourceType.Gold));
+                Assert.True(node.Completed);
+                Assert.Equal(500, node.Raided.Get(ResourceType.Gold));
                 Assert.Equal("n-1", Queued<SaveCampaignCommand>().Req.saveCampaignBattle.battleLog.campaignNodeId);
-                Assert.False(node.Completed);
             }
         }
 
@@ -99,6 +113,7 @@ namespace Tests.Jobs
 
                 TileWorld battle = TileWorld.Primary;
                 BattleDirector director = battle.FindComponent<BattleDirector>();
+                // What the battle HUD's exit button calls (BaseBattleHud.RetreatBattle).
                 director.Retreat();
                 BattleResultScreen screen = null;
                 Assert.True(game.StepUntil(() => (screen = RootUI.Instance.GetCurrentDialog() as BattleResultScreen) != null, 600), Why(game));
