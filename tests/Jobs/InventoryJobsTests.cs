@@ -32,12 +32,8 @@ namespace Tests.Jobs
         [Fact]
         public void PremiumIsClaimedGoldStashedAndAClaimedRewardNotClaimedAgain()
         {
-            using (OfflineGame game = OfflineGame.Start(config =>
+            using (OfflineGame game = OfflineGame.Start())
             {
-                config.uiConfig.rewardDialog_id = Asset(config, "reward_dialog").id;
-            }))
-            {
-                Link<RewardDialog>("reward_dialog");
                 Assert.True(Arrive(game), Why(game));
                 int premium = game.Resources.Get(ResourceType.Premium);
                 RewardTO gems = new RewardTO { id = "r-1", rewardTemplate = Currency(ResourceType.Premium, 50) };
@@ -68,12 +64,10 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
-                Dialogs(config);
                 config.inventoryConfig = new InventoryConfig { inventoryDialog_id = Asset(config, "inventory_dialog").id };
                 config.craftingResources = new[] { new CraftingResourceTemplate { id = "iron", sellPrice = new Resource { type = ResourceType.Gold, amount = 40 } } };
             }))
             {
-                LinkBasicDialog();
                 Link<InventoryDialogNew>("inventory_dialog");
                 game.Resources.Set(ResourceType.Gold, 1000);
                 game.Profile.Inventory.Add(Currency(ResourceType.Gold, 300));
@@ -109,11 +103,9 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
-                Dialogs(config);
                 config.resourceBundles = new[] { new ResourceBundle { id = "gold-pack", type = ResourceType.Gold, absoluteAmount = 500, cost = new Resource { type = ResourceType.Premium, amount = 20 } } };
             }))
             {
-                LinkBasicDialog();
                 ShopCategoryDialogItem tile = Open<ShopCategoryDialogItem>("ShopCategoryDialogItem");
                 tile.Setup(null, new ShopCategoryItem(global::Config.GameHandle.Root) { resourceBundle_id = "gold-pack" });
                 game.Resources.Set(ResourceType.Gold, 100);
@@ -135,31 +127,28 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void ARealMoneyPurchaseFailsUnpaidAndGrantsNothing()
+        public void ARealMoneyPurchaseStopsOfflineBeforeBillingAndGrantsNothing()
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
-                Dialogs(config);
                 config.inAppPurchaseSkus = new[] { new InAppPurchaseSku { id = "gems-1", googlePlaySku = new[] { new EnvironmentString { value = "store.gems1" } } } };
                 config.inAppPurchaseBundles = new[] { new InAppPurchaseBundle { id = "gems-bundle", sku_id = "gems-1" } };
             }))
             {
-                LinkBasicDialog();
+                Assert.True(Arrive(game), Why(game));
+                DeviceSettings.DebugIap = true; // billing logs what it is asked
                 WolfIAP.Initialise(); // as the online login does after its sync
                 ShopCategoryDialogItem tile = Open<ShopCategoryDialogItem>("ShopCategoryDialogItem");
                 tile.Setup(null, new ShopCategoryItem(global::Config.GameHandle.Root) { inAppPurchaseBundle_id = "gems-bundle" }, PurchaseContext.Self());
                 int premium = game.Resources.Get(ResourceType.Premium);
 
                 Press(tile.Portrait.Button);
-                StartPurchaseCommand start = null;
-                Assert.True(game.StepUntil(() => (start = Queued<StartPurchaseCommand>()) != null, 30), Why(game));
-                Assert.Equal("gems-bundle", start.Req.startPurchase.bundleId);
-                // The game server's answer to the start-purchase RPC (no server answers offline); billing then refuses.
-                start.HandleResponse(new WolfServiceResp { startPurchase = new RespStartPurchase { status = RespStartPurchase.StartPurchaseStatus.Ok } });
-                game.StepUntil(() => TopBasicDialog() != null, 60);
-
-                Assert.True(TopBasicDialog() != null, Why(game));
-                Assert.Contains("not been charged", TopBasicDialog().BodyLabel.text);
+                Assert.True(Session.Instance.Scenes.TravellingOrTransitioning);
+                // Offline the start-purchase request ends at once in its offline callback: the game stops there, takes
+                // its transition down and never asks billing to charge.
+                Assert.True(Arrive(game, 60), Why(game));
+                Assert.Contains("Not continuing with purchase", game.Log.ToString());
+                Assert.DoesNotContain("OpenIAB: purchaseProduct", game.Log.ToString());
                 Assert.Equal(premium, game.Resources.Get(ResourceType.Premium));
                 Assert.Null(Queued<ConsumePurchaseCommand>());
             }
@@ -170,8 +159,6 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
-                config.uiConfig.rewardDialog_id = Asset(config, "reward_dialog").id;
-                config.uiConfig.titanTrialsDetailDialog_id = Asset(config, "trial_dialog").id;
                 Titans(config);
                 config.titanTrials = new[]
                 {
@@ -183,8 +170,6 @@ namespace Tests.Jobs
                 };
             }))
             {
-                Link<RewardDialog>("reward_dialog");
-                Link<TitanTrialsDetailDialog>("trial_dialog");
                 global::Config.LiveConfig.featureConfig = new com.torvinex.wolf.liveconfig.FeatureConfig { titanTrials = true };
                 Assert.True(Arrive(game), Why(game));
                 TitanTrial trial = global::Config.Shared.titanTrials[0];
@@ -213,7 +198,6 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
-                Dialogs(config);
                 config.buildings = config.buildings.Concat(new[]
                 {
                     new BuildingTemplate { id = "alchemy", name = "alchemy", type = BuildingType.AlchemyHut, width = 3, height = 3, hp = 300, level = 1 },
@@ -230,7 +214,6 @@ namespace Tests.Jobs
                 };
             }))
             {
-                LinkBasicDialog();
                 TileEntity workshop = game.Find("alchemy");
                 CraftingRecipeTemplate potion = global::Config.Shared.craftingRecipes[0];
                 game.Resources.Set(ResourceType.Gold, 1000);
