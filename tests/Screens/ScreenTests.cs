@@ -1,34 +1,26 @@
 using System;
-using System.IO;
-using System.Linq;
-using System.Threading;
 using com.torvinex.wolf.config;
+using Tests.Jobs;
 using UnityEngine;
 using Xunit;
 
 namespace Tests.Screens
 {
-    // The screens, opened in-process after the host's offline start (Host.Program.SetUp, the shipped gameconfig
-    // beside the host, scene "Main") has reached the home village.
+    // The screens, opened in-process after the host's offline start (Tests.Jobs.OfflineGame: Host.Program.SetUp,
+    // host's start config, scene "Main") has reached the home village.
     [Collection("Engine")]
     public class ScreenTests : IDisposable
     {
+        private readonly OfflineGame game = OfflineGame.Start();
+
         public ScreenTests()
         {
-            Engine.Reset();
-            global::Config.Unload();
-            Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "tests-screens-" + Guid.NewGuid().ToString("N"));
-            string resources = Path.Combine(Path.GetDirectoryName(typeof(global::Host.Program).Assembly.Location), "Resources");
-            global::Host.Program.SetUp(resources);
-            PlayerPrefs.SetInt("OfflineMode", 1);
-            Engine.LoadScene("Main");
             Assert.True(FramesUntil(AtHome), "the offline start reaches the home village (loading screen: " + Transition.State + ")");
         }
 
         public void Dispose()
         {
-            Engine.Reset();
-            global::Config.Unload();
+            game.Dispose();
         }
 
         private static bool AtHome()
@@ -36,32 +28,16 @@ namespace Tests.Screens
             return WorldView.IsReady() && Session.Instance.Scenes.AtHomeLand() && !Session.Instance.Scenes.TravellingOrTransitioning;
         }
 
-        private static bool FramesUntil(Func<bool> done, float seconds = 20f)
+        private bool FramesUntil(Func<bool> done)
         {
-            DateTime until = DateTime.UtcNow.AddSeconds(seconds);
-            while (!done() && DateTime.UtcNow < until)
-            {
-                Engine.Step(0.05f);
-                Thread.Sleep(1);
-            }
-            return done();
-        }
-
-        private static void Frames(int count)
-        {
-            for (int i = 0; i < count; i++) Engine.Step(0.05f);
+            return game.StepUntil(done, 600);
         }
 
         // A tap on a button reaches the collider it listens on.
-        private static void Click(ButtonSymbol button)
+        private void Click(ButtonSymbol button)
         {
-            (button.InternalCollider ? button.InternalCollider.gameObject : button.gameObject).SendMessage("OnClick");
-            Frames(5);
-        }
-
-        private static TileEntity Building(string id)
-        {
-            return WorldView.Current.World.Entities.Entities.First(e => ConfigUtils.GetId(e.Template) == id);
+            OfflineGame.Click(button);
+            game.Step(5);
         }
 
         [Fact]
@@ -69,9 +45,9 @@ namespace Tests.Screens
         {
             Assert.Same(WorldView.Current.Camera.theCamera, Camera.main);
             CanvasHud hud = (CanvasHud)WorldView.Current.HudUi;
-            TileEntity castle = Building("castle");
+            TileEntity castle = game.Find("castle");
             WorldView.Current.World.Editor.Select(castle);
-            Frames(5);
+            game.Step(5);
 
             Assert.True(hud.ContextMenu.Opened);
             CanvasContextUpgrade panel = hud.ContextMenu.GetComponentInChildren<CanvasContextUpgrade>();
@@ -83,9 +59,9 @@ namespace Tests.Screens
             Assert.Equal(500, Session.Instance.Profile.Resources.Get(ResourceType.Gold));
 
             // The gold storage's next level costs more gold than there is.
-            TileEntity storage = Building("goldstorage");
+            TileEntity storage = game.Find("goldstorage");
             WorldView.Current.World.Editor.Select(storage);
-            Frames(5);
+            game.Step(5);
             panel = hud.ContextMenu.GetComponentInChildren<CanvasContextUpgrade>();
             Assert.Same(storage, panel.CurrentEntity);
             Click(panel.UpgradeButton.GetComponent<ButtonSymbol>());
@@ -99,27 +75,27 @@ namespace Tests.Screens
             Assert.IsType<SideBar>(SideBar.Current);
 
             SettingsDialog.Show();
-            Frames(5);
+            game.Step(5);
             Assert.IsType<SettingsDialog>(RootUI.Instance.GetCurrentDialog());
 
             CreateAllianceDialog.Show();
-            Frames(5);
+            game.Step(5);
             Assert.IsType<CreateAllianceDialog>(RootUI.Instance.GetCurrentDialog());
 
             FindAllianceDialog.Show();
-            Frames(5);
+            game.Step(5);
             Assert.IsType<FindAllianceDialog>(RootUI.Instance.GetCurrentDialog());
 
-            Crafting.CraftingDialogFactory.Show(Building("castle"));
-            Frames(5);
+            Crafting.CraftingDialogFactory.Show(game.Find("castle"));
+            game.Step(5);
             Assert.IsType<Crafting.CraftingDialog>(RootUI.Instance.GetCurrentDialog());
 
             HonorLeaderboard.ShowDefaultToRunning();
-            Frames(5);
+            game.Step(5);
             Assert.IsType<HonorLeaderboard>(RootUI.Instance.GetCurrentDialog());
         }
 
-        private static T Travel<T>(Func<Coroutine> travel) where T : MapView
+        private T Travel<T>(Func<Coroutine> travel) where T : MapView
         {
             travel();
             Assert.True(FramesUntil(() => MapView.CurrentMap is T && !Session.Instance.Scenes.TravellingOrTransitioning), "travel to " + typeof(T).Name);
@@ -148,9 +124,9 @@ namespace Tests.Screens
             map.Campaign.Nodes[0].Play();
             Assert.True(FramesUntil(() => Session.Instance.Scenes.AtBattle() && !Session.Instance.Scenes.TravellingOrTransitioning), "the campaign battle");
 
-            TileEntity storage = Building("goldstorage");
+            TileEntity storage = game.Find("goldstorage");
             storage.Status.SetHealth(0);
-            Frames(5);
+            game.Step(5);
             Assert.True(storage.IsRemoved);
             Assert.DoesNotContain(storage, WorldView.Current.World.Entities.Entities);
 
