@@ -103,8 +103,8 @@ namespace GameServerStandIn
                     Stream stream = client.GetStream();
                     while (true)
                     {
-                        byte[] headerBytes = ReadFrame(stream);
-                        byte[] body = ReadFrame(stream);
+                        byte[] headerBytes = SANetwork.ReadFrame(stream);
+                        byte[] body = SANetwork.ReadFrame(stream);
                         if (headerBytes == null || body == null) return;
                         ClientServerMessageHeader header;
                         using (MemoryStream input = new MemoryStream(headerBytes))
@@ -138,9 +138,9 @@ namespace GameServerStandIn
                         using (MemoryStream output = new MemoryStream())
                         {
                             headerSerializer.Serialize(output, answer);
-                            WriteFrame(stream, output.ToArray());
+                            SANetwork.WriteFrame(stream, output.ToArray());
                         }
-                        WriteFrame(stream, answerBody);
+                        SANetwork.WriteFrame(stream, answerBody);
                         stream.Flush();
                     }
                 }
@@ -312,32 +312,6 @@ namespace GameServerStandIn
             {
                 // stopped
             }
-        }
-
-        private static void WriteFrame(Stream output, byte[] bytes)
-        {
-            int length = bytes.Length;
-            output.Write(new[] { (byte)(length >> 24), (byte)(length >> 16), (byte)(length >> 8), (byte)length }, 0, 4);
-            output.Write(bytes, 0, length);
-        }
-
-        private static byte[] ReadFrame(Stream input)
-        {
-            byte[] prefix = ReadFully(input, 4);
-            if (prefix == null) return null;
-            return ReadFully(input, (prefix[0] << 24) | (prefix[1] << 16) | (prefix[2] << 8) | prefix[3]);
-        }
-
-        private static byte[] ReadFully(Stream input, int length)
-        {
-            byte[] buffer = new byte[length];
-            for (int read = 0; read < length;)
-            {
-                int count = input.Read(buffer, read, length - read);
-                if (count <= 0) return null;
-                read += count;
-            }
-            return buffer;
         }
     }
 }

@@ -84,8 +84,8 @@ namespace UnityEngine
         internal static void SetUpPrefab(string path, GameObject prefab)
         {
             Action<GameObject> setup;
-            if (!s_Prefabs.TryGetValue(path, out setup) && path.StartsWith("Managed/") && path.IndexOf('/', 8) > 0)
-                s_Prefabs.TryGetValue(path.Substring(path.IndexOf('/', 8) + 1), out setup);
+            int lod = path.StartsWith("Managed/") ? path.IndexOf('/', 8) : -1;
+            if (!s_Prefabs.TryGetValue(path, out setup) && lod > 0) s_Prefabs.TryGetValue(path.Substring(lod + 1), out setup);
             if (setup != null) setup(prefab);
         }
 

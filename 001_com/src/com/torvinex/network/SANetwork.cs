@@ -325,7 +325,7 @@ namespace com.torvinex.network
             }
         }
 
-        private static void WriteFrame(Stream output, byte[] bytes)
+        public static void WriteFrame(Stream output, byte[] bytes)
         {
             int length = bytes.Length;
             byte[] prefix = new byte[FrameLengthSize];
@@ -340,7 +340,7 @@ namespace com.torvinex.network
         /// <summary>
         /// Reads one frame; null when the connection ended.
         /// </summary>
-        private static byte[] ReadFrame(Stream input)
+        public static byte[] ReadFrame(Stream input)
         {
             byte[] prefix = ReadFully(input, FrameLengthSize);
             if (prefix == null)
