@@ -135,9 +135,6 @@ public class DailyRewardDialog : BaseDialog {
         var currentTime = Wolf.BasicServerTime.Instance.GetCurrentTimeLongMs();
         var profileExtra = Session.Instance.Profile.profileExtraTo;
         profileExtra.lastClaimedLoginRewardTime = currentTime;
-        // This increment moves GetRewardSchedule to the next day, so in the mocked branch the
-        // reward shown is the one after the day just claimed.
-        profileExtra.lastClaimedLoginRewardDay++;
         
         if(!DeviceSettings.MockedComms) {
             comms.ClaimLoginRewardCommand.Send(currentTime, () => {
@@ -151,6 +148,8 @@ public class DailyRewardDialog : BaseDialog {
             RewardDialog.Enqueue(reward);
             this.backgroundClaimComplete = true;
         }
+        // Counted after the mocked branch has read the claimed day's reward from GetRewardSchedule.
+        profileExtra.lastClaimedLoginRewardDay++;
     }
     
     /// <summary>

@@ -67,10 +67,9 @@ public class ReportDialog : BaseDialog
         
         if (reportType == ReportType.Player)
         {
-            // Matches the order built in Start, where index 0 is the chat reason; here index 0
-            // maps to OFFENSIVE_PLAYER_NAME, so reordering either list changes the reason that
-            // gets sent.
-            bool isName = (reasonList.items.IndexOf(reasonList.value) == 0);
+            // Matches the order built in Start, where index 1 is the name reason, so reordering
+            // either list changes the reason that gets sent.
+            bool isName = (reasonList.items.IndexOf(reasonList.value) == 1);
             var reason = isName ? ReportReason.OffensivePlayerName : ReportReason.OffensiveChat;
             comms.ReportOffenceCommand.ReportPlayer(targetId, reason, srcNotification);            
         }

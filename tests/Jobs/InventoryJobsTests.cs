@@ -10,7 +10,7 @@ namespace Tests.Jobs
 {
     /// <summary>
     /// Rewards claimed and stashed, inventory items used and sold, resources bought with premium, a real-money purchase
-    /// that fails, a titan trial's reward claimed, crafting started.
+    /// that fails, a titan trial's reward claimed, daily rewards claimed offline, crafting started.
     /// </summary>
     [Collection("Engine")]
     public class InventoryJobsTests
@@ -190,6 +190,34 @@ namespace Tests.Jobs
                 Assert.Equal(premium + 40, game.Resources.Get(ResourceType.Premium));
                 Assert.Equal("trial-1", Queued<ClaimTitanTrialCommand>().Req.claimTitanTrial.trialId);
                 Assert.Null(trial.GetClaimableReward(game.Profile));
+            }
+        }
+
+        [Fact]
+        public void OfflineADailyRewardClaimGrantsTheClaimedDayThenTheNextDay()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                config.dailyRewardSchedule = new[]
+                {
+                    new DailyRewardSchedule { id = "calendar-1", rewards = new BaseReward[] { Currency(ResourceType.Premium, 5), Currency(ResourceType.Premium, 70) } },
+                };
+            }))
+            {
+                Assert.True(Arrive(game), Why(game));
+                int premium = game.Resources.Get(ResourceType.Premium);
+                BaseReward[] days = global::Config.Shared.GetDailyRewardScheduleById("calendar-1").rewards;
+                foreach (BaseReward day in days)
+                {
+                    game.PassTime(global::Config.Shared.globals.dailyRewardPeriod);
+                    DailyRewardDialog.Show().OnClaimClicked();
+                    RewardDialog dialog = null;
+                    Assert.True(game.StepUntil(() => (dialog = UnityEngine.Object.FindObjectsOfType<RewardDialog>().FirstOrDefault(d => d.gameObject.activeInHierarchy
+                        && d.GetRewardCollection() != null && d.GetRewardCollection().rewardCounts.Any(c => c.rewards.Any(r => r.rewardTemplate == day)))) != null, 30), Why(game));
+                    Press(Field<ButtonSymbol>(dialog, "ctaButton"));
+                    premium += ((CurrencyReward)day).resource.amount;
+                    Assert.Equal(premium, game.Resources.Get(ResourceType.Premium));
+                }
             }
         }
 

@@ -99,7 +99,7 @@ namespace Tests.Jobs
                 report.SubmitClicked();
                 ReqReportOffence sent = Queued<ReportOffenceCommand>().Req.reportOffence;
                 Assert.Equal("clide-7", sent.clide);
-                Assert.Equal(ReportReason.OffensiveChat, sent.reason);
+                Assert.Equal(ReportReason.OffensivePlayerName, sent.reason);
             }
         }
 
