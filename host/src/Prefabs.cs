@@ -218,6 +218,18 @@ namespace Host
                 prefab.AddComponent<CanvasContextUpgrade>().UpgradeButton.GetComponent<ButtonSymbol>().ClickTarget = null;
             });
             Engine.RegisterPrefab("TileWorldRunner", delegate(GameObject prefab) { TagMainCamera(prefab.AddComponent<WorldView>()); });
+            // The battle HUD (BattleHud.Show) carries its deployer (BattleDeployer, which reads the HUD beside it) with
+            // the squads bar and spells bar whose buttons it deploys from; each bar's button is a prefab of its own
+            // (BattleSquadsBar.ButtonPrefab, BattleSpellsBar.ButtonPrefab), not a child of the bar.
+            Engine.RegisterPrefab("UI/BattleHud", delegate(GameObject prefab)
+            {
+                prefab.AddComponent<BattleHud>();
+                BattleDeployer deployer = prefab.AddComponent<BattleDeployer>();
+                UnityEngine.Object.DestroyImmediate(deployer.SquadsBar.ButtonPrefab.gameObject);
+                deployer.SquadsBar.ButtonPrefab = Resources.Load<DeployTroopButton>("UI/BattleHud/DeployTroopButton");
+                UnityEngine.Object.DestroyImmediate(deployer.SpellsBar.ButtonPrefab.gameObject);
+                deployer.SpellsBar.ButtonPrefab = Resources.Load<DeploySpellButton>("UI/BattleHud/DeploySpellButton");
+            });
             // The connection-error dialog carries its one button (Continue: App.Restart).
             Engine.RegisterPrefab("UI/SystemErrorDialog", delegate(GameObject prefab) { AddButtons(prefab.AddComponent<BasicDialog>(), "UI/SystemErrorDialog", 1); });
             // The screen-recording dialog is a BasicDialog of two buttons (ScreenRecordingDialog.Show).

@@ -26,19 +26,10 @@ namespace Tests.Jobs
                 config.buildings[0].tags = new[] { "castle" };
                 config.buildings[1].mana = 50;
                 config.buildings[1].defensiveValue = 1;
-                VillageLayout layout = new VillageLayout();
-                layout.entities = new[]
-                {
-                    new LayoutEntity { type = LayoutEntityType.Building, entityId = "castle", x = 20, y = 20, owner = 0, id = 1 },
-                    new LayoutEntity { type = LayoutEntityType.Building, entityId = "goldstorage", x = 14, y = 20, owner = 0, id = 2 },
-                };
-                config.campaignLevels = config.campaignLevels.Concat(new[]
-                {
-                    new CampaignLevel { id = "outpost", name = "Outpost", layout = layout, loot = new[] { Gold(500) }, canvas_id = "home" },
-                }).ToArray();
+                // The start's campaign level (its castle and gold storage, 100 gold of loot, its battle HUD on the start).
                 config.campaignGroups = new[]
                 {
-                    new CampaignGroup { id = "story", campaignNodes = new[] { new CampaignNode { id = "n-1", campaignLevel_id = "outpost", battleCost = new CurrencyReward { resource = Gold(50) } } } },
+                    new CampaignGroup { id = "story", campaignNodes = new[] { new CampaignNode { id = "n-1", campaignLevel_id = "camp", battleCost = new CurrencyReward { resource = Gold(50) } } } },
                 };
                 config.abilities = new[] { new AbilityTemplate { id = "hit", cooldown = 1f, range = new FloatRange { max = 2 }, damage = new DamageInfo { min = 50, max = 50 } } };
                 config.troops = new[] { new TroopTemplate { id = "soldier", name = "soldier", hp = 100, speed = 2f, physicalRadius = 0.4f, level = 1, abilities_id = new[] { "hit" } } };
@@ -70,13 +61,21 @@ namespace Tests.Jobs
 
                 TileWorld battle = TileWorld.Primary;
                 BattleDirector director = battle.FindComponent<BattleDirector>();
-                // Two squads deployed by the gold storage, as the battle validator's played battle has them.
+                // Two squads, each deployed as the player does: its button on the HUD's squads bar pressed and released over
+                // a map position (the stand-in's world camera, level at the origin, puts each release at the map's corner).
+                BattleSquadsBar squadsBar = UnityEngine.Object.FindObjectsOfType<BattleSquadsBar>().Single();
                 for (int i = 0; i < 2; i++)
                 {
                     battle.AttackerState.GiveSquadsAction(new GiveSquadsAction(global::Config.GameHandle.Root) { troop_id = "soldier", banner_id = "banner" });
-                    DeployTroopButton deploy = Open<DeployTroopButton>("DeployTroopButton");
-                    deploy.SetSquad(battle.AttackerState.SquadsGiven.Last(), 0);
-                    Assert.True(deploy.TryDeploy(new TilePosition(10, 21 + 2 * i)));
+                    // The bar makes the squad's button and loads its troops (a loading screen) on the next frames.
+                    game.Step();
+                    Assert.True(Arrive(game), Why(game));
+                    // The touch arrives at the button's collider (ButtonSymbol.InternalCollider).
+                    ButtonSymbol button = squadsBar.GetComponentsInChildren<DeployTroopButton>().Single(b => b.ActiveTroopSquad == battle.AttackerState.SquadsGiven.Last()).GetComponent<ButtonSymbol>();
+                    UnityEngine.Input.mousePosition = WorldView.Current.Camera.theCamera.WorldToScreenPoint(TileViewUtils.ModelToView(new UnityEngine.Vector3(10, 21 + 2 * i)));
+                    button.InternalCollider.SendMessage("OnPress", true);
+                    button.InternalCollider.SendMessage("OnPress", false);
+                    Assert.Equal(Squad.SquadSpendState.Queued, battle.AttackerState.SquadsGiven.Last().State);
                 }
                 Assert.True(game.StepUntil(() => director.Stage == BattleDirectorStage.Started, 60), Why(game));
                 Assert.NotNull(Queued<PayForCampaignBattleCommand>());
@@ -88,10 +87,10 @@ namespace Tests.Jobs
                 game.Step(5);
 
                 Assert.True(storage.IsRemoved && director.AttackerWon);
-                Assert.Equal(500, director.StolenResources.Get(ResourceType.Gold));
-                Assert.Equal(950 + 500, game.Resources.Get(ResourceType.Gold));
+                Assert.Equal(100, director.StolenResources.Get(ResourceType.Gold));
+                Assert.Equal(950 + 100, game.Resources.Get(ResourceType.Gold));
                 Assert.True(node.Completed);
-                Assert.Equal(500, node.Raided.Get(ResourceType.Gold));
+                Assert.Equal(100, node.Raided.Get(ResourceType.Gold));
                 Assert.Equal("n-1", Queued<SaveCampaignCommand>().Req.saveCampaignBattle.battleLog.campaignNodeId);
             }
         }
