@@ -1,10 +1,14 @@
 using System;
 using System.IO;
+using comms;
 using GameServerStandIn;
+using Tests.Jobs;
+using UnityEngine;
 using Xunit;
 
 namespace Tests.GameServer
 {
+    [Collection("Engine")]
     public class GameServerStartTests
     {
         // The host runs online in its own process (the engine stand-in is one static world per process); the
@@ -32,6 +36,33 @@ namespace Tests.GameServer
                 {
                     if (Directory.Exists(data)) Directory.Delete(data, true);
                 }
+            }
+        }
+
+        // In this process: the game started offline (OfflineGame) goes online to the stand-in as the login does (GoOnline,
+        // then Auth once connected), and the player leaderboard's loader asks for its first page.
+        [Fact]
+        public void ALeaderboardAnswerReachesItsLoaderAsAnEmptyPage()
+        {
+            AppConfig.EnvConfig env = AppConfig.envConfigs[0];
+            string resources = Path.Combine(Path.GetDirectoryName(typeof(global::Host.Program).Assembly.Location), "Resources");
+            using (GameServerStandIn.GameServer server = new GameServerStandIn.GameServer(Path.Combine(resources, "gameconfig.bytes")))
+            using (OfflineGame game = OfflineGame.Start())
+            {
+                server.Log = line => { };
+                server.Start(env.networkConfig.host, env.networkConfig.port, env.cmsDownloadUrl);
+                DeviceSettings.MockedComms = false;
+                WolfNetwork network = Session.Instance.Network;
+                network.GoOnline();
+                Assert.True(game.StepUntil(network.IsOnline, 3000));
+                network.Auth();
+                Assert.True(game.StepUntil(network.IsOnline, 3000));
+
+                GameObject board = new GameObject("board");
+                board.AddComponent<SAPooledUITable>();
+                PlayerLeaderboardLoader loader = board.AddComponent<PlayerLeaderboardLoader>();
+                Assert.True(game.StepUntil(loader.HasFirstLoad, 3000), game.Log.ToString());
+                Assert.Equal(0, loader.ListCount);
             }
         }
     }

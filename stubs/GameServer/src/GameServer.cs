@@ -4,10 +4,11 @@
 // com.torvinex.network.SANetwork writes them. "userservice" bodies are BaseReq/BaseResp (010's serializer): a login
 // answers OK with a ticket, clide and cinta; any other request a blank answer. "gameservice" bodies are raksha
 // BatchReq/BatchResp: every request is answered OK with its id and type and the blank RespXxx in the field that
-// matches its ReqXxx; Sync gets a player in the start village of the gameconfig served. HTTP: the gameconfig, gzip'd,
-// at AppConfig's cmsDownloadUrl.
+// matches its ReqXxx (its nested messages blank, see Blank); Sync gets a player in the start village of the gameconfig
+// served, with blank chat settings. HTTP: the gameconfig, gzip'd, at AppConfig's cmsDownloadUrl.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Net;
@@ -231,7 +232,8 @@ namespace GameServerStandIn
                     profileExtra = new ProfileExtraTO
                     {
                         freeBattleStoneTopups = globals.initialFreeBattleStoneTopups,
-                        tutorialGroup = (int)globals.abTestTrackerTutorialGroup
+                        tutorialGroup = (int)globals.abTestTrackerTutorialGroup,
+                        chatSettings = new ChatSettingsTO()
                     },
                     villageLayout = start != null ? start.layout : null
                 },
@@ -260,10 +262,34 @@ namespace GameServerStandIn
                     if (candidate.Name == name && candidateType.Name.StartsWith("Resp")) target = candidate;
                 }
                 if (target == null) continue;
-                object blank = Activator.CreateInstance(MemberType(target));
-                if (target is FieldInfo) ((FieldInfo)target).SetValue(resp, blank);
-                else ((PropertyInfo)target).SetValue(resp, blank);
+                SetValue(target, resp, Blank(MemberType(target), new List<Type>()));
             }
+        }
+
+        /// <summary>
+        /// A blank message of the type as a server answering "nothing found" sends it: its lists the type's own empty
+        /// arrays, its nested messages blank in turn. Left out (null), as such an answer leaves them out: a raksha record
+        /// (RakshaItem, found through _id references; none is invented), a message naming or holding one (a text or
+        /// record member: the thing found, e.g. a playerToAttack), an entry of the kind the message's lists hold (the
+        /// caller's own leaderboard row) and a message of a type already being filled (recursive types).
+        /// </summary>
+        private static object Blank(Type type, List<Type> filling)
+        {
+            object blank = Activator.CreateInstance(type);
+            filling.Add(type);
+            MemberInfo[] members = type.GetMembers(BindingFlags.Public | BindingFlags.Instance);
+            foreach (MemberInfo member in members)
+            {
+                Type memberType = MemberType(member);
+                if (memberType == null || !typeof(ProtoItem).IsAssignableFrom(memberType) || typeof(RakshaItem).IsAssignableFrom(memberType)
+                    || memberType.IsAbstract || filling.Contains(memberType) || GetValue(member, blank) != null) continue;
+                bool entry = Array.Exists(members, other => MemberType(other) == memberType.MakeArrayType());
+                bool found = Array.Exists(memberType.GetMembers(BindingFlags.Public | BindingFlags.Instance),
+                    inner => MemberType(inner) == typeof(string) || typeof(RakshaItem).IsAssignableFrom(MemberType(inner)));
+                if (!entry && !found) SetValue(member, blank, Blank(memberType, filling));
+            }
+            filling.Remove(type);
+            return blank;
         }
 
         private static Type MemberType(MemberInfo member)
@@ -276,6 +302,12 @@ namespace GameServerStandIn
         private static object GetValue(MemberInfo member, object item)
         {
             return member is FieldInfo ? ((FieldInfo)member).GetValue(item) : ((PropertyInfo)member).GetValue(item);
+        }
+
+        private static void SetValue(MemberInfo member, object item, object value)
+        {
+            if (member is FieldInfo) ((FieldInfo)member).SetValue(item, value);
+            else ((PropertyInfo)member).SetValue(item, value);
         }
 
         private void HttpLoop()
