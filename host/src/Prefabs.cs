@@ -217,7 +217,15 @@ namespace Host
             {
                 prefab.AddComponent<CanvasContextUpgrade>().UpgradeButton.GetComponent<ButtonSymbol>().ClickTarget = null;
             });
-            Engine.RegisterPrefab("TileWorldRunner", delegate(GameObject prefab) { TagMainCamera(prefab.AddComponent<WorldView>()); });
+            // The world view's camera looks down at the ground, so a screen point falls on a tile
+            // (TileViewUtils.GetGroundPointFromScreen).
+            Engine.RegisterPrefab("TileWorldRunner", delegate(GameObject prefab)
+            {
+                WorldView view = prefab.AddComponent<WorldView>();
+                TagMainCamera(view);
+                view.Camera.theCamera.transform.position = new Vector3(0f, 30f, -30f);
+                view.Camera.theCamera.transform.rotation = Quaternion.Euler(45f, 0f, 0f);
+            });
             // The battle HUD (BattleHud.Show) carries its deployer (BattleDeployer, which reads the HUD beside it) with
             // the squads bar and spells bar whose buttons it deploys from; each bar's button is a prefab of its own
             // (BattleSquadsBar.ButtonPrefab, BattleSpellsBar.ButtonPrefab), not a child of the bar.

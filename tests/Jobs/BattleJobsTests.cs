@@ -62,7 +62,7 @@ namespace Tests.Jobs
                 TileWorld battle = TileWorld.Primary;
                 BattleDirector director = battle.FindComponent<BattleDirector>();
                 // Two squads, each deployed as the player does: its button on the HUD's squads bar pressed and released over
-                // a map position (the stand-in's world camera, level at the origin, puts each release at the map's corner).
+                // a map position by the gold storage.
                 BattleSquadsBar squadsBar = UnityEngine.Object.FindObjectsOfType<BattleSquadsBar>().Single();
                 for (int i = 0; i < 2; i++)
                 {
