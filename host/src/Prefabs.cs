@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using com.torvinex.wolf.config;
 using UnityEngine;
 
 namespace Host
@@ -29,10 +30,8 @@ namespace Host
 
             // uiConfig's dialogs and panels.
             { "uiConfig/messengerPanel", typeof(SideBar) },
-            { "uiConfig/leaderboardDialog", typeof(HonorLeaderboard) },
             { "uiConfig/singleLeaderboardDialog", typeof(SingleLeaderboardDialog) },
             { "uiConfig/flagSelectorUI", typeof(FlagCreatorDialog) },
-            { "uiConfig/allianceInfoDialog", typeof(AllianceInfoDialog) },
             { "uiConfig/warLeaderboard", typeof(WarPlayersLeaderboard) },
             { "uiConfig/contestFinishedDialog", typeof(ContestFinishedDialog) },
             { "uiConfig/kingdomLeagueLeaderboard", typeof(KingdomLeagueLeaderboardDialog) },
@@ -41,7 +40,6 @@ namespace Host
             { "uiConfig/findAllianceDialog", typeof(FindAllianceDialog) },
             { "uiConfig/battleStoneUsedDialog", typeof(BattleStoneUsedDialog) },
             { "uiConfig/troopUpgradesDialog", typeof(TroopUpgradesDialog) },
-            { "uiConfig/changeNameDialog", typeof(NamePlayerDialog) },
             { "uiConfig/inventoryDialog", typeof(InventoryDialog) },
             { "uiConfig/troopUpgradedDialog", typeof(UpgradedTroopDialog) },
             { "uiConfig/reportOffenceDialog", typeof(ReportDialog) },
@@ -50,7 +48,6 @@ namespace Host
             { "uiConfig/kingdomLeagueInprogressDialog", typeof(KingdomLeagueDialog) },
             { "uiConfig/kingdomLeaguePostDialog", typeof(KingdomLeaguePostDialog) },
             { "uiConfig/resumeBattleDialog", typeof(ResumeBattleDialog) },
-            { "uiConfig/diamondConfirmDialog", typeof(DiamondConfirmDialog) },
             { "uiConfig/alliancePortalDialog", typeof(AlliancePortalDialog) },
             { "uiConfig/donateTroopDialog", typeof(DonateTroopDialog) },
             { "uiConfig/newsFeedPrefab", typeof(NewsFeed) },
@@ -71,10 +68,7 @@ namespace Host
             { "uiConfig/redeemPromoCodeDialog", typeof(PromoCodeEntryDialog) },
             { "uiConfig/promoCodeFailDialog", typeof(PromoCodeErrorDialog) },
             { "uiConfig/troopUpgradeDialogPrefab", typeof(TroopUpgradeDialog) },
-            { "uiConfig/defaultResourceRequirementDialog", typeof(RequirementDialog) },
-            { "uiConfig/imageResourceRequirementDialog", typeof(RequirementDialog) },
             { "uiConfig/battleStoneRequirementDialog", typeof(BattleStoneRequirementDialog) },
-            { "uiConfig/enhanceTitanDialog", typeof(TitanEnhanceDialog) },
             { "uiConfig/allianceHubMenu", typeof(AllianceHubDialog) },
             { "uiConfig/titanEnhanceLevelUpDialog", typeof(TitanEnhanceLevelUpDialog) },
             { "uiConfig/notificationsDialog", typeof(NotificationsDialog) },
@@ -146,7 +140,6 @@ namespace Host
             { "uiDialogMigration/KingDefeatedDialog", typeof(KingDefeatedDialog) },
             { "uiDialogMigration/LeagueLevelsDialog", typeof(LeagueLevelsDialog) },
             { "uiDialogMigration/MessageEntryDialog", typeof(MessageEntryDialog) },
-            { "uiDialogMigration/NameYourVillageDialog", typeof(NamePlayerDialog) },
             { "uiDialogMigration/RecoveryCodeDialog", typeof(RecoveryCodeDialog) },
             { "uiDialogMigration/ShopDialog", typeof(ShopDialog) },
             { "uiDialogMigration/WaitingJoinAllianceDialog", typeof(WaitingJoinAllianceDialog) },
@@ -174,9 +167,10 @@ namespace Host
         // The loading screens (Transition.GetPrfab).
         private static readonly string[] Transitions = { "UI/Transition", "UI/TransitionWolf", "UI/TransitionTransparent", "UI/TransitionBattle", "UI/TransitionAssetBundle", "UI/TransitionSurvivalBattle" };
 
-        // Dialog template prefabs BasicDialog.Show loads by type (StartConfig's dialogs), with the buttons they carry.
+        // Dialog template prefabs BasicDialog.Show loads by type (StartConfig's dialogs), with the buttons they carry (the
+        // alliance change-role dialog gives three: Cancel and two roles, AllianceMemberContextOverlay.ChangeRoleClicked).
         public static readonly string[] BasicDialogTypes = { "title-headline-1", "title-headline-2" };
-        private const int BasicDialogButtons = 2;
+        private const int BasicDialogButtons = 3;
 
         /// <summary>Registers every pair of the table with the engine (Engine.RegisterPrefab).</summary>
         public static void Register()
@@ -221,12 +215,105 @@ namespace Host
             // The connection-error dialog carries its one button (Continue: App.Restart).
             Engine.RegisterPrefab("UI/SystemErrorDialog", delegate(GameObject prefab) { AddButtons(prefab.AddComponent<BasicDialog>(), "UI/SystemErrorDialog", 1); });
             // The screen-recording dialog is a BasicDialog of two buttons (ScreenRecordingDialog.Show).
-            Engine.RegisterPrefab("uiConfig/screenRecordingDialog", delegate(GameObject prefab) { AddButtons(prefab.AddComponent<BasicDialog>(), "uiConfig/screenRecordingDialog", BasicDialogButtons); });
+            Engine.RegisterPrefab("uiConfig/screenRecordingDialog", delegate(GameObject prefab) { AddButtons(prefab.AddComponent<BasicDialog>(), "uiConfig/screenRecordingDialog", 2); });
             foreach (string type in BasicDialogTypes)
             {
                 string path = StartConfig.DialogAsset(type);
                 Engine.RegisterPrefab(path, delegate(GameObject prefab) { AddButtons(prefab.AddComponent<BasicDialog>(), path, BasicDialogButtons); });
             }
+            RegisterDialogParts();
+        }
+
+        // Dialogs with the parts their code reads and their buttons wired to its handlers.
+        private static void RegisterDialogParts()
+        {
+            // The requirement dialog's call to action: Setup shows Button or the top-up's own button; each accepts
+            // (RequirementDialog.CTAClicked).
+            foreach (string path in new[] { "uiConfig/defaultResourceRequirementDialog", "uiConfig/imageResourceRequirementDialog" })
+                Engine.RegisterPrefab(path, delegate(GameObject prefab)
+                {
+                    RequirementDialog dialog = prefab.AddComponent<RequirementDialog>();
+                    Wire(dialog.Button, dialog, "CTAClicked");
+                    Wire(dialog.FreeTopup.AddComponent<ButtonSymbol>(), dialog, "CTAClicked");
+                    Wire(dialog.PaidTopup.AddComponent<ButtonSymbol>(), dialog, "CTAClicked");
+                });
+            // The premium spend's confirmation carries its confirm button (DiamondConfirmDialog.ConfirmClicked).
+            Engine.RegisterPrefab("uiConfig/diamondConfirmDialog", delegate(GameObject prefab)
+            {
+                DiamondConfirmDialog dialog = prefab.AddComponent<DiamondConfirmDialog>();
+                Wire(Part<ButtonSymbol>(dialog, "uiConfig/diamondConfirmDialog/ConfirmButton"), dialog, "ConfirmClicked");
+            });
+            // The naming dialog's submit button names the player (NamePlayerDialog.ConfirmClicked); no dialog follows the
+            // naming (its optional postNamingDialog).
+            foreach (string path in new[] { "uiDialogMigration/NameYourVillageDialog", "uiConfig/changeNameDialog" })
+                Engine.RegisterPrefab(path, delegate(GameObject prefab)
+                {
+                    NamePlayerDialog dialog = prefab.AddComponent<NamePlayerDialog>();
+                    dialog.postNamingDialog = null;
+                    Wire((ButtonSymbol)PrivateField(typeof(NamePlayerDialog), "submitButton").GetValue(dialog), dialog, "ConfirmClicked");
+                });
+            // The titan enhance dialog's level info shows the next level's icon, title and description
+            // (TitanLevelInfo.UpdateInfo).
+            Engine.RegisterPrefab("uiConfig/enhanceTitanDialog", delegate(GameObject prefab)
+            {
+                TitanEnhanceDialog dialog = prefab.AddComponent<TitanEnhanceDialog>();
+                object levelInfo = PrivateField(typeof(TitanEnhanceDialog), "titanLevelInfo").GetValue(dialog);
+                foreach (string name in new[] { "Icon", "TitleText", "DescriptionText" })
+                {
+                    FieldInfo field = PrivateField(typeof(TitanLevelInfo), name);
+                    field.SetValue(levelInfo, Part(dialog, "uiConfig/enhanceTitanDialog/" + name, field.FieldType));
+                }
+            });
+            // The rankings' two fixed tabs (HonorLeaderboard.Setup: players, then kingdoms), each with its contents: the
+            // loader that requests and lists its leaderboard.
+            Engine.RegisterPrefab("uiConfig/leaderboardDialog", delegate(GameObject prefab)
+            {
+                HonorLeaderboard dialog = prefab.AddComponent<HonorLeaderboard>();
+                List<ButtonSymbol> tabs = (List<ButtonSymbol>)PrivateField(typeof(HonorLeaderboard), "defaultTabs").GetValue(dialog);
+                List<GameObject> contents = (List<GameObject>)PrivateField(typeof(HonorLeaderboard), "defaultContents").GetValue(dialog);
+                tabs.Add(Part<ButtonSymbol>(dialog, "uiConfig/leaderboardDialog/PlayersTab"));
+                tabs.Add(Part<ButtonSymbol>(dialog, "uiConfig/leaderboardDialog/KingdomsTab"));
+                BaseLeaderboardLoader players = Part<PlayerLeaderboardLoader>(dialog, "uiConfig/leaderboardDialog/Players");
+                BaseLeaderboardLoader kingdoms = Part<AllianceLeaderboardLoader>(dialog, "uiConfig/leaderboardDialog/Kingdoms");
+                players.Type = LeaderboardType.PlayerHonour;
+                kingdoms.Type = LeaderboardType.AllianceRank;
+                contents.Add(players.gameObject);
+                contents.Add(kingdoms.gameObject);
+            });
+            // The alliance info dialog's tabs (AllianceInfoDialog.AllianceInfoTab: info, members, settings); the members tab
+            // lists the alliance's members.
+            Engine.RegisterPrefab("uiConfig/allianceInfoDialog", delegate(GameObject prefab)
+            {
+                AllianceInfoDialog dialog = prefab.AddComponent<AllianceInfoDialog>();
+                SATabbedUI tabs = (SATabbedUI)PrivateField(typeof(AllianceInfoDialog), "tabs").GetValue(dialog);
+                foreach (string name in Enum.GetNames(typeof(AllianceInfoDialog.AllianceInfoTab)))
+                    tabs.Tabs.Add(Part<ButtonSymbol>(tabs, "uiConfig/allianceInfoDialog/" + name + "Tab"));
+            });
+        }
+
+        private static FieldInfo PrivateField(Type type, string name)
+        {
+            return type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+        }
+
+        // A part of a prefab: a blank prefab of its own (its path) carrying the component, put under the parent.
+        private static Component Part(Component parent, string path, Type type)
+        {
+            Component part = (Component)Resources.Load(path, type);
+            part.transform.SetParent(parent.transform, false);
+            return part;
+        }
+
+        private static T Part<T>(Component parent, string path) where T : Component
+        {
+            return (T)Part(parent, path, typeof(T));
+        }
+
+        // A button's inspector-wired receiver: its click sends the handler's name to the dialog.
+        private static void Wire(ButtonSymbol button, Component dialog, string handler)
+        {
+            button.ClickTarget = dialog.gameObject;
+            button.ClickFunctionName = handler;
         }
 
         private static void TagMainCamera(BaseSceneView view)

@@ -54,6 +54,12 @@ namespace Host
             config.requirements = new RequirementTemplate[] { new CastleLevelRequirement { id = "castle2", minCastleLevel = 2 } };
 
             List<string> assets = new List<string> { HomeCanvasAsset, BuildingInfoAsset, CampaignNodeAsset };
+            // Each alliance role names its icon (a member's row shows it: LeaderboardItem.Populate).
+            foreach (AllianceRole role in config.allianceRoleConfigs)
+            {
+                role.icon_id = "allianceRoles/" + role.id;
+                assets.Add(role.icon_id);
+            }
             NameAssets(config.uiConfig, "uiConfig/", assets);
             config.uiConfig.allianceButtonRequirement_id = "castle2";
             NameAssets(config.uiDialogMigration, "uiDialogMigration/", assets);

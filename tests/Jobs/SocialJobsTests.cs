@@ -18,18 +18,20 @@ namespace Tests.Jobs
             using (OfflineGame game = OfflineGame.Start())
             {
                 NamePlayerDialog dialog = NamePlayerDialog.Show();
-                dialog.postNamingDialog = null;
                 game.Step();
+                ButtonSymbol submit = Field<ButtonSymbol>(dialog, "submitButton");
 
                 dialog.input.value = "x";
-                dialog.ConfirmClicked();
+                Press(submit);
                 Assert.Null(Queued<NamePlayerCommand>());
                 Assert.Equal("That name is not valid", dialog.errorText.text);
 
                 dialog.input.value = "Wolfhold";
-                dialog.ConfirmClicked();
+                Press(submit);
                 Assert.Equal("Wolfhold", game.Profile.Name);
                 Assert.Equal("Wolfhold", Queued<NamePlayerCommand>().Req.reqNameVillage.villageName);
+                game.Step();
+                Assert.Null(RootUI.Instance.GetCurrentDialog());
             }
         }
 

@@ -93,6 +93,8 @@ namespace Tests.Screens
             HonorLeaderboard.ShowDefaultToRunning();
             game.Step(5);
             Assert.IsType<HonorLeaderboard>(RootUI.Instance.GetCurrentDialog());
+            // Its players' tab asks for the leaderboard (offline no answer comes).
+            Assert.True(RootUI.Instance.GetCurrentDialog().GetComponentInChildren<PlayerLeaderboardLoader>().IsLoading());
         }
 
         private T Travel<T>(Func<Coroutine> travel) where T : MapView

@@ -1,0 +1,64 @@
+using System.Linq;
+using com.torvinex.wolf.commands;
+using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.Jobs
+{
+    /// <summary>The buttons of the dialogs a job asks through, tapped as a player taps them.</summary>
+    [Collection("Engine")]
+    public class DialogJobsTests
+    {
+        [Fact]
+        public void ShortGoldIsBoughtASkipConfirmedAndEachRoleOfferedByTheDialogsButtons()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                JobRecords.Add(config);
+                config.globals.minDiamondConfirmation = 1;
+                config.allianceRoleConfigs[0].changeRoles_id = new[] { "leader", "officer", "member" };
+                config.allianceRoleConfigs = config.allianceRoleConfigs.Concat(new[] { new AllianceRole { id = "officer", maxLimit = 2 } }).ToArray();
+            }))
+            {
+                // The tower's next level costs 200 gold: with 150 the requirement dialog offers the missing 50 for gems.
+                TileEntity tower = game.Find("tower1");
+                game.Resources.Set(ResourceType.Gold, 150);
+                CanvasContextUpgrade panel = new GameObject("CanvasContextUpgrade").AddComponent<CanvasContextUpgrade>();
+                panel.Populate(tower);
+                panel.UpgradeButtonClicked();
+                RequirementDialog needGold = (RequirementDialog)RootUI.Instance.GetCurrentDialog();
+                OfflineGame.Click(needGold.PaidTopup.GetComponent<ButtonSymbol>());
+                Assert.True(tower.Building.WorkInProgress);
+                Assert.Single(game.Queued(ReqRepType.BuyResource));
+                Assert.Single(game.Queued(ReqRepType.UpgradeBuilding));
+
+                // Skipping the work spends gems, which the confirmation's button confirms.
+                panel.UpgradeButtonClicked();
+                DiamondConfirmDialog confirm = (DiamondConfirmDialog)RootUI.Instance.GetCurrentDialog();
+                Assert.Empty(game.Queued(ReqRepType.PayToSkipBuilding));
+                OfflineGame.Click(confirm.transform.Find("ConfirmButton").GetComponent<ButtonSymbol>());
+                game.Step(5);
+                Assert.Single(game.Queued(ReqRepType.PayToSkipBuilding));
+
+                // The leader changing a member's role is offered Cancel and the two other roles.
+                Alliance alliance = Session.Instance.Alliances.GetOrCreate("a-1", "Pack");
+                alliance.Members.PopulateFromTO(new[]
+                {
+                    new AllianceMemberTO { clide = game.Profile.Clide, name = "Wolfhold", role = "leader" },
+                    new AllianceMemberTO { clide = "clide-7", name = "Pup", role = "member" },
+                });
+                game.Profile.AllianceMembership = alliance.Members.Find(game.Profile.Clide);
+                AllianceMemberContextOverlay overlay = MoreJobRecords.Open<AllianceMemberContextOverlay>("AllianceMemberContextOverlay");
+                overlay.Set(alliance.Members.Find("clide-7"), overlay.transform, Vector3.zero);
+                overlay.ChangeRoleClicked();
+                BasicDialog roles = (BasicDialog)RootUI.Instance.GetCurrentDialog();
+                Assert.Equal(new[] { "Cancel", "leader (FULL)", "officer" }, roles.Buttons.Where(b => b.gameObject.activeSelf).Select(b => b.GetComponent<LabelSymbol>().GetText(0)));
+                game.PressDialogButton("officer");
+                game.Step(2);
+                Assert.Equal("officer", alliance.Members.Find("clide-7").Role.id);
+            }
+        }
+    }
+}
