@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using com.torvinex.wolf.config;
 using UnityEngine;
 
 namespace Host
@@ -178,6 +179,53 @@ namespace Host
         public static readonly string[] BasicDialogTypes = { "title-headline-1", "title-headline-2" };
         private const int BasicDialogButtons = 2;
 
+        // The building info prefabs (BuildingInfoTemplate.infoPrefab) of the building types with a panel of their own,
+        // with that panel: a tapped building opens the one of its type (EntityConfigUtils.GetBuildingType,
+        // FindInfoTemplate), the type whose records its Populate reads. StartConfig names each for its type
+        // (StartConfig.BuildingInfoPanelAsset); any other type opens the upgrade panel ("UI/BuildingInfo").
+        public static readonly (BuildingType Type, Type Panel)[] BuildingPanels =
+        {
+            (BuildingType.Production, typeof(CanvasContextResource)),
+            (BuildingType.Storage, typeof(CanvasContextResource)),
+            (BuildingType.Titan, typeof(CanvasCtxTitanMax)),
+            (BuildingType.TroopUnlock, typeof(CanvasCtxBarrack)),
+            (BuildingType.TroopUpgrade, typeof(CanvasContextBlacksmith)),
+            (BuildingType.TroopPortal, typeof(CanvasContextTroopPortal)),
+            (BuildingType.TitanDefence, typeof(CanvasCtxTitanJunction)),
+            (BuildingType.TitanBattleTroop, typeof(CanvasCtxTitanJunction)),
+            (BuildingType.Castle, typeof(CanvasCtxCastle)),
+            (BuildingType.Chargable, typeof(CanvasCtxChargable)),
+            (BuildingType.Chargeable, typeof(CanvasCtxChargable)),
+            (BuildingType.AlliancePortal, typeof(CanvasContextAlliancePortal)),
+            (BuildingType.Tavern, typeof(CanvasCtxTavern)),
+            (BuildingType.StatuePlinth, typeof(CanvasCtxStatue)),
+            (BuildingType.Decoration, typeof(CanvasContextSell)),
+            (BuildingType.MithrilUpgradeable, typeof(CanvasCtxMithril)),
+            (BuildingType.RelicBuilding, typeof(CanvasContextRelic)),
+            (BuildingType.AlchemyHut, typeof(CanvasContextAlchemyHut)),
+            (BuildingType.ChargeableAndMithrilUpgradeable, typeof(CanvasCtxMithrilAndSections)),
+        };
+
+        // The panels' buttons (the panel, the field holding the button, the handler): a button whose panel wires its
+        // click itself in code (handler null) has no ClickTarget; the others send their handler to the panel, as the
+        // inspector wires them (ButtonSymbol.ClickTarget, ClickFunctionName).
+        private static readonly (Type Panel, string Button, string Handler)[] PanelButtons =
+        {
+            (typeof(CanvasContextUpgrade), "UpgradeButton", null),
+            (typeof(CanvasContextSell), "sellButton", null),
+            (typeof(CanvasCtxChargable), "BoostButton", "BoostClicked"),
+            (typeof(CanvasContextBlacksmith), "button", "UpgradeTroopClicked"),
+            (typeof(CanvasCtxStatue), "selectButton", "OnClickSelect"),
+            (typeof(CanvasContextAlchemyHut), "showCraftingRecipesButton", "ShowCraftingRecipesClicked"),
+            (typeof(CanvasContextAlchemyHut), "bottomCraftingButton", "CraftingBottomButtonPressed"),
+            (typeof(CanvasCtxMithrilUpgrade), "UpgradeMithrilButtonResources", "UpgradeMithrilButtonClicked"),
+            (typeof(CanvasCtxMithrilUpgrade), "RemoveMithrilButtonResources", "RemoveMithrilButtonClicked"),
+        };
+
+        private const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        // MithrilRuneWheel draws five level nodes.
+        private const int RuneWheelNodes = 5;
+
         /// <summary>Registers every pair of the table with the engine (Engine.RegisterPrefab).</summary>
         public static void Register()
         {
@@ -217,6 +265,11 @@ namespace Host
             {
                 prefab.AddComponent<CanvasContextUpgrade>().UpgradeButton.GetComponent<ButtonSymbol>().ClickTarget = null;
             });
+            foreach ((BuildingType Type, Type Panel) panel in BuildingPanels)
+            {
+                string path = StartConfig.BuildingInfoPanelAsset(panel.Type);
+                Engine.RegisterPrefab(path, delegate(GameObject prefab) { SetUpPanel((CanvasContextBase)prefab.AddComponent(panel.Panel), path); });
+            }
             Engine.RegisterPrefab("TileWorldRunner", delegate(GameObject prefab) { TagMainCamera(prefab.AddComponent<WorldView>()); });
             // The connection-error dialog carries its one button (Continue: App.Restart).
             Engine.RegisterPrefab("UI/SystemErrorDialog", delegate(GameObject prefab) { AddButtons(prefab.AddComponent<BasicDialog>(), "UI/SystemErrorDialog", 1); });
@@ -227,6 +280,58 @@ namespace Host
                 string path = StartConfig.DialogAsset(type);
                 Engine.RegisterPrefab(path, delegate(GameObject prefab) { AddButtons(prefab.AddComponent<BasicDialog>(), path, BasicDialogButtons); });
             }
+        }
+
+        // A building panel with the parts its code reads beyond the blank ones: its buttons wired (PanelButtons); a
+        // sections panel's main section, the charges panel ("<path>/main"); a rune panel's button (ShowMithrilSelectDialog)
+        // and the rune upgrade panel it adds once a rune is set ("<path>/mithril", its wheel's level nodes); a junction
+        // panel has no titan portrait (optional; with one it draws the junction's titan, which a new roost or defence
+        // has none of).
+        private static void SetUpPanel(CanvasContextBase panel, string path)
+        {
+            foreach ((Type Panel, string Button, string Handler) wiring in PanelButtons)
+            {
+                if (!wiring.Panel.IsInstanceOfType(panel)) continue;
+                ButtonSymbol button = ((Component)wiring.Panel.GetField(wiring.Button, Fields).GetValue(panel)).GetComponent<ButtonSymbol>();
+                button.ClickTarget = wiring.Handler == null ? null : panel.gameObject;
+                button.ClickFunctionName = wiring.Handler;
+            }
+            if (panel is CanvasCtxMithrilAndSections)
+            {
+                CanvasCtxChargable main = Resources.Load<CanvasCtxChargable>(path + "/main");
+                main.transform.SetParent(panel.transform, false);
+                typeof(CanvasCtxSections).GetField("mainSection", Fields).SetValue(panel, main);
+                SetUpPanel(main, path + "/main");
+            }
+            CanvasCtxMithrilComponent mithril = panel is CanvasCtxMithril ? ((CanvasCtxMithril)panel).mithrilComponent
+                : panel is CanvasCtxMithrilAndSections ? ((CanvasCtxMithrilAndSections)panel).mithrilComponent : null;
+            if (mithril != null)
+            {
+                ButtonSymbol button = Resources.Load<ButtonSymbol>(path + "/MithrilButton");
+                button.transform.SetParent(panel.transform, false);
+                button.ClickTarget = panel.gameObject;
+                button.ClickFunctionName = "ShowMithrilSelectDialog";
+                mithril.MithrilButton = button.gameObject;
+                mithril.MithrilPrefab = Resources.Load<CanvasCtxMithrilUpgrade>(path + "/mithril");
+                MithrilRuneWheel wheel = mithril.MithrilPrefab.RuneWheel;
+                wheel.NodesOn = Children(wheel.transform, path + "/mithril/NodeOn", RuneWheelNodes);
+                wheel.NodesOff = Children(wheel.transform, path + "/mithril/NodeOff", RuneWheelNodes);
+                wheel.Highlighters = Children(wheel.transform, path + "/mithril/Highlighter", RuneWheelNodes);
+                SetUpPanel(mithril.MithrilPrefab, path + "/mithril");
+            }
+            if (panel is CanvasCtxTitanJunction) typeof(CanvasCtxTitanJunction).GetField("titanPortrait", Fields).SetValue(panel, null);
+        }
+
+        // Blank prefabs of their own ("<path>0", "<path>1", ...) under the parent.
+        private static GameObject[] Children(Transform parent, string path, int count)
+        {
+            GameObject[] children = new GameObject[count];
+            for (int i = 0; i < count; i++)
+            {
+                children[i] = Resources.Load<GameObject>(path + i);
+                children[i].transform.SetParent(parent, false);
+            }
+            return children;
         }
 
         private static void TagMainCamera(BaseSceneView view)

@@ -15,7 +15,8 @@ namespace Host
     /// asset entry (a core asset, so its ResourceLink loads from Resources/Managed). Each UnityAsset that uiConfig,
     /// uiDialogMigration and battleConfig refer to is named too, a core asset whose id is its path
     /// ("uiConfig/settingsDialog"; the battle overlays, one per tile size, "battleConfig/targetedOverlays/1"), with the
-    /// building info prefab ("UI/BuildingInfo") and the records screens read on opening: alliance roles and creation
+    /// building info prefabs ("UI/BuildingInfo", and "UI/BuildingInfo/Decoration" and the like for each building type with a
+    /// panel of its own) and the records screens read on opening: alliance roles and creation
     /// cost, emblems and flag colours, the leaderboard dashboard and the battle cost; and a campaign of one level. Prefabs.Register names the
     /// script each of these prefabs carries.
     /// </summary>
@@ -68,6 +69,18 @@ namespace Host
             config.unityAssets = assets.ConvertAll(id => new UnityAsset { id = id, path = id, bundle_id = "core" }).ToArray();
             config.buildingInfoTemplates = new[] { new BuildingInfoTemplate { id = "default", type = BuildingType.Default, infoPrefab_id = BuildingInfoAsset } };
             config.canvases = new[] { new CanvasConfig { id = "home", prefab_id = HomeCanvasAsset, useAsHome = true } };
+
+            // Each building type with a panel of its own (Prefabs.BuildingPanels) names its info prefab, a core asset.
+            List<BuildingInfoTemplate> infoTemplates = new List<BuildingInfoTemplate>(config.buildingInfoTemplates);
+            List<UnityAsset> infoAssets = new List<UnityAsset>(config.unityAssets);
+            foreach ((BuildingType Type, Type Panel) panel in Prefabs.BuildingPanels)
+            {
+                string path = BuildingInfoPanelAsset(panel.Type);
+                infoTemplates.Add(new BuildingInfoTemplate { id = path, type = panel.Type, infoPrefab_id = path });
+                infoAssets.Add(new UnityAsset { id = path, path = path, bundle_id = "core" });
+            }
+            config.buildingInfoTemplates = infoTemplates.ToArray();
+            config.unityAssets = infoAssets.ToArray();
 
             // Each building has a second level: the castle's (the castle gives the one builder) is within the seeded gold,
             // the gold storage's is not.
@@ -138,6 +151,9 @@ namespace Host
 
         /// <summary>The prefab path of a BasicDialog type's dialog template.</summary>
         public static string DialogAsset(string type) { return "dialogs/" + type; }
+
+        /// <summary>The prefab path of the info prefab of a building type with a panel of its own.</summary>
+        public static string BuildingInfoPanelAsset(BuildingType type) { return BuildingInfoAsset + "/" + type; }
 
         /// <summary>Writes gameconfig.bytes into the folder and returns its path.</summary>
         public static string Write(string folder)

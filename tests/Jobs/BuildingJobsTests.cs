@@ -120,9 +120,8 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = JobRecords.Start())
             {
-                CanvasContextSell panel = new GameObject("CanvasContextSell").AddComponent<CanvasContextSell>();
-                panel.Populate(game.Find("statue"));
-                panel.SellButtonClicked();
+                CanvasContextSell panel = game.Tap<CanvasContextSell>(game.Find("statue"));
+                OfflineGame.Click(OfflineGame.Button(panel, "sellButton"));
                 game.PressDialogButton("Sell");
 
                 Assert.Equal(0, game.Count("statue"));

@@ -142,6 +142,22 @@ namespace Tests.Jobs
             return UnityEngine.Object.Instantiate(UnityEngine.Resources.Load<T>("Jobs/" + typeof(T).Name));
         }
 
+        /// <summary>Taps the building (the world editor selects it) and returns the panel its context menu opens.</summary>
+        public T Tap<T>(TileEntity building) where T : CanvasContextBase
+        {
+            World.Editor.Select(building);
+            Step(5);
+            T panel = ((CanvasHud)WorldView.Current.HudUi).ContextMenu.GetComponentInChildren<T>();
+            if (panel.CurrentEntity != building) throw new InvalidOperationException("the tap opened no " + typeof(T).Name);
+            return panel;
+        }
+
+        /// <summary>The button on the part a serialized field of the panel holds.</summary>
+        public static ButtonSymbol Button(object panel, string field)
+        {
+            return ((Component)panel.GetType().GetField(field, Private | BindingFlags.Public).GetValue(panel)).GetComponent<ButtonSymbol>();
+        }
+
         /// <summary>Presses the button of the dialog on show that bears this text.</summary>
         public void PressDialogButton(string text)
         {

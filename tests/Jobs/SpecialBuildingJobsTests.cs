@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests.Jobs
 {
-    // Jobs of buildings with a special part (charges, a roost's troop), through the handlers their panels call.
+    // Jobs of buildings with a special part (charges, a roost's troop, a rune), through the panels a tap on them opens.
     [Collection("Engine")]
     public class SpecialBuildingJobsTests
     {
@@ -15,10 +15,9 @@ namespace Tests.Jobs
             using (OfflineGame game = JobRecords.Start())
             {
                 TileEntity well = game.Find("well");
-                CanvasCtxChargable panel = OfflineGame.Panel<CanvasCtxChargable>();
-                panel.Populate(well);
+                ButtonSymbol boost = OfflineGame.Button(game.Tap<CanvasCtxChargable>(well), "BoostButton");
 
-                panel.BoostClicked();
+                OfflineGame.Click(boost);
                 EntityBuildingCharges charges = well.FindComponent<EntityBuildingCharges>();
                 Assert.Equal(1, charges.Charges);
                 Assert.Equal(JobRecords.Gold - 300, game.Resources.Get(ResourceType.Gold));
@@ -27,7 +26,7 @@ namespace Tests.Jobs
 
                 // The second charge costs 500 gold: refused with 400.
                 game.Resources.Set(ResourceType.Gold, 400);
-                panel.BoostClicked();
+                OfflineGame.Click(boost);
                 Assert.Equal(1, charges.Charges);
                 Assert.Equal(400, game.Resources.Get(ResourceType.Gold));
                 Assert.Single(game.Queued(ReqRepType.ChargeBuilding));
@@ -39,6 +38,10 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = JobRecords.Start())
             {
+                // The roost's panel opens the dragon choice.
+                OfflineGame.Click(OfflineGame.Button(game.Tap<CanvasCtxTitanJunction>(game.Find("roost")), "changeButton"));
+                game.Step(5);
+                Assert.IsType<DragonSelectBrowser>(RootUI.Instance.GetCurrentDialog());
                 TroopTemplate dragon = global::Config.Shared.GetTroopById("dragon");
                 DragonSelectItem item = OfflineGame.Panel<DragonSelectItem>();
                 item.SetDragon(dragon, null, 1);
@@ -54,17 +57,6 @@ namespace Tests.Jobs
             }
         }
 
-        private static GameObject[] Nodes(MithrilRuneWheel wheel)
-        {
-            GameObject[] nodes = new GameObject[5];
-            for (int i = 0; i < nodes.Length; i++)
-            {
-                nodes[i] = new GameObject("Node" + i);
-                nodes[i].transform.parent = wheel.transform;
-            }
-            return nodes;
-        }
-
         [Fact]
         public void MithrilRuneIsSetRaisedForMithrilAndClearedForGems()
         {
@@ -75,22 +67,21 @@ namespace Tests.Jobs
                 game.Profile.Info.OwnedMithril = 100;
                 game.Resources.Set(ResourceType.Mithril, 70);
 
-                // The rune chosen in the select dialog is set at level 1 for its first cost.
+                // The bastion's rune button opens the select dialog; the rune chosen there is set at level 1 for its first cost.
+                CanvasCtxMithril panel = game.Tap<CanvasCtxMithril>(bastion);
+                OfflineGame.Click(panel.mithrilComponent.MithrilButton.GetComponent<ButtonSymbol>());
                 MithrilUpgradeTreeInfo choice = OfflineGame.Panel<MithrilUpgradeTreeInfo>();
-                choice.Setup(OfflineGame.Panel<MithrilSelectDialog>(), rune, bastion.Building);
+                choice.Setup((MithrilSelectDialog)RootUI.Instance.GetCurrentDialog(), rune, bastion.Building);
                 choice.OnSelected();
                 Assert.Same(rune, bastion.Mithril.Data);
                 Assert.Equal(1, bastion.Mithril.Level);
                 Assert.Equal(30, game.Resources.Get(ResourceType.Mithril));
 
-                CanvasCtxMithrilUpgrade panel = OfflineGame.Panel<CanvasCtxMithrilUpgrade>();
-                // The panel's rune wheel, as its prefab draws it: five level nodes, on, off and highlighted.
-                panel.RuneWheel.NodesOn = Nodes(panel.RuneWheel);
-                panel.RuneWheel.NodesOff = Nodes(panel.RuneWheel);
-                panel.RuneWheel.Highlighters = Nodes(panel.RuneWheel);
+                // Back from the dialog, the panel shows the rune's upgrade panel.
+                game.Step(5);
+                CanvasCtxMithrilUpgrade upgrade = panel.GetComponentInChildren<CanvasCtxMithrilUpgrade>();
                 game.Resources.Set(ResourceType.Mithril, 60);
-                panel.Populate(bastion);
-                panel.UpgradeMithrilButtonClicked();
+                OfflineGame.Click(OfflineGame.Button(upgrade, "UpgradeMithrilButtonResources"));
                 Assert.Equal(2, bastion.Mithril.Level);
                 Assert.Equal(0, game.Resources.Get(ResourceType.Mithril));
                 WolfServiceReq set = game.Queued(ReqRepType.SetBuildingMithril)[1];
@@ -98,12 +89,12 @@ namespace Tests.Jobs
                 Assert.Equal("ironrune", set.setBuildingMithril.mithrilDataId);
 
                 // Without the gems the clear costs, the rune stays; with them it goes and the mithril used comes back.
+                ButtonSymbol remove = OfflineGame.Button(upgrade, "RemoveMithrilButtonResources");
                 game.Resources.Set(ResourceType.Premium, 10);
-                panel.Populate(bastion);
-                panel.RemoveMithrilButtonClicked();
+                OfflineGame.Click(remove);
                 Assert.Equal(2, bastion.Mithril.Level);
                 game.Resources.Set(ResourceType.Premium, JobRecords.Gems);
-                panel.RemoveMithrilButtonClicked();
+                OfflineGame.Click(remove);
                 Assert.Null(bastion.Mithril.Data);
                 Assert.Equal(100, game.Resources.Get(ResourceType.Mithril));
                 Assert.Equal(JobRecords.Gems - 20, game.Resources.Get(ResourceType.Premium));

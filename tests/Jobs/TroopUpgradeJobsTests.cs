@@ -14,7 +14,7 @@ namespace Tests.Jobs
         {
             TroopUpgradeDialog dialog = TroopUpgradeDialog.Show();
             dialog.SetTemplate(global::Config.Shared.GetTroopById(troopId));
-            return (ButtonSymbol)typeof(TroopUpgradeDialog).GetField("upgradeButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+            return OfflineGame.Button(dialog, "upgradeButton");
         }
 
         [Fact]
@@ -43,18 +43,17 @@ namespace Tests.Jobs
             using (OfflineGame game = JobRecords.Start())
             {
                 UpgradePath archers = global::Config.Shared.GetTroopById("archer1").upgradePath;
-                CanvasContextBlacksmith panel = OfflineGame.Panel<CanvasContextBlacksmith>();
                 OfflineGame.Click(UpgradeButton("archer2"));
-                panel.Populate(game.Find("smithy"));
+                ButtonSymbol panelButton = OfflineGame.Button(game.Tap<CanvasContextBlacksmith>(game.Find("smithy")), "button");
 
                 // No gems: the skip is refused.
                 game.Resources.Set(ResourceType.Premium, 0);
-                panel.UpgradeTroopClicked();
+                OfflineGame.Click(panelButton);
                 Assert.Empty(game.Queued(ReqRepType.PayToSkipTroop));
                 Assert.Equal(1, game.Profile.Troops.GetOwnedTroopLevel(archers));
 
                 game.Resources.Set(ResourceType.Premium, JobRecords.Gems);
-                panel.UpgradeTroopClicked();
+                OfflineGame.Click(panelButton);
                 game.Step(5);
                 ReqPayToSkipTroop skip = Assert.Single(game.Queued(ReqRepType.PayToSkipTroop)).payToSkipTroop;
                 Assert.Equal(ResourceType.Premium, skip.spent.type);
@@ -66,7 +65,7 @@ namespace Tests.Jobs
 
                 OfflineGame.Click(UpgradeButton("archer3"));
                 game.PassTime(601);
-                panel.UpgradeTroopClicked();
+                OfflineGame.Click(panelButton);
                 game.Step(5);
                 Assert.Single(game.Queued(ReqRepType.FinishTroop));
                 Assert.Equal(3, game.Profile.Troops.GetOwnedTroopLevel(archers));
