@@ -91,7 +91,6 @@ namespace Host
             { "uiConfig/titanTrialsDialog", typeof(TitanTrialsDialog) },
             { "uiConfig/titanTrialsDetailDialog", typeof(TitanTrialsDetailDialog) },
             { "uiConfig/evolveTitanDialog", typeof(TitanEvolveDialog) },
-            { "uiConfig/mithrilSelectDialog", typeof(MithrilSelectDialog) },
             { "uiConfig/mithrilCollectionDialog", typeof(MithrilCollectionDialog) },
             { "uiConfig/relicBiddingLostDialog", typeof(RelicBiddingLostDialog) },
             { "uiConfig/relicWarContestFinishedDialog", typeof(RelicWarContestFinishedDialog) },
@@ -117,7 +116,6 @@ namespace Host
             { "uiConfig/titanDialogPrefab", typeof(TitanCollectionSingleTitanDialog) },
             { "uiConfig/titanGearGearOverlayPrefab", typeof(TitanGearDialog) },
             { "uiConfig/titanGearPickerPrefab", typeof(TitanGearPickerDialog) },
-            { "uiConfig/beastSelect", typeof(DragonSelectBrowser) },
             { "uiConfig/beastInfoDialog", typeof(DragonInfoDialog) },
             { "uiConfig/beastAlert", typeof(DragonAlertDialog) },
             { "uiConfig/gachaDetails", typeof(GachaDetailsDialog) },
@@ -180,9 +178,9 @@ namespace Host
         {
             (BuildingType.Production, typeof(CanvasContextResource)),
             (BuildingType.Storage, typeof(CanvasContextResource)),
-            (BuildingType.Titan, typeof(CanvasCtxTitanMax)),
+            (BuildingType.Titan, typeof(CanvasCtxTabs)),
             (BuildingType.TroopUnlock, typeof(CanvasCtxBarrack)),
-            (BuildingType.TroopUpgrade, typeof(CanvasContextBlacksmith)),
+            (BuildingType.TroopUpgrade, typeof(CanvasCtxTabs)),
             (BuildingType.TroopPortal, typeof(CanvasContextTroopPortal)),
             (BuildingType.TitanDefence, typeof(CanvasCtxTitanJunction)),
             (BuildingType.TitanBattleTroop, typeof(CanvasCtxTitanJunction)),
@@ -218,6 +216,17 @@ namespace Host
         private const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         // MithrilRuneWheel draws five level nodes.
         private const int RuneWheelNodes = 5;
+
+        // The tabbed panels (CanvasCtxTabs) by building type: the page of their one tab (SATabbedUI's TabContents, each
+        // populated with the building) and their upgrade page, which the panel adds from its upgradePrefab: the titan's
+        // shows the selected titan and its level cap, the blacksmith's the troops to upgrade and the running upgrade.
+        private static readonly (BuildingType Type, Type Page, Type Upgrade)[] TabbedPanels =
+        {
+            (BuildingType.Titan, typeof(CanvasCtxTitanChange), typeof(CanvasCtxTitanMax)),
+            (BuildingType.TroopUpgrade, typeof(CanvasCtxBlacksmithTroops), typeof(CanvasContextBlacksmith)),
+        };
+        // CanvasCtxBlacksmithTroops shows a troop it can upgrade in each slot and hides the slots left over.
+        private const int BlacksmithSlots = 5;
 
         /// <summary>Registers every pair of the table with the engine (Engine.RegisterPrefab).</summary>
         public static void Register()
@@ -361,6 +370,26 @@ namespace Host
                 foreach (string name in Enum.GetNames(typeof(AllianceInfoDialog.AllianceInfoTab)))
                     tabs.Tabs.Add(Part<ButtonSymbol>(tabs, "uiConfig/allianceInfoDialog/" + name + "Tab"));
             });
+
+            // The lists of a choice dialog draw their rows from an item prefab, a prefab of its own ("<path>/item"), whose
+            // button makes the choice: the dragon choice's item is tapped to choose its dragon
+            // (DragonSelectItem.OnDragonSelected), the rune choice's row buys its rune (MithrilUpgradeTreeInfo.OnSelected).
+            Engine.RegisterPrefab("uiConfig/beastSelect", delegate(GameObject prefab)
+            {
+                DragonSelectBrowser dialog = prefab.AddComponent<DragonSelectBrowser>();
+                FieldInfo itemPrefab = PrivateField(typeof(DragonSelectBrowser), "itemPrefab");
+                UnityEngine.Object.DestroyImmediate(((Component)itemPrefab.GetValue(dialog)).gameObject);
+                DragonSelectItem item = Resources.Load<DragonSelectItem>("uiConfig/beastSelect/item");
+                Wire(item.gameObject.AddComponent<ButtonSymbol>(), item, "OnDragonSelected");
+                itemPrefab.SetValue(dialog, item);
+            });
+            Engine.RegisterPrefab("uiConfig/mithrilSelectDialog", delegate(GameObject prefab)
+            {
+                MithrilSelectDialog dialog = prefab.AddComponent<MithrilSelectDialog>();
+                UnityEngine.Object.DestroyImmediate(dialog.InfoPrefab.gameObject);
+                dialog.InfoPrefab = Resources.Load<MithrilUpgradeTreeInfo>("uiConfig/mithrilSelectDialog/item");
+                Wire(dialog.InfoPrefab.UpgradeMithrilButtonResources.GetComponent<ButtonSymbol>(), dialog.InfoPrefab, "OnSelected");
+            });
         }
 
         private static FieldInfo PrivateField(Type type, string name)
@@ -426,6 +455,29 @@ namespace Host
                 SetUpPanel(mithril.MithrilPrefab, path + "/mithril");
             }
             if (panel is CanvasCtxTitanJunction) typeof(CanvasCtxTitanJunction).GetField("titanPortrait", Fields).SetValue(panel, null);
+
+            // A tabbed panel's tab ("<path>/Tab") with its page ("<path>/page"), and its upgrade page's prefab, a prefab of
+            // its own ("<path>/upgrade"); the titan page's change button opens the titan choice (ChangeClicked); the
+            // blacksmith page's troop slots ("<path>/Slot0", ...) open the troop's upgrade dialog (their own click).
+            if (panel is CanvasCtxTabs)
+            {
+                (BuildingType Type, Type Page, Type Upgrade) pages = Array.Find(TabbedPanels, tabbed => StartConfig.BuildingInfoPanelAsset(tabbed.Type) == path);
+                SATabbedUI tabs = (SATabbedUI)typeof(CanvasCtxTabs).GetField("tabs", Fields).GetValue(panel);
+                tabs.Tabs.Add(Part<ButtonSymbol>(tabs, path + "/Tab"));
+                CanvasContextBase page = (CanvasContextBase)Part(panel, path + "/page", pages.Page);
+                tabs.TabContents.Add(page.gameObject);
+                SetUpPanel(page, path + "/page");
+                FieldInfo upgradePrefab = typeof(CanvasCtxTabs).GetField("upgradePrefab", Fields);
+                UnityEngine.Object.DestroyImmediate(((Component)upgradePrefab.GetValue(panel)).gameObject);
+                upgradePrefab.SetValue(panel, Resources.Load(path + "/upgrade", pages.Upgrade));
+                SetUpPanel((CanvasContextBase)upgradePrefab.GetValue(panel), path + "/upgrade");
+            }
+            if (panel is CanvasCtxTitanChange) Wire(Part<ButtonSymbol>(panel, path + "/ChangeButton"), panel, "ChangeClicked");
+            if (panel is CanvasCtxBlacksmithTroops)
+            {
+                List<PortalTroopUpgradeSlot> slots = (List<PortalTroopUpgradeSlot>)typeof(CanvasCtxBlacksmithTroops).GetField("slots", Fields).GetValue(panel);
+                for (int i = 0; i < BlacksmithSlots; i++) slots.Add(Part<PortalTroopUpgradeSlot>(panel, path + "/Slot" + i));
+            }
         }
 
         // Blank prefabs of their own ("<path>0", "<path>1", ...) under the parent.

@@ -72,21 +72,17 @@ namespace Host
                 assets.Add(DialogAsset(type));
             }
             config.dialogs = dialogs.ToArray();
-            config.unityAssets = assets.ConvertAll(id => new UnityAsset { id = id, path = id, bundle_id = "core" }).ToArray();
-            config.buildingInfoTemplates = new[] { new BuildingInfoTemplate { id = "default", type = BuildingType.Default, infoPrefab_id = BuildingInfoAsset } };
-            config.canvases = new[] { new CanvasConfig { id = "home", prefab_id = HomeCanvasAsset, useAsHome = true } };
-
             // Each building type with a panel of its own (Prefabs.BuildingPanels) names its info prefab, a core asset.
-            List<BuildingInfoTemplate> infoTemplates = new List<BuildingInfoTemplate>(config.buildingInfoTemplates);
-            List<UnityAsset> infoAssets = new List<UnityAsset>(config.unityAssets);
+            List<BuildingInfoTemplate> infoTemplates = new List<BuildingInfoTemplate> { new BuildingInfoTemplate { id = "default", type = BuildingType.Default, infoPrefab_id = BuildingInfoAsset } };
             foreach ((BuildingType Type, Type Panel) panel in Prefabs.BuildingPanels)
             {
                 string path = BuildingInfoPanelAsset(panel.Type);
                 infoTemplates.Add(new BuildingInfoTemplate { id = path, type = panel.Type, infoPrefab_id = path });
-                infoAssets.Add(new UnityAsset { id = path, path = path, bundle_id = "core" });
+                assets.Add(path);
             }
             config.buildingInfoTemplates = infoTemplates.ToArray();
-            config.unityAssets = infoAssets.ToArray();
+            config.unityAssets = assets.ConvertAll(id => new UnityAsset { id = id, path = id, bundle_id = "core" }).ToArray();
+            config.canvases = new[] { new CanvasConfig { id = "home", prefab_id = HomeCanvasAsset, useAsHome = true } };
 
             // Each building has a second level: the castle's (the castle gives the one builder) is within the seeded gold,
             // the gold storage's is not.

@@ -6,7 +6,7 @@ namespace Tests.Jobs
     /// <summary>
     /// The gameconfig records the village jobs need, added to host's start config: a builder's hut in the village,
     /// a tower in two levels on its upgrade path, a statue (a decoration), a well with two boost charges, a roost and
-    /// two dragons, a gold mine, battle stones that come back, an archers' camp, a blacksmith and archers in three
+    /// two dragons (the titan "dragonrider" rides one), a gold mine, battle stones that come back, an archers' camp, a blacksmith and archers in three
     /// levels, a bastion taking an iron rune in two levels, the shop category selling the tower, starting gold and
     /// gems, and the time-skip prices.
     /// </summary>
@@ -79,6 +79,8 @@ namespace Tests.Jobs
                 new TroopTemplate { id = "archer2", name = "archer", upgradePath_id = "archer", level = 2, hp = 60, upgradeSecs = 600, cost = ResourceType.Gold.CreateResource(300) },
                 new TroopTemplate { id = "archer3", name = "archer", upgradePath_id = "archer", level = 3, hp = 70, upgradeSecs = 600, cost = ResourceType.Gold.CreateResource(300) },
             };
+            // The roost's dragon choice lists the dragons of the titans the player owns (DragonSelectBrowser.GetAllAvailableDragons).
+            config.titans = new[] { new TitanTemplate { id = "dragonrider", name = "dragonrider", battleTroop_id = "dragon" } };
 
             config.shopCategories = new[] { new ShopCategory { id = "defence", name = "defence", items = new[] { new ShopCategoryItem { building_id = "tower1" } } } };
         }

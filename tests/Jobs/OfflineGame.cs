@@ -133,16 +133,7 @@ namespace Tests.Jobs
             return requests;
         }
 
-        /// <summary>
-        /// A panel or item the game instantiates from a prefab the project does not hold: the prefab loads as a blank
-        /// placeholder carrying the script (its serialized fields filled as an editor-built prefab has them), then a copy.
-        /// </summary>
-        public static T Panel<T>() where T : Component
-        {
-            return UnityEngine.Object.Instantiate(UnityEngine.Resources.Load<T>("Jobs/" + typeof(T).Name));
-        }
-
-        /// <summary>Taps the building (the world editor selects it) and returns the panel its context menu opens.</summary>
+        /// <summary>Taps the building (the world editor selects it) and returns the panel (or a page of it) its context menu opens.</summary>
         public T Tap<T>(TileEntity building) where T : CanvasContextBase
         {
             World.Editor.Select(building);

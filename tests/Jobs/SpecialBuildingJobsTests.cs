@@ -38,21 +38,24 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = JobRecords.Start())
             {
-                // The roost's panel opens the dragon choice.
-                OfflineGame.Click(OfflineGame.Button(game.Tap<CanvasCtxTitanJunction>(game.Find("roost")), "changeButton"));
-                game.Step(5);
-                Assert.IsType<DragonSelectBrowser>(RootUI.Instance.GetCurrentDialog());
-                TroopTemplate dragon = global::Config.Shared.GetTroopById("dragon");
-                DragonSelectItem item = OfflineGame.Panel<DragonSelectItem>();
-                item.SetDragon(dragon, null, 1);
+                // The roost's panel opens the dragon choice, which lists the dragon of the player's titan; it is tapped.
+                game.Profile.Titans.SetTitanLevel("dragonrider", 1);
+                ButtonSymbol change = OfflineGame.Button(game.Tap<CanvasCtxTitanJunction>(game.Find("roost")), "changeButton");
+                System.Action chooseDragon = delegate
+                {
+                    OfflineGame.Click(change);
+                    game.Step(5);
+                    OfflineGame.Click(((DragonSelectBrowser)RootUI.Instance.GetCurrentDialog()).GetComponentInChildren<DragonSelectItem>().GetComponent<ButtonSymbol>());
+                };
 
-                item.OnDragonSelected();
+                chooseDragon();
+                TroopTemplate dragon = global::Config.Shared.GetTroopById("dragon");
                 Assert.Same(dragon, game.Find("roost").TroopJunction.Troop);
                 Assert.Equal("dragon", game.Profile.Troops.BattleSetup.dragonId);
                 WolfServiceReq req = Assert.Single(game.Queued(ReqRepType.ChangeBuilding));
                 Assert.Equal("dragon", Assert.Single(req.changeBuilding.buildingsToChange).troopId);
 
-                item.OnDragonSelected();
+                chooseDragon();
                 Assert.Single(game.Queued(ReqRepType.ChangeBuilding));
             }
         }
@@ -70,9 +73,9 @@ namespace Tests.Jobs
                 // The bastion's rune button opens the select dialog; the rune chosen there is set at level 1 for its first cost.
                 CanvasCtxMithril panel = game.Tap<CanvasCtxMithril>(bastion);
                 OfflineGame.Click(panel.mithrilComponent.MithrilButton.GetComponent<ButtonSymbol>());
-                MithrilUpgradeTreeInfo choice = OfflineGame.Panel<MithrilUpgradeTreeInfo>();
-                choice.Setup((MithrilSelectDialog)RootUI.Instance.GetCurrentDialog(), rune, bastion.Building);
-                choice.OnSelected();
+                game.Step(5);
+                MithrilUpgradeTreeInfo choice = ((MithrilSelectDialog)RootUI.Instance.GetCurrentDialog()).GetComponentInChildren<MithrilUpgradeTreeInfo>();
+                OfflineGame.Click(OfflineGame.Button(choice, "UpgradeMithrilButtonResources"));
                 Assert.Same(rune, bastion.Mithril.Data);
                 Assert.Equal(1, bastion.Mithril.Level);
                 Assert.Equal(30, game.Resources.Get(ResourceType.Mithril));

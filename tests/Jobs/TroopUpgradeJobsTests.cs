@@ -5,7 +5,8 @@ using Xunit;
 
 namespace Tests.Jobs
 {
-    // A troop upgrade started from its dialog, then finished or skipped from the blacksmith's panel.
+    // A troop upgrade started from its dialog, then finished or skipped from the blacksmith's panel (the upgrade page of
+    // the tabbed panel a tap on the blacksmith opens).
     [Collection("Engine")]
     public class TroopUpgradeJobsTests
     {
