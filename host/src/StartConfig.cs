@@ -43,11 +43,14 @@ namespace Host
             config.globals.allianceCreateCost = new Resource { type = ResourceType.Gold, amount = 100 };
             config.allianceRoleConfigs = new[]
             {
-                new AllianceRole { id = "leader", canChangeFlag = true, canChangeSettings = true, canChangeName = true, approveJoiner = true, inviteJoiner = true, maxLimit = 1 },
+                new AllianceRole { id = "leader", canChangeFlag = true, canChangeSettings = true, canChangeName = true, approveJoiner = true, inviteJoiner = true, maxLimit = 1, changeRoles_id = new[] { "leader", "officer", "member" } },
+                new AllianceRole { id = "officer", maxLimit = 2 },
                 new AllianceRole { id = "member" },
             };
             config.globals.allianceCreatorRole_id = "leader";
             config.globals.allianceDefaultRole_id = "member";
+            // A premium spend of a diamond or more asks first (DiamondConfirmDialog.ShouldShow; 0 would ask never).
+            config.globals.minDiamondConfirmation = 1;
             config.emblems = new[] { new EmblemLayer { id = "emblem" } };
             config.flagColours = new[] { new FlagColour { id = "red", colour = "ff0000" }, new FlagColour { id = "white", colour = "ffffff" } };
             config.leaderboardConfig = new LeaderboardsDashboardConfig();

@@ -3,7 +3,6 @@ using System.IO;
 using comms;
 using GameServerStandIn;
 using Tests.Jobs;
-using UnityEngine;
 using Xunit;
 
 namespace Tests.GameServer
@@ -40,7 +39,8 @@ namespace Tests.GameServer
         }
 
         // In this process: the game started offline (OfflineGame) goes online to the stand-in as the login does (GoOnline,
-        // then Auth once connected), and the player leaderboard's loader asks for its first page.
+        // then Auth once connected), and the HUD's rankings (CanvasHud.Rankings, its button's handler) ask for the players'
+        // leaderboard.
         [Fact]
         public void ALeaderboardAnswerReachesItsLoaderAsAnEmptyPage()
         {
@@ -58,11 +58,11 @@ namespace Tests.GameServer
                 network.Auth();
                 Assert.True(game.StepUntil(network.IsOnline, 3000));
 
-                GameObject board = new GameObject("board");
-                board.AddComponent<SAPooledUITable>();
-                PlayerLeaderboardLoader loader = board.AddComponent<PlayerLeaderboardLoader>();
+                ((CanvasHud)WorldView.Current.HudUi).Rankings();
+                PlayerLeaderboardLoader loader = RootUI.Instance.GetCurrentDialog().GetComponentInChildren<PlayerLeaderboardLoader>();
                 Assert.True(game.StepUntil(loader.HasFirstLoad, 3000), game.Log.ToString());
                 Assert.Equal(0, loader.ListCount);
+                Assert.DoesNotContain("\nException: ", game.Log.ToString());
             }
         }
     }

@@ -106,6 +106,7 @@ namespace Tests.Jobs
 
                 game.Resources.Set(ResourceType.Premium, JobRecords.Gems);
                 UpgradePanel(tower).UpgradeButtonClicked();
+                OfflineGame.ConfirmPremium();
                 game.Step(5);
                 WolfServiceReq req = Assert.Single(game.Queued(ReqRepType.PayToSkipBuilding));
                 Assert.Equal("tower2", req.payToSkipBuilding.upgradeTargetTemplateId);

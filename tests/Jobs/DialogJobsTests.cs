@@ -14,20 +14,13 @@ namespace Tests.Jobs
         [Fact]
         public void ShortGoldIsBoughtASkipConfirmedAndEachRoleOfferedByTheDialogsButtons()
         {
-            using (OfflineGame game = OfflineGame.Start(config =>
-            {
-                JobRecords.Add(config);
-                config.globals.minDiamondConfirmation = 1;
-                config.allianceRoleConfigs[0].changeRoles_id = new[] { "leader", "officer", "member" };
-                config.allianceRoleConfigs = config.allianceRoleConfigs.Concat(new[] { new AllianceRole { id = "officer", maxLimit = 2 } }).ToArray();
-            }))
+            using (OfflineGame game = JobRecords.Start())
             {
                 // The tower's next level costs 200 gold: with 150 the requirement dialog offers the missing 50 for gems.
                 TileEntity tower = game.Find("tower1");
                 game.Resources.Set(ResourceType.Gold, 150);
-                CanvasContextUpgrade panel = new GameObject("CanvasContextUpgrade").AddComponent<CanvasContextUpgrade>();
-                panel.Populate(tower);
-                panel.UpgradeButtonClicked();
+                ButtonSymbol upgrade = OfflineGame.Button(game.Tap<CanvasContextUpgrade>(tower), "UpgradeButton");
+                OfflineGame.Click(upgrade);
                 RequirementDialog needGold = (RequirementDialog)RootUI.Instance.GetCurrentDialog();
                 OfflineGame.Click(needGold.PaidTopup.GetComponent<ButtonSymbol>());
                 Assert.True(tower.Building.WorkInProgress);
@@ -35,10 +28,9 @@ namespace Tests.Jobs
                 Assert.Single(game.Queued(ReqRepType.UpgradeBuilding));
 
                 // Skipping the work spends gems, which the confirmation's button confirms.
-                panel.UpgradeButtonClicked();
-                DiamondConfirmDialog confirm = (DiamondConfirmDialog)RootUI.Instance.GetCurrentDialog();
+                OfflineGame.Click(upgrade);
                 Assert.Empty(game.Queued(ReqRepType.PayToSkipBuilding));
-                OfflineGame.Click(confirm.transform.Find("ConfirmButton").GetComponent<ButtonSymbol>());
+                OfflineGame.ConfirmPremium();
                 game.Step(5);
                 Assert.Single(game.Queued(ReqRepType.PayToSkipBuilding));
 

@@ -112,6 +112,7 @@ namespace Tests.Jobs
 
                 game.Resources.Set(ResourceType.Premium, 25);
                 Press(tile.Portrait.Button);
+                OfflineGame.ConfirmPremium();
                 Assert.True(TopBasicDialog() != null, Why(game));
                 Press(TopBasicDialog().Buttons[0]);
                 Assert.Equal(5, game.Resources.Get(ResourceType.Premium));

@@ -171,6 +171,13 @@ namespace Tests.Jobs
             throw new InvalidOperationException("no button " + text + " on the dialog on show");
         }
 
+        /// <summary>Confirms the premium spend the dialog on show asks about with its confirm button.</summary>
+        public static void ConfirmPremium()
+        {
+            DiamondConfirmDialog confirm = (DiamondConfirmDialog)RootUI.Instance.GetCurrentDialog();
+            Click(confirm.transform.Find("ConfirmButton").GetComponent<ButtonSymbol>());
+        }
+
         /// <summary>Taps a button: NGUI sends the click to the collider it hits, the button's own or its InternalCollider.</summary>
         public static void Click(ButtonSymbol button)
         {

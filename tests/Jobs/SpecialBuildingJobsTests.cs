@@ -95,6 +95,7 @@ namespace Tests.Jobs
                 Assert.Equal(2, bastion.Mithril.Level);
                 game.Resources.Set(ResourceType.Premium, JobRecords.Gems);
                 OfflineGame.Click(remove);
+                OfflineGame.ConfirmPremium();
                 Assert.Null(bastion.Mithril.Data);
                 Assert.Equal(100, game.Resources.Get(ResourceType.Mithril));
                 Assert.Equal(JobRecords.Gems - 20, game.Resources.Get(ResourceType.Premium));

@@ -54,6 +54,7 @@ namespace Tests.Jobs
 
                 game.Resources.Set(ResourceType.Premium, JobRecords.Gems);
                 OfflineGame.Click(panelButton);
+                OfflineGame.ConfirmPremium();
                 game.Step(5);
                 ReqPayToSkipTroop skip = Assert.Single(game.Queued(ReqRepType.PayToSkipTroop)).payToSkipTroop;
                 Assert.Equal(ResourceType.Premium, skip.spent.type);
