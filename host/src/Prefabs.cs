@@ -57,7 +57,6 @@ namespace Host
             { "uiConfig/profileConflictDialog", typeof(ProfileConflictDialog) },
             { "uiConfig/profileConflictConfirmDialog", typeof(ProfileConflictConfirmDialog) },
             { "uiConfig/hubDialog", typeof(HubDialog) },
-            { "uiConfig/settingsDialog", typeof(SettingsDialog) },
             { "uiConfig/chestDialog", typeof(ChestDialog) },
             { "uiConfig/rewardDialog", typeof(RewardDialog) },
             { "uiConfig/materialRewardDialog", typeof(RewardDialog) },
@@ -369,6 +368,24 @@ namespace Host
                 SATabbedUI tabs = (SATabbedUI)PrivateField(typeof(AllianceInfoDialog), "tabs").GetValue(dialog);
                 foreach (string name in Enum.GetNames(typeof(AllianceInfoDialog.AllianceInfoTab)))
                     tabs.Tabs.Add(Part<ButtonSymbol>(tabs, "uiConfig/allianceInfoDialog/" + name + "Tab"));
+            });
+
+            // The settings dialog: each on/off toggle (its own, its chat panel's and its notifications page's SATabbedUI)
+            // has its two tabs, 0 off and 1 on (SettingsDialog.Start, ChatSettingsDialog.UpdateButtons and Close); its main
+            // tabs hold the settings' own tab, which Start opens, the chat tab with the chat panel as its page
+            // (ShowChatSettingsTab) and the language tab (ShowLanguageTab).
+            Engine.RegisterPrefab("uiConfig/settingsDialog", delegate(GameObject prefab)
+            {
+                SettingsDialog dialog = prefab.AddComponent<SettingsDialog>();
+                SATabbedUI tabs = dialog.GetTabs();
+                foreach (SATabbedUI toggle in dialog.GetComponentsInChildren<SATabbedUI>(true))
+                    if (toggle != tabs)
+                        for (int i = 0; i < 2; i++) toggle.Tabs.Add(Part<ButtonSymbol>(toggle, "uiConfig/settingsDialog/" + toggle.name + i));
+                tabs.Tabs.Add(Part<ButtonSymbol>(tabs, "uiConfig/settingsDialog/SettingsTab"));
+                tabs.TabContents.Add(null);
+                tabs.Tabs.Add((ButtonSymbol)PrivateField(typeof(SettingsDialog), "chatTab").GetValue(dialog));
+                tabs.TabContents.Add(((Component)PrivateField(typeof(SettingsDialog), "chatDialog").GetValue(dialog)).gameObject);
+                tabs.Tabs.Add((ButtonSymbol)PrivateField(typeof(SettingsDialog), "languageTab").GetValue(dialog));
             });
 
             // The lists of a choice dialog draw their rows from an item prefab, a prefab of its own ("<path>/item"), whose

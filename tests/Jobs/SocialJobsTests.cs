@@ -44,12 +44,8 @@ namespace Tests.Jobs
             }))
             {
                 SettingsDialog dialog = SettingsDialog.Show();
-                // The on/off toggles' two tabs (0 off, 1 on), as the dialog's prefab holds them.
                 SATabbedUI music = Field<SATabbedUI>(dialog, "musicToggle");
                 SATabbedUI sfx = Field<SATabbedUI>(dialog, "sfxToggle");
-                foreach (SATabbedUI toggle in new[] { music, sfx })
-                    for (int i = 0; i < 2; i++)
-                        toggle.AddTab(new UnityEngine.GameObject("tab" + i).AddComponent<ButtonSymbol>(), null);
                 game.Step();
                 Assert.Equal(1, music.ActiveTabIndex);
                 Press(music.Tabs[0]);
