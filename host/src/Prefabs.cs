@@ -25,7 +25,6 @@ namespace Host
             // Dialogs the code loads by path.
             { "UI/DevLoginDialog", typeof(DevLoginDialog) },
             { "UI/TroopSelectDialog", typeof(BattleSetupTroopSelector) },
-            { "UI/TitanBrowseDialog", typeof(BattleSetupBrowseTitanPanel) },
             { "UI/BattleIntro", typeof(BattleIntroScreen) },
 
             // uiConfig's dialogs and panels.
@@ -389,6 +388,22 @@ namespace Host
                 UnityEngine.Object.DestroyImmediate(dialog.InfoPrefab.gameObject);
                 dialog.InfoPrefab = Resources.Load<MithrilUpgradeTreeInfo>("uiConfig/mithrilSelectDialog/item");
                 Wire(dialog.InfoPrefab.UpgradeMithrilButtonResources.GetComponent<ButtonSymbol>(), dialog.InfoPrefab, "OnSelected");
+            });
+
+            // The titan choice lists the player's titans in columns drawn from an item prefab of its own
+            // ("UI/TitanBrowseDialog/item"), whose portraits' buttons open the tapped titan's dialog (its code sets their
+            // click: BattleSetupBrowseTitanPanel.SetupPortraitPanelForTitan), a prefab of its own too
+            // ("UI/TitanBrowseDialog/titanDialog"), whose select button chooses the titan (TitanCollectionSingleTitanDialog
+            // .Start); there is no redesigned titan dialog (optional).
+            Engine.RegisterPrefab("UI/TitanBrowseDialog", delegate(GameObject prefab)
+            {
+                BattleSetupBrowseTitanPanel dialog = prefab.AddComponent<BattleSetupBrowseTitanPanel>();
+                UnityEngine.Object.DestroyImmediate(dialog.ColumnPrefab.gameObject);
+                dialog.ColumnPrefab = Resources.Load<TitanCollectionColumn>("UI/TitanBrowseDialog/item");
+                UnityEngine.Object.DestroyImmediate(dialog.titanSelectDialogPrefab.gameObject);
+                dialog.titanSelectDialogPrefab = Resources.Load<TitanCollectionSingleTitanDialog>("UI/TitanBrowseDialog/titanDialog");
+                UnityEngine.Object.DestroyImmediate(dialog.titanSelectDialogRedesignPrefab.gameObject);
+                dialog.titanSelectDialogRedesignPrefab = null;
             });
         }
 

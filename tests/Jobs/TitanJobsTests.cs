@@ -7,7 +7,7 @@ using static Tests.Jobs.MoreJobRecords;
 
 namespace Tests.Jobs
 {
-    /// <summary>The titan adviser chosen, a titan upgraded, titan gear equipped, unequipped and sold.</summary>
+    /// <summary>The titan adviser chosen, the selected titan changed at the titan building, a titan upgraded, titan gear equipped, unequipped and sold.</summary>
     [Collection("Engine")]
     public class TitanJobsTests
     {
@@ -25,6 +25,37 @@ namespace Tests.Jobs
                 Assert.Equal("ember", game.Profile.profileExtraTo.adviserTitanId);
                 Assert.Equal(global::Config.Shared.globals.initAdvisorTitanLevel, game.Profile.Titans.GetTitanLevel("ember"));
                 Assert.Equal("ember", Queued<ChooseAdviserCommand>().Req.selectAdvisor.titanId);
+            }
+        }
+
+        [Fact]
+        public void TheTitanBuildingsChangeButtonSelectsTheTitanTappedInTheChoice()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                Titans(config);
+                config.titans = config.titans.Concat(new[] { new TitanTemplate { id = "frost", name = "frost", upgradePath_id = "ember-path", baseRarity_id = "common" } }).ToArray();
+                config.buildings = config.buildings.Concat(new[] { new BuildingTemplate { id = "shrine", name = "shrine", type = BuildingType.Titan, width = 3, height = 3, hp = 100, level = 1 } }).ToArray();
+                LayoutEntity shrine = new LayoutEntity { type = LayoutEntityType.Building, entityId = "shrine", x = 26, y = 14, owner = 0, id = 3, building = new BuildingState() };
+                config.campaignLevels[0].layout.entities = config.campaignLevels[0].layout.entities.Concat(new[] { shrine }).ToArray();
+            }))
+            {
+                // The player owns both titans; the first is selected. The shrine's change button lists them; the second is
+                // tapped and selected in its own dialog.
+                game.Profile.Titans.SetTitanLevel("ember", 1);
+                game.Profile.Titans.SetTitanLevel("frost", 1);
+                Assert.Equal("ember", game.Profile.Titans.GetSelectedTitan().id);
+                CanvasCtxTitanChange page = game.Tap<CanvasCtxTitanChange>(game.Find("shrine"));
+                OfflineGame.Click(page.transform.Find("ChangeButton").GetComponent<ButtonSymbol>());
+                game.Step(5);
+                TitanTemplate frost = global::Config.Shared.GetTitanById("frost");
+                OfflineGame.Click(RootUI.Instance.GetCurrentDialog().GetComponentsInChildren<PortraitPanelSymbol>().Single(titan => titan.TitanTemplate == frost).Button);
+                game.Step(5);
+                OfflineGame.Click(((TitanCollectionSingleTitanDialog)RootUI.Instance.GetCurrentDialog()).SelectButton);
+                game.Step(5);
+
+                Assert.Equal("frost", game.Profile.Titans.GetSelectedTitan().id);
+                Assert.Equal("frost", Queued<UpdatePreviousBattleSetupCommand>().Req.updatePreviousBattleSetup.battleSetup.titanId);
             }
         }
 
