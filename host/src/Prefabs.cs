@@ -158,7 +158,7 @@ namespace Host
         };
 
         private const int MapSpawnPoints = 3;
-        private static readonly FieldInfo DefaultNodePrefab = typeof(MapView).GetField("defaultNodePrefab", BindingFlags.Instance | BindingFlags.NonPublic);
+        private static readonly FieldInfo DefaultNodePrefab = PrivateField(typeof(MapView), "defaultNodePrefab");
 
         // The loading screens (Transition.GetPrfab).
         private static readonly string[] Transitions = { "UI/Transition", "UI/TransitionWolf", "UI/TransitionTransparent", "UI/TransitionBattle", "UI/TransitionAssetBundle", "UI/TransitionSurvivalBattle" };
@@ -286,10 +286,8 @@ namespace Host
             {
                 prefab.AddComponent<BattleHud>();
                 BattleDeployer deployer = prefab.AddComponent<BattleDeployer>();
-                UnityEngine.Object.DestroyImmediate(deployer.SquadsBar.ButtonPrefab.gameObject);
-                deployer.SquadsBar.ButtonPrefab = Resources.Load<DeployTroopButton>("UI/BattleHud/DeployTroopButton");
-                UnityEngine.Object.DestroyImmediate(deployer.SpellsBar.ButtonPrefab.gameObject);
-                deployer.SpellsBar.ButtonPrefab = Resources.Load<DeploySpellButton>("UI/BattleHud/DeploySpellButton");
+                deployer.SquadsBar.ButtonPrefab = OwnPrefab(deployer.SquadsBar.ButtonPrefab, "UI/BattleHud/DeployTroopButton");
+                deployer.SpellsBar.ButtonPrefab = OwnPrefab(deployer.SpellsBar.ButtonPrefab, "UI/BattleHud/DeploySpellButton");
             });
             // The connection-error dialog carries its one button (Continue: App.Restart).
             Engine.RegisterPrefab("UI/SystemErrorDialog", delegate(GameObject prefab) { AddButtons(prefab.AddComponent<BasicDialog>(), "UI/SystemErrorDialog", 1); });
@@ -394,16 +392,14 @@ namespace Host
             {
                 DragonSelectBrowser dialog = prefab.AddComponent<DragonSelectBrowser>();
                 FieldInfo itemPrefab = PrivateField(typeof(DragonSelectBrowser), "itemPrefab");
-                UnityEngine.Object.DestroyImmediate(((Component)itemPrefab.GetValue(dialog)).gameObject);
-                DragonSelectItem item = Resources.Load<DragonSelectItem>("uiConfig/beastSelect/item");
+                DragonSelectItem item = OwnPrefab((DragonSelectItem)itemPrefab.GetValue(dialog), "uiConfig/beastSelect/item");
                 Wire(item.gameObject.AddComponent<ButtonSymbol>(), item, "OnDragonSelected");
                 itemPrefab.SetValue(dialog, item);
             });
             Engine.RegisterPrefab("uiConfig/mithrilSelectDialog", delegate(GameObject prefab)
             {
                 MithrilSelectDialog dialog = prefab.AddComponent<MithrilSelectDialog>();
-                UnityEngine.Object.DestroyImmediate(dialog.InfoPrefab.gameObject);
-                dialog.InfoPrefab = Resources.Load<MithrilUpgradeTreeInfo>("uiConfig/mithrilSelectDialog/item");
+                dialog.InfoPrefab = OwnPrefab(dialog.InfoPrefab, "uiConfig/mithrilSelectDialog/item");
                 Wire(dialog.InfoPrefab.UpgradeMithrilButtonResources.GetComponent<ButtonSymbol>(), dialog.InfoPrefab, "OnSelected");
             });
 
@@ -415,10 +411,8 @@ namespace Host
             Engine.RegisterPrefab("UI/TitanBrowseDialog", delegate(GameObject prefab)
             {
                 BattleSetupBrowseTitanPanel dialog = prefab.AddComponent<BattleSetupBrowseTitanPanel>();
-                UnityEngine.Object.DestroyImmediate(dialog.ColumnPrefab.gameObject);
-                dialog.ColumnPrefab = Resources.Load<TitanCollectionColumn>("UI/TitanBrowseDialog/item");
-                UnityEngine.Object.DestroyImmediate(dialog.titanSelectDialogPrefab.gameObject);
-                dialog.titanSelectDialogPrefab = Resources.Load<TitanCollectionSingleTitanDialog>("UI/TitanBrowseDialog/titanDialog");
+                dialog.ColumnPrefab = OwnPrefab(dialog.ColumnPrefab, "UI/TitanBrowseDialog/item");
+                dialog.titanSelectDialogPrefab = OwnPrefab(dialog.titanSelectDialogPrefab, "UI/TitanBrowseDialog/titanDialog");
                 UnityEngine.Object.DestroyImmediate(dialog.titanSelectDialogRedesignPrefab.gameObject);
                 dialog.titanSelectDialogRedesignPrefab = null;
             });
@@ -426,7 +420,7 @@ namespace Host
 
         private static FieldInfo PrivateField(Type type, string name)
         {
-            return type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+            return type.GetField(name, Fields);
         }
 
         // A part of a prefab: a blank prefab of its own (its path) carrying the component, put under the parent.
@@ -440,6 +434,19 @@ namespace Host
         private static T Part<T>(Component parent, string path) where T : Component
         {
             return (T)Part(parent, path, typeof(T));
+        }
+
+        // A prefab a serialized field refers to (an item or page the code instantiates): a blank prefab of its own (its
+        // path) in place of the blank child the stand-in gave the field.
+        private static Component OwnPrefab(Component blankChild, string path, Type type)
+        {
+            UnityEngine.Object.DestroyImmediate(blankChild.gameObject);
+            return (Component)Resources.Load(path, type);
+        }
+
+        private static T OwnPrefab<T>(T blankChild, string path) where T : Component
+        {
+            return (T)OwnPrefab(blankChild, path, typeof(T));
         }
 
         // A button's inspector-wired receiver: its click sends the handler's name to the dialog.
@@ -459,25 +466,22 @@ namespace Host
             foreach ((Type Panel, string Button, string Handler) wiring in PanelButtons)
             {
                 if (!wiring.Panel.IsInstanceOfType(panel)) continue;
-                ButtonSymbol button = ((Component)wiring.Panel.GetField(wiring.Button, Fields).GetValue(panel)).GetComponent<ButtonSymbol>();
+                ButtonSymbol button = ((Component)PrivateField(wiring.Panel, wiring.Button).GetValue(panel)).GetComponent<ButtonSymbol>();
                 button.ClickTarget = wiring.Handler == null ? null : panel.gameObject;
                 button.ClickFunctionName = wiring.Handler;
             }
             if (panel is CanvasCtxMithrilAndSections)
             {
-                CanvasCtxChargable main = Resources.Load<CanvasCtxChargable>(path + "/main");
-                main.transform.SetParent(panel.transform, false);
-                typeof(CanvasCtxSections).GetField("mainSection", Fields).SetValue(panel, main);
+                CanvasCtxChargable main = Part<CanvasCtxChargable>(panel, path + "/main");
+                PrivateField(typeof(CanvasCtxSections), "mainSection").SetValue(panel, main);
                 SetUpPanel(main, path + "/main");
             }
             CanvasCtxMithrilComponent mithril = panel is CanvasCtxMithril ? ((CanvasCtxMithril)panel).mithrilComponent
                 : panel is CanvasCtxMithrilAndSections ? ((CanvasCtxMithrilAndSections)panel).mithrilComponent : null;
             if (mithril != null)
             {
-                ButtonSymbol button = Resources.Load<ButtonSymbol>(path + "/MithrilButton");
-                button.transform.SetParent(panel.transform, false);
-                button.ClickTarget = panel.gameObject;
-                button.ClickFunctionName = "ShowMithrilSelectDialog";
+                ButtonSymbol button = Part<ButtonSymbol>(panel, path + "/MithrilButton");
+                Wire(button, panel, "ShowMithrilSelectDialog");
                 mithril.MithrilButton = button.gameObject;
                 mithril.MithrilPrefab = Resources.Load<CanvasCtxMithrilUpgrade>(path + "/mithril");
                 MithrilRuneWheel wheel = mithril.MithrilPrefab.RuneWheel;
@@ -486,7 +490,7 @@ namespace Host
                 wheel.Highlighters = Children(wheel.transform, path + "/mithril/Highlighter", RuneWheelNodes);
                 SetUpPanel(mithril.MithrilPrefab, path + "/mithril");
             }
-            if (panel is CanvasCtxTitanJunction) typeof(CanvasCtxTitanJunction).GetField("titanPortrait", Fields).SetValue(panel, null);
+            if (panel is CanvasCtxTitanJunction) PrivateField(typeof(CanvasCtxTitanJunction), "titanPortrait").SetValue(panel, null);
 
             // A tabbed panel's tab ("<path>/Tab") with its page ("<path>/page"), and its upgrade page's prefab, a prefab of
             // its own ("<path>/upgrade"); the titan page's change button opens the titan choice (ChangeClicked); the
@@ -494,20 +498,20 @@ namespace Host
             if (panel is CanvasCtxTabs)
             {
                 (BuildingType Type, Type Page, Type Upgrade) pages = Array.Find(TabbedPanels, tabbed => StartConfig.BuildingInfoPanelAsset(tabbed.Type) == path);
-                SATabbedUI tabs = (SATabbedUI)typeof(CanvasCtxTabs).GetField("tabs", Fields).GetValue(panel);
+                SATabbedUI tabs = (SATabbedUI)PrivateField(typeof(CanvasCtxTabs), "tabs").GetValue(panel);
                 tabs.Tabs.Add(Part<ButtonSymbol>(tabs, path + "/Tab"));
                 CanvasContextBase page = (CanvasContextBase)Part(panel, path + "/page", pages.Page);
                 tabs.TabContents.Add(page.gameObject);
                 SetUpPanel(page, path + "/page");
-                FieldInfo upgradePrefab = typeof(CanvasCtxTabs).GetField("upgradePrefab", Fields);
-                UnityEngine.Object.DestroyImmediate(((Component)upgradePrefab.GetValue(panel)).gameObject);
-                upgradePrefab.SetValue(panel, Resources.Load(path + "/upgrade", pages.Upgrade));
-                SetUpPanel((CanvasContextBase)upgradePrefab.GetValue(panel), path + "/upgrade");
+                FieldInfo upgradePrefab = PrivateField(typeof(CanvasCtxTabs), "upgradePrefab");
+                CanvasContextBase upgrade = (CanvasContextBase)OwnPrefab((Component)upgradePrefab.GetValue(panel), path + "/upgrade", pages.Upgrade);
+                upgradePrefab.SetValue(panel, upgrade);
+                SetUpPanel(upgrade, path + "/upgrade");
             }
             if (panel is CanvasCtxTitanChange) Wire(Part<ButtonSymbol>(panel, path + "/ChangeButton"), panel, "ChangeClicked");
             if (panel is CanvasCtxBlacksmithTroops)
             {
-                List<PortalTroopUpgradeSlot> slots = (List<PortalTroopUpgradeSlot>)typeof(CanvasCtxBlacksmithTroops).GetField("slots", Fields).GetValue(panel);
+                List<PortalTroopUpgradeSlot> slots = (List<PortalTroopUpgradeSlot>)PrivateField(typeof(CanvasCtxBlacksmithTroops), "slots").GetValue(panel);
                 for (int i = 0; i < BlacksmithSlots; i++) slots.Add(Part<PortalTroopUpgradeSlot>(panel, path + "/Slot" + i));
             }
         }
@@ -516,11 +520,7 @@ namespace Host
         private static GameObject[] Children(Transform parent, string path, int count)
         {
             GameObject[] children = new GameObject[count];
-            for (int i = 0; i < count; i++)
-            {
-                children[i] = Resources.Load<GameObject>(path + i);
-                children[i].transform.SetParent(parent, false);
-            }
+            for (int i = 0; i < count; i++) children[i] = Part<Transform>(parent, path + i).gameObject;
             return children;
         }
 
