@@ -6,9 +6,9 @@ namespace Tests.Jobs
     /// <summary>
     /// The gameconfig records the village jobs need, added to host's start config: a builder's hut in the village,
     /// a tower in two levels on its upgrade path, a statue (a decoration), a well with two boost charges, a roost and
-    /// two dragons (the titan "dragonrider" rides one), a gold mine, battle stones that come back, an archers' camp, a blacksmith and archers in three
-    /// levels, a bastion taking an iron rune in two levels, the shop category selling the tower, starting gold and
-    /// gems, and the time-skip prices.
+    /// two dragons (the titan "dragonrider" rides one), a gold mine, battle stones that come back, an archers' camp, a
+    /// blacksmith and archers in three levels, a bastion taking an iron rune in two levels, the shop category selling
+    /// the tower, starting gold and gems, and the time-skip prices.
     /// </summary>
     public static class JobRecords
     {
