@@ -195,10 +195,11 @@ namespace Host
             (BuildingType.ChargeableAndMithrilUpgradeable, typeof(CanvasCtxMithrilAndSections)),
         };
 
-        // The panels' buttons (the panel, the field holding the button, the handler): a button whose panel wires its
-        // click itself in code (handler null) has no ClickTarget; the others send their handler to the panel, as the
-        // inspector wires them (ButtonSymbol.ClickTarget, ClickFunctionName).
-        private static readonly (Type Panel, string Button, string Handler)[] PanelButtons =
+        // The screens' buttons as the inspector wires them (the script, the field holding its button, the handler): a
+        // button's click sends its handler to the script (ButtonSymbol.ClickTarget, ClickFunctionName); a button whose
+        // script wires its click itself in code (handler null) has no ClickTarget; a button no field holds (field null) is
+        // a blank prefab of its own ("<path>/<handler>") under the script. WireButtons applies them to a prefab's script.
+        private static readonly (Type Script, string Button, string Handler)[] Buttons =
         {
             (typeof(CanvasContextUpgrade), "UpgradeButton", null),
             (typeof(CanvasContextSell), "sellButton", null),
@@ -231,8 +232,9 @@ namespace Host
         {
             foreach (KeyValuePair<string, Type> pair in Scripts)
             {
+                string path = pair.Key;
                 Type script = pair.Value;
-                Engine.RegisterPrefab(pair.Key, delegate(GameObject prefab) { prefab.AddComponent(script); });
+                Engine.RegisterPrefab(path, delegate(GameObject prefab) { WireButtons(prefab.AddComponent(script), path); });
             }
             foreach (KeyValuePair<string, (Type Map, string Hud, Type Node)> pair in Maps)
             {
@@ -449,6 +451,25 @@ namespace Host
             return (T)OwnPrefab(blankChild, path, typeof(T));
         }
 
+        // The script's buttons (Buttons) on its prefab at the path, wired to their handlers.
+        private static void WireButtons(Component script, string path)
+        {
+            foreach ((Type Script, string Button, string Handler) row in Buttons)
+            {
+                if (!row.Script.IsInstanceOfType(script)) continue;
+                ButtonSymbol button = row.Button == null ? Part<ButtonSymbol>(script, path + "/" + row.Handler) : FieldButton(script, row.Script, row.Button);
+                button.ClickTarget = row.Handler == null ? null : script.gameObject;
+                button.ClickFunctionName = row.Handler;
+            }
+        }
+
+        // The button on the part a serialized field of the script holds (a component of the part, or the part itself).
+        private static ButtonSymbol FieldButton(Component script, Type type, string field)
+        {
+            object part = PrivateField(type, field).GetValue(script);
+            return (part is GameObject ? (GameObject)part : ((Component)part).gameObject).GetComponent<ButtonSymbol>();
+        }
+
         // A button's inspector-wired receiver: its click sends the handler's name to the dialog.
         private static void Wire(ButtonSymbol button, Component dialog, string handler)
         {
@@ -456,20 +477,14 @@ namespace Host
             button.ClickFunctionName = handler;
         }
 
-        // A building panel with the parts its code reads beyond the blank ones: its buttons wired (PanelButtons); a
+        // A building panel with the parts its code reads beyond the blank ones: its buttons wired (Buttons); a
         // sections panel's main section, the charges panel ("<path>/main"); a rune panel's button (ShowMithrilSelectDialog)
         // and the rune upgrade panel it adds once a rune is set ("<path>/mithril", its wheel's level nodes); a junction
         // panel has no titan portrait (optional; with one it draws the junction's titan, which a new roost or defence
         // has none of).
         private static void SetUpPanel(CanvasContextBase panel, string path)
         {
-            foreach ((Type Panel, string Button, string Handler) wiring in PanelButtons)
-            {
-                if (!wiring.Panel.IsInstanceOfType(panel)) continue;
-                ButtonSymbol button = ((Component)PrivateField(wiring.Panel, wiring.Button).GetValue(panel)).GetComponent<ButtonSymbol>();
-                button.ClickTarget = wiring.Handler == null ? null : panel.gameObject;
-                button.ClickFunctionName = wiring.Handler;
-            }
+            WireButtons(panel, path);
             if (panel is CanvasCtxMithrilAndSections)
             {
                 CanvasCtxChargable main = Part<CanvasCtxChargable>(panel, path + "/main");

@@ -169,6 +169,18 @@ namespace Tests.Jobs
             Click(confirm.transform.Find("ConfirmButton").GetComponent<ButtonSymbol>());
         }
 
+        /// <summary>Taps the shown button under the script that is wired to the handler (Prefabs' Buttons).</summary>
+        public static void Press(Component script, string handler)
+        {
+            foreach (ButtonSymbol button in script.GetComponentsInChildren<ButtonSymbol>(true))
+                if (button.ClickTarget == script.gameObject && button.ClickFunctionName == handler && button.gameObject.activeInHierarchy)
+                {
+                    Click(button);
+                    return;
+                }
+            throw new InvalidOperationException("no shown button of " + script.GetType().Name + " calls " + handler);
+        }
+
         /// <summary>Taps a button: NGUI sends the click to the collider it hits, the button's own or its InternalCollider.</summary>
         public static void Click(ButtonSymbol button)
         {
