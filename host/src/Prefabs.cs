@@ -68,7 +68,6 @@ namespace Host
             { "uiConfig/troopUpgradeDialogPrefab", typeof(TroopUpgradeDialog) },
             { "uiConfig/battleStoneRequirementDialog", typeof(BattleStoneRequirementDialog) },
             { "uiConfig/allianceHubMenu", typeof(AllianceHubDialog) },
-            { "uiConfig/titanEnhanceLevelUpDialog", typeof(TitanEnhanceLevelUpDialog) },
             { "uiConfig/notificationsDialog", typeof(NotificationsDialog) },
             { "uiConfig/allianceProjectCompleteDialog", typeof(AllianceProjectCompleteDialog) },
             { "uiConfig/selectAvatarDialog", typeof(AvatarDialog) },
@@ -137,7 +136,6 @@ namespace Host
             { "uiDialogMigration/LeagueLevelsDialog", typeof(LeagueLevelsDialog) },
             { "uiDialogMigration/MessageEntryDialog", typeof(MessageEntryDialog) },
             { "uiDialogMigration/RecoveryCodeDialog", typeof(RecoveryCodeDialog) },
-            { "uiDialogMigration/ShopDialog", typeof(ShopDialog) },
             { "uiDialogMigration/WaitingJoinAllianceDialog", typeof(WaitingJoinAllianceDialog) },
             { "uiDialogMigration/WarResultDialog", typeof(WarResultDialog) },
 
@@ -210,6 +208,12 @@ namespace Host
             (typeof(CanvasContextAlchemyHut), "bottomCraftingButton", "CraftingBottomButtonPressed"),
             (typeof(CanvasCtxMithrilUpgrade), "UpgradeMithrilButtonResources", "UpgradeMithrilButtonClicked"),
             (typeof(CanvasCtxMithrilUpgrade), "RemoveMithrilButtonResources", "RemoveMithrilButtonClicked"),
+            (typeof(ShopCategoryDialogItem), "tooltipButton", "ShowGachaDetails"),
+            (typeof(ReportDialog), "submitButton", "SubmitClicked"),
+            (typeof(CanvasCtxTavern), null, "OnClickCollect"),
+            (typeof(CanvasCtxTavern), null, "OnClickInvite"),
+            (typeof(CanvasCtxBarrack), null, "ChangeTroopsClicked"),
+            (typeof(CanvasContextAlliancePortal), null, "OpenDonationsDialog"),
         };
 
         private const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -332,16 +336,27 @@ namespace Host
                     Wire((ButtonSymbol)PrivateField(typeof(NamePlayerDialog), "submitButton").GetValue(dialog), dialog, "ConfirmClicked");
                 });
             // The titan enhance dialog's level info shows the next level's icon, title and description
-            // (TitanLevelInfo.UpdateInfo).
+            // (TitanLevelInfo.UpdateInfo). Its effects (TitanEnhanceDialog.DoEffects) show the glow for the count of
+            // materials fused, one glow prefab of its own per material slot ("uiConfig/enhanceTitanDialog/glow1", ...;
+            // TitanEnhanceMaterialSelect.NumMaterialSlots), and end with its screen flash, a prefab of its own too.
             Engine.RegisterPrefab("uiConfig/enhanceTitanDialog", delegate(GameObject prefab)
             {
                 TitanEnhanceDialog dialog = prefab.AddComponent<TitanEnhanceDialog>();
-                object levelInfo = PrivateField(typeof(TitanEnhanceDialog), "titanLevelInfo").GetValue(dialog);
-                foreach (string name in new[] { "Icon", "TitleText", "DescriptionText" })
-                {
-                    FieldInfo field = PrivateField(typeof(TitanLevelInfo), name);
-                    field.SetValue(levelInfo, Part(dialog, "uiConfig/enhanceTitanDialog/" + name, field.FieldType));
-                }
+                LevelInfoParts(PrivateField(typeof(TitanEnhanceDialog), "titanLevelInfo").GetValue(dialog), dialog, "uiConfig/enhanceTitanDialog");
+                GameObject[] glows = new GameObject[dialog.GetComponent<TitanEnhanceMaterialSelect>().NumMaterialSlots];
+                for (int i = 0; i < glows.Length; i++) glows[i] = Resources.Load<GameObject>("uiConfig/enhanceTitanDialog/glow" + (i + 1));
+                PrivateField(typeof(TitanEnhanceDialog), "glowPrefabs").SetValue(dialog, glows);
+                FieldInfo screenFlash = PrivateField(typeof(TitanEnhanceDialog), "screenFlashPrefab");
+                screenFlash.SetValue(dialog, OwnPrefab(((GameObject)screenFlash.GetValue(dialog)).transform, "uiConfig/enhanceTitanDialog/screenFlash").gameObject);
+            });
+            // The level-up dialog that follows shows the level in its single item, whose level info shows that level's
+            // icon, title and description (TitanEnhanceLevelUpDialog.SetupSingle, TitanLevelsItem.Setup).
+            Engine.RegisterPrefab("uiConfig/titanEnhanceLevelUpDialog", delegate(GameObject prefab)
+            {
+                TitanEnhanceLevelUpDialog dialog = prefab.AddComponent<TitanEnhanceLevelUpDialog>();
+                WireButtons(dialog, "uiConfig/titanEnhanceLevelUpDialog");
+                TitanLevelsItem single = (TitanLevelsItem)PrivateField(typeof(TitanEnhanceLevelUpDialog), "Single").GetValue(dialog);
+                LevelInfoParts(PrivateField(typeof(TitanLevelsItem), "levelInfo").GetValue(single), single, "uiConfig/titanEnhanceLevelUpDialog/Single");
             });
             // The rankings' two fixed tabs (HonorLeaderboard.Setup: players, then kingdoms), each with its contents: the
             // loader that requests and lists its leaderboard.
@@ -418,11 +433,48 @@ namespace Host
                 UnityEngine.Object.DestroyImmediate(dialog.titanSelectDialogRedesignPrefab.gameObject);
                 dialog.titanSelectDialogRedesignPrefab = null;
             });
+
+            // The shop lists its categories from a category prefab of its own ("uiDialogMigration/ShopDialog/category"); a
+            // tapped category opens its screen (ShopDialogCategory.Setup, ShopDialog.ShowCategory: a ShopCategoryDialog), a
+            // prefab of its own too (".../categoryDialog"), which lists the category's items in its grid from an item
+            // prefab of its own (".../categoryDialog/item"), whose portrait's button buys the item (its code sets the
+            // click: ShopCategoryDialogItem.Setup) and whose tooltip button shows a chest's contents (Buttons).
+            Engine.RegisterPrefab("uiDialogMigration/ShopDialog", delegate(GameObject prefab)
+            {
+                ShopDialog dialog = prefab.AddComponent<ShopDialog>();
+                WireButtons(dialog, "uiDialogMigration/ShopDialog");
+                dialog.CategoryPrefab = OwnPrefab(dialog.CategoryPrefab, "uiDialogMigration/ShopDialog/category");
+            });
+            Engine.RegisterPrefab("uiDialogMigration/ShopDialog/category", delegate(GameObject prefab)
+            {
+                ShopDialogCategory category = prefab.AddComponent<ShopDialogCategory>();
+                category.CategoryDialogPrefab = OwnPrefab(category.CategoryDialogPrefab.transform, "uiDialogMigration/ShopDialog/categoryDialog", typeof(ShopCategoryDialog)).gameObject;
+            });
+            Engine.RegisterPrefab("uiDialogMigration/ShopDialog/categoryDialog", delegate(GameObject prefab)
+            {
+                ShopCategoryDialog dialog = prefab.AddComponent<ShopCategoryDialog>();
+                WireButtons(dialog, "uiDialogMigration/ShopDialog/categoryDialog");
+                dialog.ItemPrefab = OwnPrefab(dialog.ItemPrefab, "uiDialogMigration/ShopDialog/categoryDialog/item");
+            });
+            Engine.RegisterPrefab("uiDialogMigration/ShopDialog/categoryDialog/item", delegate(GameObject prefab)
+            {
+                WireButtons(prefab.AddComponent<ShopCategoryDialogItem>(), "uiDialogMigration/ShopDialog/categoryDialog/item");
+            });
         }
 
         private static FieldInfo PrivateField(Type type, string name)
         {
             return type.GetField(name, Fields);
+        }
+
+        // A titan level info's icon, title and description (TitanLevelInfo.UpdateInfo): parts of the parent ("<path>/Icon", ...).
+        private static void LevelInfoParts(object levelInfo, Component parent, string path)
+        {
+            foreach (string name in new[] { "Icon", "TitleText", "DescriptionText" })
+            {
+                FieldInfo field = PrivateField(typeof(TitanLevelInfo), name);
+                field.SetValue(levelInfo, Part(parent, path + "/" + name, field.FieldType));
+            }
         }
 
         // A part of a prefab: a blank prefab of its own (its path) carrying the component, put under the parent.

@@ -10,18 +10,16 @@ namespace Tests.Jobs
     [Collection("Engine")]
     public class BuildingJobsTests
     {
-        // The shop tile as its dialog fills it: a portrait with its button, the tooltip button the prefab holds.
-        private static ButtonSymbol ShopTile(ShopCategoryItem item)
+        // The shop as the HUD's shop button opens it: its category's button opens the category's screen, whose item's
+        // button is returned.
+        private static ButtonSymbol ShopItem(OfflineGame game)
         {
-            GameObject tile = new GameObject("ShopCategoryDialogItem");
-            GameObject portrait = new GameObject("Portrait");
-            portrait.transform.parent = tile.transform;
-            ButtonSymbol button = portrait.AddComponent<ButtonSymbol>();
-            ShopCategoryDialogItem shopItem = tile.AddComponent<ShopCategoryDialogItem>();
-            shopItem.Portrait = portrait.AddComponent<PortraitPanelSymbol>();
-            OfflineGame.SetField(shopItem, "tooltipButton", new GameObject("Tooltip"));
-            shopItem.Setup(null, item);
-            return button;
+            game.Step();
+            ((CanvasHud)WorldView.Current.HudUi).OpenShop();
+            game.Step();
+            OfflineGame.Click(((ShopDialog)RootUI.Instance.GetCurrentDialog()).Grid.GetComponentInChildren<ShopDialogCategory>().Portrait.Button);
+            game.Step();
+            return RootUI.Instance.GetCurrentDialog().GetComponentInChildren<ShopCategoryDialogItem>().Portrait.Button;
         }
 
         [Fact]
@@ -29,11 +27,8 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = JobRecords.Start())
             {
-                ShopCategoryItem item = global::Config.Shared.shopCategories[0].items[0];
                 int towers = game.Count("tower1");
-                ButtonSymbol tile = ShopTile(item);
-
-                OfflineGame.Click(tile);
+                OfflineGame.Click(ShopItem(game));
                 WorldEditor editor = game.World.Editor;
                 Assert.True(editor.EditMode);
                 Assert.Equal("tower1", ConfigUtils.GetId(editor.PlacingEntity.Template));
@@ -44,11 +39,12 @@ namespace Tests.Jobs
                 WolfServiceReq req = Assert.Single(game.Queued(ReqRepType.BuyBuilding));
                 Assert.Equal("tower1", req.buyBuilding.targetTemplateId);
 
-                // With too little gold the tile starts no placement.
+                // With too little gold the item starts no placement: its requirement dialog asks for the gold.
                 game.Resources.Set(ResourceType.Gold, 50);
                 editor.CancelEditMode();
-                OfflineGame.Click(tile);
+                OfflineGame.Click(ShopItem(game));
                 Assert.Null(editor.PlacingEntity);
+                Assert.IsType<RequirementDialog>(RootUI.Instance.GetCurrentDialog());
                 Assert.Equal(50, game.Resources.Get(ResourceType.Gold));
             }
         }

@@ -91,10 +91,10 @@ namespace Tests.Jobs
                 ReportDialog report = ReportDialog.Show(ReportDialog.ReportType.Player, "clide-7");
                 game.Step();
                 UIPopupList reasons = Field<UIPopupList>(report, "reasonList");
-                report.SubmitClicked();
+                OfflineGame.Press(report, "SubmitClicked");
                 Assert.Null(Queued<ReportOffenceCommand>());
                 reasons.value = reasons.items[1];
-                report.SubmitClicked();
+                OfflineGame.Press(report, "SubmitClicked");
                 ReqReportOffence sent = Queued<ReportOffenceCommand>().Req.reportOffence;
                 Assert.Equal("clide-7", sent.clide);
                 Assert.Equal(ReportReason.OffensivePlayerName, sent.reason);
