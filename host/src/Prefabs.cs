@@ -55,7 +55,6 @@ namespace Host
             { "uiConfig/troopDetailDialogPrefab", typeof(TroopDetailDialog) },
             { "uiConfig/profileConflictDialog", typeof(ProfileConflictDialog) },
             { "uiConfig/profileConflictConfirmDialog", typeof(ProfileConflictConfirmDialog) },
-            { "uiConfig/hubDialog", typeof(HubDialog) },
             { "uiConfig/chestDialog", typeof(ChestDialog) },
             { "uiConfig/rewardDialog", typeof(RewardDialog) },
             { "uiConfig/materialRewardDialog", typeof(RewardDialog) },
@@ -142,7 +141,6 @@ namespace Host
             { "uiDialogMigration/WarResultDialog", typeof(WarResultDialog) },
 
             // The map HUDs, which the maps' prefabs name (MapView.MapUIPrefab).
-            { "UI/WorldMapUI", typeof(WorldMapUI) },
             { "UI/AllianceMapUI", typeof(AllianceMapUI) },
             { "UI/WarMapUI", typeof(WarMapUI) },
             { "UI/CampaignMapUI", typeof(CampaignMapUI) },
@@ -210,6 +208,56 @@ namespace Host
             (typeof(CanvasContextAlchemyHut), "bottomCraftingButton", "CraftingBottomButtonPressed"),
             (typeof(CanvasCtxMithrilUpgrade), "UpgradeMithrilButtonResources", "UpgradeMithrilButtonClicked"),
             (typeof(CanvasCtxMithrilUpgrade), "RemoveMithrilButtonResources", "RemoveMithrilButtonClicked"),
+            // The home HUD's buttons (the debug self-battle button's code wires its click: CanvasHud.RefreshDebugHUD; the
+            // video button shows when an ad may be watched: RefreshVideo), its edit-mode bar's (WorldEditorUI: its code
+            // shows and hides the multi-select, build-more, batch-upgrade and remove buttons), the player bar's, the hub's
+            // (its Start hides the elite, tournament, relics, titan trials, gifting and daily reward buttons by feature)
+            // and the world map HUD's (its back button's code wires its click: WorldMapUI.Awake).
+            (typeof(CanvasHud), null, "StartEditModeClicked"),
+            (typeof(CanvasHud), null, "BattleClicked"),
+            (typeof(CanvasHud), null, "BattleLogClicked"),
+            (typeof(CanvasHud), null, "Rankings"),
+            (typeof(CanvasHud), null, "PointsEvent"),
+            (typeof(CanvasHud), null, "OpenHub"),
+            (typeof(CanvasHud), null, "NotificationClicked"),
+            (typeof(CanvasHud), null, "PlayerIconClicked"),
+            (typeof(CanvasHud), null, "HubClicked"),
+            (typeof(CanvasHud), "BattleSelfButton", null),
+            (typeof(CanvasHud), null, "OpenShop"),
+            (typeof(CanvasHud), null, "OpenAlliance"),
+            (typeof(CanvasHud), "VideoButtonRoot", "WatchVideo"),
+            (typeof(WorldEditorUI), "InfoButton", "ToggleInfoVisibleClicked"),
+            (typeof(WorldEditorUI), "MultiSelectButton", "MultiSelectClicked"),
+            (typeof(WorldEditorUI), "CommitButton", "CommitEditClicked"),
+            (typeof(WorldEditorUI), null, "CancelEditClicked"),
+            (typeof(WorldEditorUI), null, "RotateLeftClicked"),
+            (typeof(WorldEditorUI), null, "RotateRightClicked"),
+            (typeof(WorldEditorUI), "BuildMoreButton", "BuildMoreClicked"),
+            (typeof(WorldEditorUI), "BatchUpgradeButton", "BatchUpgradeClicked"),
+            (typeof(WorldEditorUI), "RemoveButton", "RemoveSelection"),
+            (typeof(WorldEditorUI), null, "RemoveAll"),
+            (typeof(PlayerHud), null, "NotificationClicked"),
+            (typeof(PlayerHud), null, "QuestClicked"),
+            (typeof(PlayerHud), null, "PlayerIconClicked"),
+            (typeof(PlayerHud), null, "PlayerNameClicked"),
+            (typeof(HubDialog), null, "OpenSettings"),
+            (typeof(HubDialog), null, "OpenInventory"),
+            (typeof(HubDialog), "eliteModeButton", "OpenElite"),
+            (typeof(HubDialog), "personalTournamentButton", "OpenPersonalTournament"),
+            (typeof(HubDialog), null, "OpenBattleHistory"),
+            (typeof(HubDialog), null, "OpenTitanCollection"),
+            (typeof(HubDialog), null, "ContactUsClicked"),
+            (typeof(HubDialog), "relicsButton", "RelicWarsClicked"),
+            (typeof(HubDialog), null, "OpenQuests"),
+            (typeof(HubDialog), "titanTrialButton", "OpenTitanTrials"),
+            (typeof(HubDialog), "giftingRoot", "OpenGifting"),
+            (typeof(HubDialog), null, "EditModeClicked"),
+            (typeof(HubDialog), "dailyRewardButton", "DailyRewardClicked"),
+            (typeof(WorldMapUI), "backToVillageButton", null),
+            (typeof(WorldMapUI), null, "OpenPVP"),
+            (typeof(WorldMapUI), null, "OpenAlliance"),
+            (typeof(WorldMapUI), null, "Rankings"),
+            (typeof(WorldMapUI), null, "PointsEvent"),
         };
 
         private const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -301,6 +349,45 @@ namespace Host
                 Engine.RegisterPrefab(path, delegate(GameObject prefab) { AddButtons(prefab.AddComponent<BasicDialog>(), path, BasicDialogButtons); });
             }
             RegisterDialogParts();
+            RegisterHudParts();
+        }
+
+        // The HUDs and the hub with their parts; their buttons are wired to their handlers (Buttons).
+        private static void RegisterHudParts()
+        {
+            // The home HUD (CanvasHud.LoadPrefab) carries the world editor's bar (WorldEditorUI, which it requires); it
+            // and the world map HUD add the player bar from their playerHudPrefab (CanvasHud.Awake, WorldMapUI.Awake), a
+            // prefab of its own ("UI/PlayerHud").
+            Engine.RegisterPrefab("UI/CanvasHud", delegate(GameObject prefab)
+            {
+                CanvasHud hud = prefab.AddComponent<CanvasHud>();
+                WireButtons(hud, "UI/CanvasHud");
+                WireButtons(hud.GetComponent<WorldEditorUI>(), "UI/CanvasHud");
+                PlayerBar(hud);
+            });
+            Engine.RegisterPrefab("UI/WorldMapUI", delegate(GameObject prefab)
+            {
+                WorldMapUI hud = prefab.AddComponent<WorldMapUI>();
+                WireButtons(hud, "UI/WorldMapUI");
+                PlayerBar(hud);
+            });
+            Engine.RegisterPrefab("UI/PlayerHud", delegate(GameObject prefab) { WireButtons(prefab.AddComponent<PlayerHud>(), "UI/PlayerHud"); });
+            // The hub's promo code button (its Start shows it by feature) opens the promo code dialog, which the hub has
+            // no handler for (DialogOpenerButton).
+            Engine.RegisterPrefab("uiConfig/hubDialog", delegate(GameObject prefab)
+            {
+                HubDialog hub = prefab.AddComponent<HubDialog>();
+                WireButtons(hub, "uiConfig/hubDialog");
+                DialogOpenerButton promo = ((GameObject)PrivateField(typeof(HubDialog), "promoCodeButton").GetValue(hub)).AddComponent<DialogOpenerButton>();
+                promo.DialogPrefab = OwnPrefab(promo.DialogPrefab, "uiConfig/redeemPromoCodeDialog");
+            });
+        }
+
+        // A HUD's player bar (its serialized playerHudPrefab).
+        private static void PlayerBar(BaseHudUi hud)
+        {
+            FieldInfo field = PrivateField(hud.GetType(), "playerHudPrefab");
+            field.SetValue(hud, OwnPrefab((PlayerHud)field.GetValue(hud), "UI/PlayerHud"));
         }
 
         // Dialogs with the parts their code reads and their buttons wired to its handlers.

@@ -58,7 +58,7 @@ namespace Tests.GameServer
                 network.Auth();
                 Assert.True(game.StepUntil(network.IsOnline, 3000));
 
-                ((CanvasHud)WorldView.Current.HudUi).Rankings();
+                OfflineGame.Press(WorldView.Current.HudUi, "Rankings");
                 PlayerLeaderboardLoader loader = RootUI.Instance.GetCurrentDialog().GetComponentInChildren<PlayerLeaderboardLoader>();
                 Assert.True(game.StepUntil(loader.HasFirstLoad, 3000), game.Log.ToString());
                 Assert.Equal(0, loader.ListCount);

@@ -107,7 +107,7 @@ namespace Tests.Jobs
                 Assert.True(Arrive(game), Why(game));
                 Session.Instance.Scenes.GoToWorldMap();
                 Assert.True(game.StepUntil(() => MapView.CurrentMap is WorldMap, 600) && Arrive(game), Why(game));
-                ((WorldMapUI)MapView.CurrentMap.HudUi).OpenPVP();
+                OfflineGame.Press(MapView.CurrentMap.HudUi, "OpenPVP");
                 Assert.True(game.StepUntil(() => TileWorld.Primary != null && TileWorld.Primary.Setup is PVPWorldSetup, 600) && Arrive(game), Why(game));
 
                 TileWorld battle = TileWorld.Primary;

@@ -65,6 +65,8 @@ namespace Tests.Jobs
             global::Config.Unload();
             WorldView.ClearCurrent();
             ServerTime.Instance = null;
+            // As in a new process, the PvP search's throttle counts from the clock's start (AttackPlayerCommand.lastSearchTime).
+            typeof(Session).Assembly.GetType("comms.AttackPlayerCommand").GetField("lastSearchTime", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0f);
             Application.persistentDataPath = DataFolder;
             global::Host.Program.SetUp(ResourcesFolder);
             PlayerPrefs.SetInt("OfflineMode", 1);
