@@ -28,18 +28,14 @@ namespace Host
             { "UI/BattleIntro", typeof(BattleIntroScreen) },
 
             // uiConfig's dialogs and panels.
-            { "uiConfig/messengerPanel", typeof(SideBar) },
             { "uiConfig/singleLeaderboardDialog", typeof(SingleLeaderboardDialog) },
             { "uiConfig/flagSelectorUI", typeof(FlagCreatorDialog) },
             { "uiConfig/warLeaderboard", typeof(WarPlayersLeaderboard) },
             { "uiConfig/contestFinishedDialog", typeof(ContestFinishedDialog) },
             { "uiConfig/kingdomLeagueLeaderboard", typeof(KingdomLeagueLeaderboardDialog) },
             { "uiConfig/leagueChangedDialog", typeof(LeagueChangedDialog) },
-            { "uiConfig/searchAllianceDialog", typeof(SearchAllianceDialog) },
-            { "uiConfig/findAllianceDialog", typeof(FindAllianceDialog) },
             { "uiConfig/battleStoneUsedDialog", typeof(BattleStoneUsedDialog) },
             { "uiConfig/troopUpgradesDialog", typeof(TroopUpgradesDialog) },
-            { "uiConfig/inventoryDialog", typeof(InventoryDialog) },
             { "uiConfig/troopUpgradedDialog", typeof(UpgradedTroopDialog) },
             { "uiConfig/reportOffenceDialog", typeof(ReportDialog) },
             { "uiConfig/kingdomLeagueInactiveDialog", typeof(KingdomLeagueInactiveDialog) },
@@ -50,7 +46,6 @@ namespace Host
             { "uiConfig/alliancePortalDialog", typeof(AlliancePortalDialog) },
             { "uiConfig/donateTroopDialog", typeof(DonateTroopDialog) },
             { "uiConfig/newsFeedPrefab", typeof(NewsFeed) },
-            { "uiConfig/questDialog", typeof(QuestDialog) },
             { "uiConfig/boostSelectorDialog", typeof(BoostSelectorDialog) },
             { "uiConfig/troopDetailDialogPrefab", typeof(TroopDetailDialog) },
             { "uiConfig/profileConflictDialog", typeof(ProfileConflictDialog) },
@@ -69,7 +64,6 @@ namespace Host
             { "uiConfig/battleStoneRequirementDialog", typeof(BattleStoneRequirementDialog) },
             { "uiConfig/allianceHubMenu", typeof(AllianceHubDialog) },
             { "uiConfig/titanEnhanceLevelUpDialog", typeof(TitanEnhanceLevelUpDialog) },
-            { "uiConfig/notificationsDialog", typeof(NotificationsDialog) },
             { "uiConfig/allianceProjectCompleteDialog", typeof(AllianceProjectCompleteDialog) },
             { "uiConfig/selectAvatarDialog", typeof(AvatarDialog) },
             { "uiConfig/defenceResultDialog", typeof(DefenceResultDialog) },
@@ -93,8 +87,6 @@ namespace Host
             { "uiConfig/relicBiddingLostDialog", typeof(RelicBiddingLostDialog) },
             { "uiConfig/relicWarContestFinishedDialog", typeof(RelicWarContestFinishedDialog) },
             { "uiConfig/relicWarBiddingStartedDialog", typeof(RelicWarBiddingStartedDialog) },
-            { "uiConfig/searchPlayerDialog", typeof(SearchPlayerDialog) },
-            { "uiConfig/giftPlayerSelectDialog", typeof(SearchPlayerDialog) },
             { "uiConfig/giftSelectDialog", typeof(GiftSelectDialog) },
             { "uiConfig/giftSentDialog", typeof(GiftSentDialog) },
             { "uiConfig/giftAllianceSelectDialog", typeof(GiftAllianceSelectDialog) },
@@ -210,6 +202,19 @@ namespace Host
             (typeof(CanvasContextAlchemyHut), "bottomCraftingButton", "CraftingBottomButtonPressed"),
             (typeof(CanvasCtxMithrilUpgrade), "UpgradeMithrilButtonResources", "UpgradeMithrilButtonClicked"),
             (typeof(CanvasCtxMithrilUpgrade), "RemoveMithrilButtonResources", "RemoveMithrilButtonClicked"),
+            (typeof(SettingsDialog), "changeNameButton", "ChangeNameClicked"),
+            (typeof(SettingsDialog), null, "HandleNotificationCliked"),
+            (typeof(HonorLeaderboard), "playerSearch", "ClickSearchPlayer"),
+            (typeof(HonorLeaderboard), null, "ClickSearchAlliance"),
+            (typeof(SearchAllianceUI), "searchButton", "OnSearchClicked"),
+            (typeof(SearchPlayerUI), "searchButton", "OnSearchClicked"),
+            (typeof(JoinAllianceDialog), null, "JoinClicked"),
+            (typeof(JoinAllianceDialog), null, "CreateClicked"),
+            (typeof(CreateAllianceDialog), null, "Submit"),
+            (typeof(InventoryDialog), "useButton", "UseItem"),
+            (typeof(TitanCollection.TtianCollectionDialog), null, "OnTooltipClicked"),
+            (typeof(SideBarChannelPage), "chatSubmit", "OnChatSubmit"),
+            (typeof(SideBarChannelPage), null, "BackClicked"),
         };
 
         private const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -344,10 +349,12 @@ namespace Host
                 }
             });
             // The rankings' two fixed tabs (HonorLeaderboard.Setup: players, then kingdoms), each with its contents: the
-            // loader that requests and lists its leaderboard.
+            // loader that requests and lists its leaderboard; its search buttons open the player and alliance searches
+            // (Buttons).
             Engine.RegisterPrefab("uiConfig/leaderboardDialog", delegate(GameObject prefab)
             {
                 HonorLeaderboard dialog = prefab.AddComponent<HonorLeaderboard>();
+                WireButtons(dialog, "uiConfig/leaderboardDialog");
                 List<ButtonSymbol> tabs = (List<ButtonSymbol>)PrivateField(typeof(HonorLeaderboard), "defaultTabs").GetValue(dialog);
                 List<GameObject> contents = (List<GameObject>)PrivateField(typeof(HonorLeaderboard), "defaultContents").GetValue(dialog);
                 tabs.Add(Part<ButtonSymbol>(dialog, "uiConfig/leaderboardDialog/PlayersTab"));
@@ -372,10 +379,12 @@ namespace Host
             // The settings dialog: each on/off toggle (its own, its chat panel's and its notifications page's SATabbedUI)
             // has its two tabs, 0 off and 1 on (SettingsDialog.Start, ChatSettingsDialog.UpdateButtons and Close); its main
             // tabs hold the settings' own tab, which Start opens, the chat tab with the chat panel as its page
-            // (ShowChatSettingsTab) and the language tab (ShowLanguageTab).
+            // (ShowChatSettingsTab) and the language tab (ShowLanguageTab); its change-name and notifications buttons
+            // (Buttons).
             Engine.RegisterPrefab("uiConfig/settingsDialog", delegate(GameObject prefab)
             {
                 SettingsDialog dialog = prefab.AddComponent<SettingsDialog>();
+                WireButtons(dialog, "uiConfig/settingsDialog");
                 SATabbedUI tabs = dialog.GetTabs();
                 foreach (SATabbedUI toggle in dialog.GetComponentsInChildren<SATabbedUI>(true))
                     if (toggle != tabs)
@@ -417,6 +426,113 @@ namespace Host
                 dialog.titanSelectDialogPrefab = OwnPrefab(dialog.titanSelectDialogPrefab, "UI/TitanBrowseDialog/titanDialog");
                 UnityEngine.Object.DestroyImmediate(dialog.titanSelectDialogRedesignPrefab.gameObject);
                 dialog.titanSelectDialogRedesignPrefab = null;
+            });
+
+            // The quest dialog's four category tabs (QuestDialog.Awake, Refresh): the available quests' tab (its one
+            // availableQuestTabs, named "available"), the suggested, timed and completed quests' tabs; it opens on the
+            // available tab (defaultQuestTab). Its rows come from the item prefabs uiConfig names (questAvailableItem,
+            // questCompleteItem), each a QuestItem whose claim button claims its quest (its own click,
+            // QuestItem.Awake); the timed quests' row is a prefab of its own ("uiConfig/questDialog/timedItem").
+            Engine.RegisterPrefab("uiConfig/questDialog", delegate(GameObject prefab)
+            {
+                QuestDialog dialog = prefab.AddComponent<QuestDialog>();
+                SATabbedUI tabs = (SATabbedUI)PrivateField(typeof(QuestDialog), "categoryTabRoot").GetValue(dialog);
+                ButtonSymbol available = Part<ButtonSymbol>(tabs, "uiConfig/questDialog/available");
+                PrivateField(typeof(QuestDialog), "availableQuestTabs").SetValue(dialog, new[] { available });
+                tabs.Tabs.Add(available);
+                foreach (string name in new[] { "suggestedQuestTab", "timedQuestTab", "completedQuestTab" })
+                    tabs.Tabs.Add((ButtonSymbol)PrivateField(typeof(QuestDialog), name).GetValue(dialog));
+                FieldInfo defaultTab = PrivateField(typeof(QuestDialog), "defaultQuestTab");
+                UnityEngine.Object.DestroyImmediate(((ButtonSymbol)defaultTab.GetValue(dialog)).gameObject);
+                defaultTab.SetValue(dialog, available);
+                FieldInfo timedItem = PrivateField(typeof(QuestDialog), "timedQuestPrefab");
+                timedItem.SetValue(dialog, OwnPrefab((TimedQuestItem)timedItem.GetValue(dialog), "uiConfig/questDialog/timedItem"));
+            });
+            foreach (string path in new[] { "uiConfig/questAvailableItem", "uiConfig/questCompleteItem" })
+                Engine.RegisterPrefab(path, delegate(GameObject prefab) { prefab.AddComponent<QuestItem>(); });
+
+            // The notifications page RootUI shows as a dialog (RootUI.AddDialog casts it to BaseDialog).
+            Engine.RegisterPrefab("uiConfig/notificationsDialog", delegate(GameObject prefab)
+            {
+                prefab.AddComponent<BaseDialog>();
+                prefab.AddComponent<NotificationsDialog>();
+            });
+
+            // The search dialogs carry the search panel each requires (SearchAllianceUI, SearchPlayerUI), whose search
+            // button sends the typed term (Buttons).
+            foreach ((string Path, Type Dialog, Type Panel) search in new[]
+            {
+                ("uiConfig/searchAllianceDialog", typeof(SearchAllianceDialog), typeof(SearchAllianceUI)),
+                ("uiConfig/searchPlayerDialog", typeof(SearchPlayerDialog), typeof(SearchPlayerUI)),
+                ("uiConfig/giftPlayerSelectDialog", typeof(SearchPlayerDialog), typeof(SearchPlayerUI)),
+            })
+                Engine.RegisterPrefab(search.Path, delegate(GameObject prefab)
+                {
+                    WireButtons(prefab.AddComponent(search.Dialog), search.Path);
+                    WireButtons(prefab.GetComponent(search.Panel), search.Path);
+                });
+
+            // The alliance finder's two tabs (FindAllianceDialog.DispatchTabIndex), opening on the first: the
+            // recommended alliances, listed from an item prefab of its own ("uiConfig/findAllianceDialog/item"), and the
+            // search, whose page is the alliance search panel.
+            Engine.RegisterPrefab("uiConfig/findAllianceDialog", delegate(GameObject prefab)
+            {
+                FindAllianceDialog dialog = prefab.AddComponent<FindAllianceDialog>();
+                SATabbedUI tabs = (SATabbedUI)PrivateField(typeof(FindAllianceDialog), "tab").GetValue(dialog);
+                tabs.Tabs.Add(Part<ButtonSymbol>(tabs, "uiConfig/findAllianceDialog/RecommendedTab"));
+                tabs.TabContents.Add(((Component)PrivateField(typeof(FindAllianceDialog), "recommendedGrid").GetValue(dialog)).gameObject);
+                tabs.Tabs.Add(Part<ButtonSymbol>(tabs, "uiConfig/findAllianceDialog/SearchTab"));
+                SearchAllianceUI search = Part<SearchAllianceUI>(dialog, "uiConfig/findAllianceDialog/Search");
+                WireButtons(search, "uiConfig/findAllianceDialog/Search");
+                tabs.TabContents.Add(search.gameObject);
+                tabs.DefaultTabIndex = 0;
+                PrivateField(typeof(FindAllianceDialog), "searchTabIndex").SetValue(dialog, 1);
+                FieldInfo item = PrivateField(typeof(FindAllianceDialog), "recommendedItemPrefab");
+                item.SetValue(dialog, OwnPrefab((AllianceRecommendedItem)item.GetValue(dialog), "uiConfig/findAllianceDialog/item"));
+            });
+
+            // The inventory's use button (Buttons) and its cells' use and info buttons (InventoryCell.portrait) use the
+            // selected item (InventoryDialog.UseItem) and select the item it was opened to show (SelectPreferred).
+            Engine.RegisterPrefab("uiConfig/inventoryDialog", delegate(GameObject prefab)
+            {
+                InventoryDialog dialog = prefab.AddComponent<InventoryDialog>();
+                WireButtons(dialog, "uiConfig/inventoryDialog");
+                PortraitPanelSymbol portrait = ((InventoryCell)PrivateField(typeof(InventoryDialog), "cell").GetValue(dialog)).portrait;
+                Wire(portrait.UseButton, dialog, "UseItem");
+                Wire(portrait.InfoButton, dialog, "SelectPreferred");
+            });
+
+            // The titan collection's rankings, opened as its sub-dialog (TtianCollectionDialog.OnTooltipClicked), list
+            // the collection's badges (CollectionBadgeTable.Setup) from an item prefab of its own
+            // ("uiConfig/titanCollectionRankings/badge").
+            Engine.RegisterPrefab("uiConfig/titanCollectionRankings", delegate(GameObject prefab)
+            {
+                BaseDialog dialog = prefab.AddComponent<BaseDialog>();
+                TitanCollection.CollectionBadgeTable badges = Part<TitanCollection.CollectionBadgeTable>(dialog, "uiConfig/titanCollectionRankings/badges");
+                FieldInfo badge = PrivateField(typeof(TitanCollection.CollectionBadgeTable), "Prefab");
+                badge.SetValue(badges, OwnPrefab((TitanCollection.CollectionBadgeInfo)badge.GetValue(badges), "uiConfig/titanCollectionRankings/badge"));
+            });
+
+            // The chat side bar's content opens on its lobby (SideBarContent.InitLobby), a prefab of its own
+            // ("uiConfig/messengerPanel/lobby") listing the chat channels in rows from an item prefab of its own
+            // ("uiConfig/messengerPanel/lobbyItem", a button: its own click, SideBarLobbyItem.Start); a row opens the
+            // channel page, a prefab of its own ("uiConfig/messengerPanel/channel"; its buttons: Buttons). Each page is
+            // a left-aligned widget (SideBarContent.PushPage).
+            Engine.RegisterPrefab("uiConfig/messengerPanel", delegate(GameObject prefab)
+            {
+                SideBar bar = prefab.AddComponent<SideBar>();
+                SideBarLobby lobby = Resources.Load<SideBarLobby>("uiConfig/messengerPanel/lobby");
+                FieldInfo itemPrefab = PrivateField(typeof(SideBarLobby), "itemPrefab");
+                SideBarLobbyItem item = OwnPrefab((SideBarLobbyItem)itemPrefab.GetValue(lobby), "uiConfig/messengerPanel/lobbyItem");
+                item.gameObject.AddComponent<ButtonSymbol>();
+                itemPrefab.SetValue(lobby, item);
+                FieldInfo channelPage = PrivateField(typeof(SideBarLobby), "channelPage");
+                SideBarChannelPage channel = OwnPrefab((SideBarChannelPage)channelPage.GetValue(lobby), "uiConfig/messengerPanel/channel");
+                WireButtons(channel, "uiConfig/messengerPanel/channel");
+                channelPage.SetValue(lobby, channel);
+                foreach (SideBarPage page in new SideBarPage[] { lobby, channel })
+                    page.gameObject.AddComponent<UIWidget>().pivot = UIWidget.Pivot.Left;
+                PrivateField(typeof(SideBarContent), "lobbyPrefab").SetValue(bar.Content, lobby);
             });
         }
 
