@@ -52,5 +52,37 @@ namespace Tests.Jobs
                 Assert.Equal("officer", alliance.Members.Find("clide-7").Role.id);
             }
         }
+
+        [Fact]
+        public void ACompletedQuestIsClaimedFromItsRowAndThenListedUnderTheCompletedTab()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                config.requirements = config.requirements.Concat(new RequirementTemplate[] { new CastleLevelRequirement { id = "castle1", minCastleLevel = 1 } }).ToArray();
+                config.quests = new QuestTemplate[] { new RequirementQuest { id = "castle", name = "castle", tag = "build", requirement_id = "castle1", rewards = new BaseReward[] { new CurrencyReward { resource = MoreJobRecords.Gold(100) } } } };
+            }))
+            {
+                // A player past the tutorial sees the quests (UserQuests.IsQuestVisible); the HUD's quest handler opens them.
+                MoreJobRecords.Arrive(game);
+                game.Profile.Info.SetSwitch("tutorialfinished", true, false);
+                ((CanvasHud)WorldView.Current.HudUi).PlayerHud.QuestClicked();
+                game.Step();
+                QuestDialog dialog = (QuestDialog)RootUI.Instance.GetCurrentDialog();
+                QuestItem row = dialog.GetComponentsInChildren<QuestItem>().Single(item => item.Quest.id == "castle");
+                int gold = game.Resources.Get(ResourceType.Gold);
+                OfflineGame.Click(MoreJobRecords.Field<ButtonSymbol>(row, "claimButton"));
+                game.Step(2);
+                OfflineGame.Click(MoreJobRecords.Field<ButtonSymbol>(RootUI.Instance.GetCurrentDialog(), "ctaButton"));
+                game.Step(2);
+                Assert.Equal(gold + 100, game.Resources.Get(ResourceType.Gold));
+                Assert.Single(game.Queued(ReqRepType.CompleteQuest));
+
+                SATabbedUI tabs = MoreJobRecords.Field<SATabbedUI>(dialog, "categoryTabRoot");
+                OfflineGame.Click(tabs.Tabs[3]);
+                game.Step();
+                Assert.Equal("completedQuestTab", tabs.ActiveTab.name);
+                Assert.Contains(dialog.GetComponentsInChildren<QuestItem>(), item => item.Quest.id == "castle");
+            }
+        }
     }
 }

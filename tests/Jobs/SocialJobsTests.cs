@@ -68,22 +68,26 @@ namespace Tests.Jobs
         }
 
         [Fact]
-        public void ChatIsSentToTheOpenChannelAndAPlayerReported()
+        public void ChatIsSentToAChannelOpenedFromTheSideBarAndAPlayerReported()
         {
             using (OfflineGame game = OfflineGame.Start())
             {
+                // The side bar opens on a tap of its edge, on its lobby, whose channel rows open the channel's page.
+                Arrive(game);
                 ChatChannel channel = Session.Instance.Chat.FindScopeChannel(ChatTO.Scope.Global, true);
-                Session.Instance.Chat.ActiveChannel = channel;
-                SideBarChannelPage page = Open<SideBarChannelPage>("SideBarChannelPage");
+                Press(Field<UnityEngine.Collider>(SideBar.Current, "slideDragger"));
                 game.Step();
+                Press(SideBar.Current.GetComponentsInChildren<SideBarLobbyItem>().Single(row => row.Channel == channel).GetComponent<ButtonSymbol>());
+                game.Step();
+                SideBarChannelPage page = (SideBarChannelPage)SideBar.Current.Content.TopPage;
                 UIInput input = Field<UIInput>(page, "chatInput");
 
                 input.value = "   ";
-                page.OnChatSubmit();
+                OfflineGame.Press(page, "OnChatSubmit");
                 Assert.Null(Queued<SendChatCommand>());
 
                 input.value = "hello wolves";
-                page.OnChatSubmit();
+                OfflineGame.Press(page, "OnChatSubmit");
                 Assert.Equal("hello wolves", Queued<SendChatCommand>().Req.sendChat.message);
                 Assert.Equal("", input.value);
                 Assert.Single(channel.Chats);
