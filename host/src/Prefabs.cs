@@ -24,7 +24,6 @@ namespace Host
         {
             // Dialogs the code loads by path.
             { "UI/DevLoginDialog", typeof(DevLoginDialog) },
-            { "UI/TroopSelectDialog", typeof(BattleSetupTroopSelector) },
             { "UI/BattleIntro", typeof(BattleIntroScreen) },
 
             // uiConfig's dialogs and panels.
@@ -125,9 +124,6 @@ namespace Host
             // uiDialogMigration's dialogs.
             { "uiDialogMigration/AllianceLeaderboardDialog", typeof(AllianceLeaderboardDialog) },
             { "uiDialogMigration/AllianceRoleChangeDialog", typeof(AllianceRoleChangeDialog) },
-            { "uiDialogMigration/BattleLogDialog", typeof(BattleLogDialog) },
-            { "uiDialogMigration/BattleLogDialogRedesign", typeof(BattleLogDialog) },
-            { "uiDialogMigration/BattleResult", typeof(BattleResultScreen) },
             { "uiDialogMigration/BattleSequenceResult", typeof(BattleSequenceResultScreen) },
             { "uiDialogMigration/CreateAllianceDialog", typeof(CreateAllianceDialog) },
             { "uiDialogMigration/EmailAccessEntryDialog", typeof(EmailAccessDialog) },
@@ -145,7 +141,6 @@ namespace Host
             { "UI/WorldMapUI", typeof(WorldMapUI) },
             { "UI/AllianceMapUI", typeof(AllianceMapUI) },
             { "UI/WarMapUI", typeof(WarMapUI) },
-            { "UI/CampaignMapUI", typeof(CampaignMapUI) },
         };
 
         // Map prefab path -> its map script, its HUD prefab and the script of its node prefab (null: it makes none).
@@ -210,6 +205,25 @@ namespace Host
             (typeof(CanvasContextAlchemyHut), "bottomCraftingButton", "CraftingBottomButtonPressed"),
             (typeof(CanvasCtxMithrilUpgrade), "UpgradeMithrilButtonResources", "UpgradeMithrilButtonClicked"),
             (typeof(CanvasCtxMithrilUpgrade), "RemoveMithrilButtonResources", "RemoveMithrilButtonClicked"),
+            (typeof(CampaignMapUI), null, "BackClicked"),
+            (typeof(CampaignMapUI), null, "MapClicked"),
+            (typeof(CampaignMapNodeUI), "battleButton", "BattleClicked"),
+            // The battle HUD's buttons; the deployer beside it takes the squads', roost's and titan's clicks.
+            (typeof(BattleHud), "ChangeTroopsButton", "ChangeSquadsClicked"),
+            (typeof(BattleHud), "ChangeRoostButton", "ChangeDragonClicked"),
+            (typeof(BattleHud), "RecordBattleButton", "RecordButtonPressed"),
+            (typeof(BattleHud), "boostSelectorButton", "OnSelectBoost"),
+            (typeof(BattleDeployer), null, "ChangeTitanClicked"),
+            (typeof(BattleDeployer), "TitanGearButton", "ShowTitanGearClicked"),
+            (typeof(BattleSetupTroopSelector), "ConfirmButton", "ConfirmSelectionIfLegal"),
+            (typeof(BattleResultScreen), "replayButton", "ReplayClicked"),
+            (typeof(BattleResultScreen), "prevButton", "PrevPageClicked"),
+            (typeof(BattleResultScreen), "nextButton", "NextPageClicked"),
+            (typeof(BattleResultScreen), "retryButton", "RetryBattle"),
+            (typeof(BattleInfoReplay), "Button", "ShowReplay"),
+            (typeof(BattleInfoRevenge), "Button", "RevengeClicked"),
+            (typeof(BattleInfoVisit), "Button", "VisitOpponent"),
+            (typeof(DailyCampaignDialog), null, "OnClick"),
         };
 
         private const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -283,11 +297,13 @@ namespace Host
             });
             // The battle HUD (BattleHud.Show) carries its deployer (BattleDeployer, which reads the HUD beside it) with
             // the squads bar and spells bar whose buttons it deploys from; each bar's button is a prefab of its own
-            // (BattleSquadsBar.ButtonPrefab, BattleSpellsBar.ButtonPrefab), not a child of the bar.
+            // (BattleSquadsBar.ButtonPrefab, BattleSpellsBar.ButtonPrefab), not a child of the bar; the HUD's and the
+            // deployer's buttons are wired (Buttons).
             Engine.RegisterPrefab("UI/BattleHud", delegate(GameObject prefab)
             {
-                prefab.AddComponent<BattleHud>();
+                WireButtons(prefab.AddComponent<BattleHud>(), "UI/BattleHud");
                 BattleDeployer deployer = prefab.AddComponent<BattleDeployer>();
+                WireButtons(deployer, "UI/BattleHud");
                 deployer.SquadsBar.ButtonPrefab = OwnPrefab(deployer.SquadsBar.ButtonPrefab, "UI/BattleHud/DeployTroopButton");
                 deployer.SpellsBar.ButtonPrefab = OwnPrefab(deployer.SpellsBar.ButtonPrefab, "UI/BattleHud/DeploySpellButton");
             });
@@ -418,6 +434,61 @@ namespace Host
                 UnityEngine.Object.DestroyImmediate(dialog.titanSelectDialogRedesignPrefab.gameObject);
                 dialog.titanSelectDialogRedesignPrefab = null;
             });
+
+            // The campaign map's HUD opens the selected node's panel from its prefab, a prefab of its own
+            // ("UI/CampaignMapUI/nodeUi", CampaignMapUI.HandleSelectionChanged), whose battle button plays the node.
+            Engine.RegisterPrefab("UI/CampaignMapUI", delegate(GameObject prefab)
+            {
+                CampaignMapUI hud = prefab.AddComponent<CampaignMapUI>();
+                WireButtons(hud, "UI/CampaignMapUI");
+                FieldInfo nodeUiPrefab = PrivateField(typeof(CampaignMapUI), "nodeUiPrefab");
+                CampaignMapNodeUI nodeUi = OwnPrefab((CampaignMapNodeUI)nodeUiPrefab.GetValue(hud), "UI/CampaignMapUI/nodeUi");
+                WireButtons(nodeUi, "UI/CampaignMapUI/nodeUi");
+                nodeUiPrefab.SetValue(hud, nodeUi);
+            });
+            // The troop selector fills its banners and troops from prefabs of their own ("UI/TroopSelectDialog/banner",
+            // "UI/TroopSelectDialog/troop"; BattleSetupTroopSelector.Start), a banner with its hover highlight
+            // (BattleSetupBanner.SetHovered); a troop dropped on a banner is its troop: the banner's own troop is connected to
+            // it, a troop of the list to none (TroopSelectorDraggableTroop.OnDragDropRelease).
+            Engine.RegisterPrefab("UI/TroopSelectDialog", delegate(GameObject prefab)
+            {
+                BattleSetupTroopSelector dialog = prefab.AddComponent<BattleSetupTroopSelector>();
+                WireButtons(dialog, "UI/TroopSelectDialog");
+                BattleSetupBanner banner = OwnPrefab(dialog.bannerPrefab, "UI/TroopSelectDialog/banner");
+                UnityEngine.Object.DestroyImmediate(banner.DraggableTroop.BannerConnected.gameObject);
+                banner.DraggableTroop.BannerConnected = banner;
+                dialog.bannerPrefab = banner;
+                dialog.unitPrefab = OwnPrefab(dialog.unitPrefab, "UI/TroopSelectDialog/troop");
+                UnityEngine.Object.DestroyImmediate(dialog.unitPrefab.BannerConnected.gameObject);
+                dialog.unitPrefab.BannerConnected = null;
+            });
+            // The battle result's home button sits in its buttons row, which Start shows unless the battle can be retried
+            // (BattleResultScreen.HomeClicked).
+            Engine.RegisterPrefab("uiDialogMigration/BattleResult", delegate(GameObject prefab)
+            {
+                BattleResultScreen screen = prefab.AddComponent<BattleResultScreen>();
+                WireButtons(screen, "uiDialogMigration/BattleResult");
+                GameObject holder = (GameObject)PrivateField(typeof(BattleResultScreen), "ButtonsHolder").GetValue(screen);
+                Wire(Part<ButtonSymbol>(holder.transform, "uiDialogMigration/BattleResult/HomeButton"), screen, "HomeClicked");
+            });
+            // The battle log's tabs, attacks then defences (BattleLogDialog.HandleTabChanged), which Start opens to list the
+            // battles in rows drawn from an item prefab of its own ("<path>/item"); its detail panel shows the selected
+            // battle's replay, revenge and visit buttons (BattleLogDetail.battleLogInfos).
+            foreach (string path in new[] { "uiDialogMigration/BattleLogDialog", "uiDialogMigration/BattleLogDialogRedesign" })
+                Engine.RegisterPrefab(path, delegate(GameObject prefab)
+                {
+                    BattleLogDialog dialog = prefab.AddComponent<BattleLogDialog>();
+                    dialog.Tabs.Tabs.Add(Part<ButtonSymbol>(dialog.Tabs, path + "/AttacksTab"));
+                    dialog.Tabs.Tabs.Add(Part<ButtonSymbol>(dialog.Tabs, path + "/DefencesTab"));
+                    dialog.LogItemPrefab = OwnPrefab(dialog.LogItemPrefab, path + "/item");
+                    dialog.Detail.battleLogInfos = new BaseBattleLogInfo[]
+                    {
+                        Part<BattleInfoReplay>(dialog.Detail, path + "/Replay"),
+                        Part<BattleInfoRevenge>(dialog.Detail, path + "/Revenge"),
+                        Part<BattleInfoVisit>(dialog.Detail, path + "/Visit"),
+                    };
+                    foreach (BaseBattleLogInfo info in dialog.Detail.battleLogInfos) WireButtons(info, path);
+                });
         }
 
         private static FieldInfo PrivateField(Type type, string name)

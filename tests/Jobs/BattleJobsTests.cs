@@ -1,5 +1,6 @@
 using System.Linq;
 using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
 using comms;
 using Xunit;
 using static Tests.Jobs.MoreJobRecords;
@@ -7,8 +8,9 @@ using static Tests.Jobs.MoreJobRecords;
 namespace Tests.Jobs
 {
     /// <summary>
-    /// A campaign battle from the campaign map through deploy to its saved result (stolen gold, node completed); a PvP
-    /// attack offline fought as the local battle and replayed from its result screen.
+    /// A campaign battle from the campaign map through deploy to its saved result (stolen gold, node completed) and back;
+    /// a PvP attack offline fought as the local battle and replayed from its result screen; a squad's troop changed in the
+    /// battle HUD's troop selector; a battle log row's replay.
     /// </summary>
     [Collection("Engine")]
     public class BattleJobsTests
@@ -29,7 +31,7 @@ namespace Tests.Jobs
                 // The start's campaign level (its castle and gold storage, 100 gold of loot, its battle HUD on the start).
                 config.campaignGroups = new[]
                 {
-                    new CampaignGroup { id = "story", campaignNodes = new[] { new CampaignNode { id = "n-1", campaignLevel_id = "camp", battleCost = new CurrencyReward { resource = Gold(50) } } } },
+                    new CampaignGroup { id = "story", mapViewPrefab_id = global::Host.StartConfig.CampaignNodeAsset, campaignNodes = new[] { new CampaignNode { id = "n-1", campaignLevel_id = "camp", battleCost = new CurrencyReward { resource = Gold(50) } } } },
                 };
                 config.abilities = new[] { new AbilityTemplate { id = "hit", cooldown = 1f, range = new FloatRange { max = 2 }, damage = new DamageInfo { min = 50, max = 50 } } };
                 config.troops = new[] { new TroopTemplate { id = "soldier", name = "soldier", hp = 100, speed = 2f, physicalRadius = 0.4f, level = 1, abilities_id = new[] { "hit" } } };
@@ -38,13 +40,17 @@ namespace Tests.Jobs
             {
                 Assert.True(Arrive(game), Why(game));
 
-                Session.Instance.Scenes.GoToCampaignMap(global::Config.Shared.GetCampaignGroupById("story"));
+                // The world map, as the home HUD's map button goes there; its campaign's node tapped opens the campaign map,
+                // whose node tapped shows its panel.
+                Session.Instance.Scenes.GoToWorldMap();
+                Assert.True(game.StepUntil(() => MapView.CurrentMap is WorldMap, 600) && Arrive(game), Why(game));
+                UnityEngine.Object.FindObjectsOfType<WorldMapNodeView>().Single(n => n.CampaignGroup != null).OnMouseUpAsButton();
                 Assert.True(game.StepUntil(() => CampaignMap.Current != null, 600) && Arrive(game), Why(game));
                 CampaignMapNodeView view = UnityEngine.Object.FindObjectsOfType<CampaignMapNodeView>().Single();
-                CampaignMapNodeUI nodeUi = Open<CampaignMapNodeUI>("CampaignMapNodeUI");
-                nodeUi.SetView(view);
+                view.OnMouseUpAsButton();
+                CampaignMapNodeUI nodeUi = UnityEngine.Object.FindObjectsOfType<CampaignMapNodeUI>().Single();
                 game.Resources.Set(ResourceType.Gold, 20);
-                nodeUi.BattleClicked();
+                OfflineGame.Press(nodeUi, "BattleClicked");
                 game.Step(5);
                 Assert.Null(Queued<StartCampaignCommand>());
                 Assert.False(TileWorld.Primary != null && TileWorld.Primary.Setup is CampaignWorldSetup);
@@ -52,7 +58,9 @@ namespace Tests.Jobs
                 needGold.Close();
 
                 game.Resources.Set(ResourceType.Gold, 1000);
-                nodeUi.BattleClicked();
+                // The panel shows again once the dialog has gone.
+                game.Step(5);
+                OfflineGame.Press(nodeUi, "BattleClicked");
 
                 Assert.True(game.StepUntil(() => TileWorld.Primary != null && TileWorld.Primary.Setup is CampaignWorldSetup, 600) && Arrive(game), Why(game));
                 PlayerCampaignNode node = view.Node;
@@ -92,6 +100,15 @@ namespace Tests.Jobs
                 Assert.True(node.Completed);
                 Assert.Equal(100, node.Raided.Get(ResourceType.Gold));
                 Assert.Equal("n-1", Queued<SaveCampaignCommand>().Req.saveCampaignBattle.battleLog.campaignNodeId);
+
+                // The result screen's home button returns to the campaign map, whose map button leaves for the world map.
+                BattleResultScreen screen = null;
+                Assert.True(game.StepUntil(() => (screen = RootUI.Instance.GetCurrentDialog() as BattleResultScreen) != null, 600), Why(game));
+                game.Step();
+                OfflineGame.Press(screen, "HomeClicked");
+                Assert.True(game.StepUntil(() => CampaignMap.Current != null, 600) && Arrive(game), Why(game));
+                OfflineGame.Press(MapView.CurrentMap.HudUi, "MapClicked");
+                Assert.True(game.StepUntil(() => MapView.CurrentMap is WorldMap, 600) && Arrive(game), Why(game));
             }
         }
 
@@ -112,22 +129,99 @@ namespace Tests.Jobs
 
                 TileWorld battle = TileWorld.Primary;
                 BattleDirector director = battle.FindComponent<BattleDirector>();
-                // What the battle HUD's exit button calls (BaseBattleHud.RetreatBattle).
-                director.Retreat();
+                // The battle HUD's exit button, tapped twice (ExitBattleButton: the second tap confirms the retreat).
+                ButtonSymbol exit = UnityEngine.Object.FindObjectsOfType<BattleHud>().Single().ExitButton.GetComponent<ButtonSymbol>();
+                OfflineGame.Click(exit);
+                OfflineGame.Click(exit);
                 BattleResultScreen screen = null;
                 Assert.True(game.StepUntil(() => (screen = RootUI.Instance.GetCurrentDialog() as BattleResultScreen) != null, 600), Why(game));
 
                 game.Step();
-                // The screen's prefab wires its Replay button to ReplayClicked.
-                ButtonSymbol replayButton = Field<ButtonSymbol>(screen, "replayButton");
-                replayButton.ClickTarget = screen.gameObject;
-                replayButton.ClickFunctionName = "ReplayClicked";
-                Press(replayButton);
+                OfflineGame.Press(screen, "ReplayClicked");
                 Assert.True(game.StepUntil(() => TileWorld.Primary != null && TileWorld.Primary.Setup is ReplayWorldSetup, 600), Why(game));
                 ReplayWorldSetup replay = (ReplayWorldSetup)TileWorld.Primary.Setup;
                 Assert.True(replay.IsDirectFromBattle);
                 Assert.Same(battle.Setup.Layout, replay.Layout);
                 Assert.NotSame(battle, TileWorld.Primary);
+            }
+        }
+
+        [Fact]
+        public void TheBattleHudsTroopSelectorChangesASquadsTroopAndKeepsItForTheNextBattle()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                // The castle carries a banner; the castle and gold storage unlock a troop each.
+                config.upgradePaths = new[] { new UpgradePath { id = "soldier", name = "soldier" }, new UpgradePath { id = "archer", name = "archer" } };
+                config.troops = new[]
+                {
+                    new TroopTemplate { id = "soldier", name = "soldier", upgradePath_id = "soldier", level = 1, hp = 100, offensivePower = 1 },
+                    new TroopTemplate { id = "archer", name = "archer", upgradePath_id = "archer", level = 1, hp = 50, offensivePower = 1 },
+                };
+                config.banners = new[] { new BannerTemplate { id = "banner", name = "banner", hp = 100, numTroopSlots = 4 } };
+                config.buildings[0].banner_id = "banner";
+                config.buildings[0].providesTroop_id = "soldier";
+                config.buildings[1].providesTroop_id = "archer";
+            }))
+            {
+                // The start's campaign battle: its node on the world map, then its node's panel on the campaign map.
+                Assert.True(Arrive(game), Why(game));
+                Session.Instance.Scenes.GoToWorldMap();
+                Assert.True(game.StepUntil(() => MapView.CurrentMap is WorldMap, 600) && Arrive(game), Why(game));
+                UnityEngine.Object.FindObjectsOfType<WorldMapNodeView>().Single(n => n.CampaignGroup != null).OnMouseUpAsButton();
+                Assert.True(game.StepUntil(() => CampaignMap.Current != null, 600) && Arrive(game), Why(game));
+                UnityEngine.Object.FindObjectsOfType<CampaignMapNodeView>().Single().OnMouseUpAsButton();
+                OfflineGame.Press(UnityEngine.Object.FindObjectsOfType<CampaignMapNodeUI>().Single(), "BattleClicked");
+                Assert.True(game.StepUntil(() => TileWorld.Primary != null && TileWorld.Primary.Setup is CampaignWorldSetup, 600) && Arrive(game), Why(game));
+                WorldSetup setup = TileWorld.Primary.Setup;
+                string other = setup.SquadsGiven.Single().PortalTroop.id == "soldier" ? "archer" : "soldier";
+
+                OfflineGame.Press(UnityEngine.Object.FindObjectsOfType<BattleHud>().Single(), "ChangeSquadsClicked");
+                game.Step();
+                BattleSetupTroopSelector selector = UnityEngine.Object.FindObjectsOfType<BattleSetupTroopSelector>().Single();
+                // The other troop dragged from the list and dropped on the squad's banner (NGUI's drag messages; the drop
+                // lands on the object under the touch).
+                TroopSelectorDraggableTroop troop = selector.troopsGrid.GetComponentsInChildren<TroopSelectorDraggableTroop>().Single(t => t.troopId == other);
+                troop.SendMessage("OnDragStart");
+                UICamera.hoveredObject = selector.bannersGrid.GetComponentsInChildren<BattleSetupBanner>().Single().gameObject;
+                troop.SendMessage("OnDragEnd");
+                OfflineGame.Press(selector, "ConfirmSelectionIfLegal");
+
+                Assert.Equal(other, setup.SquadsGiven.Single().PortalTroop.id);
+                // The next battle's squads (BattleWorldSetup takes PlayerTroops.GetSquads).
+                Assert.Equal(other, game.Profile.Troops.GetSquads().Single().PortalTroop.id);
+            }
+        }
+
+        [Fact]
+        public void TheBattleLogListsAnAttackAndADefenceAndARowsReplayButtonAsksForItsReplay()
+        {
+            using (OfflineGame game = OfflineGame.Start())
+            {
+                Assert.True(Arrive(game), Why(game));
+                // The profile's attack and defence, each with its replay (BattleLogDialog.Refresh lists only those).
+                foreach (string name in new[] { "attacker", "defender" })
+                {
+                    BattleResultTO battle = new BattleResultTO { battleId = name + "-battle", attackerClide = name, attackerName = name,
+                        replay = new BattleReplayTO { inputs = new[] { new PlayerInputTO() }, configVersion = global::Config.WorldConfig.battleConfigVersion, engineVersion = 30 } };
+                    (name == "attacker" ? game.Profile.Records.RecentAttacks : game.Profile.Records.RecentDefences).Add(battle);
+                }
+                // What the home HUD's battle log button calls.
+                ((CanvasHud)WorldView.Current.HudUi).BattleLogClicked();
+                game.Step();
+                BattleLogDialog log = UnityEngine.Object.FindObjectsOfType<BattleLogDialog>().Single();
+                Assert.Equal("attacker", log.Grid.GetComponentsInChildren<BattleLogItem>().Single().AttackerName.text);
+
+                // The defences' tab lists the defence; its row tapped shows it, whose replay button asks for its replay: offline
+                // the server cannot answer, so the game says so (ReplayAttackCommand).
+                OfflineGame.Click(log.Tabs.Tabs[1]);
+                game.Step();
+                BattleLogItem row = log.Grid.GetComponentsInChildren<BattleLogItem>().Single();
+                Assert.Equal("defender", row.AttackerName.text);
+                OfflineGame.Click(row.GetComponent<ButtonSymbol>());
+                OfflineGame.Press(log.Detail.battleLogInfos.OfType<BattleInfoReplay>().Single(), "ShowReplay");
+                game.Step(5);
+                Assert.Contains("Could not load replay defender-battle", game.Log.ToString());
             }
         }
     }
