@@ -143,7 +143,6 @@ namespace Host
 
             // The map HUDs, which the maps' prefabs name (MapView.MapUIPrefab).
             { "UI/WorldMapUI", typeof(WorldMapUI) },
-            { "UI/AllianceMapUI", typeof(AllianceMapUI) },
             { "UI/WarMapUI", typeof(WarMapUI) },
             { "UI/CampaignMapUI", typeof(CampaignMapUI) },
         };
@@ -367,6 +366,19 @@ namespace Host
                 SATabbedUI tabs = (SATabbedUI)PrivateField(typeof(AllianceInfoDialog), "tabs").GetValue(dialog);
                 foreach (string name in Enum.GetNames(typeof(AllianceInfoDialog.AllianceInfoTab)))
                     tabs.Tabs.Add(Part<ButtonSymbol>(tabs, "uiConfig/allianceInfoDialog/" + name + "Tab"));
+            });
+            // The alliance map's HUD opens its context menus from prefabs of their own (AllianceMapUI.OpenContextMenu), not
+            // live children: a live role slot menu's portrait follows the alliance's members with no role
+            // (AllianceRolePortrait.Start, Refresh).
+            Engine.RegisterPrefab("UI/AllianceMapUI", delegate(GameObject prefab)
+            {
+                AllianceMapUI hud = prefab.AddComponent<AllianceMapUI>();
+                WireButtons(hud, "UI/AllianceMapUI");
+                foreach (string name in new[] { "roleSlotContextMenuPrefab", "projectContextMenuPrefab", "relicProjectContextMenuPrefab" })
+                {
+                    FieldInfo field = PrivateField(typeof(AllianceMapUI), name);
+                    field.SetValue(hud, OwnPrefab((Component)field.GetValue(hud), "UI/AllianceMapUI/" + name, field.FieldType));
+                }
             });
 
             // The settings dialog: each on/off toggle (its own, its chat panel's and its notifications page's SATabbedUI)

@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
+using com.torvinex.wolf.config;
+using com.torvinex.wolf.model;
 using comms;
 using GameServerStandIn;
 using Tests.Jobs;
@@ -64,6 +68,111 @@ namespace Tests.GameServer
                 Assert.Equal(0, loader.ListCount);
                 Assert.DoesNotContain("\nException: ", game.Log.ToString());
             }
+        }
+
+        // Online through the stand-in (its answers recorded), a titan enhanced with two materials: the enhance dialog (as
+        // the titan's enhance button opens it) takes the material tile tapped twice, its upgrade button spends both and
+        // sends EnhanceTitan; the answer's titan lets the dialog complete (EnhanceComplete: its button off until new
+        // materials are chosen), and a later request still reaches the stand-in.
+        [Fact]
+        public void ATitanEnhancedOnlineSpendsItsMaterialsCompletesAndLaterRequestsStillGo()
+        {
+            ConcurrentQueue<string> served = new ConcurrentQueue<string>();
+            using (GameServerStandIn.GameServer server = Server(served))
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                MoreJobRecords.Titans(config);
+                config.titans[0].allowedElementsForEnhance = new[] { TitanElementType.TitanElementFire };
+                config.titanUpgradePaths[0].levels[1].costPerEnhanceMaterialXP = new Resource { type = ResourceType.Platinum, amount = 1 };
+                config.enhanceMaterials = new[] { new EnhanceMaterialTemplate { id = "ore", name = "ore", experienceGiven = 10 } };
+                config.uiConfig.chestContents = new ChestContentConfig { EnhanceElementAssets = new[] { new ElementSpriteByType { type = TitanElementType.TitanElementFire, uiSprite_id = MoreJobRecords.Asset(config, "UI/ore").id } } };
+                config.buildings = config.buildings.Concat(new[] { new BuildingTemplate { id = "shrine", name = "shrine", type = BuildingType.Titan, width = 3, height = 3, hp = 100, level = 1, maxTitanLevel = 3 } }).ToArray();
+                config.campaignLevels[0].layout.entities = config.campaignLevels[0].layout.entities.Concat(new[] { new LayoutEntity { type = LayoutEntityType.Building, entityId = "shrine", x = 26, y = 14, id = 3, building = new BuildingState() } }).ToArray();
+            }))
+            {
+                GoOnline(game);
+                game.Profile.Name = "Wolfhold";
+                game.Profile.Titans.SetTitanLevel("ember", 1);
+                game.Resources.Set(ResourceType.Platinum, 500);
+                game.Profile.Inventory.Add(new MaterialReward(global::Config.GameHandle.Root) { material_id = "ore", quantity = 2 });
+
+                TitanEnhanceDialog dialog = TitanEnhanceDialog.Show(global::Config.Shared.GetTitanById("ember"));
+                game.Step();
+                UIGrid materials = dialog.GetComponent<TitanEnhanceMaterialSelect>().materialGrid;
+                OfflineGame.Click(materials.GetComponentInChildren<EnhanceDialogDraggableMaterial>().GetComponent<ButtonSymbol>());
+                OfflineGame.Click(materials.GetComponentInChildren<EnhanceDialogDraggableMaterial>().GetComponent<ButtonSymbol>());
+                OfflineGame.Click(dialog.UpgradeButton);
+                Assert.Empty(game.Profile.Inventory.GetAllMaterials());
+                Assert.Equal(480, game.Resources.Get(ResourceType.Platinum));
+
+                Assert.True(game.StepUntil(() => !dialog.UpgradeButton.Enabled, 3000), game.Log.ToString());
+                Assert.Contains(served, line => line.Contains("EnhanceTitan"));
+                comms.FetchRewardsCommand.CreateAndEnqueue(game.Profile);
+                Assert.True(game.StepUntil(() => served.Any(line => line.Contains("FetchRewards")), 3000), game.Log.ToString());
+            }
+        }
+
+        // Online through the stand-in, the player (its clide the login's, as Sync gives it) named and creating "Wolves"
+        // (CreateAllianceDialog.Submit); the HUD's alliance handler (CanvasHud.OpenAlliance) takes them to the alliance
+        // map, which arrives with no loading screen left, and the map's members list (AllianceMapUI.OpenLeaderboards: the
+        // info dialog) shows the player as leader. A second alliance created gets another id.
+        [Fact]
+        public void ACreatedAllianceOpensItsMapAndListsItsCreatorAsLeader()
+        {
+            using (GameServerStandIn.GameServer server = Server(new ConcurrentQueue<string>()))
+            using (OfflineGame game = OfflineGame.Start(config => config.uiConfig.allianceButtonRequirement_id = string.Empty))
+            {
+                GoOnline(game);
+                game.Profile.Clide = DeviceSettings.AuthClide;
+                comms.NamePlayerCommand.CreateAndEnqueue("Wolfhold");
+                game.Resources.Set(ResourceType.Gold, 1000);
+                Func<string, string> create = name =>
+                {
+                    CreateAllianceDialog dialog = CreateAllianceDialog.Show();
+                    game.Step();
+                    dialog.NameInput.value = name;
+                    dialog.Submit();
+                    Assert.True(game.StepUntil(() => Session.Instance.MyAlliance != null && Session.Instance.MyAlliance.Name == name, 3000), game.Log.ToString());
+                    return Session.Instance.MyAlliance.Id;
+                };
+                string wolves = create("Wolves");
+
+                ((CanvasHud)WorldView.Current.HudUi).OpenAlliance();
+                game.Step(10);
+                Assert.True(MoreJobRecords.Arrive(game, 3000));
+                Assert.NotNull(AllianceMap.Current);
+                Assert.False(Transition.Transitioning);
+                AllianceMapUI.Current.OpenLeaderboards();
+                game.Step(5);
+                LeaderboardItem row = RootUI.Instance.GetCurrentDialog().GetComponentsInChildren<LeaderboardItem>().Single(item => item.allianceMember != null);
+                Assert.Equal("Wolfhold", row.NameLabel.text);
+                Assert.Equal(game.Profile.Clide, row.allianceMember.Clide);
+                Assert.Equal(AllianceUtils.GetCreatorRole(), row.allianceMember.Role);
+
+                Assert.NotEqual(wolves, create("Ravens"));
+            }
+        }
+
+        // The stand-in started where AppConfig points the game, its answers recorded.
+        private static GameServerStandIn.GameServer Server(ConcurrentQueue<string> served)
+        {
+            AppConfig.EnvConfig env = AppConfig.envConfigs[0];
+            string resources = Path.Combine(Path.GetDirectoryName(typeof(global::Host.Program).Assembly.Location), "Resources");
+            GameServerStandIn.GameServer server = new GameServerStandIn.GameServer(Path.Combine(resources, "gameconfig.bytes"));
+            server.Log = served.Enqueue;
+            server.Start(env.networkConfig.host, env.networkConfig.port, env.cmsDownloadUrl);
+            return server;
+        }
+
+        // The game goes online as the login does: GoOnline, then Auth once connected.
+        private static void GoOnline(OfflineGame game)
+        {
+            DeviceSettings.MockedComms = false;
+            WolfNetwork network = Session.Instance.Network;
+            network.GoOnline();
+            Assert.True(game.StepUntil(network.IsOnline, 3000));
+            network.Auth();
+            Assert.True(game.StepUntil(network.IsOnline, 3000));
         }
     }
 }

@@ -5,7 +5,9 @@
 // answers OK with a ticket, clide and cinta; any other request a blank answer. "gameservice" bodies are raksha
 // BatchReq/BatchResp: every request is answered OK with its id and type and the blank RespXxx in the field that
 // matches its ReqXxx (its nested messages blank, see Blank); Sync gets a player in the start village of the gameconfig
-// served, with blank chat settings. HTTP: the gameconfig, gzip'd, at AppConfig's cmsDownloadUrl.
+// served, with blank chat settings; EnhanceTitan a blank titan; CreateAlliance a new alliance, whose members (for this
+// run) are its creator as leader, by the name NameVillage gave. HTTP: the gameconfig, gzip'd, at AppConfig's
+// cmsDownloadUrl.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -30,6 +32,7 @@ namespace GameServerStandIn
     public class GameServer : IDisposable
     {
         private static readonly SANetworkSerializer headerSerializer = new SANetworkSerializer();
+        private const string PlayerName = "Player";
         private static readonly Externalizer userService = new ProtobufExternalizer(new UserServicePersistenceSerializer());
 
         private readonly byte[] configBytes;
@@ -39,6 +42,8 @@ namespace GameServerStandIn
         private string configPath;
         private readonly ConcurrentDictionary<string, string> clideByCinta = new ConcurrentDictionary<string, string>();
         private readonly ConcurrentDictionary<string, string> clideByTicket = new ConcurrentDictionary<string, string>();
+        private readonly ConcurrentDictionary<string, string> nameByClide = new ConcurrentDictionary<string, string>();
+        private readonly ConcurrentDictionary<string, string> leaderByAlliance = new ConcurrentDictionary<string, string>();
         private TcpListener listener;
         private HttpListener http;
 
@@ -183,19 +188,50 @@ namespace GameServerStandIn
         {
             BatchResp resp = new BatchResp { status = RespStatus.OK, serverTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() };
             resp.responses = new WolfServiceResp[batch.requests.Length];
+            string clide;
+            clideByTicket.TryGetValue(ticket ?? string.Empty, out clide);
             for (int i = 0; i < batch.requests.Length; i++)
             {
                 WolfServiceReq req = batch.requests[i];
                 WolfServiceResp one = new WolfServiceResp { id = req.id, type = req.type, status = RespStatus.OK };
+                string leader, name;
                 if (req.reqSync != null)
                 {
-                    string clide;
-                    clideByTicket.TryGetValue(ticket ?? string.Empty, out clide);
                     one.respSync = Sync(clide);
                 }
                 else
                 {
                     AnswerBlank(req, one);
+                }
+                if (req.reqNameVillage != null)
+                {
+                    nameByClide[clide ?? string.Empty] = req.reqNameVillage.villageName;
+                }
+                else if (req.enhanceTitan != null)
+                {
+                    // EnhanceTitanCommand.HandleResponse reads the enhanced titan; a blank one names no titan, so the
+                    // client keeps its own level and xp (PlayerTitans.UpdateTitanXpAndLevel).
+                    one.enhanceTitan.titan = (TitanLevelTO)Blank(typeof(TitanLevelTO), new List<Type>());
+                }
+                else if (req.createAlliance != null)
+                {
+                    // A new alliance, named as the request names it, led by its creator.
+                    AllianceTO alliance = (AllianceTO)Blank(typeof(AllianceTO), new List<Type>());
+                    alliance.id = Guid.NewGuid().ToString("N");
+                    alliance.name = req.createAlliance.name;
+                    leaderByAlliance[alliance.id] = clide ?? string.Empty;
+                    one.createAlliance.allianceId = alliance.id;
+                    one.createAlliance.alliance = alliance;
+                }
+                else if (req.getAllianceMembers != null && leaderByAlliance.TryGetValue(req.getAllianceMembers.allianceId, out leader))
+                {
+                    // An alliance created this run: its creator, by the name it gave itself (Sync's name if none), in
+                    // the role the config gives a creator.
+                    AllianceMemberTO member = (AllianceMemberTO)Blank(typeof(AllianceMemberTO), new List<Type>());
+                    member.clide = leader;
+                    member.name = nameByClide.TryGetValue(leader, out name) ? name : PlayerName;
+                    member.role = config.globals.allianceCreatorRole_id;
+                    one.getAllianceMembers.members = new[] { member };
                 }
                 resp.responses[i] = one;
             }
@@ -218,7 +254,7 @@ namespace GameServerStandIn
                     profile = new ProfileTO
                     {
                         clide = clide ?? string.Empty,
-                        name = "Player",
+                        name = PlayerName,
                         debug = true,
                         resources = new[]
                         {
