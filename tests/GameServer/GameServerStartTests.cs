@@ -113,7 +113,7 @@ namespace Tests.GameServer
         }
 
         // Online through the stand-in, the player (its clide the login's, as Sync gives it) named and creating "Wolves"
-        // (CreateAllianceDialog.Submit); the HUD's alliance handler (CanvasHud.OpenAlliance) takes them to the alliance
+        // (CreateAllianceDialog's submit button); the HUD's alliance button (CanvasHud.OpenAlliance) takes them to the alliance
         // map, which arrives with no loading screen left, and the map's members list (AllianceMapUI.OpenLeaderboards: the
         // info dialog) shows the player as leader. A second alliance created gets another id.
         [Fact]
@@ -131,13 +131,13 @@ namespace Tests.GameServer
                     CreateAllianceDialog dialog = CreateAllianceDialog.Show();
                     game.Step();
                     dialog.NameInput.value = name;
-                    dialog.Submit();
+                    OfflineGame.Press(dialog, "Submit");
                     Assert.True(game.StepUntil(() => Session.Instance.MyAlliance != null && Session.Instance.MyAlliance.Name == name, 3000), game.Log.ToString());
                     return Session.Instance.MyAlliance.Id;
                 };
                 string wolves = create("Wolves");
 
-                ((CanvasHud)WorldView.Current.HudUi).OpenAlliance();
+                OfflineGame.Press(WorldView.Current.HudUi, "OpenAlliance");
                 game.Step(10);
                 Assert.True(MoreJobRecords.Arrive(game, 3000));
                 Assert.NotNull(AllianceMap.Current);

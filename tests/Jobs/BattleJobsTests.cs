@@ -40,9 +40,9 @@ namespace Tests.Jobs
             {
                 Assert.True(Arrive(game), Why(game));
 
-                // The world map, as the home HUD's map button goes there; its campaign's node tapped opens the campaign map,
+                // The home HUD's map button goes to the world map; its campaign's node tapped opens the campaign map,
                 // whose node tapped shows its panel.
-                Session.Instance.Scenes.GoToWorldMap();
+                OfflineGame.Press(WorldView.Current.HudUi, "BattleClicked");
                 Assert.True(game.StepUntil(() => MapView.CurrentMap is WorldMap, 600) && Arrive(game), Why(game));
                 UnityEngine.Object.FindObjectsOfType<WorldMapNodeView>().Single(n => n.CampaignGroup != null).OnMouseUpAsButton();
                 Assert.True(game.StepUntil(() => CampaignMap.Current != null, 600) && Arrive(game), Why(game));
@@ -122,7 +122,7 @@ namespace Tests.Jobs
             }))
             {
                 Assert.True(Arrive(game), Why(game));
-                Session.Instance.Scenes.GoToWorldMap();
+                OfflineGame.Press(WorldView.Current.HudUi, "BattleClicked");
                 Assert.True(game.StepUntil(() => MapView.CurrentMap is WorldMap, 600) && Arrive(game), Why(game));
                 OfflineGame.Press(MapView.CurrentMap.HudUi, "OpenPVP");
                 Assert.True(game.StepUntil(() => TileWorld.Primary != null && TileWorld.Primary.Setup is PVPWorldSetup, 600) && Arrive(game), Why(game));
@@ -166,7 +166,7 @@ namespace Tests.Jobs
             {
                 // The start's campaign battle: its node on the world map, then its node's panel on the campaign map.
                 Assert.True(Arrive(game), Why(game));
-                Session.Instance.Scenes.GoToWorldMap();
+                OfflineGame.Press(WorldView.Current.HudUi, "BattleClicked");
                 Assert.True(game.StepUntil(() => MapView.CurrentMap is WorldMap, 600) && Arrive(game), Why(game));
                 UnityEngine.Object.FindObjectsOfType<WorldMapNodeView>().Single(n => n.CampaignGroup != null).OnMouseUpAsButton();
                 Assert.True(game.StepUntil(() => CampaignMap.Current != null, 600) && Arrive(game), Why(game));
@@ -206,8 +206,8 @@ namespace Tests.Jobs
                         replay = new BattleReplayTO { inputs = new[] { new PlayerInputTO() }, configVersion = global::Config.WorldConfig.battleConfigVersion, engineVersion = 30 } };
                     (name == "attacker" ? game.Profile.Records.RecentAttacks : game.Profile.Records.RecentDefences).Add(battle);
                 }
-                // What the home HUD's battle log button calls.
-                ((CanvasHud)WorldView.Current.HudUi).BattleLogClicked();
+                // The home HUD's battle log button.
+                OfflineGame.Press(WorldView.Current.HudUi, "BattleLogClicked");
                 game.Step();
                 BattleLogDialog log = UnityEngine.Object.FindObjectsOfType<BattleLogDialog>().Single();
                 Assert.Equal("attacker", log.Grid.GetComponentsInChildren<BattleLogItem>().Single().AttackerName.text);

@@ -15,7 +15,7 @@ namespace Tests.Jobs
         private static ButtonSymbol ShopItem(OfflineGame game)
         {
             game.Step();
-            ((CanvasHud)WorldView.Current.HudUi).OpenShop();
+            OfflineGame.Press(WorldView.Current.HudUi, "OpenShop");
             game.Step();
             OfflineGame.Click(((ShopDialog)RootUI.Instance.GetCurrentDialog()).Grid.GetComponentInChildren<ShopDialogCategory>().Portrait.Button);
             game.Step();

@@ -62,10 +62,10 @@ namespace Tests.Jobs
                 config.quests = new QuestTemplate[] { new RequirementQuest { id = "castle", name = "castle", tag = "build", requirement_id = "castle1", rewards = new BaseReward[] { new CurrencyReward { resource = MoreJobRecords.Gold(100) } } } };
             }))
             {
-                // A player past the tutorial sees the quests (UserQuests.IsQuestVisible); the HUD's quest handler opens them.
+                // A player past the tutorial sees the quests (UserQuests.IsQuestVisible); the player bar's quest button opens them.
                 MoreJobRecords.Arrive(game);
                 game.Profile.Info.SetSwitch("tutorialfinished", true, false);
-                ((CanvasHud)WorldView.Current.HudUi).PlayerHud.QuestClicked();
+                OfflineGame.Press(((CanvasHud)WorldView.Current.HudUi).PlayerHud, "QuestClicked");
                 game.Step();
                 QuestDialog dialog = (QuestDialog)RootUI.Instance.GetCurrentDialog();
                 QuestItem row = dialog.GetComponentsInChildren<QuestItem>().Single(item => item.Quest.id == "castle");
