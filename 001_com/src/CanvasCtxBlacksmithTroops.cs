@@ -48,8 +48,8 @@ public class CanvasCtxBlacksmithTroops : CanvasContextBase
     private void SlotClicked(PortalTroopUpgradeSlot slot)
     {
         var dialog = TroopUpgradeDialog.Show();
-        dialog.SetTemplate(slot.troop);
-        dialog.SetTroops(GetUpgradableTroops());
+        dialog.SetTemplate(EntityConfigUtils.FindNextLevel(slot.troop));
+        dialog.SetTroops(GetUpgradableTroops().ConvertAll(troop => EntityConfigUtils.FindNextLevel(troop)));
     }
 
     private List<TroopTemplate> GetUpgradableTroops()

@@ -76,9 +76,11 @@ namespace Tests.Jobs
                 new TroopTemplate { id = "griffin", name = "griffin", level = 1, hp = 100 },
                 new TroopTemplate { id = "dragon", name = "dragon", level = 1, hp = 100 },
                 new TroopTemplate { id = "archer1", name = "archer", upgradePath_id = "archer", level = 1, hp = 50 },
-                new TroopTemplate { id = "archer2", name = "archer", upgradePath_id = "archer", level = 2, hp = 60, upgradeSecs = 600, cost = ResourceType.Gold.CreateResource(300) },
-                new TroopTemplate { id = "archer3", name = "archer", upgradePath_id = "archer", level = 3, hp = 70, upgradeSecs = 600, cost = ResourceType.Gold.CreateResource(300) },
+                new TroopTemplate { id = "archer2", name = "archer", upgradePath_id = "archer", level = 2, hp = 60, upgradeSecs = 600, cost = ResourceType.Gold.CreateResource(300), requirement_id = "castle1" },
+                new TroopTemplate { id = "archer3", name = "archer", upgradePath_id = "archer", level = 3, hp = 70, upgradeSecs = 600, cost = ResourceType.Gold.CreateResource(300), requirement_id = "castle1" },
             };
+            // The blacksmith lists a troop whose next level has a requirement that passes (CanvasCtxBlacksmithTroops.GetUpgradableTroops).
+            config.requirements = new List<RequirementTemplate>(config.requirements) { new CastleLevelRequirement { id = "castle1", minCastleLevel = 1 } }.ToArray();
             // The roost's dragon choice lists the dragons of the titans the player owns (DragonSelectBrowser.GetAllAvailableDragons).
             config.titans = new[] { new TitanTemplate { id = "dragonrider", name = "dragonrider", battleTroop_id = "dragon" } };
 

@@ -10,12 +10,21 @@ namespace Tests.Jobs
     [Collection("Engine")]
     public class TroopUpgradeJobsTests
     {
-        // The upgrade dialog showing a troop's next level, as the troop list opens it.
-        private static ButtonSymbol UpgradeButton(string troopId)
+        // The upgrade dialog the blacksmith's troop slot opens (its troops page), showing the troop's next level.
+        private static ButtonSymbol UpgradeButton(OfflineGame game, string nextLevelId)
         {
-            TroopUpgradeDialog dialog = TroopUpgradeDialog.Show();
-            dialog.SetTemplate(global::Config.Shared.GetTroopById(troopId));
+            CanvasCtxBlacksmithTroops troops = game.Tap<CanvasCtxBlacksmithTroops>(game.Find("smithy"));
+            OfflineGame.Click(troops.GetComponentInChildren<PortalTroopUpgradeSlot>().GetComponent<ButtonSymbol>());
+            TroopUpgradeDialog dialog = (TroopUpgradeDialog)RootUI.Instance.GetCurrentDialog();
+            Assert.Equal(nextLevelId, MoreJobRecords.Field<TroopDetailPanel>(dialog, "detailsPanel").Troop.id);
             return OfflineGame.Button(dialog, "upgradeButton");
+        }
+
+        // The dialog on show closed by its close button once it has started.
+        private static void CloseDialog(OfflineGame game)
+        {
+            game.Step();
+            OfflineGame.Click(RootUI.Instance.GetCurrentDialog().Dialog.CloseButton);
         }
 
         [Fact]
@@ -24,12 +33,15 @@ namespace Tests.Jobs
             using (OfflineGame game = JobRecords.Start())
             {
                 game.Resources.Set(ResourceType.Gold, 200);
-                OfflineGame.Click(UpgradeButton("archer2"));
+                ButtonSymbol upgrade = UpgradeButton(game, "archer2");
+                OfflineGame.Click(upgrade);
                 Assert.Null(game.Profile.Troops.FindUpgradingTroop());
                 Assert.Empty(game.Queued(ReqRepType.UpgradeTroop));
 
+                // The requirement dialog for the gold short closed, the upgrade is tapped again with gold enough.
+                CloseDialog(game);
                 game.Resources.Set(ResourceType.Gold, JobRecords.Gold);
-                OfflineGame.Click(UpgradeButton("archer2"));
+                OfflineGame.Click(upgrade);
                 Assert.Equal("archer2", game.Profile.Troops.FindUpgradingTroop().id);
                 Assert.Equal(JobRecords.Gold - 300, game.Resources.Get(ResourceType.Gold));
                 WolfServiceReq req = Assert.Single(game.Queued(ReqRepType.UpgradeTroop));
@@ -44,7 +56,7 @@ namespace Tests.Jobs
             using (OfflineGame game = JobRecords.Start())
             {
                 UpgradePath archers = global::Config.Shared.GetTroopById("archer1").upgradePath;
-                OfflineGame.Click(UpgradeButton("archer2"));
+                OfflineGame.Click(UpgradeButton(game, "archer2"));
                 ButtonSymbol panelButton = OfflineGame.Button(game.Tap<CanvasContextBlacksmith>(game.Find("smithy")), "button");
 
                 // No gems: the skip is refused.
@@ -52,6 +64,7 @@ namespace Tests.Jobs
                 OfflineGame.Click(panelButton);
                 Assert.Empty(game.Queued(ReqRepType.PayToSkipTroop));
                 Assert.Equal(1, game.Profile.Troops.GetOwnedTroopLevel(archers));
+                CloseDialog(game); // the requirement dialog for the gems short
 
                 game.Resources.Set(ResourceType.Premium, JobRecords.Gems);
                 OfflineGame.Click(panelButton);
@@ -65,7 +78,8 @@ namespace Tests.Jobs
                 Assert.Equal(2, game.Profile.Troops.GetOwnedTroopLevel(archers));
                 Assert.Null(game.Profile.Troops.FindUpgradingTroop());
 
-                OfflineGame.Click(UpgradeButton("archer3"));
+                CloseDialog(game); // the troop-upgraded dialog
+                OfflineGame.Click(UpgradeButton(game, "archer3"));
                 game.PassTime(601);
                 OfflineGame.Click(panelButton);
                 game.Step(5);
