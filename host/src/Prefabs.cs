@@ -210,6 +210,7 @@ namespace Host
             (typeof(CanvasContextAlchemyHut), "bottomCraftingButton", "CraftingBottomButtonPressed"),
             (typeof(CanvasCtxMithrilUpgrade), "UpgradeMithrilButtonResources", "UpgradeMithrilButtonClicked"),
             (typeof(CanvasCtxMithrilUpgrade), "RemoveMithrilButtonResources", "RemoveMithrilButtonClicked"),
+            (typeof(NamePlayerDialog), null, "RandomClicked"),
         };
 
         private const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -330,6 +331,8 @@ namespace Host
                     NamePlayerDialog dialog = prefab.AddComponent<NamePlayerDialog>();
                     dialog.postNamingDialog = null;
                     Wire((ButtonSymbol)PrivateField(typeof(NamePlayerDialog), "submitButton").GetValue(dialog), dialog, "ConfirmClicked");
+                    // Its random button fills in a generated name (NamePlayerDialog.RandomClicked).
+                    WireButtons(dialog, path);
                 });
             // The titan enhance dialog's level info shows the next level's icon, title and description
             // (TitanLevelInfo.UpdateInfo).
@@ -385,6 +388,12 @@ namespace Host
                 tabs.Tabs.Add((ButtonSymbol)PrivateField(typeof(SettingsDialog), "chatTab").GetValue(dialog));
                 tabs.TabContents.Add(((Component)PrivateField(typeof(SettingsDialog), "chatDialog").GetValue(dialog)).gameObject);
                 tabs.Tabs.Add((ButtonSymbol)PrivateField(typeof(SettingsDialog), "languageTab").GetValue(dialog));
+                // The language tab's page lists a flag for each language (SettingsLanguageTab.Start), drawn from its flag
+                // prefab, a prefab of its own ("uiConfig/settingsDialog/flag").
+                SettingsLanguageTab languages = Part<SettingsLanguageTab>(dialog, "uiConfig/settingsDialog/LanguageTab");
+                FieldInfo flagPrefab = PrivateField(typeof(SettingsLanguageTab), "flagPrefab");
+                flagPrefab.SetValue(languages, OwnPrefab((SettingsLanguageFlag)flagPrefab.GetValue(languages), "uiConfig/settingsDialog/flag"));
+                tabs.TabContents.Add(languages.gameObject);
             });
 
             // The lists of a choice dialog draw their rows from an item prefab, a prefab of its own ("<path>/item"), whose

@@ -26,7 +26,7 @@ namespace Host
             "  --seconds S      stop after S seconds (0: no limit)\n" +
             "  --resources DIR  the Resources folder (default: Resources beside the program)\n" +
             "  --data DIR       Application.persistentDataPath (saves, PlayerPrefs)\n" +
-            "  --write-config   write the gameconfig the start needs into DIR (default: the Resources folder)";
+            "  --write-config   write the gameconfig and langconfig the start needs into DIR (default: the Resources folder)";
 
         public static int Main(string[] args)
         {
@@ -57,7 +57,7 @@ namespace Host
             if (writeConfig != null)
             {
                 string file = StartConfig.Write(writeConfig);
-                Console.WriteLine("Wrote " + file);
+                Console.WriteLine("Wrote " + file + " and langconfig.bytes beside it");
                 return 0;
             }
 

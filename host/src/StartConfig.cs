@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using com.torvinex.wolf.config;
+using com.torvinex.wolf.langconfig;
 using raksha;
 
 namespace Host
@@ -18,7 +19,8 @@ namespace Host
     /// building info prefabs ("UI/BuildingInfo", and "UI/BuildingInfo/Decoration" and the like for each building type with a
     /// panel of its own) and the records screens read on opening: alliance roles and creation
     /// cost, emblems and flag colours, the leaderboard dashboard and the battle cost; and a campaign of one level. Prefabs.Register names the
-    /// script each of these prefabs carries.
+    /// script each of these prefabs carries. Beside it, the enhance material's element sprite (uiConfig.chestContents), the
+    /// statue plinths' sprite suffixes and a flag for each language; and the baked language config (Resources/langconfig.bytes).
     /// </summary>
     public static class StartConfig
     {
@@ -84,13 +86,31 @@ namespace Host
                 assets.Add(path);
             }
             config.buildingInfoTemplates = infoTemplates.ToArray();
+            // A plain enhance material (of fire, the element a titan has unless named otherwise) and, for each element the
+            // materials use, the sprite the enhance dialog moves for a chosen material (TitanEnhanceDialog.CreateMaterialObjects).
+            config.enhanceMaterials = new[] { new EnhanceMaterialTemplate { id = "shard", name = "shard", experienceGiven = 10 } };
+            TitanElementType element = config.enhanceMaterials[0].materialElement;
+            config.uiConfig.chestContents = new ChestContentConfig { EnhanceElementAssets = new[] { new ElementSpriteByType { type = element, uiSprite_id = "uiConfig/chestContents/" + element } } };
+            assets.Add("uiConfig/chestContents/" + element);
+            // A statue plinth shows the base sprite whose path ends in the suffix of its statue's level, 0 with none
+            // (StatuePlinthViewComponent.SetupSprites).
+            config.statuePlinths = new StatuePlinthTemplate { spriteSuffix = new[] { "_plinth0", "_plinth1", "_plinth2" } };
+            // Each language of the language config has its flag (SettingsLanguageTab.Start).
+            List<LanguageAsset> languageAssets = new List<LanguageAsset>();
+            foreach (LanguageConfig language in CreateLangConfig().languages)
+            {
+                languageAssets.Add(new LanguageAsset { id = language.id, sortOrder = (uint)languageAssets.Count, selectIcon_id = "languages/" + language.id });
+                assets.Add("languages/" + language.id);
+            }
+            config.languageAssets = languageAssets.ToArray();
             config.unityAssets = assets.ConvertAll(id => new UnityAsset { id = id, path = id, bundle_id = "core" }).ToArray();
             config.canvases = new[] { new CanvasConfig { id = "home", prefab_id = HomeCanvasAsset, useAsHome = true } };
 
             // Each building has a second level: the castle's (the castle gives the one builder) is within the seeded gold,
             // the gold storage's is not.
             config.globals.seededGold = 1000;
-            config.upgradePaths = new[] { new UpgradePath { id = "castle" }, new UpgradePath { id = "goldstorage" } };
+            // One gold storage at each castle level (the gold cap reads it at the highest: ConfigUtils.CalcAbsoluteMaxGoldCap).
+            config.upgradePaths = new[] { new UpgradePath { id = "castle" }, new UpgradePath { id = "goldstorage", maximumPerCastleLevel = new[] { 1, 1, 1 } } };
             config.buildings = new[]
             {
                 new BuildingTemplate { id = "castle", name = "castle", upgradePath_id = "castle", type = BuildingType.Castle, width = 4, height = 4, hp = 1000, level = 1, providesBuilder = 1 },
@@ -160,12 +180,44 @@ namespace Host
         /// <summary>The prefab path of the info prefab of a building type with a panel of its own.</summary>
         public static string BuildingInfoPanelAsset(BuildingType type) { return BuildingInfoAsset + "/" + type; }
 
-        /// <summary>Writes gameconfig.bytes into the folder and returns its path.</summary>
-        public static string Write(string folder)
+        /// <summary>
+        /// The baked language config (Resources/langconfig.bytes, read by LangConfigHandle as the TextAsset "langconfig"):
+        /// two enabled languages and the name parts the naming dialog's generated names are made of (NameGen.MakeName).
+        /// </summary>
+        public static LangConfig CreateLangConfig()
+        {
+            LangConfig lang = new LangConfig();
+            lang.version = "start";
+            lang.languages = new[]
+            {
+                new LanguageConfig { id = "en", nativeName = "English", enabled = true, defaultCulture = "en-GB" },
+                new LanguageConfig { id = "de", nativeName = "Deutsch", enabled = true, defaultCulture = "de-DE" },
+            };
+            List<Translation> translations = new List<Translation>();
+            string[] prefixes = { "Wolf", "Iron", "Storm" };
+            string[] suffixes = { "hold", "fang", "crest" };
+            for (int i = 0; i < prefixes.Length; i++) translations.Add(English(NameGen.PREFIX_KEY + i, prefixes[i]));
+            for (int i = 0; i < suffixes.Length; i++) translations.Add(English(NameGen.SUFFIX_KEY + i, suffixes[i]));
+            lang.translations = translations.ToArray();
+            return lang;
+        }
+
+        // A translation with its English text (Lang.FindText takes English for a language that has none).
+        private static Translation English(string id, string text)
+        {
+            return new Translation { id = id, extensions = new[] { new raksha.StringKeyStringValuePair { key = "en", value = text } } };
+        }
+
+        /// <summary>
+        /// Writes the gameconfig (the start config, or the one given) and the language config into the folder as
+        /// gameconfig.bytes and langconfig.bytes, and returns the gameconfig's path.
+        /// </summary>
+        public static string Write(string folder, GameConfig config = null)
         {
             Directory.CreateDirectory(folder);
             string file = Path.Combine(folder, "gameconfig.bytes");
-            File.WriteAllBytes(file, ProtoOutput.ToBytes(Create()));
+            File.WriteAllBytes(file, ProtoOutput.ToBytes(config ?? Create()));
+            File.WriteAllBytes(Path.Combine(folder, "langconfig.bytes"), ProtoOutput.ToBytes(CreateLangConfig()));
             return file;
         }
     }

@@ -12,7 +12,7 @@ namespace Tests.Jobs
 {
     /// <summary>
     /// The game started offline in this process as host/ starts it: a fresh data folder, a Resources folder holding
-    /// the gameconfig written with the game's raksha writer (host's start config plus the records a job adds), the
+    /// the gameconfig and language config written with the game's raksha writer (StartConfig.Write: host's start config plus the records a job adds), the
     /// scenes "Main" and "Blank", host's prefab table (Program.SetUp), PlayerPrefs OfflineMode=1, then "Main" loaded and
     /// frames stepped until the home village is on view. Tests using it go in [Collection("Engine")].
     /// </summary>
@@ -51,8 +51,7 @@ namespace Tests.Jobs
             GameConfig config = global::Host.StartConfig.Create();
             if (addRecords != null) addRecords(config);
             OfflineGame game = new OfflineGame(Path.Combine(Path.GetTempPath(), "tests-jobs-" + Guid.NewGuid().ToString("N")), config);
-            Directory.CreateDirectory(game.ResourcesFolder);
-            File.WriteAllBytes(Path.Combine(game.ResourcesFolder, "gameconfig.bytes"), ProtoOutput.ToBytes(config));
+            global::Host.StartConfig.Write(game.ResourcesFolder, config);
             if (liveConfig != null) File.WriteAllBytes(Path.Combine(game.ResourcesFolder, "liveconfig.bytes"), ProtoOutput.ToBytes(liveConfig));
             game.Launch();
             return game;

@@ -8,7 +8,7 @@ using static Tests.Jobs.MoreJobRecords;
 
 namespace Tests.Jobs
 {
-    /// <summary>Naming the player, settings and switches, chat and reports, the alliance flag and settings.</summary>
+    /// <summary>Naming the player, settings and switches, the language, chat and reports, the alliance flag and settings.</summary>
     [Collection("Engine")]
     public class SocialJobsTests
     {
@@ -32,6 +32,26 @@ namespace Tests.Jobs
                 Assert.Equal("Wolfhold", Queued<NamePlayerCommand>().Req.reqNameVillage.villageName);
                 game.Step();
                 Assert.Null(RootUI.Instance.GetCurrentDialog());
+            }
+        }
+
+        [Fact]
+        public void TheNamingDialogOffersAGeneratedNameGivesAnotherOnRandomAndNamesWithItLeftBlank()
+        {
+            using (OfflineGame game = OfflineGame.Start())
+            {
+                NamePlayerDialog dialog = NamePlayerDialog.Show();
+                game.Step();
+                string generated = dialog.input.defaultText;
+                Assert.True(PlayerInfo.IsNameValid(generated));
+
+                OfflineGame.Press(dialog, "RandomClicked");
+                Assert.True(PlayerInfo.IsNameValid(dialog.input.value));
+
+                dialog.input.value = "";
+                Press(Field<ButtonSymbol>(dialog, "submitButton"));
+                Assert.Equal(generated, game.Profile.Name);
+                Assert.Equal(generated, Queued<NamePlayerCommand>().Req.reqNameVillage.villageName);
             }
         }
 
@@ -64,6 +84,28 @@ namespace Tests.Jobs
                 Session.Instance.Actions.Run(actions);
                 game.Step(2);
                 Assert.Equal(sent, Queued().Count);
+            }
+        }
+
+        [Fact]
+        public void TheLanguageTabListsTwoFlagsAndTheOtherOneSetsItsLanguageAndRestarts()
+        {
+            using (OfflineGame game = OfflineGame.Start())
+            {
+                string language = DeviceSettings.Language;
+                SettingsDialog dialog = SettingsDialog.Show();
+                game.Step();
+                Press(Field<ButtonSymbol>(dialog, "languageTab"));
+                game.Step();
+                SettingsLanguageFlag[] flags = dialog.GetComponentsInChildren<SettingsLanguageFlag>();
+                Assert.Equal(2, flags.Length);
+
+                Press(Field<ButtonSymbol>(flags.Single(flag => !Field<UnityEngine.GameObject>(flag, "selectedIcon").activeSelf), "flagButton"));
+                Assert.Equal(language == "en" ? "de" : "en", DeviceSettings.Language);
+                Assert.True(DeviceSettings.LanguageChanged);
+                Assert.Contains("App Restart", game.Log.ToString());
+                Assert.True(game.StepUntil(WorldView.IsReady, 3000), Why(game));
+                DeviceSettings.Language = language; // kept by DeviceSettings for the later tests
             }
         }
 
