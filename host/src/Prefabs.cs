@@ -86,7 +86,6 @@ namespace Host
             { "uiConfig/statueBrowseDialog", typeof(StatueBrowseDialog) },
             { "uiConfig/totaliserDialog", typeof(PointsEventDialog) },
             { "uiConfig/buyPointsDialog", typeof(BuyPointsDialog) },
-            { "uiConfig/titanTrialsDialog", typeof(TitanTrialsDialog) },
             { "uiConfig/titanTrialsDetailDialog", typeof(TitanTrialsDetailDialog) },
             { "uiConfig/evolveTitanDialog", typeof(TitanEvolveDialog) },
             { "uiConfig/mithrilCollectionDialog", typeof(MithrilCollectionDialog) },
@@ -95,20 +94,15 @@ namespace Host
             { "uiConfig/relicWarBiddingStartedDialog", typeof(RelicWarBiddingStartedDialog) },
             { "uiConfig/searchPlayerDialog", typeof(SearchPlayerDialog) },
             { "uiConfig/giftPlayerSelectDialog", typeof(SearchPlayerDialog) },
-            { "uiConfig/giftSelectDialog", typeof(GiftSelectDialog) },
             { "uiConfig/giftSentDialog", typeof(GiftSentDialog) },
             { "uiConfig/giftAllianceSelectDialog", typeof(GiftAllianceSelectDialog) },
             { "uiConfig/giftAllianceBundleDialog", typeof(GiftAllianceBundleDialog) },
-            { "uiConfig/craftingDialog", typeof(Crafting.CraftingDialog) },
-            { "uiConfig/newCraftingDialog", typeof(Crafting.CraftingDialog) },
             { "uiConfig/craftingElementDialog", typeof(CraftingElementDialog) },
             { "uiConfig/itemExpiredDialog", typeof(ItemExpiredDialog) },
             { "uiConfig/liveOpsBundleDialog", typeof(LiveOpsBundleDialog) },
             { "uiConfig/liveOpsAllianceBundleDialog", typeof(LiveOpsBundleDialog) },
             { "uiConfig/prestigeConfirmDialog", typeof(PrestigeConfirmDialog) },
             { "uiConfig/spellTowerAncientInfoDialog", typeof(SpellTowerAncientInfoDialog) },
-            { "uiConfig/titanBrowserDialog", typeof(TitanCollectionDetailDialog) },
-            { "uiConfig/titanElementBrowserDialog", typeof(TitanCollectionDialog) },
             { "uiConfig/titanCollectionDialog", typeof(TitanCollection.TtianCollectionDialog) },
             { "uiConfig/titanCollectionLevelUp", typeof(TitanCollection.TitanCollectionLevelUpDialog) },
             { "uiConfig/titanDialogPrefab", typeof(TitanCollectionSingleTitanDialog) },
@@ -140,6 +134,10 @@ namespace Host
             { "uiDialogMigration/ShopDialog", typeof(ShopDialog) },
             { "uiDialogMigration/WaitingJoinAllianceDialog", typeof(WaitingJoinAllianceDialog) },
             { "uiDialogMigration/WarResultDialog", typeof(WarResultDialog) },
+
+            // relicConfig's dialogs.
+            { "relicConfig/relicsDialog", typeof(RelicsDialog) },
+            { "relicConfig/relicWarBiddingDialog", typeof(RelicWarBiddingDialog) },
 
             // The map HUDs, which the maps' prefabs name (MapView.MapUIPrefab).
             { "UI/WorldMapUI", typeof(WorldMapUI) },
@@ -210,6 +208,43 @@ namespace Host
             (typeof(CanvasContextAlchemyHut), "bottomCraftingButton", "CraftingBottomButtonPressed"),
             (typeof(CanvasCtxMithrilUpgrade), "UpgradeMithrilButtonResources", "UpgradeMithrilButtonClicked"),
             (typeof(CanvasCtxMithrilUpgrade), "RemoveMithrilButtonResources", "RemoveMithrilButtonClicked"),
+            // The alliance map HUD, hub and info dialog with its member rows; the titan dialogs, trials and their rows; the
+            // crafting dialogs' rows and craft button; the chest's close and the daily reward's claim.
+            (typeof(AllianceMapUI), null, "OpenLeaderboards"),
+            (typeof(AllianceMapUI), null, "AllianceEmblemClicked"),
+            (typeof(AllianceMapUI), null, "OpenWar"),
+            (typeof(AllianceMapUI), "relicWarsButton", "OpenRelicWar"),
+            (typeof(AllianceMapUI), null, "PointsEvent"),
+            (typeof(AllianceMapUI), null, "GoToWorldMap"),
+            (typeof(AllianceMapUI), null, "SelectInProgressProject"),
+            (typeof(AllianceHubDialog), "SettingsButton", "OpenSettings"),
+            (typeof(AllianceHubDialog), "relicsButton", "OpenRelicWar"),
+            (typeof(AllianceHubDialog), null, "OpenProfile"),
+            (typeof(AllianceHubDialog), null, "OpenLeaderboards"),
+            (typeof(AllianceHubDialog), null, "OpenWar"),
+            (typeof(AllianceInfoDialog), "joinButton", "JoinClicked"),
+            (typeof(AllianceInfoDialog), null, "LeaveClicked"),
+            (typeof(AllianceInfoDialog), null, "VisitClicked"),
+            (typeof(AllianceInfoDialog), "reportButton", "ReportClicked"),
+            (typeof(AllianceInfoDialog), null, "SortMembersByScore"),
+            (typeof(AllianceInfoDialog), null, "SortMembersByLoyalty"),
+            (typeof(LeaderboardItem), null, "ViewPlayer"),
+            (typeof(TitanCollectionDialog), "TitanTrialButton", "OnTitanTrialClick"),
+            (typeof(TitanCollectionDialog), null, "OnTitanCollectionClick"),
+            (typeof(TitanCategoryButton), "Button", "OnClick"),
+            (typeof(TitanCollectionSingleTitanDialog), null, "TitanGearButtonClicked"),
+            (typeof(TitanCollectionSingleTitanDialog), null, "ShowTitanTroopStats"),
+            (typeof(TitanTrialsItem), "trialButton", "OnClick"),
+            (typeof(TitanTrialsDetailDialog), "claimButton", "ClaimReward"),
+            (typeof(RecipeFolderUI), "button", "FolderClicked"),
+            (typeof(Crafting.RecipeElement), null, "OnRecipeClicked"),
+            (typeof(Crafting.BuildingListEntry), null, "BuildingSelected"),
+            (typeof(Crafting.CraftButton), "craftButton", "OnCraftButton"),
+            (typeof(Crafting.CraftButton), "collectButton", "OnCollectButton"),
+            (typeof(Crafting.CraftButton), "skipButton", "OnSkipButton"),
+            (typeof(Crafting.CraftButton), "skipFreeButton", "OnSkipButton"),
+            (typeof(ChestDialog), "closeButton", "Close"),
+            (typeof(DailyRewardDialog), "buttonLabel", "OnClaimClicked"),
         };
 
         private const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -226,6 +261,16 @@ namespace Host
         };
         // CanvasCtxBlacksmithTroops shows a troop it can upgrade in each slot and hides the slots left over.
         private const int BlacksmithSlots = 5;
+        // The titan elements, each with its griffin core (TitanCollection.CollectionByClassStats).
+        private static readonly (TitanElementType Element, TitanElementType Griffin)[] TitanCategories =
+        {
+            (TitanElementType.TitanElementFire, TitanElementType.GriffinCoreFire),
+            (TitanElementType.TitanElementIce, TitanElementType.GriffinCoreIce),
+            (TitanElementType.TitanElementNature, TitanElementType.GriffinCoreNature),
+            (TitanElementType.TitanElementLightning, TitanElementType.GriffinCoreLightning),
+            (TitanElementType.TitanElementDeath, TitanElementType.GriffinCoreDeath),
+            (TitanElementType.TitanElementChaos, TitanElementType.GriffinCoreChaos),
+        };
 
         /// <summary>Registers every pair of the table with the engine (Engine.RegisterPrefab).</summary>
         public static void Register()
@@ -367,6 +412,11 @@ namespace Host
                 SATabbedUI tabs = (SATabbedUI)PrivateField(typeof(AllianceInfoDialog), "tabs").GetValue(dialog);
                 foreach (string name in Enum.GetNames(typeof(AllianceInfoDialog.AllianceInfoTab)))
                     tabs.Tabs.Add(Part<ButtonSymbol>(tabs, "uiConfig/allianceInfoDialog/" + name + "Tab"));
+                // Its buttons; a member's row (a row prefab of its own) is tapped to open its overlay, a prefab of its own too,
+                // whose gift button lists the player gifts (PlayerContextOverlay.giftClicked).
+                WireButtons(dialog, "uiConfig/allianceInfoDialog");
+                OwnItem(dialog, typeof(AllianceInfoDialog), "memberItemPrefab", "uiConfig/allianceInfoDialog/member");
+                OwnItem(dialog, typeof(AllianceInfoDialog), "contextOverlayPrefab", "uiConfig/allianceInfoDialog/memberOverlay");
             });
 
             // The settings dialog: each on/off toggle (its own, its chat panel's and its notifications page's SATabbedUI)
@@ -396,6 +446,8 @@ namespace Host
                 FieldInfo itemPrefab = PrivateField(typeof(DragonSelectBrowser), "itemPrefab");
                 DragonSelectItem item = OwnPrefab((DragonSelectItem)itemPrefab.GetValue(dialog), "uiConfig/beastSelect/item");
                 Wire(item.gameObject.AddComponent<ButtonSymbol>(), item, "OnDragonSelected");
+                // Its portrait's info button shows the dragon's details (DragonSelectItem.OnDragonInfoSelected).
+                Wire(((PortraitPanelSymbol)PrivateField(typeof(DragonSelectItem), "portrait").GetValue(item)).InfoButton, item, "OnDragonInfoSelected");
                 itemPrefab.SetValue(dialog, item);
             });
             Engine.RegisterPrefab("uiConfig/mithrilSelectDialog", delegate(GameObject prefab)
@@ -415,9 +467,68 @@ namespace Host
                 BattleSetupBrowseTitanPanel dialog = prefab.AddComponent<BattleSetupBrowseTitanPanel>();
                 dialog.ColumnPrefab = OwnPrefab(dialog.ColumnPrefab, "UI/TitanBrowseDialog/item");
                 dialog.titanSelectDialogPrefab = OwnPrefab(dialog.titanSelectDialogPrefab, "UI/TitanBrowseDialog/titanDialog");
+                WireButtons(dialog.titanSelectDialogPrefab, "UI/TitanBrowseDialog/titanDialog");
                 UnityEngine.Object.DestroyImmediate(dialog.titanSelectDialogRedesignPrefab.gameObject);
                 dialog.titanSelectDialogRedesignPrefab = null;
             });
+
+            // The gift choice lists the player gifts (giftingConfig.playerGifts), each drawn from its item prefab, a prefab of
+            // its own (GiftSelectDialog.SetupPlayerGift).
+            Engine.RegisterPrefab("uiConfig/giftSelectDialog", delegate(GameObject prefab)
+            {
+                GiftSelectDialog dialog = prefab.AddComponent<GiftSelectDialog>();
+                dialog.ItemPrefab = OwnPrefab(dialog.ItemPrefab, "uiConfig/giftSelectDialog/item");
+            });
+            // The titan element browser's category buttons, one for each element (TitanCategories), open the titan browser
+            // on their element (TitanCategoryButton.OnClick).
+            Engine.RegisterPrefab("uiConfig/titanElementBrowserDialog", delegate(GameObject prefab)
+            {
+                TitanCollectionDialog dialog = prefab.AddComponent<TitanCollectionDialog>();
+                WireButtons(dialog, "uiConfig/titanElementBrowserDialog");
+                foreach ((TitanElementType Element, TitanElementType Griffin) pair in TitanCategories)
+                {
+                    string path = "uiConfig/titanElementBrowserDialog/" + pair.Element;
+                    TitanCategoryButton category = Part<TitanCategoryButton>(dialog, path);
+                    PrivateField(typeof(TitanCategoryButton), "element").SetValue(category, pair.Element);
+                    PrivateField(typeof(TitanCategoryButton), "griffinElement").SetValue(category, pair.Griffin);
+                    WireButtons(category, path);
+                }
+            });
+            // The titan browser draws its columns from a prefab of its own; a tapped titan opens its dialog, a prefab of its
+            // own ("uiConfig/titanBrowserDialog/titanDialog", or with the ancientPanelRedesign switch its redesign), set up
+            // before its Start reads its settings (TitanCollectionDetailDialog.TitanClicked).
+            Engine.RegisterPrefab("uiConfig/titanBrowserDialog", delegate(GameObject prefab)
+            {
+                TitanCollectionDetailDialog dialog = prefab.AddComponent<TitanCollectionDetailDialog>();
+                dialog.ColumnPrefab = OwnPrefab(dialog.ColumnPrefab, "uiConfig/titanBrowserDialog/column");
+                dialog.singleTitanPrefab = OwnPrefab(dialog.singleTitanPrefab, "uiConfig/titanBrowserDialog/titanDialog");
+                dialog.singleTitanPrefabRedesign = OwnPrefab(dialog.singleTitanPrefabRedesign, "uiConfig/titanBrowserDialog/titanDialogRedesign");
+                WireButtons(dialog.singleTitanPrefab, "uiConfig/titanBrowserDialog/titanDialog");
+                WireButtons(dialog.singleTitanPrefabRedesign, "uiConfig/titanBrowserDialog/titanDialogRedesign");
+            });
+            // The titan trials list a row for each trial (a row prefab of its own), whose button opens its trial.
+            Engine.RegisterPrefab("uiConfig/titanTrialsDialog", delegate(GameObject prefab)
+            {
+                OwnItem(prefab.AddComponent<TitanTrialsDialog>(), typeof(TitanTrialsDialog), "itemPrefab", "uiConfig/titanTrialsDialog/item");
+            });
+            // The crafting dialogs list the building's crafting buildings, recipe folders and a folder's recipes from row
+            // prefabs of their own (a blank child's recipe row would have a portrait without its sprite:
+            // Crafting.Utils.SetRecipeImage), each row's button selecting it; the selected recipe's details carry its craft,
+            // collect and skip buttons (Crafting.CraftButton). The recipe list asks its rows for a RecipeEntry to refresh
+            // (RecipeList.Refresh): a recipe row carries one, off (never set up, its Update would read no recipe).
+            foreach (string path in new[] { "uiConfig/craftingDialog", "uiConfig/newCraftingDialog" })
+                Engine.RegisterPrefab(path, delegate(GameObject prefab)
+                {
+                    Crafting.CraftingDialog dialog = prefab.AddComponent<Crafting.CraftingDialog>();
+                    Component folders = (Component)PrivateField(typeof(Crafting.CraftingDialog), "FolderUIList").GetValue(dialog);
+                    Component recipes = (Component)PrivateField(typeof(Crafting.CraftingDialog), "RecipeUIList").GetValue(dialog);
+                    Component buildings = (Component)PrivateField(typeof(Crafting.CraftingDialog), "BuildingUIList").GetValue(dialog);
+                    Crafting.RecipeDetails details = (Crafting.RecipeDetails)PrivateField(typeof(Crafting.CraftingDialog), "RecipeDetails").GetValue(dialog);
+                    OwnItem(folders, typeof(Crafting.FolderList), "FolderEntryPrefab", path + "/folder");
+                    OwnItem(recipes, typeof(Crafting.RecipeList), "RecipeEntryPrefab", path + "/recipe").gameObject.AddComponent<RecipeEntry>().enabled = false;
+                    OwnItem(buildings, typeof(Crafting.BuildingList), "BuildingEntryPrefab", path + "/building");
+                    WireButtons((Component)PrivateField(typeof(Crafting.RecipeDetails), "Button").GetValue(details), path + "/CraftButton");
+                });
         }
 
         private static FieldInfo PrivateField(Type type, string name)
@@ -449,6 +560,16 @@ namespace Host
         private static T OwnPrefab<T>(T blankChild, string path) where T : Component
         {
             return (T)OwnPrefab(blankChild, path, typeof(T));
+        }
+
+        // A row prefab a private field of the owner holds: a prefab of its own (its path) with its buttons wired.
+        private static Component OwnItem(Component owner, Type type, string field, string path)
+        {
+            FieldInfo prefab = PrivateField(type, field);
+            Component item = OwnPrefab((Component)prefab.GetValue(owner), path, prefab.FieldType);
+            WireButtons(item, path);
+            prefab.SetValue(owner, item);
+            return item;
         }
 
         // The script's buttons (Buttons) on its prefab at the path, wired to their handlers.

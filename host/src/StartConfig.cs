@@ -68,6 +68,11 @@ namespace Host
             config.uiConfig.allianceButtonRequirement_id = "castle2";
             NameAssets(config.uiDialogMigration, "uiDialogMigration/", assets);
             NameAssets(config.battleConfig, "battleConfig/", assets);
+            // The gifts a player may send (none: GiftSelectDialog lists giftingConfig.playerGifts) and the relic war's dialogs
+            // ("relicConfig/relicsDialog", "relicConfig/relicWarBiddingDialog"; no relics, so RelicsDialog lists none).
+            config.giftingConfig = new GiftingConfig();
+            config.relicConfig = new RelicConfig();
+            NameAssets(config.relicConfig, "relicConfig/", assets);
             List<DialogTemplate> dialogs = new List<DialogTemplate>();
             foreach (string type in Prefabs.BasicDialogTypes)
             {
