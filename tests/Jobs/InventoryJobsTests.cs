@@ -10,7 +10,7 @@ namespace Tests.Jobs
 {
     /// <summary>
     /// Rewards claimed and stashed, inventory items used and sold, resources bought with premium, a real-money purchase
-    /// that fails, a titan trial's reward claimed, daily rewards claimed offline, crafting started.
+    /// that fails, a titan trial's reward claimed, daily rewards claimed offline, a recipe crafted, collected and skipped.
     /// </summary>
     [Collection("Engine")]
     public class InventoryJobsTests
@@ -179,12 +179,15 @@ namespace Tests.Jobs
 
                 TitanTrialsDetailDialog trialDialog = TitanTrialsDetailDialog.Show(trial);
                 game.Step();
-                trialDialog.ClaimReward();
+                OfflineGame.Press(trialDialog, "ClaimReward");
                 game.Step(2);
                 Assert.Null(UnityEngine.Object.FindObjectsOfType<RewardDialog>().FirstOrDefault(d => d.gameObject.activeInHierarchy));
 
+                // At the trial's level its dialog, opened again, offers the reward.
                 game.Profile.Titans.SetTitanLevel("ember", 3);
-                trialDialog.ClaimReward();
+                trialDialog = TitanTrialsDetailDialog.Show(trial);
+                game.Step();
+                OfflineGame.Press(trialDialog, "ClaimReward");
                 RewardDialog dialog = null;
                 Assert.True(game.StepUntil(() => (dialog = UnityEngine.Object.FindObjectsOfType<RewardDialog>().FirstOrDefault(d => d.gameObject.activeInHierarchy)) != null, 30), Why(game));
                 Press(Field<ButtonSymbol>(dialog, "ctaButton"));
@@ -211,7 +214,7 @@ namespace Tests.Jobs
                 foreach (BaseReward day in days)
                 {
                     game.PassTime(global::Config.Shared.globals.dailyRewardPeriod);
-                    DailyRewardDialog.Show().OnClaimClicked();
+                    OfflineGame.Press(DailyRewardDialog.Show(), "OnClaimClicked");
                     RewardDialog dialog = null;
                     Assert.True(game.StepUntil(() => (dialog = UnityEngine.Object.FindObjectsOfType<RewardDialog>().FirstOrDefault(d => d.gameObject.activeInHierarchy
                         && d.GetRewardCollection() != null && d.GetRewardCollection().rewardCounts.Any(c => c.rewards.Any(r => r.rewardTemplate == day)))) != null, 30), Why(game));
@@ -222,45 +225,82 @@ namespace Tests.Jobs
             }
         }
 
+        private static CraftingRecipeTemplate Recipe(string id, int gold)
+        {
+            return new CraftingRecipeTemplate
+            {
+                id = id, name = id, folder_id = "potions", craftingTimeSecs = 60, result = new BaseReward[] { Currency(ResourceType.Premium, 5) },
+                ingredients = new[] { new CraftingRecipeIngredientTemplate { amount = 1, ingredientOptions = new[] { new CraftingRecipeOptionalIngredientTemplate { ingredientOptions = Currency(ResourceType.Gold, gold) } } } },
+            };
+        }
+
         [Fact]
-        public void CraftingStartsInAWorkshopOnceAndSpendsItsIngredients()
+        public void ARecipeIsCraftedForItsIngredientsAndCollectedAnotherSkippedByTheCraftingDialogsButtons()
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
+                config.globals.seededPremium = 50;
+                config.globals.timeSkipMin = 1;
                 config.buildings = config.buildings.Concat(new[]
                 {
                     new BuildingTemplate { id = "alchemy", name = "alchemy", type = BuildingType.AlchemyHut, width = 3, height = 3, hp = 300, level = 1 },
                 }).ToArray();
                 VillageLayout home = config.campaignLevels[0].layout;
                 home.entities = home.entities.Concat(new[] { new LayoutEntity { type = LayoutEntityType.Building, entityId = "alchemy", x = 26, y = 14, owner = 0, id = 3 } }).ToArray();
-                config.craftingRecipes = new[]
-                {
-                    new CraftingRecipeTemplate
-                    {
-                        id = "potion", name = "potion", craftingTimeSecs = 60, result = new BaseReward[] { Currency(ResourceType.Premium, 5) },
-                        ingredients = new[] { new CraftingRecipeIngredientTemplate { amount = 1, ingredientOptions = new[] { new CraftingRecipeOptionalIngredientTemplate { ingredientOptions = Currency(ResourceType.Gold, 100) } } } },
-                    },
-                };
+                config.craftingFolders = new[] { new CraftingFolderTemplate { id = "potions", name = "potions", available = true } };
+                config.craftingRecipes = new[] { Recipe("potion", 100), Recipe("elixir", 300) };
             }))
             {
-                TileEntity workshop = game.Find("alchemy");
-                CraftingRecipeTemplate potion = global::Config.Shared.craftingRecipes[0];
                 game.Resources.Set(ResourceType.Gold, 1000);
-                Crafting.CraftButton button = Open<Crafting.CraftButton>("CraftButton");
-                button.Setup(new Crafting.Recipe(potion, workshop), workshop);
+                // The workshop's recipes button opens the crafting dialog, whose folder lists both recipes; a tapped recipe
+                // shows its craft button.
+                System.Func<Crafting.RecipeElement[]> open = delegate
+                {
+                    OfflineGame.Press(game.Tap<CanvasContextAlchemyHut>(game.Find("alchemy")), "ShowCraftingRecipesClicked");
+                    game.Step(5);
+                    OfflineGame.Press(RootUI.Instance.GetCurrentDialog().GetComponentInChildren<RecipeFolderUI>(), "FolderClicked");
+                    game.Step(5);
+                    return RootUI.Instance.GetCurrentDialog().GetComponentsInChildren<Crafting.RecipeElement>();
+                };
+                System.Func<Crafting.RecipeElement[], string, Crafting.CraftButton> select = delegate(Crafting.RecipeElement[] rows, string recipe)
+                {
+                    OfflineGame.Press(rows.Single(r => Field<Crafting.Recipe>(r, "MyRecipe").Template.id == recipe), "OnRecipeClicked");
+                    game.Step(2);
+                    return RootUI.Instance.GetCurrentDialog().GetComponentInChildren<Crafting.CraftButton>();
+                };
 
-                button.OnCraftButton();
-                Press(TopBasicDialog().Buttons[0]);
+                Crafting.RecipeElement[] recipes = open();
+                Assert.Equal(2, recipes.Length);
+                Crafting.CraftButton button = select(recipes, "potion");
+                OfflineGame.Press(button, "OnCraftButton");
+                game.PressDialogButton("yes");
                 Assert.Equal(900, game.Resources.Get(ResourceType.Gold));
                 Assert.Equal("potion", Queued<StartCraftingCommand>().Req.startCrafting.recipeId);
-                Assert.Same(potion, game.Profile.Crafting.FindCraftingRecipe(workshop));
 
-                int sent = Queued().Count;
-                game.Step();
-                button.OnCraftButton();
-                Press(TopBasicDialog().Buttons[0]);
-                Assert.Equal(sent, Queued().Count);
-                Assert.Equal(900, game.Resources.Get(ResourceType.Gold));
+                // Closed (its close button goes back to the folders, then closes), the workshop let go by a tap on the ground
+                // and tapped again once the potion's time has passed, the dialog offers to collect the potion.
+                game.Step(5);
+                DialogSymbol frame = RootUI.Instance.GetCurrentDialog().Dialog;
+                OfflineGame.Click(frame.CloseButton);
+                game.Step(2);
+                OfflineGame.Click(frame.CloseButton);
+                game.Step(5);
+                game.World.Editor.Select((TileEntity)null);
+                game.PassTime(60);
+                recipes = open();
+                OfflineGame.Press(select(recipes, "potion"), "OnCollectButton");
+                Assert.Equal("potion", Queued<FinishCraftingCommand>().Req.completeCrafting.recipeId);
+
+                // The elixir is crafted and its minute skipped for a gem, which the confirmation confirms.
+                button = select(recipes, "elixir");
+                OfflineGame.Press(button, "OnCraftButton");
+                game.PressDialogButton("yes");
+                game.Step(2);
+                Assert.Equal(600, game.Resources.Get(ResourceType.Gold));
+                OfflineGame.Press(button, "OnSkipButton");
+                OfflineGame.ConfirmPremium();
+                Assert.Equal(49, game.Resources.Get(ResourceType.Premium));
+                Assert.Equal("elixir", Queued<PayToSkipCraftingCommand>().Req.payToSkipCrafting.recipeId);
             }
         }
     }
