@@ -114,7 +114,7 @@ namespace Tests.GameServer
 
         // Online through the stand-in, the player (its clide the login's, as Sync gives it) named and creating "Wolves"
         // (CreateAllianceDialog's submit button); the HUD's alliance button (CanvasHud.OpenAlliance) takes them to the alliance
-        // map, which arrives with no loading screen left, and the map's members list (AllianceMapUI.OpenLeaderboards: the
+        // map, which arrives with no loading screen left, and the map HUD's members button (AllianceMapUI.OpenLeaderboards: the
         // info dialog) shows the player as leader. A second alliance created gets another id.
         [Fact]
         public void ACreatedAllianceOpensItsMapAndListsItsCreatorAsLeader()
@@ -142,7 +142,7 @@ namespace Tests.GameServer
                 Assert.True(MoreJobRecords.Arrive(game, 3000));
                 Assert.NotNull(AllianceMap.Current);
                 Assert.False(Transition.Transitioning);
-                AllianceMapUI.Current.OpenLeaderboards();
+                OfflineGame.Press(AllianceMapUI.Current, "OpenLeaderboards");
                 game.Step(5);
                 LeaderboardItem row = RootUI.Instance.GetCurrentDialog().GetComponentsInChildren<LeaderboardItem>().Single(item => item.allianceMember != null);
                 Assert.Equal("Wolfhold", row.NameLabel.text);
