@@ -48,20 +48,10 @@ namespace Tests.GameServer
         [Fact]
         public void ALeaderboardAnswerReachesItsLoaderAsAnEmptyPage()
         {
-            AppConfig.EnvConfig env = AppConfig.envConfigs[0];
-            string resources = Path.Combine(Path.GetDirectoryName(typeof(global::Host.Program).Assembly.Location), "Resources");
-            using (GameServerStandIn.GameServer server = new GameServerStandIn.GameServer(Path.Combine(resources, "gameconfig.bytes")))
+            using (GameServerStandIn.GameServer server = Server(new ConcurrentQueue<string>()))
             using (OfflineGame game = OfflineGame.Start())
             {
-                server.Log = line => { };
-                server.Start(env.networkConfig.host, env.networkConfig.port, env.cmsDownloadUrl);
-                DeviceSettings.MockedComms = false;
-                WolfNetwork network = Session.Instance.Network;
-                network.GoOnline();
-                Assert.True(game.StepUntil(network.IsOnline, 3000));
-                network.Auth();
-                Assert.True(game.StepUntil(network.IsOnline, 3000));
-
+                GoOnline(game);
                 OfflineGame.Press(WorldView.Current.HudUi, "Rankings");
                 PlayerLeaderboardLoader loader = RootUI.Instance.GetCurrentDialog().GetComponentInChildren<PlayerLeaderboardLoader>();
                 Assert.True(game.StepUntil(loader.HasFirstLoad, 3000), game.Log.ToString());
