@@ -124,6 +124,13 @@ namespace Host
             { "relicConfig/relicsDialog", typeof(RelicsDialog) },
             { "relicConfig/relicWarBiddingDialog", typeof(RelicWarBiddingDialog) },
 
+            // globals.guardianMode's dialogs: the elite mode's invite, or its active dialog once enrolled
+            // (UserGuardianMode.ShowMainDialog), its season intro and the demoted dialog (GuardianModeChangeNotification).
+            { "guardianMode/inviteDialog", typeof(GuardianInviteDialog) },
+            { "guardianMode/activeDialog", typeof(GuardianActiveDialog) },
+            { "guardianMode/seasonIntroDialog", typeof(GuardianSeasonIntroDialog) },
+            { "guardianMode/demotedDialog", typeof(GuardianDemotedDialog) },
+
             // The map HUDs, which the maps' prefabs name (MapView.MapUIPrefab).
             { "UI/WarMapUI", typeof(WarMapUI) },
         };

@@ -20,7 +20,8 @@ namespace Host
     /// panel of its own) and the records screens read on opening: alliance roles and creation
     /// cost, emblems and flag colours, the leaderboard dashboard and the battle cost; and a campaign of one level. Prefabs.Register names the
     /// script each of these prefabs carries. Beside it, the enhance material's element sprite (uiConfig.chestContents), the
-    /// statue plinths' sprite suffixes and a flag for each language; and the baked language config (Resources/langconfig.bytes).
+    /// statue plinths' sprite suffixes, a flag for each language, the elite mode's dialogs (globals.guardianMode), a daily
+    /// reward calendar and the titan collection's points; and the baked language config (Resources/langconfig.bytes).
     /// </summary>
     public static class StartConfig
     {
@@ -75,6 +76,17 @@ namespace Host
             config.giftingConfig = new GiftingConfig();
             config.relicConfig = new RelicConfig();
             NameAssets(config.relicConfig, "relicConfig/", assets);
+            // The elite mode's dialogs ("guardianMode/inviteDialog", its active, demoted and season intro dialogs;
+            // UserGuardianMode.ShowMainDialog), at the default honour thresholds.
+            config.globals.guardianMode = new GuardianModeConfig();
+            NameAssets(config.globals.guardianMode, "guardianMode/", assets);
+            // The daily reward's calendar (DailyRewardDialog.GetRewardSchedule): two days of diamonds, repeated.
+            config.dailyRewardSchedule = new[]
+            {
+                new DailyRewardSchedule { id = "default", rewards = new BaseReward[] { Diamonds(5), Diamonds(70) } },
+            };
+            // The titan collection's points with no badge (its rankings list none: CollectionBadgeTable.Setup).
+            config.titanCollectionPoints = new TitanCollectionPoints();
             List<DialogTemplate> dialogs = new List<DialogTemplate>();
             foreach (string type in Prefabs.BasicDialogTypes)
             {
@@ -177,6 +189,12 @@ namespace Host
                     assets.AddRange(ids);
                 }
             }
+        }
+
+        // A reward of diamonds (premium).
+        private static CurrencyReward Diamonds(int amount)
+        {
+            return new CurrencyReward { resource = new Resource { type = ResourceType.Premium, amount = amount } };
         }
 
         /// <summary>The prefab path of a BasicDialog type's dialog template.</summary>

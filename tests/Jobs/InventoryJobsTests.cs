@@ -200,21 +200,18 @@ namespace Tests.Jobs
         [Fact]
         public void OfflineADailyRewardClaimGrantsTheClaimedDayThenTheNextDay()
         {
-            using (OfflineGame game = OfflineGame.Start(config =>
-            {
-                config.dailyRewardSchedule = new[]
-                {
-                    new DailyRewardSchedule { id = "calendar-1", rewards = new BaseReward[] { Currency(ResourceType.Premium, 5), Currency(ResourceType.Premium, 70) } },
-                };
-            }))
+            using (OfflineGame game = OfflineGame.Start())
             {
                 Assert.True(Arrive(game), Why(game));
                 int premium = game.Resources.Get(ResourceType.Premium);
-                BaseReward[] days = global::Config.Shared.GetDailyRewardScheduleById("calendar-1").rewards;
+                BaseReward[] days = global::Config.Shared.GetDailyRewardScheduleById("default").rewards;
+                OfflineGame.Press((CanvasHud)WorldView.Current.HudUi, "OpenHub");
+                HubDialog hub = (HubDialog)RootUI.Instance.GetCurrentDialog();
                 foreach (BaseReward day in days)
                 {
                     game.PassTime(global::Config.Shared.globals.dailyRewardPeriod);
-                    OfflineGame.Press(DailyRewardDialog.Show(), "OnClaimClicked");
+                    OfflineGame.Press(hub, "DailyRewardClicked");
+                    OfflineGame.Press((DailyRewardDialog)RootUI.Instance.GetCurrentDialog(), "OnClaimClicked");
                     RewardDialog dialog = null;
                     Assert.True(game.StepUntil(() => (dialog = UnityEngine.Object.FindObjectsOfType<RewardDialog>().FirstOrDefault(d => d.gameObject.activeInHierarchy
                         && d.GetRewardCollection() != null && d.GetRewardCollection().rewardCounts.Any(c => c.rewards.Any(r => r.rewardTemplate == day)))) != null, 30), Why(game));
