@@ -560,10 +560,7 @@ namespace Host
                 AllianceMapUI hud = prefab.AddComponent<AllianceMapUI>();
                 WireButtons(hud, "UI/AllianceMapUI");
                 foreach (string name in new[] { "roleSlotContextMenuPrefab", "projectContextMenuPrefab", "relicProjectContextMenuPrefab" })
-                {
-                    FieldInfo field = PrivateField(typeof(AllianceMapUI), name);
-                    field.SetValue(hud, OwnPrefab((Component)field.GetValue(hud), "UI/AllianceMapUI/" + name, field.FieldType));
-                }
+                    OwnItem(hud, typeof(AllianceMapUI), name, "UI/AllianceMapUI/" + name);
             });
 
             // The settings dialog: each on/off toggle (its own, its chat panel's and its notifications page's SATabbedUI)
@@ -587,8 +584,7 @@ namespace Host
                 // The language tab's page lists a flag for each language (SettingsLanguageTab.Start), drawn from its flag
                 // prefab, a prefab of its own ("uiConfig/settingsDialog/flag").
                 SettingsLanguageTab languages = Part<SettingsLanguageTab>(dialog, "uiConfig/settingsDialog/LanguageTab");
-                FieldInfo flagPrefab = PrivateField(typeof(SettingsLanguageTab), "flagPrefab");
-                flagPrefab.SetValue(languages, OwnPrefab((SettingsLanguageFlag)flagPrefab.GetValue(languages), "uiConfig/settingsDialog/flag"));
+                OwnItem(languages, typeof(SettingsLanguageTab), "flagPrefab", "uiConfig/settingsDialog/flag");
                 tabs.TabContents.Add(languages.gameObject);
             });
 
@@ -671,8 +667,7 @@ namespace Host
                 FieldInfo defaultTab = PrivateField(typeof(QuestDialog), "defaultQuestTab");
                 UnityEngine.Object.DestroyImmediate(((ButtonSymbol)defaultTab.GetValue(dialog)).gameObject);
                 defaultTab.SetValue(dialog, available);
-                FieldInfo timedItem = PrivateField(typeof(QuestDialog), "timedQuestPrefab");
-                timedItem.SetValue(dialog, OwnPrefab((TimedQuestItem)timedItem.GetValue(dialog), "uiConfig/questDialog/timedItem"));
+                OwnItem(dialog, typeof(QuestDialog), "timedQuestPrefab", "uiConfig/questDialog/timedItem");
             });
             foreach (string path in new[] { "uiConfig/questAvailableItem", "uiConfig/questCompleteItem" })
                 Engine.RegisterPrefab(path, delegate(GameObject prefab) { prefab.AddComponent<QuestItem>(); });
@@ -713,8 +708,7 @@ namespace Host
                 tabs.TabContents.Add(search.gameObject);
                 tabs.DefaultTabIndex = 0;
                 PrivateField(typeof(FindAllianceDialog), "searchTabIndex").SetValue(dialog, 1);
-                FieldInfo item = PrivateField(typeof(FindAllianceDialog), "recommendedItemPrefab");
-                item.SetValue(dialog, OwnPrefab((AllianceRecommendedItem)item.GetValue(dialog), "uiConfig/findAllianceDialog/item"));
+                OwnItem(dialog, typeof(FindAllianceDialog), "recommendedItemPrefab", "uiConfig/findAllianceDialog/item");
             });
 
             // The inventory's use button (Buttons) and its cells' use and info buttons (InventoryCell.portrait) use the
@@ -735,8 +729,7 @@ namespace Host
             {
                 BaseDialog dialog = prefab.AddComponent<BaseDialog>();
                 TitanCollection.CollectionBadgeTable badges = Part<TitanCollection.CollectionBadgeTable>(dialog, "uiConfig/titanCollectionRankings/badges");
-                FieldInfo badge = PrivateField(typeof(TitanCollection.CollectionBadgeTable), "Prefab");
-                badge.SetValue(badges, OwnPrefab((TitanCollection.CollectionBadgeInfo)badge.GetValue(badges), "uiConfig/titanCollectionRankings/badge"));
+                OwnItem(badges, typeof(TitanCollection.CollectionBadgeTable), "Prefab", "uiConfig/titanCollectionRankings/badge");
             });
 
             // The chat side bar's content opens on its lobby (SideBarContent.InitLobby), a prefab of its own
@@ -748,15 +741,9 @@ namespace Host
             {
                 SideBar bar = prefab.AddComponent<SideBar>();
                 SideBarLobby lobby = Resources.Load<SideBarLobby>("uiConfig/messengerPanel/lobby");
-                FieldInfo itemPrefab = PrivateField(typeof(SideBarLobby), "itemPrefab");
-                SideBarLobbyItem item = OwnPrefab((SideBarLobbyItem)itemPrefab.GetValue(lobby), "uiConfig/messengerPanel/lobbyItem");
-                item.gameObject.AddComponent<ButtonSymbol>();
-                itemPrefab.SetValue(lobby, item);
-                FieldInfo channelPage = PrivateField(typeof(SideBarLobby), "channelPage");
-                SideBarChannelPage channel = OwnPrefab((SideBarChannelPage)channelPage.GetValue(lobby), "uiConfig/messengerPanel/channel");
-                WireButtons(channel, "uiConfig/messengerPanel/channel");
-                channelPage.SetValue(lobby, channel);
-                foreach (SideBarPage page in new SideBarPage[] { lobby, channel })
+                OwnItem(lobby, typeof(SideBarLobby), "itemPrefab", "uiConfig/messengerPanel/lobbyItem").gameObject.AddComponent<ButtonSymbol>();
+                Component channel = OwnItem(lobby, typeof(SideBarLobby), "channelPage", "uiConfig/messengerPanel/channel");
+                foreach (Component page in new[] { lobby, channel })
                     page.gameObject.AddComponent<UIWidget>().pivot = UIWidget.Pivot.Left;
                 PrivateField(typeof(SideBarContent), "lobbyPrefab").SetValue(bar.Content, lobby);
             });
@@ -766,10 +753,7 @@ namespace Host
             {
                 CampaignMapUI hud = prefab.AddComponent<CampaignMapUI>();
                 WireButtons(hud, "UI/CampaignMapUI");
-                FieldInfo nodeUiPrefab = PrivateField(typeof(CampaignMapUI), "nodeUiPrefab");
-                CampaignMapNodeUI nodeUi = OwnPrefab((CampaignMapNodeUI)nodeUiPrefab.GetValue(hud), "UI/CampaignMapUI/nodeUi");
-                WireButtons(nodeUi, "UI/CampaignMapUI/nodeUi");
-                nodeUiPrefab.SetValue(hud, nodeUi);
+                OwnItem(hud, typeof(CampaignMapUI), "nodeUiPrefab", "UI/CampaignMapUI/nodeUi");
             });
             // The troop selector fills its banners and troops from prefabs of their own ("UI/TroopSelectDialog/banner",
             // "UI/TroopSelectDialog/troop"; BattleSetupTroopSelector.Start), a banner with its hover highlight
@@ -915,7 +899,8 @@ namespace Host
             return (T)OwnPrefab(blankChild, path, typeof(T));
         }
 
-        // A row prefab a private field of the owner holds: a prefab of its own (its path) with its buttons wired.
+        // A prefab a field of the owner holds (a row, page or menu it instantiates): a prefab of its own (its path) with its
+        // buttons wired.
         private static Component OwnItem(Component owner, Type type, string field, string path)
         {
             FieldInfo prefab = PrivateField(type, field);
