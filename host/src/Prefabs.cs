@@ -28,7 +28,6 @@ namespace Host
 
             // uiConfig's dialogs and panels.
             { "uiConfig/singleLeaderboardDialog", typeof(SingleLeaderboardDialog) },
-            { "uiConfig/flagSelectorUI", typeof(FlagCreatorDialog) },
             { "uiConfig/warLeaderboard", typeof(WarPlayersLeaderboard) },
             { "uiConfig/contestFinishedDialog", typeof(ContestFinishedDialog) },
             { "uiConfig/kingdomLeagueLeaderboard", typeof(KingdomLeagueLeaderboardDialog) },
@@ -66,7 +65,6 @@ namespace Host
             { "uiConfig/defenceResultDialog", typeof(DefenceResultDialog) },
             { "uiConfig/faqCategoriesDialog", typeof(ContactUsDialog) },
             { "uiConfig/faqCategoryDialog", typeof(ContactUsCategoryDialog) },
-            { "uiConfig/titanLevelsDialog", typeof(TitanLevelsDialog) },
             { "uiConfig/dailyRewardDialog", typeof(DailyRewardDialog) },
             { "uiConfig/battleWinFX", typeof(BattleResultFXDialog) },
             { "uiConfig/battleLoseFX", typeof(BattleResultFXDialog) },
@@ -95,7 +93,6 @@ namespace Host
             { "uiConfig/titanCollectionDialog", typeof(TitanCollection.TtianCollectionDialog) },
             { "uiConfig/titanCollectionLevelUp", typeof(TitanCollection.TitanCollectionLevelUpDialog) },
             { "uiConfig/titanDialogPrefab", typeof(TitanCollectionSingleTitanDialog) },
-            { "uiConfig/titanGearGearOverlayPrefab", typeof(TitanGearDialog) },
             { "uiConfig/titanGearPickerPrefab", typeof(TitanGearPickerDialog) },
             { "uiConfig/beastInfoDialog", typeof(DragonInfoDialog) },
             { "uiConfig/beastAlert", typeof(DragonAlertDialog) },
@@ -263,9 +260,11 @@ namespace Host
             (typeof(JoinAllianceDialog), null, "CreateClicked"),
             (typeof(CreateAllianceDialog), null, "Submit"),
             (typeof(InventoryDialog), "useButton", "UseItem"),
+            (typeof(InventoryDialog), "Button", "Battle"),
             (typeof(TitanCollection.TtianCollectionDialog), null, "OnTooltipClicked"),
             (typeof(SideBarChannelPage), "chatSubmit", "OnChatSubmit"),
             (typeof(SideBarChannelPage), null, "BackClicked"),
+            (typeof(SideBarChannelPage), null, "ScrollToTopClicked"),
             (typeof(CampaignMapUI), null, "BackClicked"),
             (typeof(CampaignMapUI), null, "MapClicked"),
             (typeof(CampaignMapNodeUI), "battleButton", "BattleClicked"),
@@ -323,6 +322,16 @@ namespace Host
             (typeof(Crafting.CraftButton), "skipFreeButton", "OnSkipButton"),
             (typeof(ChestDialog), "closeButton", "Close"),
             (typeof(DailyRewardDialog), "buttonLabel", "OnClaimClicked"),
+            // The alliance emblem's confirm and its palettes' paging, the titan gear's equip/unequip, the prestige's yes, the
+            // boost selector's more and more-info, the titan enhance dialog's spell tree (its levels).
+            (typeof(FlagCreatorDialog), null, "OnConfirm"),
+            (typeof(PaletteSelector), "leftButton", "OnLeft"),
+            (typeof(PaletteSelector), "rightButton", "OnRight"),
+            (typeof(TitanGearInformationDisplay), "UnEquipButton", "OnEquipUnEquipClick"),
+            (typeof(PrestigeConfirmDialog), "yesButton", "ConfirmClicked"),
+            (typeof(BoostSelectorDialog), "MoreButton", "OnClickMore"),
+            (typeof(BoostSelectorDialog), "MoreInfo", "OnMoreInfo"),
+            (typeof(TitanEnhanceDialog), "spellTreeCollider", "ShowLevels"),
         };
 
         private const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -500,10 +509,12 @@ namespace Host
             // The titan enhance dialog's level info shows the next level's icon, title and description
             // (TitanLevelInfo.UpdateInfo). Its effects (TitanEnhanceDialog.DoEffects) show the glow for the count of
             // materials fused, one glow prefab of its own per material slot ("uiConfig/enhanceTitanDialog/glow1", ...;
-            // TitanEnhanceMaterialSelect.NumMaterialSlots), and end with its screen flash, a prefab of its own too.
+            // TitanEnhanceMaterialSelect.NumMaterialSlots), and end with its screen flash, a prefab of its own too. Its spell
+            // tree opens the titan's levels (Buttons).
             Engine.RegisterPrefab("uiConfig/enhanceTitanDialog", delegate(GameObject prefab)
             {
                 TitanEnhanceDialog dialog = prefab.AddComponent<TitanEnhanceDialog>();
+                WireButtons(dialog, "uiConfig/enhanceTitanDialog");
                 LevelInfoParts(PrivateField(typeof(TitanEnhanceDialog), "titanLevelInfo").GetValue(dialog), dialog, "uiConfig/enhanceTitanDialog");
                 GameObject[] glows = new GameObject[dialog.GetComponent<TitanEnhanceMaterialSelect>().NumMaterialSlots];
                 for (int i = 0; i < glows.Length; i++) glows[i] = Resources.Load<GameObject>("uiConfig/enhanceTitanDialog/glow" + (i + 1));
@@ -519,6 +530,26 @@ namespace Host
                 WireButtons(dialog, "uiConfig/titanEnhanceLevelUpDialog");
                 TitanLevelsItem single = (TitanLevelsItem)PrivateField(typeof(TitanEnhanceLevelUpDialog), "Single").GetValue(dialog);
                 LevelInfoParts(PrivateField(typeof(TitanLevelsItem), "levelInfo").GetValue(single), single, "uiConfig/titanEnhanceLevelUpDialog/Single");
+            });
+            // The titan's levels list a row for each level from an item prefab of its own, whose level info shows that level's
+            // icon, title and description (TitanLevelsDialog.Setup, TitanLevelsItem.Setup).
+            Engine.RegisterPrefab("uiConfig/titanLevelsDialog", delegate(GameObject prefab)
+            {
+                Component item = OwnItem(prefab.AddComponent<TitanLevelsDialog>(), typeof(TitanLevelsDialog), "itemPrefab", "uiConfig/titanLevelsDialog/item");
+                LevelInfoParts(PrivateField(typeof(TitanLevelsItem), "levelInfo").GetValue(item), item, "uiConfig/titanLevelsDialog/item");
+            });
+            // The titan gear dialog's gear panel equips and unequips the shown gear (Buttons).
+            Engine.RegisterPrefab("uiConfig/titanGearGearOverlayPrefab", delegate(GameObject prefab)
+            {
+                TitanGearDialog dialog = prefab.AddComponent<TitanGearDialog>();
+                WireButtons((Component)PrivateField(typeof(TitanGearDialog), "InformationDisplay").GetValue(dialog), "uiConfig/titanGearGearOverlayPrefab");
+            });
+            // The alliance emblem's confirm and each of its palettes' left and right buttons (Buttons).
+            Engine.RegisterPrefab("uiConfig/flagSelectorUI", delegate(GameObject prefab)
+            {
+                FlagCreatorDialog dialog = prefab.AddComponent<FlagCreatorDialog>();
+                WireButtons(dialog, "uiConfig/flagSelectorUI");
+                foreach (PaletteSelector palette in dialog.GetComponentsInChildren<PaletteSelector>(true)) WireButtons(palette, "uiConfig/flagSelectorUI");
             });
             // The rankings' two fixed tabs (HonorLeaderboard.Setup: players, then kingdoms), each with its contents: the
             // loader that requests and lists its leaderboard; its search buttons open the player and alliance searches
@@ -748,12 +779,14 @@ namespace Host
                 PrivateField(typeof(SideBarContent), "lobbyPrefab").SetValue(bar.Content, lobby);
             });
             // The campaign map's HUD opens the selected node's panel from its prefab, a prefab of its own
-            // ("UI/CampaignMapUI/nodeUi", CampaignMapUI.HandleSelectionChanged), whose battle button plays the node.
+            // ("UI/CampaignMapUI/nodeUi", CampaignMapUI.HandleSelectionChanged), whose battle button plays the node; it
+            // adds the player bar as the home HUD does.
             Engine.RegisterPrefab("UI/CampaignMapUI", delegate(GameObject prefab)
             {
                 CampaignMapUI hud = prefab.AddComponent<CampaignMapUI>();
                 WireButtons(hud, "UI/CampaignMapUI");
                 OwnItem(hud, typeof(CampaignMapUI), "nodeUiPrefab", "UI/CampaignMapUI/nodeUi");
+                PlayerBar(hud);
             });
             // The troop selector fills its banners and troops from prefabs of their own ("UI/TroopSelectDialog/banner",
             // "UI/TroopSelectDialog/troop"; BattleSetupTroopSelector.Start), a banner with its hover highlight
@@ -782,7 +815,8 @@ namespace Host
             });
             // The battle log's tabs, attacks then defences (BattleLogDialog.HandleTabChanged), which Start opens to list the
             // battles in rows drawn from an item prefab of its own ("<path>/item"); its detail panel shows the selected
-            // battle's replay, revenge and visit buttons (BattleLogDetail.battleLogInfos).
+            // battle's replay, revenge and visit buttons (BattleLogDetail.battleLogInfos); its switcher shows the detail
+            // when there are battles, else the no-battles label (BattleLogDialog.Populate).
             foreach (string path in new[] { "uiDialogMigration/BattleLogDialog", "uiDialogMigration/BattleLogDialogRedesign" })
                 Engine.RegisterPrefab(path, delegate(GameObject prefab)
                 {
@@ -797,6 +831,8 @@ namespace Host
                         Part<BattleInfoVisit>(dialog.Detail, path + "/Visit"),
                     };
                     foreach (BaseBattleLogInfo info in dialog.Detail.battleLogInfos) WireButtons(info, path);
+                    dialog.BattleLogPanel.enabledWhenTrue = new[] { dialog.Detail.gameObject };
+                    dialog.BattleLogPanel.enabledWhenFalse = new[] { dialog.noRecentAttacks.gameObject };
                 });
 
             // The gift choice lists the player gifts (giftingConfig.playerGifts), each drawn from its item prefab, a prefab of

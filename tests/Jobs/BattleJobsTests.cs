@@ -10,7 +10,7 @@ namespace Tests.Jobs
     /// <summary>
     /// A campaign battle from the campaign map through deploy to its saved result (stolen gold, node completed) and back;
     /// a PvP attack offline fought as the local battle and replayed from its result screen; a squad's troop changed in the
-    /// battle HUD's troop selector; a battle log row's replay.
+    /// battle HUD's troop selector; a battle log row's replay; the battle log with no battles.
     /// </summary>
     [Collection("Engine")]
     public class BattleJobsTests
@@ -222,6 +222,21 @@ namespace Tests.Jobs
                 OfflineGame.Press(log.Detail.battleLogInfos.OfType<BattleInfoReplay>().Single(), "ShowReplay");
                 game.Step(5);
                 Assert.Contains("Could not load replay defender-battle", game.Log.ToString());
+            }
+        }
+
+        [Fact]
+        public void TheBattleLogWithNoBattlesShowsNoDetailNorReplayButton()
+        {
+            using (OfflineGame game = OfflineGame.Start())
+            {
+                Assert.True(Arrive(game), Why(game));
+                OfflineGame.Press(WorldView.Current.HudUi, "BattleLogClicked");
+                game.Step(5);
+                BattleLogDialog log = UnityEngine.Object.FindObjectsOfType<BattleLogDialog>().Single();
+                Assert.True(log.noRecentAttacks.gameObject.activeInHierarchy);
+                Assert.False(log.Detail.battleLogInfos.OfType<BattleInfoReplay>().Single().Button.gameObject.activeInHierarchy);
+                Assert.DoesNotContain(game.Log.ToString().Split('\n'), line => line.StartsWith("Exception"));
             }
         }
     }

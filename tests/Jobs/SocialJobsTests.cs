@@ -158,7 +158,7 @@ namespace Tests.Jobs
                 FlagCreatorDialog dialog = FlagCreatorDialog.ShowAlliance();
                 game.Step();
                 Field<PaletteSelector>(dialog, "Colour1Palette").SetSelectedId("red");
-                dialog.OnConfirm();
+                OfflineGame.Press(dialog, "OnConfirm");
                 Assert.Null(Queued<SetAllianceFlagCommand>());
 
                 alliance.Members.Add(game.Profile, AllianceUtils.GetRole("leader"));
@@ -167,7 +167,9 @@ namespace Tests.Jobs
                 Field<PaletteSelector>(dialog, "Colour1Palette").SetSelectedId("red");
                 Field<PaletteSelector>(dialog, "Colour2Palette").SetSelectedId("white");
                 Field<PaletteSelector>(dialog, "ImagePalette").SetSelectedId("emblem");
-                dialog.OnConfirm();
+                OfflineGame.Press(Field<PaletteSelector>(dialog, "ImagePalette"), "OnRight");
+                OfflineGame.Press(Field<PaletteSelector>(dialog, "ImagePalette"), "OnLeft");
+                OfflineGame.Press(dialog, "OnConfirm");
                 AllianceFlag flag = Queued<SetAllianceFlagCommand>().Req.setAllianceFlag.flag;
                 Assert.Equal(new[] { "red", "white", "emblem" }, new[] { flag.background_id, flag.foreground_id, flag.emblem_id });
                 Assert.Equal("emblem", alliance.Info.Flag.emblem_id);

@@ -7,7 +7,7 @@ using static Tests.Jobs.MoreJobRecords;
 
 namespace Tests.Jobs
 {
-    /// <summary>The titan adviser chosen, the selected titan changed at the titan building, a titan upgraded, titan gear equipped, unequipped and sold.</summary>
+    /// <summary>The titan adviser chosen, the selected titan changed at the titan building, a titan upgraded, titan gear equipped, unequipped and sold, a titan prestiged.</summary>
     [Collection("Engine")]
     public class TitanJobsTests
     {
@@ -110,17 +110,18 @@ namespace Tests.Jobs
                 TitanGearDialog.Show("ember", helm, TitanGearDialog.ShowAction.EQUIP);
                 game.Step();
                 TitanGearDialog dialog = UnityEngine.Object.FindObjectsOfType<TitanGearDialog>().Single();
-                TitanGearInformationDisplay display = Field<TitanGearInformationDisplay>(dialog, "InformationDisplay");
-                display.Populate(helm, 0, false, true, null);
-                display.OnEquipUnEquipClick();
+                OfflineGame.Press(Field<TitanGearInformationDisplay>(dialog, "InformationDisplay"), "OnEquipUnEquipClick");
                 Assert.Equal("ember", game.Profile.TitanGear.GetTitanGearIsEquipped(helm));
                 Assert.Equal("ember", Queued<TitanGearEquipCommand>().Req.titanGearEquip.titanId);
 
                 new TitanGearInventoryItem(game.Profile, helm, 0, 0, 0).DoSell();
                 Assert.Null(Queued<TitanGearSellCommand>());
 
-                display.Populate(helm, 0, true, true, null);
-                display.OnEquipUnEquipClick();
+                // The worn gear's use opens the dialog on it (TitanGearInventoryItem.Use), whose button now unequips it.
+                new TitanGearInventoryItem(game.Profile, helm, 0, 0, 0).Use();
+                game.Step();
+                dialog = (TitanGearDialog)RootUI.Instance.GetCurrentDialog();
+                OfflineGame.Press(Field<TitanGearInformationDisplay>(dialog, "InformationDisplay"), "OnEquipUnEquipClick");
                 Assert.False(game.Profile.TitanGear.IsGearEquipped(helm));
                 Assert.NotNull(Queued<TitanGearUnEquipCommand>());
 
@@ -128,6 +129,34 @@ namespace Tests.Jobs
                 Assert.Empty(game.Profile.TitanGear.GetAllGear());
                 Assert.Equal(130, game.Resources.Get(ResourceType.Gold));
                 Assert.NotNull(Queued<TitanGearSellCommand>());
+            }
+        }
+
+        [Fact]
+        public void AMaxLevelTitansPrestigeStartsOnTheConfirmsYes()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                Titans(config);
+                config.rarities[0].maxTitanLevelRange = new IntRange { max = 3 };
+                config.globals.titanRarityForPrestiging_id = "common";
+                config.globals.defaultNumberOfPrestigesAllowed = 1;
+                config.globals.prestigeForElement = new[] { new PrestigeForElement { elementType = TitanElementType.TitanElementFire, canPrestige = true } };
+                config.globals.prestigingDurations = new[] { new PrestigeDuration() };
+            }))
+            {
+                global::Config.LiveConfig.featureConfig = new com.torvinex.wolf.liveconfig.FeatureConfig { ancientPrestiging = true };
+                FeatureFlags.ResetCache();
+                game.Profile.Titans.SetTitanLevel("ember", 3);
+
+                // The titan's dialog shows its prestige button, which asks for confirmation (TitanCollectionSingleTitanDialog).
+                TitanCollectionDetailDialog.ShowTitanDialog("ember");
+                game.Step();
+                OfflineGame.Click(Field<ButtonSymbol>(RootUI.Instance.GetCurrentDialog(), "UpgPrestigeButton"));
+                game.Step();
+                OfflineGame.Press(UnityEngine.Object.FindObjectsOfType<PrestigeConfirmDialog>().Single(), "ConfirmClicked");
+                game.Step();
+                Assert.True(game.Profile.Titans.IsPrestiging("ember"));
             }
         }
     }
