@@ -694,8 +694,10 @@ namespace Host
                 });
 
             // The alliance finder's two tabs (FindAllianceDialog.DispatchTabIndex), opening on the first: the
-            // recommended alliances, listed from an item prefab of its own ("uiConfig/findAllianceDialog/item"), and the
-            // search, whose page is the alliance search panel.
+            // recommended alliances, listed from an item prefab of its own ("uiConfig/findAllianceDialog/item") whose button
+            // opens the alliance's info (AllianceRecommendedItem.Start), and the search, whose page is the alliance search
+            // panel, listing its results from a row prefab of its own ("uiConfig/findAllianceDialog/Search/row"; a tap opens
+            // the alliance's info, LeaderboardItem.ViewPlayer).
             Engine.RegisterPrefab("uiConfig/findAllianceDialog", delegate(GameObject prefab)
             {
                 FindAllianceDialog dialog = prefab.AddComponent<FindAllianceDialog>();
@@ -705,10 +707,11 @@ namespace Host
                 tabs.Tabs.Add(Part<ButtonSymbol>(tabs, "uiConfig/findAllianceDialog/SearchTab"));
                 SearchAllianceUI search = Part<SearchAllianceUI>(dialog, "uiConfig/findAllianceDialog/Search");
                 WireButtons(search, "uiConfig/findAllianceDialog/Search");
+                OwnItem(search, typeof(SearchAllianceUI), "Prefab", "uiConfig/findAllianceDialog/Search/row");
                 tabs.TabContents.Add(search.gameObject);
                 tabs.DefaultTabIndex = 0;
                 PrivateField(typeof(FindAllianceDialog), "searchTabIndex").SetValue(dialog, 1);
-                OwnItem(dialog, typeof(FindAllianceDialog), "recommendedItemPrefab", "uiConfig/findAllianceDialog/item");
+                Part<ButtonSymbol>(OwnItem(dialog, typeof(FindAllianceDialog), "recommendedItemPrefab", "uiConfig/findAllianceDialog/item"), "uiConfig/findAllianceDialog/item/button");
             });
 
             // The inventory's use button (Buttons) and its cells' use and info buttons (InventoryCell.portrait) use the

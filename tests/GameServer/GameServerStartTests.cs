@@ -143,6 +143,54 @@ namespace Tests.GameServer
             }
         }
 
+        // Online through the stand-in, "Wolves" created (HUD alliance -> create) and left (its info dialog's leave, yes); then
+        // HUD alliance -> join: the find dialog's recommended tab lists it, its search tab finds it by "wol", its row opens its
+        // info, and the join button's yes sends the join request (RequestMembership) to the stand-in.
+        [Fact]
+        public void ACreatedAndLeftAllianceIsFoundBySearchAndItsJoinRequestReachesTheStandIn()
+        {
+            ConcurrentQueue<string> served = new ConcurrentQueue<string>();
+            using (GameServerStandIn.GameServer server = Server(served))
+            using (OfflineGame game = OfflineGame.Start(config => config.uiConfig.allianceButtonRequirement_id = string.Empty))
+            {
+                GoOnline(game);
+                game.Resources.Set(ResourceType.Gold, 1000);
+                Func<SABaseDialog> alliance = () =>
+                {
+                    OfflineGame.Press(WorldView.Current.HudUi, "OpenAlliance");
+                    game.Step(10);
+                    return RootUI.Instance.GetCurrentDialog();
+                };
+                OfflineGame.Press(alliance(), "CreateClicked");
+                CreateAllianceDialog create = (CreateAllianceDialog)RootUI.Instance.GetCurrentDialog();
+                create.NameInput.value = "Wolves";
+                OfflineGame.Press(create, "Submit");
+                Assert.True(game.StepUntil(() => Session.Instance.MyAlliance != null, 3000), game.Log.ToString());
+                OfflineGame.Press(AllianceInfoDialog.Show(Session.Instance.MyAlliance), "LeaveClicked");
+                MoreJobRecords.Press(MoreJobRecords.TopBasicDialog().Buttons[0]);
+                Assert.True(game.StepUntil(() => Session.Instance.MyAlliance == null && served.Any(line => line.Contains("LeaveAlliance")), 3000), game.Log.ToString());
+
+                OfflineGame.Press(alliance(), "JoinClicked");
+                game.Step(5);
+                SABaseDialog find = RootUI.Instance.GetCurrentDialog();
+                Assert.True(game.StepUntil(() => find.GetComponentsInChildren<AllianceRecommendedItem>().Length == 1, 3000), game.Log.ToString());
+                SearchAllianceUI search = find.GetComponentInChildren<SearchAllianceUI>(true);
+                OfflineGame.Click(MoreJobRecords.Field<SATabbedUI>(find, "tab").Tabs[1]);
+                MoreJobRecords.Field<UIInput>(search, "input").value = "wol";
+                game.Step();
+                OfflineGame.Press(search, "OnSearchClicked");
+                Assert.True(game.StepUntil(() => search.ListCount == 1, 3000), game.Log.ToString());
+                game.Step();
+                OfflineGame.Press(search.GetComponentInChildren<LeaderboardItem>(), "ViewPlayer");
+                game.Step(5);
+                AllianceInfoDialog info = (AllianceInfoDialog)RootUI.Instance.GetCurrentDialog();
+                Assert.Equal("Wolves", info.ShowingAlliance.Name);
+                OfflineGame.Press(info, "JoinClicked");
+                MoreJobRecords.Press(MoreJobRecords.TopBasicDialog().Buttons[0]);
+                Assert.True(game.StepUntil(() => served.Any(line => line.Contains("RequestMembership")), 3000), game.Log.ToString());
+            }
+        }
+
         // The stand-in started where AppConfig points the game, its answers recorded.
         private static GameServerStandIn.GameServer Server(ConcurrentQueue<string> served)
         {

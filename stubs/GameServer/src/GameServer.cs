@@ -5,14 +5,16 @@
 // answers OK with a ticket, clide and cinta; any other request a blank answer. "gameservice" bodies are raksha
 // BatchReq/BatchResp: every request is answered OK with its id and type and the blank RespXxx in the field that
 // matches its ReqXxx (its nested messages blank, see Blank); Sync gets a player in the start village of the gameconfig
-// served, with blank chat settings; EnhanceTitan a blank titan; CreateAlliance a new alliance, whose members (for this
-// run) are its creator as leader, by the name NameVillage gave. HTTP: the gameconfig, gzip'd, at AppConfig's
-// cmsDownloadUrl.
+// served, with blank chat settings; EnhanceTitan a blank titan; CreateAlliance a new alliance of one member, whose
+// members (for this run) are its creator as leader, by the name NameVillage gave; FindAlliance the alliances created this
+// run whose name holds the searched text (case ignored), GetAllianceRecommendations all of them, each as CreateAlliance
+// answered it. HTTP: the gameconfig, gzip'd, at AppConfig's cmsDownloadUrl.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -43,7 +45,7 @@ namespace GameServerStandIn
         private readonly ConcurrentDictionary<string, string> clideByCinta = new ConcurrentDictionary<string, string>();
         private readonly ConcurrentDictionary<string, string> clideByTicket = new ConcurrentDictionary<string, string>();
         private readonly ConcurrentDictionary<string, string> nameByClide = new ConcurrentDictionary<string, string>();
-        private readonly ConcurrentDictionary<string, string> leaderByAlliance = new ConcurrentDictionary<string, string>();
+        private readonly ConcurrentDictionary<string, (string Leader, AllianceTO Alliance)> alliances = new ConcurrentDictionary<string, (string, AllianceTO)>();
         private TcpListener listener;
         private HttpListener http;
 
@@ -194,7 +196,8 @@ namespace GameServerStandIn
             {
                 WolfServiceReq req = batch.requests[i];
                 WolfServiceResp one = new WolfServiceResp { id = req.id, type = req.type, status = RespStatus.OK };
-                string leader, name;
+                (string Leader, AllianceTO Alliance) created;
+                string name;
                 if (req.reqSync != null)
                 {
                     one.respSync = Sync(clide);
@@ -215,23 +218,33 @@ namespace GameServerStandIn
                 }
                 else if (req.createAlliance != null)
                 {
-                    // A new alliance, named as the request names it, led by its creator.
+                    // A new alliance, named as the request names it, led by its creator, its one member.
                     AllianceTO alliance = (AllianceTO)Blank(typeof(AllianceTO), new List<Type>());
                     alliance.id = Guid.NewGuid().ToString("N");
                     alliance.name = req.createAlliance.name;
-                    leaderByAlliance[alliance.id] = clide ?? string.Empty;
+                    alliance.membersCount = 1;
+                    alliances[alliance.id] = (clide ?? string.Empty, alliance);
                     one.createAlliance.allianceId = alliance.id;
                     one.createAlliance.alliance = alliance;
                 }
-                else if (req.getAllianceMembers != null && leaderByAlliance.TryGetValue(req.getAllianceMembers.allianceId, out leader))
+                else if (req.getAllianceMembers != null && alliances.TryGetValue(req.getAllianceMembers.allianceId, out created))
                 {
                     // An alliance created this run: its creator, by the name it gave itself (Sync's name if none), in
                     // the role the config gives a creator.
                     AllianceMemberTO member = (AllianceMemberTO)Blank(typeof(AllianceMemberTO), new List<Type>());
-                    member.clide = leader;
-                    member.name = nameByClide.TryGetValue(leader, out name) ? name : PlayerName;
+                    member.clide = created.Leader;
+                    member.name = nameByClide.TryGetValue(created.Leader, out name) ? name : PlayerName;
                     member.role = config.globals.allianceCreatorRole_id;
                     one.getAllianceMembers.members = new[] { member };
+                }
+                else if (req.findAlliance != null)
+                {
+                    one.findAlliance.allianceSearch = alliances.Values.Where(a => a.Alliance.name.IndexOf(req.findAlliance.searchTerm, StringComparison.OrdinalIgnoreCase) >= 0)
+                        .Select(a => new AllianceSearchTO { alliance = a.Alliance }).ToArray();
+                }
+                else if (req.getAllianceRecommendations != null)
+                {
+                    one.getAllianceRecommendations.alliances = alliances.Values.Select(a => a.Alliance).ToArray();
                 }
                 resp.responses[i] = one;
             }
