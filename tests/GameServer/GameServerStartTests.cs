@@ -143,9 +143,10 @@ namespace Tests.GameServer
             }
         }
 
-        // Online through the stand-in, "Wolves" created (HUD alliance -> create) and left (its info dialog's leave, yes); then
-        // HUD alliance -> join: the find dialog's recommended tab lists it, its search tab finds it by "wol", its row opens its
-        // info, and the join button's yes sends the join request (RequestMembership) to the stand-in.
+        // Online through the stand-in, "Wolves" created (HUD alliance -> create) and left (HUD alliance -> map -> members: the
+        // info dialog's leave, yes); then HUD alliance -> join: the find dialog's recommended tab lists it, its search tab finds
+        // it by "wol", its row opens its info, and the join button's yes sends the join request (RequestMembership) to the
+        // stand-in.
         [Fact]
         public void ACreatedAndLeftAllianceIsFoundBySearchAndItsJoinRequestReachesTheStandIn()
         {
@@ -154,6 +155,7 @@ namespace Tests.GameServer
             using (OfflineGame game = OfflineGame.Start(config => config.uiConfig.allianceButtonRequirement_id = string.Empty))
             {
                 GoOnline(game);
+                game.Profile.Clide = DeviceSettings.AuthClide;
                 game.Resources.Set(ResourceType.Gold, 1000);
                 Func<SABaseDialog> alliance = () =>
                 {
@@ -166,7 +168,11 @@ namespace Tests.GameServer
                 create.NameInput.value = "Wolves";
                 OfflineGame.Press(create, "Submit");
                 Assert.True(game.StepUntil(() => Session.Instance.MyAlliance != null, 3000), game.Log.ToString());
-                OfflineGame.Press(AllianceInfoDialog.Show(Session.Instance.MyAlliance), "LeaveClicked");
+                alliance();
+                Assert.True(MoreJobRecords.Arrive(game, 3000), MoreJobRecords.Why(game));
+                OfflineGame.Press(AllianceMapUI.Current, "OpenLeaderboards");
+                game.Step(5);
+                OfflineGame.Press(RootUI.Instance.GetCurrentDialog(), "LeaveClicked");
                 MoreJobRecords.Press(MoreJobRecords.TopBasicDialog().Buttons[0]);
                 Assert.True(game.StepUntil(() => Session.Instance.MyAlliance == null && served.Any(line => line.Contains("LeaveAlliance")), 3000), game.Log.ToString());
 
