@@ -21,7 +21,7 @@ namespace Host
     /// cost, emblems and flag colours, the leaderboard dashboard and the battle cost; and a campaign of one level. Prefabs.Register names the
     /// script each of these prefabs carries. Beside it, the enhance material's element sprite (uiConfig.chestContents), the
     /// statue plinths' sprite suffixes, a flag for each language, the elite mode's dialogs (globals.guardianMode), a daily
-    /// reward calendar and the titan collection's points; and the baked language config (Resources/langconfig.bytes).
+    /// reward calendar, the titan collection's points and a tutorial asking the player's name; and the baked language config (Resources/langconfig.bytes).
     /// </summary>
     public static class StartConfig
     {
@@ -58,7 +58,12 @@ namespace Host
             config.flagColours = new[] { new FlagColour { id = "red", colour = "ff0000" }, new FlagColour { id = "white", colour = "ffffff" } };
             config.leaderboardConfig = new LeaderboardsDashboardConfig();
             // Alliances open at castle level 2: a new player's alliance map is the preview.
-            config.requirements = new RequirementTemplate[] { new CastleLevelRequirement { id = "castle2", minCastleLevel = 2 } };
+            config.requirements = new RequirementTemplate[] { new CastleLevelRequirement { id = "castle2", minCastleLevel = 2 }, new SwitchRequirement { id = "tutorial", switchId_id = "tutorialfinished", value = false }, new ContextRequirement { id = "home", context = new MyCanvasContext() } };
+            // The plainest tutorial (DeviceSettings.Tutorial is on): while the player lacks the switch "tutorialfinished", at home
+            // (not while a world loads, whose dialogs are closed) the naming dialog opens and, once it closes, the switch is set
+            // (Session's ReevaluateContext, ActionsRunner).
+            config.playerSwitches = new[] { new PlayerSwitch { id = "tutorialfinished" } };
+            config.actionGroups = new[] { new ActionGroup { id = "tutorial", requirement_id = "tutorial", actionItems = new[] { new ActionItem { requirement_id = "home", actions = new BaseAction[] { new OpenDialogAction { dialog = DialogChoice.NameVillage }, new SetSwitchAction { key_id = "tutorialfinished" } } } } } };
 
             List<string> assets = new List<string> { HomeCanvasAsset, BuildingInfoAsset, CampaignNodeAsset };
             // Each alliance role names its icon (a member's row shows it: LeaderboardItem.Populate).

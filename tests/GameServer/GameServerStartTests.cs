@@ -33,7 +33,9 @@ namespace Tests.GameServer
                     Assert.Contains("Received: OK; Sync", log);
                     Assert.Contains("GameConfig: Applying bytes for start", log);
                     Assert.Contains("Player clide:", log);
-                    Assert.Contains("with buildings: castle, goldstorage; HUD shown", log);
+                    // The stand-in's new player has no switches: the tutorial asks the name; the HUD hides under its dialog.
+                    Assert.Contains("Run actions (with requirement: home", log);
+                    Assert.Contains("with buildings: castle, goldstorage; HUD not shown", log);
                 }
                 finally
                 {

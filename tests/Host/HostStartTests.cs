@@ -41,7 +41,9 @@ namespace Tests.Host
                 Assert.Contains("App Initialised", log);
                 Assert.Contains("creating new install", log);
                 Assert.Contains("Finished up scene travel", log);
-                Assert.Contains("with buildings: castle, goldstorage; HUD shown", log);
+                // A new install's tutorial (the start config's action group) asks the name; the HUD hides under its dialog.
+                Assert.Contains("Run actions (with requirement: home", log);
+                Assert.Contains("with buildings: castle, goldstorage; HUD not shown", log);
             }
             finally
             {

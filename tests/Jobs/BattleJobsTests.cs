@@ -115,11 +115,8 @@ namespace Tests.Jobs
         [Fact]
         public void APvPAttackOfflineFightsTheLocalBattleAndItsResultScreenReplaysIt()
         {
-            using (OfflineGame game = OfflineGame.Start(config =>
-            {
-                // Replay is offered once the tutorial is over (BattleResultScreen).
-                config.playerSwitches = new[] { new PlayerSwitch { id = "tutorialfinished" } };
-            }))
+            // Replay is offered with the start config's switch record "tutorialfinished" (BattleResultScreen).
+            using (OfflineGame game = OfflineGame.Start())
             {
                 Assert.True(Arrive(game), Why(game));
                 OfflineGame.Press(WorldView.Current.HudUi, "BattleClicked");

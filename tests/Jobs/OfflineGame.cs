@@ -14,11 +14,12 @@ namespace Tests.Jobs
     /// The game started offline in this process as host/ starts it: a fresh data folder, a Resources folder holding
     /// the gameconfig and language config written with the game's raksha writer (StartConfig.Write: host's start config plus the records a job adds), the
     /// scenes "Main" and "Blank", host's prefab table (Program.SetUp), PlayerPrefs OfflineMode=1, then "Main" loaded and
-    /// frames stepped until the home village is on view. Tests using it go in [Collection("Engine")].
+    /// frames stepped until the home village is on view, where the tutorial's naming dialog names the player. Tests using it go in [Collection("Engine")].
     /// </summary>
     public sealed class OfflineGame : IDisposable
     {
         public const float FrameTime = 1f / 30f;
+        public const string PlayerName = "Tester";
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
         private readonly string folder;
@@ -54,7 +55,21 @@ namespace Tests.Jobs
             global::Host.StartConfig.Write(game.ResourcesFolder, config);
             if (liveConfig != null) File.WriteAllBytes(Path.Combine(game.ResourcesFolder, "liveconfig.bytes"), ProtoOutput.ToBytes(liveConfig));
             game.Launch();
+            game.Name(PlayerName);
             return game;
+        }
+
+        /// <summary>
+        /// Names the player as a new install's player does: in the naming dialog the tutorial opens first (the start
+        /// config's action group), with its submit button.
+        /// </summary>
+        private void Name(string name)
+        {
+            NamePlayerDialog dialog = null;
+            if (!StepUntil(() => (dialog = RootUI.Instance.GetCurrentDialog() as NamePlayerDialog) != null)) throw new InvalidOperationException("the tutorial asked no name:\n" + Log);
+            dialog.input.value = name;
+            Click(Button(dialog, "submitButton"));
+            Step();
         }
 
         // The host's start, in this process.

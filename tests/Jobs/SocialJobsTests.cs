@@ -23,7 +23,7 @@ namespace Tests.Jobs
 
                 dialog.input.value = "x";
                 Press(submit);
-                Assert.Null(Queued<NamePlayerCommand>());
+                Assert.Equal(OfflineGame.PlayerName, Queued<NamePlayerCommand>().Req.reqNameVillage.villageName);
                 Assert.Equal("That name is not valid", dialog.errorText.text);
 
                 dialog.input.value = "Wolfhold";
@@ -52,6 +52,25 @@ namespace Tests.Jobs
                 Press(Field<ButtonSymbol>(dialog, "submitButton"));
                 Assert.Equal(generated, game.Profile.Name);
                 Assert.Equal(generated, Queued<NamePlayerCommand>().Req.reqNameVillage.villageName);
+            }
+        }
+
+        [Fact]
+        public void ANewInstallsFirstStartNamesThePlayerThroughTheTutorialAndThenListsAQuest()
+        {
+            // OfflineGame.Start names the player in the naming dialog the tutorial opens first.
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                config.quests = new QuestTemplate[] { new RequirementQuest { id = "castle", name = "castle", tag = "build", requirement_id = "castle2" } };
+            }))
+            {
+                Assert.Null(RootUI.Instance.GetCurrentDialog());
+                Assert.Equal(OfflineGame.PlayerName, game.Profile.Name);
+                Assert.True(game.Profile.Info.TutorialFinished);
+                Assert.Contains("tutorialfinished", Queued<UpdateSwitchesCommand>().Req.updateSwitches.switches);
+                OfflineGame.Press(((CanvasHud)WorldView.Current.HudUi).PlayerHud, "QuestClicked");
+                game.Step();
+                Assert.Contains(RootUI.Instance.GetCurrentDialog().GetComponentsInChildren<QuestItem>(), item => item.Quest.id == "castle");
             }
         }
 
