@@ -695,7 +695,8 @@ namespace Host
 
             // The alliance finder's two tabs (FindAllianceDialog.DispatchTabIndex), opening on the first: the
             // recommended alliances, listed from an item prefab of its own ("uiConfig/findAllianceDialog/item"), and the
-            // search, whose page is the alliance search panel.
+            // search, whose page is the alliance search panel, its results listed from a row prefab of its own
+            // ("uiConfig/findAllianceDialog/Search/item").
             Engine.RegisterPrefab("uiConfig/findAllianceDialog", delegate(GameObject prefab)
             {
                 FindAllianceDialog dialog = prefab.AddComponent<FindAllianceDialog>();
@@ -705,6 +706,7 @@ namespace Host
                 tabs.Tabs.Add(Part<ButtonSymbol>(tabs, "uiConfig/findAllianceDialog/SearchTab"));
                 SearchAllianceUI search = Part<SearchAllianceUI>(dialog, "uiConfig/findAllianceDialog/Search");
                 WireButtons(search, "uiConfig/findAllianceDialog/Search");
+                OwnItem(search, typeof(SearchAllianceUI), "Prefab", "uiConfig/findAllianceDialog/Search/item");
                 tabs.TabContents.Add(search.gameObject);
                 tabs.DefaultTabIndex = 0;
                 PrivateField(typeof(FindAllianceDialog), "searchTabIndex").SetValue(dialog, 1);

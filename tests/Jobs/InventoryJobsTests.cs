@@ -73,22 +73,35 @@ namespace Tests.Jobs
                 game.Profile.Inventory.Add(Currency(ResourceType.Gold, 300));
                 game.Profile.Inventory.Add(Currency(ResourceType.Gold, 4900));
                 game.Profile.Inventory.Add(new CraftingResourceReward(global::Config.GameHandle.Root) { craftingResource_id = "iron", quantity = 1 });
-                InventoryDialogNew dialog = InventoryDialogNew.Show();
-                game.Step();
                 InventoryItemTO[] items = game.Profile.Inventory.Items;
 
-                dialog.OnSelectItem(new InventoryItem(game.Profile, items[1], 0, 0, 0), true);
-                dialog.UseItem();
+                // The classic inventory lists both gold packs in its currency section; the second, over the cap, is brought
+                // into its list by a drag as NGUI delivers it (press, drag, release on the list), tapped and used: it asks first.
+                InventoryDialog inventory = InventoryDialog.Show();
+                game.Step();
+                System.Func<InventoryItemTO, InventoryCell> cell = item => inventory.GetComponentsInChildren<InventoryCell>().SingleOrDefault(c => c.item != null && ((InventoryItem)c.item).ItemTO == item);
+                Assert.Null(cell(items[1]));
+                UnityEngine.GameObject list = Field<SAPooledUITable>(inventory, "table").gameObject;
+                UICamera.currentTouch = new UICamera.MouseOrTouch { delta = new UnityEngine.Vector2(0, 150) };
+                list.SendMessage("OnPress", true);
+                list.SendMessage("OnDrag", UICamera.currentTouch.delta);
+                list.SendMessage("OnPress", false);
+                game.Step();
+                Press(cell(items[1]));
+                OfflineGame.Press(inventory, "UseItem");
                 Assert.Null(Queued<ConsumeInventoryCommand>());
                 Assert.True(TopBasicDialog() != null, Why(game));
                 Press(TopBasicDialog().Buttons[0]);
 
-                dialog.OnSelectItem(new InventoryItem(game.Profile, items[0], 0, 0, 0), true);
-                dialog.UseItem();
+                game.Step();
+                Press(cell(items[0]));
+                OfflineGame.Press(inventory, "UseItem");
                 Assert.Equal(1300, game.Resources.Get(ResourceType.Gold));
                 Assert.NotNull(Queued<ConsumeInventoryCommand>().Req.consumeInventory);
                 Assert.DoesNotContain(items[0], game.Profile.Inventory.Items);
 
+                InventoryDialogNew dialog = InventoryDialogNew.Show();
+                game.Step();
                 dialog.OnSelectItem(new InventoryItem(game.Profile, items[2], 0, 0, 0), true);
                 dialog.SellItem();
                 Press(TopBasicDialog().Buttons[1]);

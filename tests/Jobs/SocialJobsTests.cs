@@ -133,6 +133,13 @@ namespace Tests.Jobs
                 Assert.Equal("hello wolves", Queued<SendChatCommand>().Req.sendChat.message);
                 Assert.Equal("", input.value);
                 Assert.Single(channel.Chats);
+                // A frame later the send button sends the next line.
+                game.Step(2);
+                input.value = "second line";
+                OfflineGame.Press(page, "OnChatSubmit");
+                Assert.Equal("second line", Queued<SendChatCommand>().Req.sendChat.message);
+                Assert.Equal(2, channel.Chats.Count);
+                Assert.Equal(2, page.GetComponentsInChildren<ChatMessageItem>().Length);
 
                 ReportDialog report = ReportDialog.Show(ReportDialog.ReportType.Player, "clide-7");
                 game.Step();

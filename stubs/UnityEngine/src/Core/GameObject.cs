@@ -252,7 +252,6 @@ namespace UnityEngine
                 Component c = t.gameObject.FindComponent(type);
                 if (c != null) return c;
             }
-            if (m_Placeholder && Placeholders.CanAdd(type)) return AddComponent(type);
             return null;
         }
 

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: blank placeholders for prefabs and art the project does not hold.
 // Resources.Load of a missing prefab answers a blank GameObject (a prefab asset, not in the scene). A component the
-// caller then asks of it (GetComponent / GetComponentInChildren / GetComponentInParent) is added blank, and a
+// caller then asks of it (GetComponent / GetComponentInChildren; not GetComponentInParent, which asks of the objects
+// above and, as Unity's, answers null when none has it) is added blank, and a
 // component added to a placeholder gets its serialized fields filled as an editor-built prefab would have them:
 // GameObject and Component fields with blank child objects (a few levels deep), strings empty, arrays and lists
 // empty, [Serializable] classes constructed. A missing ScriptableObject asset loads blank with its fields filled the
