@@ -146,8 +146,8 @@ namespace Tests.GameServer
         }
 
         // Online through the stand-in, "Wolves" created (HUD alliance -> create) and left (HUD alliance -> map -> members: the
-        // info dialog's leave, yes); then HUD alliance -> join: the find dialog's recommended tab lists it, its search tab finds
-        // it by "wol", its row opens its info, and the join button's yes sends the join request (RequestMembership) to the
+        // info dialog's leave, yes); then HUD alliance -> join: the find dialog's recommended tab lists it, its search tab lists no row
+        // for "ravens" and finds it by "wol", its row opens its info, and the join button's yes sends the join request (RequestMembership) to the
         // stand-in.
         [Fact]
         public void ACreatedAndLeftAllianceIsFoundBySearchAndItsJoinRequestReachesTheStandIn()
@@ -184,7 +184,13 @@ namespace Tests.GameServer
                 Assert.True(game.StepUntil(() => find.GetComponentsInChildren<AllianceRecommendedItem>().Length == 1, 3000), game.Log.ToString());
                 SearchAllianceUI search = find.GetComponentInChildren<SearchAllianceUI>(true);
                 OfflineGame.Click(MoreJobRecords.Field<SATabbedUI>(find, "tab").Tabs[1]);
-                MoreJobRecords.Field<UIInput>(search, "input").value = "wol";
+                UIInput input = MoreJobRecords.Field<UIInput>(search, "input");
+                input.value = "ravens";
+                OfflineGame.Press(search, "OnSearchClicked");
+                Assert.True(game.StepUntil(() => search.HasFirstLoad(), 3000), game.Log.ToString());
+                game.Step();
+                Assert.Empty(search.GetComponentsInChildren<LeaderboardItem>());
+                input.value = "wol";
                 game.Step();
                 OfflineGame.Press(search, "OnSearchClicked");
                 Assert.True(game.StepUntil(() => search.ListCount == 1, 3000), game.Log.ToString());
