@@ -128,6 +128,10 @@ namespace Host
             { "guardianMode/seasonIntroDialog", typeof(GuardianSeasonIntroDialog) },
             { "guardianMode/demotedDialog", typeof(GuardianDemotedDialog) },
 
+            // The info slides' dialog and the panel it lists each item of the slide in (TutorialSlideDialog.ShowDialog, Setup).
+            { StartConfig.SlideDialogAsset, typeof(TutorialSlideDialog) },
+            { StartConfig.SlidePanelAsset, typeof(TutorialSlidePanel) },
+
             // The map HUDs, which the maps' prefabs name (MapView.MapUIPrefab).
             { "UI/WarMapUI", typeof(WarMapUI) },
         };
@@ -331,6 +335,8 @@ namespace Host
             (typeof(PrestigeConfirmDialog), "yesButton", "ConfirmClicked"),
             (typeof(BoostSelectorDialog), "MoreButton", "OnClickMore"),
             (typeof(BoostSelectorDialog), "MoreInfo", "OnMoreInfo"),
+            // The info slide's continue (its close button shows only with a link to open).
+            (typeof(TutorialSlideDialog), "button", "ContinueClicked"),
             (typeof(TitanEnhanceDialog), "spellTreeCollider", "ShowLevels"),
         };
 

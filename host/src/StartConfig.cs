@@ -21,7 +21,7 @@ namespace Host
     /// cost, emblems and flag colours, the leaderboard dashboard and the battle cost; and a campaign of one level. Prefabs.Register names the
     /// script each of these prefabs carries. Beside it, the enhance material's element sprite (uiConfig.chestContents), the
     /// statue plinths' sprite suffixes, a flag for each language, the elite mode's dialogs (globals.guardianMode), a daily
-    /// reward calendar, the titan collection's points and a tutorial asking the player's name; and the baked language config (Resources/langconfig.bytes).
+    /// reward calendar, the titan collection's points, a tutorial asking the player's name and the boost selector's info slide; and the baked language config (Resources/langconfig.bytes).
     /// </summary>
     public static class StartConfig
     {
@@ -30,6 +30,9 @@ namespace Host
         public const string Campaign = "campaign";
         // The campaign's node on the world map.
         public const string CampaignNodeAsset = "UI/CampaignNode";
+        // The info slides' dialog and its panel (TutorialSlide.dialogPrefab, panelPrefab).
+        public const string SlideDialogAsset = "tutorialSlides/dialog";
+        public const string SlidePanelAsset = "tutorialSlides/panel";
         // The battle overlays are chosen by tile size (1 to this).
         private const int OverlayTileSizes = 5;
 
@@ -92,6 +95,10 @@ namespace Host
             };
             // The titan collection's points with no badge (its rankings list none: CollectionBadgeTable.Setup).
             config.titanCollectionPoints = new TitanCollectionPoints();
+            // The boost selector's info slide (BoostSelectorDialog.TutorialSlideId: its more-info button shows with it) of one
+            // item, its title and description translated (CreateLangConfig).
+            config.tutorialSlides = new[] { new TutorialSlide { id = "battleBoosts", title = "battleBoosts", dialogPrefab_id = SlideDialogAsset, panelPrefab_id = SlidePanelAsset, items = new[] { new TutorialSlideItem { title = "battleBoosts_title", desc = "battleBoosts_desc" } } } };
+            assets.AddRange(new[] { SlideDialogAsset, SlidePanelAsset });
             List<DialogTemplate> dialogs = new List<DialogTemplate>();
             foreach (string type in Prefabs.BasicDialogTypes)
             {
@@ -210,7 +217,7 @@ namespace Host
 
         /// <summary>
         /// The baked language config (Resources/langconfig.bytes, read by LangConfigHandle as the TextAsset "langconfig"):
-        /// two enabled languages and the name parts the naming dialog's generated names are made of (NameGen.MakeName).
+        /// two enabled languages and the name parts the naming dialog's generated names are made of (NameGen.MakeName), and the info slide's title and text.
         /// </summary>
         public static LangConfig CreateLangConfig()
         {
@@ -226,6 +233,9 @@ namespace Host
             string[] suffixes = { "hold", "fang", "crest" };
             for (int i = 0; i < prefixes.Length; i++) translations.Add(English(NameGen.PREFIX_KEY + i, prefixes[i]));
             for (int i = 0; i < suffixes.Length; i++) translations.Add(English(NameGen.SUFFIX_KEY + i, suffixes[i]));
+            translations.Add(English("battleBoosts", "Battle boosts"));
+            translations.Add(English("battleBoosts_title", "Boosts"));
+            translations.Add(English("battleBoosts_desc", "A boost chosen before the battle helps your troops in it."));
             lang.translations = translations.ToArray();
             return lang;
         }
