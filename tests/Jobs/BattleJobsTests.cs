@@ -9,8 +9,8 @@ namespace Tests.Jobs
 {
     /// <summary>
     /// A campaign battle from the campaign map through deploy to its saved result (stolen gold, node completed) and back;
-    /// a PvP attack offline fought as the local battle and replayed from its result screen; a squad's troop changed in the
-    /// battle HUD's troop selector; the boost selector's info slide; a battle log row's replay; the battle log with no battles.
+    /// a PvP attack offline fought as the local battle (its boost selector's info slide) and replayed from its result
+    /// screen; a squad's troop changed in the battle HUD's troop selector; a battle log row's replay; the battle log with no battles.
     /// </summary>
     [Collection("Engine")]
     public class BattleJobsTests
@@ -126,6 +126,23 @@ namespace Tests.Jobs
 
                 TileWorld battle = TileWorld.Primary;
                 BattleDirector director = battle.FindComponent<BattleDirector>();
+                // The battle HUD's boost button opens the boost selector, whose more-info opens the start config's slide.
+                OfflineGame.Press(UnityEngine.Object.FindObjectsOfType<BattleHud>().Single(), "OnSelectBoost");
+                game.Step();
+                OfflineGame.Press(UnityEngine.Object.FindObjectsOfType<BoostSelectorDialog>().Single(), "OnMoreInfo");
+                game.Step(2);
+                TutorialSlideDialog slide = (TutorialSlideDialog)RootUI.Instance.GetCurrentDialog();
+                TutorialSlidePanel item = slide.GetComponentsInChildren<TutorialSlidePanel>().Single();
+                Assert.Equal("Battle boosts", Field<UILabel>(slide, "titleLabel").text);
+                Assert.Equal("Boosts", Field<UILabel>(item, "titleLabel").text);
+                Assert.Equal("A boost chosen before the battle helps your troops in it.", Field<UILabel>(item, "descLabel").text);
+
+                OfflineGame.Press(slide, "ContinueClicked");
+                Assert.True(game.StepUntil(() => !slide, 60), Why(game));
+                SABaseDialog selector = Assert.IsType<BoostSelectorDialog>(RootUI.Instance.GetCurrentDialog());
+                // A tap on the backdrop closes the selector (RootUI.OnBackgroundClicked).
+                Field<UIWidget>(RootUI.Instance, "backgroundWidget").SendMessage("OnClick");
+                Assert.True(game.StepUntil(() => !selector && UnityEngine.Object.FindObjectsOfType<BattleHud>().Any(), 60), Why(game));
                 // The battle HUD's exit button, tapped twice (ExitBattleButton: the second tap confirms the retreat).
                 ButtonSymbol exit = UnityEngine.Object.FindObjectsOfType<BattleHud>().Single().ExitButton.GetComponent<ButtonSymbol>();
                 OfflineGame.Click(exit);
@@ -140,33 +157,6 @@ namespace Tests.Jobs
                 Assert.True(replay.IsDirectFromBattle);
                 Assert.Same(battle.Setup.Layout, replay.Layout);
                 Assert.NotSame(battle, TileWorld.Primary);
-            }
-        }
-
-        [Fact]
-        public void TheBoostSelectorsMoreInfoShowsTheBattleBoostsSlideWhoseContinueClosesIt()
-        {
-            using (OfflineGame game = OfflineGame.Start())
-            {
-                Assert.True(Arrive(game), Why(game));
-                OfflineGame.Press(WorldView.Current.HudUi, "BattleClicked");
-                Assert.True(game.StepUntil(() => MapView.CurrentMap is WorldMap, 600) && Arrive(game), Why(game));
-                OfflineGame.Press(MapView.CurrentMap.HudUi, "OpenPVP");
-                Assert.True(game.StepUntil(() => TileWorld.Primary != null && TileWorld.Primary.Setup is PVPWorldSetup, 600) && Arrive(game), Why(game));
-                // The battle HUD's boost button opens the boost selector, whose more-info opens the start config's slide.
-                OfflineGame.Press(UnityEngine.Object.FindObjectsOfType<BattleHud>().Single(), "OnSelectBoost");
-                game.Step();
-                OfflineGame.Press(UnityEngine.Object.FindObjectsOfType<BoostSelectorDialog>().Single(), "OnMoreInfo");
-                game.Step(2);
-                TutorialSlideDialog slide = (TutorialSlideDialog)RootUI.Instance.GetCurrentDialog();
-                TutorialSlidePanel item = slide.GetComponentsInChildren<TutorialSlidePanel>().Single();
-                Assert.Equal("Battle boosts", Field<UILabel>(slide, "titleLabel").text);
-                Assert.Equal("Boosts", Field<UILabel>(item, "titleLabel").text);
-                Assert.Equal("A boost chosen before the battle helps your troops in it.", Field<UILabel>(item, "descLabel").text);
-
-                OfflineGame.Press(slide, "ContinueClicked");
-                Assert.True(game.StepUntil(() => !slide, 60), Why(game));
-                Assert.IsType<BoostSelectorDialog>(RootUI.Instance.GetCurrentDialog());
             }
         }
 
