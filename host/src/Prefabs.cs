@@ -93,7 +93,6 @@ namespace Host
             { "uiConfig/titanCollectionDialog", typeof(TitanCollection.TtianCollectionDialog) },
             { "uiConfig/titanCollectionLevelUp", typeof(TitanCollection.TitanCollectionLevelUpDialog) },
             { "uiConfig/titanDialogPrefab", typeof(TitanCollectionSingleTitanDialog) },
-            { "uiConfig/titanGearPickerPrefab", typeof(TitanGearPickerDialog) },
             { "uiConfig/beastInfoDialog", typeof(DragonInfoDialog) },
             { "uiConfig/beastAlert", typeof(DragonAlertDialog) },
             { "uiConfig/gachaDetails", typeof(GachaDetailsDialog) },
@@ -322,12 +321,13 @@ namespace Host
             (typeof(Crafting.CraftButton), "skipFreeButton", "OnSkipButton"),
             (typeof(ChestDialog), "closeButton", "Close"),
             (typeof(DailyRewardDialog), "buttonLabel", "OnClaimClicked"),
-            // The alliance emblem's confirm and its palettes' paging, the titan gear's equip/unequip, the prestige's yes, the
-            // boost selector's more and more-info, the titan enhance dialog's spell tree (its levels).
+            // The alliance emblem's confirm and its palettes' paging, the titan gear's equip/unequip and info, the prestige's
+            // yes, the boost selector's more and more-info, the titan enhance dialog's spell tree (its levels).
             (typeof(FlagCreatorDialog), null, "OnConfirm"),
             (typeof(PaletteSelector), "leftButton", "OnLeft"),
             (typeof(PaletteSelector), "rightButton", "OnRight"),
             (typeof(TitanGearInformationDisplay), "UnEquipButton", "OnEquipUnEquipClick"),
+            (typeof(TitanGearDialog), null, "InfoButtonClicked"),
             (typeof(PrestigeConfirmDialog), "yesButton", "ConfirmClicked"),
             (typeof(BoostSelectorDialog), "MoreButton", "OnClickMore"),
             (typeof(BoostSelectorDialog), "MoreInfo", "OnMoreInfo"),
@@ -337,6 +337,8 @@ namespace Host
         private const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         // MithrilRuneWheel draws five level nodes.
         private const int RuneWheelNodes = 5;
+        // A titan has 1 to 3 gear slots (TitanTemplate.numberOfGearSlots).
+        private const int GearSlotCounts = 3;
 
         // The tabbed panels (CanvasCtxTabs) by building type: the page of their one tab (SATabbedUI's TabContents, each
         // populated with the building) and their upgrade page, which the panel adds from its upgradePrefab: the titan's
@@ -538,18 +540,45 @@ namespace Host
                 Component item = OwnItem(prefab.AddComponent<TitanLevelsDialog>(), typeof(TitanLevelsDialog), "itemPrefab", "uiConfig/titanLevelsDialog/item");
                 LevelInfoParts(PrivateField(typeof(TitanLevelsItem), "levelInfo").GetValue(item), item, "uiConfig/titanLevelsDialog/item");
             });
-            // The titan gear dialog's gear panel equips and unequips the shown gear (Buttons).
+            // The titan gear dialog's info button and its gear panel's equip and unequip (Buttons); its slot layouts, one for
+            // each gear-slot count (TitanTemplate.numberOfGearSlots, 1 to GearSlotCounts; TitanGearDialog.Populate shows the
+            // one that fits): a panel ("<path>/Slots2") of that many slots ("<path>/Slots2/Slot0", ...), each tapped on its
+            // click collider (TitanGearSlotSymbol.Start); a free slot opens the gear picker (TitanGearDialog.SlotClicked).
             Engine.RegisterPrefab("uiConfig/titanGearGearOverlayPrefab", delegate(GameObject prefab)
             {
                 TitanGearDialog dialog = prefab.AddComponent<TitanGearDialog>();
+                WireButtons(dialog, "uiConfig/titanGearGearOverlayPrefab");
                 WireButtons((Component)PrivateField(typeof(TitanGearDialog), "InformationDisplay").GetValue(dialog), "uiConfig/titanGearGearOverlayPrefab");
+                TitanGearDialog.GearSlotSetup[] layouts = new TitanGearDialog.GearSlotSetup[GearSlotCounts];
+                for (int count = 1; count <= GearSlotCounts; count++)
+                {
+                    string path = "uiConfig/titanGearGearOverlayPrefab/Slots" + count;
+                    Transform panel = Part<Transform>(dialog, path);
+                    TitanGearSlotSymbol[] slots = new TitanGearSlotSymbol[count];
+                    for (int i = 0; i < count; i++) slots[i] = Part<TitanGearSlotSymbol>(panel, path + "/Slot" + i);
+                    layouts[count - 1] = new TitanGearDialog.GearSlotSetup { PanelRoot = panel.gameObject, Slots = slots };
+                }
+                PrivateField(typeof(TitanGearDialog), "SlotVariations").SetValue(dialog, layouts);
             });
-            // The alliance emblem's confirm and each of its palettes' left and right buttons (Buttons).
+            // The gear picker lists the gear that fits from a row prefab of its own ("uiConfig/titanGearPickerPrefab/gear"),
+            // tapped to pick its gear (TitanGearInformationDisplay.OnWholeClick).
+            Engine.RegisterPrefab("uiConfig/titanGearPickerPrefab", delegate(GameObject prefab)
+            {
+                Component gear = OwnItem(prefab.AddComponent<TitanGearPickerDialog>(), typeof(TitanGearPickerDialog), "GearPrefab", "uiConfig/titanGearPickerPrefab/gear");
+                Wire(gear.gameObject.AddComponent<ButtonSymbol>(), gear, "OnWholeClick");
+            });
+            // The alliance emblem's confirm and each of its palettes' left and right buttons (Buttons); each palette draws its
+            // cells from an item prefab of its own ("uiConfig/flagSelectorUI/Colour1Palette/item", ...), tapped to choose
+            // (PaletteSelector.SetupChild).
             Engine.RegisterPrefab("uiConfig/flagSelectorUI", delegate(GameObject prefab)
             {
                 FlagCreatorDialog dialog = prefab.AddComponent<FlagCreatorDialog>();
                 WireButtons(dialog, "uiConfig/flagSelectorUI");
-                foreach (PaletteSelector palette in dialog.GetComponentsInChildren<PaletteSelector>(true)) WireButtons(palette, "uiConfig/flagSelectorUI");
+                foreach (PaletteSelector palette in dialog.GetComponentsInChildren<PaletteSelector>(true))
+                {
+                    WireButtons(palette, "uiConfig/flagSelectorUI");
+                    OwnItem(palette, typeof(PaletteSelector), "prefab", "uiConfig/flagSelectorUI/" + palette.name + "/item");
+                }
             });
             // The rankings' two fixed tabs (HonorLeaderboard.Setup: players, then kingdoms), each with its contents: the
             // loader that requests and lists its leaderboard; its search buttons open the player and alliance searches

@@ -55,7 +55,7 @@ namespace Host
             // A premium spend of a diamond or more asks first (DiamondConfirmDialog.ShouldShow; 0 would ask never).
             config.globals.minDiamondConfirmation = 1;
             config.emblems = new[] { new EmblemLayer { id = "emblem" } };
-            config.flagColours = new[] { new FlagColour { id = "red", colour = "ff0000" }, new FlagColour { id = "white", colour = "ffffff" } };
+            config.flagColours = new[] { new FlagColour { id = "red", colour = "ff0000" }, new FlagColour { id = "white", colour = "ffffff" }, new FlagColour { id = "blue", colour = "0000ff" } };
             config.leaderboardConfig = new LeaderboardsDashboardConfig();
             // Alliances open at castle level 2: a new player's alliance map is the preview.
             config.requirements = new RequirementTemplate[] { new CastleLevelRequirement { id = "castle2", minCastleLevel = 2 }, new SwitchRequirement { id = "tutorial", switchId_id = "tutorialfinished", value = false }, new ContextRequirement { id = "home", context = new MyCanvasContext() } };

@@ -190,14 +190,24 @@ namespace Tests.Jobs
                 alliance.Members.Add(game.Profile, AllianceUtils.GetRole("leader"));
                 dialog = FlagCreatorDialog.ShowAlliance();
                 game.Step();
-                Field<PaletteSelector>(dialog, "Colour1Palette").SetSelectedId("red");
-                Field<PaletteSelector>(dialog, "Colour2Palette").SetSelectedId("white");
-                Field<PaletteSelector>(dialog, "ImagePalette").SetSelectedId("emblem");
-                OfflineGame.Press(Field<PaletteSelector>(dialog, "ImagePalette"), "OnRight");
-                OfflineGame.Press(Field<PaletteSelector>(dialog, "ImagePalette"), "OnLeft");
+                // The palettes show only their choices, no blank cell; the first palette's third colour is brought into view
+                // by a drag on its grid as NGUI delivers it, and tapped, as are the second's white and the emblem.
+                PaletteSelector[] palettes = { Field<PaletteSelector>(dialog, "Colour1Palette"), Field<PaletteSelector>(dialog, "Colour2Palette"), Field<PaletteSelector>(dialog, "ImagePalette") };
+                System.Func<PaletteSelector, string, FlagPaletteItem> cell = (palette, id) => palette.GetComponentsInChildren<FlagPaletteItem>().SingleOrDefault(c => c.id == id);
+                Assert.All(palettes, palette => Assert.All(palette.GetComponentsInChildren<FlagPaletteItem>(), c => Assert.NotNull(c.id)));
+                Assert.Null(cell(palettes[0], "blue"));
+                UnityEngine.GameObject grid = Field<SAPooledUITable>(palettes[0], "grid").gameObject;
+                UICamera.currentTouch = new UICamera.MouseOrTouch { delta = new UnityEngine.Vector2(0, 150) };
+                grid.SendMessage("OnPress", true);
+                grid.SendMessage("OnDrag", UICamera.currentTouch.delta);
+                grid.SendMessage("OnPress", false);
+                game.Step();
+                Press(cell(palettes[0], "blue").Button);
+                Press(cell(palettes[1], "white").Button);
+                Press(cell(palettes[2], "emblem").Button);
                 OfflineGame.Press(dialog, "OnConfirm");
                 AllianceFlag flag = Queued<SetAllianceFlagCommand>().Req.setAllianceFlag.flag;
-                Assert.Equal(new[] { "red", "white", "emblem" }, new[] { flag.background_id, flag.foreground_id, flag.emblem_id });
+                Assert.Equal(new[] { "blue", "white", "emblem" }, new[] { flag.background_id, flag.foreground_id, flag.emblem_id });
                 Assert.Equal("emblem", alliance.Info.Flag.emblem_id);
 
                 AllianceSettingsPanel panel = Open<AllianceSettingsPanel>("AllianceSettingsPanel");

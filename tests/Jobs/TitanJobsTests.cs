@@ -107,21 +107,30 @@ namespace Tests.Jobs
                 TitanGearTO helm = game.Profile.TitanGear.GetAllGear().Single();
                 game.Resources.Set(ResourceType.Gold, 100);
 
-                TitanGearDialog.Show("ember", helm, TitanGearDialog.ShowAction.EQUIP);
+                // The titan's screen -> gear: its one free slot opens the picker, which lists the helm; the helm tapped, the
+                // gear panel's button equips it in that slot.
+                TitanCollectionDetailDialog.ShowTitanDialog("ember");
                 game.Step();
-                TitanGearDialog dialog = UnityEngine.Object.FindObjectsOfType<TitanGearDialog>().Single();
-                OfflineGame.Press(Field<TitanGearInformationDisplay>(dialog, "InformationDisplay"), "OnEquipUnEquipClick");
+                OfflineGame.Press(RootUI.Instance.GetCurrentDialog(), "TitanGearButtonClicked");
+                game.Step();
+                TitanGearDialog dialog = (TitanGearDialog)RootUI.Instance.GetCurrentDialog();
+                Press(dialog.GetComponentsInChildren<TitanGearSlotSymbol>().Single().ClickCollider);
+                game.Step();
+                TitanGearInformationDisplay row = ((TitanGearPickerDialog)RootUI.Instance.GetCurrentDialog()).GetComponentsInChildren<TitanGearInformationDisplay>().Single();
+                OfflineGame.Click(row.GetComponent<ButtonSymbol>());
+                game.Step();
+                TitanGearInformationDisplay panel = Field<TitanGearInformationDisplay>(dialog, "InformationDisplay");
+                OfflineGame.Press(panel, "OnEquipUnEquipClick");
+                Assert.Equal(0, game.Profile.TitanGear.GetSlotGearIsIn(helm));
                 Assert.Equal("ember", game.Profile.TitanGear.GetTitanGearIsEquipped(helm));
                 Assert.Equal("ember", Queued<TitanGearEquipCommand>().Req.titanGearEquip.titanId);
 
                 new TitanGearInventoryItem(game.Profile, helm, 0, 0, 0).DoSell();
                 Assert.Null(Queued<TitanGearSellCommand>());
 
-                // The worn gear's use opens the dialog on it (TitanGearInventoryItem.Use), whose button now unequips it.
-                new TitanGearInventoryItem(game.Profile, helm, 0, 0, 0).Use();
+                // The worn slot shown, the gear panel's button now unequips it.
                 game.Step();
-                dialog = (TitanGearDialog)RootUI.Instance.GetCurrentDialog();
-                OfflineGame.Press(Field<TitanGearInformationDisplay>(dialog, "InformationDisplay"), "OnEquipUnEquipClick");
+                OfflineGame.Press(panel, "OnEquipUnEquipClick");
                 Assert.False(game.Profile.TitanGear.IsGearEquipped(helm));
                 Assert.NotNull(Queued<TitanGearUnEquipCommand>());
 

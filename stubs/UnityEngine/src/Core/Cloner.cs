@@ -122,7 +122,8 @@ namespace UnityEngine
                 return map.TryGetValue(o, out mapped) ? mapped : o;
             }
             Type type = value.GetType();
-            if (type.IsPrimitive || type.IsEnum || value is string || type.IsValueType) return value;
+            // A [Serializable] struct of the game's is copied field by field, as a class is.
+            if (type.IsPrimitive || type.IsEnum || value is string || type.IsValueType && (type.Assembly == EngineAssembly || type.Assembly == typeof(object).Assembly)) return value;
             Array array = value as Array;
             if (array != null)
             {
@@ -138,8 +139,8 @@ namespace UnityEngine
             }
             if (depth > 8) return value;
             ConstructorInfo ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-            if (ctor == null) return value;
-            object instance = ctor.Invoke(null);
+            if (ctor == null && !type.IsValueType) return value;
+            object instance = type.IsValueType ? Activator.CreateInstance(type) : ctor.Invoke(null);
             for (Type t = type; t != null && t != typeof(object); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(DeclaredInstance))
                     if (IsSerialized(f)) f.SetValue(instance, CopyValue(f.GetValue(value), map, depth + 1));
