@@ -2,11 +2,13 @@ using System;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
+using System.Text;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using comms;
 using GameServerStandIn;
 using Tests.Jobs;
+using UnityEngine;
 using Xunit;
 
 namespace Tests.GameServer
@@ -147,10 +149,10 @@ namespace Tests.GameServer
 
         // Online through the stand-in, "Wolves" created (HUD alliance -> create) and left (HUD alliance -> map -> members: the
         // info dialog's leave, yes); then HUD alliance -> join: the find dialog's recommended tab lists it, its search tab lists no row
-        // for "ravens" and finds it by "wol", its row opens its info, and the join button's yes sends the join request (RequestMembership) to the
-        // stand-in.
+        // for "ravens" and finds it by "wol", its row opens its info, and the join button's yes joins it: past the daily reward (claimed),
+        // the joined dialog, whose close goes to the alliance's map, where the members list the player.
         [Fact]
-        public void ACreatedAndLeftAllianceIsFoundBySearchAndItsJoinRequestReachesTheStandIn()
+        public void ACreatedAndLeftAllianceIsFoundBySearchAndJoined()
         {
             ConcurrentQueue<string> served = new ConcurrentQueue<string>();
             using (GameServerStandIn.GameServer server = Server(served))
@@ -201,8 +203,79 @@ namespace Tests.GameServer
                 Assert.Equal("Wolves", info.ShowingAlliance.Name);
                 OfflineGame.Press(info, "JoinClicked");
                 MoreJobRecords.Press(MoreJobRecords.TopBasicDialog().Buttons[0]);
-                Assert.True(game.StepUntil(() => served.Any(line => line.Contains("RequestMembership")), 3000), game.Log.ToString());
+                Assert.True(game.StepUntil(() => RootUI.Instance.GetCurrentDialog() is DailyRewardDialog, 3000), game.Log.ToString());
+                OfflineGame.Press(RootUI.Instance.GetCurrentDialog(), "OnClaimClicked");
+                Assert.True(game.StepUntil(() => RootUI.Instance.GetCurrentDialog() is AllianceRoleChangeDialog, 3000), game.Log.ToString());
+                Assert.Equal("Wolves", Session.Instance.MyAlliance.Name);
+                game.Step();
+                OfflineGame.Click(RootUI.Instance.GetCurrentDialog().Dialog.CloseButton);
+                Assert.True(game.StepUntil(() => AllianceMap.Current != null, 3000) && MoreJobRecords.Arrive(game, 3000), MoreJobRecords.Why(game));
+                OfflineGame.Press(AllianceMapUI.Current, "OpenLeaderboards");
+                game.Step(5);
+                Assert.Contains(RootUI.Instance.GetCurrentDialog().GetComponentsInChildren<LeaderboardItem>(), row => row.allianceMember != null && row.allianceMember.Clide == game.Profile.Clide);
             }
+        }
+
+        // An install (its data folder) started online twice in one stand-in run, in this process as the host starts it: the
+        // first start's tutorial asks the name (the naming dialog's submit); the second goes home with no naming dialog, the
+        // name kept.
+        [Fact]
+        public void ASecondOnlineStartOfAnInstallIsNotAskedItsNameAgain()
+        {
+            string data = Path.Combine(Path.GetTempPath(), "host-online-" + Guid.NewGuid().ToString("N"));
+            StringBuilder log = new StringBuilder();
+            Application.LogCallback onLog = (line, stack, type) => log.Append(type).Append(": ").Append(line).Append('\n');
+            Application.logMessageReceived += onLog;
+            try
+            {
+                using (GameServerStandIn.GameServer server = Server(new ConcurrentQueue<string>()))
+                {
+                    StartOnline(data, log);
+                    Assert.True(StepUntil(() => RootUI.Instance.GetCurrentDialog() is NamePlayerDialog), log.ToString());
+                    NamePlayerDialog naming = (NamePlayerDialog)RootUI.Instance.GetCurrentDialog();
+                    naming.input.value = "Wolfhold";
+                    OfflineGame.Click(OfflineGame.Button(naming, "submitButton"));
+                    Assert.True(StepUntil(() => Session.Instance.Profile.profileExtraTo.switches.Contains("tutorialfinished") && MoreJobRecords.Queued().Count == 0), log.ToString());
+                    Engine.Shutdown();
+
+                    StartOnline(data, log);
+                    Assert.True(StepUntil(() => RootUI.Instance.GetCurrentDialog() != null || WorldView.Current.HudUi != null && WorldView.Current.HudUi.VisiblityAnimation >= 1f), log.ToString());
+                    Assert.False(RootUI.Instance.GetCurrentDialog() is NamePlayerDialog, log.ToString());
+                    Assert.Equal("Wolfhold", Session.Instance.Profile.Name);
+                }
+            }
+            finally
+            {
+                Engine.Shutdown();
+                Application.logMessageReceived -= onLog;
+                Engine.Reset();
+                global::Config.Unload();
+                WorldView.ClearCurrent();
+                ServerTime.Instance = null;
+                Engine.ResourcesFolder = null;
+                if (Directory.Exists(data)) Directory.Delete(data, true);
+            }
+        }
+
+        // The host's online start in this process (OfflineMode 0) on the install's data folder and the host's shipped
+        // Resources, run until the home village is on view.
+        private static void StartOnline(string data, StringBuilder log)
+        {
+            Engine.Reset();
+            global::Config.Unload();
+            WorldView.ClearCurrent();
+            ServerTime.Instance = null;
+            Application.persistentDataPath = data;
+            global::Host.Program.SetUp(Path.Combine(Path.GetDirectoryName(typeof(global::Host.Program).Assembly.Location), "Resources"));
+            PlayerPrefs.SetInt("OfflineMode", 0);
+            Engine.LoadScene("Main");
+            Assert.True(StepUntil(WorldView.IsReady), log.ToString());
+        }
+
+        private static bool StepUntil(Func<bool> condition, int maxFrames = 3000)
+        {
+            for (int i = 0; i < maxFrames && !condition(); i++) Engine.Step(OfflineGame.FrameTime);
+            return condition();
         }
 
         // The stand-in started where AppConfig points the game, its answers recorded.

@@ -5,10 +5,13 @@
 // answers OK with a ticket, clide and cinta; any other request a blank answer. "gameservice" bodies are raksha
 // BatchReq/BatchResp: every request is answered OK with its id and type and the blank RespXxx in the field that
 // matches its ReqXxx (its nested messages blank, see Blank); Sync gets a player in the start village of the gameconfig
-// served, with blank chat settings; EnhanceTitan a blank titan; CreateAlliance a new alliance of one member, whose
-// members (for this run) are its creator as leader, by the name NameVillage gave; FindAlliance the alliances created this
-// run whose name holds the searched text (case ignored), GetAllianceRecommendations all of them, each as CreateAlliance
-// answered it. HTTP: the gameconfig, gzip'd, at AppConfig's cmsDownloadUrl.
+// served, with blank chat settings and what the install told this run: the name NameVillage gave, the switches
+// UpdateSwitches set, its last ClaimLoginReward's time and the days claimed; EnhanceTitan a blank titan; CreateAlliance a
+// new alliance of one member, whose members (for this run) are its creator as leader, then those who joined it, by the
+// names NameVillage gave; FindAlliance the alliances created this run whose name holds the searched text (case ignored),
+// GetAllianceRecommendations all of them, each as CreateAlliance answered it; RequestMembership to one of them Ok, the
+// batch carrying the join as an online notification (membership Joined, in the config's member role). HTTP: the
+// gameconfig, gzip'd, at AppConfig's cmsDownloadUrl.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -45,7 +48,9 @@ namespace GameServerStandIn
         private readonly ConcurrentDictionary<string, string> clideByCinta = new ConcurrentDictionary<string, string>();
         private readonly ConcurrentDictionary<string, string> clideByTicket = new ConcurrentDictionary<string, string>();
         private readonly ConcurrentDictionary<string, string> nameByClide = new ConcurrentDictionary<string, string>();
+        private readonly ConcurrentDictionary<string, ProfileExtraTO> extraByClide = new ConcurrentDictionary<string, ProfileExtraTO>();
         private readonly ConcurrentDictionary<string, (string Leader, AllianceTO Alliance)> alliances = new ConcurrentDictionary<string, (string, AllianceTO)>();
+        private readonly ConcurrentDictionary<string, string> allianceByJoiner = new ConcurrentDictionary<string, string>();
         private TcpListener listener;
         private HttpListener http;
 
@@ -197,7 +202,6 @@ namespace GameServerStandIn
                 WolfServiceReq req = batch.requests[i];
                 WolfServiceResp one = new WolfServiceResp { id = req.id, type = req.type, status = RespStatus.OK };
                 (string Leader, AllianceTO Alliance) created;
-                string name;
                 if (req.reqSync != null)
                 {
                     one.respSync = Sync(clide);
@@ -209,6 +213,15 @@ namespace GameServerStandIn
                 if (req.reqNameVillage != null)
                 {
                     nameByClide[clide ?? string.Empty] = req.reqNameVillage.villageName;
+                }
+                else if (req.updateSwitches != null)
+                {
+                    Extra(clide).switches = req.updateSwitches.switches;
+                }
+                else if (req.claimLoginReward != null)
+                {
+                    Extra(clide).lastClaimedLoginRewardTime = req.claimLoginReward.claimTime;
+                    Extra(clide).lastClaimedLoginRewardDay++;
                 }
                 else if (req.enhanceTitan != null)
                 {
@@ -229,13 +242,35 @@ namespace GameServerStandIn
                 }
                 else if (req.getAllianceMembers != null && alliances.TryGetValue(req.getAllianceMembers.allianceId, out created))
                 {
-                    // An alliance created this run: its creator, by the name it gave itself (Sync's name if none), in
-                    // the role the config gives a creator.
-                    AllianceMemberTO member = (AllianceMemberTO)Blank(typeof(AllianceMemberTO), new List<Type>());
-                    member.clide = created.Leader;
-                    member.name = nameByClide.TryGetValue(created.Leader, out name) ? name : PlayerName;
-                    member.role = config.globals.allianceCreatorRole_id;
-                    one.getAllianceMembers.members = new[] { member };
+                    // An alliance created this run: its creator in the role the config gives a creator, then those who
+                    // joined it in the config's member role.
+                    one.getAllianceMembers.members = new[] { Member(created.Leader, config.globals.allianceCreatorRole_id) }
+                        .Concat(allianceByJoiner.Where(j => j.Value == created.Alliance.id).Select(j => Member(j.Key, config.globals.allianceDefaultRole_id))).ToArray();
+                }
+                else if (req.requestMembership != null && alliances.TryGetValue(req.requestMembership.allianceId, out created))
+                {
+                    // Joined at once: the game hears it from the batch's online notification of its membership, Joined.
+                    allianceByJoiner[clide ?? string.Empty] = created.Alliance.id;
+                    one.requestMembership.status = RespRequestMembership.RequestMembershipStatus.Ok;
+                    resp.lastNotificationTime = resp.serverTime;
+                    resp.onlineNotifications = new[]
+                    {
+                        new NotificationTO
+                        {
+                            id = Guid.NewGuid().ToString("N"),
+                            type = NotificationType.AllianceMembership,
+                            timestamp = resp.serverTime,
+                            membership = new AllianceMembershipRequestTO
+                            {
+                                timestamp = resp.serverTime,
+                                status = AllianceMembershipRequestTO.AllianceMembershipStatus.Joined,
+                                clide = clide ?? string.Empty,
+                                role = config.globals.allianceDefaultRole_id,
+                                allianceId = created.Alliance.id,
+                                allianceName = created.Alliance.name
+                            }
+                        }
+                    };
                 }
                 else if (req.findAlliance != null)
                 {
@@ -254,7 +289,8 @@ namespace GameServerStandIn
 
         /// <summary>
         /// A player in the start village, with the starting resources Globals gives, marked debug as on a development
-        /// server; the served gameconfig is named by its version and md5, to be downloaded.
+        /// server, with what the install told this run (its name, switches and last daily claim); the served gameconfig
+        /// is named by its version and md5, to be downloaded.
         /// </summary>
         private RespSync Sync(string clide)
         {
@@ -267,7 +303,7 @@ namespace GameServerStandIn
                     profile = new ProfileTO
                     {
                         clide = clide ?? string.Empty,
-                        name = PlayerName,
+                        name = Name(clide),
                         debug = true,
                         resources = new[]
                         {
@@ -278,17 +314,39 @@ namespace GameServerStandIn
                             new Resource { type = ResourceType.Honour, amount = globals.seededHonour },
                         }
                     },
-                    profileExtra = new ProfileExtraTO
-                    {
-                        freeBattleStoneTopups = globals.initialFreeBattleStoneTopups,
-                        tutorialGroup = (int)globals.abTestTrackerTutorialGroup,
-                        chatSettings = new ChatSettingsTO()
-                    },
+                    profileExtra = Extra(clide),
                     villageLayout = start != null ? start.layout : null
                 },
                 gameConfigVersion = config.version,
                 gameConfigMD5 = configMD5
             };
+        }
+
+        /// <summary>The player's profile extra for this run: blank chat settings, Globals' free topups and tutorial group.</summary>
+        private ProfileExtraTO Extra(string clide)
+        {
+            return extraByClide.GetOrAdd(clide ?? string.Empty, _ => new ProfileExtraTO
+            {
+                freeBattleStoneTopups = config.globals.initialFreeBattleStoneTopups,
+                tutorialGroup = (int)config.globals.abTestTrackerTutorialGroup,
+                chatSettings = new ChatSettingsTO()
+            });
+        }
+
+        /// <summary>The name NameVillage gave this run, else Sync's first name.</summary>
+        private string Name(string clide)
+        {
+            string name;
+            return nameByClide.TryGetValue(clide ?? string.Empty, out name) ? name : PlayerName;
+        }
+
+        private AllianceMemberTO Member(string clide, string role)
+        {
+            AllianceMemberTO member = (AllianceMemberTO)Blank(typeof(AllianceMemberTO), new List<Type>());
+            member.clide = clide;
+            member.name = Name(clide);
+            member.role = role;
+            return member;
         }
 
         /// <summary>
