@@ -2,13 +2,11 @@ using System;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
-using System.Text;
 using com.torvinex.wolf.config;
 using com.torvinex.wolf.model;
 using comms;
 using GameServerStandIn;
 using Tests.Jobs;
-using UnityEngine;
 using Xunit;
 
 namespace Tests.GameServer
@@ -216,66 +214,20 @@ namespace Tests.GameServer
             }
         }
 
-        // An install (its data folder) started online twice in one stand-in run, in this process as the host starts it: the
-        // first start's tutorial asks the name (the naming dialog's submit); the second goes home with no naming dialog, the
-        // name kept.
+        // An install started online twice in one stand-in run, in this process as the host starts it: the first start's
+        // tutorial asks the name (OfflineGame.Start names it); the second goes home with no naming dialog, the name kept.
         [Fact]
         public void ASecondOnlineStartOfAnInstallIsNotAskedItsNameAgain()
         {
-            string data = Path.Combine(Path.GetTempPath(), "host-online-" + Guid.NewGuid().ToString("N"));
-            StringBuilder log = new StringBuilder();
-            Application.LogCallback onLog = (line, stack, type) => log.Append(type).Append(": ").Append(line).Append('\n');
-            Application.logMessageReceived += onLog;
-            try
+            using (GameServerStandIn.GameServer server = Server(new ConcurrentQueue<string>()))
+            using (OfflineGame game = OfflineGame.Start(online: true))
             {
-                using (GameServerStandIn.GameServer server = Server(new ConcurrentQueue<string>()))
-                {
-                    StartOnline(data, log);
-                    Assert.True(StepUntil(() => RootUI.Instance.GetCurrentDialog() is NamePlayerDialog), log.ToString());
-                    NamePlayerDialog naming = (NamePlayerDialog)RootUI.Instance.GetCurrentDialog();
-                    naming.input.value = "Wolfhold";
-                    OfflineGame.Click(OfflineGame.Button(naming, "submitButton"));
-                    Assert.True(StepUntil(() => Session.Instance.Profile.profileExtraTo.switches.Contains("tutorialfinished") && MoreJobRecords.Queued().Count == 0), log.ToString());
-                    Engine.Shutdown();
-
-                    StartOnline(data, log);
-                    Assert.True(StepUntil(() => RootUI.Instance.GetCurrentDialog() != null || WorldView.Current.HudUi != null && WorldView.Current.HudUi.VisiblityAnimation >= 1f), log.ToString());
-                    Assert.False(RootUI.Instance.GetCurrentDialog() is NamePlayerDialog, log.ToString());
-                    Assert.Equal("Wolfhold", Session.Instance.Profile.Name);
-                }
+                Assert.True(game.StepUntil(() => game.Profile.profileExtraTo.switches.Contains("tutorialfinished") && MoreJobRecords.Queued().Count == 0, 3000), game.Log.ToString());
+                game.Restart();
+                Assert.True(game.StepUntil(() => RootUI.Instance.GetCurrentDialog() != null || WorldView.Current.HudUi != null && WorldView.Current.HudUi.VisiblityAnimation >= 1f, 3000), game.Log.ToString());
+                Assert.False(RootUI.Instance.GetCurrentDialog() is NamePlayerDialog, game.Log.ToString());
+                Assert.Equal(OfflineGame.PlayerName, game.Profile.Name);
             }
-            finally
-            {
-                Engine.Shutdown();
-                Application.logMessageReceived -= onLog;
-                Engine.Reset();
-                global::Config.Unload();
-                WorldView.ClearCurrent();
-                ServerTime.Instance = null;
-                Engine.ResourcesFolder = null;
-                if (Directory.Exists(data)) Directory.Delete(data, true);
-            }
-        }
-
-        // The host's online start in this process (OfflineMode 0) on the install's data folder and the host's shipped
-        // Resources, run until the home village is on view.
-        private static void StartOnline(string data, StringBuilder log)
-        {
-            Engine.Reset();
-            global::Config.Unload();
-            WorldView.ClearCurrent();
-            ServerTime.Instance = null;
-            Application.persistentDataPath = data;
-            global::Host.Program.SetUp(Path.Combine(Path.GetDirectoryName(typeof(global::Host.Program).Assembly.Location), "Resources"));
-            PlayerPrefs.SetInt("OfflineMode", 0);
-            Engine.LoadScene("Main");
-            Assert.True(StepUntil(WorldView.IsReady), log.ToString());
-        }
-
-        private static bool StepUntil(Func<bool> condition, int maxFrames = 3000)
-        {
-            for (int i = 0; i < maxFrames && !condition(); i++) Engine.Step(OfflineGame.FrameTime);
-            return condition();
         }
 
         // The stand-in started where AppConfig points the game, its answers recorded.

@@ -23,6 +23,8 @@ namespace Tests.Jobs
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
         private readonly string folder;
+        // PlayerPrefs OfflineMode at each launch: 1, the game's mocked comms; 0, the login to the server (the stand-in).
+        private int offlineMode = 1;
 
         public string DataFolder { get; private set; }
         public string ResourcesFolder { get; private set; }
@@ -45,14 +47,15 @@ namespace Tests.Jobs
 
         /// <summary>
         /// Starts the game offline on a fresh data folder; addRecords adds to host's start config; a live config given
-        /// is baked beside it (Resources/liveconfig.bytes).
+        /// is baked beside it (Resources/liveconfig.bytes); online, it logs in to the server instead (OfflineMode 0).
         /// </summary>
-        public static OfflineGame Start(Action<GameConfig> addRecords = null, com.torvinex.wolf.liveconfig.LiveConfig liveConfig = null)
+        public static OfflineGame Start(Action<GameConfig> addRecords = null, com.torvinex.wolf.liveconfig.LiveConfig liveConfig = null, bool online = false)
         {
             GameConfig config = global::Host.StartConfig.Create();
             if (addRecords != null) addRecords(config);
             OfflineGame game = new OfflineGame(Path.Combine(Path.GetTempPath(), "tests-jobs-" + Guid.NewGuid().ToString("N")), config);
             global::Host.StartConfig.Write(game.ResourcesFolder, config);
+            if (online) game.offlineMode = 0;
             if (liveConfig != null) File.WriteAllBytes(Path.Combine(game.ResourcesFolder, "liveconfig.bytes"), ProtoOutput.ToBytes(liveConfig));
             game.Launch();
             game.Name(PlayerName);
@@ -66,7 +69,7 @@ namespace Tests.Jobs
         private void Name(string name)
         {
             NamePlayerDialog dialog = null;
-            if (!StepUntil(() => (dialog = RootUI.Instance.GetCurrentDialog() as NamePlayerDialog) != null)) throw new InvalidOperationException("the tutorial asked no name:\n" + Log);
+            if (!StepUntil(() => (dialog = RootUI.Instance.GetCurrentDialog() as NamePlayerDialog) != null, 3000)) throw new InvalidOperationException("the tutorial asked no name:\n" + Log);
             dialog.input.value = name;
             Click(Button(dialog, "submitButton"));
             Step();
@@ -83,7 +86,7 @@ namespace Tests.Jobs
             typeof(Session).Assembly.GetType("comms.AttackPlayerCommand").GetField("lastSearchTime", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0f);
             Application.persistentDataPath = DataFolder;
             global::Host.Program.SetUp(ResourcesFolder);
-            PlayerPrefs.SetInt("OfflineMode", 1);
+            PlayerPrefs.SetInt("OfflineMode", offlineMode);
             PlayerPrefs.Save();
             Application.logMessageReceived -= OnLog;
             Application.logMessageReceived += OnLog;
