@@ -147,10 +147,10 @@ namespace Tests.GameServer
 
         // Online through the stand-in, "Wolves" created (HUD alliance -> create) and left (HUD alliance -> map -> members: the
         // info dialog's leave, yes); then HUD alliance -> join: the find dialog's recommended tab lists it, its search tab lists no row
-        // for "ravens" and finds it by "wol", its row opens its info, and the join button's yes sends the join request (RequestMembership) to the
-        // stand-in.
+        // for "ravens" and finds it by "wol", its row opens its info, and the join button's yes joins it: past the daily reward (claimed),
+        // the joined dialog, whose close goes to the alliance's map, where the members list the player.
         [Fact]
-        public void ACreatedAndLeftAllianceIsFoundBySearchAndItsJoinRequestReachesTheStandIn()
+        public void ACreatedAndLeftAllianceIsFoundBySearchAndJoined()
         {
             ConcurrentQueue<string> served = new ConcurrentQueue<string>();
             using (GameServerStandIn.GameServer server = Server(served))
@@ -201,7 +201,32 @@ namespace Tests.GameServer
                 Assert.Equal("Wolves", info.ShowingAlliance.Name);
                 OfflineGame.Press(info, "JoinClicked");
                 MoreJobRecords.Press(MoreJobRecords.TopBasicDialog().Buttons[0]);
-                Assert.True(game.StepUntil(() => served.Any(line => line.Contains("RequestMembership")), 3000), game.Log.ToString());
+                Assert.True(game.StepUntil(() => RootUI.Instance.GetCurrentDialog() is DailyRewardDialog, 3000), game.Log.ToString());
+                OfflineGame.Press(RootUI.Instance.GetCurrentDialog(), "OnClaimClicked");
+                Assert.True(game.StepUntil(() => RootUI.Instance.GetCurrentDialog() is AllianceRoleChangeDialog, 3000), game.Log.ToString());
+                Assert.Equal("Wolves", Session.Instance.MyAlliance.Name);
+                game.Step();
+                OfflineGame.Click(RootUI.Instance.GetCurrentDialog().Dialog.CloseButton);
+                Assert.True(game.StepUntil(() => AllianceMap.Current != null, 3000) && MoreJobRecords.Arrive(game, 3000), MoreJobRecords.Why(game));
+                OfflineGame.Press(AllianceMapUI.Current, "OpenLeaderboards");
+                game.Step(5);
+                Assert.Contains(RootUI.Instance.GetCurrentDialog().GetComponentsInChildren<LeaderboardItem>(), row => row.allianceMember != null && row.allianceMember.Clide == game.Profile.Clide);
+            }
+        }
+
+        // An install started online twice in one stand-in run, in this process as the host starts it: the first start's
+        // tutorial asks the name (OfflineGame.Start names it); the second goes home with no naming dialog, the name kept.
+        [Fact]
+        public void ASecondOnlineStartOfAnInstallIsNotAskedItsNameAgain()
+        {
+            using (GameServerStandIn.GameServer server = Server(new ConcurrentQueue<string>()))
+            using (OfflineGame game = OfflineGame.Start(online: true))
+            {
+                Assert.True(game.StepUntil(() => game.Profile.profileExtraTo.switches.Contains("tutorialfinished") && MoreJobRecords.Queued().Count == 0, 3000), game.Log.ToString());
+                game.Restart();
+                Assert.True(game.StepUntil(() => RootUI.Instance.GetCurrentDialog() != null || WorldView.Current.HudUi != null && WorldView.Current.HudUi.VisiblityAnimation >= 1f, 3000), game.Log.ToString());
+                Assert.False(RootUI.Instance.GetCurrentDialog() is NamePlayerDialog, game.Log.ToString());
+                Assert.Equal(OfflineGame.PlayerName, game.Profile.Name);
             }
         }
 
