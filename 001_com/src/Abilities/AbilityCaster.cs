@@ -304,8 +304,7 @@ namespace Abilities
             LifeSteal(castData, dmgAmount, myEntity, lifeSteal, attackData);
 
             attackData.GeneratePosition();
-            // When life steal is set, LifeSteal has already produced this attack once, so it is
-            // produced a second time here.
+            // The attack is produced once here, after LifeSteal has set its listener.
             attackData.ProduceAttack();
 
             return dmgAmount;
@@ -338,9 +337,6 @@ namespace Abilities
                     myEntity.Status.SetHealth(Mathf.Min(myEntity.Status.MaxHealth, myEntity.Status.Health + steal));
                 }
             };
-
-            data.GeneratePosition();
-            data.ProduceAttack();
         }
     }
 
@@ -560,7 +556,7 @@ namespace Abilities
             var castResultedInSomeAction = false;
 
             var chance = ability.chance;
-            var resistance = castData.Target.Effects.GetResistance(ability.resistibleType);
+            var resistance = castData.Target != null ? castData.Target.Effects.GetResistance(ability.resistibleType) : 0f;
 
             // Uses the same roll as the ability cast, so troop spawning succeeds exactly when a
             // single-target cast on castData.Target would.
