@@ -39,7 +39,7 @@ class AbilityState : EntityComponent, ManaDisplayable
 
 		// Only an auto-castable ability with a cooldown can claim the mana bar, and only when no
 		// other display holds it.
-		if (Ability.manaBar != ManaBarMode.None && Ability.cooldown > 0 && Abilities.CanAutoCast)
+		if (Ability.manaBar != ManaBarMode.None && Ability.cooldown > 0 && CanAutoCast)
 		{
 			if (Status.ManaDisplay == null)
 			{
