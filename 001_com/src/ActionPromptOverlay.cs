@@ -102,7 +102,7 @@ public class ActionPromptOverlay : MonoBehaviour {
             GetComponent<Animation>().isPlaying) {
             // A tap during the intro animation speeds it up tenfold instead of closing.
             GetComponent<Animation>()[GetComponent<Animation>().clip.name].normalizedSpeed = 10f;
-        } else {
+        } else if (!closed) {
             // Close comes before Next so the sequence's next step sees this prompt as closed.
             this.Close();
             if (sequence != null) {
