@@ -48,11 +48,11 @@ public class AlliPortalTroopSlot : MonoBehaviour, Symbolic
         
         if (InternalTooltipAnchor)
         {
-            // The tooltip reads troopTemplate.level even when no troop was found for the id.
+            // The tooltip level is left empty when no troop was found for the id.
             var ctx = new Dictionary<string, string>
             {
                 { "troop", EntityConfigUtils.GetName(troopTemplate) },
-                { "level", StringUtils.AddCommasToNumber(troopTemplate.level)},
+                { "level", troopTemplate != null ? StringUtils.AddCommasToNumber(troopTemplate.level) : string.Empty},
                 { "sender", donation.senderName },
             };
             var descKey = donation.spent ? "alliportal-donatetooltip-sepnt" : "alliportal-donatetooltip-desc";
