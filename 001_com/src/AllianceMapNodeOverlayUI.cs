@@ -170,6 +170,11 @@ public class AllianceMapNodeOverlayUI : MapNodeOverlayUI {
 			if (alliance != null)
 			{
 				// Each populate subscribes again to the current in-progress status.
+				if (this.projectStatus != null)
+				{
+					this.projectStatus.Updated -= this.UpdateRooster;
+					this.projectStatus.Completed -= this.UpdateRoosterForCompletedProject;
+				}
 				this.projectStatus = alliance.Projects.GetInProgressProjectStatus(allianceMapProjectNodeView.ProjectTemplate);
 				if (this.projectStatus != null)
 				{
