@@ -139,6 +139,11 @@ public class AllianceMapProjectNodeView : BaseMapNodeView
 		else
 		{
 			var statusPair = GetProjectStatusPair();
+			if (statusPair == null)
+			{
+				SetVisible(false);
+				return;
+			}
 
 			//show zeroProgress model if we're at level 0 or that's all we aren't done with it
 			if ( (statusPair.Current == null || statusPair.Current.Template.level == 0) && 
@@ -245,6 +250,8 @@ public class AllianceMapProjectNodeView : BaseMapNodeView
 		if ( overlayUi != null && overlayUi.GetComponent<PortraitPanelSymbol>() != null)
 		{
 			var statusPair = GetProjectStatusPair();
+			if (statusPair == null)
+				return;
 			var status = statusPair.Current ?? statusPair.Next;
 			overlayUi.GetComponent<PortraitPanelSymbol>().SetTemplate(status.Template, true);
 		}
