@@ -25,8 +25,8 @@ public class AllianceMembersPredicate : BasePredicate
 
 	public override string GetShortMessage (RequirementContext context)
 	{
-		// Throws if membersRange is null, while GetGoalProgress treats null as 0.
-		return Lang.Tran("alliance-members-required", "min", StringUtils.AddCommasToNumber(this.template.membersRange.min), "You need [min] alliance members.");
+		// A null membersRange reports a minimum of 0, as GetGoalProgress does.
+		return Lang.Tran("alliance-members-required", "min", StringUtils.AddCommasToNumber(this.GetGoalProgress()), "You need [min] alliance members.");
 	}
 
 	public override int GetGoalProgress ()
