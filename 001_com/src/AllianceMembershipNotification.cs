@@ -379,7 +379,7 @@ public class AllianceMembershipNotification : NotificationBase, IChatItem
         else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Approved)
         {
             // An approval with a blank approver name is shown as a plain join.
-            if (langDict.ContainsKey("alliancePlayerName") && langDict["alliancePlayerName"].Trim().Length > 0)
+            if (langDict.ContainsKey("alliancePlayerName") && !string.IsNullOrEmpty(langDict["alliancePlayerName"]) && langDict["alliancePlayerName"].Trim().Length > 0)
             {
                 str = Lang.Tran("chat-alliance-approved", langDict, "[playerName] was approved to join by [alliancePlayerName].");
             }
