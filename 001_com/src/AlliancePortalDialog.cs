@@ -63,7 +63,7 @@ public class AlliancePortalDialog : BaseDialog
 		{
 			// Set straight after the prefab is added, before the dialog's Start runs, so this tab
 			// is the first one shown.
-			dialog.tabs.DefaultTabIndex = startRequestsTab ? 1 : 0;
+			dialog.tabs.DefaultTabIndex = startRequestsTab ? 0 : 1;
 		}
 		return dialog;
 	}
