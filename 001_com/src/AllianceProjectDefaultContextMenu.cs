@@ -194,10 +194,12 @@ public class AllianceProjectDefaultContextMenu : AllianceProjectContextMenu {
 
 			if (passiveTimeCountdown != null) {
 				if (curTemplate.temporary) {
-					passiveTimeCountdown.gameObject.SetActive(true);
 					TemporaryAllianceProject temporaryProject = Config.LiveConfig.GetTemporaryAllianceProjectById(path.id);
-					DateTime targetTime = DateUtils.UnixTimeStampToDateTime((long)temporaryProject.endTime);
-					passiveTimeCountdown.SetTargetTime(targetTime);
+					passiveTimeCountdown.gameObject.SetActive(temporaryProject != null);
+					if (temporaryProject != null) {
+						DateTime targetTime = DateUtils.UnixTimeStampToDateTime((long)temporaryProject.endTime);
+						passiveTimeCountdown.SetTargetTime(targetTime);
+					}
 				} else {
 					passiveTimeCountdown.gameObject.SetActive(false);
 				}
