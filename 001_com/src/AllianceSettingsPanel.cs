@@ -53,8 +53,23 @@ public class AllianceSettingsPanel : MonoBehaviour
     }
 
     /// <summary>
-    /// Unity only invokes OnEnable and OnDisable; these names are never called by the engine.
+    /// Unity only invokes OnEnable and OnDisable; these names are never called by the engine,
+    /// so OnEnable and OnDisable forward to them.
     /// </summary>
+    void OnEnable()
+    {
+        OnEnabled();
+    }
+
+    void OnDisable()
+    {
+        // Skips saving during shutdown, once the session is gone.
+        if(Session.Exists)
+        {
+            OnDisabled();
+        }
+    }
+
     void OnEnabled()
     {
         UpdateDisplay();
