@@ -620,7 +620,7 @@ public class Analytics : MonoBehaviour
         {
             dict[Params.MATERIAL_FIRE_BALANCE] = Session.Instance.Profile.Inventory.GetTotalMaterialQuantity(TitanElementType.TitanElementFire).ToString();
             dict[Params.MATERIAL_LIGHTNING_BALANCE] = Session.Instance.Profile.Inventory.GetTotalMaterialQuantity(TitanElementType.TitanElementLightning).ToString();
-            dict[Params.MATERIAL_ICE_BALANCE] = Session.Instance.Profile.Inventory.GetTotalMaterialQuantity(TitanElementType.TitanElementLightning).ToString();
+            dict[Params.MATERIAL_ICE_BALANCE] = Session.Instance.Profile.Inventory.GetTotalMaterialQuantity(TitanElementType.TitanElementIce).ToString();
             dict[Params.MATERIAL_NATURE_BALANCE] = Session.Instance.Profile.Inventory.GetTotalMaterialQuantity(TitanElementType.TitanElementNature).ToString();
             dict[Params.MATERIAL_DEATH_BALANCE] = Session.Instance.Profile.Inventory.GetTotalMaterialQuantity(TitanElementType.TitanElementDeath).ToString();
             dict[Params.MATERIAL_PURE_BALANCE] = Session.Instance.Profile.Inventory.GetTotalMaterialQuantity(TitanElementType.TitanElementWildcard).ToString();
@@ -733,8 +733,8 @@ public class Analytics : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A null value, or a ToString that returns null, is skipped. Add throws on a key already
-	/// present.
+	/// A null value, or a ToString that returns null, is skipped, and so is a key already present,
+	/// so the caller's own value stays.
 	/// </summary>
 	private void AddParam<T>(string paramName, T value, Dictionary<string, string> parameters)
 	{
@@ -744,7 +744,7 @@ public class Analytics : MonoBehaviour
 			paramValue = value.ToString();
 		}
 
-		if (paramValue != null)
+		if (paramValue != null && !parameters.ContainsKey(paramName))
 		{
 			parameters.Add(paramName, paramValue);
 		}
