@@ -114,6 +114,7 @@ public sealed class AnimationPlayer : MonoBehaviour
         }
         transition.animation.CrossFade(transition.targetState.name, transition.length, PlayMode.StopAll);
         AddByPriority(activeTransitions, transition);
+        animationToTransition[transition.animation] = transition;
     }
 
     private void Update()
