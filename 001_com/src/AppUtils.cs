@@ -83,6 +83,7 @@ public static class AppUtils
         }
         
         tex.SetPixels32(finalColors);
+        tex.Apply();
         return tex;
     }
 
