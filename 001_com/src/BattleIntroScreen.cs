@@ -326,13 +326,15 @@ public class BattleIntroScreen : BaseDialog
                             GameObjectUtils.SetActiveIfExists(symbol, false);
 
                             PVPBattleConfig config = null;
+                            int chestStreak = profile.Records.BattleStreak;
 
                             if ( setup.GetBattleType() == BattleType.BTSurvivalContest )
                             {
                                 var pvpSetup2 = setup as PVPWorldSetup;
                                 if ( pvpSetup2 != null )
                                 {
-                                    config = ConfigUtils.FindNextSurvivalBattleConfigWithChest(profile.CastleLevel, pvpSetup2.BattleStreak);
+                                    chestStreak = pvpSetup2.BattleStreak;
+                                    config = ConfigUtils.FindNextSurvivalBattleConfigWithChest(profile.CastleLevel, chestStreak);
                                 }
                             }
                             else
@@ -346,7 +348,7 @@ public class BattleIntroScreen : BaseDialog
                                                       Lang.Tran("chest-at-streak",
                                                                 new Dictionary<string, string>() {
                                                                 {"chest", Lang.Tran( config.chest.name ) },
-                                                                {"streak", StringUtils.AddCommasToNumber((config.battleStage <= profile.Records.BattleStreak ? profile.Records.BattleStreak : (int)config.battleStage) + 1 ) } },
+                                                                {"streak", StringUtils.AddCommasToNumber((config.battleStage <= chestStreak ? chestStreak : (int)config.battleStage) + 1 ) } },
                                                                 "[chest] at streak [streak]"));
                             }
                         }
