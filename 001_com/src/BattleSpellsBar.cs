@@ -82,7 +82,7 @@ public class BattleSpellsBar : MonoBehaviour, IManaDisplay
         Buttons = new List<DeploySpellButton>();
         World = TileWorld.Primary;
         attackerState = World.AttackerState;
-        // Every handler subscribed here except TitanChanged is removed again in OnDestroy.
+        // Every handler subscribed here is removed again in OnDestroy.
         attackerState.TitanChanged += HandleTitanChanged;
         attackerState.ManaGivenChanged += HandleManaGivenChanged;
         attackerState.ManaAdded += HandleManaAdded;
@@ -128,6 +128,7 @@ public class BattleSpellsBar : MonoBehaviour, IManaDisplay
 
         // Might be null if pause menu spawned
         if(attackerState != null) {
+            attackerState.TitanChanged -= HandleTitanChanged;
             attackerState.ManaGivenChanged -= HandleManaGivenChanged;
             attackerState.ManaAdded -= HandleManaAdded;
             attackerState.ManaRemoved -= HandleManaRemoved;
@@ -279,9 +280,14 @@ public class BattleSpellsBar : MonoBehaviour, IManaDisplay
                 // Put the stolen spells in
                 for (int i = 0; i < stolenSpells.Count; i++)
                 {
+                    if (spells.Count == 0)
+                    {
+                        spells.Add(stolenSpells[i]);
+                        continue;
+                    }
                     // Inserts each stolen spell before the first strictly dearer spell, so
-                    // equal-cost spells keep the stolen one after them. If spells is empty this
-                    // loop does not run and the stolen spell is not added.
+                    // equal-cost spells keep the stolen one after them. An empty list takes the
+                    // stolen spell directly.
                     for (int j = 0; j < spells.Count; j++)
                     {
                         if (spells[j].Template.mana > stolenSpells[i].Template.mana)
