@@ -86,8 +86,8 @@ public static class BattleValidator
 				{ "/validate.proto", BattleValidatorHttpServer.WrapProtoResponder<ReqValidateBattle, RespValidateBattle>(ValidateRateLimited) },
 				{ "/validate.json", BattleValidatorHttpServer.WrapJsonResponder<ReqValidateBattle, RespValidateBattle>(ValidateRateLimited) },
 				{ "/status.json", BattleValidatorHttpServer.WrapJsonResponder<BattleValidatorHttpServer.StatusInfo>(BattleValidatorHttpServer.GetStatusInfo) },
-				{ "/setThreadPoolLimits.json", BattleValidatorHttpServer.WrapJsonResponder<BattleValidatorHttpServer.StatusInfo, BattleValidatorHttpServer.StatusInfo>(BattleValidatorHttpServer.SetThreads) },
-				{ "/shutdown", ctx => { Console.WriteLine("Got shutdown request"); ctx.Response.StatusCode = 200; var writer = new StreamWriter(ctx.Response.OutputStream); writer.WriteLine("Shutting down"); writer.Flush(); writer.Close(); shutdownEvent.Set(); } },
+				{ "/setThreadPoolLimits.json", LocalOnly(BattleValidatorHttpServer.WrapJsonResponder<BattleValidatorHttpServer.StatusInfo, BattleValidatorHttpServer.StatusInfo>(BattleValidatorHttpServer.SetThreads)) },
+				{ "/shutdown", LocalOnly(ctx => { Console.WriteLine("Got shutdown request"); ctx.Response.StatusCode = 200; var writer = new StreamWriter(ctx.Response.OutputStream); writer.WriteLine("Shutting down"); writer.Flush(); writer.Close(); shutdownEvent.Set(); }) },
 			};
 			serviceSemaphore = new Semaphore(options.maxConcurrent, options.maxConcurrent);
 			var server = new BattleValidatorHttpServer(uriPrefix, options, responders);
@@ -105,6 +105,15 @@ public static class BattleValidator
 	// The gameconfig of -c/--config, loaded by the modes that validate.
 	static void LoadConfig() {
 		if (options.loadConfig != null) { defaultConfigHandle.Set(defaultConfigHandle.LoadFromFile(options.loadConfig, defaultConfigHandle.Root)); Config.GameHandle.Set(defaultConfigHandle.Data); }
+	}
+
+	private static Action<HttpListenerContext> LocalOnly(Action<HttpListenerContext> responder) {
+		return ctx => {
+			if (!ctx.Request.IsLocal) {
+				throw new ValidatorException(403, "Forbidden", null);
+			}
+			responder(ctx);
+		};
 	}
 
 	static void ParseOptions(Queue<string> argList) {
@@ -553,8 +562,16 @@ public class BattleValidatorServer {
             PersistenceSerializer serializer = new PersistenceSerializer ();
 
             while (true) {
+                bool closed = false;
                 while (!clientStream.DataAvailable) {
+                    if (tcpClient.Client.Poll(0, SelectMode.SelectRead) && tcpClient.Client.Available == 0) {
+                        closed = true;
+                        break;
+                    }
                     Thread.Sleep(50);
+                }
+                if (closed) {
+                    break;
                 }
 
                 ValidatorRequest loadedResponse;
@@ -568,7 +585,12 @@ public class BattleValidatorServer {
                 ValidatorResponse responseObject = new ValidatorResponse ();
 
                 if (loadedResponse.type == ValidatorReqRepType.ValidateBattle) {
-                    responseObject.validateBattle = BattleValidator.Validate(loadedResponse.validateBattle);
+                    try {
+                        responseObject.validateBattle = BattleValidator.Validate(loadedResponse.validateBattle);
+                    } catch (Exception e) {
+                        Logger.Error (-1, "Error validating battle: ", e);
+                        break;
+                    }
 
                     serializer.Serialize (clientStream, responseObject);
                 } else {
