@@ -70,7 +70,7 @@ public class BeaconDefenceView : ViewComponent
 
         // Reads the data object captured at init, which is null when the entity had no mithril
         // data.
-        SetColour(mithrilUpgrade.Data);
+        SetColour(mithrilUpgrade != null ? mithrilUpgrade.Data : null);
     }
 
     private void HandleStatueChanged()
@@ -84,7 +84,7 @@ public class BeaconDefenceView : ViewComponent
         if (Entity != null)
         {
             BuildingTemplate template = Entity.TemplateAsBuilding;
-            if (template != null)
+            if (template != null && Entity.Mithril != null)
             {
                 upgradeData = Entity.Mithril.Data;
             }
