@@ -93,12 +93,16 @@ public class BoostSelectorButton : MonoBehaviour
     }
 
     /// <summary>
-    /// Counts owned stacks, not units, whose boost id is tied to the active event. Reads
-    /// Session.Instance without the Exists check used in Refresh.
+    /// Counts owned stacks, not units, whose boost id is tied to the active event. Returns
+    /// zero without a session, matching the Exists check used in Refresh.
     /// </summary>
     private int GetNumOwnedEventBoosts()
     {
         var eventBoostsCount = 0;
+        if (!Session.Exists)
+        {
+            return eventBoostsCount;
+        }
         
         var allOwnedBoosts = Session.Instance.Profile.Inventory.FindOwnedBoosts(x => x is BattleSetupBoost);
         var allEvenBoostIds = ResourceDropEventUtils.GetAllBattleBoostIdsRelatedToActiveEvent(TileWorld.Primary);
