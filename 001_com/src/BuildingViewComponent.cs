@@ -569,9 +569,9 @@ public class BuildingViewComponent : ViewComponent
 					num -= num2;
 					for (int i = 0; i < num2; i++)
 					{
-						// The same baseplate sprite is inserted once per mithril layer, so the
-						// mithril layer assets themselves are not loaded here.
-						list.Insert(0, unityAsset);
+						// Each configured mithril layer asset is inserted in order ahead of the
+						// template sprites.
+						list.Insert(i, mithrilBasePlateLayers[i]);
 					}
 				}
 				else
