@@ -160,6 +160,7 @@ public sealed class BundleLoader : MonoBehaviour
             {
                 errorMessage = string.Empty;
                 manifestContent = downloader.text;
+                break;
             }
             else
             {
@@ -317,7 +318,7 @@ public sealed class BundleLoader : MonoBehaviour
     {
         if (this.autoDownloadTask != null)
         {
-            StopCoroutine(this.autoDownloadTask);
+            App.Instance.StopCoroutine(this.autoDownloadTask);
             this.autoDownloadTask = null;
         }
     }
