@@ -51,11 +51,12 @@ public class ButtonSymbolMessage : MonoBehaviour
     /// </summary>
     static public ButtonSymbolMessage Get(GameObject go)
     {
-        return go.GetComponent<ButtonSymbolMessage>() ?? go.AddComponent<ButtonSymbolMessage>();
+        ButtonSymbolMessage existing = go.GetComponent<ButtonSymbolMessage>();
+        return existing != null ? existing : go.AddComponent<ButtonSymbolMessage>();
     }
 
     static public ButtonSymbolMessage Get(Component c)
     {
-        return c.GetComponent<ButtonSymbolMessage>() ?? c.gameObject.AddComponent<ButtonSymbolMessage>();
+        return Get(c.gameObject);
     }
 }
