@@ -52,10 +52,10 @@ public class CMSDownloader {
         // so queued requests chain from one another.
         newRequest.fromVersion = GetCurrentVersion(configHandle);
         string currentHash = GetCurrentHash(configHandle);
-        // A prior hash that differs from the hash we will be at means the server's baseline is not
+        // A prior hash that matches the hash we will be at means the server's baseline is
         // ours, and only then is patching allowed. A null or empty prior hash, as RequestFallback
         // passes, always disables patching.
-        bool isAppData = !String.IsNullOrEmpty(priorConfigMD5) && priorConfigMD5 != currentHash;
+        bool isAppData = !String.IsNullOrEmpty(priorConfigMD5) && priorConfigMD5 == currentHash;
         newRequest.disablePatch = !isAppData || !FeatureFlags.CheckFlag("binaryDiffs", false);
         newRequest.toVersion = newVersion;
         newRequest.toHash = newConfigMD5;
