@@ -27,6 +27,12 @@ public class CameraBackgroundUIBlur : MonoBehaviour
         var rootUI = RootUI.Instance;
         rootUI.FirstDialogOpened += this.HandleFirstDialogOpened;
         rootUI.LastDialogClosed += this.HandleLastDialogClosed;
+
+        // Cameras turned back on by OnDisable go off again when a dialog is still open.
+        if (rootUI.HasDialog)
+        {
+            this.HandleFirstDialogOpened();
+        }
     }
 
     private void OnDisable()
@@ -35,6 +41,17 @@ public class CameraBackgroundUIBlur : MonoBehaviour
         {
             RootUI.Instance.FirstDialogOpened -= this.HandleFirstDialogOpened;
             RootUI.Instance.LastDialogClosed -= this.HandleLastDialogClosed;
+        }
+
+        if (this.cameras != null)
+        {
+            foreach (Camera cam in this.cameras)
+            {
+                if (cam)
+                {
+                    cam.enabled = true;
+                }
+            }
         }
 
         if (this.uiBackgroundBlur)
