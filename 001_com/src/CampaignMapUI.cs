@@ -35,17 +35,17 @@ public class CampaignMapUI : BaseHudUi
     private void Start()
     {
         CampaignMap map = CampaignMap.Current;
-        if(map != null)
+        if(map != null && map.Campaign != null)
         {
-            // Found without creating, so group may be null; the campaignNodesOrdered check reads
-            // it anyway.
+            // Found without creating, so group may be null; the campaignNodesOrdered check treats
+            // a missing group like unordered nodes.
             var group = Session.Instance.Profile.Campaign.FindGroup(map.Campaign.GroupTemplate, false);
             PlayerCampaignNode node = null;
             if(group != null)
             {
                 node = group.GetCurrentNode();
             }
-            if(!group.GroupTemplate.campaignNodesOrdered)
+            if(group == null || !group.GroupTemplate.campaignNodesOrdered)
             {
                 node = null; // dont use nodes in the context
             }
