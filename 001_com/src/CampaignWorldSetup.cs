@@ -115,7 +115,7 @@ public class CampaignWorldSetup : BattleWorldSetup
             // then has no titan.
             if(TitanGiven != null)
             {
-                TitanRarity = TitanGiven.baseRarity;
+                TitanRarity = playerTitans.GetTitanRarity(TitanGiven);
                 TitanLevel = SpellTowerSupression.CalculateSuppressedTitanLevel(TitanGiven, TitanLevel, Layout, GetEffectiveDefenderTitanLevels(), GetBattleType());
             }
         }
@@ -205,7 +205,7 @@ public class CampaignWorldSetup : BattleWorldSetup
         //give the player bonus chance to succeed (not guaranteed because some of the buffs are perks from traits and implants. can't change the rng)
         if(todaysMission != null  && progressSoFarForToday >= DailyCampaignUtils.GetCompleteCount())
         {
-            Attacker.Perks.Add(todaysMission.completedPerks);
+            UserPlayer.Perks.Add(todaysMission.completedPerks);
         }
 
         // A defending user has nothing to deploy, so the battle starts without waiting for input.
