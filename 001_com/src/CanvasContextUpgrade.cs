@@ -189,9 +189,8 @@ public class CanvasContextUpgrade : CanvasContextBase
             if (building.WorkInProgress)
             {
                 key = "timeLeftToUpgrade";
-                // While work is in progress the time is never filled in here, so the label stays
-                // empty for the timeLeftToUpgrade key.
-                timeToRemove = 0;
+                // While work is in progress the remaining time on the current timer is shown.
+                timeToRemove = (int)building.GetTimeRemainingToFinish().TotalSeconds;
             }
             else
             {
