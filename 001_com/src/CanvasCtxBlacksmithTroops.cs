@@ -61,7 +61,7 @@ public class CanvasCtxBlacksmithTroops : CanvasContextBase
         foreach (var troopTemplate in ownedTroops)
         {
             var nextTemplate = EntityConfigUtils.FindNextLevel<TroopTemplate>(troopTemplate);
-            var hasRequirement = nextTemplate.requirement != null && 
+            var hasRequirement = nextTemplate.requirement == null || 
                 Requirements.Eval(BasePredicate.Create(nextTemplate.requirement), Session.Instance.RequirementContext).Passed;
             if (nextTemplate != null && hasRequirement)
             {
