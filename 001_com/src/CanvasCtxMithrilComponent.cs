@@ -81,6 +81,9 @@ public class CanvasCtxMithrilComponent
             MithrilInstance = goMithril.GetComponent<CanvasCtxMithrilUpgrade>();
         }
 
+        if (MithrilInstance == null)
+            return;
+
         GameObjectUtils.SetActiveIfExists(Content, false);
         GameObjectUtils.SetActiveIfExists(MithrilInstance, true);
         MithrilInstance.Populate(CurrentEntity);
