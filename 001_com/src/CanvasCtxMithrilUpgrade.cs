@@ -146,7 +146,7 @@ public class CanvasCtxMithrilUpgrade : CanvasContextUpgrade
         damageBonus = 0;
 
         var mithrilUpgradeData = CurrentEntity.Mithril.Data;
-        if ( level < 0 || mithrilUpgradeData.levels.Length < level )
+        if ( level < 1 || mithrilUpgradeData.levels.Length < level )
             return false;
 
         var defenceEffects = mithrilUpgradeData.levels[level-1].defenceEffects;
