@@ -141,9 +141,9 @@ public class CanvasCtxTitanJunction : CanvasContextBase
 
 	void SetupTitanDetails(com.torvinex.wolf.config.TroopTemplate troop, com.torvinex.wolf.config.TitanTemplate titanTemplate)
 	{
-		// foundTitan depends only on whether a portrait is wired, not on titanTemplate, so the
-		// template may still be null below.
-		bool foundTitan = titanPortrait != null;
+		// foundTitan requires both a wired portrait and a titanTemplate, so the template is never
+		// null below when foundTitan is set.
+		bool foundTitan = titanPortrait != null && titanTemplate != null;
 
 		if (noTitanSelected != null)
 			noTitanSelected.SetActive (!foundTitan);
@@ -183,8 +183,7 @@ public class CanvasCtxTitanJunction : CanvasContextBase
 
 			if (foundTitan)
 			{
-				// titanTemplate is dereferenced here without a null check; with a portrait wired
-				// and no titan this path is reached with null.
+				// foundTitan guarantees titanTemplate is set here.
 				var defensiveAbility = titanTemplate.defensiveAbility;
 
 				if (defensiveAbility != null && defensiveAbility.ability != null)
