@@ -76,6 +76,10 @@ public class CanvasHudAtWar : MonoBehaviour
 
     void OnEnable()
     {
+        if(parentWidget == null && transform.parent != null)
+        {
+            parentWidget = transform.parent.GetComponent<UIWidget>();
+        }
         if(parentWidget != null && boundingWidget != null)
         {
             // The parent takes the bounding widget's size while shown so layout reserves room for
