@@ -31,6 +31,8 @@ public class CanvasSquadYard : EntityComponent
 		}
 		else
 		{
+			this.troop = null;
+			this.banner = null;
 			Despawn();
 		}
 	}
