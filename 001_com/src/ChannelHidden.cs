@@ -10,6 +10,8 @@ public class ChannelHidden : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+		ChannelHider.Changed += HandleChanged;
+		wasActive = gameObject.activeSelf;
 		// Animation is off here, so the starting state applies at once, with no fade.
 		UpdateSwitch(false);
 	}
