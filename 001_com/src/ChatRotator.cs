@@ -217,6 +217,7 @@ public class ChatRotator : MonoBehaviour
 		// doubled.
 		if(currentChatIndex < 0 && gameObject.activeInHierarchy)
 		{
+			StopAllCoroutines();
 			ShowNextChat();
 		}
 	}
