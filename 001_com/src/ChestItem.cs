@@ -99,6 +99,7 @@ public class ChestItem : MonoBehaviour, Symbolic
 		// Remove any previously-created instance, if it exists
 		if (chestInstance != null)
 		{
+			chestInstance.transform.parent = null;
 			Destroy(chestInstance);
 		}
 
@@ -380,6 +381,7 @@ public class ChestItem : MonoBehaviour, Symbolic
 		if (!openingNow)
 		{
 			openingNow = true;
+			isOpened = true;
 
 			// Just in case we're already in the middle of the animation
 			StopAllCoroutines(); // There shouldn't be any, but insurance
