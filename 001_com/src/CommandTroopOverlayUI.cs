@@ -109,15 +109,15 @@ public class CommandTroopOverlayUI : MonoBehaviour
                 if(hitCollider)
                 {
                     // Overrides the enable set above, so the collider is enabled exactly when the
-                    // fill is full.
-                    hitCollider.enabled = fillAmount >= 1;
+                    // fill is full and charges remain.
+                    hitCollider.enabled = fillAmount >= 1 && commandable.CommandAmmoLeft > 0;
                 }
 
                 if (display)
                 {
                     display.gameObject.SetActive(!commandable.CommandActive);
 
-                    if (fillAmount >= 1)
+                    if (fillAmount >= 1 && commandable.CommandAmmoLeft > 0)
                     {
                         if (tween == null)
                         {
