@@ -1127,9 +1127,8 @@ public static class ConfigUtils {
             }
         }
 
-        // This dereferences rewardTemplate even when the branch above found it null, so a RewardTO
-        // without a template throws here.
-        RewardSourceType sourceTypeType = reward.rewardTemplate.sourceType;
+        // A RewardTO without a template falls back to the default source type.
+        RewardSourceType sourceTypeType = template != null ? template.sourceType : default(RewardSourceType);
         string rewardSourceTypeStr = sourceTypeType.ToString();
 
         if(sourceTypeType == RewardSourceType.EliteModeReward) {
