@@ -94,7 +94,7 @@ public class ContentActiveAlign : MonoBehaviour
             else
             {
                 child.localPosition = mid - new Vector3(offset, 0f);
-                offset += size;
+                offset -= size;
             }
         }
     }
