@@ -71,13 +71,18 @@ namespace Crafting
 
         public void Disappear(float delay)
         {
-            // Tweens "alpha" directly on the GameObject and kills any earlier tween on it first.
-            HOTween.Kill(gameObject);
+            // Tweens "alpha" on the entry's UIWidget and kills any earlier tween on it first.
+            UIWidget group = GetComponent<UIWidget>();
+            if (group == null)
+            {
+                group = gameObject.AddComponent<UIWidget>();
+            }
+            HOTween.Kill(group);
             TweenParms parms = new TweenParms();
             parms.NewProp("alpha", 0.0f);
             parms.Ease(EaseType.EaseOutCubic);
             parms.Delay(delay);
-            HOTween.To(gameObject, DISAPPEAR_TIME, parms);
+            HOTween.To(group, DISAPPEAR_TIME, parms);
         }
     }
 }
