@@ -198,8 +198,8 @@ namespace Crafting
 			Dialog.Title = title;
 			Dialog.Desc = subtitle;
 
-			// Uses currentFolder.Template.id even though the title above allows a null template.
-			SetDialogContent(currentFolder.Template.id);
+			// Uses the template id, or no content when the folder has no template.
+			SetDialogContent((template == null) ? string.Empty : template.id);
 		}
 
 		void ShowFolderList()
