@@ -128,9 +128,9 @@ namespace Crafting
 
 				if (buildingRecipes.Count > 0)
 				{
-					// Ascending sort, so the building with the fewest matching recipes is opened.
-					// Example: counts 5 and 2 open the building with 2.
-					buildingRecipes.Sort((a, b) => a.RecipeCount.CompareTo(b.RecipeCount));
+					// Descending sort, so the building with the most matching recipes is opened.
+					// Example: counts 5 and 2 open the building with 5.
+					buildingRecipes.Sort((a, b) => b.RecipeCount.CompareTo(a.RecipeCount));
 					BuildingRecipes result = buildingRecipes[0];
 					return Show(result.Building, reward);
 				}
