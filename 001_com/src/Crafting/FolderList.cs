@@ -22,7 +22,7 @@ namespace Crafting
 
 		private void PopulateFolderCell(RecipeFolderUI folderUI, Folder folderContent)
 		{
-			Debug.Log("Populate folder cell for " + folderContent.Template.id);
+			Debug.Log("Populate folder cell for " + (folderContent.Template != null ? folderContent.Template.id.ToString() : "no template"));
 
 			if (folderUI.Button == null) return;
 
