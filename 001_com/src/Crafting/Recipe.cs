@@ -86,9 +86,9 @@ namespace Crafting
 
         private void ApplyRaritySortOrder()
         {
-            // Rarity ordering applies only when the result count is not exactly one. GetRarity
+            // Rarity ordering applies only when the result count is exactly one. GetRarity
             // reads result[0], so an empty result array would throw there.
-            if (Template.result.Length != 1)
+            if (Template.result.Length == 1)
             {
                 var recipeRarity = GetRarity();
                 if (recipeRarity != null)
@@ -98,11 +98,12 @@ namespace Crafting
 
         /// <summary>
         /// SortValue grows by the rarity's index in the configured list. For example, the third
-        /// configured rarity adds 2. It is never reset, so each call adds to the value already
-        /// there.
+        /// configured rarity adds 2. It starts again from zero on each call, so repeated calls
+        /// give the same value.
         /// </summary>
         private void GetRaritySortOrder(Rarity rarity)
         {
+            SortValue = 0;
             foreach (var rarityConfig in Config.Shared.rarities)
             {
                 if (rarityConfig.id == rarity.id)
