@@ -273,6 +273,7 @@ namespace Crafting
 			};
 			// Falls back to "Skip [time]" when the key has no translation.
 			CraftRemainingTime.text = Lang.Tran( "button-skip-time", p, "Skip [time]" );
+			GameObjectUtils.SetActiveIfExists( CraftRemainingTime, true );
 		}
 
 		/// <summary>
