@@ -915,8 +915,7 @@ namespace Host
             // The crafting dialogs list the building's crafting buildings, recipe folders and a folder's recipes from row
             // prefabs of their own (a blank child's recipe row would have a portrait without its sprite:
             // Crafting.Utils.SetRecipeImage), each row's button selecting it; the selected recipe's details carry its craft,
-            // collect and skip buttons (Crafting.CraftButton). The recipe list asks its rows for a RecipeEntry to refresh
-            // (RecipeList.Refresh): a recipe row carries one, off (never set up, its Update would read no recipe).
+            // collect and skip buttons (Crafting.CraftButton).
             foreach (string path in new[] { "uiConfig/craftingDialog", "uiConfig/newCraftingDialog" })
                 Engine.RegisterPrefab(path, delegate(GameObject prefab)
                 {
@@ -926,7 +925,7 @@ namespace Host
                     Component buildings = (Component)PrivateField(typeof(Crafting.CraftingDialog), "BuildingUIList").GetValue(dialog);
                     Crafting.RecipeDetails details = (Crafting.RecipeDetails)PrivateField(typeof(Crafting.CraftingDialog), "RecipeDetails").GetValue(dialog);
                     OwnItem(folders, typeof(Crafting.FolderList), "FolderEntryPrefab", path + "/folder");
-                    OwnItem(recipes, typeof(Crafting.RecipeList), "RecipeEntryPrefab", path + "/recipe").gameObject.AddComponent<RecipeEntry>().enabled = false;
+                    OwnItem(recipes, typeof(Crafting.RecipeList), "RecipeEntryPrefab", path + "/recipe");
                     OwnItem(buildings, typeof(Crafting.BuildingList), "BuildingEntryPrefab", path + "/building");
                     WireButtons((Component)PrivateField(typeof(Crafting.RecipeDetails), "Button").GetValue(details), path + "/CraftButton");
                 });

@@ -21,10 +21,10 @@ namespace Crafting
 			
 			for ( int i = 0; i < Table.VisibleCells.Count; i++ )
 			{
-				RecipeEntry recipeEntry = Table.VisibleCells[ i ].GetComponent<RecipeEntry>();
+				RecipeElement recipeEntry = Table.VisibleCells[ i ].GetComponent<RecipeElement>();
 				if ( recipeEntry != null )
 				{
-					recipeEntry.Refresh();
+					recipeEntry.RefreshState();
 				}
 			}
 		}
