@@ -64,7 +64,7 @@ namespace Crafting
 						recipePortrait.ScalingSprite.ColoursAreRelativeUVs = true;
 						recipePortrait.ScalingSprite.ResetMaterial(recipePortraitMaterial);
 					}
-					else
+					else if (recipePortrait.ScalingSprite != null)
 					{
 						recipePortrait.ScalingSprite.ColoursAreRelativeUVs = false;
 					}
