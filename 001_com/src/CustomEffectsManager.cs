@@ -65,9 +65,9 @@ public class CustomEffectsManager
 				{
 					newEffects.AddRange(producer.EffectsCaster.AddAndReturnList(CastData, effectTemplate));
 				}
-				// With markIfFailsToAdd true a partial add is never flagged, so that target is not
+				// With markIfFailsToAdd false a partial add is never flagged, so that target is not
 				// retried while it stays in range.
-				if (newEffects.Count == effectTemplates.Length || markIfFailsToAdd)
+				if (newEffects.Count == effectTemplates.Length || !markIfFailsToAdd)
 				{
 					notAllEffectsAdded.Remove(target.Id);
 				}
