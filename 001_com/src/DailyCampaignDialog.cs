@@ -17,12 +17,11 @@ public class DailyCampaignDialog : BaseDialog
     public Action OnClickAction;
 
     /// <summary>
-    /// Returns null when no prefab is configured; only ShowFailed also checks that the day has a
-    /// campaign.
+    /// Returns null when no prefab is configured or the day has no campaign.
     /// </summary>
     public static DailyCampaignDialog Show(int dayIndex, bool infoOnly)
     {
-        if (Config.UIConfig.dailyCampaignDialog != null)
+        if (Config.UIConfig.dailyCampaignDialog != null && (DailyCampaignUtils.GetDailyCampaignForDayIndex(dayIndex) != null))
         {
             var prefab = (GameObject) ResourceLoader.Instance.Load(Config.UIConfig.dailyCampaignDialog);
             var dialog = RootUI.AddDialogPrefab<DailyCampaignDialog>(prefab);
@@ -61,7 +60,7 @@ public class DailyCampaignDialog : BaseDialog
     
     public static DailyCampaignDialog ShowComplete(int dayIndex)
     {
-        if (Config.UIConfig.dailyCampaignDialog != null)
+        if (Config.UIConfig.dailyCampaignDialog != null && (DailyCampaignUtils.GetDailyCampaignForDayIndex(dayIndex) != null))
         {
             var prefab = (GameObject) ResourceLoader.Instance.Load(Config.UIConfig.dailyCampaignDialog);
             var dialog = RootUI.AddDialogPrefab<DailyCampaignDialog>(prefab);
