@@ -338,6 +338,6 @@ public static class DateUtils
 	public static long DaysToMillis(int days)
 	{
 		long mins = days * 24 * 60 * 60;
-		return mins * 10000000;
+		return mins * 1000;
 	}
 }
