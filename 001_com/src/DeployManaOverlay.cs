@@ -146,6 +146,7 @@ public class DeployManaOverlay : DeployRadiusView, IManaParticleAnimator
             // deployingRadiusScaleSpeed is negative by default. At -0.1 the scale shrinks from 1
             // to 0 in 10 seconds, and then the overlay is destroyed.
             deployingRadiusScale += deployingRadiusScaleSpeed*Time.deltaTime;
+            timeToDestruction -= Time.deltaTime;
             if (deployingRadiusScale <= 0)
             {
                 Destroy(gameObject);
@@ -194,9 +195,9 @@ public class DeployManaOverlay : DeployRadiusView, IManaParticleAnimator
                   0);
                 if (isDeploying)
                 {
-                    // Scales the whole world position, not just the offset from worldCenter, so
-                    // the points contract toward the world origin.
-                    modelPosition *= deployingRadiusScale;
+                    // Scales the offset from worldCenter, so the points contract toward the
+                    // deploy center.
+                    modelPosition = worldCenter + (modelPosition - worldCenter) * deployingRadiusScale;
                 }
                 element.path[i++] = WorldToUIPosition(TileViewUtils.ModelToView(modelPosition));
                 ang += ANGLE_INCREMENT;
@@ -247,9 +248,7 @@ public class DeployManaOverlay : DeployRadiusView, IManaParticleAnimator
 
             if (isDeploying)
             {
-                // timeToDestruction is shared and is decremented once per element per frame, so it
-                // runs out faster when there are more elements.
-                timeToDestruction -= Time.deltaTime;
+                // timeToDestruction is shared and is decremented once per frame in Update.
                 if (timeToDestruction <= 0)
                 {
                     PooledObject pooled = element.gameObject.GetComponent<PooledObject>();
