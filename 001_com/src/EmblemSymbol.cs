@@ -96,6 +96,9 @@ public class EmblemSymbol : MonoBehaviour, ISerializationCallbackReceiver, Symbo
 
     void OnDestroy()
     {
+        if (Session.Exists && Session.Instance.Profile != null)
+            TeardownAutoMode();
+
         GameObjectUtils.Destroy(emblemMaterial);
 
         if (retainedTexture && ResourceLoader.HasInstance())
@@ -137,10 +140,9 @@ public class EmblemSymbol : MonoBehaviour, ISerializationCallbackReceiver, Symbo
                 case FlagSymbolAutoMode.RivalAlliance:
                 {
                     userProfile.AllianceMembershipChanged += HandleAutoFlagChange;
-                    // GetWarStage's result is used without a null check here, unlike in
-                    // TeardownAutoMode.
+                    // GetWarStage may return null when there is no current war stage.
                     var contestStage = userProfile.Contests.GetWarStage(RelicUtils.GetContestTypeForUIMagic());
-                    var rivalAlliance = contestStage.GetRivalAlliance();
+                    var rivalAlliance = contestStage != null ? contestStage.GetRivalAlliance() : null;
                     if(rivalAlliance != null)
                         rivalAlliance.Info.FlagUpdated += HandleAutoFlagChange;
                     break;
@@ -296,7 +298,7 @@ public class EmblemSymbol : MonoBehaviour, ISerializationCallbackReceiver, Symbo
             case FlagSymbolAutoMode.RivalAlliance:
             {
                 var contestStage = userProfile.Contests.GetWarStage(RelicUtils.GetContestTypeForUIMagic());
-                Setup(contestStage.GetRivalAlliance());
+                Setup(contestStage != null ? contestStage.GetRivalAlliance() : null);
                 break;
             }
             case FlagSymbolAutoMode.CanvasPersonalFlag:
@@ -634,6 +636,7 @@ public class EmblemSymbol : MonoBehaviour, ISerializationCallbackReceiver, Symbo
     public void SetDisabled()
     {
         pendingSetup = null;
+        currentSetup = null;
         SetTexture(null, null);
     }
 
