@@ -492,7 +492,7 @@ public class EntityAbilities : EntityComponent
 		// taken out of the list so that Tick does not advance it a second time.
 		if (canContinueCastingCurrent && activeState != null && activeState.Casting)
 		{
-			StartTask(CustomAbilityCastingTask(activeState, this));
+			StartTask(CustomAbilityCastingTask(activeState, this, AbilityStates.IndexOf(activeState)));
 			AbilityStates.Remove(activeState);
 			activeState = null;
 		}
@@ -502,7 +502,7 @@ public class EntityAbilities : EntityComponent
 		StartUseState(state, castData);
 	}
 
-	private IEnumerator CustomAbilityCastingTask(AbilityState abilityState, EntityAbilities entityAbilities)
+	private IEnumerator CustomAbilityCastingTask(AbilityState abilityState, EntityAbilities entityAbilities, int index)
 	{
 		// Waits one frame so the first task tick cannot fall in the same frame as the
 		// interruption.
@@ -515,6 +515,11 @@ public class EntityAbilities : EntityComponent
 				abilityState.Tick(World.TickDeltaTime * CastSpeedMultiplier);
 			}
 			yield return null;
+		}
+
+		if (!abilityState.OneTimeCast && !entityAbilities.AbilityStates.Contains(abilityState))
+		{
+			entityAbilities.AbilityStates.Insert(Mathf.Clamp(index, 0, entityAbilities.AbilityStates.Count), abilityState);
 		}
 	}
 
