@@ -261,6 +261,11 @@ public class EntityAbsorbSpellCastEffect : EntityEffect, ManaAwareEntity, ManaDi
         // match.
         base.OnRemoved();
         RemoveMaxChargeEffectsIfNecessary();
+        foreach (var effect in maxChargeEffects)
+        {
+            Effects.RemoveEffect(effect);
+        }
+        maxChargeEffects.Clear();
         if (World != null && World.AttackerState != null)
         {
             World.AttackerState.SpellCasted -= HandleSpellCasted;
