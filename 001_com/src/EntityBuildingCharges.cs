@@ -50,7 +50,7 @@ public class EntityBuildingCharges : EntityComponent
 		}
 
 		// Charges with zero duration never expire.
-		if (checkChargeEveryTick && currentCharge != null && currentCharge.ChargeTemplate.durationSeconds > 0)
+		if (checkChargeEveryTick && GetCurrentCharge() != null && GetCurrentCharge().durationSeconds > 0)
 		{
 			DateTime serverTime = GetServerTimeForCompare();
 			if (Charges > 0)
