@@ -141,9 +141,9 @@ public class EntityDmgModifierEffect : EntityEffect
         {
             float modifierMultiplier = AddOrMultiplyCastDataTitanGearMultiplier(this.CastData, modifier.value);
             modDamage = attackData.Damage * modifierMultiplier;
-            // Unlike the additive branch, this reads CastData without a null check, so
-            // multiplicative modifiers need a cast.
-            if (this.CastData.TitanGearModifier != null)
+            // Like the additive branch, this checks CastData for null, so
+            // multiplicative modifiers work without a cast.
+            if (this.CastData != null && this.CastData.TitanGearModifier != null)
             {
                 if (modifierMultiplier != modifier.value)
                 {
