@@ -45,8 +45,9 @@ public class EntityElementalEffect : EntityEffect, ManaAwareEntity, ManaDisplaya
 
     public void AbsorbMana(TileEntity giver, int totalManaAmount, List<ManaAwareEntity> shares)
     {
-        // Every absorb gains at least 1 mana, even when the amount is zero or negative.
-        int gain = Mathf.Max(1, totalManaAmount);
+        // Every absorb gains at least 1 mana, even when the amount is zero or negative. The
+        // attacker state in shares takes the whole amount, so only the elementals split it.
+        int gain = Mathf.Max(1, totalManaAmount / Mathf.Max(1, shares.FindAll(s => s is EntityElementalEffect).Count));
         // Max mana
         int total = gain + Mana;
         if (total > MaxMana)
