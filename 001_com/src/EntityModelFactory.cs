@@ -373,7 +373,7 @@ public sealed class EntityModelFactory : MonoBehaviour
 
 		// Only template-based keys can match this, because their entityID is the type name
 		// followed by the id. Asset keys use the raw asset id, which is a different format.
-		Clear(p => p.Key.entityID == ConfigUtils.GetId(template));
+		Clear(p => p.Key.entityID == template.GetType().Name + ConfigUtils.GetId(template));
 	}
 
 	private void Clear(Predicate<KeyValuePair<EntityEntry, PoolEntry>> predicate)
@@ -469,6 +469,7 @@ public sealed class EntityModelFactory : MonoBehaviour
 
 		val.modelTemplate = gameObj;
 		val.poolSize = poolSize;
+		val.tag = tag;
 		val.parentCanChange = parentCanChange;
 		val.emptyPoolPolicy = Pool.EEmptyPoolPolicy.CreateNewInstance;
 		val.pooledInstanceConstructor = pooledInstanceConstructor;
@@ -513,9 +514,9 @@ public sealed class EntityModelFactory : MonoBehaviour
 
 		if (!entitiesToModelTemplates.ContainsKey(key))
 		{
-			// An unregistered entity is registered on demand with size 1. It uses the Global tag,
-			// but the lookup below uses the key built with entityTag.
-			RegisterModelTemplate(owner.Template, 1, owner.Banner);
+			// An unregistered entity is registered on demand with size 1. It uses entityTag, so
+			// the lookup below finds the key built with entityTag.
+			RegisterModelTemplate(owner.Template, 1, owner.Banner, entityTag);
 		}
 
 		//Get the object from the pool.
