@@ -202,6 +202,7 @@ public class EntityPosition : EntityComponent
 
 		SafePosition();
 		UpdateTileContainers(previousPosition);
+		AnnouceMoved();
 
 		CalCollisionForces();
 		ApplyCollisionForces(0f);
@@ -384,7 +385,7 @@ public class EntityPosition : EntityComponent
 
 	public bool IsInRangeFromOuter(Vector3 pos, float distance)
 	{
-		distance -= PhysicalRadius;
+		distance += PhysicalRadius;
 		return (Center - pos).sqrMagnitude <= distance * distance;
 	}
 
