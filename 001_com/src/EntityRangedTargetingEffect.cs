@@ -106,7 +106,7 @@ public class EntityRangedTargetingEffect : EntityEffect
 
 	/// <summary>
 	/// Compares entities tag by tag in priority order. The first tag that differs decides. A bool
-	/// CompareTo puts false before true, so entities without the tag sort first.
+	/// CompareTo puts false before true, so b is compared to a to sort entities with the tag first.
 	/// </summary>
 	private int SortByEntityType( TileEntity a, TileEntity b )
 	{
@@ -117,7 +117,7 @@ public class EntityRangedTargetingEffect : EntityEffect
 			var tag = priorityTags[i];
 			var aHasTag = a.TagHashSet.Contains( tag );
 			var bHasTag = b.TagHashSet.Contains( tag );
-			var a2b = aHasTag.CompareTo( bHasTag );
+			var a2b = bHasTag.CompareTo( aHasTag );
 			if( a2b != 0 )
 			{
 				return a2b;
