@@ -30,7 +30,7 @@ public class EntityReflectDmgEffect : EntityEffect
 					if( attackData.CastData == null || !attackData.CastData.IsReflecting )
 					{
 						var attacker = attackData.Attacker;
-						if( attacker.Template is ProjectileTemplate && attacker.ParentEntity != null )
+						if( attacker != null && attacker.Template is ProjectileTemplate && attacker.ParentEntity != null )
 						{
 							attacker = attacker.ParentEntity;
 						}
