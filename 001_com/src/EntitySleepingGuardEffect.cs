@@ -23,7 +23,7 @@ public class EntitySleepingGuardEffect : EntityEffect
 	{
 		base.Tick( deltaTime );
 
-		if( !started )
+		if( !started && !isawake )
 		{
 			started = true;
 			if( this.template.sleepingAbility != null )
