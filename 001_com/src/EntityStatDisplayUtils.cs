@@ -209,7 +209,7 @@ public static class EntityStatDisplayUtils
         }
 
         // Any current stats which are not overriden by the manual data should be added in.
-        foreach (EntityStat manualStat in templateStats)
+        foreach (EntityStat manualStat in templateStats ?? new EntityStat[0])
         {
             if (!result.Exists(s => s.name == manualStat.name))
             {
@@ -564,7 +564,7 @@ public static class EntityStatDisplayUtils
             }
             else
             {
-                if (includeSubStats)
+                if (includeSubStats && stat.subStats != null)
                 {
                     EntityStat subStat = FindStat(stat.subStats, name);
                     if (subStat != null)
@@ -588,7 +588,7 @@ public static class EntityStatDisplayUtils
             }
             else
             {
-                if (includeSubStats)
+                if (includeSubStats && s.subStats != null)
                 {
                     EntityStat subStat = FindStat(s.subStats, name);
                     if (subStat != null)
@@ -767,7 +767,7 @@ public static class EntityStatDisplayUtils
         {
             return stat.tooltip;
         }
-        else if (stat.subStats.Length > 0)
+        else if (stat.subStats != null && stat.subStats.Length > 0)
         {
             // The tooltip lists the stat itself first, then its sub-stats. The same layout is
             // built for the next stat so that names can be matched for the diff.
