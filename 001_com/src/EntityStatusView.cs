@@ -101,6 +101,10 @@ public class EntityStatusView : ViewComponent
 		}
 		if (!string.IsNullOrEmpty(template.soundKey))
 		{
+			if (!overlaysByEffect.ContainsKey(template))
+			{
+				overlaysByEffect[template] = new List<GameObject>();
+			}
 			Sound.PostEvent(template.soundKey, base.gameObject);
 		}
 	}
