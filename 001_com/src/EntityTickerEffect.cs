@@ -98,14 +98,15 @@ public class EntityTickerEffect : EntityEffect
 		{
 			foreach( var ability in abilities )
 			{
+				var abilityCastData = castData;
 				if( TitanGear.ComplicatedSpellFixEnabled() )
 				{
-					// Each ability's gear modifiers are added onto the same castData, so they
-					// build up across the loop.
-					castData = TitanGearEffectModifier.AddTitanGearModifiers( ability, castData );
+					// Each ability's gear modifiers go on its own copy of the cast data, so they do
+					// not carry over to the next ability.
+					abilityCastData = TitanGearEffectModifier.AddTitanGearModifiers( ability, castData );
 				}
 				
-				this.Caster.Cast( ability, castData );
+				this.Caster.Cast( ability, abilityCastData );
 			}
 		}
 		
