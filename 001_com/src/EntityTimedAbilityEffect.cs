@@ -11,6 +11,7 @@ public class EntityTimedAbilityEffect : EntityEffect
     private float time;
     private float nextTimingTime;
     private bool stopped;
+    private bool triggered;
     
     private TimedAbilityEffect template;
     private List<TimedAbilityEffectTiming> timings;
@@ -107,6 +108,7 @@ public class EntityTimedAbilityEffect : EntityEffect
         if (activeTiming != null)
         {
             TriggerAbilities(activeTiming.abilities);
+            triggered = true;
             activeTiming = null;
             stopped = true;
         }
@@ -117,11 +119,11 @@ public class EntityTimedAbilityEffect : EntityEffect
         base.OnRemoved();
 
         // If removed before any timing became active, the fallback abilities fire instead.
-        if (activeTiming == null) // Switch to fallback
+        if (activeTiming == null && !triggered) // Switch to fallback
         {
             TriggerAbilities(template.fallbackAbility);
         }
-        else if (!stopped) // Kill triggers immediately
+        else if (activeTiming != null) // Kill triggers immediately
         {
             TileLogger.Log(this, () => "TriggerTiming due to death. time = " + activeTiming.minTime);
             TriggerTiming();
