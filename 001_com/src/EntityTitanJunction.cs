@@ -154,6 +154,9 @@ public class EntityTitanJunction : EntityComponent
             Effects.RemoveEffect (effect);
         }
         managedEffects.Clear();
+        if (PassiveEffectsToGiveSpawnedTroops != null) {
+            PassiveEffectsToGiveSpawnedTroops.Clear();
+        }
         
         // Null titan gets early bail out AFTER clearing old effects.
         if (Titan == null) {
@@ -174,8 +177,8 @@ public class EntityTitanJunction : EntityComponent
             {
                 PassiveEffectsToGiveSpawnedTroops = new List<EffectTemplate>();
             }
-            // These are appended, never cleared here, so switching titans several times
-            // accumulates entries.
+            // These are appended after the list is cleared above, so only the current titan's
+            // entries remain.
             PassiveEffectsToGiveSpawnedTroops.AddRange(foundEffects); // cache this for later.
         }
 		
