@@ -198,6 +198,7 @@ public class FeatureFlagsUI : MonoBehaviour
 	static List<string> catsThisFrame;
 	static Dictionary<string, bool> categories;
 	static Comparison<FieldInfo> ack;
+	static bool listEdited;
 	
 	private static bool ShowFieldsForObject(object obj, GUIStyle style, GUIStyle categoryStyle){
 		if (obj == null){
@@ -265,14 +266,16 @@ public class FeatureFlagsUI : MonoBehaviour
 				bool show = ShouldShowCategory(prefix, height, catStyle);
 				if (show){
 					object newValue = ShowValueEditField(fieldValue, field.Name, style);
-					if (newValue != null && !newValue.Equals(fieldValue)){
+					if (newValue != null && (listEdited || !newValue.Equals(fieldValue))){
+						listEdited = false;
 						anythingChanged = true;
 						field.SetValue(obj, newValue);
 					}
 				}
 			}else{
 				object newValue = ShowValueEditField(fieldValue, field.Name, style);
-				if (newValue != null && !newValue.Equals(fieldValue)){
+				if (newValue != null && (listEdited || !newValue.Equals(fieldValue))){
+					listEdited = false;
 					anythingChanged = true;
 					field.SetValue(obj, newValue);
 				}
@@ -427,19 +430,22 @@ public class FeatureFlagsUI : MonoBehaviour
 			if (GUILayout.Button("Add Entry", style)){
 				// New entries are always a boxed int 0.
 				vals.Add(0);
+				listEdited = true;
 			}
 			GUILayout.Space(height);
 			if (vals.Count > 0){
 				if (GUILayout.Button("Remove Entry", style)){
 					vals.RemoveAt(vals.Count-1);
+					listEdited = true;
 				}
 			}
 			
 			for(int i=0;i<vals.Count;++i){
 				object childObj = vals[i];
 				object newValue = ShowValueEditField(childObj, "Index "+i, style);
-				if (newValue != null && vals[i] != newValue){
+				if (newValue != null && !newValue.Equals(vals[i])){
 					vals[i] = newValue;
+					listEdited = true;
 				}
 			}
 			
