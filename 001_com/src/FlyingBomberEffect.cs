@@ -128,6 +128,7 @@ public class FlyingBomberEffect : EntityEffect, CommandableEntity, CommandableEn
 		}
 		else
 		{
+			commandsQueue.Clear();
 			yield break;
 		}
 		// Restart the refill timer only if it was idle (full ammo); an already running refill
