@@ -53,7 +53,7 @@ internal class GlobalPredicate : BasePredicate
         // Comparison ignores case and surrounding whitespace on both sides, so "Foo " matches
         // "foo".
         string globalLower = global.ToString().Trim().ToLower();
-        string requiredLower = this.template.requiredValue.Trim().ToLower();
+        string requiredLower = (this.template.requiredValue ?? string.Empty).Trim().ToLower();
 
         // In tag mode the global is treated as a whitespace-separated word list, and the required
         // value must equal one whole word. "a bc" contains "bc" but not "b".
