@@ -57,7 +57,7 @@ public class GridUpdater : MonoBehaviour {
 	void OnGridIgnoreChanged()
 	{
 		// Update the grid immediately this time (other functions are not guaranteed to call when they need to)
-		CachedTransform.tag = GridIgnore ? "GridIgnore" : null; 
+		CachedTransform.tag = GridIgnore ? "GridIgnore" : "Untagged"; 
 		UpdateGrid();
 	}
 
