@@ -23,7 +23,7 @@ public class GuardianModeChangeNotification : NotificationBase
     protected override void OnAddedLive()
     {		
         base.OnAddedLive();
-        // The null check here is not repeated in OnAddedNonHistoric, which reads to directly.
+        // The same null check is repeated in OnAddedNonHistoric, which also reads to.
         if (to != null)
         {
             // base.OnAddedLive runs first, so the demotion dialog is queued before the mode is
@@ -37,7 +37,7 @@ public class GuardianModeChangeNotification : NotificationBase
         base.OnAddedNonHistoric(period);
         
         // only shown when demoted...
-        if (to.guardianModeEnabled == false)
+        if (to != null && to.guardianModeEnabled == false)
         {
             Session.Instance.Queues.QueueNonBattle(delegate
             {
