@@ -226,10 +226,11 @@ public class HarvestManaOverlay : MonoBehaviour, IManaParticleAnimator
             if (element.Progress < 1)
             {
                 var progress = element.Progress;
+                var t = progress;
 
                 if (progressCurve != null)
                 {
-                    var t = progressCurve.Evaluate(progress);
+                    t = progressCurve.Evaluate(progress);
                 }
 
                 if (scaleCurve != null)
@@ -240,7 +241,7 @@ public class HarvestManaOverlay : MonoBehaviour, IManaParticleAnimator
 
                 // Maps progress 0..1 onto the segment from path[1] to path[3]. The spline
                 // parameter runs 1 to 3 over the 5 points.
-                Vector2 pos2d = Spline.CatmullRom(path, 1 + progress * (path.Length - 3));
+                Vector2 pos2d = Spline.CatmullRom(path, 1 + t * (path.Length - 3));
                 element.transform.position = new Vector3(pos2d.x, pos2d.y, 0);
             }
             else
