@@ -107,7 +107,7 @@ public class InputRecorder : BaseInputRecorder
         
         BattleDirector bd = World.FindComponent<BattleDirector>();
 
-        if(bd.AttackerWon)
+        if(bd != null && bd.AttackerWon)
         {
             result.bonusResources = ResourceDropEventUtils.GetEventResourceBoosts(World);
         }
@@ -151,7 +151,7 @@ public class InputRecorder : BaseInputRecorder
                     }
                 }
             }
-            else if (setup.Rewards != null && setup.Rewards.WinningResources != null)
+            else if (setup.Rewards != null && setup.Rewards.LosingResources != null)
             {
                 result.attackerHonourChange = setup.Rewards.LosingResources.Get(ResourceType.Honour);
             }
