@@ -80,7 +80,7 @@ public class InventoryButton : MonoBehaviour {
 				}
 
 				//Set the amount of time the Refresh coroutine waits before doing its next work
-				timeToNext = ServerTime.NowMs - nextTime;
+				timeToNext = (nextTime - ServerTime.NowMs) / 1000f;
 			}
 
 			//Toggle visibility of hilighted button and rooster
