@@ -144,6 +144,7 @@ public class InventoryDialog : BaseDialog {
 					InventoryItem it = new InventoryItem(profile, item, sectionIndex, rowIndex, numItems);
 					it.SelectionChangeListener = OnSelectItem;
 					Ancients.Add(it);
+					++rowIndex;
 					++numItems;
 				}
 			}
@@ -171,6 +172,7 @@ public class InventoryDialog : BaseDialog {
 					InventoryItem it = new InventoryItem(profile, item, sectionIndex, rowIndex, numItems);
 					it.SelectionChangeListener = OnSelectItem;
 					RewardSubscriptions.Add(it);
+					++rowIndex;
 					++numItems;
 				}
 			}
@@ -203,6 +205,7 @@ public class InventoryDialog : BaseDialog {
 					InventoryItem it = new InventoryItem(profile, item, sectionIndex, rowIndex, numItems);
 					it.SelectionChangeListener = OnSelectItem;
 					limitedPerks.Add(it);
+					++rowIndex;
 					++numItems;
 				}
 			}
@@ -233,6 +236,7 @@ public class InventoryDialog : BaseDialog {
 				InventoryItem it = new InventoryItem(profile, item, sectionIndex, rowIndex, numItems);
 				it.SelectionChangeListener = OnSelectItem;
 				tempEvolutionMaterials.Add(it);
+				++rowIndex;
 				++numItems;
 			}
 		}
@@ -280,6 +284,7 @@ public class InventoryDialog : BaseDialog {
 				InventoryItem it = new InventoryItem(profile, item, sectionIndex, rowIndex, numItems);
 				it.SelectionChangeListener = OnSelectItem;
 				packOfGoodies.Add(it);
+				++rowIndex;
 				++numItems;
 			}
 		}
@@ -303,6 +308,7 @@ public class InventoryDialog : BaseDialog {
 				InventoryItem it = new InventoryItem(profile, item, sectionIndex, rowIndex, numItems);
 				it.SelectionChangeListener = OnSelectItem;
 				evolutionMaterials.Add(it);
+				++rowIndex;
 				++numItems;
 			}
 		}
@@ -326,6 +332,7 @@ public class InventoryDialog : BaseDialog {
 				InventoryItem it = new InventoryItem(profile, item, sectionIndex, rowIndex, numItems);
 				it.SelectionChangeListener = OnSelectItem;
 				craftingResources.Add(it);
+				++rowIndex;
 				++numItems;
 			}
 		}
@@ -348,6 +355,7 @@ public class InventoryDialog : BaseDialog {
 			InventoryItem it = new InventoryItem(profile, item, sectionIndex, rowIndex, numItems);
 			it.SelectionChangeListener = OnSelectItem;
 			materials.Add(it);
+			++rowIndex;
 			++numItems;
 		}
 		
