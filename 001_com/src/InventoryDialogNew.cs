@@ -1348,11 +1348,9 @@ public class InventoryDialogNew : BaseDialog
                     // stays exact while amounts are far from int limits.
                     return TimeLimitedCurrency.resource.amount - rc.TimeLimitedCurrency.resource.amount;
                 } else {
-                    // The difference of two long millisecond times is cast to int, so a gap beyond
-                    // about 24.8 days (2,147,483,647 ms) wraps and can flip the sign. Example:
-                    // expiries 30 days apart give 2,592,000,000 ms, which becomes negative as an
-                    // int.
-                    return (int)(Item.ItemTO.expiryTime - rc.Item.ItemTO.expiryTime);
+                    // The two long millisecond times are compared directly, so the earlier expiry
+                    // sorts first however far apart they are.
+                    return Item.ItemTO.expiryTime.CompareTo(rc.Item.ItemTO.expiryTime);
                 }
             }
 
