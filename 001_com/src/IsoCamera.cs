@@ -74,7 +74,7 @@ public class IsoCamera : MonoBehaviour
     {
         if (theCamera == null)
         {
-            theCamera = GetComponent<Camera>() ?? Camera.main;
+            theCamera = GetComponent<Camera>() != null ? GetComponent<Camera>() : Camera.main;
         }
         // Child cameras get the same field of view through FieldOfView, so zoom changes every
         // layer together.
@@ -357,7 +357,7 @@ public class IsoCamera : MonoBehaviour
 
     private void UpdateHorizontalBound()
     {
-        var corners = new CameraCorners(GetComponent<Camera>(), this.originalMatrix, this.hardBounds);
+        var corners = new CameraCorners(theCamera, this.originalMatrix, this.hardBounds);
         float horizontalOffset = 0f;
 
         // Positive maxX means the frustum's right edge is inside the bound; a negative value moves
@@ -380,7 +380,7 @@ public class IsoCamera : MonoBehaviour
 
     private void UpdateVerticalBound()
     {
-        var corners = new CameraCorners(GetComponent<Camera>(), this.originalMatrix, this.hardBounds);
+        var corners = new CameraCorners(theCamera, this.originalMatrix, this.hardBounds);
 
         var flatForward = this.GetFlatForward();
 
@@ -630,7 +630,7 @@ public class IsoCamera : MonoBehaviour
 	public float GetCurrentZoom()
 	{
 		if (theCamera)
-			return theCamera.orthographicSize;
+			return this.FieldOfView;
 		
 		return minZoom;
 	}
