@@ -70,7 +70,7 @@ public class KingdomLeagueCell : UnityEngine.MonoBehaviour
         // The "##" format leaves positions 1 to 99 unpadded, so 7 shows as "7".
         PopulateUtil.Populate(mainLabel, position.ToString("##")); // Position
         PopulateUtil.Populate(secondLabel, Lang.Tran("kl-win-points", new Dictionary<string, string>() { { "wins", StringUtils.AddCommasToNumber(item.wins) }, { "points", StringUtils.AddCommasToNumber( item.totalRaidPoints) } }, "Wins: [wins]  Points: [points]"));
-        PopulateUtil.Populate(leftLabel, item.alliance.name);
+        PopulateUtil.Populate(leftLabel, item.alliance != null ? item.alliance.name : "?");
 
         if (leftEmblem)
         {
