@@ -161,17 +161,21 @@ public class KingdomLeagueDialog : KingdomLeagueBaseDialog
     public override void Close()
     {
         // Closing marks the current league and war stages as seen by the user.
-        KingdomLeagueStage leagueStage = GetLeagueStage();
-        if (leagueStage != null)
+        UserProfile profile = Session.Instance.Profile;
+        if (profile != null)
         {
-            leagueStage.UserHaveSeen = true;
-        }
+            KingdomLeagueStage leagueStage = GetLeagueStage();
+            if (leagueStage != null)
+            {
+                leagueStage.UserHaveSeen = true;
+            }
 
-        WarContestStage warStage = GetWarStage();
-        if (warStage != null)
-        {
-            warStage.UserHaveSeen = true;
-        } 
+            WarContestStage warStage = GetWarStage();
+            if (warStage != null)
+            {
+                warStage.UserHaveSeen = true;
+            } 
+        }
 
         base.Close();
     }
