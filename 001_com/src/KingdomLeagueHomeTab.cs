@@ -70,7 +70,7 @@ public class KingdomLeagueHomeTab : KingdomLeagueBaseTab
 
         if (leagueStage == null || leagueStage.ContestTemplate == null)
         {
-            var available = GetLeagueStage().FindAvailableContest();
+            var available = leagueStage?.FindAvailableContest();
             if (available != null)
             {
                 Session.Instance.Actions.Run(available.moreInfoAction);
