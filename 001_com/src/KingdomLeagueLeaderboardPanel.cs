@@ -90,13 +90,13 @@ public class KingdomLeagueLeaderboardPanel : MonoBehaviour
                 if (i > 0 && (relicType.donationPercentageRewards[i] == relicType.donationPercentageRewards[i - 1]))
                 {
                     var last = defaultRewards[defaultRewards.Count - 1];
-                    last.maxRank = i + 1;
+                    last.maxRank = i + 2;
                 }
                 else
                 {
                     var reward = new BaseReward(Config.Shared.Root);
-                    reward.minRank = i + 1;
-                    reward.maxRank = i + 1;
+                    reward.minRank = i + 2;
+                    reward.maxRank = i + 2;
                     defaultRewards.Add(reward);
                 }
             }
