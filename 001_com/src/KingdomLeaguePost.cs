@@ -33,7 +33,7 @@ public class KingdomLeaguePost : KingdomLeagueStage
 
 		// Rank is one-based: index 0 is reported as rank 1; an alliance absent from the standings
 		// adds no rank.
-		int myPositionIndex = GetPositionIndex(Session.Instance.MyAlliance.Id);
+		int myPositionIndex = Session.Instance.MyAlliance != null ? GetPositionIndex(Session.Instance.MyAlliance.Id) : -1;
 		if (myPositionIndex != -1)
 			dict["pv_contest_rank"] = (myPositionIndex + 1).ToString();
 
