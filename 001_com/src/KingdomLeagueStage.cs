@@ -238,6 +238,11 @@ public class KingdomLeagueStage : ContestStageBase
 		// Check config allows it.
 		RequirementContext ctx = Session.Instance.RequirementContext;
 		ContestTemplate contest = FindAvailableContest();
+		if(contest == null)
+		{
+			failureReason = "No contest available";
+			return false;
+		}
 		var predicate = BasePredicate.Create(contest.enrollRequirements);
 		if(!predicate.Evaluate(ctx))
 		{
