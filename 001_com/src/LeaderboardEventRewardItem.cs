@@ -30,7 +30,7 @@ public class LeaderboardEventRewardItem : MonoBehaviour
         EventReward rewardConfig = Config.Shared.GetEventRewardById(rewardName);
 
         // Do tooltip first in case we get a return early
-        if (tooltipAnchor && rewardConfig != null && !rewardConfig.reward.PopulateTooltip(tooltipAnchor))
+        if (tooltipAnchor && rewardConfig != null && rewardConfig.reward != null && !rewardConfig.reward.PopulateTooltip(tooltipAnchor))
         {
             tooltipAnchor.gameObject.SetActive(false);
         }
