@@ -470,7 +470,7 @@ abstract class LeaderboardEventLoader<T> : LeaderboardLoader<T> where T : class
         {
             // Setting PlayerRank refreshes the reward table so the highlighted row moves to follow
             // the rank.
-            rewardPanel.PlayerRank = position;
+            rewardPanel.PlayerRank = orderedEventRewards.FindLeaderboardEventRewardIndexForRank(position, score) + 1;
         }
 
         // Only the awards view shows the position rows, so the list view does not need a rebuild.

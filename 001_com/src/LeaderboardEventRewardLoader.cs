@@ -24,6 +24,7 @@ public class LeaderboardEventRewardLoader : MonoBehaviour
 
     List<List<string>> rewardsInSections = new List<List<string>>();
     List<LeaderboardEventReward> sections = new List<LeaderboardEventReward>();
+    List<LeaderboardEventReward> orderedRewards = new List<LeaderboardEventReward>();
     int playerRank = -1;
     bool isStarted = false;
     LeaderboardEventRewardItemTO[] rewardInfo;
@@ -32,6 +33,7 @@ public class LeaderboardEventRewardLoader : MonoBehaviour
     {
         rewardsInSections.Clear();
         sections.Clear();
+        orderedRewards.Clear();
         scoreIcon = customScoreIcon;
 
         // Tiers with no reward ids are skipped, so sections and rewardsInSections stay
@@ -39,6 +41,7 @@ public class LeaderboardEventRewardLoader : MonoBehaviour
         // throw here.
         if (rewards != null)
         {
+            orderedRewards.AddRange(rewards.GetOrderedLeaderboardRewards(null));
             for (int i = 0; i < rewards.Length; i++)
             {
                 if (rewards[i].eventRewardIds != null && rewards[i].eventRewardIds.Length > 0)
@@ -208,9 +211,9 @@ public class LeaderboardEventRewardLoader : MonoBehaviour
     GameObject PopulateSectionRowHandle(SAPooledUITable table, string data, int sectionIndex, int cellIndex)
     {
         LeaderboardEventRewardItem rewardItem = table.GetPooledInstance(ItemPrefab);
-        // The highlight compares the 1-based section index with playerRank, so it lines up only
-        // when each section is a single rank and no tiers were skipped.
-        rewardItem.Setup(data, Table.width , sectionIndex + 1 == playerRank);
+        // The highlight marks the section of the player's tier, the playerRank-th (1-based) of the
+        // rewards in the order GetOrderedLeaderboardRewards gives them.
+        rewardItem.Setup(data, Table.width , playerRank > 0 && playerRank <= orderedRewards.Count && orderedRewards[playerRank - 1] == sections[sectionIndex]);
         return rewardItem.gameObject;
     }
 
