@@ -102,6 +102,10 @@ public class LeaderboardItem : MonoBehaviour
         bool selected = false, Action overrideClickAction = null)
     {
         Populate(item, positionIndex, true, overrideClickAction, selected);
+        if (overrideClickAction != null)
+        {
+            onClick = overrideClickAction;
+        }
         if (ScoreResource)
         {
             if (pointEvent != null)
