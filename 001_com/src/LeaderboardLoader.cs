@@ -152,9 +152,9 @@ public abstract class LeaderboardLoader<ItemType> : BaseLeaderboardLoader where 
             requesting = false;
             AddToList(queue);
 
-            // The check uses the whole list, so only a first page shorter than RequestCount marks
+            // The check uses the received page, so any page shorter than RequestCount marks
             // the end.
-            if (this.list.Count < RequestCount)
+            if (queue.Length < RequestCount)
             {
                 reachedEnd = true;
             }
@@ -237,6 +237,7 @@ public abstract class LeaderboardLoader<ItemType> : BaseLeaderboardLoader where 
 
     protected void OnOffline()
     {
+        requesting = false;
         TriggerFailed();
     }
 
@@ -304,7 +305,7 @@ public abstract class LeaderboardLoader<ItemType> : BaseLeaderboardLoader where 
 
 	/// <summary>
 	/// Nothing happens during a request, so a late reply can't land in a cleared list. Because
-	/// requesting is cleared only by a reply, going offline leaves Clear blocked.
+	/// requesting is cleared by a reply or by going offline, Clear runs again after either.
 	/// </summary>
 	protected virtual void Clear() {
 
