@@ -544,7 +544,8 @@ public class LocalReminders : ISessionManaged
         }
 
         // The analytics tag is appended as a reminderAnalytic parameter on the default action. A
-        // root action is created when none exists, and existing parameters are kept in order.
+        // root action is created when none exists, and existing parameters are kept in order,
+        // except that an earlier reminderAnalytic parameter is replaced.
         if (!string.IsNullOrEmpty(analyticValue))
         {
             if (notification.defaultAction == null)
@@ -553,13 +554,17 @@ public class LocalReminders : ISessionManaged
             }
             if (notification.defaultAction.parameters != null)
             {
-                NotificationParameter[] newParams = new NotificationParameter[notification.defaultAction.parameters.Length + 1];
+                List<NotificationParameter> newParams = new List<NotificationParameter>(notification.defaultAction.parameters.Length + 1);
                 for (int i = 0; i < notification.defaultAction.parameters.Length; i++)
-                    newParams[i] = notification.defaultAction.parameters[i];
+                {
+                    NotificationParameter p = notification.defaultAction.parameters[i];
+                    if (p == null || p.name != "reminderAnalytic")
+                        newParams.Add(p);
+                }
 
-                newParams[newParams.Length - 1] = new NotificationParameter(Config.GameHandle.Root) { name = "reminderAnalytic", value = analyticValue };
+                newParams.Add(new NotificationParameter(Config.GameHandle.Root) { name = "reminderAnalytic", value = analyticValue });
 
-                notification.defaultAction.parameters = newParams;
+                notification.defaultAction.parameters = newParams.ToArray();
             }
             else
             {
