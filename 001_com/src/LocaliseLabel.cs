@@ -13,6 +13,8 @@ public class LocaliseLabel : MonoBehaviour {
     /// </summary>
     void Awake()
     {
+        if (!Application.isPlaying)
+            return;
         ApplyText();
         Destroy(this);
     }
