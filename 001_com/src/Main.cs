@@ -72,6 +72,7 @@ public class Main : MonoBehaviour
 
 		        incident.FriendlyButtonText = "Retry";
                 incident.ReleatedToAppIntegrity = true;
+                errorIncident = incident;
             } 
             
         }
