@@ -293,7 +293,7 @@ public sealed partial class MeshBaker
 		clone.triangles = source.triangles;
 		clone.uv	= (AttributesToBake & Attributes.UV)		!= 0 ? source.uv	: null;
 		clone.uv2	= (AttributesToBake & Attributes.UV1)		!= 0 ? source.uv2	: null;
-		clone.uv2 	= (AttributesToBake & Attributes.UV2)		!= 0 ? source.uv2	: null;
+		clone.uv3 	= (AttributesToBake & Attributes.UV2)		!= 0 ? source.uv3	: null;
 		clone.colors32 = (AttributesToBake & Attributes.Color)	!= 0 ? source.colors32	: null;
 		clone.normals  = (AttributesToBake & Attributes.Normal) != 0 ? source.normals	: null;
 		clone.tangents = (AttributesToBake & Attributes.Tangent)!= 0 ? source.tangents	: null;

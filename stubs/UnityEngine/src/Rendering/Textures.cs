@@ -466,6 +466,7 @@ namespace UnityEngine
         public Vector4[] tangents { get; set; }
         public Vector2[] uv { get; set; }
         public Vector2[] uv2 { get; set; }
+        public Vector2[] uv3 { get; set; }
         public Color[] colors { get; set; }
         public Color32[] colors32 { get; set; }
         public BoneWeight[] boneWeights { get; set; }
