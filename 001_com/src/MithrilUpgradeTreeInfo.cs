@@ -48,8 +48,8 @@ public class MithrilUpgradeTreeInfo : MonoBehaviour
         }
 
         List<Resource> costs = GetPurchaseCost();
-        // Assumes levels[0] has costs; a null list would throw here.
-        UpgradeMithrilButtonResources.SetCost(costs.ToArray());
+        // levels[0] may have no costs; a free rune shows an empty cost.
+        UpgradeMithrilButtonResources.SetCost(costs != null ? costs.ToArray() : new Resource[0]);
 
         Requirements.EvalResult result = EvaluateRequirement();
         bool passed = result.Passed;
