@@ -174,7 +174,7 @@ public sealed class ModelFactory : MonoBehaviour
 	{
 		Clear(delegate (GameObject a)
 			{
-				return MatchesTag(a, tag);
+				return MatchesTag(Pools[a].TemplatePool, tag);
 			});
 	}
 
