@@ -136,9 +136,10 @@ public class NewsFeed : BaseDialog
                 ui.Setup(this, story);
 
                 // Opens the requested story, or the first cell populated when none was requested.
-                // The first cell may be a null padding entry when there are no stories.
+                // The first cell may be a null padding entry when there are no stories; it opens
+                // nothing.
                 if (storyToOpen != null && story != null && story.id == storyToOpen.id
-                    || needToSetupFirstStory && firstGridUpdate)
+                    || needToSetupFirstStory && firstGridUpdate && story != null)
                 {
                     // Cleared on the first match so the default story is opened only once per
                     // Setup.
