@@ -28,12 +28,12 @@ public class NewsFeedStory : MonoBehaviour
 		bool hasHeaderText = Lang.HasTran(story.headerText);
 		if (hasHeaderText)
 		{
-			Labels.SetText( Lang.Tran(InsertEventTimeIntoText(story.headerText, story.timerStartTime)) );
+			Labels.SetText( InsertEventTimeIntoText(Lang.Tran(story.headerText), story.timerStartTime) );
 		}
 		bool hasBodyText = Lang.HasTran(story.bodyText);
 		if (hasBodyText)
 		{
-			Labels.SetText2( Lang.Tran(InsertEventTimeIntoText(story.bodyText, story.timerStartTime)) );
+			Labels.SetText2( InsertEventTimeIntoText(Lang.Tran(story.bodyText), story.timerStartTime) );
 		}
 
 		// Buttons are blanked first so text from a previous Setup never lingers when neither story
