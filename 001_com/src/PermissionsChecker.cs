@@ -322,8 +322,8 @@ public class PermissionsChecker : IDisposable
     
     private void InternalDoStartupPermissionsCheck(Action<bool> complete, bool requireOptionalPermissionsChecked)
     {
-        // The trailing true makes this call always pass true to RequestPermissions, so the hasRun
-        // value taken as requireOptionalPermissionsChecked is not used.
+        // The trailing argument passes requireOptionalPermissionsChecked on to RequestPermissions,
+        // so the hasRun value decides whether optional permissions may be asked for alone.
         RequestPermissions(PermissionArea.Startup, (success, failed, succeeded) => { 
             if(success)
             {
@@ -356,6 +356,6 @@ public class PermissionsChecker : IDisposable
                 dialogData.Buttons = buttons;
                 BasicDialog.Show(dialogData);
             }
-            }, true);
+            }, requireOptionalPermissionsChecked);
     }
 }
