@@ -33,7 +33,7 @@ public class PersonalPointsEventLeaderboardLoader : PointsEventLeaderboardLoader
 			List<PlayerLeaderBoardItemTO> buffer = new List<PlayerLeaderBoardItemTO>(items);
 			// The removed count is subtracted from the offset so the next page request doesn't
 			// skip entries.
-			NextRequestOffset -= buffer.RemoveAll(x => x.player.profile.clide == myItem.player.profile.clide); // don't query ourselves
+			NextRequestOffset -= buffer.RemoveAll(x => x.player != null && x.player.profile != null && x.player.profile.clide == myItem.player.profile.clide); // don't query ourselves
 			items = buffer.ToArray();
 			selfItemCreated = true;
 		}
