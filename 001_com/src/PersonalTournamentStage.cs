@@ -35,8 +35,7 @@ public class PersonalTournamentStage : ContestStageBase
     }
 
     /// <summary>
-    /// Sorts on every update, even when the state carries no progress, so Progresses must already
-    /// be set.
+    /// Sorts on every update once Progresses is set, even when the state carries no progress.
     /// </summary>
     public override void UpdateState(ContestTO state)
     {
@@ -44,7 +43,7 @@ public class PersonalTournamentStage : ContestStageBase
         {
             Progresses = new List<PTProgressItemTO>(state.ptProgress.ptProgressItems);
         }
-        SortProgresses();
+        if (Progresses != null) SortProgresses();
         base.UpdateState(state);
     }
 
