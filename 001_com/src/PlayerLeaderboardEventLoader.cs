@@ -105,7 +105,7 @@ class PlayerLeaderboardEventLoader : LeaderboardEventLoader<PlayerLeaderBoardIte
 
         // A short page means the server has no more rows, e.g. 35 rows against a request count of
         // 50.
-        if (ListCount < RequestCount)
+        if (queue.Length < RequestCount)
         {
             reachedEnd = true;
         }
