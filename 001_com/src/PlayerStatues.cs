@@ -69,12 +69,13 @@ public class PlayerStatues : PlayerComponent
     {
         var statueTemplate = Config.Shared.GetStatueById(statueReward.statue_id);
         // This reads the profile directly instead of through GetStatueLevels. If no levels object
-        // exists, a new one is built here but never attached to the profile, so the claim is not
+        // exists, a new one is built here and attached to the profile, so the claim is
         // stored.
         var statueInfo = Profile.profileExtraTo.statueLevels;
         if (statueInfo == null)
         {
             statueInfo = new com.torvinex.wolf.model.StatueLevelsTO();
+            Profile.profileExtraTo.statueLevels = statueInfo;
         }
 
         StatueLevelTO ownedLevel = null;
