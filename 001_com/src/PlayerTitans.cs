@@ -529,9 +529,8 @@ public class PlayerTitans : PlayerComponent
 		}
 		if (template == null)
 		{
-			// A titan that is prestiging can still be chosen here, because this fallback does not
-			// check prestige state.
-			List<TitanTemplate> ownedTitans = this.FindTitansAvailable(null, false);
+			// Only owned titans that are not prestiging can be chosen here.
+			List<TitanTemplate> ownedTitans = this.FindTitansAvailable((TitanTemplate t) => this.GetTitanLevel(t) > 0 && !this.IsPrestiging(t), false);
 			if (ownedTitans.Count > 0)
 			{
 				template = ownedTitans[0];
