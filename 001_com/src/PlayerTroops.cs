@@ -298,11 +298,12 @@ public class PlayerTroops : PlayerComponent
 
 	public void UnlockTroopLevel(TroopTemplate template)
 	{
+		bool wasOwned = GetOwnedTroopLevelTO(template.upgradePath) != null;
 		TroopLevelTO troopLevelTO = GetOwnedTroopLevelTO(template.upgradePath, createIfRequired: true);
 
 		// Never lowers a level; unlocking the same or a lower level leaves state and the unlocked
 		// event untouched.
-		if (troopLevelTO.level < template.level)
+		if (!wasOwned || troopLevelTO.level < template.level)
 		{
 			// Clearing upgradeTargetId is what marks the path as no longer upgrading for
 			// FindUpgradingTroop.
@@ -439,7 +440,7 @@ public class PlayerTroops : PlayerComponent
 		// titan.
 		if (!string.IsNullOrEmpty(setup.titanId) && Profile.Titans.GetTitanLevel(setup.titanId) <= 0)
 		{
-			setup.titanId = originalSetup.titanId;
+			setup.titanId = originalSetup != null ? originalSetup.titanId : null;
 		}
 
 		// The setup is stored before listeners run, so handlers read the new setup.
