@@ -190,7 +190,7 @@ public abstract class PointsEventLeaderboardLoader<T> : LeaderboardLoader<T> whe
         PointsEventExtension.RebuildSections(itemsInRewardSections, rewardSections, itemsByRewardSectionIndex, orderedEventRewards);
 
         // A page shorter than RequestCount means the server has no more rows.
-        if (ListCount < RequestCount)
+        if (queue.Length < RequestCount)
         {
             reachedEnd = true;
         }
