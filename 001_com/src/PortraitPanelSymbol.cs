@@ -670,7 +670,7 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic
         {
             data.id = template.id;
             data.nameId = template.name;
-            data.level = Mathf.Max(GetTitans().GetTitanLevel(template), 1);
+            data.level = GetTitans().GetTitanLevel(template);
             data.rarity = GetTitans().GetTitanRarity(template);
 
             if (lockedInfo == TitanLockedType.AsLocked && data.level <= 0)
@@ -747,7 +747,7 @@ public class PortraitPanelSymbol : MonoBehaviour, Symbolic
         if (TempEvoCountdown != null)
         {
             var titans = GetTitans();
-            long tempEvoEndTime = titans.GetTempEvoEndTime(selectedTitanId);
+            long tempEvoEndTime = titans.GetTempEvoEndTime(template.id);
             long now = ServerTime.NowMs;
 
             if (tempEvoEndTime > 0 && now < tempEvoEndTime)
