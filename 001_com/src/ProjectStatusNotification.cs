@@ -74,7 +74,7 @@ public class ProjectStatusNotification : NotificationBase
 
 	protected override void SetupToast(Toast toast)
 	{
-		if (toast.Labels)
+		if (toast.Labels && (this.template != null))
 		{
 			System.Collections.Generic.Dictionary<string, string> substitutions = new System.Collections.Generic.Dictionary<string, string>
 			{
