@@ -305,9 +305,10 @@ public class QuestDialog : BaseDialog
     private void RefreshAvailableQuests()
     {
         var availableQuests = GetAvailableQuests();
+        var visibleQuests = availableQuests.Where(IsAvailableQuestVisible).ToList();
         GameObjectUtils.SetActiveIfExists(horizontalGridRoot, false);
         GameObjectUtils.SetActiveIfExists(verticalGridRoot, true);
-        verticalGrid.Populate(availableQuestItem, availableQuests, (item, quest) =>
+        verticalGrid.Populate(availableQuestItem, visibleQuests, (item, quest) =>
         {
             item.OnShowMeClicked = ConfigUtils.ShowQuest;
             item.OnClaimClicked = CompleteQuest;
