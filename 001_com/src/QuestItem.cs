@@ -125,6 +125,8 @@ public class QuestItem : MonoBehaviour
             // nothing and a goal of 5 shows progress.
             if (progressGoal > this.showProgressIfGoalGreaterThan)
             {
+                GameObjectUtils.SetActiveIfExists(this.progressBar, true);
+                GameObjectUtils.SetActiveIfExists(this.progressLbl, true);
                 // Clamped so an overshoot reads as done, e.g. 12 of 10 shows "10/10".
                 var progress = Mathf.Min(status.GetCurrentProgress(), progressGoal);
                 if ((bool) this.progressBar)
