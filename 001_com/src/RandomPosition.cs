@@ -23,7 +23,7 @@ public class RandomPosition : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		Vector3 value = new Vector3(Time.deltaTime*Mathf.Sin (Time.time+rangeX) * x,Time.deltaTime*Mathf.Sin (Time.time+rangeY) * y,Time.deltaTime*Mathf.Sin (Time.time+rangeZ) * z);
-		transform.position += value*Time.deltaTime;
+		transform.position += value;
 	}
 	
 }
