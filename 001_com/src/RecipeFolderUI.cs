@@ -47,9 +47,9 @@ public class RecipeFolderUI : MonoBehaviour
         }
         PopulateUtil.Populate(this.nameLabel, name);
 
-        // The icon check dereferences the template even though it may be null above. The highlight
-        // key below does the same.
-        if (iconSprite != null && craftingFolderTemplate.uiImage != null)
+        // The icon check and the highlight key below both need the template, which may be null
+        // above.
+        if (iconSprite != null && craftingFolderTemplate != null && craftingFolderTemplate.uiImage != null)
         {
             ResourceLoader.Instance.LoadInto(iconSprite, craftingFolderTemplate.uiImage, true);
         }
@@ -60,6 +60,7 @@ public class RecipeFolderUI : MonoBehaviour
 		}
 		GameObjectUtils.SetActiveIfExists(this.comingSoonRoot, locked);
 
+        if (craftingFolderTemplate != null)
         {
             var highlight = gameObject.GetComponent<ActionHighlightUi>() ?? gameObject.AddComponent<ActionHighlightUi>();
             highlight.HighlightType = ActionHighlightType.DownArrow;
