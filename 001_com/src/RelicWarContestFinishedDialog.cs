@@ -43,8 +43,7 @@ public class RelicWarContestFinishedDialog : BaseDialog {
             return;
         }
         
-        // The relic must exist when the alliance wins, since its image is read without a null
-        // check.
+        // The relic may be missing from the config, so it is checked before its image is read.
         var relic = Config.Shared.GetRelicById(league.RelicId);
 
         int positionIndex = league.GetPositionIndex(alliance.Id);
@@ -60,7 +59,7 @@ public class RelicWarContestFinishedDialog : BaseDialog {
         var baseReward = contest.FindLeagueCurrencyReward(positionIndex);
 
         if (won) {
-            if (relic.mainImage != null) {
+            if (relic != null && relic.mainImage != null) {
                 GameObjectUtils.SetActiveIfExists(relicSprite, true);
                 ResourceLoader.Instance.LoadInto(relicSprite, relic.mainImage);
             } else {
