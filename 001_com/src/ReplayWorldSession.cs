@@ -161,9 +161,9 @@ public class ReplayWorldSession : WorldSession
 			activity.attackActivity.attackerId = attackData.Attacker != null ? attackData.Attacker.Uid : 0;
 			activity.attackActivity.attackerInfo = attackData.Attacker != null ? attackData.Attacker.ToString() : "NoInfo";
 			activity.attackActivity.targetId = attackData.Target != null ? attackData.Target.Uid : 0;
-			// The null check tests Attacker, not Target, so a null Target with a non-null Attacker
-			// throws here.
-			activity.attackActivity.targetInfo = attackData.Attacker != null ? attackData.Target.ToString() : "NoInfo"; //Attacker here intentionally
+			// The null check tests Attacker as well as Target, so a null Attacker still gives
+			// "NoInfo" here.
+			activity.attackActivity.targetInfo = attackData.Attacker != null && attackData.Target != null ? attackData.Target.ToString() : "NoInfo"; //Attacker here intentionally
 			activity.attackActivity.damage = attackData.Damage;
 			activity.attackActivity.rawDamage = attackData.RawDamage;
 
