@@ -168,7 +168,7 @@ public class ResourceAmountSymbol : MonoBehaviour, Symbolic
 				resourceToolTipKeyAtCapacity = resourceToolTipKey + "-full";
 
 			this.TooltipAnchor.TooltipKey = resourceToolTipKey;
-			this.TooltipAnchor.CtaEnabled = (DontShowFullWarning || !IsCapReached());
+			this.TooltipAnchor.CtaEnabled = TooltipCTAEnabled && (DontShowFullWarning || !IsCapReached());
 
 			if (IsCapReached())
 				this.TooltipAnchor.TooltipKey = resourceToolTipKeyAtCapacity;
