@@ -92,6 +92,6 @@ public static class ResourceCost
         // Example: d = 1234 gives scale 10000; 0.1234 rounded to two places is 0.12, so the result
         // is 1200.
         double scale = Math.Pow(10, Math.Floor(Math.Log10(d)) + 1);
-        return (Int32)Math.Floor(scale * Math.Round(d / scale, digits));
+        return (Int32)Math.Floor(Math.Round(scale * Math.Round(d / scale, digits), digits));
     }
 }
