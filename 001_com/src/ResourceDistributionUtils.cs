@@ -106,7 +106,8 @@ public static class ResourceDistributionUtils
             {
                 LayoutEntity layoutEntity = list[i];
                 BuildingTemplate buildingById2 = Config.Shared.GetBuildingById(layoutEntity.entityId);
-                int num2 = Mathf.Min(goldAmount, Mathf.Min(num, buildingById2.goldStorage));
+                RaidableBuildingTO existingBuildingTO = list2.Find((object b) => ((RaidableBuildingTO)b).buildingId == layoutEntity.id) as RaidableBuildingTO;
+                int num2 = Mathf.Min(goldAmount, Mathf.Min(num, buildingById2.goldStorage - ((existingBuildingTO != null) ? existingBuildingTO.resource[0].amount : 0)));
                 // A zero share only occurs with goldStorage of 0, which the filter above excludes,
                 // so this only guards bad config.
                 if (num2 == 0)
