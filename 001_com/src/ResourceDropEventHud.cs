@@ -91,6 +91,8 @@ public class ResourceDropEventHud : MonoBehaviour
         if (Session.Instance.Profile.Info == null)
         {
             Logger.ErrorCh("UI", "Have a profile but 'Info' is null.");
+            refreshTimer = 5.0f;
+            return;
         }
 
         // Polls every 5 seconds until the tutorial is finished.
