@@ -610,9 +610,13 @@ public static class ResourceDropEventUtils
             return false;
         }
 
-        // Assumes a PVPWorldSetup; GetBattleActiveEvents has already returned null for battles
-        // without a drop condition.
+        // Only a PVPWorldSetup carries the attacker perks; GetBattleActiveEvents has already
+        // returned null for battles without a drop condition.
         PVPWorldSetup setup = world.Setup as PVPWorldSetup;
+        if (setup == null)
+        {
+            return false;
+        }
 
         // The perk bonus is credited to the first active event only, whatever its currency. Any
         // fractional part is truncated by the int cast.
