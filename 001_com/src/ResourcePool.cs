@@ -71,7 +71,11 @@ public class ResourcePool
             // can no longer be found.
             if (retainedResource.Count <= 0)
             {
-                this.retainsById.Remove(retainedResource.Id);
+                RetainedResource byId;
+                if (this.retainsById.TryGetValue(retainedResource.Id, out byId) && byId == retainedResource)
+                {
+                    this.retainsById.Remove(retainedResource.Id);
+                }
                 this.retainsByResource.Remove(resource);
                 this.OnFullyReleased(resource);
             }
