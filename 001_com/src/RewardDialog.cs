@@ -574,7 +574,7 @@ public class RewardDialog : BasicDialog
 			return specialCaseAsset;
 		}
 		RewardSourceType sourceType = baseRewardTO.sourceType;
-		RewardDialogByType rewardDialogByType = Array.Find(Config.Shared.uiConfig.rewardDialogsByType, (RewardDialogByType dt) => dt.type == sourceType);
+		RewardDialogByType rewardDialogByType = (Config.Shared.uiConfig.rewardDialogsByType != null) ? Array.Find(Config.Shared.uiConfig.rewardDialogsByType, (RewardDialogByType dt) => dt.type == sourceType) : null;
 		// An unknown source type falls back to the first configured entry. The global dialog is
 		// used only when none are configured.
 		if (rewardDialogByType == null && Config.Shared.uiConfig.rewardDialogsByType != null && Config.Shared.uiConfig.rewardDialogsByType.Length > 0)
