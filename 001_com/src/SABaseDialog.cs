@@ -57,12 +57,12 @@ public class SABaseDialog : MonoBehaviour {
     
 	protected virtual void TransitionDialogOut() {
         // Destroys the object only after Close; a queued dialog that is still open stays alive and
-        // active.
+        // hidden.
         if( IsClosed == true ) {
             GameObject.Destroy( this.gameObject );
         }
         else {
-            this.gameObject.SetActive( true );
+            this.gameObject.SetActive( false );
         }
 	}
 	
