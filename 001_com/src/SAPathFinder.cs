@@ -104,6 +104,7 @@ public abstract class SAPathFinder<TileDataType>
 
             // The last element moves to the root and sinks, keeping the array compact.
             data[0] = data[size];
+            data[0].heapIndex = 0;
 
             HeapifyDown(0);
             return ret;
@@ -339,7 +340,7 @@ public abstract class SAPathFinder<TileDataType>
                 float shc = current.startToHereCost + GetDist(current, neighbour) + neighbour.cost;
                 // Unvisited nodes always proceed; open nodes get through only under this test and
                 // the later check against their stored cost.
-                if (neighbour.state == NodeState.Unvisited || shc < current.startToHereCost)
+                if (neighbour.state == NodeState.Unvisited || shc < neighbour.startToHereCost)
                 {
                     // include cost from current to this node as we couldn't see this in the folowing calculation
                     shc += parameters.GetPassingCost(current.data, neighbour.data);
@@ -496,6 +497,7 @@ public abstract class SAPathFinder<TileDataType>
             return true;
         }
 
+        EnsureDistanceMap(Mathf.Max(width, height));
         var f = GetDist(toX - fromX, toY - fromY);
         var capsuleRadiusSqr = capsuleRadius * capsuleRadius;
 
@@ -524,7 +526,7 @@ public abstract class SAPathFinder<TileDataType>
             var AP_X_AB = deltaY * AP.x - deltaX * AP.y;
             // The cross product equals perpendicular distance times |AB|, so comparing it with
             // radius * |AB| avoids a division.
-            if (AP_X_AB < capsuleRadius * f)
+            if (Mathf.Abs(AP_X_AB) < capsuleRadius * f)
             {
                 return true;
             }
