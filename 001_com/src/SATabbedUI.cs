@@ -115,11 +115,16 @@ public class SATabbedUI : MonoBehaviour
     /// <param name="tabContents">content associated with tab</param>
     public void RemoveTab(ButtonSymbol button, GameObject tabContents)
     {
-        if (Tabs.Contains(button))
+        int index = Tabs.IndexOf(button);
+        if (index >= 0)
         {
-            Tabs.Remove(button);
+            Tabs.RemoveAt(index);
+            if (TabContentExists(index))
+            {
+                TabContents.RemoveAt(index);
+            }
         }
-        if (TabContents.Contains(tabContents))
+        else if (TabContents.Contains(tabContents))
         {
             TabContents.Remove(tabContents);
         }
