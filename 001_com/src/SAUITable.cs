@@ -592,7 +592,7 @@ public class SAUITable : UIWidget{
 		{
 			GeneratePreviousCell();
 		}
-		while(EndIndex < index && EndIndex < NumberOfCells)
+		while(EndIndex <= index && EndIndex < NumberOfCells)
 		{
 			 GenerateNextCell();
 		}
