@@ -70,11 +70,11 @@ public class SATableSectionsPopulator<T> : SATablePopulatorInterface
 		int tableIndex = 0;
 		int s = index;
 		for(int i=0;i<Items.Count;i++){
-			if(s >= Items[i].Count-1){
+			if(s >= Items[i].Count){
 				tableIndex ++;
 				tableIndex += Items[i].Count;
 				s -= Items[i].Count;
-				if (s <= 0) break;
+				if (s < 0) break;
 			}else{
 				tableIndex ++;
 				tableIndex += s;
