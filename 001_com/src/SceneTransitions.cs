@@ -66,9 +66,19 @@ public class SceneTransitions : MonoBehaviour
     if (WorldView.Current && WorldView.Current.World == profile.World && HasMap() ) // It is another way we get from map back to the world, without reloading level
     {
       PrepForTravel(SceneType.TileWorld).World = WorldView.Current.World;
-      return StartCoroutine( RestoreWorldFromMapTask() );
+      return StartCoroutine( RestoreWorldFromMapThen( onFinished ) );
     }
     return GoToWorld(profile.World, onFinished);
+  }
+
+
+  private IEnumerator RestoreWorldFromMapThen( System.Action onFinished )
+  {
+    yield return StartCoroutine( RestoreWorldFromMapTask() );
+    if( onFinished != null )
+    {
+      onFinished();
+    }
   }
 
 
@@ -210,6 +220,10 @@ public class SceneTransitions : MonoBehaviour
       if (flightTo != flightPlan.To)
       {
         Logger.InfoCh("actions", "Load world " + world.Setup + " ran action to load " + flightPlan.To.Type + ". Cancelling previous " + flightTo.Type);
+        if (prevWorld != null)
+        {
+          TileWorld.Primary = prevWorld;
+        }
         yield break;
       }
       else
