@@ -468,7 +468,8 @@ public class ShopCategoryDialog : BaseDialog {
 
     IEnumerator ProcessLiveUpdate()
     {
-        // The revision is captured once, when the coroutine starts. Each Refresh on the live-chest
+        // The revision is captured when the coroutine starts and again after each refresh it
+        // triggers. Each Refresh on the live-chest
         // path stops this coroutine and starts a new one, which then holds the current revision as
         // its baseline.
         ulong liveRevision = Config.LiveConfig.revision;
@@ -483,6 +484,7 @@ public class ShopCategoryDialog : BaseDialog {
                 {
                     // Jumped more than a revision, force refresh
                     Refresh();
+                    liveRevision = Config.LiveConfig.revision;
                 }
                 else
                 {
@@ -497,6 +499,7 @@ public class ShopCategoryDialog : BaseDialog {
                     {
                         // Quick update
                         Refresh();
+                        liveRevision = Config.LiveConfig.revision;
                     }
                 }
             }
