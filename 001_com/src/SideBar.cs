@@ -77,6 +77,7 @@ public class SideBar : MonoBehaviour
 		if (value)
 		{
 			HOTween.Kill(this);
+			Dragging = false;
 			content.SetInteractable(false);
 			// Setting -1 while locked is not clamped to -BOUNDING, so the bar moves fully
 			// offscreen.
