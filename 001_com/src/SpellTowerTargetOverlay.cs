@@ -47,6 +47,7 @@ public class SpellTowerTargetOverlay : WorldTrackingUI
 		// is subscribed.
 		if (world.BattleDirector != null)
 		{
+			world.BattleDirector.StageChanged -= HandleBattleStageChanged;
 			world.BattleDirector.StageChanged += HandleBattleStageChanged;
 			// Called at once with the current stage, so an overlay created outside battle removes
 			// itself right away.
@@ -54,6 +55,8 @@ public class SpellTowerTargetOverlay : WorldTrackingUI
 		} 
 		else if (world.Editor != null)
 		{
+			world.Editor.EditModeChanged -= UpdateForEditMode;
+			world.Editor.ShowEditModeInfoChanged -= UpdateForEditMode;
 			world.Editor.EditModeChanged += UpdateForEditMode;
 			world.Editor.ShowEditModeInfoChanged += UpdateForEditMode;
 			// The argument is ignored; the initial call applies the editor's current state.
