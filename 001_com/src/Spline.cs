@@ -22,7 +22,7 @@ public static class Spline
         if (i <= 0)
             p0 = p1 - delta * linearUndershoot;
         else
-            p0 = path[i - 1];
+            p0 = path[Mathf.Clamp(i - 1, 0, pathMax)];
 
         // Past the end, p3 continues the last segment's direction, scaled by linearOvershoot.
         if (i + 2 >= path.Length)
