@@ -134,7 +134,7 @@ public static class SqrtLookup
             maxSquare = _maxSquare;
             numIntegerDivisions = _numIntegerDivisions;
             numFloatDivisions = numIntegerDivisions;
-            sqrtLookup = new float[Mathf.CeilToInt(maxSquare) * numIntegerDivisions + 1];
+            sqrtLookup = new float[Mathf.CeilToInt(maxSquare) * numIntegerDivisions + 2];
             divisionsMultipler = 1.0f / numIntegerDivisions;
             float num = 0;
 
@@ -165,8 +165,8 @@ public static class SqrtLookup
 
             int lookupInt = numMultipledInt + divisionRemainderInt;
 
-            // Reads entry lookupInt + 1, so only a full table stays in bounds; num equal to
-            // maxSquare reaches the last entry.
+            // Reads entry lookupInt + 1; the table holds one entry past the last step, so num
+            // equal to maxSquare stays in bounds.
             float perc = divisionRemainderFloat * (sqrtLookup[lookupInt + 1] - sqrtLookup[lookupInt]);
             return sqrtLookup[lookupInt] + perc;
         }
