@@ -22,7 +22,7 @@ internal class SquadSelectedPredicate : BasePredicate
         // If a squad is not filled, we should not be able to select it
         if (template.requireAllSquadsFilled)
         {
-            if (squads.Any(s => s.PortalTroop == null))
+            if (squads == null || squads.Any(s => s == null || s.PortalTroop == null))
             {
                 return false;
             }
