@@ -191,6 +191,10 @@ public class StoredResources
         {
             return 0;
         }
+        if (type == ResourceType.Astralite && !FeatureFlags.CheckFlag("astraliteEnabled", false))
+        {
+            return 0;
+        }
         return (CapDelegate == null) ? -1 : CapDelegate(type);
     }
 
