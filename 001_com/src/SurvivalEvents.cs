@@ -95,7 +95,7 @@ public class SurvivalEvents : PlayerComponent
 	public string[] GetUsedTitans(string eventId)
 	{
 		SurvivalEventTO survivalEventInfo = GetSurvivalEventInfo(eventId, false);
-		return survivalEventInfo == null ? new string[0] : survivalEventInfo.usedTitanIds;
+		return survivalEventInfo == null || survivalEventInfo.usedTitanIds == null ? new string[0] : survivalEventInfo.usedTitanIds;
 	}
 
 	public void SetTitanUsed(string eventId, string titanId)
