@@ -56,7 +56,7 @@ public class TempAllianceProjectAlert : BaseDialog
 			if (donationEndCountdown != null)
 			{
 				donationEndCountdown.SetFormatTran("temp-project-starts-in");
-				donationEndCountdown.SetTargetTime(DateUtils.UnixTimeStampToDateTime((long)tempProject.donationEndTime));
+				donationEndCountdown.SetTargetTime(DateUtils.UnixTimeStampToDateTime((long)tempProject.startTime));
 			}
 			if(projectEndCountdown)
 			{
