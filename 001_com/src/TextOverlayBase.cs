@@ -79,6 +79,11 @@ public class TextOverlayBase : MonoBehaviour
         Cleanup();
     }
 
+    private void OnDestroy()
+    {
+        OnDestory();
+    }
+
     protected virtual void Cleanup()
     {
     }
