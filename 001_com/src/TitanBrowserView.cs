@@ -141,6 +141,7 @@ public class TitanBrowserSettings
 		{
 			// EnabledElement wins over SortElement when both are set.
 			TitanElementType specialElement = EnabledElement != TitanElementType.TitanElementWildcard ? EnabledElement : SortElement;
+			int insertAt = 0;
 
 			for (int I = 0, Count = Titans.Count; I < Count; I++)
 			{
@@ -150,7 +151,7 @@ public class TitanBrowserSettings
 				if (baseElement == specialElement)
 				{
 					Titans.RemoveAt(I);
-					Titans.Insert(0, titan);
+					Titans.Insert(insertAt++, titan);
 				}
 			}
 		}
