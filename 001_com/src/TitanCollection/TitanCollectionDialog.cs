@@ -393,10 +393,19 @@ namespace TitanCollection
                         break;
                     }
                 }
+
+                // Points at or past the last threshold place the player on the last level.
+                if (levelPoints.Length > 0 && collectionLevel.CurrentPoints >= levelPoints[levelPoints.Length - 1])
+                {
+                    collectionLevel.CurrentLevel = levelPoints.Length - 1;
+                    collectionLevel.NextLevel = levelPoints.Length - 1;
+                    collectionLevel.CurrentLevelPoints = levelPoints[levelPoints.Length - 1];
+                    collectionLevel.NextLevelPoints = levelPoints[levelPoints.Length - 1];
+                }
             }
 
-            // If points reach or pass the last threshold, or the array is null, no threshold
-            // matches and every field except CurrentPoints stays 0.
+            // If the array is null, no threshold matches and every field except CurrentPoints
+            // stays 0.
             return collectionLevel;
         }
 
