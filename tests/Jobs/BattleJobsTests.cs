@@ -88,6 +88,13 @@ namespace Tests.Jobs
                 Assert.True(game.StepUntil(() => director.Stage == BattleDirectorStage.Started, 60), Why(game));
                 Assert.NotNull(Queued<PayForCampaignBattleCommand>());
                 Assert.Equal(950, game.Resources.Get(ResourceType.Gold));
+                // A soldier's hit with life steal takes its damage from the castle once.
+                TileEntity castle = game.Find("castle");
+                Assert.True(game.StepUntil(() => battle.Entities.Entities.Any(e => e.TemplateAsTroop != null), 600), Why(game));
+                TileEntity soldier = battle.Entities.Entities.First(e => e.TemplateAsTroop != null);
+                float castleHealth = castle.Status.Health;
+                new global::Abilities.AbilityDamage(battle).DoDamage(new CastData(soldier, castle, castle.CenterPosition), new DamageInfo { min = 10, max = 10 }, soldier, 0.5f);
+                Assert.Equal(castleHealth - 10, castle.Status.Health);
 
                 // The squads destroy and raid the gold storage and take the castle: the village falls, the battle ends.
                 TileEntity storage = game.Find("goldstorage");
