@@ -220,6 +220,18 @@ namespace Tests.Jobs
                 game.Step();
                 Assert.Equal(AllianceTO.AllianceType.ByRequest, alliance.Info.Type);
                 Assert.Equal(AllianceTO.AllianceType.ByRequest, Queued<UpdateAllianceSettingsCommand>().Req.updateAllianceSettings.type);
+
+                // The choice is also saved when the panel is only hidden (its page closed), not destroyed.
+                panel = Open<AllianceSettingsPanel>("AllianceSettingsPanel");
+                openClose = Field<SATabbedUI>(panel, "openCloseTab");
+                for (int i = 0; i < 3; i++)
+                    openClose.AddTab(new UnityEngine.GameObject("tab" + i).AddComponent<ButtonSymbol>(), null);
+                game.Step();
+                Press(openClose.Tabs[2]);
+                panel.gameObject.SetActive(false);
+                game.Step();
+                Assert.Equal(AllianceTO.AllianceType.Closed, alliance.Info.Type);
+                Assert.Equal(AllianceTO.AllianceType.Closed, Queued<UpdateAllianceSettingsCommand>().Req.updateAllianceSettings.type);
             }
         }
     }
