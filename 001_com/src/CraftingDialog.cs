@@ -246,9 +246,8 @@ public class CraftingDialog : Crafting.BaseCraftingDialog {
             string desc = (template == null) ? Lang.Tran("dialog-crafting-subtitle") : Lang.Tran(template.subtitle);
             Dialog.Desc = desc;
 
-            // This reads Template.id without a null check, unlike the title lines above, so a
-            // folder must have a template here.
-            SetDialogContent(currentFolder.Template.id);
+            // Uses the template id, or no content when the folder has no template.
+            SetDialogContent((template == null) ? string.Empty : template.id);
 
             folderTransitionState = FolderTransitionState.Appearing;
             if(gameObject.activeSelf)
@@ -303,7 +302,7 @@ public class CraftingDialog : Crafting.BaseCraftingDialog {
 
     private void PopulateFolderCell(RecipeFolderUI folderUI, Folder folderContent)
     {
-        Debug.Log("Populate folder cell for " + folderContent.Template.id);
+        Debug.Log("Populate folder cell for " + (folderContent.Template != null ? folderContent.Template.id : "no template"));
 
         if(folderUI.Button == null)
         {
