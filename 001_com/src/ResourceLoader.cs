@@ -639,7 +639,7 @@ public sealed class ResourceLoader : MonoBehaviour
                 {
                     var tex = texture as Texture2D;
                     // An existing AutoReleaseUITexture is reused so only one exists per texture.
-                    var auto = parent.GetComponent<AutoReleaseUITexture>() ?? parent.gameObject.AddComponent<AutoReleaseUITexture>();
+                    var auto = parent.gameObject.AddMissingComponent<AutoReleaseUITexture>();
                     auto.Set(tex);
                 }
                 else
