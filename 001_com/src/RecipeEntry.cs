@@ -236,7 +236,7 @@ public class RecipeEntry : MonoBehaviour
         {
             // Reuses an existing highlight component so repeated Setup calls don't stack several
             // on the button.
-            var highlight = craftButton.gameObject.GetComponent<ActionHighlightUi>() ?? craftButton.gameObject.AddComponent<ActionHighlightUi>();
+            var highlight = craftButton.gameObject.AddMissingComponent<ActionHighlightUi>();
             highlight.HighlightType = ActionHighlightType.DownArrow;
             highlight.HighlightOffset = new Vector3(0, 45);
             highlight.SetHighlightKey("recipe-entry-" + recipeTemplate.id);
