@@ -49,7 +49,11 @@ public class Countdown : MonoBehaviour
   {
     if (countdownLabel == null)
     {
-      countdownLabel = GetComponent<UILabel>() ?? GetComponentsInChildren<UILabel>(true).FirstOrDefault();
+      countdownLabel = GetComponent<UILabel>();
+      if (countdownLabel == null)
+      {
+        countdownLabel = GetComponentsInChildren<UILabel>(true).FirstOrDefault();
+      }
     }
   }
 
