@@ -51,6 +51,20 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void TroopWhoseNextLevelHasNoRequirementIsOfferedAndUpgraded()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                JobRecords.Add(config);
+                System.Array.Find(config.troops, troop => troop.id == "archer2").requirement_id = null;
+            }, new com.torvinex.wolf.liveconfig.LiveConfig { featureConfig = new com.torvinex.wolf.liveconfig.FeatureConfig() }))
+            {
+                OfflineGame.Click(UpgradeButton(game, "archer2"));
+                Assert.Equal("archer2", game.Profile.Troops.FindUpgradingTroop().id);
+            }
+        }
+
+        [Fact]
         public void TroopUpgradeIsSkippedForGemsAndFinishedWhenItsTimeHasPassed()
         {
             using (OfflineGame game = JobRecords.Start())
