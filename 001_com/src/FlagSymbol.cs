@@ -33,10 +33,9 @@ public class FlagSymbol : MonoBehaviour, Symbolic
         }
         else if (AutoMode == FlagSymbolAutoMode.RivalAlliance)
         {
-            // GetWarStage's result is used without a null check, so a missing war stage throws
-            // here.
+            // GetWarStage may return null when there is no current war stage.
             WarContestStage contestStage = Session.Instance.Contests.GetWarStage(RelicUtils.GetContestTypeForUIMagic());
-            SetAlliance(contestStage.GetRivalAlliance());
+            SetAlliance(contestStage != null ? contestStage.GetRivalAlliance() : null);
         }
     }
 
