@@ -44,7 +44,7 @@ public class AutoFlagColour : MonoBehaviour
 			// The rival alliance is looked up only when the player has an alliance; every other
 			// mode, or no alliance, leaves the widgets untouched.
 			WarContestStage warStage = Session.Instance.Contests.GetWarStage(RelicUtils.GetContestTypeForUIMagic());
-			Setup(warStage.GetRivalAlliance());
+			Setup(warStage != null ? warStage.GetRivalAlliance() : null);
 			return;
 		}
 	}
