@@ -34,6 +34,24 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void WellChargeRunsOutWhenItsTimeHasPassed()
+        {
+            using (OfflineGame game = JobRecords.Start())
+            {
+                // The well's first charge lasts 600 seconds: still on at 599, gone at 601.
+                TileEntity well = game.Find("well");
+                OfflineGame.Click(OfflineGame.Button(game.Tap<CanvasCtxChargable>(well), "BoostButton"));
+                EntityBuildingCharges charges = well.FindComponent<EntityBuildingCharges>();
+                Assert.Equal(1, charges.Charges);
+                game.PassTime(599);
+                Assert.Equal(1, charges.Charges);
+                game.PassTime(2);
+                game.Step(2);
+                Assert.Equal(0, charges.Charges);
+            }
+        }
+
+        [Fact]
         public void RoostTroopIsChangedByTheDragonChosenAndNotResentWhenChosenAgain()
         {
             using (OfflineGame game = JobRecords.Start())
