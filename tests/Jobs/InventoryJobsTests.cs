@@ -287,6 +287,18 @@ namespace Tests.Jobs
                 Assert.Equal(900, game.Resources.Get(ResourceType.Gold));
                 Assert.Equal("potion", Queued<StartCraftingCommand>().Req.startCrafting.recipeId);
 
+                // The potion's minute passes while a dialog is over the crafting dialog; when it closes, the potion's row
+                // shows it complete.
+                game.Step(2);
+                Crafting.RecipeElement potion = recipes.Single(r => Field<Crafting.Recipe>(r, "MyRecipe").Template.id == "potion");
+                Assert.False(Field<UnityEngine.GameObject>(potion, "CompleteState").activeSelf);
+                BasicDialog.Show(new BasicDialog.DialogData("title-headline-1") { Title = "notice", Buttons = new System.Collections.Generic.Dictionary<string, System.Action> { { "ok", () => { } } } });
+                game.Step(2);
+                game.PassTime(60);
+                game.PressDialogButton("ok");
+                game.Step(2);
+                Assert.True(Field<UnityEngine.GameObject>(potion, "CompleteState").activeSelf);
+
                 // Closed (its close button goes back to the folders, then closes), the workshop let go by a tap on the ground
                 // and tapped again once the potion's time has passed, the dialog offers to collect the potion.
                 game.Step(5);
