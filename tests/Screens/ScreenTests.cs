@@ -93,8 +93,15 @@ namespace Tests.Screens
             HonorLeaderboard.ShowDefaultToRunning();
             game.Step(5);
             Assert.IsType<HonorLeaderboard>(RootUI.Instance.GetCurrentDialog());
-            // Its players' tab asks for the leaderboard (offline no answer comes).
-            Assert.True(RootUI.Instance.GetCurrentDialog().GetComponentInChildren<PlayerLeaderboardLoader>().IsLoading());
+            // Its players' tab asks for the leaderboard; offline the request ends in its offline callback, which leaves
+            // the tab free to ask again when it is shown again.
+            PlayerLeaderboardLoader players = RootUI.Instance.GetCurrentDialog().GetComponentInChildren<PlayerLeaderboardLoader>();
+            Assert.False(players.IsLoading());
+            bool failed = false;
+            players.Failed += () => failed = true;
+            players.gameObject.SetActive(false);
+            players.gameObject.SetActive(true);
+            Assert.True(failed);
         }
 
         private T Travel<T>(Func<Coroutine> travel) where T : MapView
