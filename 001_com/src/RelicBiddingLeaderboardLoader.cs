@@ -134,7 +134,7 @@ class RelicBiddingLeaderboardLoader : LeaderboardLoader<AllianceSearchTO>
 
         RebuildSections(itemsInSections, itemsBySectionIndex);
 
-        if (ListCount < RequestCount)
+        if (queue.Length < RequestCount)
         {
             reachedEnd = true;
         }
