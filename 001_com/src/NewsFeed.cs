@@ -286,7 +286,7 @@ public class NewsFeed : BaseDialog
                     bool headerIsTranslation = Lang.HasTran(story.headerText);
                     if (headerIsTranslation)
                     {
-                        Dialog.Title = Lang.Tran(NewsFeedStory.InsertEventTimeIntoText(story.headerText, story.timerStartTime));
+                        Dialog.Title = NewsFeedStory.InsertEventTimeIntoText(Lang.Tran(story.headerText), story.timerStartTime);
                     }
                     else
                     {
