@@ -260,5 +260,24 @@ namespace Tests.Jobs
                 Assert.DoesNotContain(game.Log.ToString().Split('\n'), line => line.StartsWith("Exception"));
             }
         }
+
+        [Fact]
+        public void ABattlesLootIsSpreadOverItsGoldStoragesNoneHoldingMoreThanItsCapacity()
+        {
+            using (OfflineGame game = OfflineGame.Start())
+            {
+                // 16000 gold over storages of 5000 and 10000: the first round gives 8000 each, which fills the first; of
+                // the second round's 3000 the second storage has room for 2000 only.
+                VillageLayout layout = new VillageLayout();
+                layout.entities = new[]
+                {
+                    new LayoutEntity { type = LayoutEntityType.Building, entityId = "goldstorage", x = 14, y = 20, owner = 0, id = 2 },
+                    new LayoutEntity { type = LayoutEntityType.Building, entityId = "goldstorage2", x = 20, y = 20, owner = 0, id = 3 },
+                };
+                RaidableTO raidable = ResourceDistributionUtils.CreateDistributedRaidable(layout, 16000);
+                Assert.Equal(5000, raidable.buildings.Single(b => b.buildingId == 2).resource[0].amount);
+                Assert.Equal(10000, raidable.buildings.Single(b => b.buildingId == 3).resource[0].amount);
+            }
+        }
     }
 }
