@@ -60,6 +60,21 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void AStatueRewardClaimedByAPlayerWithNoStatuesYetIsKept()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                config.upgradePaths = config.upgradePaths.Concat(new[] { new UpgradePath { id = "statue-path" } }).ToArray();
+                config.statues = new[] { new Statue { id = "statue-1", level = 1, upgradePath_id = "statue-path" } };
+            }))
+            {
+                Assert.True(Arrive(game), Why(game));
+                game.Profile.Statues.ClaimReward(new StatueReward { statue_id = "statue-1" }, game.Profile.Inventory);
+                Assert.Equal("statue-1", game.Profile.Statues.GetStatueLevels().levels.Single().statueId);
+            }
+        }
+
+        [Fact]
         public void AStashedItemIsUsedAnotherSoldAndUseOverTheCapAsksFirst()
         {
             using (OfflineGame game = OfflineGame.Start(config =>
