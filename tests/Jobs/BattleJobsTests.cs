@@ -279,5 +279,29 @@ namespace Tests.Jobs
                 Assert.Equal(10000, raidable.buildings.Single(b => b.buildingId == 3).resource[0].amount);
             }
         }
+
+        private class TileCosts : SAPathFinderControls<UnityEngine.Vector2>
+        {
+            public float[,] Costs;
+            public override float GetTileCost(UnityEngine.Vector2 tile) { return Costs[(int)tile.x, (int)tile.y]; }
+            public override float GetPassingCost(UnityEngine.Vector2 from, UnityEngine.Vector2 to) { return 0f; }
+        }
+
+        [Fact]
+        public void ATroopsPathTakesTheCheapestWayRoundRoughTiles()
+        {
+            // A 5x3 field with two rough tiles (entering costs 1 and 2) between the start and the goal: the cheapest way
+            // goes round them by the row y = 2, 4 + sqrt(2) in all, reaching a node already open more cheaply later.
+            float[,] costs = new float[5, 3];
+            costs[3, 0] = 1f;
+            costs[3, 1] = 2f;
+            var path = new SABasicPathFinder(5, 3).FindPath(new UnityEngine.Vector2(0, 2), new UnityEngine.Vector2(4, 0), new TileCosts { Costs = costs });
+            float cost = 0f;
+            for (int i = 1; i < path.Count; i++)
+            {
+                cost += (path[i] - path[i - 1]).magnitude + costs[(int)path[i].x, (int)path[i].y];
+            }
+            Assert.Equal(4f + System.MathF.Sqrt(2f), cost, 3);
+        }
     }
 }
