@@ -168,5 +168,22 @@ namespace Tests.Jobs
                 Assert.True(game.Profile.Titans.IsPrestiging("ember"));
             }
         }
+
+        [Fact]
+        public void TheTitanCollectionLevelIsTheLastOnceItsPointsReachTheLastThreshold()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                Titans(config);
+                config.titanCollectionPoints = new TitanCollectionPoints { pointsPerTitan = 10, pointsPerLevel = 5, collectionLevels = new[] { 0, 10, 20 } };
+            }))
+            {
+                // One titan at level 2 gives 10 + 2 * 5 = 20 points: the last threshold, the third level.
+                game.Profile.Titans.SetTitanLevel("ember", 2);
+                TitanCollection.Utils.CollectionLevel level = TitanCollection.Utils.GetCollectionLevel();
+                Assert.Equal(20, level.CurrentPoints);
+                Assert.Equal(2, level.CurrentLevel);
+            }
+        }
     }
 }
