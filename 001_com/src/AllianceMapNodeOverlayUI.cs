@@ -155,7 +155,7 @@ public class AllianceMapNodeOverlayUI : MapNodeOverlayUI {
 			AllianceMapNodeType nodeType = allianceMapNodeView.NodeType;
             // Reuses an existing highlight component so that repeated populates do not stack
             // duplicates.
-            ActionHighlightUi actionHighlightUi = (base.gameObject.GetComponent<ActionHighlightUi>() ?? base.gameObject.AddComponent<ActionHighlightUi>());
+            ActionHighlightUi actionHighlightUi = base.gameObject.AddMissingComponent<ActionHighlightUi>();
 			actionHighlightUi.HighlightType = ActionHighlightType.DownArrow;
 			actionHighlightUi.HighlightOffset = new Vector3(0f, 45f);
 			actionHighlightUi.SetHighlightKey("alliancemap-" + nodeType.ToString());
