@@ -99,7 +99,7 @@ public class WorldMapNodeOverlayUI : MapNodeOverlayUI
 
 	private void SetCampaign(CampaignGroup campaign)
 	{
-		var highlight = GetComponent<ActionHighlightUi>() ?? gameObject.AddComponent<ActionHighlightUi>();
+		var highlight = gameObject.AddMissingComponent<ActionHighlightUi>();
 		highlight.SetHighlightKey("pve-" + campaign.id);
 		
 		// Nodes are localized in the World view, as well as in the map.
@@ -133,7 +133,7 @@ public class WorldMapNodeOverlayUI : MapNodeOverlayUI
 
 	private void SetPvp()
 	{
-		var highlight = GetComponent<ActionHighlightUi>() ?? gameObject.AddComponent<ActionHighlightUi>();
+		var highlight = gameObject.AddMissingComponent<ActionHighlightUi>();
 		highlight.SetHighlightKey("pvp");
 
 		int streak = Session.Instance.Profile.Records.BattleStreak;
@@ -173,7 +173,7 @@ public class WorldMapNodeOverlayUI : MapNodeOverlayUI
 	}
 
 	private void SetDailyCampaign() {
-		var highlight = GetComponent<ActionHighlightUi>() ?? gameObject.AddComponent<ActionHighlightUi>();
+		var highlight = gameObject.AddMissingComponent<ActionHighlightUi>();
 		highlight.SetHighlightKey("dailyCampaign");
 
 		if (this.battleButton) {
