@@ -62,7 +62,7 @@ public class RecipeFolderUI : MonoBehaviour
 
         if (craftingFolderTemplate != null)
         {
-            var highlight = gameObject.GetComponent<ActionHighlightUi>() ?? gameObject.AddComponent<ActionHighlightUi>();
+            var highlight = gameObject.AddMissingComponent<ActionHighlightUi>();
             highlight.HighlightType = ActionHighlightType.DownArrow;
             highlight.HighlightOffset = new Vector3(0, 45);
             highlight.SetHighlightKey("recipe-folder-" + craftingFolderTemplate.id);
