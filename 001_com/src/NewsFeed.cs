@@ -136,9 +136,10 @@ public class NewsFeed : BaseDialog
                 ui.Setup(this, story);
 
                 // Opens the requested story, or the first cell populated when none was requested.
-                // The first cell may be a null padding entry when there are no stories.
+                // The first cell may be a null padding entry when there are no stories; it opens
+                // nothing.
                 if (storyToOpen != null && story != null && story.id == storyToOpen.id
-                    || needToSetupFirstStory && firstGridUpdate)
+                    || needToSetupFirstStory && firstGridUpdate && story != null)
                 {
                     // Cleared on the first match so the default story is opened only once per
                     // Setup.
@@ -285,7 +286,7 @@ public class NewsFeed : BaseDialog
                     bool headerIsTranslation = Lang.HasTran(story.headerText);
                     if (headerIsTranslation)
                     {
-                        Dialog.Title = Lang.Tran(NewsFeedStory.InsertEventTimeIntoText(story.headerText, story.timerStartTime));
+                        Dialog.Title = NewsFeedStory.InsertEventTimeIntoText(Lang.Tran(story.headerText), story.timerStartTime);
                     }
                     else
                     {

@@ -47,9 +47,9 @@ public class RecipeFolderUI : MonoBehaviour
         }
         PopulateUtil.Populate(this.nameLabel, name);
 
-        // The icon check dereferences the template even though it may be null above. The highlight
-        // key below does the same.
-        if (iconSprite != null && craftingFolderTemplate.uiImage != null)
+        // The icon check and the highlight key below both need the template, which may be null
+        // above.
+        if (iconSprite != null && craftingFolderTemplate != null && craftingFolderTemplate.uiImage != null)
         {
             ResourceLoader.Instance.LoadInto(iconSprite, craftingFolderTemplate.uiImage, true);
         }
@@ -60,8 +60,9 @@ public class RecipeFolderUI : MonoBehaviour
 		}
 		GameObjectUtils.SetActiveIfExists(this.comingSoonRoot, locked);
 
+        if (craftingFolderTemplate != null)
         {
-            var highlight = gameObject.GetComponent<ActionHighlightUi>() ?? gameObject.AddComponent<ActionHighlightUi>();
+            var highlight = gameObject.AddMissingComponent<ActionHighlightUi>();
             highlight.HighlightType = ActionHighlightType.DownArrow;
             highlight.HighlightOffset = new Vector3(0, 45);
             highlight.SetHighlightKey("recipe-folder-" + craftingFolderTemplate.id);

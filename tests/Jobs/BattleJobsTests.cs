@@ -88,6 +88,13 @@ namespace Tests.Jobs
                 Assert.True(game.StepUntil(() => director.Stage == BattleDirectorStage.Started, 60), Why(game));
                 Assert.NotNull(Queued<PayForCampaignBattleCommand>());
                 Assert.Equal(950, game.Resources.Get(ResourceType.Gold));
+                // A soldier's hit with life steal takes its damage from the castle once.
+                TileEntity castle = game.Find("castle");
+                Assert.True(game.StepUntil(() => battle.Entities.Entities.Any(e => e.TemplateAsTroop != null), 600), Why(game));
+                TileEntity soldier = battle.Entities.Entities.First(e => e.TemplateAsTroop != null);
+                float castleHealth = castle.Status.Health;
+                new global::Abilities.AbilityDamage(battle).DoDamage(new CastData(soldier, castle, castle.CenterPosition), new DamageInfo { min = 10, max = 10 }, soldier, 0.5f);
+                Assert.Equal(castleHealth - 10, castle.Status.Health);
 
                 // The squads destroy and raid the gold storage and take the castle: the village falls, the battle ends.
                 TileEntity storage = game.Find("goldstorage");
@@ -252,6 +259,49 @@ namespace Tests.Jobs
                 Assert.False(log.Detail.battleLogInfos.OfType<BattleInfoReplay>().Single().Button.gameObject.activeInHierarchy);
                 Assert.DoesNotContain(game.Log.ToString().Split('\n'), line => line.StartsWith("Exception"));
             }
+        }
+
+        [Fact]
+        public void ABattlesLootIsSpreadOverItsGoldStoragesNoneHoldingMoreThanItsCapacity()
+        {
+            using (OfflineGame game = OfflineGame.Start())
+            {
+                // 16000 gold over storages of 5000 and 10000: the first round gives 8000 each, which fills the first; of
+                // the second round's 3000 the second storage has room for 2000 only.
+                VillageLayout layout = new VillageLayout();
+                layout.entities = new[]
+                {
+                    new LayoutEntity { type = LayoutEntityType.Building, entityId = "goldstorage", x = 14, y = 20, owner = 0, id = 2 },
+                    new LayoutEntity { type = LayoutEntityType.Building, entityId = "goldstorage2", x = 20, y = 20, owner = 0, id = 3 },
+                };
+                RaidableTO raidable = ResourceDistributionUtils.CreateDistributedRaidable(layout, 16000);
+                Assert.Equal(5000, raidable.buildings.Single(b => b.buildingId == 2).resource[0].amount);
+                Assert.Equal(10000, raidable.buildings.Single(b => b.buildingId == 3).resource[0].amount);
+            }
+        }
+
+        private class TileCosts : SAPathFinderControls<UnityEngine.Vector2>
+        {
+            public float[,] Costs;
+            public override float GetTileCost(UnityEngine.Vector2 tile) { return Costs[(int)tile.x, (int)tile.y]; }
+            public override float GetPassingCost(UnityEngine.Vector2 from, UnityEngine.Vector2 to) { return 0f; }
+        }
+
+        [Fact]
+        public void ATroopsPathTakesTheCheapestWayRoundRoughTiles()
+        {
+            // A 5x3 field with two rough tiles (entering costs 1 and 2) between the start and the goal: the cheapest way
+            // goes round them by the row y = 2, 4 + sqrt(2) in all, reaching a node already open more cheaply later.
+            float[,] costs = new float[5, 3];
+            costs[3, 0] = 1f;
+            costs[3, 1] = 2f;
+            var path = new SABasicPathFinder(5, 3).FindPath(new UnityEngine.Vector2(0, 2), new UnityEngine.Vector2(4, 0), new TileCosts { Costs = costs });
+            float cost = 0f;
+            for (int i = 1; i < path.Count; i++)
+            {
+                cost += (path[i] - path[i - 1]).magnitude + costs[(int)path[i].x, (int)path[i].y];
+            }
+            Assert.Equal(4f + System.MathF.Sqrt(2f), cost, 3);
         }
     }
 }

@@ -60,6 +60,21 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void AStatueRewardClaimedByAPlayerWithNoStatuesYetIsKept()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                config.upgradePaths = config.upgradePaths.Concat(new[] { new UpgradePath { id = "statue-path" } }).ToArray();
+                config.statues = new[] { new Statue { id = "statue-1", level = 1, upgradePath_id = "statue-path" } };
+            }))
+            {
+                Assert.True(Arrive(game), Why(game));
+                game.Profile.Statues.ClaimReward(new StatueReward { statue_id = "statue-1" }, game.Profile.Inventory);
+                Assert.Equal("statue-1", game.Profile.Statues.GetStatueLevels().levels.Single().statueId);
+            }
+        }
+
+        [Fact]
         public void AStashedItemIsUsedAnotherSoldAndUseOverTheCapAsksFirst()
         {
             using (OfflineGame game = OfflineGame.Start(config =>
@@ -286,6 +301,18 @@ namespace Tests.Jobs
                 game.PressDialogButton("yes");
                 Assert.Equal(900, game.Resources.Get(ResourceType.Gold));
                 Assert.Equal("potion", Queued<StartCraftingCommand>().Req.startCrafting.recipeId);
+
+                // The potion's minute passes while a dialog is over the crafting dialog; when it closes, the potion's row
+                // shows it complete.
+                game.Step(2);
+                Crafting.RecipeElement potion = recipes.Single(r => Field<Crafting.Recipe>(r, "MyRecipe").Template.id == "potion");
+                Assert.False(Field<UnityEngine.GameObject>(potion, "CompleteState").activeSelf);
+                BasicDialog.Show(new BasicDialog.DialogData("title-headline-1") { Title = "notice", Buttons = new System.Collections.Generic.Dictionary<string, System.Action> { { "ok", () => { } } } });
+                game.Step(2);
+                game.PassTime(60);
+                game.PressDialogButton("ok");
+                game.Step(2);
+                Assert.True(Field<UnityEngine.GameObject>(potion, "CompleteState").activeSelf);
 
                 // Closed (its close button goes back to the folders, then closes), the workshop let go by a tap on the ground
                 // and tapped again once the potion's time has passed, the dialog offers to collect the potion.
