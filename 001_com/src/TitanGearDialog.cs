@@ -80,6 +80,10 @@ public class TitanGearDialog : BaseDialog {
         // dialog.
         UnHookSlots();
         
+        if(profile != null) {
+            profile.TitanGear.Changed -= Refresh;
+        }
+        
         if(InformationDisplay != null) {
             InformationDisplay.WantsToEquip -= WantsToEquip;
             InformationDisplay.WantsToUnEquip -= WantsToUnEquip;
@@ -279,9 +283,10 @@ public class TitanGearDialog : BaseDialog {
                 ShowEquipPreview(gear, slotIndex);
                 return true;
             }
+            
+            ShowCannotAffordDialog(gear.GearTemplate(), true);
         }
         
-        ShowCannotAffordDialog(gear.GearTemplate(), true);
         return false;
     }
     
