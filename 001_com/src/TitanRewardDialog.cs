@@ -233,9 +233,15 @@ public class TitanRewardDialog : MonoBehaviour
         onCloseAction = delegate
         {
             // With the flag on, duplicateReward is whatever the clicked button set. Closing
-            // another way leaves it null, and it is read right below.
+            // another way leaves it null, so the primus material is used then.
             if (FeatureFlags.CheckFlag("duplicateTitanRewardOptions", false))
             {
+                if (duplicateReward == null)
+                {
+                    duplicateReward = new com.torvinex.wolf.config.MaterialReward(Config.GameHandle.Root);
+                    ((com.torvinex.wolf.config.MaterialReward)duplicateReward).material_id = titan.duplicateTitanMaterial.id;
+                }
+
                 // A quest reward is claimed here first, before the source type is overwritten.
                 if (duplicateReward.sourceType == com.torvinex.wolf.config.RewardSourceType.Quest)
                 {

@@ -142,6 +142,28 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void ADuplicateTitansRewardClosedWithoutAChoiceGivesItsPrimusMaterial()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                Titans(config);
+                config.titans[0].duplicateTitanMaterial_id = "shard";
+            }))
+            {
+                global::Config.LiveConfig.featureConfig = new com.torvinex.wolf.liveconfig.FeatureConfig { duplicateTitanRewardOptions = true };
+                FeatureFlags.ResetCache();
+                game.Profile.Titans.SetTitanLevel("ember", 1);
+
+                // The owned titan's reward dialog (the titan reward prefab's scripts) closed by its close, no reward chosen.
+                RewardDialog dialog = RewardDialog.Show(new com.torvinex.wolf.commands.RewardTO { id = "r-1", rewardTemplate = new TitanLevelReward(global::Config.GameHandle.Root) { titan_id = "ember" } });
+                dialog.gameObject.AddComponent<TitanRewardDialog>();
+                game.Step();
+                dialog.Close();
+                Assert.Equal("shard", game.Profile.Inventory.GetAllMaterials().Single().material_id);
+            }
+        }
+
+        [Fact]
         public void AMaxLevelTitansPrestigeStartsOnTheConfirmsYes()
         {
             using (OfflineGame game = OfflineGame.Start(config =>
