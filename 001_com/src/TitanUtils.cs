@@ -501,7 +501,9 @@ public static class TitanUtils {
             // Worked example: 6 of 10 wins on the way from 5 to 15 gives 0.6, and level 4 of 8
             // gives 0.5, so the result is (0.6 + 0.5) / 2 = 0.55. Each requirement counts only
             // when it rises from the current star to the next.
-            progress /= numRequirements;
+            if (numRequirements > 0) {
+                progress /= numRequirements;
+            }
             
         }
         return progress;
