@@ -170,8 +170,8 @@ public class ToastStacker : MonoBehaviour
 
         // With no non-sticky toast showing, the clock is reset so that the first queued toast
         // shows after exactly delayFromLast.
-        if (NonStickyToastCount == 0) {
-            lastToastTime = relativeTime - delayFromLast;
+        if (NonStickyToastCount == 0 && schedule.Count == 0) {
+            lastToastTime = relativeTime;
         }
 
         // Delays add up, e.g. three toasts at 1s each appear at +1, +2 and +3 seconds.
