@@ -94,8 +94,8 @@ public class Transition : MonoBehaviour {
 
     private static Transition TryShow(TransitionType type = TransitionType.Default)
     {
-        // Reuses a settled instance; one that is fading in or out is replaced by a new prefab.
-        if (instance && State != TranstionState.FadingOut && State != TranstionState.FadingIn)
+        // Reuses an instance that is not fading out; one that is fading out is replaced by a new prefab.
+        if (instance && State != TranstionState.FadingOut)
         {
             return instance;
         }
