@@ -107,6 +107,11 @@ public class TroopDetailPanel : MonoBehaviour
                     GameObject.Destroy(child.gameObject);
                 }
 
+                if (SpawnedTroop != null)
+                {
+                    GameObject.Destroy(SpawnedTroop);
+                }
+
                 var resource = (GameObject)ResourceLoader.Instance.Load(asset);
                 SpawnedTroop = (GameObject)ResourceLoader.Instantiate(resource);
 
@@ -372,7 +377,7 @@ public class TroopDetailPanel : MonoBehaviour
         string animName = null;
         float pause = 0;
 
-        var template = Portrait.TroopTemplate;
+        var template = Portrait ? Portrait.TroopTemplate : Troop;
         while (anim && template != null)
         {
             if (template.uiDetailAnimations != null && template.uiDetailAnimations.Length > 0)
@@ -457,6 +462,11 @@ public class TroopDetailPanel : MonoBehaviour
             if (TroopModelContainer)
             {
                 TroopModelContainer.transform.Rotate(0, delta.x * touchRotateFactor, 0);
+            }
+
+            if (SpawnedTroop && SpawnedTroop.transform.parent == null)
+            {
+                SpawnedTroop.transform.Rotate(0, delta.x * touchRotateFactor, 0);
             }
 
             touchDownPos = position;
