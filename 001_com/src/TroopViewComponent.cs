@@ -62,6 +62,7 @@ public sealed class TroopViewComponent : ViewComponent
     private float walkPlaybackSpeed = 1f;
     private bool spawningState;
     private Vector3 originalScale;
+    private Vector3 originalWeaponScale;
 
     private Transform Transform;
     private GameObject shadow;
@@ -145,11 +146,29 @@ public sealed class TroopViewComponent : ViewComponent
                 shadow = transform.gameObject;
             }
         }
+        if (weapon != null)
+        {
+            originalWeaponScale = weapon.localScale;
+        }
     }
 
     public override void OnInit()
     {
         spawningState = true;
+        deathPlayed = false;
+        wasAnimationPaused = false;
+        if (modelAnimation != null)
+        {
+            modelAnimation.enabled = true;
+        }
+        if (weapon != null)
+        {
+            weapon.localScale = originalWeaponScale;
+        }
+        if (shadow != null)
+        {
+            shadow.SetActive(true);
+        }
 
         var troopTemplate = Entity.TemplateAsTroop;
         if (troopTemplate.view != null)
@@ -332,8 +351,8 @@ public sealed class TroopViewComponent : ViewComponent
     }
 
     /// <summary>
-    /// Stopping clears the playing state, so whether it was playing is recorded to resume only
-    /// those that were.
+    /// Disabling the component freezes the playing clips, and whether it was playing is recorded
+    /// to resume only those that were.
     /// </summary>
     private void HandlePauseChanged(bool paused)
     {
@@ -344,7 +363,7 @@ public sealed class TroopViewComponent : ViewComponent
                 if (modelAnimation.isPlaying)
                 {
                     wasAnimationPaused = true;
-                    modelAnimation.Stop();
+                    modelAnimation.enabled = false;
                 }
                 else
                 {
@@ -353,7 +372,7 @@ public sealed class TroopViewComponent : ViewComponent
             }
             else if (wasAnimationPaused)
             {
-                modelAnimation.Play();
+                modelAnimation.enabled = true;
             }
         }
     }

@@ -303,5 +303,27 @@ namespace Tests.Jobs
             }
             Assert.Equal(4f + System.MathF.Sqrt(2f), cost, 3);
         }
+
+        [Fact]
+        public void APooledTroopModelFollowsTheTroopItShowsAfterItsEarlierTroopDied()
+        {
+            using (OfflineGame game = OfflineGame.Start(config => config.troops = new[] { new TroopTemplate { id = "soldier", name = "soldier", hp = 100, speed = 2f, physicalRadius = 0.4f, level = 1 } }))
+            {
+                TroopTemplate soldier = global::Config.Shared.GetTroopById("soldier");
+                TileEntity first = game.World.Factory.Add(soldier, game.Find("castle").Owner, 0, 10, 10);
+                TileEntity second = game.World.Factory.Add(soldier, game.Find("castle").Owner, 0, 12, 12);
+                // One model shows the first troop, which dies; back from the pool (EntityView) it shows the second, which moves.
+                TroopViewComponent view = new UnityEngine.GameObject("soldier").AddComponent<TroopViewComponent>();
+                view.Entity = first;
+                view.OnInit();
+                view.OnKilled();
+                view.OnRelease();
+                view.Entity = second;
+                view.OnInit();
+                second.Position.SetCenterPosition(new UnityEngine.Vector3(20, 20));
+                game.Step();
+                Assert.True(UnityEngine.Vector3.Distance(second.ProjectedViewPosition, view.transform.position) < 1f);
+            }
+        }
     }
 }
