@@ -61,7 +61,7 @@ public class UIWidget3D : MonoBehaviour
             foreach (var info in renderers)
             {
                 // Opacity
-                info.Material.SetFloat(OPACITY_PROPERTY, widget.finalAlpha);
+                info.Material.SetFloat(OPACITY_PROPERTY, widget.finalAlpha * info.OriginalOpacity);
                 
                 // Shader
                 if (info.AlphaShader != null)
