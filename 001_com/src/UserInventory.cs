@@ -566,7 +566,7 @@ public class UserInventory : PlayerComponent {
 							if (item.nextClaimTime <= now) {
 								expiredSubscriptions.Add(item);
 								nextExpiration = Math.Min(nextExpiration, 
-									item.nextClaimTime + ConfigUtils.GetRewardSubscriptionIntervalLengthInSeconds(subReward.intervalType));
+									item.nextClaimTime + (ConfigUtils.GetRewardSubscriptionIntervalLengthInSeconds(subReward.intervalType) * 1000));
 							} else {
 								nextExpiration = Math.Min(nextExpiration, item.nextClaimTime);
 							}
