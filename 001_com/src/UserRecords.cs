@@ -188,7 +188,7 @@ public class UserRecords : PlayerComponent
                 if (cap > 0 && currentAmount + rewardAmount > cap)
                 {
                     //clip up to cap
-                    rewardAmount = cap - currentAmount;
+                    rewardAmount = Mathf.Max(0, cap - currentAmount);
                 }
             }
 
