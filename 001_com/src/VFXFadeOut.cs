@@ -87,6 +87,7 @@ public class VFXFadeOut : MonoBehaviour
             // Mesh parts cannot fade like particles, so they are removed right away.
             foreach (var mr in meshrenderers)
             {
+                if (mr.gameObject == go) continue;
                 GameObject.Destroy(mr.gameObject);
             }
             
