@@ -57,9 +57,9 @@ public static class VfxFusionEngine
             if (effectInstance != null)
             {
                 effectTransform = effectInstance.transform;
-                // generatedModels must be non-null whenever an instance is produced, even though
-                // Create lets it default to null.
-                generatedModels.Add(effectInstance);
+                // generatedModels is optional, since Create lets it default to null.
+                if (generatedModels != null)
+                    generatedModels.Add(effectInstance);
             }
 
             if (effectTransform == null)

@@ -215,6 +215,23 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void AnAbilitysFusionEffectIsMadeWithAllItsPartsWhenItsCastKeepsNoListOfThem()
+        {
+            // Two looping parts of one fusion effect, made as an ability's cast makes it (EntityAbilityView: no list).
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                Asset(config, "vfx/spark");
+                config.vfx = new[] { new VfxTemplate { id = "a", prefab_id = "vfx/spark", loop = true, duration = 2 }, new VfxTemplate { id = "b", prefab_id = "vfx/spark", loop = true, duration = 3 } };
+                config.vfxFusions = new[] { new VfxFusionTemplate { id = "cast", effects_id = new[] { "a", "b" } } };
+            }))
+            {
+                Assert.True(Arrive(game), Why(game));
+                VfxFusionEngine.Create(global::Config.Shared.GetVfxFusionById("cast"), UnityEngine.Vector3.zero, null, null, null);
+                Assert.Equal(2, UnityEngine.Object.FindObjectsOfType<VFXAutoReleaser>().Length);
+            }
+        }
+
+        [Fact]
         public void TheBattleLogListsAnAttackAndADefenceAndARowsReplayButtonAsksForItsReplay()
         {
             using (OfflineGame game = OfflineGame.Start())
