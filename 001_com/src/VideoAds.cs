@@ -488,7 +488,7 @@ public class VideoAds : ISessionManaged
                 // Only this chest's entries older than its period are dropped; entries for other
                 // chests are kept whatever their age. Example: PeriodSecs 3600 and timeStamp
                 // 10,000,000 give cutoff 6,400,000, so an entry at 6,400,000 stays.
-                long cutoffTime = timeStamp - (ConfigUtils.Resolve(chestConfig.PeriodSecs, 0) * 1000);
+                long cutoffTime = timeStamp - (ConfigUtils.Resolve(chestConfig.PeriodSecs, 86400) * 1000);
                 // Entries at exactly the cutoff are kept, matching the >= used when counting in
                 // GetVideosWatchedSince.
                 watchedTOEntries.AddRange(System.Array.FindAll(videosWatched.watchedVideos, x => x.chestId != chestId || x.timestamp >= cutoffTime));

@@ -156,6 +156,23 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void AVideoChestIsNoLongerOfferedOnceItsVideosForTheDayAreWatched()
+        {
+            // A chest of two videos a period, its period left to the default (a day).
+            using (OfflineGame game = OfflineGame.Start(config => config.videoConfig = new VideoConfig { abTestMode = "supplemental",
+                videoChests = new[] { new VideoChestConfig { chestId_id = "chest", limitPerPeriod = 2 } } },
+                new com.torvinex.wolf.liveconfig.LiveConfig { featureConfig = new com.torvinex.wolf.liveconfig.FeatureConfig() }))
+            {
+                Assert.True(Arrive(game), Why(game));
+                VideoAds ads = Session.Instance.VideoAds;
+                ads.LogVideoWatched("chest", ServerTime.NowMs - 60000);
+                Assert.Single(ads.GetAvailableVideoChests());
+                ads.LogVideoWatched("chest", ServerTime.NowMs);
+                Assert.Empty(ads.GetAvailableVideoChests());
+            }
+        }
+
+        [Fact]
         public void ARealMoneyPurchaseStopsOfflineBeforeBillingAndGrantsNothing()
         {
             using (OfflineGame game = OfflineGame.Start(config =>
