@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 
 public class WolfDevice
 {
@@ -134,7 +135,10 @@ public class WolfDevice
 		IsUltraLOD = MatchesDeviceExpression (Config.Globals.lodUltraDevices);
 
 		// Lighting is a global keyword, let's set it up now:
-		Shader.EnableKeyword(KEYWORD_LIGHTING_LOW);
+		if (LightingLOD == ELODLevel.Low) Shader.EnableKeyword(KEYWORD_LIGHTING_LOW);
+		else Shader.DisableKeyword(KEYWORD_LIGHTING_LOW);
+		if (WaterLOD == ELODLevel.Low) Shader.EnableKeyword(KEYWORD_WATER_LOW);
+		else Shader.DisableKeyword(KEYWORD_WATER_LOW);
 
 		Logger.Info("Device Model: " + Model + "  IsLowPerformance=" + IsLowPerformance + "  GeneralLOD=" + LODUtils.ToString(GeneralLOD) + 
 			"  IsLowMemory=" + IsLowMemory + "  IsUltraLOD=" + IsUltraLOD +
@@ -322,7 +326,7 @@ public class WolfDevice
 	        string osOnly = os.Replace("iOS ", string.Empty);
 			string[] parts = osOnly.Split(new char[]{'.'});
 			osOnly = parts.Length > 1 ? parts[0] + "." + parts[1] : parts[0];
-	        float.TryParse(osOnly, out version);
+	        float.TryParse(osOnly, NumberStyles.Float, CultureInfo.InvariantCulture, out version);
 	    }
 	    return version;
  	}
