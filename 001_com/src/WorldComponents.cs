@@ -610,7 +610,7 @@ public class WorldTasksRunner : TileWorldComponent
 
         // Every task ticks before ended ones are removed, so a task started during this tick is
         // only removed on a later pass.
-        Tasks.ForEach(t => t.Tick());
+        Tasks.ToList().ForEach(t => t.Tick());
         Tasks.RemoveAll(t => t.Ended);
     }
 }
@@ -786,10 +786,10 @@ public class WorldTriggers : TileWorldComponent
 			{
 				WorldDeployEvent deployEvent = (WorldDeployEvent)e;
 				
-				// A deploy event matches when its world binding equals inModel with spell as don't
-				// care, or when its spell flag equals isSpell; an empty deployId matches any id.
-				if ((deployEvent.worldBound == inModel && deployEvent.isSpell == BooleanOrDontCare.DontCare) ||
-					(deployEvent.isSpell == BooleanOrDontCare.True) == isSpell)
+				// A deploy event matches when its world binding equals inModel and its spell flag is
+				// don't care or equals isSpell; an empty deployId matches any id.
+				if (deployEvent.worldBound == inModel && (deployEvent.isSpell == BooleanOrDontCare.DontCare ||
+					(deployEvent.isSpell == BooleanOrDontCare.True) == isSpell))
 				{
 					return string.IsNullOrEmpty(deployEvent.deployId) || deployEvent.deployId == id;
 				}

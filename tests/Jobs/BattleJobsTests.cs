@@ -36,6 +36,9 @@ namespace Tests.Jobs
                 config.abilities = new[] { new AbilityTemplate { id = "hit", cooldown = 1f, range = new FloatRange { max = 2 }, damage = new DamageInfo { min = 50, max = 50 } } };
                 config.troops = new[] { new TroopTemplate { id = "soldier", name = "soldier", hp = 100, speed = 2f, physicalRadius = 0.4f, level = 1, abilities_id = new[] { "hit" } } };
                 config.banners = new[] { new BannerTemplate { id = "banner", name = "banner", hp = 100, speed = 2f, defaultTroop_id = "soldier" } };
+                // A trigger on the soldier's deploy (not world bound: when it is queued) counts the deploys.
+                CampaignLevel camp = config.campaignLevels.Single(l => l.id == "camp");
+                camp.triggers = camp.triggers.Append(new WorldTrigger { name = "deployed", events = new WorldEvent[] { new WorldDeployEvent { deployId = "soldier" } }, actions = new BaseAction[] { new WorldVariableAction { key = "deployed", value = 1 } } }).ToArray();
             }))
             {
                 Assert.True(Arrive(game), Why(game));
@@ -86,6 +89,9 @@ namespace Tests.Jobs
                     Assert.Equal(Squad.SquadSpendState.Queued, battle.AttackerState.SquadsGiven.Last().State);
                 }
                 Assert.True(game.StepUntil(() => director.Stage == BattleDirectorStage.Started, 60), Why(game));
+                // Each squad's deploy fires the trigger once, though the deploy is raised again as it is applied.
+                Assert.True(game.StepUntil(() => battle.AttackerState.SquadsGiven.All(s => s.State == Squad.SquadSpendState.Spent), 600), Why(game));
+                Assert.Equal(2f, battle.Triggers.GetVariable("deployed"));
                 Assert.NotNull(Queued<PayForCampaignBattleCommand>());
                 Assert.Equal(950, game.Resources.Get(ResourceType.Gold));
                 // A soldier's hit with life steal takes its damage from the castle once.
