@@ -31,11 +31,11 @@ public class WorldDeployabilityGrid : WorldDependent
 
 	void Awake()
 	{
-		editor = World.Editor;
+		editor = World != null ? World.Editor : null;
 		if (editor != null)
 			editor.MovingChanged += HandleMovingChanged;
 
-		battleDirector = World.FindComponent<BattleDirector>();
+		battleDirector = World != null ? World.FindComponent<BattleDirector>() : null;
 		if (World != null)
 			World.DefensiveOwner.OwnedEntityRemoved += HandleOwnedEntityRemoved;
 		lineSprite = ResourceLoader.Instance.Load(Config.WorldConfig.deployLine, false) as Sprite;
@@ -57,6 +57,7 @@ public class WorldDeployabilityGrid : WorldDependent
 			if (spritesMap[key])
 				Destroy(spritesMap[key].gameObject);
 		spritesMap.Clear();
+		invalidated = true;
 	}
 
 	void OnDestroy()
