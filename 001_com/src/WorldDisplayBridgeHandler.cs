@@ -22,8 +22,8 @@ public class WorldDisplayBridgeHandler : MonoBehaviour
 		HandleCameraLockingChanged(bridge.CameraLocking);
 
 		bridge.PanningChanged += HandlePanningChanged;
-		// Passes the locking state after subscribing to panning, so no pan is applied on bind.
-		HandleCameraLockingChanged(bridge.CameraLocking);
+		// Applies the current pan after subscribing to panning.
+		HandlePanningChanged(bridge.Panning);
 
 		bridge.CameraZoomingChanged += HandleZomingChanged;
 		HandleZomingChanged(bridge.CameraZooming);
