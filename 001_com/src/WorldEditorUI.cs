@@ -439,6 +439,7 @@ public class WorldEditorUI : WorldDependent
 				EndMultiSelectMode();
 			} else if(mouseDownWallExtend) {
 				mouseDownWallExtend.FinalizePlacement();
+				mouseDownWallExtend = null;
 			} else if(editor.Moving) {
 				if(editor.IsMovingValid()) {
 					Sound.PostEvent("building_moved");
