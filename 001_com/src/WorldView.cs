@@ -436,7 +436,7 @@ public class WorldView : BaseSceneView
 		var transitionLock = Transition.Show( TransitionType.QuickLoad );
 
 		//wait until we're ready
-		if( !IsReady() )
+		while( !IsReady() )
 		{
 			yield return null;
 		}
