@@ -290,9 +290,9 @@ namespace com.torvinex.wolf.config
             }
             // abGroups is written without a null check.
             _output.Write(14, abGroups);
-            // An empty showSwitch_id is not written, so reading it back restores the initializer
-            // and not the empty string.
-            if(!string.IsNullOrEmpty(showSwitch_id)) {
+            // showSwitch_id is skipped only when it equals the initializer, so an empty value
+            // reads back as the empty string.
+            if(showSwitch_id != null && showSwitch_id != "tutorialfinished") {
                 _output.Write(15, showSwitch_id);
             }
             if(!string.IsNullOrEmpty(showRequirement_id)) {
