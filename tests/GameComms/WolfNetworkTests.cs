@@ -139,6 +139,35 @@ namespace Tests.GameComms
             Assert.Null(first.Members.Find("s1"));
         }
 
+        // An enhance the server refuses (its answer carries no result) still completes, and a later request still goes.
+        [Fact]
+        public void AnEnhanceAnsweredWithoutItsResultCompletesAndLaterRequestsStillGo()
+        {
+            GameConfig config = new GameConfig { globals = new Globals() };
+            Tests.Jobs.MoreJobRecords.Titans(config);
+            config.titanUpgradePaths[0].levels[1].costPerEnhanceMaterialXP = ResourceType.Premium.CreateResource(1);
+            config.enhanceMaterials = new[] { new EnhanceMaterialTemplate { id = "ore", name = "ore", experienceGiven = 10 } };
+            global::Config.GameHandle.SetAndSave(ProtoOutput.ToBytes(config, 128));
+            Wire wire = Online();
+            UserProfile profile = Session.Instance.Profile;
+            profile.Titans.SetTitanLevel("ember", 1);
+            profile.Resources.Set(ResourceType.Premium, 500);
+            MaterialReward ore = new MaterialReward(global::Config.GameHandle.Root) { material_id = "ore" };
+            profile.Inventory.Add(ore);
+            bool completed = false;
+            EnhanceTitanCommand.TryCreateAndEnqueue(global::Config.Shared.GetTitanById("ember"), new List<MaterialReward> { ore }, () => completed = true);
+
+            Flush();
+            WolfServiceReq sent = Assert.Single(wire.Batch(0).requests);
+            wire.Answer(0, new WolfServiceResp { id = sent.id, type = ReqRepType.EnhanceTitan, status = RespStatus.SERVER_ERROR });
+            FetchRewardsCommand.CreateAndEnqueue(profile);
+            Session.Instance.Network.FlushASAP();
+            Flush();
+
+            Assert.True(completed);
+            Assert.Equal(ReqRepType.FetchRewards, Assert.Single(wire.Batch(1).requests).type);
+        }
+
         [Fact]
         public void FetchRewardsGoesOutWithItsRequest()
         {

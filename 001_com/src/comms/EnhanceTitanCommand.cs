@@ -43,7 +43,7 @@ namespace comms
             // equals the array length is already at its cap.
             if (titan.upgradePath == null || TitanUtils.GetNextLevel(titan) >= titan.upgradePath.levels.Length)
             {
-                Logger.Error(L.TITAN_ENHANCEMENT_ERROR, $"Titan {titan.id} already hit its level cap of {titan.upgradePath.levels.Length - 1}");
+                Logger.Error(L.TITAN_ENHANCEMENT_ERROR, $"Titan {titan.id} already hit its level cap of {titan.upgradePath?.levels.Length - 1}");
                 return;
             }
 
@@ -92,7 +92,7 @@ namespace comms
 
             foreach (MaterialReward material in materials)
             {
-                if (material.material != null)
+                if (material.material != null && resp != null && resp.enhanceTitan != null)
                 {
                     Analytics.TrackEvent("ig.buy", new Dictionary<string, string>
                     {
