@@ -78,6 +78,25 @@ namespace Tests.Jobs
             }
         }
 
+        // Two griffins lent have both run out while the roost holds the one lent longer: the roost goes back to the player's
+        // dragon.
+        [Fact]
+        public void TheRoostGoesBackToTheDragonWhenItsGriffinRunsOutWithAnother()
+        {
+            using (OfflineGame game = JobRecords.Start())
+            {
+                game.Profile.Titans.SetTitanLevel("dragonrider", 1);
+                comms.ChangeBuildingCommand.ChangeTroop(game.Find("roost").Building, global::Config.Shared.GetTroopById("griffin"));
+                // Lent five minutes ago for one and two minutes, as after a long pause.
+                game.Profile.Griffins.Add(new TimeLimitedGriffinReward { griffin_id = "otherGriffin", durationSeconds = 60 }, game.Profile, ServerTime.Now.AddMinutes(-5));
+                game.Profile.Griffins.Add(new TimeLimitedGriffinReward { griffin_id = "griffin", durationSeconds = 120 }, game.Profile, ServerTime.Now.AddMinutes(-5));
+
+                game.Step(2);
+                Assert.Equal(0, game.Profile.Griffins.Count);
+                Assert.Same(global::Config.Shared.GetTroopById("dragon"), game.Find("roost").TroopJunction.Troop);
+            }
+        }
+
         [Fact]
         public void MithrilRuneIsSetRaisedForMithrilAndClearedForGems()
         {

@@ -103,8 +103,9 @@ namespace model.player
                     {
                         var troop = roost.TroopJunction.Troop;
                         // The roost is swapped off the griffin only if it currently holds this
-                        // griffin.
-                        var griffinIsInUse = troop != null && troop.id == nextGriffin.griffinId;
+                        // griffin or another griffin that has expired by now.
+                        var griffinIsInUse = troop != null && (troop.id == nextGriffin.griffinId
+                            || griffins.Exists(gri => gri.griffinId == troop.id && gri.expiryTime < ServerTime.NowMs));
                         if (griffinIsInUse)
                         {
                             var availableDragons = profile.Titans.FindTitansAvailable((TitanTemplate t) =>
