@@ -32,7 +32,14 @@ namespace comms
 			{
 				try
 				{
-					bytesRead = stream.Read(lengthBuffer, 0, frameLengthSize);
+					bytesRead = 0;
+					while (bytesRead < frameLengthSize)
+					{
+						int n = stream.Read(lengthBuffer, bytesRead, frameLengthSize - bytesRead);
+						if (n == 0)
+							break;
+						bytesRead += n;
+					}
 				}
 				catch (Exception e)
 				{
@@ -44,9 +51,11 @@ namespace comms
 					return;
 				}
 
-				if (bytesRead == 0)
+				if (bytesRead < frameLengthSize)
 				{
 					listener.OnPayLoadReceived(new byte[0]);
+					isStopped = true;
+					return;
 				}
 				else
 				{
@@ -82,6 +91,15 @@ namespace comms
 			try
 			{
 				int read = stream.Read(buffer, bytesRead, messageLength - bytesRead);
+				if (read == 0 && messageLength > 0)
+				{
+					if (isStopped == false)
+					{
+						listener.OnEndWithError(new EndOfStreamException());
+						isStopped = true;
+					}
+					return;
+				}
 				bytesRead += read;
 			}
 			catch (Exception e)

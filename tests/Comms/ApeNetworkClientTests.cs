@@ -60,6 +60,20 @@ namespace Tests.Comms
                 s.Write(new byte[] { 12, 13 }, 0, 2);
                 s.Flush();
                 Assert.Equal(new byte[] { 10, 11, 12, 13 }, listener.NextPayload());
+
+                // An empty frame, then a frame whose length arrives in two pieces, then one close.
+                s.Write(new byte[] { 0, 0, 0, 0, 0, 0 }, 0, 6);
+                s.Flush();
+                Thread.Sleep(200);
+                s.Write(new byte[] { 0, 2, 7, 8 }, 0, 4);
+                s.Flush();
+                Assert.Empty(listener.NextPayload());
+                Assert.Equal(new byte[] { 7, 8 }, listener.NextPayload());
+
+                peer.Close();
+                Assert.Empty(listener.NextPayload());
+                byte[] more;
+                Assert.False(listener.Received.TryTake(out more, 500));
             }
             finally
             {
