@@ -196,7 +196,7 @@ namespace comms
 		{
             SslStream secureStream = new SslStream(tcpClient.GetStream(), false, ValidateServerCertificate, null);
 			stream = secureStream;
-		    secureStream.BeginAuthenticateAsClient(config.host, null, System.Security.Authentication.SslProtocols.Ssl3, false, delegate (IAsyncResult streamResult)
+		    secureStream.BeginAuthenticateAsClient(config.host, null, System.Security.Authentication.SslProtocols.Tls12, false, delegate (IAsyncResult streamResult)
 		    {
 		        try
 		        {
