@@ -48,7 +48,6 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         facebookLoginIos = new System.Collections.Generic.List<com.torvinex.wolf.config.EnvironmentBoolTO>();
                     }
                     // FieldNumber is captured before the loop because TryReadFieldHeader only
-                    value.facebookLoginIos = facebookLoginIos.ToArray();
                     // consumes the next header when it matches this number. A different number is
                     // left unread for the outer ReadFieldHeader.
                     int num3 = source.FieldNumber;
@@ -67,6 +66,7 @@ public sealed partial class PersistenceSerializer : ProtoBuf.Meta.TypeModel
                         list.Add(item);
                     }
                     while (source.TryReadFieldHeader(num3));
+                    value.facebookLoginIos = facebookLoginIos.ToArray();
                     break;
                 case 31:
                     if (value==null)

@@ -82,6 +82,13 @@ namespace Tests.PersistenceSerializer
             Assert.Equal("hash", back.authenticationTicket);
         }
 
+        [Fact]
+        public void FeatureConfigTO_KeepsItsFacebookLoginIosSwitches()
+        {
+            var back = RoundTrip(new FeatureConfigTO { facebookLoginIos = new[] { new EnvironmentBoolTO { environment = "prod", value = true } } });
+            Assert.Equal("prod", Assert.Single(back.facebookLoginIos).environment);
+        }
+
         class NotInModel { public int x; }
 
         [Fact]
