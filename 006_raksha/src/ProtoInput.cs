@@ -962,7 +962,7 @@ namespace raksha {
 		public static byte[] StreamToBytes(Stream stream) {
 			byte[] buffer;
 			if (stream.CanSeek) {
-				buffer = new byte[stream.Length];
+				buffer = new byte[stream.Length - stream.Position];
 			    int count, index = 0;
 			    while ((count = stream.Read(buffer, index, buffer.Length - index)) > 0)
 			    {
