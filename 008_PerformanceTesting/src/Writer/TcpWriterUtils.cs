@@ -75,8 +75,8 @@ namespace PerformanceTesting.Writer
 
                 //Connect to the server
                 TcpClient tcpClient = new TcpClient();
-                // Runs on a pool thread. Only SocketException is caught below, so other
-                // exceptions, such as a null host, escape the worker.
+                // Runs on a pool thread. Only SocketException and IOException are caught below, so
+                // other exceptions, such as a null host, escape the worker.
                 tcpClient.Connect(msg.Host, msg.Port);
 
                 //Write out the buffer to the stream
@@ -99,6 +99,10 @@ namespace PerformanceTesting.Writer
             {
                 // Errors are only logged; the message is dropped without a retry and onComplete is
                 // not called.
+                Debug.LogError("Failed to upload data " + e.Message);
+            }
+            catch (System.IO.IOException e)
+            {
                 Debug.LogError("Failed to upload data " + e.Message);
             }
         }
