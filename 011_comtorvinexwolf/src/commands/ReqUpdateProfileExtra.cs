@@ -7,12 +7,14 @@ namespace com.torvinex.wolf.commands
 	 * Sent by the developer with the information to be updated
 	 */
 	
+	[ProtoContract(Name=@"ReqUpdateProfileExtra")]
 	public class ReqUpdateProfileExtra : IExtensible
 	{
 		#region Variables
 		/// <summary>
 		/// Stays null until set, so a request built without profile data carries nothing to update.
 		/// </summary>
+		[ProtoMember(1, IsRequired = false, Name=@"profileExtra", DataFormat = DataFormat.Default)]
 		public ProfileExtraTO profileExtra = null;
 		#endregion
 		
