@@ -52,8 +52,8 @@ namespace com.torvinex.wolf.config
 			// earlier child.
 			if(buildingRequirementTO.selector != null) _selector = BuildingSelector.CreateStub(this.root, buildingRequirementTO.selector);
 			if(buildingRequirementTO.quantityRequired != null) _quantityRequired = IntRange.CreateStub(this.root, buildingRequirementTO.quantityRequired);
-			if(_selector != null) _selector.Populate(buildingRequirementTO.selector);
-			if(_quantityRequired != null) _quantityRequired.Populate(buildingRequirementTO.quantityRequired);
+			if(buildingRequirementTO.selector != null) _selector.Populate(buildingRequirementTO.selector);
+			if(buildingRequirementTO.quantityRequired != null) _quantityRequired.Populate(buildingRequirementTO.quantityRequired);
 		}
 
 	}
