@@ -14,7 +14,7 @@ namespace com.torvinex.wolf.config {
         public string requirement = "";
         [ProtoMember(3)]
         public string[] steps = new string[0];
-        [ProtoMember(4)]
+        [ProtoMember(4), System.ComponentModel.DefaultValue(true)]
         public bool repeatable = true;
         [ProtoMember(5)]
         public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
