@@ -29,10 +29,13 @@ namespace com.torvinex.wolf.config {
 	}
 #endif
 
+	[global::ProtoBuf.ProtoContract(Name = @"AnimationTransitionTO")]
 	public class AnimationTransitionTO : global::ProtoBuf.IExtensible {
 		public AnimationTransitionTO() { }
 
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"animationName", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public string animationName = "";
+		[global::ProtoBuf.ProtoMember(2, Name = @"validTransitions", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public string[] validTransitions = new string[0];
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) =>
