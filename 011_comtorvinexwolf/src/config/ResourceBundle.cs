@@ -70,7 +70,7 @@ namespace com.torvinex.wolf.config
         }
 
 		/// <summary>
-		/// If the new record has no cost, the earlier _cost is not cleared, so a repopulate can
+		/// If the new record has no cost, the earlier _cost is cleared, so a repopulate does not
 		/// leave a stale cost in place.
 		/// </summary>
 		public void Populate (ResourceBundleTO resourceBundleTO)
@@ -81,6 +81,8 @@ namespace com.torvinex.wolf.config
             // two-phase pattern used in other views.
             if (resourceBundleTO.cost != null)
                 _cost = Resource.CreateStub(root, resourceBundleTO.cost);
+            else
+                _cost = null;
 
             // Populates the child with the same cost record it was just created from.
             if (_cost != null)
