@@ -11,12 +11,12 @@ namespace com.torvinex.wolf.config
     {
         private global::ProtoBuf.IExtension extensionObject;
         /// <summary>
-        /// Unlike most ids, this field has no initializer. It stays null until the field is read
-        /// from data, even though the declared default is "".
+        /// Like most ids, this field starts as the declared default "", so it is "" when
+        /// the field is absent from data.
         /// </summary>
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"id", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
-        public string id;
+        public string id = "";
         [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string name = "";
