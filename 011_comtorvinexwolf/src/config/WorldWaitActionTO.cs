@@ -17,6 +17,7 @@ namespace com.torvinex.wolf.config
 		public float seconds = 0f;
 		
 		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name="worldBound", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue(true)]
 		public bool worldBound = true;
 		
 		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name="actions", DataFormat = global::ProtoBuf.DataFormat.Default)]
