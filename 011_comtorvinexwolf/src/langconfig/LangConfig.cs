@@ -79,6 +79,8 @@ namespace com.torvinex.wolf.langconfig
 		public void Populate(LangConfigTO langConfigTO)
 		{
 			this.langConfigTO = langConfigTO;
+			translationsById = null;
+			languagesById = null;
 			// All stubs are created before any Populate, so baked text lookups in settings find
 			// every translation by id.
 			if (langConfigTO.settings != null)
