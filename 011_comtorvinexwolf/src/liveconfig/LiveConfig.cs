@@ -37,8 +37,8 @@ public class LiveConfig
   public ShopChestConfig[] shopChests { get; private set; }
   
   /// <summary>
-  /// Built on the first lookup and kept from then on; Populate does not clear it, so after a
-  /// repopulate it can still map ids to the earlier wrappers.
+  /// Built on the first lookup and kept until the next Populate clears it, so that the following
+  /// lookup rebuilds it from the new wrappers.
   /// </summary>
   private Dictionary<string, object> shopChestsById; 
   public TimeLimitedBundle[] timeLimitedBundles { get; private set; }
@@ -203,6 +203,9 @@ public class LiveConfig
   public void Populate(LiveConfigTO liveConfigTO)
   {
     this.liveConfigTO = liveConfigTO;
+    shopChestsById = null;
+    timeLimitedBundlesById = null;
+    temporaryAllianceProjectsById = null;
     
     // Each array getter on the transfer object returns a fresh copy. The same copy is used in both
     // passes so the indices stay aligned.
