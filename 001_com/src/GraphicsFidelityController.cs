@@ -40,7 +40,7 @@ public class GraphicsFidelityController : MonoBehaviour
 		if (cached != reference)
 		{
 			cached = reference;
-			if (cached == ELODLevel.High)
+			if (cached == ELODLevel.Low)
 			{
 				Shader.EnableKeyword(keyword);
 			}
