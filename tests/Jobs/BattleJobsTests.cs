@@ -36,6 +36,9 @@ namespace Tests.Jobs
                 config.abilities = new[] { new AbilityTemplate { id = "hit", cooldown = 1f, range = new FloatRange { max = 2 }, damage = new DamageInfo { min = 50, max = 50 } } };
                 config.troops = new[] { new TroopTemplate { id = "soldier", name = "soldier", hp = 100, speed = 2f, physicalRadius = 0.4f, level = 1, abilities_id = new[] { "hit" } } };
                 config.banners = new[] { new BannerTemplate { id = "banner", name = "banner", hp = 100, speed = 2f, defaultTroop_id = "soldier" } };
+                // A trigger on the soldier's deploy (not world bound: when it is queued) counts the deploys.
+                CampaignLevel camp = config.campaignLevels.Single(l => l.id == "camp");
+                camp.triggers = camp.triggers.Append(new WorldTrigger { name = "deployed", events = new WorldEvent[] { new WorldDeployEvent { deployId = "soldier" } }, actions = new BaseAction[] { new WorldVariableAction { key = "deployed", value = 1 } } }).ToArray();
             }))
             {
                 Assert.True(Arrive(game), Why(game));
@@ -86,6 +89,9 @@ namespace Tests.Jobs
                     Assert.Equal(Squad.SquadSpendState.Queued, battle.AttackerState.SquadsGiven.Last().State);
                 }
                 Assert.True(game.StepUntil(() => director.Stage == BattleDirectorStage.Started, 60), Why(game));
+                // Each squad's deploy fires the trigger once, though the deploy is raised again as it is applied.
+                Assert.True(game.StepUntil(() => battle.AttackerState.SquadsGiven.All(s => s.State == Squad.SquadSpendState.Spent), 600), Why(game));
+                Assert.Equal(2f, battle.Triggers.GetVariable("deployed"));
                 Assert.NotNull(Queued<PayForCampaignBattleCommand>());
                 Assert.Equal(950, game.Resources.Get(ResourceType.Gold));
                 // A soldier's hit with life steal takes its damage from the castle once.
@@ -215,6 +221,23 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void AnAbilitysFusionEffectIsMadeWithAllItsPartsWhenItsCastKeepsNoListOfThem()
+        {
+            // Two looping parts of one fusion effect, made as an ability's cast makes it (EntityAbilityView: no list).
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                Asset(config, "vfx/spark");
+                config.vfx = new[] { new VfxTemplate { id = "a", prefab_id = "vfx/spark", loop = true, duration = 2 }, new VfxTemplate { id = "b", prefab_id = "vfx/spark", loop = true, duration = 3 } };
+                config.vfxFusions = new[] { new VfxFusionTemplate { id = "cast", effects_id = new[] { "a", "b" } } };
+            }))
+            {
+                Assert.True(Arrive(game), Why(game));
+                VfxFusionEngine.Create(global::Config.Shared.GetVfxFusionById("cast"), UnityEngine.Vector3.zero, null, null, null);
+                Assert.Equal(2, UnityEngine.Object.FindObjectsOfType<VFXAutoReleaser>().Length);
+            }
+        }
+
+        [Fact]
         public void TheBattleLogListsAnAttackAndADefenceAndARowsReplayButtonAsksForItsReplay()
         {
             using (OfflineGame game = OfflineGame.Start())
@@ -302,6 +325,28 @@ namespace Tests.Jobs
                 cost += (path[i] - path[i - 1]).magnitude + costs[(int)path[i].x, (int)path[i].y];
             }
             Assert.Equal(4f + System.MathF.Sqrt(2f), cost, 3);
+        }
+
+        [Fact]
+        public void APooledTroopModelFollowsTheTroopItShowsAfterItsEarlierTroopDied()
+        {
+            using (OfflineGame game = OfflineGame.Start(config => config.troops = new[] { new TroopTemplate { id = "soldier", name = "soldier", hp = 100, speed = 2f, physicalRadius = 0.4f, level = 1 } }))
+            {
+                TroopTemplate soldier = global::Config.Shared.GetTroopById("soldier");
+                TileEntity first = game.World.Factory.Add(soldier, game.Find("castle").Owner, 0, 10, 10);
+                TileEntity second = game.World.Factory.Add(soldier, game.Find("castle").Owner, 0, 12, 12);
+                // One model shows the first troop, which dies; back from the pool (EntityView) it shows the second, which moves.
+                TroopViewComponent view = new UnityEngine.GameObject("soldier").AddComponent<TroopViewComponent>();
+                view.Entity = first;
+                view.OnInit();
+                view.OnKilled();
+                view.OnRelease();
+                view.Entity = second;
+                view.OnInit();
+                second.Position.SetCenterPosition(new UnityEngine.Vector3(20, 20));
+                game.Step();
+                Assert.True(UnityEngine.Vector3.Distance(second.ProjectedViewPosition, view.transform.position) < 1f);
+            }
         }
     }
 }
