@@ -643,7 +643,7 @@ public sealed partial class PersistenceSerializer : TypeModel
         }
         return obj;
     }
-#if WOLF_REPEATED_PIECE // repeat of Write(RespStartKingdomLeague) in PersistenceSerializer.40.cs, which keeps it beside its Read
+#if WOLF_REPEATED_PIECE // repeat of Write(RespStartKingdomLeague) in PersistenceSerializer.RespSync-RespStartKingdomLeague.cs, which keeps it beside its Read
     /// <summary>
     /// Uses the same layout as RespStartContest and RespStartEliteMode. These three must keep the
     /// same StartStatus numbering, because each one maps it separately.

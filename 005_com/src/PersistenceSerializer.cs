@@ -15,7 +15,7 @@ public sealed partial class PersistenceSerializer : TypeModel
     /// </summary>
     private static readonly Dictionary<Type,int> knownTypes = new Dictionary<Type, int>
     {
-#if WOLF_PERSISTENCE // another program's list (WolfPersistence types, declared nowhere); the static constructor in PersistenceSerializer.2.cs sets knownTypes
+#if WOLF_PERSISTENCE // another program's list (WolfPersistence types, declared nowhere); the static constructor in PersistenceSerializer.KnownTypes.cs sets knownTypes
         { typeof (AppModel), 1 },
         { typeof (Storage), 2 },
 #region Primary classes
