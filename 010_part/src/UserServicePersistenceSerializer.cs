@@ -23,34 +23,34 @@ public sealed class UserServicePersistenceSerializer : TypeModel
     {
         // The lookup is by exact Type. A subclass of a listed message, or any type not named here,
         // is not found and resolves to -1 in GetKeyImpl.
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.BaseReq), 0);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.BaseResp), 1);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.FacebookClideTO), 2);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.IdentityTO), 3);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.LoginBy), 4);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.LoginConflict), 5);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.LookupKeyType), 6);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.ReqAllInOneLogin), 7);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType), 8);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken), 9);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.ReqAttachFacebook), 10);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.ReqAttachGameCenter), 11);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.ReqAttachGooglePlay), 12);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.ReqGetClidesByFacebook), 13);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.ReqGetIdentity), 14);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.ReqLogin), 15);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.ReqRecoverLogin), 16);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.ReqRepStatus), 17);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.ReqRepType), 18);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.RespAllInOneLogin), 19);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.RespAttachDeviceCintaToken), 20);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.RespAttachFacebook), 21);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.RespAttachGameCenter), 22);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.RespAttachGooglePlay), 23);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.RespGetClidesByFacebook), 24);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.RespGetIdentity), 25);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.RespLogin), 26);
-        knownTypes.Add((Type)typeof(com.torvinex.rpc.userservice.RespRecoverLogin), 27);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.BaseReq), 0);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.BaseResp), 1);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.FacebookClideTO), 2);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.IdentityTO), 3);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.LoginBy), 4);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.LoginConflict), 5);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.LookupKeyType), 6);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.ReqAllInOneLogin), 7);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType), 8);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken), 9);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.ReqAttachFacebook), 10);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.ReqAttachGameCenter), 11);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.ReqAttachGooglePlay), 12);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.ReqGetClidesByFacebook), 13);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.ReqGetIdentity), 14);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.ReqLogin), 15);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.ReqRecoverLogin), 16);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.ReqRepStatus), 17);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.ReqRepType), 18);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.RespAllInOneLogin), 19);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.RespAttachDeviceCintaToken), 20);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.RespAttachFacebook), 21);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.RespAttachGameCenter), 22);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.RespAttachGooglePlay), 23);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.RespGetClidesByFacebook), 24);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.RespGetIdentity), 25);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.RespLogin), 26);
+        knownTypes.Add(typeof(com.torvinex.rpc.userservice.RespRecoverLogin), 27);
     }
     private static void Write(com.torvinex.rpc.userservice.BaseReq obj, ProtoWriter writer)
     {
@@ -71,46 +71,46 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         // A type of 0 is left off the wire entirely, so a reader that sees no field 2 leaves type
         // as its object already holds it. Every other value goes through the switch, which maps
         // each listed member to the same integer and throws for anything unlisted.
-        if (type != (global::com.torvinex.rpc.userservice.ReqRepType)0)
+        if (type != global::com.torvinex.rpc.userservice.ReqRepType.UnknownReqRepType)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             switch (type)
             {
-                case (global::com.torvinex.rpc.userservice.ReqRepType)0:
+                case global::com.torvinex.rpc.userservice.ReqRepType.UnknownReqRepType:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepType)2:
+                case global::com.torvinex.rpc.userservice.ReqRepType.Login:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepType)7:
+                case global::com.torvinex.rpc.userservice.ReqRepType.AllInOneLogin:
                     ProtoWriter.WriteInt32(7, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepType)36:
+                case global::com.torvinex.rpc.userservice.ReqRepType.GetClidesByFacebook:
                     ProtoWriter.WriteInt32(36, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepType)200:
+                case global::com.torvinex.rpc.userservice.ReqRepType.AttachFacebook:
                     ProtoWriter.WriteInt32(200, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepType)201:
+                case global::com.torvinex.rpc.userservice.ReqRepType.AttachGameCenter:
                     ProtoWriter.WriteInt32(201, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepType)204:
+                case global::com.torvinex.rpc.userservice.ReqRepType.AttachDeviceCintaToken:
                     ProtoWriter.WriteInt32(204, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepType)205:
+                case global::com.torvinex.rpc.userservice.ReqRepType.AttachGooglePlay:
                     ProtoWriter.WriteInt32(205, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepType)210:
+                case global::com.torvinex.rpc.userservice.ReqRepType.GetIdentity:
                     ProtoWriter.WriteInt32(210, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepType)211:
+                case global::com.torvinex.rpc.userservice.ReqRepType.AddTempLoginCode:
                     ProtoWriter.WriteInt32(211, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepType)212:
+                case global::com.torvinex.rpc.userservice.ReqRepType.RecoverLogin:
                     ProtoWriter.WriteInt32(212, writer);
                     break;
                 default:
-                    ProtoWriter.ThrowEnumException(writer, (object)type);
+                    ProtoWriter.ThrowEnumException(writer, type);
                     break;
             }
         }
@@ -162,7 +162,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             // StartSubItem reserves the length prefix and EndSubItem fills it in, and the token
             // ties the pair together. The nested Write must sit strictly between them, and no
             // other sub-item may start or end in between.
-            SubItemToken token = ProtoWriter.StartSubItem((object)reqLogin, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(reqLogin, writer);
             UserServicePersistenceSerializer.Write(reqLogin, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -170,7 +170,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         if (reqGetClidesByFacebook != null)
         {
             ProtoWriter.WriteFieldHeader(109, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)reqGetClidesByFacebook, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(reqGetClidesByFacebook, writer);
             UserServicePersistenceSerializer.Write(reqGetClidesByFacebook, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -178,7 +178,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         if (reqAllInOneLogin != null)
         {
             ProtoWriter.WriteFieldHeader(112, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)reqAllInOneLogin, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(reqAllInOneLogin, writer);
             UserServicePersistenceSerializer.Write(reqAllInOneLogin, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -189,7 +189,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             // wire numbers 102, 109, 112 and 800 to 808 are the contract with the server, and
             // changing one breaks decoding on the other side.
             ProtoWriter.WriteFieldHeader(800, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)reqAttachFacebook, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(reqAttachFacebook, writer);
             UserServicePersistenceSerializer.Write(reqAttachFacebook, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -197,7 +197,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         if (reqAttachGameCenter != null)
         {
             ProtoWriter.WriteFieldHeader(802, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)reqAttachGameCenter, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(reqAttachGameCenter, writer);
             UserServicePersistenceSerializer.Write(reqAttachGameCenter, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -205,7 +205,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         if (reqGetIdentity != null)
         {
             ProtoWriter.WriteFieldHeader(804, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)reqGetIdentity, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(reqGetIdentity, writer);
             UserServicePersistenceSerializer.Write(reqGetIdentity, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -213,7 +213,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         if (reqAttachDeviceCintaToken != null)
         {
             ProtoWriter.WriteFieldHeader(806, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)reqAttachDeviceCintaToken, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(reqAttachDeviceCintaToken, writer);
             UserServicePersistenceSerializer.Write(reqAttachDeviceCintaToken, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -221,7 +221,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         if (reqAttachGooglePlay != null)
         {
             ProtoWriter.WriteFieldHeader(807, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)reqAttachGooglePlay, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(reqAttachGooglePlay, writer);
             UserServicePersistenceSerializer.Write(reqAttachGooglePlay, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -229,7 +229,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         if (reqRecoverLogin != null)
         {
             ProtoWriter.WriteFieldHeader(808, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)reqRecoverLogin, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(reqRecoverLogin, writer);
             UserServicePersistenceSerializer.Write(reqRecoverLogin, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -257,22 +257,22 @@ public sealed class UserServicePersistenceSerializer : TypeModel
                     // holding only fields that are ignored or kept as extension data still yields
                     // an instance. NoteObject registers the new instance with the reader as soon
                     // as it exists.
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
                     obj.id = reader.ReadInt32();
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
-                    com.torvinex.rpc.userservice.BaseReq baseReq1 = obj;
+                    com.torvinex.rpc.userservice.BaseReq typeTarget = obj;
                     // Unknown enum integers are not kept as extension data the way unknown field
                     // numbers are. ThrowEnumException throws, so one unlisted ReqRepType value
                     // makes the whole BaseReq unreadable. When ReqRepType gains a member, this
@@ -283,276 +283,276 @@ public sealed class UserServicePersistenceSerializer : TypeModel
                     switch (rawType)
                     {
                         case 0:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)0;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.UnknownReqRepType;
                             break;
                         case 2:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)2;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.Login;
                             break;
                         case 7:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)7;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.AllInOneLogin;
                             break;
                         case 36:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)36;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.GetClidesByFacebook;
                             break;
                         case 200:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)200;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.AttachFacebook;
                             break;
                         case 201:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)201;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.AttachGameCenter;
                             break;
                         case 204:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)204;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.AttachDeviceCintaToken;
                             break;
                         case 205:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)205;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.AttachGooglePlay;
                             break;
                         case 210:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)210;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.GetIdentity;
                             break;
                         case 211:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)211;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.AddTempLoginCode;
                             break;
                         case 212:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)212;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.RecoverLogin;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(global::com.torvinex.rpc.userservice.ReqRepType), rawType);
                             break;
                     }
-                    baseReq1.type = type;
+                    typeTarget.type = type;
                     break;
                 case 3:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
-                    com.torvinex.rpc.userservice.BaseReq baseReq2 = obj;
+                    com.torvinex.rpc.userservice.BaseReq authenticationTicketTarget = obj;
                     string authenticationTicket = reader.ReadString();
                     // The assignment happens only for a non-null result. A zero-length string on
                     // the wire is assigned as "", so unlike Write, the reader does keep an
                     // explicit empty value.
                     if (null != authenticationTicket)
                     {
-                        baseReq2.authenticationTicket = authenticationTicket;
+                        authenticationTicketTarget.authenticationTicket = authenticationTicket;
                         break;
                     }
                     break;
                 case 6:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
                     obj.simulateProductionMode = reader.ReadBoolean();
                     break;
                 case 7:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
-                    com.torvinex.rpc.userservice.BaseReq baseReq3 = obj;
+                    com.torvinex.rpc.userservice.BaseReq appVersionTarget = obj;
                     string appVersion = reader.ReadString();
                     if (null != appVersion)
                     {
-                        baseReq3.appVersion = appVersion;
+                        appVersionTarget.appVersion = appVersion;
                         break;
                     }
                     break;
                 case 11:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
                     obj.timestamp = reader.ReadInt64();
                     break;
                 case 12:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
-                    com.torvinex.rpc.userservice.BaseReq baseReq4 = obj;
+                    com.torvinex.rpc.userservice.BaseReq deviceUUIDTarget = obj;
                     string deviceUUID = reader.ReadString();
                     if (null != deviceUUID)
                     {
-                        baseReq4.deviceUUID = deviceUUID;
+                        deviceUUIDTarget.deviceUUID = deviceUUID;
                         break;
                     }
                     break;
                 case 102:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
-                    com.torvinex.rpc.userservice.BaseReq baseReq5 = obj;
+                    com.torvinex.rpc.userservice.BaseReq reqLoginTarget = obj;
                     // The current reqLogin is passed in, so when field 102 appears more than once
                     // in a message the later occurrence merges into the same instance rather than
                     // replacing it. Scalar fields in the later copy overwrite earlier ones, and
                     // fields it lacks keep their earlier values.
-                    global::com.torvinex.rpc.userservice.ReqLogin reqLogin1 = obj.reqLogin;
+                    global::com.torvinex.rpc.userservice.ReqLogin existingReqLogin = obj.reqLogin;
                     SubItemToken loginSubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.ReqLogin reqLogin2 = UserServicePersistenceSerializer.Read(reqLogin1, reader);
+                    global::com.torvinex.rpc.userservice.ReqLogin readReqLogin = UserServicePersistenceSerializer.Read(existingReqLogin, reader);
                     ProtoReader.EndSubItem(loginSubItem, reader);
                     // Read as shown always returns an instance, even for an empty sub-message
                     // body, so the assignment always happens. An empty field 102 therefore still
                     // leaves reqLogin non-null.
-                    if ((object)reqLogin2 != null)
+                    if (readReqLogin != null)
                     {
-                        baseReq5.reqLogin = reqLogin2;
+                        reqLoginTarget.reqLogin = readReqLogin;
                         break;
                     }
                     break;
                 case 109:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
-                    com.torvinex.rpc.userservice.BaseReq baseReq6 = obj;
-                    global::com.torvinex.rpc.userservice.ReqGetClidesByFacebook getClidesByFacebook1 = obj.reqGetClidesByFacebook;
+                    com.torvinex.rpc.userservice.BaseReq reqGetClidesByFacebookTarget = obj;
+                    global::com.torvinex.rpc.userservice.ReqGetClidesByFacebook existingReqGetClidesByFacebook = obj.reqGetClidesByFacebook;
                     SubItemToken clidesSubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.ReqGetClidesByFacebook getClidesByFacebook2 = UserServicePersistenceSerializer.Read(getClidesByFacebook1, reader);
+                    global::com.torvinex.rpc.userservice.ReqGetClidesByFacebook readReqGetClidesByFacebook = UserServicePersistenceSerializer.Read(existingReqGetClidesByFacebook, reader);
                     ProtoReader.EndSubItem(clidesSubItem, reader);
-                    if ((object)getClidesByFacebook2 != null)
+                    if (readReqGetClidesByFacebook != null)
                     {
-                        baseReq6.reqGetClidesByFacebook = getClidesByFacebook2;
+                        reqGetClidesByFacebookTarget.reqGetClidesByFacebook = readReqGetClidesByFacebook;
                         break;
                     }
                     break;
                 case 112:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
-                    com.torvinex.rpc.userservice.BaseReq baseReq7 = obj;
-                    global::com.torvinex.rpc.userservice.ReqAllInOneLogin reqAllInOneLogin1 = obj.reqAllInOneLogin;
+                    com.torvinex.rpc.userservice.BaseReq reqAllInOneLoginTarget = obj;
+                    global::com.torvinex.rpc.userservice.ReqAllInOneLogin existingReqAllInOneLogin = obj.reqAllInOneLogin;
                     SubItemToken allInOneSubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.ReqAllInOneLogin reqAllInOneLogin2 = UserServicePersistenceSerializer.Read(reqAllInOneLogin1, reader);
+                    global::com.torvinex.rpc.userservice.ReqAllInOneLogin readReqAllInOneLogin = UserServicePersistenceSerializer.Read(existingReqAllInOneLogin, reader);
                     ProtoReader.EndSubItem(allInOneSubItem, reader);
-                    if ((object)reqAllInOneLogin2 != null)
+                    if (readReqAllInOneLogin != null)
                     {
-                        baseReq7.reqAllInOneLogin = reqAllInOneLogin2;
+                        reqAllInOneLoginTarget.reqAllInOneLogin = readReqAllInOneLogin;
                         break;
                     }
                     break;
                 case 800:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
-                    com.torvinex.rpc.userservice.BaseReq baseReq8 = obj;
-                    global::com.torvinex.rpc.userservice.ReqAttachFacebook reqAttachFacebook1 = obj.reqAttachFacebook;
+                    com.torvinex.rpc.userservice.BaseReq reqAttachFacebookTarget = obj;
+                    global::com.torvinex.rpc.userservice.ReqAttachFacebook existingReqAttachFacebook = obj.reqAttachFacebook;
                     SubItemToken facebookSubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.ReqAttachFacebook reqAttachFacebook2 = UserServicePersistenceSerializer.Read(reqAttachFacebook1, reader);
+                    global::com.torvinex.rpc.userservice.ReqAttachFacebook readReqAttachFacebook = UserServicePersistenceSerializer.Read(existingReqAttachFacebook, reader);
                     ProtoReader.EndSubItem(facebookSubItem, reader);
-                    if ((object)reqAttachFacebook2 != null)
+                    if (readReqAttachFacebook != null)
                     {
-                        baseReq8.reqAttachFacebook = reqAttachFacebook2;
+                        reqAttachFacebookTarget.reqAttachFacebook = readReqAttachFacebook;
                         break;
                     }
                     break;
                 case 802:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
-                    com.torvinex.rpc.userservice.BaseReq baseReq9 = obj;
-                    global::com.torvinex.rpc.userservice.ReqAttachGameCenter reqAttachGameCenter1 = obj.reqAttachGameCenter;
+                    com.torvinex.rpc.userservice.BaseReq reqAttachGameCenterTarget = obj;
+                    global::com.torvinex.rpc.userservice.ReqAttachGameCenter existingReqAttachGameCenter = obj.reqAttachGameCenter;
                     SubItemToken gameCenterSubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.ReqAttachGameCenter reqAttachGameCenter2 = UserServicePersistenceSerializer.Read(reqAttachGameCenter1, reader);
+                    global::com.torvinex.rpc.userservice.ReqAttachGameCenter readReqAttachGameCenter = UserServicePersistenceSerializer.Read(existingReqAttachGameCenter, reader);
                     ProtoReader.EndSubItem(gameCenterSubItem, reader);
-                    if ((object)reqAttachGameCenter2 != null)
+                    if (readReqAttachGameCenter != null)
                     {
-                        baseReq9.reqAttachGameCenter = reqAttachGameCenter2;
+                        reqAttachGameCenterTarget.reqAttachGameCenter = readReqAttachGameCenter;
                         break;
                     }
                     break;
                 case 804:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
-                    com.torvinex.rpc.userservice.BaseReq baseReq10 = obj;
-                    global::com.torvinex.rpc.userservice.ReqGetIdentity reqGetIdentity1 = obj.reqGetIdentity;
+                    com.torvinex.rpc.userservice.BaseReq reqGetIdentityTarget = obj;
+                    global::com.torvinex.rpc.userservice.ReqGetIdentity existingReqGetIdentity = obj.reqGetIdentity;
                     SubItemToken identitySubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.ReqGetIdentity reqGetIdentity2 = UserServicePersistenceSerializer.Read(reqGetIdentity1, reader);
+                    global::com.torvinex.rpc.userservice.ReqGetIdentity readReqGetIdentity = UserServicePersistenceSerializer.Read(existingReqGetIdentity, reader);
                     ProtoReader.EndSubItem(identitySubItem, reader);
-                    if ((object)reqGetIdentity2 != null)
+                    if (readReqGetIdentity != null)
                     {
-                        baseReq10.reqGetIdentity = reqGetIdentity2;
+                        reqGetIdentityTarget.reqGetIdentity = readReqGetIdentity;
                         break;
                     }
                     break;
                 case 806:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
-                    com.torvinex.rpc.userservice.BaseReq baseReq11 = obj;
-                    global::com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken1 = obj.reqAttachDeviceCintaToken;
+                    com.torvinex.rpc.userservice.BaseReq reqAttachDeviceCintaTokenTarget = obj;
+                    global::com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken existingReqAttachDeviceCintaToken = obj.reqAttachDeviceCintaToken;
                     SubItemToken deviceCintaSubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken2 = UserServicePersistenceSerializer.Read(deviceCintaToken1, reader);
+                    global::com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken readReqAttachDeviceCintaToken = UserServicePersistenceSerializer.Read(existingReqAttachDeviceCintaToken, reader);
                     ProtoReader.EndSubItem(deviceCintaSubItem, reader);
-                    if ((object)deviceCintaToken2 != null)
+                    if (readReqAttachDeviceCintaToken != null)
                     {
-                        baseReq11.reqAttachDeviceCintaToken = deviceCintaToken2;
+                        reqAttachDeviceCintaTokenTarget.reqAttachDeviceCintaToken = readReqAttachDeviceCintaToken;
                         break;
                     }
                     break;
                 case 807:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
-                    com.torvinex.rpc.userservice.BaseReq baseReq12 = obj;
-                    global::com.torvinex.rpc.userservice.ReqAttachGooglePlay reqAttachGooglePlay1 = obj.reqAttachGooglePlay;
+                    com.torvinex.rpc.userservice.BaseReq reqAttachGooglePlayTarget = obj;
+                    global::com.torvinex.rpc.userservice.ReqAttachGooglePlay existingReqAttachGooglePlay = obj.reqAttachGooglePlay;
                     SubItemToken googlePlaySubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.ReqAttachGooglePlay reqAttachGooglePlay2 = UserServicePersistenceSerializer.Read(reqAttachGooglePlay1, reader);
+                    global::com.torvinex.rpc.userservice.ReqAttachGooglePlay readReqAttachGooglePlay = UserServicePersistenceSerializer.Read(existingReqAttachGooglePlay, reader);
                     ProtoReader.EndSubItem(googlePlaySubItem, reader);
-                    if ((object)reqAttachGooglePlay2 != null)
+                    if (readReqAttachGooglePlay != null)
                     {
-                        baseReq12.reqAttachGooglePlay = reqAttachGooglePlay2;
+                        reqAttachGooglePlayTarget.reqAttachGooglePlay = readReqAttachGooglePlay;
                         break;
                     }
                     break;
                 case 808:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
-                    com.torvinex.rpc.userservice.BaseReq baseReq13 = obj;
-                    global::com.torvinex.rpc.userservice.ReqRecoverLogin reqRecoverLogin1 = obj.reqRecoverLogin;
+                    com.torvinex.rpc.userservice.BaseReq reqRecoverLoginTarget = obj;
+                    global::com.torvinex.rpc.userservice.ReqRecoverLogin existingReqRecoverLogin = obj.reqRecoverLogin;
                     SubItemToken recoverSubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.ReqRecoverLogin reqRecoverLogin2 = UserServicePersistenceSerializer.Read(reqRecoverLogin1, reader);
+                    global::com.torvinex.rpc.userservice.ReqRecoverLogin readReqRecoverLogin = UserServicePersistenceSerializer.Read(existingReqRecoverLogin, reader);
                     ProtoReader.EndSubItem(recoverSubItem, reader);
-                    if ((object)reqRecoverLogin2 != null)
+                    if (readReqRecoverLogin != null)
                     {
-                        baseReq13.reqRecoverLogin = reqRecoverLogin2;
+                        reqRecoverLoginTarget.reqRecoverLogin = readReqRecoverLogin;
                         break;
                     }
                     break;
@@ -560,10 +560,10 @@ public sealed class UserServicePersistenceSerializer : TypeModel
                 // does not list, is stored as extension data on obj and written back by the next
                 // Write.
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-                        ProtoReader.NoteObject((object)baseReq, reader);
+                        ProtoReader.NoteObject(baseReq, reader);
                         obj = baseReq;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
@@ -571,10 +571,10 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             }
         }
         // Input with no fields at all still returns a new default BaseReq, never null.
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.BaseReq baseReq = new com.torvinex.rpc.userservice.BaseReq();
-            ProtoReader.NoteObject((object)baseReq, reader);
+            ProtoReader.NoteObject(baseReq, reader);
             obj = baseReq;
         }
         return obj;
@@ -596,80 +596,80 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         switch (type)
         {
-            case (global::com.torvinex.rpc.userservice.ReqRepType)0:
+            case global::com.torvinex.rpc.userservice.ReqRepType.UnknownReqRepType:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)2:
+            case global::com.torvinex.rpc.userservice.ReqRepType.Login:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)7:
+            case global::com.torvinex.rpc.userservice.ReqRepType.AllInOneLogin:
                 ProtoWriter.WriteInt32(7, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)36:
+            case global::com.torvinex.rpc.userservice.ReqRepType.GetClidesByFacebook:
                 ProtoWriter.WriteInt32(36, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)200:
+            case global::com.torvinex.rpc.userservice.ReqRepType.AttachFacebook:
                 ProtoWriter.WriteInt32(200, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)201:
+            case global::com.torvinex.rpc.userservice.ReqRepType.AttachGameCenter:
                 ProtoWriter.WriteInt32(201, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)204:
+            case global::com.torvinex.rpc.userservice.ReqRepType.AttachDeviceCintaToken:
                 ProtoWriter.WriteInt32(204, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)205:
+            case global::com.torvinex.rpc.userservice.ReqRepType.AttachGooglePlay:
                 ProtoWriter.WriteInt32(205, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)210:
+            case global::com.torvinex.rpc.userservice.ReqRepType.GetIdentity:
                 ProtoWriter.WriteInt32(210, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)211:
+            case global::com.torvinex.rpc.userservice.ReqRepType.AddTempLoginCode:
                 ProtoWriter.WriteInt32(211, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)212:
+            case global::com.torvinex.rpc.userservice.ReqRepType.RecoverLogin:
                 ProtoWriter.WriteInt32(212, writer);
                 break;
             default:
-                ProtoWriter.ThrowEnumException(writer, (object)type);
+                ProtoWriter.ThrowEnumException(writer, type);
                 break;
         }
         global::com.torvinex.rpc.userservice.ReqRepStatus status = obj.status;
         // A status of 0 is omitted. Every other value must be one of the listed members, or the
         // write throws partway through the message.
-        if (status != (global::com.torvinex.rpc.userservice.ReqRepStatus)0)
+        if (status != global::com.torvinex.rpc.userservice.ReqRepStatus.UnknownReqRepStatus)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             switch (status)
             {
-                case (global::com.torvinex.rpc.userservice.ReqRepStatus)0:
+                case global::com.torvinex.rpc.userservice.ReqRepStatus.UnknownReqRepStatus:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepStatus)200:
+                case global::com.torvinex.rpc.userservice.ReqRepStatus.OK:
                     ProtoWriter.WriteInt32(200, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepStatus)403:
+                case global::com.torvinex.rpc.userservice.ReqRepStatus.FORBIDDEN:
                     ProtoWriter.WriteInt32(403, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepStatus)404:
+                case global::com.torvinex.rpc.userservice.ReqRepStatus.NOT_FOUND:
                     ProtoWriter.WriteInt32(404, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepStatus)405:
+                case global::com.torvinex.rpc.userservice.ReqRepStatus.TIMEOUT:
                     ProtoWriter.WriteInt32(405, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepStatus)406:
+                case global::com.torvinex.rpc.userservice.ReqRepStatus.WRONG_LOGIN_VERSION:
                     ProtoWriter.WriteInt32(406, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepStatus)409:
+                case global::com.torvinex.rpc.userservice.ReqRepStatus.RELOAD:
                     ProtoWriter.WriteInt32(409, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepStatus)500:
+                case global::com.torvinex.rpc.userservice.ReqRepStatus.ERROR:
                     ProtoWriter.WriteInt32(500, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqRepStatus)501:
+                case global::com.torvinex.rpc.userservice.ReqRepStatus.OUT_OF_SYNC:
                     ProtoWriter.WriteInt32(501, writer);
                     break;
                 default:
-                    ProtoWriter.ThrowEnumException(writer, (object)status);
+                    ProtoWriter.ThrowEnumException(writer, status);
                     break;
             }
         }
@@ -704,7 +704,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         if (respLogin != null)
         {
             ProtoWriter.WriteFieldHeader(102, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)respLogin, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(respLogin, writer);
             UserServicePersistenceSerializer.Write(respLogin, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -712,7 +712,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         if (respAllInOneLogin != null)
         {
             ProtoWriter.WriteFieldHeader(112, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)respAllInOneLogin, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(respAllInOneLogin, writer);
             UserServicePersistenceSerializer.Write(respAllInOneLogin, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -723,7 +723,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             // carries it under 109 and the response under 306. Each direction has to be matched on
             // its own number.
             ProtoWriter.WriteFieldHeader(306, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)respGetClidesByFacebook, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(respGetClidesByFacebook, writer);
             UserServicePersistenceSerializer.Write(respGetClidesByFacebook, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -731,7 +731,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         if (respAttachFacebook != null)
         {
             ProtoWriter.WriteFieldHeader(800, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)respAttachFacebook, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(respAttachFacebook, writer);
             UserServicePersistenceSerializer.Write(respAttachFacebook, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -739,7 +739,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         if (respAttachGameCenter != null)
         {
             ProtoWriter.WriteFieldHeader(802, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)respAttachGameCenter, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(respAttachGameCenter, writer);
             UserServicePersistenceSerializer.Write(respAttachGameCenter, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -747,7 +747,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         if (respGetIdentity != null)
         {
             ProtoWriter.WriteFieldHeader(804, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)respGetIdentity, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(respGetIdentity, writer);
             UserServicePersistenceSerializer.Write(respGetIdentity, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -755,7 +755,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         if (respAttachDeviceCintaToken != null)
         {
             ProtoWriter.WriteFieldHeader(806, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)respAttachDeviceCintaToken, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(respAttachDeviceCintaToken, writer);
             UserServicePersistenceSerializer.Write(respAttachDeviceCintaToken, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -763,7 +763,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         if (respAttachGooglePlay != null)
         {
             ProtoWriter.WriteFieldHeader(807, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)respAttachGooglePlay, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(respAttachGooglePlay, writer);
             UserServicePersistenceSerializer.Write(respAttachGooglePlay, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -771,7 +771,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         if (respRecoverLogin != null)
         {
             ProtoWriter.WriteFieldHeader(808, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)respRecoverLogin, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(respRecoverLogin, writer);
             UserServicePersistenceSerializer.Write(respRecoverLogin, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -789,73 +789,73 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
                     obj.id = reader.ReadInt32();
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
-                    com.torvinex.rpc.userservice.BaseResp baseResp1 = obj;
+                    com.torvinex.rpc.userservice.BaseResp typeTarget = obj;
                     int rawType = reader.ReadInt32();
                     global::com.torvinex.rpc.userservice.ReqRepType type = default(global::com.torvinex.rpc.userservice.ReqRepType);
                     switch (rawType)
                     {
                         case 0:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)0;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.UnknownReqRepType;
                             break;
                         case 2:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)2;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.Login;
                             break;
                         case 7:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)7;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.AllInOneLogin;
                             break;
                         case 36:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)36;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.GetClidesByFacebook;
                             break;
                         case 200:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)200;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.AttachFacebook;
                             break;
                         case 201:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)201;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.AttachGameCenter;
                             break;
                         case 204:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)204;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.AttachDeviceCintaToken;
                             break;
                         case 205:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)205;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.AttachGooglePlay;
                             break;
                         case 210:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)210;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.GetIdentity;
                             break;
                         case 211:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)211;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.AddTempLoginCode;
                             break;
                         case 212:
-                            type = (global::com.torvinex.rpc.userservice.ReqRepType)212;
+                            type = global::com.torvinex.rpc.userservice.ReqRepType.RecoverLogin;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(global::com.torvinex.rpc.userservice.ReqRepType), rawType);
                             break;
                     }
-                    baseResp1.type = type;
+                    typeTarget.type = type;
                     break;
                 case 3:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
-                    com.torvinex.rpc.userservice.BaseResp baseResp2 = obj;
+                    com.torvinex.rpc.userservice.BaseResp statusTarget = obj;
                     // An unlisted status integer throws, so a response carrying a status this
                     // switch does not know cannot be read at all.
                     int rawStatus = reader.ReadInt32();
@@ -863,263 +863,263 @@ public sealed class UserServicePersistenceSerializer : TypeModel
                     switch (rawStatus)
                     {
                         case 0:
-                            status = (global::com.torvinex.rpc.userservice.ReqRepStatus)0;
+                            status = global::com.torvinex.rpc.userservice.ReqRepStatus.UnknownReqRepStatus;
                             break;
                         case 200:
-                            status = (global::com.torvinex.rpc.userservice.ReqRepStatus)200;
+                            status = global::com.torvinex.rpc.userservice.ReqRepStatus.OK;
                             break;
                         case 403:
-                            status = (global::com.torvinex.rpc.userservice.ReqRepStatus)403;
+                            status = global::com.torvinex.rpc.userservice.ReqRepStatus.FORBIDDEN;
                             break;
                         case 404:
-                            status = (global::com.torvinex.rpc.userservice.ReqRepStatus)404;
+                            status = global::com.torvinex.rpc.userservice.ReqRepStatus.NOT_FOUND;
                             break;
                         case 405:
-                            status = (global::com.torvinex.rpc.userservice.ReqRepStatus)405;
+                            status = global::com.torvinex.rpc.userservice.ReqRepStatus.TIMEOUT;
                             break;
                         case 406:
-                            status = (global::com.torvinex.rpc.userservice.ReqRepStatus)406;
+                            status = global::com.torvinex.rpc.userservice.ReqRepStatus.WRONG_LOGIN_VERSION;
                             break;
                         case 409:
-                            status = (global::com.torvinex.rpc.userservice.ReqRepStatus)409;
+                            status = global::com.torvinex.rpc.userservice.ReqRepStatus.RELOAD;
                             break;
                         case 500:
-                            status = (global::com.torvinex.rpc.userservice.ReqRepStatus)500;
+                            status = global::com.torvinex.rpc.userservice.ReqRepStatus.ERROR;
                             break;
                         case 501:
-                            status = (global::com.torvinex.rpc.userservice.ReqRepStatus)501;
+                            status = global::com.torvinex.rpc.userservice.ReqRepStatus.OUT_OF_SYNC;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(global::com.torvinex.rpc.userservice.ReqRepStatus), rawStatus);
                             break;
                     }
-                    baseResp2.status = status;
+                    statusTarget.status = status;
                     break;
                 case 4:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
                     obj.errorCode = reader.ReadInt32();
                     break;
                 case 5:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
-                    com.torvinex.rpc.userservice.BaseResp baseResp3 = obj;
+                    com.torvinex.rpc.userservice.BaseResp errorMessageTarget = obj;
                     string errorMessage = reader.ReadString();
                     if (null != errorMessage)
                     {
-                        baseResp3.errorMessage = errorMessage;
+                        errorMessageTarget.errorMessage = errorMessage;
                         break;
                     }
                     break;
                 case 8:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
                     obj.shard = reader.ReadInt32();
                     break;
                 case 10:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
-                    com.torvinex.rpc.userservice.BaseResp baseResp4 = obj;
+                    com.torvinex.rpc.userservice.BaseResp clideTarget = obj;
                     string clide = reader.ReadString();
                     if (null != clide)
                     {
-                        baseResp4.clide = clide;
+                        clideTarget.clide = clide;
                         break;
                     }
                     break;
                 case 102:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
-                    com.torvinex.rpc.userservice.BaseResp baseResp5 = obj;
-                    global::com.torvinex.rpc.userservice.RespLogin respLogin1 = obj.respLogin;
+                    com.torvinex.rpc.userservice.BaseResp respLoginTarget = obj;
+                    global::com.torvinex.rpc.userservice.RespLogin existingRespLogin = obj.respLogin;
                     SubItemToken loginSubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.RespLogin respLogin2 = UserServicePersistenceSerializer.Read(respLogin1, reader);
+                    global::com.torvinex.rpc.userservice.RespLogin readRespLogin = UserServicePersistenceSerializer.Read(existingRespLogin, reader);
                     ProtoReader.EndSubItem(loginSubItem, reader);
-                    if ((object)respLogin2 != null)
+                    if (readRespLogin != null)
                     {
-                        baseResp5.respLogin = respLogin2;
+                        respLoginTarget.respLogin = readRespLogin;
                         break;
                     }
                     break;
                 case 112:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
-                    com.torvinex.rpc.userservice.BaseResp baseResp6 = obj;
-                    global::com.torvinex.rpc.userservice.RespAllInOneLogin allInOneLogin1 = obj.respAllInOneLogin;
+                    com.torvinex.rpc.userservice.BaseResp respAllInOneLoginTarget = obj;
+                    global::com.torvinex.rpc.userservice.RespAllInOneLogin existingRespAllInOneLogin = obj.respAllInOneLogin;
                     SubItemToken allInOneSubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.RespAllInOneLogin allInOneLogin2 = UserServicePersistenceSerializer.Read(allInOneLogin1, reader);
+                    global::com.torvinex.rpc.userservice.RespAllInOneLogin readRespAllInOneLogin = UserServicePersistenceSerializer.Read(existingRespAllInOneLogin, reader);
                     ProtoReader.EndSubItem(allInOneSubItem, reader);
-                    if ((object)allInOneLogin2 != null)
+                    if (readRespAllInOneLogin != null)
                     {
-                        baseResp6.respAllInOneLogin = allInOneLogin2;
+                        respAllInOneLoginTarget.respAllInOneLogin = readRespAllInOneLogin;
                         break;
                     }
                     break;
                 case 306:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
-                    com.torvinex.rpc.userservice.BaseResp baseResp7 = obj;
-                    global::com.torvinex.rpc.userservice.RespGetClidesByFacebook getClidesByFacebook1 = obj.respGetClidesByFacebook;
+                    com.torvinex.rpc.userservice.BaseResp respGetClidesByFacebookTarget = obj;
+                    global::com.torvinex.rpc.userservice.RespGetClidesByFacebook existingRespGetClidesByFacebook = obj.respGetClidesByFacebook;
                     SubItemToken clidesSubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.RespGetClidesByFacebook getClidesByFacebook2 = UserServicePersistenceSerializer.Read(getClidesByFacebook1, reader);
+                    global::com.torvinex.rpc.userservice.RespGetClidesByFacebook readRespGetClidesByFacebook = UserServicePersistenceSerializer.Read(existingRespGetClidesByFacebook, reader);
                     ProtoReader.EndSubItem(clidesSubItem, reader);
-                    if ((object)getClidesByFacebook2 != null)
+                    if (readRespGetClidesByFacebook != null)
                     {
-                        baseResp7.respGetClidesByFacebook = getClidesByFacebook2;
+                        respGetClidesByFacebookTarget.respGetClidesByFacebook = readRespGetClidesByFacebook;
                         break;
                     }
                     break;
                 case 800:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
-                    com.torvinex.rpc.userservice.BaseResp baseResp8 = obj;
-                    global::com.torvinex.rpc.userservice.RespAttachFacebook respAttachFacebook1 = obj.respAttachFacebook;
+                    com.torvinex.rpc.userservice.BaseResp respAttachFacebookTarget = obj;
+                    global::com.torvinex.rpc.userservice.RespAttachFacebook existingRespAttachFacebook = obj.respAttachFacebook;
                     SubItemToken facebookSubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.RespAttachFacebook respAttachFacebook2 = UserServicePersistenceSerializer.Read(respAttachFacebook1, reader);
+                    global::com.torvinex.rpc.userservice.RespAttachFacebook readRespAttachFacebook = UserServicePersistenceSerializer.Read(existingRespAttachFacebook, reader);
                     ProtoReader.EndSubItem(facebookSubItem, reader);
-                    if ((object)respAttachFacebook2 != null)
+                    if (readRespAttachFacebook != null)
                     {
-                        baseResp8.respAttachFacebook = respAttachFacebook2;
+                        respAttachFacebookTarget.respAttachFacebook = readRespAttachFacebook;
                         break;
                     }
                     break;
                 case 802:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
-                    com.torvinex.rpc.userservice.BaseResp baseResp9 = obj;
-                    global::com.torvinex.rpc.userservice.RespAttachGameCenter respAttachGameCenter1 = obj.respAttachGameCenter;
+                    com.torvinex.rpc.userservice.BaseResp respAttachGameCenterTarget = obj;
+                    global::com.torvinex.rpc.userservice.RespAttachGameCenter existingRespAttachGameCenter = obj.respAttachGameCenter;
                     SubItemToken gameCenterSubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.RespAttachGameCenter respAttachGameCenter2 = UserServicePersistenceSerializer.Read(respAttachGameCenter1, reader);
+                    global::com.torvinex.rpc.userservice.RespAttachGameCenter readRespAttachGameCenter = UserServicePersistenceSerializer.Read(existingRespAttachGameCenter, reader);
                     ProtoReader.EndSubItem(gameCenterSubItem, reader);
-                    if ((object)respAttachGameCenter2 != null)
+                    if (readRespAttachGameCenter != null)
                     {
-                        baseResp9.respAttachGameCenter = respAttachGameCenter2;
+                        respAttachGameCenterTarget.respAttachGameCenter = readRespAttachGameCenter;
                         break;
                     }
                     break;
                 case 804:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
-                    com.torvinex.rpc.userservice.BaseResp baseResp10 = obj;
-                    global::com.torvinex.rpc.userservice.RespGetIdentity respGetIdentity1 = obj.respGetIdentity;
+                    com.torvinex.rpc.userservice.BaseResp respGetIdentityTarget = obj;
+                    global::com.torvinex.rpc.userservice.RespGetIdentity existingRespGetIdentity = obj.respGetIdentity;
                     SubItemToken identitySubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.RespGetIdentity respGetIdentity2 = UserServicePersistenceSerializer.Read(respGetIdentity1, reader);
+                    global::com.torvinex.rpc.userservice.RespGetIdentity readRespGetIdentity = UserServicePersistenceSerializer.Read(existingRespGetIdentity, reader);
                     ProtoReader.EndSubItem(identitySubItem, reader);
-                    if ((object)respGetIdentity2 != null)
+                    if (readRespGetIdentity != null)
                     {
-                        baseResp10.respGetIdentity = respGetIdentity2;
+                        respGetIdentityTarget.respGetIdentity = readRespGetIdentity;
                         break;
                     }
                     break;
                 case 806:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
-                    com.torvinex.rpc.userservice.BaseResp baseResp11 = obj;
-                    global::com.torvinex.rpc.userservice.RespAttachDeviceCintaToken deviceCintaToken1 = obj.respAttachDeviceCintaToken;
+                    com.torvinex.rpc.userservice.BaseResp respAttachDeviceCintaTokenTarget = obj;
+                    global::com.torvinex.rpc.userservice.RespAttachDeviceCintaToken existingRespAttachDeviceCintaToken = obj.respAttachDeviceCintaToken;
                     SubItemToken deviceCintaSubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.RespAttachDeviceCintaToken deviceCintaToken2 = UserServicePersistenceSerializer.Read(deviceCintaToken1, reader);
+                    global::com.torvinex.rpc.userservice.RespAttachDeviceCintaToken readRespAttachDeviceCintaToken = UserServicePersistenceSerializer.Read(existingRespAttachDeviceCintaToken, reader);
                     ProtoReader.EndSubItem(deviceCintaSubItem, reader);
-                    if ((object)deviceCintaToken2 != null)
+                    if (readRespAttachDeviceCintaToken != null)
                     {
-                        baseResp11.respAttachDeviceCintaToken = deviceCintaToken2;
+                        respAttachDeviceCintaTokenTarget.respAttachDeviceCintaToken = readRespAttachDeviceCintaToken;
                         break;
                     }
                     break;
                 case 807:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
-                    com.torvinex.rpc.userservice.BaseResp baseResp12 = obj;
-                    global::com.torvinex.rpc.userservice.RespAttachGooglePlay respAttachGooglePlay1 = obj.respAttachGooglePlay;
+                    com.torvinex.rpc.userservice.BaseResp respAttachGooglePlayTarget = obj;
+                    global::com.torvinex.rpc.userservice.RespAttachGooglePlay existingRespAttachGooglePlay = obj.respAttachGooglePlay;
                     SubItemToken googlePlaySubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.RespAttachGooglePlay respAttachGooglePlay2 = UserServicePersistenceSerializer.Read(respAttachGooglePlay1, reader);
+                    global::com.torvinex.rpc.userservice.RespAttachGooglePlay readRespAttachGooglePlay = UserServicePersistenceSerializer.Read(existingRespAttachGooglePlay, reader);
                     ProtoReader.EndSubItem(googlePlaySubItem, reader);
-                    if ((object)respAttachGooglePlay2 != null)
+                    if (readRespAttachGooglePlay != null)
                     {
-                        baseResp12.respAttachGooglePlay = respAttachGooglePlay2;
+                        respAttachGooglePlayTarget.respAttachGooglePlay = readRespAttachGooglePlay;
                         break;
                     }
                     break;
                 case 808:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
-                    com.torvinex.rpc.userservice.BaseResp baseResp13 = obj;
-                    global::com.torvinex.rpc.userservice.RespRecoverLogin respRecoverLogin1 = obj.respRecoverLogin;
+                    com.torvinex.rpc.userservice.BaseResp respRecoverLoginTarget = obj;
+                    global::com.torvinex.rpc.userservice.RespRecoverLogin existingRespRecoverLogin = obj.respRecoverLogin;
                     SubItemToken recoverSubItem = ProtoReader.StartSubItem(reader);
-                    global::com.torvinex.rpc.userservice.RespRecoverLogin respRecoverLogin2 = UserServicePersistenceSerializer.Read(respRecoverLogin1, reader);
+                    global::com.torvinex.rpc.userservice.RespRecoverLogin readRespRecoverLogin = UserServicePersistenceSerializer.Read(existingRespRecoverLogin, reader);
                     ProtoReader.EndSubItem(recoverSubItem, reader);
-                    if ((object)respRecoverLogin2 != null)
+                    if (readRespRecoverLogin != null)
                     {
-                        baseResp13.respRecoverLogin = respRecoverLogin2;
+                        respRecoverLoginTarget.respRecoverLogin = readRespRecoverLogin;
                         break;
                     }
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-                        ProtoReader.NoteObject((object)baseResp, reader);
+                        ProtoReader.NoteObject(baseResp, reader);
                         obj = baseResp;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.BaseResp baseResp = new com.torvinex.rpc.userservice.BaseResp();
-            ProtoReader.NoteObject((object)baseResp, reader);
+            ProtoReader.NoteObject(baseResp, reader);
             obj = baseResp;
         }
         return obj;
@@ -1156,50 +1156,50 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.FacebookClideTO facebookClideTo = new com.torvinex.rpc.userservice.FacebookClideTO();
-                        ProtoReader.NoteObject((object)facebookClideTo, reader);
+                        ProtoReader.NoteObject(facebookClideTo, reader);
                         obj = facebookClideTo;
                     }
-                    com.torvinex.rpc.userservice.FacebookClideTO facebookClideTo1 = obj;
+                    com.torvinex.rpc.userservice.FacebookClideTO facebookIdTarget = obj;
                     string facebookId = reader.ReadString();
                     if (null != facebookId)
                     {
-                        facebookClideTo1.facebookId = facebookId;
+                        facebookIdTarget.facebookId = facebookId;
                         break;
                     }
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.FacebookClideTO facebookClideTo = new com.torvinex.rpc.userservice.FacebookClideTO();
-                        ProtoReader.NoteObject((object)facebookClideTo, reader);
+                        ProtoReader.NoteObject(facebookClideTo, reader);
                         obj = facebookClideTo;
                     }
-                    com.torvinex.rpc.userservice.FacebookClideTO facebookClideTo2 = obj;
+                    com.torvinex.rpc.userservice.FacebookClideTO clideTarget = obj;
                     string clide = reader.ReadString();
                     if (null != clide)
                     {
-                        facebookClideTo2.clide = clide;
+                        clideTarget.clide = clide;
                         break;
                     }
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.FacebookClideTO facebookClideTo = new com.torvinex.rpc.userservice.FacebookClideTO();
-                        ProtoReader.NoteObject((object)facebookClideTo, reader);
+                        ProtoReader.NoteObject(facebookClideTo, reader);
                         obj = facebookClideTo;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.FacebookClideTO facebookClideTo = new com.torvinex.rpc.userservice.FacebookClideTO();
-            ProtoReader.NoteObject((object)facebookClideTo, reader);
+            ProtoReader.NoteObject(facebookClideTo, reader);
             obj = facebookClideTo;
         }
         return obj;
@@ -1230,35 +1230,35 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.IdentityTO identityTo = new com.torvinex.rpc.userservice.IdentityTO();
-                        ProtoReader.NoteObject((object)identityTo, reader);
+                        ProtoReader.NoteObject(identityTo, reader);
                         obj = identityTo;
                     }
-                    com.torvinex.rpc.userservice.IdentityTO identityTo1 = obj;
+                    com.torvinex.rpc.userservice.IdentityTO clideTarget = obj;
                     string clide = reader.ReadString();
                     if (null != clide)
                     {
-                        identityTo1.clide = clide;
+                        clideTarget.clide = clide;
                         break;
                     }
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.IdentityTO identityTo = new com.torvinex.rpc.userservice.IdentityTO();
-                        ProtoReader.NoteObject((object)identityTo, reader);
+                        ProtoReader.NoteObject(identityTo, reader);
                         obj = identityTo;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.IdentityTO identityTo = new com.torvinex.rpc.userservice.IdentityTO();
-            ProtoReader.NoteObject((object)identityTo, reader);
+            ProtoReader.NoteObject(identityTo, reader);
             obj = identityTo;
         }
         return obj;
@@ -1272,26 +1272,26 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (obj)
         {
-            case (global::com.torvinex.rpc.userservice.LoginBy)1:
+            case global::com.torvinex.rpc.userservice.LoginBy.UNKNOWN:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LoginBy)2:
+            case global::com.torvinex.rpc.userservice.LoginBy.CINTA:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LoginBy)3:
+            case global::com.torvinex.rpc.userservice.LoginBy.GAME_CENTER:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LoginBy)4:
+            case global::com.torvinex.rpc.userservice.LoginBy.GOOGLE_PLAY:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LoginBy)5:
+            case global::com.torvinex.rpc.userservice.LoginBy.USERNAME:
                 ProtoWriter.WriteInt32(5, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LoginBy)6:
+            case global::com.torvinex.rpc.userservice.LoginBy.FACEBOOK:
                 ProtoWriter.WriteInt32(6, writer);
                 break;
             default:
-                ProtoWriter.ThrowEnumException(writer, (object)obj);
+                ProtoWriter.ThrowEnumException(writer, obj);
                 break;
         }
     }
@@ -1305,17 +1305,17 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         switch (value)
         {
             case 1:
-                return (global::com.torvinex.rpc.userservice.LoginBy)1;
+                return global::com.torvinex.rpc.userservice.LoginBy.UNKNOWN;
             case 2:
-                return (global::com.torvinex.rpc.userservice.LoginBy)2;
+                return global::com.torvinex.rpc.userservice.LoginBy.CINTA;
             case 3:
-                return (global::com.torvinex.rpc.userservice.LoginBy)3;
+                return global::com.torvinex.rpc.userservice.LoginBy.GAME_CENTER;
             case 4:
-                return (global::com.torvinex.rpc.userservice.LoginBy)4;
+                return global::com.torvinex.rpc.userservice.LoginBy.GOOGLE_PLAY;
             case 5:
-                return (global::com.torvinex.rpc.userservice.LoginBy)5;
+                return global::com.torvinex.rpc.userservice.LoginBy.USERNAME;
             case 6:
-                return (global::com.torvinex.rpc.userservice.LoginBy)6;
+                return global::com.torvinex.rpc.userservice.LoginBy.FACEBOOK;
             default:
                 reader.ThrowEnumException(typeof(global::com.torvinex.rpc.userservice.LoginBy), value);
                 return default(global::com.torvinex.rpc.userservice.LoginBy);
@@ -1335,26 +1335,26 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (type)
         {
-            case (global::com.torvinex.rpc.userservice.LoginBy)1:
+            case global::com.torvinex.rpc.userservice.LoginBy.UNKNOWN:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LoginBy)2:
+            case global::com.torvinex.rpc.userservice.LoginBy.CINTA:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LoginBy)3:
+            case global::com.torvinex.rpc.userservice.LoginBy.GAME_CENTER:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LoginBy)4:
+            case global::com.torvinex.rpc.userservice.LoginBy.GOOGLE_PLAY:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LoginBy)5:
+            case global::com.torvinex.rpc.userservice.LoginBy.USERNAME:
                 ProtoWriter.WriteInt32(5, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LoginBy)6:
+            case global::com.torvinex.rpc.userservice.LoginBy.FACEBOOK:
                 ProtoWriter.WriteInt32(6, writer);
                 break;
             default:
-                ProtoWriter.ThrowEnumException(writer, (object)type);
+                ProtoWriter.ThrowEnumException(writer, type);
                 break;
         }
         string clide = obj.clide;
@@ -1377,71 +1377,71 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.LoginConflict loginConflict = new com.torvinex.rpc.userservice.LoginConflict();
-                        ProtoReader.NoteObject((object)loginConflict, reader);
+                        ProtoReader.NoteObject(loginConflict, reader);
                         obj = loginConflict;
                     }
-                    com.torvinex.rpc.userservice.LoginConflict loginConflict1 = obj;
+                    com.torvinex.rpc.userservice.LoginConflict typeTarget = obj;
                     int rawType = reader.ReadInt32();
                     global::com.torvinex.rpc.userservice.LoginBy type = default(global::com.torvinex.rpc.userservice.LoginBy);
                     switch (rawType)
                     {
                         case 1:
-                            type = (global::com.torvinex.rpc.userservice.LoginBy)1;
+                            type = global::com.torvinex.rpc.userservice.LoginBy.UNKNOWN;
                             break;
                         case 2:
-                            type = (global::com.torvinex.rpc.userservice.LoginBy)2;
+                            type = global::com.torvinex.rpc.userservice.LoginBy.CINTA;
                             break;
                         case 3:
-                            type = (global::com.torvinex.rpc.userservice.LoginBy)3;
+                            type = global::com.torvinex.rpc.userservice.LoginBy.GAME_CENTER;
                             break;
                         case 4:
-                            type = (global::com.torvinex.rpc.userservice.LoginBy)4;
+                            type = global::com.torvinex.rpc.userservice.LoginBy.GOOGLE_PLAY;
                             break;
                         case 5:
-                            type = (global::com.torvinex.rpc.userservice.LoginBy)5;
+                            type = global::com.torvinex.rpc.userservice.LoginBy.USERNAME;
                             break;
                         case 6:
-                            type = (global::com.torvinex.rpc.userservice.LoginBy)6;
+                            type = global::com.torvinex.rpc.userservice.LoginBy.FACEBOOK;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(global::com.torvinex.rpc.userservice.LoginBy), rawType);
                             break;
                     }
-                    loginConflict1.type = type;
+                    typeTarget.type = type;
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.LoginConflict loginConflict = new com.torvinex.rpc.userservice.LoginConflict();
-                        ProtoReader.NoteObject((object)loginConflict, reader);
+                        ProtoReader.NoteObject(loginConflict, reader);
                         obj = loginConflict;
                     }
-                    com.torvinex.rpc.userservice.LoginConflict loginConflict2 = obj;
+                    com.torvinex.rpc.userservice.LoginConflict clideTarget = obj;
                     string clide = reader.ReadString();
                     if (null != clide)
                     {
-                        loginConflict2.clide = clide;
+                        clideTarget.clide = clide;
                         break;
                     }
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.LoginConflict loginConflict = new com.torvinex.rpc.userservice.LoginConflict();
-                        ProtoReader.NoteObject((object)loginConflict, reader);
+                        ProtoReader.NoteObject(loginConflict, reader);
                         obj = loginConflict;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.LoginConflict loginConflict = new com.torvinex.rpc.userservice.LoginConflict();
-            ProtoReader.NoteObject((object)loginConflict, reader);
+            ProtoReader.NoteObject(loginConflict, reader);
             obj = loginConflict;
         }
         return obj;
@@ -1455,29 +1455,29 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (obj)
         {
-            case (global::com.torvinex.rpc.userservice.LookupKeyType)0:
+            case global::com.torvinex.rpc.userservice.LookupKeyType.UnknownLookupKey:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LookupKeyType)1:
+            case global::com.torvinex.rpc.userservice.LookupKeyType.Facebook:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LookupKeyType)2:
+            case global::com.torvinex.rpc.userservice.LookupKeyType.GameCenter:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LookupKeyType)3:
+            case global::com.torvinex.rpc.userservice.LookupKeyType.Username:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LookupKeyType)4:
+            case global::com.torvinex.rpc.userservice.LookupKeyType.DeviceToken:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LookupKeyType)5:
+            case global::com.torvinex.rpc.userservice.LookupKeyType.DeviceCintaToken:
                 ProtoWriter.WriteInt32(5, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LookupKeyType)6:
+            case global::com.torvinex.rpc.userservice.LookupKeyType.GooglePlay:
                 ProtoWriter.WriteInt32(6, writer);
                 break;
             default:
-                ProtoWriter.ThrowEnumException(writer, (object)obj);
+                ProtoWriter.ThrowEnumException(writer, obj);
                 break;
         }
     }
@@ -1491,19 +1491,19 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         switch (value)
         {
             case 0:
-                return (global::com.torvinex.rpc.userservice.LookupKeyType)0;
+                return global::com.torvinex.rpc.userservice.LookupKeyType.UnknownLookupKey;
             case 1:
-                return (global::com.torvinex.rpc.userservice.LookupKeyType)1;
+                return global::com.torvinex.rpc.userservice.LookupKeyType.Facebook;
             case 2:
-                return (global::com.torvinex.rpc.userservice.LookupKeyType)2;
+                return global::com.torvinex.rpc.userservice.LookupKeyType.GameCenter;
             case 3:
-                return (global::com.torvinex.rpc.userservice.LookupKeyType)3;
+                return global::com.torvinex.rpc.userservice.LookupKeyType.Username;
             case 4:
-                return (global::com.torvinex.rpc.userservice.LookupKeyType)4;
+                return global::com.torvinex.rpc.userservice.LookupKeyType.DeviceToken;
             case 5:
-                return (global::com.torvinex.rpc.userservice.LookupKeyType)5;
+                return global::com.torvinex.rpc.userservice.LookupKeyType.DeviceCintaToken;
             case 6:
-                return (global::com.torvinex.rpc.userservice.LookupKeyType)6;
+                return global::com.torvinex.rpc.userservice.LookupKeyType.GooglePlay;
             default:
                 reader.ThrowEnumException(typeof(global::com.torvinex.rpc.userservice.LookupKeyType), value);
                 return default(global::com.torvinex.rpc.userservice.LookupKeyType);
@@ -1526,31 +1526,31 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         // holds it, so 1 only survives a round trip if a new ReqAllInOneLogin starts out at 1. A
         // value of 0 is not skipped: it reaches the switch below, which has no case for 0, and
         // throws.
-        if (loginBy != (global::com.torvinex.rpc.userservice.LoginBy)1)
+        if (loginBy != global::com.torvinex.rpc.userservice.LoginBy.UNKNOWN)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (loginBy)
             {
-                case (global::com.torvinex.rpc.userservice.LoginBy)1:
+                case global::com.torvinex.rpc.userservice.LoginBy.UNKNOWN:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.LoginBy)2:
+                case global::com.torvinex.rpc.userservice.LoginBy.CINTA:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.LoginBy)3:
+                case global::com.torvinex.rpc.userservice.LoginBy.GAME_CENTER:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.LoginBy)4:
+                case global::com.torvinex.rpc.userservice.LoginBy.GOOGLE_PLAY:
                     ProtoWriter.WriteInt32(4, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.LoginBy)5:
+                case global::com.torvinex.rpc.userservice.LoginBy.USERNAME:
                     ProtoWriter.WriteInt32(5, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.LoginBy)6:
+                case global::com.torvinex.rpc.userservice.LoginBy.FACEBOOK:
                     ProtoWriter.WriteInt32(6, writer);
                     break;
                 default:
-                    ProtoWriter.ThrowEnumException(writer, (object)loginBy);
+                    ProtoWriter.ThrowEnumException(writer, loginBy);
                     break;
             }
         }
@@ -1622,22 +1622,22 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         }
         global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType migrateLogins = obj.migrateLogins;
         // MigrationType 0 is omitted. Values 1 and 2 are written, and anything else throws.
-        if (migrateLogins != (global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType)0)
+        if (migrateLogins != global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType.TowardsCloud)
         {
             ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
             switch (migrateLogins)
             {
-                case (global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType)0:
+                case global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType.TowardsCloud:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType)1:
+                case global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType.None:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType)2:
+                case global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType.Permanent:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
-                    ProtoWriter.ThrowEnumException(writer, (object)migrateLogins);
+                    ProtoWriter.ThrowEnumException(writer, migrateLogins);
                     break;
             }
         }
@@ -1655,13 +1655,13 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.ReqAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin1 = obj;
+                    com.torvinex.rpc.userservice.ReqAllInOneLogin loginByTarget = obj;
                     // An explicit 1 on the wire is accepted here. Only integers outside 1 to 6
                     // throw, 0 included.
                     int rawLoginBy = reader.ReadInt32();
@@ -1669,236 +1669,236 @@ public sealed class UserServicePersistenceSerializer : TypeModel
                     switch (rawLoginBy)
                     {
                         case 1:
-                            loginBy = (global::com.torvinex.rpc.userservice.LoginBy)1;
+                            loginBy = global::com.torvinex.rpc.userservice.LoginBy.UNKNOWN;
                             break;
                         case 2:
-                            loginBy = (global::com.torvinex.rpc.userservice.LoginBy)2;
+                            loginBy = global::com.torvinex.rpc.userservice.LoginBy.CINTA;
                             break;
                         case 3:
-                            loginBy = (global::com.torvinex.rpc.userservice.LoginBy)3;
+                            loginBy = global::com.torvinex.rpc.userservice.LoginBy.GAME_CENTER;
                             break;
                         case 4:
-                            loginBy = (global::com.torvinex.rpc.userservice.LoginBy)4;
+                            loginBy = global::com.torvinex.rpc.userservice.LoginBy.GOOGLE_PLAY;
                             break;
                         case 5:
-                            loginBy = (global::com.torvinex.rpc.userservice.LoginBy)5;
+                            loginBy = global::com.torvinex.rpc.userservice.LoginBy.USERNAME;
                             break;
                         case 6:
-                            loginBy = (global::com.torvinex.rpc.userservice.LoginBy)6;
+                            loginBy = global::com.torvinex.rpc.userservice.LoginBy.FACEBOOK;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(global::com.torvinex.rpc.userservice.LoginBy), rawLoginBy);
                             break;
                     }
-                    allInOneLogin1.loginBy = loginBy;
+                    loginByTarget.loginBy = loginBy;
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.ReqAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin2 = obj;
+                    com.torvinex.rpc.userservice.ReqAllInOneLogin deviceIdTarget = obj;
                     string deviceId = reader.ReadString();
                     if (null != deviceId)
                     {
-                        allInOneLogin2.deviceId = deviceId;
+                        deviceIdTarget.deviceId = deviceId;
                         break;
                     }
                     break;
                 case 3:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.ReqAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin3 = obj;
+                    com.torvinex.rpc.userservice.ReqAllInOneLogin cintaTarget = obj;
                     string cinta = reader.ReadString();
                     if (null != cinta)
                     {
-                        allInOneLogin3.cinta = cinta;
+                        cintaTarget.cinta = cinta;
                         break;
                     }
                     break;
                 case 4:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.ReqAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin4 = obj;
+                    com.torvinex.rpc.userservice.ReqAllInOneLogin gameCenterIdTarget = obj;
                     string gameCenterId = reader.ReadString();
                     if (null != gameCenterId)
                     {
-                        allInOneLogin4.gameCenterId = gameCenterId;
+                        gameCenterIdTarget.gameCenterId = gameCenterId;
                         break;
                     }
                     break;
                 case 5:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.ReqAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin5 = obj;
+                    com.torvinex.rpc.userservice.ReqAllInOneLogin googlePlayIdTarget = obj;
                     string googlePlayId = reader.ReadString();
                     if (null != googlePlayId)
                     {
-                        allInOneLogin5.googlePlayId = googlePlayId;
+                        googlePlayIdTarget.googlePlayId = googlePlayId;
                         break;
                     }
                     break;
                 case 6:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.ReqAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin6 = obj;
+                    com.torvinex.rpc.userservice.ReqAllInOneLogin usernameTarget = obj;
                     string username = reader.ReadString();
                     if (null != username)
                     {
-                        allInOneLogin6.username = username;
+                        usernameTarget.username = username;
                         break;
                     }
                     break;
                 case 7:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.ReqAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin7 = obj;
+                    com.torvinex.rpc.userservice.ReqAllInOneLogin accessCodeTarget = obj;
                     string accessCode = reader.ReadString();
                     if (null != accessCode)
                     {
-                        allInOneLogin7.accessCode = accessCode;
+                        accessCodeTarget.accessCode = accessCode;
                         break;
                     }
                     break;
                 case 8:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.ReqAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin8 = obj;
+                    com.torvinex.rpc.userservice.ReqAllInOneLogin facebookIdTarget = obj;
                     string facebookId = reader.ReadString();
                     if (null != facebookId)
                     {
-                        allInOneLogin8.facebookId = facebookId;
+                        facebookIdTarget.facebookId = facebookId;
                         break;
                     }
                     break;
                 case 10:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.ReqAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin9 = obj;
+                    com.torvinex.rpc.userservice.ReqAllInOneLogin deviceModelTarget = obj;
                     string deviceModel = reader.ReadString();
                     if (null != deviceModel)
                     {
-                        allInOneLogin9.deviceModel = deviceModel;
+                        deviceModelTarget.deviceModel = deviceModel;
                         break;
                     }
                     break;
                 case 11:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.ReqAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin10 = obj;
+                    com.torvinex.rpc.userservice.ReqAllInOneLogin deviceNameTarget = obj;
                     string deviceName = reader.ReadString();
                     if (null != deviceName)
                     {
-                        allInOneLogin10.deviceName = deviceName;
+                        deviceNameTarget.deviceName = deviceName;
                         break;
                     }
                     break;
                 case 12:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.ReqAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin11 = obj;
+                    com.torvinex.rpc.userservice.ReqAllInOneLogin osTarget = obj;
                     string os = reader.ReadString();
                     if (null != os)
                     {
-                        allInOneLogin11.os = os;
+                        osTarget.os = os;
                         break;
                     }
                     break;
                 case 13:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.ReqAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin12 = obj;
+                    com.torvinex.rpc.userservice.ReqAllInOneLogin nameTarget = obj;
                     string name = reader.ReadString();
                     if (null != name)
                     {
-                        allInOneLogin12.name = name;
+                        nameTarget.name = name;
                         break;
                     }
                     break;
                 case 15:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.ReqAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin13 = obj;
+                    com.torvinex.rpc.userservice.ReqAllInOneLogin migrateLoginsTarget = obj;
                     int rawMigration = reader.ReadInt32();
                     global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType migrationType = default(global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType);
                     switch (rawMigration)
                     {
                         case 0:
-                            migrationType = (global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType)0;
+                            migrationType = global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType.TowardsCloud;
                             break;
                         case 1:
-                            migrationType = (global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType)1;
+                            migrationType = global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType.None;
                             break;
                         case 2:
-                            migrationType = (global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType)2;
+                            migrationType = global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType.Permanent;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType), rawMigration);
                             break;
                     }
-                    allInOneLogin13.migrateLogins = migrationType;
+                    migrateLoginsTarget.migrateLogins = migrationType;
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.ReqAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.ReqAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.ReqAllInOneLogin();
-            ProtoReader.NoteObject((object)allInOneLogin, reader);
+            ProtoReader.NoteObject(allInOneLogin, reader);
             obj = allInOneLogin;
         }
         return obj;
@@ -1912,17 +1912,17 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (obj)
         {
-            case (global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType)0:
+            case global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType.TowardsCloud:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType)1:
+            case global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType.None:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType)2:
+            case global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType.Permanent:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
             default:
-                ProtoWriter.ThrowEnumException(writer, (object)obj);
+                ProtoWriter.ThrowEnumException(writer, obj);
                 break;
         }
     }
@@ -1932,11 +1932,11 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         switch (value)
         {
             case 0:
-                return (global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType)0;
+                return global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType.TowardsCloud;
             case 1:
-                return (global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType)1;
+                return global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType.None;
             case 2:
-                return (global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType)2;
+                return global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType.Permanent;
             default:
                 reader.ThrowEnumException(typeof(global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType), value);
                 return default(global::com.torvinex.rpc.userservice.ReqAllInOneLogin.MigrationType);
@@ -2008,125 +2008,125 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken = new com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken();
-                        ProtoReader.NoteObject((object)deviceCintaToken, reader);
+                        ProtoReader.NoteObject(deviceCintaToken, reader);
                         obj = deviceCintaToken;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken1 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaTokenTarget = obj;
                     string cintaToken = reader.ReadString();
                     if (null != cintaToken)
                     {
-                        deviceCintaToken1.deviceCintaToken = cintaToken;
+                        deviceCintaTokenTarget.deviceCintaToken = cintaToken;
                         break;
                     }
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken = new com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken();
-                        ProtoReader.NoteObject((object)deviceCintaToken, reader);
+                        ProtoReader.NoteObject(deviceCintaToken, reader);
                         obj = deviceCintaToken;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken2 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceModelTarget = obj;
                     string deviceModel = reader.ReadString();
                     if (null != deviceModel)
                     {
-                        deviceCintaToken2.deviceModel = deviceModel;
+                        deviceModelTarget.deviceModel = deviceModel;
                         break;
                     }
                     break;
                 case 3:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken = new com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken();
-                        ProtoReader.NoteObject((object)deviceCintaToken, reader);
+                        ProtoReader.NoteObject(deviceCintaToken, reader);
                         obj = deviceCintaToken;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken3 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceNameTarget = obj;
                     string deviceName = reader.ReadString();
                     if (null != deviceName)
                     {
-                        deviceCintaToken3.deviceName = deviceName;
+                        deviceNameTarget.deviceName = deviceName;
                         break;
                     }
                     break;
                 case 4:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken = new com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken();
-                        ProtoReader.NoteObject((object)deviceCintaToken, reader);
+                        ProtoReader.NoteObject(deviceCintaToken, reader);
                         obj = deviceCintaToken;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken4 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken osTarget = obj;
                     string os = reader.ReadString();
                     if (null != os)
                     {
-                        deviceCintaToken4.os = os;
+                        osTarget.os = os;
                         break;
                     }
                     break;
                 case 5:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken = new com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken();
-                        ProtoReader.NoteObject((object)deviceCintaToken, reader);
+                        ProtoReader.NoteObject(deviceCintaToken, reader);
                         obj = deviceCintaToken;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken5 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken gcidTarget = obj;
                     string gcid = reader.ReadString();
                     if (null != gcid)
                     {
-                        deviceCintaToken5.gcid = gcid;
+                        gcidTarget.gcid = gcid;
                         break;
                     }
                     break;
                 case 6:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken = new com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken();
-                        ProtoReader.NoteObject((object)deviceCintaToken, reader);
+                        ProtoReader.NoteObject(deviceCintaToken, reader);
                         obj = deviceCintaToken;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken6 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceTokenTarget = obj;
                     string deviceToken = reader.ReadString();
                     if (null != deviceToken)
                     {
-                        deviceCintaToken6.deviceToken = deviceToken;
+                        deviceTokenTarget.deviceToken = deviceToken;
                         break;
                     }
                     break;
                 case 7:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken = new com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken();
-                        ProtoReader.NoteObject((object)deviceCintaToken, reader);
+                        ProtoReader.NoteObject(deviceCintaToken, reader);
                         obj = deviceCintaToken;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken7 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken googlePlayIdTarget = obj;
                     string googlePlayId = reader.ReadString();
                     if (null != googlePlayId)
                     {
-                        deviceCintaToken7.googlePlayId = googlePlayId;
+                        googlePlayIdTarget.googlePlayId = googlePlayId;
                         break;
                     }
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken = new com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken();
-                        ProtoReader.NoteObject((object)deviceCintaToken, reader);
+                        ProtoReader.NoteObject(deviceCintaToken, reader);
                         obj = deviceCintaToken;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken deviceCintaToken = new com.torvinex.rpc.userservice.ReqAttachDeviceCintaToken();
-            ProtoReader.NoteObject((object)deviceCintaToken, reader);
+            ProtoReader.NoteObject(deviceCintaToken, reader);
             obj = deviceCintaToken;
         }
         return obj;
@@ -2175,80 +2175,80 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachFacebook attachFacebook = new com.torvinex.rpc.userservice.ReqAttachFacebook();
-                        ProtoReader.NoteObject((object)attachFacebook, reader);
+                        ProtoReader.NoteObject(attachFacebook, reader);
                         obj = attachFacebook;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachFacebook attachFacebook1 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachFacebook facebookIdTarget = obj;
                     string facebookId = reader.ReadString();
                     if (null != facebookId)
                     {
-                        attachFacebook1.facebookId = facebookId;
+                        facebookIdTarget.facebookId = facebookId;
                         break;
                     }
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachFacebook attachFacebook = new com.torvinex.rpc.userservice.ReqAttachFacebook();
-                        ProtoReader.NoteObject((object)attachFacebook, reader);
+                        ProtoReader.NoteObject(attachFacebook, reader);
                         obj = attachFacebook;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachFacebook attachFacebook2 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachFacebook accessTokenTarget = obj;
                     string accessToken = reader.ReadString();
                     if (null != accessToken)
                     {
-                        attachFacebook2.accessToken = accessToken;
+                        accessTokenTarget.accessToken = accessToken;
                         break;
                     }
                     break;
                 case 3:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachFacebook attachFacebook = new com.torvinex.rpc.userservice.ReqAttachFacebook();
-                        ProtoReader.NoteObject((object)attachFacebook, reader);
+                        ProtoReader.NoteObject(attachFacebook, reader);
                         obj = attachFacebook;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachFacebook attachFacebook3 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachFacebook emailTarget = obj;
                     string email = reader.ReadString();
                     if (null != email)
                     {
-                        attachFacebook3.email = email;
+                        emailTarget.email = email;
                         break;
                     }
                     break;
                 case 4:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachFacebook attachFacebook = new com.torvinex.rpc.userservice.ReqAttachFacebook();
-                        ProtoReader.NoteObject((object)attachFacebook, reader);
+                        ProtoReader.NoteObject(attachFacebook, reader);
                         obj = attachFacebook;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachFacebook attachFacebook4 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachFacebook fullnameTarget = obj;
                     string fullname = reader.ReadString();
                     if (null != fullname)
                     {
-                        attachFacebook4.fullname = fullname;
+                        fullnameTarget.fullname = fullname;
                         break;
                     }
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachFacebook attachFacebook = new com.torvinex.rpc.userservice.ReqAttachFacebook();
-                        ProtoReader.NoteObject((object)attachFacebook, reader);
+                        ProtoReader.NoteObject(attachFacebook, reader);
                         obj = attachFacebook;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.ReqAttachFacebook attachFacebook = new com.torvinex.rpc.userservice.ReqAttachFacebook();
-            ProtoReader.NoteObject((object)attachFacebook, reader);
+            ProtoReader.NoteObject(attachFacebook, reader);
             obj = attachFacebook;
         }
         return obj;
@@ -2297,80 +2297,80 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachGameCenter attachGameCenter = new com.torvinex.rpc.userservice.ReqAttachGameCenter();
-                        ProtoReader.NoteObject((object)attachGameCenter, reader);
+                        ProtoReader.NoteObject(attachGameCenter, reader);
                         obj = attachGameCenter;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachGameCenter attachGameCenter1 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachGameCenter gcidTarget = obj;
                     string gcid = reader.ReadString();
                     if (null != gcid)
                     {
-                        attachGameCenter1.gcid = gcid;
+                        gcidTarget.gcid = gcid;
                         break;
                     }
                     break;
                 case 4:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachGameCenter attachGameCenter = new com.torvinex.rpc.userservice.ReqAttachGameCenter();
-                        ProtoReader.NoteObject((object)attachGameCenter, reader);
+                        ProtoReader.NoteObject(attachGameCenter, reader);
                         obj = attachGameCenter;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachGameCenter attachGameCenter2 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachGameCenter fullnameTarget = obj;
                     string fullname = reader.ReadString();
                     if (null != fullname)
                     {
-                        attachGameCenter2.fullname = fullname;
+                        fullnameTarget.fullname = fullname;
                         break;
                     }
                     break;
                 case 5:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachGameCenter attachGameCenter = new com.torvinex.rpc.userservice.ReqAttachGameCenter();
-                        ProtoReader.NoteObject((object)attachGameCenter, reader);
+                        ProtoReader.NoteObject(attachGameCenter, reader);
                         obj = attachGameCenter;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachGameCenter attachGameCenter3 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachGameCenter deviceTokenTarget = obj;
                     string deviceToken = reader.ReadString();
                     if (null != deviceToken)
                     {
-                        attachGameCenter3.deviceToken = deviceToken;
+                        deviceTokenTarget.deviceToken = deviceToken;
                         break;
                     }
                     break;
                 case 6:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachGameCenter attachGameCenter = new com.torvinex.rpc.userservice.ReqAttachGameCenter();
-                        ProtoReader.NoteObject((object)attachGameCenter, reader);
+                        ProtoReader.NoteObject(attachGameCenter, reader);
                         obj = attachGameCenter;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachGameCenter attachGameCenter4 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachGameCenter deviceCintaTarget = obj;
                     string deviceCinta = reader.ReadString();
                     if (null != deviceCinta)
                     {
-                        attachGameCenter4.deviceCinta = deviceCinta;
+                        deviceCintaTarget.deviceCinta = deviceCinta;
                         break;
                     }
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachGameCenter attachGameCenter = new com.torvinex.rpc.userservice.ReqAttachGameCenter();
-                        ProtoReader.NoteObject((object)attachGameCenter, reader);
+                        ProtoReader.NoteObject(attachGameCenter, reader);
                         obj = attachGameCenter;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.ReqAttachGameCenter attachGameCenter = new com.torvinex.rpc.userservice.ReqAttachGameCenter();
-            ProtoReader.NoteObject((object)attachGameCenter, reader);
+            ProtoReader.NoteObject(attachGameCenter, reader);
             obj = attachGameCenter;
         }
         return obj;
@@ -2419,80 +2419,80 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachGooglePlay attachGooglePlay = new com.torvinex.rpc.userservice.ReqAttachGooglePlay();
-                        ProtoReader.NoteObject((object)attachGooglePlay, reader);
+                        ProtoReader.NoteObject(attachGooglePlay, reader);
                         obj = attachGooglePlay;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachGooglePlay attachGooglePlay1 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachGooglePlay googlePlayUserIdTarget = obj;
                     string googlePlayUserId = reader.ReadString();
                     if (null != googlePlayUserId)
                     {
-                        attachGooglePlay1.googlePlayUserId = googlePlayUserId;
+                        googlePlayUserIdTarget.googlePlayUserId = googlePlayUserId;
                         break;
                     }
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachGooglePlay attachGooglePlay = new com.torvinex.rpc.userservice.ReqAttachGooglePlay();
-                        ProtoReader.NoteObject((object)attachGooglePlay, reader);
+                        ProtoReader.NoteObject(attachGooglePlay, reader);
                         obj = attachGooglePlay;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachGooglePlay attachGooglePlay2 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachGooglePlay fullnameTarget = obj;
                     string fullname = reader.ReadString();
                     if (null != fullname)
                     {
-                        attachGooglePlay2.fullname = fullname;
+                        fullnameTarget.fullname = fullname;
                         break;
                     }
                     break;
                 case 3:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachGooglePlay attachGooglePlay = new com.torvinex.rpc.userservice.ReqAttachGooglePlay();
-                        ProtoReader.NoteObject((object)attachGooglePlay, reader);
+                        ProtoReader.NoteObject(attachGooglePlay, reader);
                         obj = attachGooglePlay;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachGooglePlay attachGooglePlay3 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachGooglePlay deviceTokenTarget = obj;
                     string deviceToken = reader.ReadString();
                     if (null != deviceToken)
                     {
-                        attachGooglePlay3.deviceToken = deviceToken;
+                        deviceTokenTarget.deviceToken = deviceToken;
                         break;
                     }
                     break;
                 case 4:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachGooglePlay attachGooglePlay = new com.torvinex.rpc.userservice.ReqAttachGooglePlay();
-                        ProtoReader.NoteObject((object)attachGooglePlay, reader);
+                        ProtoReader.NoteObject(attachGooglePlay, reader);
                         obj = attachGooglePlay;
                     }
-                    com.torvinex.rpc.userservice.ReqAttachGooglePlay attachGooglePlay4 = obj;
+                    com.torvinex.rpc.userservice.ReqAttachGooglePlay deviceCintaTarget = obj;
                     string deviceCinta = reader.ReadString();
                     if (null != deviceCinta)
                     {
-                        attachGooglePlay4.deviceCinta = deviceCinta;
+                        deviceCintaTarget.deviceCinta = deviceCinta;
                         break;
                     }
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqAttachGooglePlay attachGooglePlay = new com.torvinex.rpc.userservice.ReqAttachGooglePlay();
-                        ProtoReader.NoteObject((object)attachGooglePlay, reader);
+                        ProtoReader.NoteObject(attachGooglePlay, reader);
                         obj = attachGooglePlay;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.ReqAttachGooglePlay attachGooglePlay = new com.torvinex.rpc.userservice.ReqAttachGooglePlay();
-            ProtoReader.NoteObject((object)attachGooglePlay, reader);
+            ProtoReader.NoteObject(attachGooglePlay, reader);
             obj = attachGooglePlay;
         }
         return obj;
@@ -2527,10 +2527,10 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqGetClidesByFacebook getClidesByFacebook = new com.torvinex.rpc.userservice.ReqGetClidesByFacebook();
-                        ProtoReader.NoteObject((object)getClidesByFacebook, reader);
+                        ProtoReader.NoteObject(getClidesByFacebook, reader);
                         obj = getClidesByFacebook;
                     }
                     List<string> facebookIds = obj.facebookIds;
@@ -2551,20 +2551,20 @@ public sealed class UserServicePersistenceSerializer : TypeModel
                     while (reader.TryReadFieldHeader(fieldNumber));
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqGetClidesByFacebook getClidesByFacebook = new com.torvinex.rpc.userservice.ReqGetClidesByFacebook();
-                        ProtoReader.NoteObject((object)getClidesByFacebook, reader);
+                        ProtoReader.NoteObject(getClidesByFacebook, reader);
                         obj = getClidesByFacebook;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.ReqGetClidesByFacebook getClidesByFacebook = new com.torvinex.rpc.userservice.ReqGetClidesByFacebook();
-            ProtoReader.NoteObject((object)getClidesByFacebook, reader);
+            ProtoReader.NoteObject(getClidesByFacebook, reader);
             obj = getClidesByFacebook;
         }
         return obj;
@@ -2583,29 +2583,29 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (type)
         {
-            case (global::com.torvinex.rpc.userservice.LookupKeyType)0:
+            case global::com.torvinex.rpc.userservice.LookupKeyType.UnknownLookupKey:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LookupKeyType)1:
+            case global::com.torvinex.rpc.userservice.LookupKeyType.Facebook:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LookupKeyType)2:
+            case global::com.torvinex.rpc.userservice.LookupKeyType.GameCenter:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LookupKeyType)3:
+            case global::com.torvinex.rpc.userservice.LookupKeyType.Username:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LookupKeyType)4:
+            case global::com.torvinex.rpc.userservice.LookupKeyType.DeviceToken:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LookupKeyType)5:
+            case global::com.torvinex.rpc.userservice.LookupKeyType.DeviceCintaToken:
                 ProtoWriter.WriteInt32(5, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.LookupKeyType)6:
+            case global::com.torvinex.rpc.userservice.LookupKeyType.GooglePlay:
                 ProtoWriter.WriteInt32(6, writer);
                 break;
             default:
-                ProtoWriter.ThrowEnumException(writer, (object)type);
+                ProtoWriter.ThrowEnumException(writer, type);
                 break;
         }
         string key = obj.key;
@@ -2630,89 +2630,89 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqGetIdentity reqGetIdentity = new com.torvinex.rpc.userservice.ReqGetIdentity();
-                        ProtoReader.NoteObject((object)reqGetIdentity, reader);
+                        ProtoReader.NoteObject(reqGetIdentity, reader);
                         obj = reqGetIdentity;
                     }
-                    com.torvinex.rpc.userservice.ReqGetIdentity reqGetIdentity1 = obj;
+                    com.torvinex.rpc.userservice.ReqGetIdentity typeTarget = obj;
                     int rawType = reader.ReadInt32();
                     global::com.torvinex.rpc.userservice.LookupKeyType type = default(global::com.torvinex.rpc.userservice.LookupKeyType);
                     switch (rawType)
                     {
                         case 0:
-                            type = (global::com.torvinex.rpc.userservice.LookupKeyType)0;
+                            type = global::com.torvinex.rpc.userservice.LookupKeyType.UnknownLookupKey;
                             break;
                         case 1:
-                            type = (global::com.torvinex.rpc.userservice.LookupKeyType)1;
+                            type = global::com.torvinex.rpc.userservice.LookupKeyType.Facebook;
                             break;
                         case 2:
-                            type = (global::com.torvinex.rpc.userservice.LookupKeyType)2;
+                            type = global::com.torvinex.rpc.userservice.LookupKeyType.GameCenter;
                             break;
                         case 3:
-                            type = (global::com.torvinex.rpc.userservice.LookupKeyType)3;
+                            type = global::com.torvinex.rpc.userservice.LookupKeyType.Username;
                             break;
                         case 4:
-                            type = (global::com.torvinex.rpc.userservice.LookupKeyType)4;
+                            type = global::com.torvinex.rpc.userservice.LookupKeyType.DeviceToken;
                             break;
                         case 5:
-                            type = (global::com.torvinex.rpc.userservice.LookupKeyType)5;
+                            type = global::com.torvinex.rpc.userservice.LookupKeyType.DeviceCintaToken;
                             break;
                         case 6:
-                            type = (global::com.torvinex.rpc.userservice.LookupKeyType)6;
+                            type = global::com.torvinex.rpc.userservice.LookupKeyType.GooglePlay;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(global::com.torvinex.rpc.userservice.LookupKeyType), rawType);
                             break;
                     }
-                    reqGetIdentity1.type = type;
+                    typeTarget.type = type;
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqGetIdentity reqGetIdentity = new com.torvinex.rpc.userservice.ReqGetIdentity();
-                        ProtoReader.NoteObject((object)reqGetIdentity, reader);
+                        ProtoReader.NoteObject(reqGetIdentity, reader);
                         obj = reqGetIdentity;
                     }
-                    com.torvinex.rpc.userservice.ReqGetIdentity reqGetIdentity2 = obj;
+                    com.torvinex.rpc.userservice.ReqGetIdentity keyTarget = obj;
                     string key = reader.ReadString();
                     if (null != key)
                     {
-                        reqGetIdentity2.key = key;
+                        keyTarget.key = key;
                         break;
                     }
                     break;
                 case 3:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqGetIdentity reqGetIdentity = new com.torvinex.rpc.userservice.ReqGetIdentity();
-                        ProtoReader.NoteObject((object)reqGetIdentity, reader);
+                        ProtoReader.NoteObject(reqGetIdentity, reader);
                         obj = reqGetIdentity;
                     }
-                    com.torvinex.rpc.userservice.ReqGetIdentity reqGetIdentity3 = obj;
+                    com.torvinex.rpc.userservice.ReqGetIdentity cintaTarget = obj;
                     string cinta = reader.ReadString();
                     if (null != cinta)
                     {
-                        reqGetIdentity3.cinta = cinta;
+                        cintaTarget.cinta = cinta;
                         break;
                     }
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqGetIdentity reqGetIdentity = new com.torvinex.rpc.userservice.ReqGetIdentity();
-                        ProtoReader.NoteObject((object)reqGetIdentity, reader);
+                        ProtoReader.NoteObject(reqGetIdentity, reader);
                         obj = reqGetIdentity;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.ReqGetIdentity reqGetIdentity = new com.torvinex.rpc.userservice.ReqGetIdentity();
-            ProtoReader.NoteObject((object)reqGetIdentity, reader);
+            ProtoReader.NoteObject(reqGetIdentity, reader);
             obj = reqGetIdentity;
         }
         return obj;
@@ -2728,34 +2728,34 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.rpc.userservice.ReqLogin), obj.GetType());
         }
         global::com.torvinex.rpc.userservice.LookupKeyType type = obj.type;
-        if (type != (global::com.torvinex.rpc.userservice.LookupKeyType)0)
+        if (type != global::com.torvinex.rpc.userservice.LookupKeyType.UnknownLookupKey)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (type)
             {
-                case (global::com.torvinex.rpc.userservice.LookupKeyType)0:
+                case global::com.torvinex.rpc.userservice.LookupKeyType.UnknownLookupKey:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.LookupKeyType)1:
+                case global::com.torvinex.rpc.userservice.LookupKeyType.Facebook:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.LookupKeyType)2:
+                case global::com.torvinex.rpc.userservice.LookupKeyType.GameCenter:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.LookupKeyType)3:
+                case global::com.torvinex.rpc.userservice.LookupKeyType.Username:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.LookupKeyType)4:
+                case global::com.torvinex.rpc.userservice.LookupKeyType.DeviceToken:
                     ProtoWriter.WriteInt32(4, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.LookupKeyType)5:
+                case global::com.torvinex.rpc.userservice.LookupKeyType.DeviceCintaToken:
                     ProtoWriter.WriteInt32(5, writer);
                     break;
-                case (global::com.torvinex.rpc.userservice.LookupKeyType)6:
+                case global::com.torvinex.rpc.userservice.LookupKeyType.GooglePlay:
                     ProtoWriter.WriteInt32(6, writer);
                     break;
                 default:
-                    ProtoWriter.ThrowEnumException(writer, (object)type);
+                    ProtoWriter.ThrowEnumException(writer, type);
                     break;
             }
         }
@@ -2821,173 +2821,173 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqLogin reqLogin = new com.torvinex.rpc.userservice.ReqLogin();
-                        ProtoReader.NoteObject((object)reqLogin, reader);
+                        ProtoReader.NoteObject(reqLogin, reader);
                         obj = reqLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqLogin reqLogin1 = obj;
+                    com.torvinex.rpc.userservice.ReqLogin typeTarget = obj;
                     int rawType = reader.ReadInt32();
                     global::com.torvinex.rpc.userservice.LookupKeyType type = default(global::com.torvinex.rpc.userservice.LookupKeyType);
                     switch (rawType)
                     {
                         case 0:
-                            type = (global::com.torvinex.rpc.userservice.LookupKeyType)0;
+                            type = global::com.torvinex.rpc.userservice.LookupKeyType.UnknownLookupKey;
                             break;
                         case 1:
-                            type = (global::com.torvinex.rpc.userservice.LookupKeyType)1;
+                            type = global::com.torvinex.rpc.userservice.LookupKeyType.Facebook;
                             break;
                         case 2:
-                            type = (global::com.torvinex.rpc.userservice.LookupKeyType)2;
+                            type = global::com.torvinex.rpc.userservice.LookupKeyType.GameCenter;
                             break;
                         case 3:
-                            type = (global::com.torvinex.rpc.userservice.LookupKeyType)3;
+                            type = global::com.torvinex.rpc.userservice.LookupKeyType.Username;
                             break;
                         case 4:
-                            type = (global::com.torvinex.rpc.userservice.LookupKeyType)4;
+                            type = global::com.torvinex.rpc.userservice.LookupKeyType.DeviceToken;
                             break;
                         case 5:
-                            type = (global::com.torvinex.rpc.userservice.LookupKeyType)5;
+                            type = global::com.torvinex.rpc.userservice.LookupKeyType.DeviceCintaToken;
                             break;
                         case 6:
-                            type = (global::com.torvinex.rpc.userservice.LookupKeyType)6;
+                            type = global::com.torvinex.rpc.userservice.LookupKeyType.GooglePlay;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(global::com.torvinex.rpc.userservice.LookupKeyType), rawType);
                             break;
                     }
-                    reqLogin1.type = type;
+                    typeTarget.type = type;
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqLogin reqLogin = new com.torvinex.rpc.userservice.ReqLogin();
-                        ProtoReader.NoteObject((object)reqLogin, reader);
+                        ProtoReader.NoteObject(reqLogin, reader);
                         obj = reqLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqLogin reqLogin2 = obj;
+                    com.torvinex.rpc.userservice.ReqLogin keyTarget = obj;
                     string key = reader.ReadString();
                     if (null != key)
                     {
-                        reqLogin2.key = key;
+                        keyTarget.key = key;
                         break;
                     }
                     break;
                 case 4:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqLogin reqLogin = new com.torvinex.rpc.userservice.ReqLogin();
-                        ProtoReader.NoteObject((object)reqLogin, reader);
+                        ProtoReader.NoteObject(reqLogin, reader);
                         obj = reqLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqLogin reqLogin3 = obj;
+                    com.torvinex.rpc.userservice.ReqLogin codeTarget = obj;
                     string code = reader.ReadString();
                     if (null != code)
                     {
-                        reqLogin3.code = code;
+                        codeTarget.code = code;
                         break;
                     }
                     break;
                 case 5:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqLogin reqLogin = new com.torvinex.rpc.userservice.ReqLogin();
-                        ProtoReader.NoteObject((object)reqLogin, reader);
+                        ProtoReader.NoteObject(reqLogin, reader);
                         obj = reqLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqLogin reqLogin4 = obj;
+                    com.torvinex.rpc.userservice.ReqLogin cintaTarget = obj;
                     string cinta = reader.ReadString();
                     if (null != cinta)
                     {
-                        reqLogin4.cinta = cinta;
+                        cintaTarget.cinta = cinta;
                         break;
                     }
                     break;
                 case 6:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqLogin reqLogin = new com.torvinex.rpc.userservice.ReqLogin();
-                        ProtoReader.NoteObject((object)reqLogin, reader);
+                        ProtoReader.NoteObject(reqLogin, reader);
                         obj = reqLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqLogin reqLogin5 = obj;
+                    com.torvinex.rpc.userservice.ReqLogin deviceModelTarget = obj;
                     string deviceModel = reader.ReadString();
                     if (null != deviceModel)
                     {
-                        reqLogin5.deviceModel = deviceModel;
+                        deviceModelTarget.deviceModel = deviceModel;
                         break;
                     }
                     break;
                 case 7:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqLogin reqLogin = new com.torvinex.rpc.userservice.ReqLogin();
-                        ProtoReader.NoteObject((object)reqLogin, reader);
+                        ProtoReader.NoteObject(reqLogin, reader);
                         obj = reqLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqLogin reqLogin6 = obj;
+                    com.torvinex.rpc.userservice.ReqLogin deviceNameTarget = obj;
                     string deviceName = reader.ReadString();
                     if (null != deviceName)
                     {
-                        reqLogin6.deviceName = deviceName;
+                        deviceNameTarget.deviceName = deviceName;
                         break;
                     }
                     break;
                 case 8:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqLogin reqLogin = new com.torvinex.rpc.userservice.ReqLogin();
-                        ProtoReader.NoteObject((object)reqLogin, reader);
+                        ProtoReader.NoteObject(reqLogin, reader);
                         obj = reqLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqLogin reqLogin7 = obj;
+                    com.torvinex.rpc.userservice.ReqLogin osTarget = obj;
                     string os = reader.ReadString();
                     if (null != os)
                     {
-                        reqLogin7.os = os;
+                        osTarget.os = os;
                         break;
                     }
                     break;
                 case 9:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqLogin reqLogin = new com.torvinex.rpc.userservice.ReqLogin();
-                        ProtoReader.NoteObject((object)reqLogin, reader);
+                        ProtoReader.NoteObject(reqLogin, reader);
                         obj = reqLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqLogin reqLogin8 = obj;
+                    com.torvinex.rpc.userservice.ReqLogin nameTarget = obj;
                     string name = reader.ReadString();
                     if (null != name)
                     {
-                        reqLogin8.name = name;
+                        nameTarget.name = name;
                         break;
                     }
                     break;
                 case 10:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqLogin reqLogin = new com.torvinex.rpc.userservice.ReqLogin();
-                        ProtoReader.NoteObject((object)reqLogin, reader);
+                        ProtoReader.NoteObject(reqLogin, reader);
                         obj = reqLogin;
                     }
                     obj.createIfNotExist = reader.ReadBoolean();
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqLogin reqLogin = new com.torvinex.rpc.userservice.ReqLogin();
-                        ProtoReader.NoteObject((object)reqLogin, reader);
+                        ProtoReader.NoteObject(reqLogin, reader);
                         obj = reqLogin;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.ReqLogin reqLogin = new com.torvinex.rpc.userservice.ReqLogin();
-            ProtoReader.NoteObject((object)reqLogin, reader);
+            ProtoReader.NoteObject(reqLogin, reader);
             obj = reqLogin;
         }
         return obj;
@@ -3018,35 +3018,35 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqRecoverLogin reqRecoverLogin = new com.torvinex.rpc.userservice.ReqRecoverLogin();
-                        ProtoReader.NoteObject((object)reqRecoverLogin, reader);
+                        ProtoReader.NoteObject(reqRecoverLogin, reader);
                         obj = reqRecoverLogin;
                     }
-                    com.torvinex.rpc.userservice.ReqRecoverLogin reqRecoverLogin1 = obj;
+                    com.torvinex.rpc.userservice.ReqRecoverLogin recoveryCodeTarget = obj;
                     string recoveryCode = reader.ReadString();
                     if (null != recoveryCode)
                     {
-                        reqRecoverLogin1.recoveryCode = recoveryCode;
+                        recoveryCodeTarget.recoveryCode = recoveryCode;
                         break;
                     }
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.ReqRecoverLogin reqRecoverLogin = new com.torvinex.rpc.userservice.ReqRecoverLogin();
-                        ProtoReader.NoteObject((object)reqRecoverLogin, reader);
+                        ProtoReader.NoteObject(reqRecoverLogin, reader);
                         obj = reqRecoverLogin;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.ReqRecoverLogin reqRecoverLogin = new com.torvinex.rpc.userservice.ReqRecoverLogin();
-            ProtoReader.NoteObject((object)reqRecoverLogin, reader);
+            ProtoReader.NoteObject(reqRecoverLogin, reader);
             obj = reqRecoverLogin;
         }
         return obj;
@@ -3060,35 +3060,35 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (obj)
         {
-            case (global::com.torvinex.rpc.userservice.ReqRepStatus)0:
+            case global::com.torvinex.rpc.userservice.ReqRepStatus.UnknownReqRepStatus:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepStatus)200:
+            case global::com.torvinex.rpc.userservice.ReqRepStatus.OK:
                 ProtoWriter.WriteInt32(200, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepStatus)403:
+            case global::com.torvinex.rpc.userservice.ReqRepStatus.FORBIDDEN:
                 ProtoWriter.WriteInt32(403, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepStatus)404:
+            case global::com.torvinex.rpc.userservice.ReqRepStatus.NOT_FOUND:
                 ProtoWriter.WriteInt32(404, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepStatus)405:
+            case global::com.torvinex.rpc.userservice.ReqRepStatus.TIMEOUT:
                 ProtoWriter.WriteInt32(405, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepStatus)406:
+            case global::com.torvinex.rpc.userservice.ReqRepStatus.WRONG_LOGIN_VERSION:
                 ProtoWriter.WriteInt32(406, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepStatus)409:
+            case global::com.torvinex.rpc.userservice.ReqRepStatus.RELOAD:
                 ProtoWriter.WriteInt32(409, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepStatus)500:
+            case global::com.torvinex.rpc.userservice.ReqRepStatus.ERROR:
                 ProtoWriter.WriteInt32(500, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepStatus)501:
+            case global::com.torvinex.rpc.userservice.ReqRepStatus.OUT_OF_SYNC:
                 ProtoWriter.WriteInt32(501, writer);
                 break;
             default:
-                ProtoWriter.ThrowEnumException(writer, (object)obj);
+                ProtoWriter.ThrowEnumException(writer, obj);
                 break;
         }
     }
@@ -3101,23 +3101,23 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         switch (value)
         {
             case 0:
-                return (global::com.torvinex.rpc.userservice.ReqRepStatus)0;
+                return global::com.torvinex.rpc.userservice.ReqRepStatus.UnknownReqRepStatus;
             case 200:
-                return (global::com.torvinex.rpc.userservice.ReqRepStatus)200;
+                return global::com.torvinex.rpc.userservice.ReqRepStatus.OK;
             case 403:
-                return (global::com.torvinex.rpc.userservice.ReqRepStatus)403;
+                return global::com.torvinex.rpc.userservice.ReqRepStatus.FORBIDDEN;
             case 404:
-                return (global::com.torvinex.rpc.userservice.ReqRepStatus)404;
+                return global::com.torvinex.rpc.userservice.ReqRepStatus.NOT_FOUND;
             case 405:
-                return (global::com.torvinex.rpc.userservice.ReqRepStatus)405;
+                return global::com.torvinex.rpc.userservice.ReqRepStatus.TIMEOUT;
             case 406:
-                return (global::com.torvinex.rpc.userservice.ReqRepStatus)406;
+                return global::com.torvinex.rpc.userservice.ReqRepStatus.WRONG_LOGIN_VERSION;
             case 409:
-                return (global::com.torvinex.rpc.userservice.ReqRepStatus)409;
+                return global::com.torvinex.rpc.userservice.ReqRepStatus.RELOAD;
             case 500:
-                return (global::com.torvinex.rpc.userservice.ReqRepStatus)500;
+                return global::com.torvinex.rpc.userservice.ReqRepStatus.ERROR;
             case 501:
-                return (global::com.torvinex.rpc.userservice.ReqRepStatus)501;
+                return global::com.torvinex.rpc.userservice.ReqRepStatus.OUT_OF_SYNC;
             default:
                 reader.ThrowEnumException(typeof(global::com.torvinex.rpc.userservice.ReqRepStatus), value);
                 return default(global::com.torvinex.rpc.userservice.ReqRepStatus);
@@ -3132,41 +3132,41 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (obj)
         {
-            case (global::com.torvinex.rpc.userservice.ReqRepType)0:
+            case global::com.torvinex.rpc.userservice.ReqRepType.UnknownReqRepType:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)2:
+            case global::com.torvinex.rpc.userservice.ReqRepType.Login:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)7:
+            case global::com.torvinex.rpc.userservice.ReqRepType.AllInOneLogin:
                 ProtoWriter.WriteInt32(7, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)36:
+            case global::com.torvinex.rpc.userservice.ReqRepType.GetClidesByFacebook:
                 ProtoWriter.WriteInt32(36, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)200:
+            case global::com.torvinex.rpc.userservice.ReqRepType.AttachFacebook:
                 ProtoWriter.WriteInt32(200, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)201:
+            case global::com.torvinex.rpc.userservice.ReqRepType.AttachGameCenter:
                 ProtoWriter.WriteInt32(201, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)204:
+            case global::com.torvinex.rpc.userservice.ReqRepType.AttachDeviceCintaToken:
                 ProtoWriter.WriteInt32(204, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)205:
+            case global::com.torvinex.rpc.userservice.ReqRepType.AttachGooglePlay:
                 ProtoWriter.WriteInt32(205, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)210:
+            case global::com.torvinex.rpc.userservice.ReqRepType.GetIdentity:
                 ProtoWriter.WriteInt32(210, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)211:
+            case global::com.torvinex.rpc.userservice.ReqRepType.AddTempLoginCode:
                 ProtoWriter.WriteInt32(211, writer);
                 break;
-            case (global::com.torvinex.rpc.userservice.ReqRepType)212:
+            case global::com.torvinex.rpc.userservice.ReqRepType.RecoverLogin:
                 ProtoWriter.WriteInt32(212, writer);
                 break;
             default:
-                ProtoWriter.ThrowEnumException(writer, (object)obj);
+                ProtoWriter.ThrowEnumException(writer, obj);
                 break;
         }
     }
@@ -3179,27 +3179,27 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         switch (value)
         {
             case 0:
-                return (global::com.torvinex.rpc.userservice.ReqRepType)0;
+                return global::com.torvinex.rpc.userservice.ReqRepType.UnknownReqRepType;
             case 2:
-                return (global::com.torvinex.rpc.userservice.ReqRepType)2;
+                return global::com.torvinex.rpc.userservice.ReqRepType.Login;
             case 7:
-                return (global::com.torvinex.rpc.userservice.ReqRepType)7;
+                return global::com.torvinex.rpc.userservice.ReqRepType.AllInOneLogin;
             case 36:
-                return (global::com.torvinex.rpc.userservice.ReqRepType)36;
+                return global::com.torvinex.rpc.userservice.ReqRepType.GetClidesByFacebook;
             case 200:
-                return (global::com.torvinex.rpc.userservice.ReqRepType)200;
+                return global::com.torvinex.rpc.userservice.ReqRepType.AttachFacebook;
             case 201:
-                return (global::com.torvinex.rpc.userservice.ReqRepType)201;
+                return global::com.torvinex.rpc.userservice.ReqRepType.AttachGameCenter;
             case 204:
-                return (global::com.torvinex.rpc.userservice.ReqRepType)204;
+                return global::com.torvinex.rpc.userservice.ReqRepType.AttachDeviceCintaToken;
             case 205:
-                return (global::com.torvinex.rpc.userservice.ReqRepType)205;
+                return global::com.torvinex.rpc.userservice.ReqRepType.AttachGooglePlay;
             case 210:
-                return (global::com.torvinex.rpc.userservice.ReqRepType)210;
+                return global::com.torvinex.rpc.userservice.ReqRepType.GetIdentity;
             case 211:
-                return (global::com.torvinex.rpc.userservice.ReqRepType)211;
+                return global::com.torvinex.rpc.userservice.ReqRepType.AddTempLoginCode;
             case 212:
-                return (global::com.torvinex.rpc.userservice.ReqRepType)212;
+                return global::com.torvinex.rpc.userservice.ReqRepType.RecoverLogin;
             default:
                 reader.ThrowEnumException(typeof(global::com.torvinex.rpc.userservice.ReqRepType), value);
                 return default(global::com.torvinex.rpc.userservice.ReqRepType);
@@ -3246,7 +3246,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
                 // Each conflict gets its own header and length prefix. A null element reaches
                 // Write and throws, leaving the output incomplete.
                 ProtoWriter.WriteFieldHeader(10, WireType.String, writer);
-                SubItemToken token = ProtoWriter.StartSubItem((object)current, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(current, writer);
                 UserServicePersistenceSerializer.Write(current, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
@@ -3265,64 +3265,64 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.RespAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
-                    com.torvinex.rpc.userservice.RespAllInOneLogin allInOneLogin1 = obj;
+                    com.torvinex.rpc.userservice.RespAllInOneLogin authenticationTicketTarget = obj;
                     string authenticationTicket = reader.ReadString();
                     if (null != authenticationTicket)
                     {
-                        allInOneLogin1.authenticationTicket = authenticationTicket;
+                        authenticationTicketTarget.authenticationTicket = authenticationTicket;
                         break;
                     }
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.RespAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
-                    com.torvinex.rpc.userservice.RespAllInOneLogin allInOneLogin2 = obj;
+                    com.torvinex.rpc.userservice.RespAllInOneLogin clideTarget = obj;
                     string clide = reader.ReadString();
                     if (null != clide)
                     {
-                        allInOneLogin2.clide = clide;
+                        clideTarget.clide = clide;
                         break;
                     }
                     break;
                 case 3:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.RespAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
                     obj.expiryTime = reader.ReadInt64();
                     break;
                 case 4:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.RespAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
-                    com.torvinex.rpc.userservice.RespAllInOneLogin allInOneLogin3 = obj;
+                    com.torvinex.rpc.userservice.RespAllInOneLogin cintaTarget = obj;
                     string cinta = reader.ReadString();
                     if (null != cinta)
                     {
-                        allInOneLogin3.cinta = cinta;
+                        cintaTarget.cinta = cinta;
                         break;
                     }
                     break;
                 case 10:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.RespAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
                     List<global::com.torvinex.rpc.userservice.LoginConflict> conflicts = obj.conflicts;
@@ -3348,20 +3348,20 @@ public sealed class UserServicePersistenceSerializer : TypeModel
                     while (reader.TryReadFieldHeader(fieldNumber));
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.RespAllInOneLogin();
-                        ProtoReader.NoteObject((object)allInOneLogin, reader);
+                        ProtoReader.NoteObject(allInOneLogin, reader);
                         obj = allInOneLogin;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.RespAllInOneLogin allInOneLogin = new com.torvinex.rpc.userservice.RespAllInOneLogin();
-            ProtoReader.NoteObject((object)allInOneLogin, reader);
+            ProtoReader.NoteObject(allInOneLogin, reader);
             obj = allInOneLogin;
         }
         return obj;
@@ -3390,20 +3390,20 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespAttachDeviceCintaToken deviceCintaToken = new com.torvinex.rpc.userservice.RespAttachDeviceCintaToken();
-                        ProtoReader.NoteObject((object)deviceCintaToken, reader);
+                        ProtoReader.NoteObject(deviceCintaToken, reader);
                         obj = deviceCintaToken;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.RespAttachDeviceCintaToken deviceCintaToken = new com.torvinex.rpc.userservice.RespAttachDeviceCintaToken();
-            ProtoReader.NoteObject((object)deviceCintaToken, reader);
+            ProtoReader.NoteObject(deviceCintaToken, reader);
             obj = deviceCintaToken;
         }
         return obj;
@@ -3428,20 +3428,20 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespAttachFacebook attachFacebook = new com.torvinex.rpc.userservice.RespAttachFacebook();
-                        ProtoReader.NoteObject((object)attachFacebook, reader);
+                        ProtoReader.NoteObject(attachFacebook, reader);
                         obj = attachFacebook;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.RespAttachFacebook attachFacebook = new com.torvinex.rpc.userservice.RespAttachFacebook();
-            ProtoReader.NoteObject((object)attachFacebook, reader);
+            ProtoReader.NoteObject(attachFacebook, reader);
             obj = attachFacebook;
         }
         return obj;
@@ -3471,35 +3471,35 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespAttachGameCenter attachGameCenter = new com.torvinex.rpc.userservice.RespAttachGameCenter();
-                        ProtoReader.NoteObject((object)attachGameCenter, reader);
+                        ProtoReader.NoteObject(attachGameCenter, reader);
                         obj = attachGameCenter;
                     }
-                    com.torvinex.rpc.userservice.RespAttachGameCenter attachGameCenter1 = obj;
+                    com.torvinex.rpc.userservice.RespAttachGameCenter attachedNameTarget = obj;
                     string attachedName = reader.ReadString();
                     if (null != attachedName)
                     {
-                        attachGameCenter1.attachedName = attachedName;
+                        attachedNameTarget.attachedName = attachedName;
                         break;
                     }
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespAttachGameCenter attachGameCenter = new com.torvinex.rpc.userservice.RespAttachGameCenter();
-                        ProtoReader.NoteObject((object)attachGameCenter, reader);
+                        ProtoReader.NoteObject(attachGameCenter, reader);
                         obj = attachGameCenter;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.RespAttachGameCenter attachGameCenter = new com.torvinex.rpc.userservice.RespAttachGameCenter();
-            ProtoReader.NoteObject((object)attachGameCenter, reader);
+            ProtoReader.NoteObject(attachGameCenter, reader);
             obj = attachGameCenter;
         }
         return obj;
@@ -3530,35 +3530,35 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespAttachGooglePlay attachGooglePlay = new com.torvinex.rpc.userservice.RespAttachGooglePlay();
-                        ProtoReader.NoteObject((object)attachGooglePlay, reader);
+                        ProtoReader.NoteObject(attachGooglePlay, reader);
                         obj = attachGooglePlay;
                     }
-                    com.torvinex.rpc.userservice.RespAttachGooglePlay attachGooglePlay1 = obj;
+                    com.torvinex.rpc.userservice.RespAttachGooglePlay attachedNameTarget = obj;
                     string attachedName = reader.ReadString();
                     if (null != attachedName)
                     {
-                        attachGooglePlay1.attachedName = attachedName;
+                        attachedNameTarget.attachedName = attachedName;
                         break;
                     }
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespAttachGooglePlay attachGooglePlay = new com.torvinex.rpc.userservice.RespAttachGooglePlay();
-                        ProtoReader.NoteObject((object)attachGooglePlay, reader);
+                        ProtoReader.NoteObject(attachGooglePlay, reader);
                         obj = attachGooglePlay;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.RespAttachGooglePlay attachGooglePlay = new com.torvinex.rpc.userservice.RespAttachGooglePlay();
-            ProtoReader.NoteObject((object)attachGooglePlay, reader);
+            ProtoReader.NoteObject(attachGooglePlay, reader);
             obj = attachGooglePlay;
         }
         return obj;
@@ -3579,7 +3579,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             foreach (global::com.torvinex.rpc.userservice.FacebookClideTO current in clides)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
-                SubItemToken token = ProtoWriter.StartSubItem((object)current, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(current, writer);
                 UserServicePersistenceSerializer.Write(current, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
@@ -3594,10 +3594,10 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespGetClidesByFacebook getClidesByFacebook = new com.torvinex.rpc.userservice.RespGetClidesByFacebook();
-                        ProtoReader.NoteObject((object)getClidesByFacebook, reader);
+                        ProtoReader.NoteObject(getClidesByFacebook, reader);
                         obj = getClidesByFacebook;
                     }
                     // Each element below is read into a new FacebookClideTO because null is
@@ -3619,20 +3619,20 @@ public sealed class UserServicePersistenceSerializer : TypeModel
                     while (reader.TryReadFieldHeader(fieldNumber));
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespGetClidesByFacebook getClidesByFacebook = new com.torvinex.rpc.userservice.RespGetClidesByFacebook();
-                        ProtoReader.NoteObject((object)getClidesByFacebook, reader);
+                        ProtoReader.NoteObject(getClidesByFacebook, reader);
                         obj = getClidesByFacebook;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.RespGetClidesByFacebook getClidesByFacebook = new com.torvinex.rpc.userservice.RespGetClidesByFacebook();
-            ProtoReader.NoteObject((object)getClidesByFacebook, reader);
+            ProtoReader.NoteObject(getClidesByFacebook, reader);
             obj = getClidesByFacebook;
         }
         return obj;
@@ -3650,7 +3650,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
         if (uid != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
-            SubItemToken token = ProtoWriter.StartSubItem((object)uid, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(uid, writer);
             UserServicePersistenceSerializer.Write(uid, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
@@ -3664,40 +3664,40 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespGetIdentity respGetIdentity = new com.torvinex.rpc.userservice.RespGetIdentity();
-                        ProtoReader.NoteObject((object)respGetIdentity, reader);
+                        ProtoReader.NoteObject(respGetIdentity, reader);
                         obj = respGetIdentity;
                     }
-                    com.torvinex.rpc.userservice.RespGetIdentity respGetIdentity1 = obj;
+                    com.torvinex.rpc.userservice.RespGetIdentity uidTarget = obj;
                     // An existing uid is passed in, so a repeated field 1 merges into the same
                     // IdentityTO, with a later clide replacing an earlier one.
-                    com.torvinex.rpc.userservice.IdentityTO identityTo1 = obj.uid;
+                    com.torvinex.rpc.userservice.IdentityTO existingUid = obj.uid;
                     SubItemToken uidSubItem = ProtoReader.StartSubItem(reader);
-                    com.torvinex.rpc.userservice.IdentityTO identityTo2 = UserServicePersistenceSerializer.Read(identityTo1, reader);
+                    com.torvinex.rpc.userservice.IdentityTO readUid = UserServicePersistenceSerializer.Read(existingUid, reader);
                     ProtoReader.EndSubItem(uidSubItem, reader);
-                    if ((object)identityTo2 != null)
+                    if (readUid != null)
                     {
-                        respGetIdentity1.uid = identityTo2;
+                        uidTarget.uid = readUid;
                         break;
                     }
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespGetIdentity respGetIdentity = new com.torvinex.rpc.userservice.RespGetIdentity();
-                        ProtoReader.NoteObject((object)respGetIdentity, reader);
+                        ProtoReader.NoteObject(respGetIdentity, reader);
                         obj = respGetIdentity;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.RespGetIdentity respGetIdentity = new com.torvinex.rpc.userservice.RespGetIdentity();
-            ProtoReader.NoteObject((object)respGetIdentity, reader);
+            ProtoReader.NoteObject(respGetIdentity, reader);
             obj = respGetIdentity;
         }
         return obj;
@@ -3743,74 +3743,74 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespLogin respLogin = new com.torvinex.rpc.userservice.RespLogin();
-                        ProtoReader.NoteObject((object)respLogin, reader);
+                        ProtoReader.NoteObject(respLogin, reader);
                         obj = respLogin;
                     }
-                    com.torvinex.rpc.userservice.RespLogin respLogin1 = obj;
+                    com.torvinex.rpc.userservice.RespLogin authenticationTicketTarget = obj;
                     string authenticationTicket = reader.ReadString();
                     if (null != authenticationTicket)
                     {
-                        respLogin1.authenticationTicket = authenticationTicket;
+                        authenticationTicketTarget.authenticationTicket = authenticationTicket;
                         break;
                     }
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespLogin respLogin = new com.torvinex.rpc.userservice.RespLogin();
-                        ProtoReader.NoteObject((object)respLogin, reader);
+                        ProtoReader.NoteObject(respLogin, reader);
                         obj = respLogin;
                     }
-                    com.torvinex.rpc.userservice.RespLogin respLogin2 = obj;
+                    com.torvinex.rpc.userservice.RespLogin clideTarget = obj;
                     string clide = reader.ReadString();
                     if (null != clide)
                     {
-                        respLogin2.clide = clide;
+                        clideTarget.clide = clide;
                         break;
                     }
                     break;
                 case 3:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespLogin respLogin = new com.torvinex.rpc.userservice.RespLogin();
-                        ProtoReader.NoteObject((object)respLogin, reader);
+                        ProtoReader.NoteObject(respLogin, reader);
                         obj = respLogin;
                     }
                     obj.expiryTime = reader.ReadInt64();
                     break;
                 case 4:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespLogin respLogin = new com.torvinex.rpc.userservice.RespLogin();
-                        ProtoReader.NoteObject((object)respLogin, reader);
+                        ProtoReader.NoteObject(respLogin, reader);
                         obj = respLogin;
                     }
-                    com.torvinex.rpc.userservice.RespLogin respLogin3 = obj;
+                    com.torvinex.rpc.userservice.RespLogin cintaTarget = obj;
                     string cinta = reader.ReadString();
                     if (null != cinta)
                     {
-                        respLogin3.cinta = cinta;
+                        cintaTarget.cinta = cinta;
                         break;
                     }
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespLogin respLogin = new com.torvinex.rpc.userservice.RespLogin();
-                        ProtoReader.NoteObject((object)respLogin, reader);
+                        ProtoReader.NoteObject(respLogin, reader);
                         obj = respLogin;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.RespLogin respLogin = new com.torvinex.rpc.userservice.RespLogin();
-            ProtoReader.NoteObject((object)respLogin, reader);
+            ProtoReader.NoteObject(respLogin, reader);
             obj = respLogin;
         }
         return obj;
@@ -3841,35 +3841,35 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             switch (header)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespRecoverLogin respRecoverLogin = new com.torvinex.rpc.userservice.RespRecoverLogin();
-                        ProtoReader.NoteObject((object)respRecoverLogin, reader);
+                        ProtoReader.NoteObject(respRecoverLogin, reader);
                         obj = respRecoverLogin;
                     }
-                    com.torvinex.rpc.userservice.RespRecoverLogin respRecoverLogin1 = obj;
+                    com.torvinex.rpc.userservice.RespRecoverLogin cintaTarget = obj;
                     string cinta = reader.ReadString();
                     if (null != cinta)
                     {
-                        respRecoverLogin1.cinta = cinta;
+                        cintaTarget.cinta = cinta;
                         break;
                     }
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         com.torvinex.rpc.userservice.RespRecoverLogin respRecoverLogin = new com.torvinex.rpc.userservice.RespRecoverLogin();
-                        ProtoReader.NoteObject((object)respRecoverLogin, reader);
+                        ProtoReader.NoteObject(respRecoverLogin, reader);
                         obj = respRecoverLogin;
                     }
                     reader.AppendExtensionData((IExtensible)obj);
                     break;
             }
         }
-        if ((object)obj == null)
+        if (obj == null)
         {
             com.torvinex.rpc.userservice.RespRecoverLogin respRecoverLogin = new com.torvinex.rpc.userservice.RespRecoverLogin();
-            ProtoReader.NoteObject((object)respRecoverLogin, reader);
+            ProtoReader.NoteObject(respRecoverLogin, reader);
             obj = respRecoverLogin;
         }
         return obj;
@@ -4056,7 +4056,7 @@ public sealed class UserServicePersistenceSerializer : TypeModel
             case 27:
                 return UserServicePersistenceSerializer.Read((com.torvinex.rpc.userservice.RespRecoverLogin)value, source);
             default:
-                return (object)null;
+                return null;
         }
     }
     /// <summary>
