@@ -36,19 +36,19 @@ namespace com.torvinex.network.proto {
             }
             // One string local is reused for fields 1 to 4. Each field reassigns it before it is
             // tested.
-            string @__value;
-            @__value = obj.version;
+            string fieldText;
+            fieldText = obj.version;
             // A null string is left off the wire entirely. The reader then keeps whatever value
             // the target object already had.
-            if ((@__value == null)) {
+            if ((fieldText == null)) {
             }
             else {
                 // For version, an empty string is treated as the default and not written. A round
                 // trip therefore gives back the receiver's existing value, not an explicit "". The
                 // tag byte for field 1 with wire type String is (1 << 3) | 2 = 0x0A.
-                if ((@__value != "")) {
+                if ((fieldText != "")) {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
-                    ProtoBuf.ProtoWriter.WriteString(@__value, dest);
+                    ProtoBuf.ProtoWriter.WriteString(fieldText, dest);
                 }
                 else {
                     //no-op
@@ -56,31 +56,31 @@ namespace com.torvinex.network.proto {
             }
             // Unlike version, service is written even when it is "". Only null is skipped, so an
             // empty service does reach the peer.
-            @__value = obj.service;
-            if ((@__value == null)) {
+            fieldText = obj.service;
+            if ((fieldText == null)) {
             }
             else {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(@__value, dest);
+                ProtoBuf.ProtoWriter.WriteString(fieldText, dest);
             }
             // tokenid follows the same rule as service: an empty string is sent and only null is
             // omitted.
-            @__value = obj.tokenid;
-            if ((@__value == null)) {
+            fieldText = obj.tokenid;
+            if ((fieldText == null)) {
             }
             else {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(@__value, dest);
+                ProtoBuf.ProtoWriter.WriteString(fieldText, dest);
             }
             // authentication uses the empty-string skip, like version. "" and null both produce no
             // field 4.
-            @__value = obj.authentication;
-            if ((@__value == null)) {
+            fieldText = obj.authentication;
+            if ((fieldText == null)) {
             }
             else {
-                if ((@__value != "")) {
+                if ((fieldText != "")) {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
-                    ProtoBuf.ProtoWriter.WriteString(@__value, dest);
+                    ProtoBuf.ProtoWriter.WriteString(fieldText, dest);
                 }
                 else {
                     //no-op
@@ -89,19 +89,19 @@ namespace com.torvinex.network.proto {
             // A false flag is not written, so the reader sees false only through the default of a
             // new or existing object. When true, it encodes as tag (5 << 3) | 0 = 0x28 followed by
             // the byte 0x01.
-            bool @__value0 = obj.ignoreMaintenance;
-            if (@__value0) {
+            bool ignoreMaintenance = obj.ignoreMaintenance;
+            if (ignoreMaintenance) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteBoolean(@__value0, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(ignoreMaintenance, dest);
             }
             else {
                 //no-op
             }
             // Same rule as ignoreMaintenance: only true is sent, as tag 0x30 followed by 0x01.
-            bool @__value1 = obj.supportsCompression;
-            if (@__value1) {
+            bool supportsCompression = obj.supportsCompression;
+            if (supportsCompression) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteBoolean(@__value1, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(supportsCompression, dest);
             }
             else {
                 //no-op
@@ -109,39 +109,39 @@ namespace com.torvinex.network.proto {
             // Platform value 0 counts as the default and is left off the wire. Any other value
             // must be one of 1 to 6, or ThrowEnumException aborts the write partway through the
             // message.
-            com.torvinex.network.proto.Platform @__value2 = obj.platform;
+            com.torvinex.network.proto.Platform platform = obj.platform;
             // The field header is written before the value is validated. An out-of-range platform
             // therefore throws after the tag has already gone into the writer.
-            if ((@__value2 != ((com.torvinex.network.proto.Platform)(0)))) {
+            if ((platform != com.torvinex.network.proto.Platform.NA)) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
                 com.torvinex.network.proto.Platform typedVal;
-                typedVal = @__value2;
-                if ((typedVal == ((com.torvinex.network.proto.Platform)(0)))) {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(0)), dest);
+                typedVal = platform;
+                if ((typedVal == com.torvinex.network.proto.Platform.NA)) {
+                    ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 }
                 else {
-                    if ((typedVal == ((com.torvinex.network.proto.Platform)(1)))) {
-                        ProtoBuf.ProtoWriter.WriteInt32(((int)(1)), dest);
+                    if ((typedVal == com.torvinex.network.proto.Platform.IOS)) {
+                        ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     }
                     else {
-                        if ((typedVal == ((com.torvinex.network.proto.Platform)(2)))) {
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)(2)), dest);
+                        if ((typedVal == com.torvinex.network.proto.Platform.ANDROID)) {
+                            ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         }
                         else {
-                            if ((typedVal == ((com.torvinex.network.proto.Platform)(3)))) {
-                                ProtoBuf.ProtoWriter.WriteInt32(((int)(3)), dest);
+                            if ((typedVal == com.torvinex.network.proto.Platform.WEB)) {
+                                ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                             }
                             else {
-                                if ((typedVal == ((com.torvinex.network.proto.Platform)(4)))) {
-                                    ProtoBuf.ProtoWriter.WriteInt32(((int)(4)), dest);
+                                if ((typedVal == com.torvinex.network.proto.Platform.WINDOWS_PHONE)) {
+                                    ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                                 }
                                 else {
-                                    if ((typedVal == ((com.torvinex.network.proto.Platform)(5)))) {
-                                        ProtoBuf.ProtoWriter.WriteInt32(((int)(5)), dest);
+                                    if ((typedVal == com.torvinex.network.proto.Platform.UNUSED5)) {
+                                        ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                                     }
                                     else {
-                                        if ((typedVal == ((com.torvinex.network.proto.Platform)(6)))) {
-                                            ProtoBuf.ProtoWriter.WriteInt32(((int)(6)), dest);
+                                        if ((typedVal == com.torvinex.network.proto.Platform.UNUSED6)) {
+                                            ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                                         }
                                         else {
                                             // Values outside the known set 0 to 6 stop
@@ -160,17 +160,17 @@ namespace com.torvinex.network.proto {
             }
             // shard 0 is not written. A negative shard is written with WriteInt32, which as a
             // protobuf varint takes ten bytes.
-            int @__value3 = obj.shard;
-            if ((@__value3 != 0)) {
+            int shard = obj.shard;
+            if ((shard != 0)) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(@__value3, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(shard, dest);
             }
             else {
                 //no-op
             }
             // Replays fields read earlier under numbers this model does not know. Headers from a
             // newer peer can then pass through without losing those fields.
-            ProtoBuf.ProtoWriter.AppendExtensionData(((ProtoBuf.IExtensible)(obj)), dest);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
         
         /// <summary>
@@ -187,16 +187,16 @@ namespace com.torvinex.network.proto {
                     // The object is created lazily on the first field. NoteObject registers it
                     // with the reader so reference tracking refers to this same instance.
                     if ((obj == null)) {
-                        com.torvinex.network.proto.ClientServerMessageHeader loc0 = new com.torvinex.network.proto.ClientServerMessageHeader();
-                        ProtoBuf.ProtoReader.NoteObject(loc0, source);
-                        obj = loc0;
+                        com.torvinex.network.proto.ClientServerMessageHeader created = new com.torvinex.network.proto.ClientServerMessageHeader();
+                        ProtoBuf.ProtoReader.NoteObject(created, source);
+                        obj = created;
                     }
-                    com.torvinex.network.proto.ClientServerMessageHeader typed_0 = obj;
-                    string loc1 = source.ReadString();
+                    com.torvinex.network.proto.ClientServerMessageHeader versionTarget = obj;
+                    string version = source.ReadString();
                     // A null from ReadString keeps the previous value rather than overwriting it
                     // with null.
-                    if ((loc1 != null)) {
-                        typed_0.version = loc1;
+                    if ((version != null)) {
+                        versionTarget.version = version;
                     }
                     else {
                         //no-op
@@ -205,14 +205,14 @@ namespace com.torvinex.network.proto {
                 else {
                     if ((fieldNumber == 2)) {
                         if ((obj == null)) {
-                            com.torvinex.network.proto.ClientServerMessageHeader loc2 = new com.torvinex.network.proto.ClientServerMessageHeader();
-                            ProtoBuf.ProtoReader.NoteObject(loc2, source);
-                            obj = loc2;
+                            com.torvinex.network.proto.ClientServerMessageHeader created = new com.torvinex.network.proto.ClientServerMessageHeader();
+                            ProtoBuf.ProtoReader.NoteObject(created, source);
+                            obj = created;
                         }
-                        com.torvinex.network.proto.ClientServerMessageHeader typed_1 = obj;
-                        string loc3 = source.ReadString();
-                        if ((loc3 != null)) {
-                            typed_1.service = loc3;
+                        com.torvinex.network.proto.ClientServerMessageHeader serviceTarget = obj;
+                        string service = source.ReadString();
+                        if ((service != null)) {
+                            serviceTarget.service = service;
                         }
                         else {
                             //no-op
@@ -221,14 +221,14 @@ namespace com.torvinex.network.proto {
                     else {
                         if ((fieldNumber == 3)) {
                             if ((obj == null)) {
-                                com.torvinex.network.proto.ClientServerMessageHeader loc4 = new com.torvinex.network.proto.ClientServerMessageHeader();
-                                ProtoBuf.ProtoReader.NoteObject(loc4, source);
-                                obj = loc4;
+                                com.torvinex.network.proto.ClientServerMessageHeader created = new com.torvinex.network.proto.ClientServerMessageHeader();
+                                ProtoBuf.ProtoReader.NoteObject(created, source);
+                                obj = created;
                             }
-                            com.torvinex.network.proto.ClientServerMessageHeader typed_2 = obj;
-                            string loc5 = source.ReadString();
-                            if ((loc5 != null)) {
-                                typed_2.tokenid = loc5;
+                            com.torvinex.network.proto.ClientServerMessageHeader tokenidTarget = obj;
+                            string tokenid = source.ReadString();
+                            if ((tokenid != null)) {
+                                tokenidTarget.tokenid = tokenid;
                             }
                             else {
                                 //no-op
@@ -237,14 +237,14 @@ namespace com.torvinex.network.proto {
                         else {
                             if ((fieldNumber == 4)) {
                                 if ((obj == null)) {
-                                    com.torvinex.network.proto.ClientServerMessageHeader loc6 = new com.torvinex.network.proto.ClientServerMessageHeader();
-                                    ProtoBuf.ProtoReader.NoteObject(loc6, source);
-                                    obj = loc6;
+                                    com.torvinex.network.proto.ClientServerMessageHeader created = new com.torvinex.network.proto.ClientServerMessageHeader();
+                                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                                    obj = created;
                                 }
-                                com.torvinex.network.proto.ClientServerMessageHeader typed_3 = obj;
-                                string loc7 = source.ReadString();
-                                if ((loc7 != null)) {
-                                    typed_3.authentication = loc7;
+                                com.torvinex.network.proto.ClientServerMessageHeader authenticationTarget = obj;
+                                string authentication = source.ReadString();
+                                if ((authentication != null)) {
+                                    authenticationTarget.authentication = authentication;
                                 }
                                 else {
                                     //no-op
@@ -253,63 +253,63 @@ namespace com.torvinex.network.proto {
                             else {
                                 if ((fieldNumber == 5)) {
                                     if ((obj == null)) {
-                                        com.torvinex.network.proto.ClientServerMessageHeader loc8 = new com.torvinex.network.proto.ClientServerMessageHeader();
-                                        ProtoBuf.ProtoReader.NoteObject(loc8, source);
-                                        obj = loc8;
+                                        com.torvinex.network.proto.ClientServerMessageHeader created = new com.torvinex.network.proto.ClientServerMessageHeader();
+                                        ProtoBuf.ProtoReader.NoteObject(created, source);
+                                        obj = created;
                                     }
                                     obj.ignoreMaintenance = source.ReadBoolean();
                                 }
                                 else {
                                     if ((fieldNumber == 6)) {
                                         if ((obj == null)) {
-                                            com.torvinex.network.proto.ClientServerMessageHeader loc9 = new com.torvinex.network.proto.ClientServerMessageHeader();
-                                            ProtoBuf.ProtoReader.NoteObject(loc9, source);
-                                            obj = loc9;
+                                            com.torvinex.network.proto.ClientServerMessageHeader created = new com.torvinex.network.proto.ClientServerMessageHeader();
+                                            ProtoBuf.ProtoReader.NoteObject(created, source);
+                                            obj = created;
                                         }
                                         obj.supportsCompression = source.ReadBoolean();
                                     }
                                     else {
                                         if ((fieldNumber == 7)) {
                                             if ((obj == null)) {
-                                                com.torvinex.network.proto.ClientServerMessageHeader loc10 = new com.torvinex.network.proto.ClientServerMessageHeader();
-                                                ProtoBuf.ProtoReader.NoteObject(loc10, source);
-                                                obj = loc10;
+                                                com.torvinex.network.proto.ClientServerMessageHeader created = new com.torvinex.network.proto.ClientServerMessageHeader();
+                                                ProtoBuf.ProtoReader.NoteObject(created, source);
+                                                obj = created;
                                             }
-                                            com.torvinex.network.proto.ClientServerMessageHeader typed_4 = obj;
-                                            int loc11 = source.ReadInt32();
+                                            com.torvinex.network.proto.ClientServerMessageHeader platformTarget = obj;
+                                            int rawPlatform = source.ReadInt32();
                                             // Accepts 0 to 6 and stores the matching Platform. Any
                                             // other number throws, so an unknown platform from the
                                             // peer fails the whole read instead of being kept as a
                                             // raw value.
-                                            if ((loc11 == 0)) {
-                                                typed_4.platform = ((com.torvinex.network.proto.Platform)(0));
+                                            if ((rawPlatform == 0)) {
+                                                platformTarget.platform = com.torvinex.network.proto.Platform.NA;
                                             }
                                             else {
-                                                if ((loc11 == 1)) {
-                                                    typed_4.platform = ((com.torvinex.network.proto.Platform)(1));
+                                                if ((rawPlatform == 1)) {
+                                                    platformTarget.platform = com.torvinex.network.proto.Platform.IOS;
                                                 }
                                                 else {
-                                                    if ((loc11 == 2)) {
-                                                        typed_4.platform = ((com.torvinex.network.proto.Platform)(2));
+                                                    if ((rawPlatform == 2)) {
+                                                        platformTarget.platform = com.torvinex.network.proto.Platform.ANDROID;
                                                     }
                                                     else {
-                                                        if ((loc11 == 3)) {
-                                                            typed_4.platform = ((com.torvinex.network.proto.Platform)(3));
+                                                        if ((rawPlatform == 3)) {
+                                                            platformTarget.platform = com.torvinex.network.proto.Platform.WEB;
                                                         }
                                                         else {
-                                                            if ((loc11 == 4)) {
-                                                                typed_4.platform = ((com.torvinex.network.proto.Platform)(4));
+                                                            if ((rawPlatform == 4)) {
+                                                                platformTarget.platform = com.torvinex.network.proto.Platform.WINDOWS_PHONE;
                                                             }
                                                             else {
-                                                                if ((loc11 == 5)) {
-                                                                    typed_4.platform = ((com.torvinex.network.proto.Platform)(5));
+                                                                if ((rawPlatform == 5)) {
+                                                                    platformTarget.platform = com.torvinex.network.proto.Platform.UNUSED5;
                                                                 }
                                                                 else {
-                                                                    if ((loc11 == 6)) {
-                                                                        typed_4.platform = ((com.torvinex.network.proto.Platform)(6));
+                                                                    if ((rawPlatform == 6)) {
+                                                                        platformTarget.platform = com.torvinex.network.proto.Platform.UNUSED6;
                                                                     }
                                                                     else {
-                                                                        source.ThrowEnumException(typeof(com.torvinex.network.proto.Platform), loc11);
+                                                                        source.ThrowEnumException(typeof(com.torvinex.network.proto.Platform), rawPlatform);
                                                                     }
                                                                 }
                                                             }
@@ -321,9 +321,9 @@ namespace com.torvinex.network.proto {
                                         else {
                                             if ((fieldNumber == 8)) {
                                                 if ((obj == null)) {
-                                                    com.torvinex.network.proto.ClientServerMessageHeader loc12 = new com.torvinex.network.proto.ClientServerMessageHeader();
-                                                    ProtoBuf.ProtoReader.NoteObject(loc12, source);
-                                                    obj = loc12;
+                                                    com.torvinex.network.proto.ClientServerMessageHeader created = new com.torvinex.network.proto.ClientServerMessageHeader();
+                                                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                                                    obj = created;
                                                 }
                                                 // Read as a plain Int32 with no range check, so any
                                                 // 32-bit value is accepted.
@@ -335,11 +335,11 @@ namespace com.torvinex.network.proto {
                                                 // AppendExtensionData. Unknown data is kept rather
                                                 // than skipped.
                                                 if ((obj == null)) {
-                                                    com.torvinex.network.proto.ClientServerMessageHeader loc13 = new com.torvinex.network.proto.ClientServerMessageHeader();
-                                                    ProtoBuf.ProtoReader.NoteObject(loc13, source);
-                                                    obj = loc13;
+                                                    com.torvinex.network.proto.ClientServerMessageHeader created = new com.torvinex.network.proto.ClientServerMessageHeader();
+                                                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                                                    obj = created;
                                                 }
-                                                source.AppendExtensionData(((ProtoBuf.IExtensible)(obj)));
+                                                source.AppendExtensionData(obj);
                                             }
                                         }
                                     }
@@ -352,9 +352,9 @@ namespace com.torvinex.network.proto {
             // An empty message still yields a new instance, so callers never get null back for key
             // 0.
             if ((obj == null)) {
-                com.torvinex.network.proto.ClientServerMessageHeader loc14 = new com.torvinex.network.proto.ClientServerMessageHeader();
-                ProtoBuf.ProtoReader.NoteObject(loc14, source);
-                obj = loc14;
+                com.torvinex.network.proto.ClientServerMessageHeader created = new com.torvinex.network.proto.ClientServerMessageHeader();
+                ProtoBuf.ProtoReader.NoteObject(created, source);
+                obj = created;
             }
             return obj;
         }
@@ -367,44 +367,44 @@ namespace com.torvinex.network.proto {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             com.torvinex.network.proto.GatewayStatus typedVal;
             typedVal = obj;
-            if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(1)))) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(1)), dest);
+            if ((typedVal == com.torvinex.network.proto.GatewayStatus.GW_OK)) {
+                ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             }
             else {
-                if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(2)))) {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(2)), dest);
+                if ((typedVal == com.torvinex.network.proto.GatewayStatus.GW_ERROR)) {
+                    ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 }
                 else {
-                    if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(3)))) {
-                        ProtoBuf.ProtoWriter.WriteInt32(((int)(3)), dest);
+                    if ((typedVal == com.torvinex.network.proto.GatewayStatus.GW_WAIT_AND_RETRY)) {
+                        ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     }
                     else {
-                        if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(4)))) {
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)(4)), dest);
+                        if ((typedVal == com.torvinex.network.proto.GatewayStatus.GW_UNDER_MAINTENANCE)) {
+                            ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                         }
                         else {
-                            if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(5)))) {
-                                ProtoBuf.ProtoWriter.WriteInt32(((int)(5)), dest);
+                            if ((typedVal == com.torvinex.network.proto.GatewayStatus.GW_FORCED_UPGRADE_REQUIRED)) {
+                                ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                             }
                             else {
-                                if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(6)))) {
-                                    ProtoBuf.ProtoWriter.WriteInt32(((int)(6)), dest);
+                                if ((typedVal == com.torvinex.network.proto.GatewayStatus.GW_ACCESS_DENIED)) {
+                                    ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                                 }
                                 else {
-                                    if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(10)))) {
-                                        ProtoBuf.ProtoWriter.WriteInt32(((int)(10)), dest);
+                                    if ((typedVal == com.torvinex.network.proto.GatewayStatus.GW_NO_HTTP_RESPONSE)) {
+                                        ProtoBuf.ProtoWriter.WriteInt32(10, dest);
                                     }
                                     else {
-                                        if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(11)))) {
-                                            ProtoBuf.ProtoWriter.WriteInt32(((int)(11)), dest);
+                                        if ((typedVal == com.torvinex.network.proto.GatewayStatus.GW_REDIRECT)) {
+                                            ProtoBuf.ProtoWriter.WriteInt32(11, dest);
                                         }
                                         else {
-                                            if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(12)))) {
-                                                ProtoBuf.ProtoWriter.WriteInt32(((int)(12)), dest);
+                                            if ((typedVal == com.torvinex.network.proto.GatewayStatus.UNUSED12)) {
+                                                ProtoBuf.ProtoWriter.WriteInt32(12, dest);
                                             }
                                             else {
-                                                if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(13)))) {
-                                                    ProtoBuf.ProtoWriter.WriteInt32(((int)(13)), dest);
+                                                if ((typedVal == com.torvinex.network.proto.GatewayStatus.UNUSED13)) {
+                                                    ProtoBuf.ProtoWriter.WriteInt32(13, dest);
                                                 }
                                                 else {
                                                     // Reached for 0, 7, 8, 9 and anything above 13. The
@@ -431,51 +431,51 @@ namespace com.torvinex.network.proto {
             // Stays at the default only on the throwing path, because every accepted number
             // assigns a value below.
             com.torvinex.network.proto.GatewayStatus newObj = default(com.torvinex.network.proto.GatewayStatus);
-            int loc0 = source.ReadInt32();
-            if ((loc0 == 1)) {
-                newObj = ((com.torvinex.network.proto.GatewayStatus)(1));
+            int rawGatewayStatus = source.ReadInt32();
+            if ((rawGatewayStatus == 1)) {
+                newObj = com.torvinex.network.proto.GatewayStatus.GW_OK;
             }
             else {
-                if ((loc0 == 2)) {
-                    newObj = ((com.torvinex.network.proto.GatewayStatus)(2));
+                if ((rawGatewayStatus == 2)) {
+                    newObj = com.torvinex.network.proto.GatewayStatus.GW_ERROR;
                 }
                 else {
-                    if ((loc0 == 3)) {
-                        newObj = ((com.torvinex.network.proto.GatewayStatus)(3));
+                    if ((rawGatewayStatus == 3)) {
+                        newObj = com.torvinex.network.proto.GatewayStatus.GW_WAIT_AND_RETRY;
                     }
                     else {
-                        if ((loc0 == 4)) {
-                            newObj = ((com.torvinex.network.proto.GatewayStatus)(4));
+                        if ((rawGatewayStatus == 4)) {
+                            newObj = com.torvinex.network.proto.GatewayStatus.GW_UNDER_MAINTENANCE;
                         }
                         else {
-                            if ((loc0 == 5)) {
-                                newObj = ((com.torvinex.network.proto.GatewayStatus)(5));
+                            if ((rawGatewayStatus == 5)) {
+                                newObj = com.torvinex.network.proto.GatewayStatus.GW_FORCED_UPGRADE_REQUIRED;
                             }
                             else {
-                                if ((loc0 == 6)) {
-                                    newObj = ((com.torvinex.network.proto.GatewayStatus)(6));
+                                if ((rawGatewayStatus == 6)) {
+                                    newObj = com.torvinex.network.proto.GatewayStatus.GW_ACCESS_DENIED;
                                 }
                                 else {
-                                    if ((loc0 == 10)) {
-                                        newObj = ((com.torvinex.network.proto.GatewayStatus)(10));
+                                    if ((rawGatewayStatus == 10)) {
+                                        newObj = com.torvinex.network.proto.GatewayStatus.GW_NO_HTTP_RESPONSE;
                                     }
                                     else {
-                                        if ((loc0 == 11)) {
-                                            newObj = ((com.torvinex.network.proto.GatewayStatus)(11));
+                                        if ((rawGatewayStatus == 11)) {
+                                            newObj = com.torvinex.network.proto.GatewayStatus.GW_REDIRECT;
                                         }
                                         else {
-                                            if ((loc0 == 12)) {
-                                                newObj = ((com.torvinex.network.proto.GatewayStatus)(12));
+                                            if ((rawGatewayStatus == 12)) {
+                                                newObj = com.torvinex.network.proto.GatewayStatus.UNUSED12;
                                             }
                                             else {
-                                                if ((loc0 == 13)) {
-                                                    newObj = ((com.torvinex.network.proto.GatewayStatus)(13));
+                                                if ((rawGatewayStatus == 13)) {
+                                                    newObj = com.torvinex.network.proto.GatewayStatus.UNUSED13;
                                                 }
                                                 else {
                                                     // Numbers outside 1 to 6 and 10 to 13 throw,
                                                     // including 0, which is the default of the enum
                                                     // type.
-                                                    source.ThrowEnumException(typeof(com.torvinex.network.proto.GatewayStatus), loc0);
+                                                    source.ThrowEnumException(typeof(com.torvinex.network.proto.GatewayStatus), rawGatewayStatus);
                                                 }
                                             }
                                         }
@@ -497,32 +497,32 @@ namespace com.torvinex.network.proto {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             com.torvinex.network.proto.Platform typedVal;
             typedVal = obj;
-            if ((typedVal == ((com.torvinex.network.proto.Platform)(0)))) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(0)), dest);
+            if ((typedVal == com.torvinex.network.proto.Platform.NA)) {
+                ProtoBuf.ProtoWriter.WriteInt32(0, dest);
             }
             else {
-                if ((typedVal == ((com.torvinex.network.proto.Platform)(1)))) {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(1)), dest);
+                if ((typedVal == com.torvinex.network.proto.Platform.IOS)) {
+                    ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 }
                 else {
-                    if ((typedVal == ((com.torvinex.network.proto.Platform)(2)))) {
-                        ProtoBuf.ProtoWriter.WriteInt32(((int)(2)), dest);
+                    if ((typedVal == com.torvinex.network.proto.Platform.ANDROID)) {
+                        ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     }
                     else {
-                        if ((typedVal == ((com.torvinex.network.proto.Platform)(3)))) {
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)(3)), dest);
+                        if ((typedVal == com.torvinex.network.proto.Platform.WEB)) {
+                            ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                         }
                         else {
-                            if ((typedVal == ((com.torvinex.network.proto.Platform)(4)))) {
-                                ProtoBuf.ProtoWriter.WriteInt32(((int)(4)), dest);
+                            if ((typedVal == com.torvinex.network.proto.Platform.WINDOWS_PHONE)) {
+                                ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                             }
                             else {
-                                if ((typedVal == ((com.torvinex.network.proto.Platform)(5)))) {
-                                    ProtoBuf.ProtoWriter.WriteInt32(((int)(5)), dest);
+                                if ((typedVal == com.torvinex.network.proto.Platform.UNUSED5)) {
+                                    ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                                 }
                                 else {
-                                    if ((typedVal == ((com.torvinex.network.proto.Platform)(6)))) {
-                                        ProtoBuf.ProtoWriter.WriteInt32(((int)(6)), dest);
+                                    if ((typedVal == com.torvinex.network.proto.Platform.UNUSED6)) {
+                                        ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                                     }
                                     else {
                                         ProtoBuf.ProtoWriter.ThrowEnumException(dest, typedVal);
@@ -541,36 +541,36 @@ namespace com.torvinex.network.proto {
         /// </summary>
         static private com.torvinex.network.proto.Platform Read(com.torvinex.network.proto.Platform obj, ProtoBuf.ProtoReader source) {
             com.torvinex.network.proto.Platform newObj = default(com.torvinex.network.proto.Platform);
-            int loc0 = source.ReadInt32();
-            if ((loc0 == 0)) {
-                newObj = ((com.torvinex.network.proto.Platform)(0));
+            int rawPlatform = source.ReadInt32();
+            if ((rawPlatform == 0)) {
+                newObj = com.torvinex.network.proto.Platform.NA;
             }
             else {
-                if ((loc0 == 1)) {
-                    newObj = ((com.torvinex.network.proto.Platform)(1));
+                if ((rawPlatform == 1)) {
+                    newObj = com.torvinex.network.proto.Platform.IOS;
                 }
                 else {
-                    if ((loc0 == 2)) {
-                        newObj = ((com.torvinex.network.proto.Platform)(2));
+                    if ((rawPlatform == 2)) {
+                        newObj = com.torvinex.network.proto.Platform.ANDROID;
                     }
                     else {
-                        if ((loc0 == 3)) {
-                            newObj = ((com.torvinex.network.proto.Platform)(3));
+                        if ((rawPlatform == 3)) {
+                            newObj = com.torvinex.network.proto.Platform.WEB;
                         }
                         else {
-                            if ((loc0 == 4)) {
-                                newObj = ((com.torvinex.network.proto.Platform)(4));
+                            if ((rawPlatform == 4)) {
+                                newObj = com.torvinex.network.proto.Platform.WINDOWS_PHONE;
                             }
                             else {
-                                if ((loc0 == 5)) {
-                                    newObj = ((com.torvinex.network.proto.Platform)(5));
+                                if ((rawPlatform == 5)) {
+                                    newObj = com.torvinex.network.proto.Platform.UNUSED5;
                                 }
                                 else {
-                                    if ((loc0 == 6)) {
-                                        newObj = ((com.torvinex.network.proto.Platform)(6));
+                                    if ((rawPlatform == 6)) {
+                                        newObj = com.torvinex.network.proto.Platform.UNUSED6;
                                     }
                                     else {
-                                        source.ThrowEnumException(typeof(com.torvinex.network.proto.Platform), loc0);
+                                        source.ThrowEnumException(typeof(com.torvinex.network.proto.Platform), rawPlatform);
                                     }
                                 }
                             }
@@ -590,89 +590,89 @@ namespace com.torvinex.network.proto {
             if ((obj.GetType() != typeof(com.torvinex.network.proto.ServerClientMessageHeader))) {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.network.proto.ServerClientMessageHeader), obj.GetType());
             }
-            string @__value;
-            @__value = obj.version;
+            string fieldText;
+            fieldText = obj.version;
             // version here is written whenever it is non-null, even when it is "". This differs
             // from the client header's version, which also skips "".
-            if ((@__value == null)) {
+            if ((fieldText == null)) {
             }
             else {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(@__value, dest);
+                ProtoBuf.ProtoWriter.WriteString(fieldText, dest);
             }
             // timestamp is written unconditionally, even when 0, so field 2 is always present on
             // the wire. A negative value costs ten varint bytes.
-            long @__value0 = obj.timestamp;
+            long timestamp = obj.timestamp;
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt64(@__value0, dest);
+            ProtoBuf.ProtoWriter.WriteInt64(timestamp, dest);
             // Reuses the string local. tokenid is sent unless null, so "" is sent.
-            @__value = obj.tokenid;
-            if ((@__value == null)) {
+            fieldText = obj.tokenid;
+            if ((fieldText == null)) {
             }
             else {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(@__value, dest);
+                ProtoBuf.ProtoWriter.WriteString(fieldText, dest);
             }
             // Nested VersionInfoTO is written as a length-delimited sub-message under field 4. A
             // null newversion omits the field.
-            com.torvinex.network.proto.VersionInfoTO @__value1 = obj.newversion;
-            if ((@__value1 == null)) {
+            com.torvinex.network.proto.VersionInfoTO newversion = obj.newversion;
+            if ((newversion == null)) {
             }
             else {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
                 // StartSubItem and EndSubItem bracket the nested write, and EndSubItem fills in
                 // the length prefix. The token must be closed in the same nesting order, or the
                 // length framing breaks.
-                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(@__value1, dest);
-                com.torvinex.network.proto.SANetworkSerializer.Write(@__value1, dest);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(newversion, dest);
+                com.torvinex.network.proto.SANetworkSerializer.Write(newversion, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
             // Status 1 is treated as the default and not written. The reader of a message without
             // field 5 keeps the object's current status.
-            com.torvinex.network.proto.GatewayStatus @__value2 = obj.status;
+            com.torvinex.network.proto.GatewayStatus status = obj.status;
             // Other statuses must be in 2 to 6 or 10 to 13, or the write throws after the header.
-            if ((@__value2 != ((com.torvinex.network.proto.GatewayStatus)(1)))) {
+            if ((status != com.torvinex.network.proto.GatewayStatus.GW_OK)) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                 com.torvinex.network.proto.GatewayStatus typedVal;
-                typedVal = @__value2;
-                if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(1)))) {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(1)), dest);
+                typedVal = status;
+                if ((typedVal == com.torvinex.network.proto.GatewayStatus.GW_OK)) {
+                    ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 }
                 else {
-                    if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(2)))) {
-                        ProtoBuf.ProtoWriter.WriteInt32(((int)(2)), dest);
+                    if ((typedVal == com.torvinex.network.proto.GatewayStatus.GW_ERROR)) {
+                        ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     }
                     else {
-                        if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(3)))) {
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)(3)), dest);
+                        if ((typedVal == com.torvinex.network.proto.GatewayStatus.GW_WAIT_AND_RETRY)) {
+                            ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                         }
                         else {
-                            if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(4)))) {
-                                ProtoBuf.ProtoWriter.WriteInt32(((int)(4)), dest);
+                            if ((typedVal == com.torvinex.network.proto.GatewayStatus.GW_UNDER_MAINTENANCE)) {
+                                ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                             }
                             else {
-                                if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(5)))) {
-                                    ProtoBuf.ProtoWriter.WriteInt32(((int)(5)), dest);
+                                if ((typedVal == com.torvinex.network.proto.GatewayStatus.GW_FORCED_UPGRADE_REQUIRED)) {
+                                    ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                                 }
                                 else {
-                                    if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(6)))) {
-                                        ProtoBuf.ProtoWriter.WriteInt32(((int)(6)), dest);
+                                    if ((typedVal == com.torvinex.network.proto.GatewayStatus.GW_ACCESS_DENIED)) {
+                                        ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                                     }
                                     else {
-                                        if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(10)))) {
-                                            ProtoBuf.ProtoWriter.WriteInt32(((int)(10)), dest);
+                                        if ((typedVal == com.torvinex.network.proto.GatewayStatus.GW_NO_HTTP_RESPONSE)) {
+                                            ProtoBuf.ProtoWriter.WriteInt32(10, dest);
                                         }
                                         else {
-                                            if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(11)))) {
-                                                ProtoBuf.ProtoWriter.WriteInt32(((int)(11)), dest);
+                                            if ((typedVal == com.torvinex.network.proto.GatewayStatus.GW_REDIRECT)) {
+                                                ProtoBuf.ProtoWriter.WriteInt32(11, dest);
                                             }
                                             else {
-                                                if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(12)))) {
-                                                    ProtoBuf.ProtoWriter.WriteInt32(((int)(12)), dest);
+                                                if ((typedVal == com.torvinex.network.proto.GatewayStatus.UNUSED12)) {
+                                                    ProtoBuf.ProtoWriter.WriteInt32(12, dest);
                                                 }
                                                 else {
-                                                    if ((typedVal == ((com.torvinex.network.proto.GatewayStatus)(13)))) {
-                                                        ProtoBuf.ProtoWriter.WriteInt32(((int)(13)), dest);
+                                                    if ((typedVal == com.torvinex.network.proto.GatewayStatus.UNUSED13)) {
+                                                        ProtoBuf.ProtoWriter.WriteInt32(13, dest);
                                                     }
                                                     else {
                                                         ProtoBuf.ProtoWriter.ThrowEnumException(dest, typedVal);
@@ -693,55 +693,55 @@ namespace com.torvinex.network.proto {
             // Each SystemMessageTO goes out as its own field 6 sub-message, in list order. This is
             // the unpacked repeated encoding, so N messages produce N separate tag-plus-length
             // records.
-            System.Collections.Generic.List<com.torvinex.network.proto.SystemMessageTO> @__value3 = obj.messages;
+            System.Collections.Generic.List<com.torvinex.network.proto.SystemMessageTO> messages = obj.messages;
             // A null list writes nothing. An empty list also writes nothing, so the two cannot be
             // told apart after decoding.
-            if ((@__value3 == null)) {
+            if ((messages == null)) {
             }
             else {
-                System.Collections.Generic.List<com.torvinex.network.proto.SystemMessageTO>.Enumerator en_1 = @__value3.GetEnumerator();
-                while (en_1.MoveNext()) {
-                    com.torvinex.network.proto.SystemMessageTO elem = en_1.Current;
+                System.Collections.Generic.List<com.torvinex.network.proto.SystemMessageTO>.Enumerator messagesEnumerator = messages.GetEnumerator();
+                while (messagesEnumerator.MoveNext()) {
+                    com.torvinex.network.proto.SystemMessageTO elem = messagesEnumerator.Current;
                     ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, dest);
-                    ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoWriter.StartSubItem(elem, dest);
+                    ProtoBuf.SubItemToken messageToken = ProtoBuf.ProtoWriter.StartSubItem(elem, dest);
                     com.torvinex.network.proto.SANetworkSerializer.Write(elem, dest);
-                    ProtoBuf.ProtoWriter.EndSubItem(token0, dest);
+                    ProtoBuf.ProtoWriter.EndSubItem(messageToken, dest);
                 }
             }
             // compressed is sent only when true, as tag 0x38 followed by 0x01.
-            bool @__value4 = obj.compressed;
-            if (@__value4) {
+            bool compressed = obj.compressed;
+            if (compressed) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteBoolean(@__value4, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(compressed, dest);
             }
             else {
                 //no-op
             }
             // redirectHost skips both null and "". Absent and empty are therefore the same on the
             // wire.
-            @__value = obj.redirectHost;
-            if ((@__value == null)) {
+            fieldText = obj.redirectHost;
+            if ((fieldText == null)) {
             }
             else {
-                if ((@__value != "")) {
+                if ((fieldText != "")) {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, dest);
-                    ProtoBuf.ProtoWriter.WriteString(@__value, dest);
+                    ProtoBuf.ProtoWriter.WriteString(fieldText, dest);
                 }
                 else {
                     //no-op
                 }
             }
             // redirectPort 0 is omitted, so a reader cannot tell "no redirect port" from port 0.
-            int @__value5 = obj.redirectPort;
-            if ((@__value5 != 0)) {
+            int redirectPort = obj.redirectPort;
+            if ((redirectPort != 0)) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(@__value5, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(redirectPort, dest);
             }
             else {
                 //no-op
             }
             // Writes back unknown fields captured on read, after all known fields.
-            ProtoBuf.ProtoWriter.AppendExtensionData(((ProtoBuf.IExtensible)(obj)), dest);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
         
         /// <summary>
@@ -753,14 +753,14 @@ namespace com.torvinex.network.proto {
             while ((0 < (fieldNumber = source.ReadFieldHeader()))) {
                 if ((fieldNumber == 1)) {
                     if ((obj == null)) {
-                        com.torvinex.network.proto.ServerClientMessageHeader loc0 = new com.torvinex.network.proto.ServerClientMessageHeader();
-                        ProtoBuf.ProtoReader.NoteObject(loc0, source);
-                        obj = loc0;
+                        com.torvinex.network.proto.ServerClientMessageHeader created = new com.torvinex.network.proto.ServerClientMessageHeader();
+                        ProtoBuf.ProtoReader.NoteObject(created, source);
+                        obj = created;
                     }
-                    com.torvinex.network.proto.ServerClientMessageHeader typed_0 = obj;
-                    string loc1 = source.ReadString();
-                    if ((loc1 != null)) {
-                        typed_0.version = loc1;
+                    com.torvinex.network.proto.ServerClientMessageHeader versionTarget = obj;
+                    string version = source.ReadString();
+                    if ((version != null)) {
+                        versionTarget.version = version;
                     }
                     else {
                         //no-op
@@ -769,9 +769,9 @@ namespace com.torvinex.network.proto {
                 else {
                     if ((fieldNumber == 2)) {
                         if ((obj == null)) {
-                            com.torvinex.network.proto.ServerClientMessageHeader loc2 = new com.torvinex.network.proto.ServerClientMessageHeader();
-                            ProtoBuf.ProtoReader.NoteObject(loc2, source);
-                            obj = loc2;
+                            com.torvinex.network.proto.ServerClientMessageHeader created = new com.torvinex.network.proto.ServerClientMessageHeader();
+                            ProtoBuf.ProtoReader.NoteObject(created, source);
+                            obj = created;
                         }
                         // timestamp is overwritten on each occurrence of field 2, so the last one
                         // wins.
@@ -780,14 +780,14 @@ namespace com.torvinex.network.proto {
                     else {
                         if ((fieldNumber == 3)) {
                             if ((obj == null)) {
-                                com.torvinex.network.proto.ServerClientMessageHeader loc3 = new com.torvinex.network.proto.ServerClientMessageHeader();
-                                ProtoBuf.ProtoReader.NoteObject(loc3, source);
-                                obj = loc3;
+                                com.torvinex.network.proto.ServerClientMessageHeader created = new com.torvinex.network.proto.ServerClientMessageHeader();
+                                ProtoBuf.ProtoReader.NoteObject(created, source);
+                                obj = created;
                             }
-                            com.torvinex.network.proto.ServerClientMessageHeader typed_1 = obj;
-                            string loc4 = source.ReadString();
-                            if ((loc4 != null)) {
-                                typed_1.tokenid = loc4;
+                            com.torvinex.network.proto.ServerClientMessageHeader tokenidTarget = obj;
+                            string tokenid = source.ReadString();
+                            if ((tokenid != null)) {
+                                tokenidTarget.tokenid = tokenid;
                             }
                             else {
                                 //no-op
@@ -796,25 +796,25 @@ namespace com.torvinex.network.proto {
                         else {
                             if ((fieldNumber == 4)) {
                                 if ((obj == null)) {
-                                    com.torvinex.network.proto.ServerClientMessageHeader loc5 = new com.torvinex.network.proto.ServerClientMessageHeader();
-                                    ProtoBuf.ProtoReader.NoteObject(loc5, source);
-                                    obj = loc5;
+                                    com.torvinex.network.proto.ServerClientMessageHeader created = new com.torvinex.network.proto.ServerClientMessageHeader();
+                                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                                    obj = created;
                                 }
-                                com.torvinex.network.proto.ServerClientMessageHeader typed_2 = obj;
+                                com.torvinex.network.proto.ServerClientMessageHeader newversionTarget = obj;
                                 // The existing nested VersionInfoTO is passed to Read, so a second
                                 // field 4 merges into it instead of replacing it. Only fields
                                 // present in the later occurrence change.
-                                com.torvinex.network.proto.VersionInfoTO loc6 = obj.newversion;
+                                com.torvinex.network.proto.VersionInfoTO existingNewversion = obj.newversion;
                                 // Narrows the reader to the length of the sub-message, so the
                                 // nested Read loop stops at the sub-message boundary instead of
                                 // the end of the outer header.
                                 ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                                com.torvinex.network.proto.VersionInfoTO loc7 = com.torvinex.network.proto.SANetworkSerializer.Read(loc6, source);
+                                com.torvinex.network.proto.VersionInfoTO readNewversion = com.torvinex.network.proto.SANetworkSerializer.Read(existingNewversion, source);
                                 ProtoBuf.ProtoReader.EndSubItem(token, source);
                                 // Read for VersionInfoTO always returns an instance, so this
                                 // assignment happens whenever field 4 is present.
-                                if ((loc7 != null)) {
-                                    typed_2.newversion = loc7;
+                                if ((readNewversion != null)) {
+                                    newversionTarget.newversion = readNewversion;
                                 }
                                 else {
                                     //no-op
@@ -823,55 +823,55 @@ namespace com.torvinex.network.proto {
                             else {
                                 if ((fieldNumber == 5)) {
                                     if ((obj == null)) {
-                                        com.torvinex.network.proto.ServerClientMessageHeader loc8 = new com.torvinex.network.proto.ServerClientMessageHeader();
-                                        ProtoBuf.ProtoReader.NoteObject(loc8, source);
-                                        obj = loc8;
+                                        com.torvinex.network.proto.ServerClientMessageHeader created = new com.torvinex.network.proto.ServerClientMessageHeader();
+                                        ProtoBuf.ProtoReader.NoteObject(created, source);
+                                        obj = created;
                                     }
-                                    com.torvinex.network.proto.ServerClientMessageHeader typed_3 = obj;
+                                    com.torvinex.network.proto.ServerClientMessageHeader statusTarget = obj;
                                     // Accepts 1 to 6 and 10 to 13. 0 and any other number throw
                                     // and fail the whole header.
-                                    int loc9 = source.ReadInt32();
-                                    if ((loc9 == 1)) {
-                                        typed_3.status = ((com.torvinex.network.proto.GatewayStatus)(1));
+                                    int rawStatus = source.ReadInt32();
+                                    if ((rawStatus == 1)) {
+                                        statusTarget.status = com.torvinex.network.proto.GatewayStatus.GW_OK;
                                     }
                                     else {
-                                        if ((loc9 == 2)) {
-                                            typed_3.status = ((com.torvinex.network.proto.GatewayStatus)(2));
+                                        if ((rawStatus == 2)) {
+                                            statusTarget.status = com.torvinex.network.proto.GatewayStatus.GW_ERROR;
                                         }
                                         else {
-                                            if ((loc9 == 3)) {
-                                                typed_3.status = ((com.torvinex.network.proto.GatewayStatus)(3));
+                                            if ((rawStatus == 3)) {
+                                                statusTarget.status = com.torvinex.network.proto.GatewayStatus.GW_WAIT_AND_RETRY;
                                             }
                                             else {
-                                                if ((loc9 == 4)) {
-                                                    typed_3.status = ((com.torvinex.network.proto.GatewayStatus)(4));
+                                                if ((rawStatus == 4)) {
+                                                    statusTarget.status = com.torvinex.network.proto.GatewayStatus.GW_UNDER_MAINTENANCE;
                                                 }
                                                 else {
-                                                    if ((loc9 == 5)) {
-                                                        typed_3.status = ((com.torvinex.network.proto.GatewayStatus)(5));
+                                                    if ((rawStatus == 5)) {
+                                                        statusTarget.status = com.torvinex.network.proto.GatewayStatus.GW_FORCED_UPGRADE_REQUIRED;
                                                     }
                                                     else {
-                                                        if ((loc9 == 6)) {
-                                                            typed_3.status = ((com.torvinex.network.proto.GatewayStatus)(6));
+                                                        if ((rawStatus == 6)) {
+                                                            statusTarget.status = com.torvinex.network.proto.GatewayStatus.GW_ACCESS_DENIED;
                                                         }
                                                         else {
-                                                            if ((loc9 == 10)) {
-                                                                typed_3.status = ((com.torvinex.network.proto.GatewayStatus)(10));
+                                                            if ((rawStatus == 10)) {
+                                                                statusTarget.status = com.torvinex.network.proto.GatewayStatus.GW_NO_HTTP_RESPONSE;
                                                             }
                                                             else {
-                                                                if ((loc9 == 11)) {
-                                                                    typed_3.status = ((com.torvinex.network.proto.GatewayStatus)(11));
+                                                                if ((rawStatus == 11)) {
+                                                                    statusTarget.status = com.torvinex.network.proto.GatewayStatus.GW_REDIRECT;
                                                                 }
                                                                 else {
-                                                                    if ((loc9 == 12)) {
-                                                                        typed_3.status = ((com.torvinex.network.proto.GatewayStatus)(12));
+                                                                    if ((rawStatus == 12)) {
+                                                                        statusTarget.status = com.torvinex.network.proto.GatewayStatus.UNUSED12;
                                                                     }
                                                                     else {
-                                                                        if ((loc9 == 13)) {
-                                                                            typed_3.status = ((com.torvinex.network.proto.GatewayStatus)(13));
+                                                                        if ((rawStatus == 13)) {
+                                                                            statusTarget.status = com.torvinex.network.proto.GatewayStatus.UNUSED13;
                                                                         }
                                                                         else {
-                                                                            source.ThrowEnumException(typeof(com.torvinex.network.proto.GatewayStatus), loc9);
+                                                                            source.ThrowEnumException(typeof(com.torvinex.network.proto.GatewayStatus), rawStatus);
                                                                         }
                                                                     }
                                                                 }
@@ -886,56 +886,56 @@ namespace com.torvinex.network.proto {
                                 else {
                                     if ((fieldNumber == 6)) {
                                         if ((obj == null)) {
-                                            com.torvinex.network.proto.ServerClientMessageHeader loc10 = new com.torvinex.network.proto.ServerClientMessageHeader();
-                                            ProtoBuf.ProtoReader.NoteObject(loc10, source);
-                                            obj = loc10;
+                                            com.torvinex.network.proto.ServerClientMessageHeader created = new com.torvinex.network.proto.ServerClientMessageHeader();
+                                            ProtoBuf.ProtoReader.NoteObject(created, source);
+                                            obj = created;
                                         }
                                         // Items read here are added to this list. When
                                         // obj.messages is null, a fresh list is created for them.
-                                        System.Collections.Generic.List<com.torvinex.network.proto.SystemMessageTO> loc11 = obj.messages;
-                                        if ((loc11 == null)) {
-                                            loc11 = new System.Collections.Generic.List<com.torvinex.network.proto.SystemMessageTO>();
+                                        System.Collections.Generic.List<com.torvinex.network.proto.SystemMessageTO> messages = obj.messages;
+                                        if ((messages == null)) {
+                                            messages = new System.Collections.Generic.List<com.torvinex.network.proto.SystemMessageTO>();
                                         }
                                         // Keeps the current field number so the loop below can
                                         // consume a run of consecutive field 6 records in one go.
-                                        int loc12 = source.FieldNumber;
+                                        int messagesFieldNumber = source.FieldNumber;
                                         // Each element is read from null, so every message is a
                                         // new SystemMessageTO and never merges into an earlier
                                         // one.
                                         do {
-                                            System.Collections.Generic.List<com.torvinex.network.proto.SystemMessageTO> typed_4 = loc11;
+                                            System.Collections.Generic.List<com.torvinex.network.proto.SystemMessageTO> messagesTarget = messages;
                                             // Each list element is its own length-delimited
                                             // sub-message and must be bracketed like the field 4
                                             // sub-item.
-                                            ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoReader.StartSubItem(source);
-                                            com.torvinex.network.proto.SystemMessageTO loc13 = com.torvinex.network.proto.SANetworkSerializer.Read(((com.torvinex.network.proto.SystemMessageTO)(null)), source);
-                                            ProtoBuf.ProtoReader.EndSubItem(token0, source);
-                                            typed_4.Add(loc13);
+                                            ProtoBuf.SubItemToken messageToken = ProtoBuf.ProtoReader.StartSubItem(source);
+                                            com.torvinex.network.proto.SystemMessageTO message = com.torvinex.network.proto.SANetworkSerializer.Read(((com.torvinex.network.proto.SystemMessageTO)(null)), source);
+                                            ProtoBuf.ProtoReader.EndSubItem(messageToken, source);
+                                            messagesTarget.Add(message);
                                         }
-                                        while (source.TryReadFieldHeader(loc12));
+                                        while (source.TryReadFieldHeader(messagesFieldNumber));
                                     }
                                     else {
                                         if ((fieldNumber == 7)) {
                                             if ((obj == null)) {
-                                                com.torvinex.network.proto.ServerClientMessageHeader loc14 = new com.torvinex.network.proto.ServerClientMessageHeader();
-                                                ProtoBuf.ProtoReader.NoteObject(loc14, source);
-                                                obj = loc14;
+                                                com.torvinex.network.proto.ServerClientMessageHeader created = new com.torvinex.network.proto.ServerClientMessageHeader();
+                                                ProtoBuf.ProtoReader.NoteObject(created, source);
+                                                obj = created;
                                             }
                                             obj.compressed = source.ReadBoolean();
                                         }
                                         else {
                                             if ((fieldNumber == 8)) {
                                                 if ((obj == null)) {
-                                                    com.torvinex.network.proto.ServerClientMessageHeader loc15 = new com.torvinex.network.proto.ServerClientMessageHeader();
-                                                    ProtoBuf.ProtoReader.NoteObject(loc15, source);
-                                                    obj = loc15;
+                                                    com.torvinex.network.proto.ServerClientMessageHeader created = new com.torvinex.network.proto.ServerClientMessageHeader();
+                                                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                                                    obj = created;
                                                 }
-                                                com.torvinex.network.proto.ServerClientMessageHeader typed_5 = obj;
+                                                com.torvinex.network.proto.ServerClientMessageHeader redirectHostTarget = obj;
                                                 // A repeated field 8 overwrites the host. A null
                                                 // result keeps the old value.
-                                                string loc16 = source.ReadString();
-                                                if ((loc16 != null)) {
-                                                    typed_5.redirectHost = loc16;
+                                                string redirectHost = source.ReadString();
+                                                if ((redirectHost != null)) {
+                                                    redirectHostTarget.redirectHost = redirectHost;
                                                 }
                                                 else {
                                                     //no-op
@@ -944,9 +944,9 @@ namespace com.torvinex.network.proto {
                                             else {
                                                 if ((fieldNumber == 9)) {
                                                     if ((obj == null)) {
-                                                        com.torvinex.network.proto.ServerClientMessageHeader loc17 = new com.torvinex.network.proto.ServerClientMessageHeader();
-                                                        ProtoBuf.ProtoReader.NoteObject(loc17, source);
-                                                        obj = loc17;
+                                                        com.torvinex.network.proto.ServerClientMessageHeader created = new com.torvinex.network.proto.ServerClientMessageHeader();
+                                                        ProtoBuf.ProtoReader.NoteObject(created, source);
+                                                        obj = created;
                                                     }
                                                     // Read as Int32 without range checking. Values
                                                     // outside a valid port range are stored as given.
@@ -956,11 +956,11 @@ namespace com.torvinex.network.proto {
                                                     // Unknown field numbers, including any future header
                                                     // fields, are kept as extension data.
                                                     if ((obj == null)) {
-                                                        com.torvinex.network.proto.ServerClientMessageHeader loc18 = new com.torvinex.network.proto.ServerClientMessageHeader();
-                                                        ProtoBuf.ProtoReader.NoteObject(loc18, source);
-                                                        obj = loc18;
+                                                        com.torvinex.network.proto.ServerClientMessageHeader created = new com.torvinex.network.proto.ServerClientMessageHeader();
+                                                        ProtoBuf.ProtoReader.NoteObject(created, source);
+                                                        obj = created;
                                                     }
-                                                    source.AppendExtensionData(((ProtoBuf.IExtensible)(obj)));
+                                                    source.AppendExtensionData(obj);
                                                 }
                                             }
                                         }
@@ -973,9 +973,9 @@ namespace com.torvinex.network.proto {
             }
             // A zero-length header still returns a new object rather than null.
             if ((obj == null)) {
-                com.torvinex.network.proto.ServerClientMessageHeader loc19 = new com.torvinex.network.proto.ServerClientMessageHeader();
-                ProtoBuf.ProtoReader.NoteObject(loc19, source);
-                obj = loc19;
+                com.torvinex.network.proto.ServerClientMessageHeader created = new com.torvinex.network.proto.ServerClientMessageHeader();
+                ProtoBuf.ProtoReader.NoteObject(created, source);
+                obj = created;
             }
             return obj;
         }
@@ -987,21 +987,21 @@ namespace com.torvinex.network.proto {
             if ((obj.GetType() != typeof(com.torvinex.network.proto.SystemMessageTO))) {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.network.proto.SystemMessageTO), obj.GetType());
             }
-            string @__value;
-            @__value = obj.text;
+            string fieldText;
+            fieldText = obj.text;
             // text is sent unless null. "" is sent.
-            if ((@__value == null)) {
+            if ((fieldText == null)) {
             }
             else {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(@__value, dest);
+                ProtoBuf.ProtoWriter.WriteString(fieldText, dest);
             }
             // expiry is always written, even when 0, so a decoded message always has field 2. A
             // negative expiry encodes in ten varint bytes.
-            long @__value0 = obj.expiry;
+            long expiry = obj.expiry;
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt64(@__value0, dest);
-            ProtoBuf.ProtoWriter.AppendExtensionData(((ProtoBuf.IExtensible)(obj)), dest);
+            ProtoBuf.ProtoWriter.WriteInt64(expiry, dest);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
         
         /// <summary>
@@ -1013,14 +1013,14 @@ namespace com.torvinex.network.proto {
             while ((0 < (fieldNumber = source.ReadFieldHeader()))) {
                 if ((fieldNumber == 1)) {
                     if ((obj == null)) {
-                        com.torvinex.network.proto.SystemMessageTO loc0 = new com.torvinex.network.proto.SystemMessageTO();
-                        ProtoBuf.ProtoReader.NoteObject(loc0, source);
-                        obj = loc0;
+                        com.torvinex.network.proto.SystemMessageTO created = new com.torvinex.network.proto.SystemMessageTO();
+                        ProtoBuf.ProtoReader.NoteObject(created, source);
+                        obj = created;
                     }
-                    com.torvinex.network.proto.SystemMessageTO typed_0 = obj;
-                    string loc1 = source.ReadString();
-                    if ((loc1 != null)) {
-                        typed_0.text = loc1;
+                    com.torvinex.network.proto.SystemMessageTO textTarget = obj;
+                    string text = source.ReadString();
+                    if ((text != null)) {
+                        textTarget.text = text;
                     }
                     else {
                         //no-op
@@ -1029,9 +1029,9 @@ namespace com.torvinex.network.proto {
                 else {
                     if ((fieldNumber == 2)) {
                         if ((obj == null)) {
-                            com.torvinex.network.proto.SystemMessageTO loc2 = new com.torvinex.network.proto.SystemMessageTO();
-                            ProtoBuf.ProtoReader.NoteObject(loc2, source);
-                            obj = loc2;
+                            com.torvinex.network.proto.SystemMessageTO created = new com.torvinex.network.proto.SystemMessageTO();
+                            ProtoBuf.ProtoReader.NoteObject(created, source);
+                            obj = created;
                         }
                         // The last field 2 wins if it appears more than once.
                         obj.expiry = source.ReadInt64();
@@ -1039,20 +1039,20 @@ namespace com.torvinex.network.proto {
                     else {
                         // Any field number other than 1 or 2 is preserved as extension data.
                         if ((obj == null)) {
-                            com.torvinex.network.proto.SystemMessageTO loc3 = new com.torvinex.network.proto.SystemMessageTO();
-                            ProtoBuf.ProtoReader.NoteObject(loc3, source);
-                            obj = loc3;
+                            com.torvinex.network.proto.SystemMessageTO created = new com.torvinex.network.proto.SystemMessageTO();
+                            ProtoBuf.ProtoReader.NoteObject(created, source);
+                            obj = created;
                         }
-                        source.AppendExtensionData(((ProtoBuf.IExtensible)(obj)));
+                        source.AppendExtensionData(obj);
                     }
                 }
             }
             // An empty sub-message still produces an instance, so the messages list never receives
             // null from this path.
             if ((obj == null)) {
-                com.torvinex.network.proto.SystemMessageTO loc4 = new com.torvinex.network.proto.SystemMessageTO();
-                ProtoBuf.ProtoReader.NoteObject(loc4, source);
-                obj = loc4;
+                com.torvinex.network.proto.SystemMessageTO created = new com.torvinex.network.proto.SystemMessageTO();
+                ProtoBuf.ProtoReader.NoteObject(created, source);
+                obj = created;
             }
             return obj;
         }
@@ -1065,36 +1065,36 @@ namespace com.torvinex.network.proto {
             if ((obj.GetType() != typeof(com.torvinex.network.proto.VersionInfoTO))) {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.torvinex.network.proto.VersionInfoTO), obj.GetType());
             }
-            string @__value;
-            @__value = obj.latestVersion;
+            string fieldText;
+            fieldText = obj.latestVersion;
             // Unlike the URLs below, an empty latestVersion is written.
-            if ((@__value == null)) {
+            if ((fieldText == null)) {
             }
             else {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(@__value, dest);
+                ProtoBuf.ProtoWriter.WriteString(fieldText, dest);
             }
-            @__value = obj.appleUpgradeUrl;
-            if ((@__value == null)) {
+            fieldText = obj.appleUpgradeUrl;
+            if ((fieldText == null)) {
             }
             else {
                 // An empty apple URL is dropped, so the receiver cannot tell it apart from no URL.
-                if ((@__value != "")) {
+                if ((fieldText != "")) {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
-                    ProtoBuf.ProtoWriter.WriteString(@__value, dest);
+                    ProtoBuf.ProtoWriter.WriteString(fieldText, dest);
                 }
                 else {
                     //no-op
                 }
             }
-            @__value = obj.androidUpgradeUrl;
-            if ((@__value == null)) {
+            fieldText = obj.androidUpgradeUrl;
+            if ((fieldText == null)) {
             }
             else {
                 // Same null-or-empty skip as the apple URL.
-                if ((@__value != "")) {
+                if ((fieldText != "")) {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
-                    ProtoBuf.ProtoWriter.WriteString(@__value, dest);
+                    ProtoBuf.ProtoWriter.WriteString(fieldText, dest);
                 }
                 else {
                     //no-op
@@ -1102,10 +1102,10 @@ namespace com.torvinex.network.proto {
             }
             // forcedUpgrade is written even when false, as tag 0x20 followed by 0x00. A decoded
             // object therefore always has it set explicitly.
-            bool @__value0 = obj.forcedUpgrade;
+            bool forcedUpgrade = obj.forcedUpgrade;
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteBoolean(@__value0, dest);
-            ProtoBuf.ProtoWriter.AppendExtensionData(((ProtoBuf.IExtensible)(obj)), dest);
+            ProtoBuf.ProtoWriter.WriteBoolean(forcedUpgrade, dest);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
         
         /// <summary>
@@ -1117,14 +1117,14 @@ namespace com.torvinex.network.proto {
             while ((0 < (fieldNumber = source.ReadFieldHeader()))) {
                 if ((fieldNumber == 1)) {
                     if ((obj == null)) {
-                        com.torvinex.network.proto.VersionInfoTO loc0 = new com.torvinex.network.proto.VersionInfoTO();
-                        ProtoBuf.ProtoReader.NoteObject(loc0, source);
-                        obj = loc0;
+                        com.torvinex.network.proto.VersionInfoTO created = new com.torvinex.network.proto.VersionInfoTO();
+                        ProtoBuf.ProtoReader.NoteObject(created, source);
+                        obj = created;
                     }
-                    com.torvinex.network.proto.VersionInfoTO typed_0 = obj;
-                    string loc1 = source.ReadString();
-                    if ((loc1 != null)) {
-                        typed_0.latestVersion = loc1;
+                    com.torvinex.network.proto.VersionInfoTO latestVersionTarget = obj;
+                    string latestVersion = source.ReadString();
+                    if ((latestVersion != null)) {
+                        latestVersionTarget.latestVersion = latestVersion;
                     }
                     else {
                         //no-op
@@ -1133,14 +1133,14 @@ namespace com.torvinex.network.proto {
                 else {
                     if ((fieldNumber == 2)) {
                         if ((obj == null)) {
-                            com.torvinex.network.proto.VersionInfoTO loc2 = new com.torvinex.network.proto.VersionInfoTO();
-                            ProtoBuf.ProtoReader.NoteObject(loc2, source);
-                            obj = loc2;
+                            com.torvinex.network.proto.VersionInfoTO created = new com.torvinex.network.proto.VersionInfoTO();
+                            ProtoBuf.ProtoReader.NoteObject(created, source);
+                            obj = created;
                         }
-                        com.torvinex.network.proto.VersionInfoTO typed_1 = obj;
-                        string loc3 = source.ReadString();
-                        if ((loc3 != null)) {
-                            typed_1.appleUpgradeUrl = loc3;
+                        com.torvinex.network.proto.VersionInfoTO appleUpgradeUrlTarget = obj;
+                        string appleUpgradeUrl = source.ReadString();
+                        if ((appleUpgradeUrl != null)) {
+                            appleUpgradeUrlTarget.appleUpgradeUrl = appleUpgradeUrl;
                         }
                         else {
                             //no-op
@@ -1149,14 +1149,14 @@ namespace com.torvinex.network.proto {
                     else {
                         if ((fieldNumber == 3)) {
                             if ((obj == null)) {
-                                com.torvinex.network.proto.VersionInfoTO loc4 = new com.torvinex.network.proto.VersionInfoTO();
-                                ProtoBuf.ProtoReader.NoteObject(loc4, source);
-                                obj = loc4;
+                                com.torvinex.network.proto.VersionInfoTO created = new com.torvinex.network.proto.VersionInfoTO();
+                                ProtoBuf.ProtoReader.NoteObject(created, source);
+                                obj = created;
                             }
-                            com.torvinex.network.proto.VersionInfoTO typed_2 = obj;
-                            string loc5 = source.ReadString();
-                            if ((loc5 != null)) {
-                                typed_2.androidUpgradeUrl = loc5;
+                            com.torvinex.network.proto.VersionInfoTO androidUpgradeUrlTarget = obj;
+                            string androidUpgradeUrl = source.ReadString();
+                            if ((androidUpgradeUrl != null)) {
+                                androidUpgradeUrlTarget.androidUpgradeUrl = androidUpgradeUrl;
                             }
                             else {
                                 //no-op
@@ -1165,9 +1165,9 @@ namespace com.torvinex.network.proto {
                         else {
                             if ((fieldNumber == 4)) {
                                 if ((obj == null)) {
-                                    com.torvinex.network.proto.VersionInfoTO loc6 = new com.torvinex.network.proto.VersionInfoTO();
-                                    ProtoBuf.ProtoReader.NoteObject(loc6, source);
-                                    obj = loc6;
+                                    com.torvinex.network.proto.VersionInfoTO created = new com.torvinex.network.proto.VersionInfoTO();
+                                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                                    obj = created;
                                 }
                                 // When merging, the last field 4 seen sets forcedUpgrade,
                                 // including a false one.
@@ -1176,11 +1176,11 @@ namespace com.torvinex.network.proto {
                             else {
                                 // Field numbers beyond 4 are kept as extension data.
                                 if ((obj == null)) {
-                                    com.torvinex.network.proto.VersionInfoTO loc7 = new com.torvinex.network.proto.VersionInfoTO();
-                                    ProtoBuf.ProtoReader.NoteObject(loc7, source);
-                                    obj = loc7;
+                                    com.torvinex.network.proto.VersionInfoTO created = new com.torvinex.network.proto.VersionInfoTO();
+                                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                                    obj = created;
                                 }
-                                source.AppendExtensionData(((ProtoBuf.IExtensible)(obj)));
+                                source.AppendExtensionData(obj);
                             }
                         }
                     }
@@ -1188,9 +1188,9 @@ namespace com.torvinex.network.proto {
             }
             // An empty sub-message yields a new VersionInfoTO with default values.
             if ((obj == null)) {
-                com.torvinex.network.proto.VersionInfoTO loc8 = new com.torvinex.network.proto.VersionInfoTO();
-                ProtoBuf.ProtoReader.NoteObject(loc8, source);
-                obj = loc8;
+                com.torvinex.network.proto.VersionInfoTO created = new com.torvinex.network.proto.VersionInfoTO();
+                ProtoBuf.ProtoReader.NoteObject(created, source);
+                obj = created;
             }
             return obj;
         }
