@@ -463,102 +463,102 @@ namespace com.torvinex.wolf.config
 		    if (globalsTO.guardianMode != null) _guardianMode = GuardianModeConfig.CreateStub (root, globalsTO.guardianMode);
 		    if (globalsTO.deviceConfig != null) _deviceConfig = DeviceConfig.CreateStub (root, globalsTO.deviceConfig);
 		    // General
-		    var l00 = globalsTO.resBarVisibility;
-		    if (l00 != null) {
-		        int i00 = l00.Length;
-		        resBarVisibility = new ResBarVisibility[i00];
-		        for (int i = 0; i < i00; i++) {
-		            resBarVisibility[i] = ResBarVisibility.CreateAndPopulate (root, l00[i]);
+		    var resBarVisibilityTOs = globalsTO.resBarVisibility;
+		    if (resBarVisibilityTOs != null) {
+		        int resBarVisibilityCount = resBarVisibilityTOs.Length;
+		        resBarVisibility = new ResBarVisibility[resBarVisibilityCount];
+		        for (int i = 0; i < resBarVisibilityCount; i++) {
+		            resBarVisibility[i] = ResBarVisibility.CreateAndPopulate (root, resBarVisibilityTOs[i]);
 		        }
 		    }
-		    var l01 = globalsTO.buildingBaseplates;
-		    if (l01 != null) {
-		        int i01 = l01.Length;
-		        buildingBaseplates = new BuildingBaseplate[i01];
-		        for (int i = 0; i < i01; i++) {
-		            buildingBaseplates[i] = BuildingBaseplate.CreateAndPopulate (root, l01[i]);
+		    var buildingBaseplateTOs = globalsTO.buildingBaseplates;
+		    if (buildingBaseplateTOs != null) {
+		        int buildingBaseplateCount = buildingBaseplateTOs.Length;
+		        buildingBaseplates = new BuildingBaseplate[buildingBaseplateCount];
+		        for (int i = 0; i < buildingBaseplateCount; i++) {
+		            buildingBaseplates[i] = BuildingBaseplate.CreateAndPopulate (root, buildingBaseplateTOs[i]);
 		        }
 		    }
 		    // Alliance
 		    if (globalsTO.allianceCreateCost != null) _allianceCreateCost = Resource.CreateStub (root, globalsTO.allianceCreateCost);
 		    // Battle
-		    var l02 = globalsTO.battleBtnNeedsUnwrapAction;
-		    if (l02 != null) {
-		        int i02 = l02.Length;
-		        battleBtnNeedsUnwrapAction = new BaseAction[i02];
-		        for (int i = 0; i < i02; i++) {
-		            battleBtnNeedsUnwrapAction[i] = BaseAction.CreateAndPopulate (root, l02[i]);
+		    var battleBtnNeedsUnwrapActionTOs = globalsTO.battleBtnNeedsUnwrapAction;
+		    if (battleBtnNeedsUnwrapActionTOs != null) {
+		        int battleBtnNeedsUnwrapActionCount = battleBtnNeedsUnwrapActionTOs.Length;
+		        battleBtnNeedsUnwrapAction = new BaseAction[battleBtnNeedsUnwrapActionCount];
+		        for (int i = 0; i < battleBtnNeedsUnwrapActionCount; i++) {
+		            battleBtnNeedsUnwrapAction[i] = BaseAction.CreateAndPopulate (root, battleBtnNeedsUnwrapActionTOs[i]);
 		        }
 		    }
 		    // Feedback
-		    var l03 = globalsTO.feedbackEmail;
-		    if (l03 != null) {
-		        int i03 = l03.Length;
-		        feedbackEmail = new EnvironmentString[i03];
-		        for (int i = 0; i < i03; i++) {
-		            feedbackEmail[i] = EnvironmentString.CreateAndPopulate (root, l03[i]);
+		    var feedbackEmailTOs = globalsTO.feedbackEmail;
+		    if (feedbackEmailTOs != null) {
+		        int feedbackEmailCount = feedbackEmailTOs.Length;
+		        feedbackEmail = new EnvironmentString[feedbackEmailCount];
+		        for (int i = 0; i < feedbackEmailCount; i++) {
+		            feedbackEmail[i] = EnvironmentString.CreateAndPopulate (root, feedbackEmailTOs[i]);
 		        }
 		    }
-		    var l04 = globalsTO.feedbackSubject;
-		    if (l04 != null) {
-		        int i04 = l04.Length;
-		        feedbackSubject = new EnvironmentString[i04];
-		        for (int i = 0; i < i04; i++) {
-		            feedbackSubject[i] = EnvironmentString.CreateAndPopulate (root, l04[i]);
+		    var feedbackSubjectTOs = globalsTO.feedbackSubject;
+		    if (feedbackSubjectTOs != null) {
+		        int feedbackSubjectCount = feedbackSubjectTOs.Length;
+		        feedbackSubject = new EnvironmentString[feedbackSubjectCount];
+		        for (int i = 0; i < feedbackSubjectCount; i++) {
+		            feedbackSubject[i] = EnvironmentString.CreateAndPopulate (root, feedbackSubjectTOs[i]);
 		        }
 		    }
-		    var l05 = globalsTO.feedbackBody;
-		    if (l05 != null) {
-		        int i05 = l05.Length;
-		        feedbackBody = new EnvironmentString[i05];
-		        for (int i = 0; i < i05; i++) {
-		            feedbackBody[i] = EnvironmentString.CreateAndPopulate (root, l05[i]);
+		    var feedbackBodyTOs = globalsTO.feedbackBody;
+		    if (feedbackBodyTOs != null) {
+		        int feedbackBodyCount = feedbackBodyTOs.Length;
+		        feedbackBody = new EnvironmentString[feedbackBodyCount];
+		        for (int i = 0; i < feedbackBodyCount; i++) {
+		            feedbackBody[i] = EnvironmentString.CreateAndPopulate (root, feedbackBodyTOs[i]);
 		        }
 		    }
 		    // Donation
 		    if (globalsTO.troopDonationReqSkipPrice != null) _troopDonationReqSkipPrice = Resource.CreateStub (root, globalsTO.troopDonationReqSkipPrice);
 		    // Player restarts
-		    var l06 = globalsTO.baseRebuildingActions;
-		    if (l06 != null) {
-		        int i06 = l06.Length;
-		        baseRebuildingActions = new BaseAction[i06];
-		        for (int i = 0; i < i06; i++) {
-		            baseRebuildingActions[i] = BaseAction.CreateAndPopulate (root, l06[i]);
+		    var baseRebuildingActionTOs = globalsTO.baseRebuildingActions;
+		    if (baseRebuildingActionTOs != null) {
+		        int baseRebuildingActionCount = baseRebuildingActionTOs.Length;
+		        baseRebuildingActions = new BaseAction[baseRebuildingActionCount];
+		        for (int i = 0; i < baseRebuildingActionCount; i++) {
+		            baseRebuildingActions[i] = BaseAction.CreateAndPopulate (root, baseRebuildingActionTOs[i]);
 		        }
 		    }
 		    // Rate Game
-		    var l07 = globalsTO.rateGameLink;
-		    if (l07 != null) {
-		        int i07 = l07.Length;
-		        rateGameLink = new EnvironmentString[i07];
-		        for (int i = 0; i < i07; i++) {
-		            rateGameLink[i] = EnvironmentString.CreateAndPopulate (root, l07[i]);
+		    var rateGameLinkTOs = globalsTO.rateGameLink;
+		    if (rateGameLinkTOs != null) {
+		        int rateGameLinkCount = rateGameLinkTOs.Length;
+		        rateGameLink = new EnvironmentString[rateGameLinkCount];
+		        for (int i = 0; i < rateGameLinkCount; i++) {
+		            rateGameLink[i] = EnvironmentString.CreateAndPopulate (root, rateGameLinkTOs[i]);
 		        }
 		    }
-		    var l08 = globalsTO.noahPassActionIds;
-		    if (l08 != null) {
-		        int i08 = l08.Length;
-		        noahPassActionIds = new EnvironmentString[i08];
-		        for (int i = 0; i < i08; i++) {
-		            noahPassActionIds[i] = EnvironmentString.CreateAndPopulate (root, l08[i]);
+		    var noahPassActionIdTOs = globalsTO.noahPassActionIds;
+		    if (noahPassActionIdTOs != null) {
+		        int noahPassActionIdCount = noahPassActionIdTOs.Length;
+		        noahPassActionIds = new EnvironmentString[noahPassActionIdCount];
+		        for (int i = 0; i < noahPassActionIdCount; i++) {
+		            noahPassActionIds[i] = EnvironmentString.CreateAndPopulate (root, noahPassActionIdTOs[i]);
 		        }
 			}
 		    // Daily Rewards
-		    var l09 = globalsTO.dailyRewardPeriods;
-		    if (l09 != null) {
-		        int i09 = l09.Length;
-		        dailyRewardPeriods = new EnvironmentInt[i09];
-		        for (int i = 0; i < i09; i++) {
-		            dailyRewardPeriods[i] = EnvironmentInt.CreateAndPopulate (root, l09[i]);
+		    var dailyRewardPeriodTOs = globalsTO.dailyRewardPeriods;
+		    if (dailyRewardPeriodTOs != null) {
+		        int dailyRewardPeriodCount = dailyRewardPeriodTOs.Length;
+		        dailyRewardPeriods = new EnvironmentInt[dailyRewardPeriodCount];
+		        for (int i = 0; i < dailyRewardPeriodCount; i++) {
+		            dailyRewardPeriods[i] = EnvironmentInt.CreateAndPopulate (root, dailyRewardPeriodTOs[i]);
 		        }
 		    }
 		    // Daily Campaigns
-		    var l10 = globalsTO.dailyCampaignPeriods;
-		    if (l10 != null) {
-		        int i10 = l10.Length;
-		        dailyCampaignPeriods = new EnvironmentInt[i10];
-		        for (int i = 0; i < i10; i++) {
-		            dailyCampaignPeriods[i] = EnvironmentInt.CreateAndPopulate (root, l10[i]);
+		    var dailyCampaignPeriodTOs = globalsTO.dailyCampaignPeriods;
+		    if (dailyCampaignPeriodTOs != null) {
+		        int dailyCampaignPeriodCount = dailyCampaignPeriodTOs.Length;
+		        dailyCampaignPeriods = new EnvironmentInt[dailyCampaignPeriodCount];
+		        for (int i = 0; i < dailyCampaignPeriodCount; i++) {
+		            dailyCampaignPeriods[i] = EnvironmentInt.CreateAndPopulate (root, dailyCampaignPeriodTOs[i]);
 		        }
 		    }
 
@@ -594,68 +594,68 @@ namespace com.torvinex.wolf.config
 		    if (_friendConfig != null) _friendConfig.Populate (globalsTO.friendConfig);
 		    if (_guardianMode != null) _guardianMode.Populate (globalsTO.guardianMode);
 		    if (_deviceConfig != null) _deviceConfig.Populate (globalsTO.deviceConfig);
-		    var l11 = globalsTO.adviserTitans;
-		    if (l11 != null) {
-		        int i11 = l11.Length;
-		        adviserTitans = new TitanTemplate[i11];
-		        for (int i = 0; i < i11; i++) {
+		    var adviserTitanIds = globalsTO.adviserTitans;
+		    if (adviserTitanIds != null) {
+		        int adviserTitanCount = adviserTitanIds.Length;
+		        adviserTitans = new TitanTemplate[adviserTitanCount];
+		        for (int i = 0; i < adviserTitanCount; i++) {
 		            // Each id resolves through the root; an id with no match leaves whatever the
 		            // lookup returns in that slot, and order matches the source list.
-		            adviserTitans[i] = root.GetTitanById (l11[i]);
+		            adviserTitans[i] = root.GetTitanById (adviserTitanIds[i]);
 		        }
 		    }
-		    var l12 = globalsTO.buildingDamageTextures;
-		    if (l12 != null) {
-		        int i12 = l12.Length;
-		        buildingDamageTextures = new UnityAsset[i12];
-		        for (int i = 0; i < i12; i++) {
-		            buildingDamageTextures[i] = root.GetUnityAssetById (l12[i]);
+		    var buildingDamageTextureIds = globalsTO.buildingDamageTextures;
+		    if (buildingDamageTextureIds != null) {
+		        int buildingDamageTextureCount = buildingDamageTextureIds.Length;
+		        buildingDamageTextures = new UnityAsset[buildingDamageTextureCount];
+		        for (int i = 0; i < buildingDamageTextureCount; i++) {
+		            buildingDamageTextures[i] = root.GetUnityAssetById (buildingDamageTextureIds[i]);
 		        }
 		    }
 		    if (_allianceCreateCost != null) _allianceCreateCost.Populate (globalsTO.allianceCreateCost);
-		    var l13 = globalsTO.preloadAssets;
-		    if (l13 != null) {
-		        int i13 = l13.Length;
-		        preloadAssets = new UnityAsset[i13];
-		        for (int i = 0; i < i13; i++) {
-		            preloadAssets[i] = root.GetUnityAssetById (l13[i]);
+		    var preloadAssetIds = globalsTO.preloadAssets;
+		    if (preloadAssetIds != null) {
+		        int preloadAssetCount = preloadAssetIds.Length;
+		        preloadAssets = new UnityAsset[preloadAssetCount];
+		        for (int i = 0; i < preloadAssetCount; i++) {
+		            preloadAssets[i] = root.GetUnityAssetById (preloadAssetIds[i]);
 		        }
 		    }
-		    var l14 = globalsTO.preloadBuildings;
-		    if (l14 != null) {
-		        int i14 = l14.Length;
-		        preloadBuildings = new BuildingTemplate[i14];
-		        for (int i = 0; i < i14; i++) {
-		            preloadBuildings[i] = root.GetBuildingById (l14[i]);
+		    var preloadBuildingIds = globalsTO.preloadBuildings;
+		    if (preloadBuildingIds != null) {
+		        int preloadBuildingCount = preloadBuildingIds.Length;
+		        preloadBuildings = new BuildingTemplate[preloadBuildingCount];
+		        for (int i = 0; i < preloadBuildingCount; i++) {
+		            preloadBuildings[i] = root.GetBuildingById (preloadBuildingIds[i]);
 		        }
 		    }
 		    if (_troopDonationReqSkipPrice != null) _troopDonationReqSkipPrice.Populate (globalsTO.troopDonationReqSkipPrice);
-		    var l15 = globalsTO.dailyCampaigns;
-		    if (l15 != null) {
-		        int i15 = l15.Length;
-		        dailyCampaigns = new DailyCampaign[i15];
-		        for (int i = 0; i < i15; i++) {
-		            dailyCampaigns[i] = root.GetDailyCampaignById (l15[i]);
+		    var dailyCampaignIds = globalsTO.dailyCampaigns;
+		    if (dailyCampaignIds != null) {
+		        int dailyCampaignCount = dailyCampaignIds.Length;
+		        dailyCampaigns = new DailyCampaign[dailyCampaignCount];
+		        for (int i = 0; i < dailyCampaignCount; i++) {
+		            dailyCampaigns[i] = root.GetDailyCampaignById (dailyCampaignIds[i]);
 		        }
 			}
 			
 			// The pre-tutorial and post-tutorial bundle lists are both resolved by id against the
 			// loaded asset bundles, in the order the source gives them.
-			var l16 = globalsTO.preTutorialBundles;
-			if (l16 != null) {
-				int i16 = l16.Length;
-				preTutorialBundles = new UnityAssetBundle[i16];
-				for (int i = 0; i < i16; i++) {
-					preTutorialBundles[i] = root.GetUnityAssetBundleById (l16[i]);
+			var preTutorialBundleIds = globalsTO.preTutorialBundles;
+			if (preTutorialBundleIds != null) {
+				int preTutorialBundleCount = preTutorialBundleIds.Length;
+				preTutorialBundles = new UnityAssetBundle[preTutorialBundleCount];
+				for (int i = 0; i < preTutorialBundleCount; i++) {
+					preTutorialBundles[i] = root.GetUnityAssetBundleById (preTutorialBundleIds[i]);
 				}
 			}
 			
-			var l17 = globalsTO.postTutorialBundles;
-			if (l17 != null) {
-				int i17 = l17.Length;
-				postTutorialBundles = new UnityAssetBundle[i17];
-				for (int i = 0; i < i17; i++) {
-					postTutorialBundles[i] = root.GetUnityAssetBundleById (l17[i]);
+			var postTutorialBundleIds = globalsTO.postTutorialBundles;
+			if (postTutorialBundleIds != null) {
+				int postTutorialBundleCount = postTutorialBundleIds.Length;
+				postTutorialBundles = new UnityAssetBundle[postTutorialBundleCount];
+				for (int i = 0; i < postTutorialBundleCount; i++) {
+					postTutorialBundles[i] = root.GetUnityAssetBundleById (postTutorialBundleIds[i]);
 				}
 			}
 		}
