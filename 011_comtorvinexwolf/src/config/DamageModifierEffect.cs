@@ -78,9 +78,9 @@ namespace com.torvinex.wolf.config
 			string[] _triggerAbilities = damageModifierEffectTO.triggerAbilities;
 			if (_triggerAbilities != null)
 			{
-				int num = _triggerAbilities.Length;
-				this.triggerAbilities = new AbilityTemplate[num];
-				for (int index = 0; index < num; index++)
+				int count = _triggerAbilities.Length;
+				this.triggerAbilities = new AbilityTemplate[count];
+				for (int index = 0; index < count; index++)
 				{
 					// An id that GetAbilityById cannot match is stored as whatever it returns. The
 					// array keeps one slot per listed id.

@@ -46,9 +46,9 @@ namespace com.torvinex.wolf.config
 		/// </summary>
 		public static DefaultNotification CreateAndPopulate(GameConfig root, DefaultNotificationTO defaultNotificationTO)
         {
-            var obj = new DefaultNotification (root, defaultNotificationTO);
-            obj.Populate(defaultNotificationTO);
-            return obj;
+            var defaultNotification = new DefaultNotification (root, defaultNotificationTO);
+            defaultNotification.Populate(defaultNotificationTO);
+            return defaultNotification;
 		}
 		
 		public void Populate(DefaultNotificationTO defaultNotificationTO)

@@ -110,9 +110,9 @@ namespace com.torvinex.wolf.config
 			DamageInfoTO[] _displayDamages = defensiveAbilityTemplateTO.displayDamages;
 			if (_displayDamages != null)
 			{
-				int num = _displayDamages.Length;
-				this.displayDamages = new DamageInfo[num];
-				for (int index = 0; index < num; index++)
+				int count = _displayDamages.Length;
+				this.displayDamages = new DamageInfo[count];
+				for (int index = 0; index < count; index++)
 				{
 					this.displayDamages[index] = DamageInfo.CreateAndPopulate(root, _displayDamages[index]);
 				}

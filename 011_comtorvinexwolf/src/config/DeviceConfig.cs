@@ -59,9 +59,9 @@ namespace com.torvinex.wolf.config
 		/// </summary>
 		public static DeviceConfig CreateAndPopulate(GameConfig root, DeviceConfigTO deviceConfigTO)
         {
-            var obj = new DeviceConfig (root, deviceConfigTO);
-            obj.Populate(deviceConfigTO);
-            return obj;
+            var deviceConfig = new DeviceConfig (root, deviceConfigTO);
+            deviceConfig.Populate(deviceConfigTO);
+            return deviceConfig;
 		}
 		
 		public void Populate(DeviceConfigTO deviceConfigTO)
@@ -85,18 +85,18 @@ namespace com.torvinex.wolf.config
 		/// When the field is absent the default is 80 MB for iOS and 100 MB for Android.
 		/// DefaultValue must match the initializer, or protobuf-net will skip writing a real value.
 		/// </summary>
-		int _unloadAssetsAtIosMemMb = (int)80;
+		int _unloadAssetsAtIosMemMb = 80;
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"unloadAssetsAtIosMemMb", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)80)]
+        [global::System.ComponentModel.DefaultValue(80)]
 		public int unloadAssetsAtIosMemMb
 		{
 			get { return _unloadAssetsAtIosMemMb; }
 			set { _unloadAssetsAtIosMemMb = value; }
 		}
 		
-		int _unloadAssetsAtAndroidMemMb = (int)100;
+		int _unloadAssetsAtAndroidMemMb = 100;
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"unloadAssetsAtAndroidMemMb", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)100)]
+        [global::System.ComponentModel.DefaultValue(100)]
 		public int unloadAssetsAtAndroidMemMb
 		{
 			get { return _unloadAssetsAtAndroidMemMb; }
@@ -107,7 +107,7 @@ namespace com.torvinex.wolf.config
 		/// The low-memory thresholds are uint and the unload limits are int. Keep the types apart
 		/// when comparing them.
 		/// </summary>
-		uint _androidLowMemoryThresholdMb = (uint)1000;
+		uint _androidLowMemoryThresholdMb = 1000;
 		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"androidLowMemoryThresholdMb", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue((uint)1000)]
 		public uint androidLowMemoryThresholdMb
@@ -116,7 +116,7 @@ namespace com.torvinex.wolf.config
 			set { _androidLowMemoryThresholdMb = value; }
 		}
 		
-		uint _iosLowMemoryThresholdMb = (uint)512;
+		uint _iosLowMemoryThresholdMb = 512;
 		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"iosLowMemoryThresholdMb", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue((uint)512)]
 		public uint iosLowMemoryThresholdMb
@@ -129,7 +129,7 @@ namespace com.torvinex.wolf.config
 		/// These two have no Mb suffix, unlike the other fields. The defaults are 640 and 1800, and
 		/// the units are not stated here.
 		/// </summary>
-		uint _androidLowLodGraphicsMemory = (uint)640;
+		uint _androidLowLodGraphicsMemory = 640;
 		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"androidLowLodGraphicsMemory", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue((uint)640)]
 		public uint androidLowLodGraphicsMemory
@@ -138,7 +138,7 @@ namespace com.torvinex.wolf.config
 			set { _androidLowLodGraphicsMemory = value; }
 		}
 		
-		uint _androidLowLodSystemMemory = (uint)1800;
+		uint _androidLowLodSystemMemory = 1800;
 		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"androidLowLodSystemMemory", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue((uint)1800)]
 		public uint androidLowLodSystemMemory

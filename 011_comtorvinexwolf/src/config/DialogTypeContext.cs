@@ -39,9 +39,9 @@ namespace com.torvinex.wolf.config
 		/// </summary>
 		public static DialogTypeContext CreateAndPopulate(GameConfig root, ClientContextTO _base)
         {
-            var obj = new DialogTypeContext (root, _base);
-            obj.Populate(_base);
-            return obj;
+            var dialogTypeContext = new DialogTypeContext (root, _base);
+            dialogTypeContext.Populate(_base);
+            return dialogTypeContext;
 		}
 
 		/// <summary>

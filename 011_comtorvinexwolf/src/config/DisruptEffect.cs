@@ -35,9 +35,9 @@ namespace com.torvinex.wolf.config
 			string[] _abilitiesOnFinish = disruptEffectTO.abilitiesOnFinish;
 			if (_abilitiesOnFinish != null)
 			{
-				int num = _abilitiesOnFinish.Length;
-				this.abilitiesOnFinish = new AbilityTemplate[num];
-				for (int index = 0; index < num; index++)
+				int count = _abilitiesOnFinish.Length;
+				this.abilitiesOnFinish = new AbilityTemplate[count];
+				for (int index = 0; index < count; index++)
 				{
 					this.abilitiesOnFinish[index] = root.GetAbilityById(_abilitiesOnFinish[index]);
 				}

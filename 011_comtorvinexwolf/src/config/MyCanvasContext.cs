@@ -54,9 +54,9 @@ namespace com.torvinex.wolf.config
 		/// </summary>
 		public static MyCanvasContext CreateAndPopulate(GameConfig root, ClientContextTO _base)
 		{
-			MyCanvasContext obj = new MyCanvasContext(root, _base);
-			obj.Populate(_base);
-			return obj;
+			MyCanvasContext myCanvasContext = new MyCanvasContext(root, _base);
+			myCanvasContext.Populate(_base);
+			return myCanvasContext;
 		}
 		
 		/// <summary>

@@ -22,9 +22,9 @@ namespace com.torvinex.wolf.config
 		{ return new NotificationAction (root, notificationActionTO); }
 		public static NotificationAction CreateAndPopulate(GameConfig root, NotificationActionTO notificationActionTO)
 		{
-			NotificationAction obj = new NotificationAction(root, notificationActionTO);
-			obj.Populate(notificationActionTO);
-			return obj;
+			NotificationAction notificationAction = new NotificationAction(root, notificationActionTO);
+			notificationAction.Populate(notificationActionTO);
+			return notificationAction;
 		}
 		
 		/// <summary>

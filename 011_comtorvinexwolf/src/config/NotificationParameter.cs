@@ -21,9 +21,9 @@ namespace com.torvinex.wolf.config
 		/// </summary>
 		public static NotificationParameter CreateAndPopulate(GameConfig root, NotificationParameterTO notificationParameterTO)
 		{
-			NotificationParameter obj = new NotificationParameter(root, notificationParameterTO);
-			obj.Populate(notificationParameterTO);
-			return obj;
+			NotificationParameter notificationParameter = new NotificationParameter(root, notificationParameterTO);
+			notificationParameter.Populate(notificationParameterTO);
+			return notificationParameter;
 		}
 		
 		public void Populate(NotificationParameterTO notificationParameterTO)

@@ -24,9 +24,9 @@ namespace com.torvinex.wolf.config
 		/// </summary>
 		public static PreWorldLoadContext CreateAndPopulate(GameConfig root, ClientContextTO _base)
 		{
-			PreWorldLoadContext obj = new PreWorldLoadContext(root, _base);
-			obj.Populate(_base);
-			return obj;
+			PreWorldLoadContext preWorldLoadContext = new PreWorldLoadContext(root, _base);
+			preWorldLoadContext.Populate(_base);
+			return preWorldLoadContext;
 		}
 		
 		/// <summary>
