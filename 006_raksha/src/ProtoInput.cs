@@ -476,8 +476,7 @@ namespace raksha {
 					return BitConverter.ToSingle(BitConverter.GetBytes(temp), 0);
 				case WireType.Fixed64:
 					double td = ReadDouble();
-					float tf = (float)td;
-					return tf;
+					return (float)td;
 				default:
                     throw CreateWireTypeException();
 			}

@@ -21,8 +21,7 @@ namespace com.torvinex.wolf.serverconfig {
         /// </summary>
         public static BattleRewardChest CreateStub(ServerConfig root, BattleRewardChestTO battleRewardChestTO)
         {
-            BattleRewardChest instance = new BattleRewardChest(root, battleRewardChestTO);
-            return instance;
+            return new BattleRewardChest(root, battleRewardChestTO);
         }
 
         public void Populate(BattleRewardChestTO battleRewardChestTO)

@@ -26,8 +26,7 @@ namespace com.torvinex.wolf.serverconfig {
 
         public static BattleValidatorConfig CreateStub(ServerConfig root, BattleValidatorConfigTO battleValidatorConfigTO)
         {
-            BattleValidatorConfig instance = new BattleValidatorConfig(root, battleValidatorConfigTO);
-            return instance;
+            return new BattleValidatorConfig(root, battleValidatorConfigTO);
         }
 
         /// <summary>

@@ -20,8 +20,7 @@ namespace com.torvinex.wolf.serverconfig {
         /// </summary>
         public static BuildingMigration CreateStub(ServerConfig root, BuildingMigrationTO buildingMigrationTO)
         {
-            BuildingMigration instance = new BuildingMigration(root, buildingMigrationTO);
-            return instance;
+            return new BuildingMigration(root, buildingMigrationTO);
         }
 
         public void Populate(BuildingMigrationTO buildingMigrationTO)

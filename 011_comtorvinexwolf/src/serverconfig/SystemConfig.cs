@@ -115,8 +115,7 @@ namespace com.torvinex.wolf.serverconfig {
     /// Same as calling the constructor; a null TO yields an unpopulated wrapper.
     /// </summary>
     public static SystemConfig CreateStub(com.torvinex.wolf.serverconfig.ServerConfig root,com.torvinex.wolf.serverconfig.SystemConfigTO systemConfigTO) {
-      SystemConfig newSystemConfig = new SystemConfig(root,systemConfigTO);
-      return newSystemConfig;
+      return new SystemConfig(root,systemConfigTO);
     }
     
     /// <summary>

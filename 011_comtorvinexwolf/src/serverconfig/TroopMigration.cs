@@ -72,8 +72,7 @@ namespace com.torvinex.wolf.serverconfig {
     }
     
     public static TroopMigration CreateStub(com.torvinex.wolf.serverconfig.ServerConfig root,com.torvinex.wolf.serverconfig.TroopMigrationTO troopMigrationTO) {
-      TroopMigration newTroopMigration = new TroopMigration(root,troopMigrationTO);
-      return newTroopMigration;
+      return new TroopMigration(root,troopMigrationTO);
     }
     
     /// <summary>

@@ -188,8 +188,7 @@ namespace com.torvinex.wolf.serverconfig {
     }
     
     public static ValidationConfig CreateStub(com.torvinex.wolf.serverconfig.ServerConfig root,com.torvinex.wolf.serverconfig.ValidationConfigTO validationConfigTO) {
-      ValidationConfig newValidationConfig = new ValidationConfig(root,validationConfigTO);
-      return newValidationConfig;
+      return new ValidationConfig(root,validationConfigTO);
     }
     
     /// <summary>

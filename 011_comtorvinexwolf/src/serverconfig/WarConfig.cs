@@ -86,8 +86,7 @@ namespace com.torvinex.wolf.serverconfig {
     }
     
     public static WarConfig CreateStub(com.torvinex.wolf.serverconfig.ServerConfig root,com.torvinex.wolf.serverconfig.WarConfigTO warConfigTO) {
-      WarConfig newWarConfig = new WarConfig(root,warConfigTO);
-      return newWarConfig;
+      return new WarConfig(root,warConfigTO);
     }
     
     /// <summary>
