@@ -12,7 +12,7 @@ namespace com.torvinex.wolf.commands
     public class ReqSync : IExtensible {
     
         [ProtoMember(1, IsRequired = false , Name="overrideTutorialGroup", DataFormat = DataFormat.TwosComplement)]
-        [System.ComponentModel.DefaultValue((int)0)]
+        [System.ComponentModel.DefaultValue(0)]
         public int overrideTutorialGroup = 0;
         
         [ProtoMember(2, IsRequired = false , Name="overrideVariant", DataFormat = DataFormat.Default)]

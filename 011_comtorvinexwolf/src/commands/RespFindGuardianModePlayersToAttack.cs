@@ -22,7 +22,7 @@ namespace com.torvinex.wolf.commands
 		/// </summary>
 		[ProtoMember(2, IsRequired = false, Name=@"expiry", DataFormat = DataFormat.TwosComplement)]
 		[System.ComponentModel.DefaultValue(default(long))]
-		public long expiry = (long)0;
+		public long expiry = 0;
 		
 		private IExtension extensionObject;
 		

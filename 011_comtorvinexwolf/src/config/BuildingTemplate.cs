@@ -181,39 +181,39 @@ public class BuildingTemplate : EntityTemplate  {
   		  
   		  private IExtension extensionObject;
   		  
-  	    public     int defensiveValue = (int)0;
-        public     int width = (int)0;
-        public     int height = (int)0;
-        public     int goldStorage = (int)0;
+  	    public     int defensiveValue = 0;
+        public     int width = 0;
+        public     int height = 0;
+        public     int goldStorage = 0;
         public     StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
-        public     int mana = (int)0;
+        public     int mana = 0;
         public     string shopCategory = "";
         public     string uiImage = "";
         public     string providesTroop = "";
         public     ResourceType productionResource = ResourceType.NA;
-        public     float productionResourcePerSec = (float)0;
-        public     int productionResourceCap = (int)0;
-        public     int maxTitanLevel = (int)0;
+        public     float productionResourcePerSec = 0;
+        public     int productionResourceCap = 0;
+        public     int maxTitanLevel = 0;
         public     string[] sprites = new string[0];
         /// <summary>
         /// depthOffset defaults to -1, not 0, so an unset value can be told apart from a zero
         /// offset.
         /// </summary>
-        public     float depthOffset = (float)-1;
-        public     float turningSpeed = (float)0;
-        public     float defensivePower = (float)0;
+        public     float depthOffset = -1;
+        public     float turningSpeed = 0;
+        public     float defensivePower = 0;
         public     string banner = "";
         /// <summary>
         /// requiresBuilder defaults to 1 while providesBuilder defaults to 0.
         /// </summary>
-        public     uint requiresBuilder = (uint)1;
-        public     uint providesBuilder = (uint)0;
+        public     uint requiresBuilder = 1;
+        public     uint providesBuilder = 0;
         public     string fxGroup = "default";
         public     BuildingChargeTO[] charges = new BuildingChargeTO[0];
         public     BuildingType type = BuildingType.UndefinedBuildingType;
-        public     float titanBattleTroopChargeTime = (float)0;
-        public     float portraitZoom = (float)0;
-        public     float portraitYOffset = (float)0;
+        public     float titanBattleTroopChargeTime = 0;
+        public     float portraitZoom = 0;
+        public     float portraitYOffset = 0;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         {
           return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);

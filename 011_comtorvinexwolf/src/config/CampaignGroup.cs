@@ -110,8 +110,8 @@ public class CampaignGroup  {
         public     string showRequirements = "";
         public     string requirements = "";
         public     string overlayColour = "";
-        public     float mapPositionX = (float)0;
-        public     float mapPositionY = (float)0;
+        public     float mapPositionX = 0;
+        public     float mapPositionY = 0;
         public     string mapPrefab = "";
         public     string mapViewPrefab = "";
         public     string mapUiPrefab = "";

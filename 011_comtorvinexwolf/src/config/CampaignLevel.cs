@@ -142,15 +142,15 @@ public class CampaignLevel  {
         /// Level defaults: defender titans level 1, guest and titan troop levels 10,
         /// preRegisterViews true.
         /// </summary>
-        public     uint defenceTitansLevel = (uint)1;
+        public     uint defenceTitansLevel = 1;
         public     WorldTriggerTO[] triggers = new WorldTriggerTO[0];
         public     bool preRegisterViews = (bool)true;
         public     string[] bannedTitans = new string[0];
         public     string[] guestTitans = new string[0];
         public     VillageLayoutTO layout = null;
-        public     uint guestTitansLevel = (uint)10;
+        public     uint guestTitansLevel = 10;
         public     string titanTroop = "";
-        public     uint titanTroopLevel = (uint)10;
+        public     uint titanTroopLevel = 10;
         public     StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         {

@@ -90,13 +90,13 @@ public class CampaignNode  {
   	    public     CampaignNodeType type = CampaignNodeType.UnknownCampaignNodeType;
         public     string campaignLevel = "";
         public     string name = "";
-        public     float mapPositionX = (float)0;
-        public     float mapPositionY = (float)0;
+        public     float mapPositionX = 0;
+        public     float mapPositionY = 0;
         public     BaseRewardTO[] winRewards = new BaseRewardTO[0];
         /// <summary>
         /// difficultyPower defaults to 0 when the record leaves it unset.
         /// </summary>
-        public     int difficultyPower = (int)0;
+        public     int difficultyPower = 0;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         {
           return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);

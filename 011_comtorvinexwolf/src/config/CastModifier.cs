@@ -78,8 +78,8 @@ public class CastModifier  {
   	    /// The tag is stored in the record but not exposed by the wrapper.
   	    /// </summary>
   	    public     string tag = "";
-        public     float damageMultiplier = (float)1;
-        public     float effectTimeMultiplier = (float)1;
+        public     float damageMultiplier = 1;
+        public     float effectTimeMultiplier = 1;
         public     string[] overrideSpawnTroops = new string[0];
         public     string[] troopSpawnPassiveEffects = new string[0];
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)

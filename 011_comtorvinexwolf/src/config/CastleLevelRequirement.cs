@@ -54,7 +54,7 @@ public class CastleLevelRequirement : RequirementTemplate  {
   	    /// <summary>
   	    /// An unset minimum is 0, so a castle of any level passes when the record leaves it out.
   	    /// </summary>
-  	    public     int minCastleLevel = (int)0;
+  	    public     int minCastleLevel = 0;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         {
           return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);

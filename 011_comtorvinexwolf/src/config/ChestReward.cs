@@ -50,7 +50,7 @@ public class ChestReward : BaseReward  {
   		  private IExtension extensionObject;
   		  
   	    public     string chestId = "";
-        public     int quantity = (int)1;
+        public     int quantity = 1;
         public     string shopChestId = "";
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         {

@@ -11,7 +11,7 @@ namespace com.torvinex.wolf.config
 		public MinHealthEffectTO(){}
 		/* Uint32 (0 - 4294967295) */
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"min_health", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public uint minHealth = (uint)1;
+		public uint minHealth = 1;
 		
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -88,7 +88,7 @@ namespace com.torvinex.wolf.config
 		* notification should be displayed.
 		*/
 		[global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"scheduleTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public long scheduleTime = (long)0;
+		public long scheduleTime = 0;
 		
 		/* Indicates what do do when the user clicks the body of the notification on Android
 		*/

@@ -19,7 +19,7 @@ namespace com.torvinex.wolf.config
 		to check in the past depends on the server processing power.
 		*/
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"daysToLive", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public uint daysToLive = (uint)8;
+		public uint daysToLive = 8;
 		
 		/* Hidden information related to server
 		*/

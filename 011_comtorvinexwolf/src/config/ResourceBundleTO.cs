@@ -38,7 +38,7 @@ namespace com.torvinex.wolf.config
         [global::System.ComponentModel.DefaultValue((float)0)]
         public float percentageFill = 0f;
         [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"absoluteAmount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int absoluteAmount = 0;
         /// <summary>
         /// Tag 7 is unused between 6 and 8. Leave it free unless the schema assigns it.

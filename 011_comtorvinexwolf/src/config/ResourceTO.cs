@@ -16,7 +16,7 @@ namespace com.torvinex.wolf.config
         /// Signed varint, so negative amounts can be encoded. Nothing here restricts the sign.
         /// </summary>
         [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"amount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int amount = 0;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         {

@@ -154,46 +154,46 @@ namespace com.torvinex.wolf.config
 
 		[global::ProtoBuf.ProtoMember(32, IsRequired = false, Name=@"timeSkipWeek", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(default(float))]
-		public float timeSkipWeek = (float)0;
+		public float timeSkipWeek = 0;
 
 		[global::ProtoBuf.ProtoMember(33, IsRequired = false, Name=@"timeSkipDay", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(default(float))]
-		public float timeSkipDay = (float)0;
+		public float timeSkipDay = 0;
 
 		[global::ProtoBuf.ProtoMember(34, IsRequired = false, Name=@"timeSkipHour", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(default(float))]
-		public float timeSkipHour = (float)0;
+		public float timeSkipHour = 0;
 
 		[global::ProtoBuf.ProtoMember(35, IsRequired = false, Name=@"timeSkipMin", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(default(float))]
-		public float timeSkipMin = (float)0;
+		public float timeSkipMin = 0;
 
 		[global::ProtoBuf.ProtoMember(36, IsRequired = false, Name=@"timeSkipFreeSecs", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(default(float))]
-		public float timeSkipFreeSecs = (float)0;
+		public float timeSkipFreeSecs = 0;
 
 		[global::ProtoBuf.ProtoMember(37, IsRequired = false, Name=@"costToBuyGoldBase", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(default(float))]
-		public float costToBuyGoldBase = (float)0;
+		public float costToBuyGoldBase = 0;
 
 		[global::ProtoBuf.ProtoMember(38, IsRequired = false, Name=@"costToBuyGoldCo", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(default(float))]
-		public float costToBuyGoldCo = (float)0;
+		public float costToBuyGoldCo = 0;
 
 		[global::ProtoBuf.ProtoMember(39, IsRequired = false, Name=@"costToBuyPlatinumBase", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(default(float))]
-		public float costToBuyPlatinumBase = (float)0;
+		public float costToBuyPlatinumBase = 0;
 
 		[global::ProtoBuf.ProtoMember(40, IsRequired = false, Name=@"costToBuyPlatinumCo", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(default(float))]
-		public float costToBuyPlatinumCo = (float)0;
+		public float costToBuyPlatinumCo = 0;
 
 		/// <summary>
 		/// This reads as 33 when absent; a stored 0 is skipped on write and comes back as 33.
 		/// </summary>
 		[global::ProtoBuf.ProtoMember(41, IsRequired = false, Name=@"costToBuyAStone", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(default(float))]
-		public float costToBuyAStone = (float)33;
+		public float costToBuyAStone = 33;
 
 		[global::ProtoBuf.ProtoMember(42, IsRequired = false, Name=@"buildingStarted", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
@@ -609,8 +609,7 @@ namespace com.torvinex.wolf.config
 		/// </summary>
 		public static GotoCampaignAction CreateStub(GameConfig root, BaseActionTO _base)
 		{
-			GotoCampaignAction gotoCampaignAction = new GotoCampaignAction(root,_base);
-			return gotoCampaignAction;
+			return new GotoCampaignAction(root,_base);
 		}
 		
 
@@ -660,8 +659,7 @@ namespace com.torvinex.wolf.config
 
 		public static GotoHomeworldAction CreateStub(GameConfig root, BaseActionTO _base)
 		{
-			GotoHomeworldAction gotoHomeworldAction = new GotoHomeworldAction(root,_base);
-			return gotoHomeworldAction;
+			return new GotoHomeworldAction(root,_base);
 		}
 
 
@@ -710,8 +708,7 @@ namespace com.torvinex.wolf.config
 
 		public static GotoShopAction CreateStub(GameConfig root, BaseActionTO _base)
 		{
-			GotoShopAction gotoShopAction = new GotoShopAction(root,_base);
-			return gotoShopAction;
+			return new GotoShopAction(root,_base);
 		}
 		
 
@@ -758,8 +755,7 @@ namespace com.torvinex.wolf.config
 
 		public static GotoURLAction CreateStub(GameConfig root, BaseActionTO _base)
 		{
-			GotoURLAction gotoURLAction = new GotoURLAction(root,_base);
-			return gotoURLAction;
+			return new GotoURLAction(root,_base);
 		}
 		
 
@@ -822,8 +818,7 @@ namespace com.torvinex.wolf.config
 
 		public static GotoWorldMapAction CreateStub(GameConfig root, BaseActionTO _base)
 		{
-			GotoWorldMapAction gotoWorldMapAction = new GotoWorldMapAction(root,_base);
-			return gotoWorldMapAction;
+			return new GotoWorldMapAction(root,_base);
 		}
 
 
@@ -994,8 +989,7 @@ namespace com.torvinex.wolf.config
 
 		public static HighlightBuildingAction CreateStub(GameConfig root, BaseActionTO _base)
 		{
-			var highlightBuildingAction = new HighlightBuildingAction(root,_base);
-			return highlightBuildingAction;
+			return new HighlightBuildingAction(root,_base);
 		}
 		
 		/// <summary>
@@ -1063,8 +1057,7 @@ namespace com.torvinex.wolf.config
 
 		public static HighlightUiAction CreateStub(GameConfig root, BaseActionTO _base)
 		{
-			HighlightUiAction highlightUiAction = new HighlightUiAction(root,_base);
-			return highlightUiAction;
+			return new HighlightUiAction(root,_base);
 		}
 		
 
@@ -1120,8 +1113,7 @@ namespace com.torvinex.wolf.config
 
 		public static HighlightWorldAction CreateStub(GameConfig root, BaseActionTO _base)
 		{
-			var highlightWorldAction = new HighlightWorldAction(root,_base);
-			return highlightWorldAction;
+			return new HighlightWorldAction(root,_base);
 		}
 
 		public override void Populate(BaseActionTO _base) {
@@ -1146,11 +1138,11 @@ namespace com.torvinex.wolf.config
 
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(default(float))]
-		public float x = (float)0;
+		public float x = 0;
 		
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(default(float))]
-		public float y = (float)0;
+		public float y = 0;
 
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{

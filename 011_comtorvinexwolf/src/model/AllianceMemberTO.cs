@@ -38,7 +38,7 @@ public class AllianceMemberTO : IExtensible
     set { __role = value; }
   }
   
-  private int __honor = (int)0;
+  private int __honor = 0;
   
   [ProtoMember(4, IsRequired = true, Name=@"honor", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(int))]
@@ -84,7 +84,7 @@ public class AllianceMemberTO : IExtensible
     set { _flag = value; }
   }
 
-  private long __joinDate = (long)0;
+  private long __joinDate = 0;
   
   [ProtoMember(7, IsRequired = true, Name=@"joinDate", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(long))]
@@ -94,7 +94,7 @@ public class AllianceMemberTO : IExtensible
     set { __joinDate = value; }
   }
   
-  private long __roleDate = (long)0;
+  private long __roleDate = 0;
   
   [ProtoMember(8, IsRequired = true, Name=@"roleDate", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(long))]

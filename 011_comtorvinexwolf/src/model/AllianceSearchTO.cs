@@ -21,7 +21,7 @@ public class AllianceSearchTO : IExtensible
     set { _alliance = value; }
   }
 
-  private int __position = (int)0;
+  private int __position = 0;
   
   [ProtoMember(2, IsRequired = true, Name=@"position", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(int))]
@@ -31,7 +31,7 @@ public class AllianceSearchTO : IExtensible
     set { __position = value; }
   }
   
-  private int __score = (int)0;
+  private int __score = 0;
   
   [ProtoMember(3, IsRequired = true, Name=@"score", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(int))]

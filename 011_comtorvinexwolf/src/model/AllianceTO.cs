@@ -42,7 +42,7 @@ public class AllianceTO : IExtensible
     set { __type = value; }
   }
   
-  private int __nameId = (int)0;
+  private int __nameId = 0;
   
   [ProtoMember(4, IsRequired = true, Name=@"nameId", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(int))]
@@ -76,7 +76,7 @@ public class AllianceTO : IExtensible
     }
   }
 
-  private int __level = (int)0;
+  private int __level = 0;
   
   [ProtoMember(6, IsRequired = true, Name=@"level", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(int))]
@@ -96,7 +96,7 @@ public class AllianceTO : IExtensible
     set { __verification = value; }
   }
   
-  private int __honor = (int)0;
+  private int __honor = 0;
   
   [ProtoMember(8, IsRequired = true, Name=@"honor", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(int))]
@@ -106,7 +106,7 @@ public class AllianceTO : IExtensible
     set { __honor = value; }
   }
   
-  private int __warsWon = (int)0;
+  private int __warsWon = 0;
   
   [ProtoMember(9, IsRequired = true, Name=@"warsWon", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(int))]
@@ -149,7 +149,7 @@ public class AllianceTO : IExtensible
     set { _flag = value; }
   }
 
-  private int __league = (int)0;
+  private int __league = 0;
   
   [ProtoMember(13, IsRequired = true, Name=@"league", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(int))]
@@ -159,7 +159,7 @@ public class AllianceTO : IExtensible
     set { __league = value; }
   }
   
-  private int __membersCount = (int)0;
+  private int __membersCount = 0;
   
   [ProtoMember(14, IsRequired = true, Name=@"membersCount", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(int))]
@@ -169,7 +169,7 @@ public class AllianceTO : IExtensible
     set { __membersCount = value; }
   }
   
-  private int __titanStars = (int)0;
+  private int __titanStars = 0;
   
   [ProtoMember(15, IsRequired = true, Name=@"titanStars", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(int))]
@@ -219,7 +219,7 @@ public class AllianceTO : IExtensible
     set { __motdTimestamp = value; }
   }
   
-  private int __offenceReportCount = (int)0;
+  private int __offenceReportCount = 0;
   
   [ProtoMember(20, IsRequired = true, Name=@"offenceReportCount", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(int))]
@@ -258,7 +258,7 @@ public class AllianceTO : IExtensible
     set { _perks = value; }
   }
 
-  private int __tempFame = (int)0;
+  private int __tempFame = 0;
   
   [ProtoMember(24, IsRequired = true, Name=@"tempFame", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(int))]

@@ -15,14 +15,14 @@ namespace com.torvinex.wolf.serverconfig
     /// ZigZag keeps negative values short. For example, -1 is encoded as 1 and 1 as 2, which fits
     /// in one byte instead of ten.
     /// </summary>
-    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"min", DataFormat = global::ProtoBuf.DataFormat.ZigZag), DefaultValue((int)0)]
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"min", DataFormat = global::ProtoBuf.DataFormat.ZigZag), DefaultValue(0)]
     public int min
     {
       get { return _min; }
       set { _min = value; }
     }
     private int _max = 0;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"max", DataFormat = global::ProtoBuf.DataFormat.ZigZag), DefaultValue((int)0)]
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"max", DataFormat = global::ProtoBuf.DataFormat.ZigZag), DefaultValue(0)]
     public int max
     {
       get { return _max; }

@@ -47,7 +47,7 @@ public uint pickAttemptLimit { get { return _pickAttemptLimit; } set { _pickAtte
         /// <summary>
         /// Defaults to 1440 minutes, which is 24 hours, when the field is absent from the data.
         /// </summary>
-        private uint _offPowerDelayGainMinutes = (uint)1440;
+        private uint _offPowerDelayGainMinutes = 1440;
 [global::ProtoBuf.ProtoMember(18, IsRequired = false, Name=@"offPowerDelayGainMinutes", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 [global::System.ComponentModel.DefaultValue((uint)1440)]
 public uint offPowerDelayGainMinutes { get { return _offPowerDelayGainMinutes; } set { _offPowerDelayGainMinutes = value; } }
@@ -71,7 +71,7 @@ public string defensivePowerFormula { get { return _defensivePowerFormula; } set
 [global::ProtoBuf.ProtoMember(28, IsRequired = false, Name=@"attackResultFormula", DataFormat = global::ProtoBuf.DataFormat.Default)]
 [global::System.ComponentModel.DefaultValue("")]
 public string attackResultFormula { get { return _attackResultFormula; } set { _attackResultFormula = value; } }
-        private uint _pickReindexLimit = (uint)1;
+        private uint _pickReindexLimit = 1;
 [global::ProtoBuf.ProtoMember(30, IsRequired = false, Name=@"pickReindexLimit", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 [global::System.ComponentModel.DefaultValue((uint)1)]
 public uint pickReindexLimit { get { return _pickReindexLimit; } set { _pickReindexLimit = value; } }
@@ -101,7 +101,7 @@ public string expectedAttackScore { get { return _expectedAttackScore; } set { _
         /// Defaults to 16 when absent; a sent value of exactly 16 is not written, since it equals
         /// the default.
         /// </summary>
-        private float _skillTransferK = (float)16;
+        private float _skillTransferK = 16;
 [global::ProtoBuf.ProtoMember(41, IsRequired = false, Name=@"skillTransferK", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 [global::System.ComponentModel.DefaultValue((float)16)]
 public float skillTransferK { get { return _skillTransferK; } set { _skillTransferK = value; } }
@@ -141,21 +141,21 @@ public ulong forceReindexWhenNextAttackLateBy { get { return _forceReindexWhenNe
         /// ZigZag encoding keeps negative bounds short on the wire; -300 would take ten bytes as a
         /// plain varint but two as ZigZag.
         /// </summary>
-        private int _minOffenseRating = (int)-300;
+        private int _minOffenseRating = -300;
 [global::ProtoBuf.ProtoMember(51, IsRequired = false, Name=@"minOffenseRating", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
-[global::System.ComponentModel.DefaultValue((int)-300)]
+[global::System.ComponentModel.DefaultValue(-300)]
 public int minOffenseRating { get { return _minOffenseRating; } set { _minOffenseRating = value; } }
-        private int _maxOffenseRating = (int)300;
+        private int _maxOffenseRating = 300;
 [global::ProtoBuf.ProtoMember(52, IsRequired = false, Name=@"maxOffenseRating", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
-[global::System.ComponentModel.DefaultValue((int)300)]
+[global::System.ComponentModel.DefaultValue(300)]
 public int maxOffenseRating { get { return _maxOffenseRating; } set { _maxOffenseRating = value; } }
-        private int _minDefenseRating = (int)-300;
+        private int _minDefenseRating = -300;
 [global::ProtoBuf.ProtoMember(53, IsRequired = false, Name=@"minDefenseRating", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
-[global::System.ComponentModel.DefaultValue((int)-300)]
+[global::System.ComponentModel.DefaultValue(-300)]
 public int minDefenseRating { get { return _minDefenseRating; } set { _minDefenseRating = value; } }
-        private int _maxDefenseRating = (int)300;
+        private int _maxDefenseRating = 300;
 [global::ProtoBuf.ProtoMember(54, IsRequired = false, Name=@"maxDefenseRating", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
-[global::System.ComponentModel.DefaultValue((int)300)]
+[global::System.ComponentModel.DefaultValue(300)]
 public int maxDefenseRating { get { return _maxDefenseRating; } set { _maxDefenseRating = value; } }
         /// <summary>
         /// Float 0.3 is not exact in binary, so the stored default is the nearest float to it.

@@ -34,7 +34,7 @@ namespace com.torvinex.wolf.serverconfig
 		/// An absent field reads as 16. The DefaultValue attribute has to stay equal to this
 		/// initializer, or the two values drift apart on the wire.
 		/// </summary>
-		private float _skillTransferK = (float)16;
+		private float _skillTransferK = 16;
 		/// <summary>
 		/// Stored as a fixed four-byte float. Since 16 is the default, it is omitted on write.
 		/// </summary>
