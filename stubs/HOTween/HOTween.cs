@@ -86,7 +86,7 @@ namespace Holoville.HOTween
 
 		public TweenParms Prop(string p_propName, ABSTweenPlugin p_plugin)
 		{
-			return Prop(p_propName, (object)p_plugin, false);
+			return Prop(p_propName, p_plugin, false);
 		}
 
 		/// <summary>Clears the properties set so far and sets this one.</summary>
