@@ -13,16 +13,16 @@ namespace PerformanceTesting
         /// </summary>
         public static Runner Create(Dictionary<string, string> gameData = null)
         {
-            var GO = new GameObject("PerformanceTesting");
-            var comp = GO.AddComponent<RunnerComponent>();
+            var hostObject = new GameObject("PerformanceTesting");
+            var runnerComponent = hostObject.AddComponent<RunnerComponent>();
 
-            comp.TestRunner = new Runner();
-            comp.TestRunner.Initialise(gameData);
+            runnerComponent.TestRunner = new Runner();
+            runnerComponent.TestRunner.Initialise(gameData);
 
-            GO.hideFlags = HideFlags.DontSave;
-            comp.hideFlags = HideFlags.DontSave;
+            hostObject.hideFlags = HideFlags.DontSave;
+            runnerComponent.hideFlags = HideFlags.DontSave;
 
-            return comp.TestRunner;
+            return runnerComponent.TestRunner;
         }
 
         private void Update()

@@ -16,15 +16,15 @@ namespace PerformanceTesting.Writer
 
             for (var i = 0; i < recorderEvent.Position.Count; i += 30)
             {
-                var iMax = Mathf.Min((recorderEvent.Position.Count - 1), i + 29);
-                var pos1 = recorderEvent.Position[i];
-                var pos2 = recorderEvent.Position[iMax];
+                var lastIndex = Mathf.Min((recorderEvent.Position.Count - 1), i + 29);
+                var firstPosition = recorderEvent.Position[i];
+                var lastPosition = recorderEvent.Position[lastIndex];
 
-                var pos = pos1 + ((pos2 - pos1) * 0.5f);
+                var midpoint = firstPosition + ((lastPosition - firstPosition) * 0.5f);
 
-                positions.Add(pos.x);
-                positions.Add(pos.y);
-                positions.Add(pos.z);
+                positions.Add(midpoint.x);
+                positions.Add(midpoint.y);
+                positions.Add(midpoint.z);
             }
 
             return positions.ToArray();
@@ -36,14 +36,14 @@ namespace PerformanceTesting.Writer
 
             for (var i = 0; i < recorderEvent.Forward.Count; i += 30)
             {
-                var iMax = Mathf.Min((recorderEvent.Forward.Count - 1), i + 29);
-                var forward1 = recorderEvent.Forward[i];
-                var forward2 = recorderEvent.Forward[iMax];
+                var lastIndex = Mathf.Min((recorderEvent.Forward.Count - 1), i + 29);
+                var firstForward = recorderEvent.Forward[i];
+                var lastForward = recorderEvent.Forward[lastIndex];
 
                 // The direction halfway between the first and last forward vector, normalized. If
                 // the two are opposite, their sum is zero and Unity's normalized returns a zero
                 // vector.
-                var forward = (forward1 + forward2) * 0.5f;
+                var forward = (firstForward + lastForward) * 0.5f;
                 forward = forward.normalized;
 
                 forwards.Add(forward.x);
