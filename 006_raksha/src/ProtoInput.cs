@@ -233,8 +233,8 @@ namespace raksha {
 				    available -= 4;
 				    return (uint)(ioBuffer[position++] | (ioBuffer[position++] << 8) | (ioBuffer[position++] << 16) | (ioBuffer[position++] << 24));
                 case WireType.Fixed64: 
-                    var l = ReadUlong();
-                    return checked((uint)l);
+                    var wideValue = ReadUlong();
+                    return checked((uint)wideValue);
                 default: 
                     throw CreateWireTypeException();
             }
