@@ -571,21 +571,21 @@ namespace com.torvinex.wolf.config
 				}
 			}
 
-			var temppwut = globalsTO.tempProjectWarmUpTime;
-			if(temppwut != null) {
-				int pwuto = temppwut.Length;
-				tempProjectWarmUpTime = new EnvironmentLong[pwuto];
-				for(int i = 0; i<pwuto; i++) {
-					tempProjectWarmUpTime[i] = EnvironmentLong.CreateAndPopulate(root, temppwut[i]);
+			var tempProjectWarmUpTimeTOs = globalsTO.tempProjectWarmUpTime;
+			if(tempProjectWarmUpTimeTOs != null) {
+				int tempProjectWarmUpTimeCount = tempProjectWarmUpTimeTOs.Length;
+				tempProjectWarmUpTime = new EnvironmentLong[tempProjectWarmUpTimeCount];
+				for(int i = 0; i<tempProjectWarmUpTimeCount; i++) {
+					tempProjectWarmUpTime[i] = EnvironmentLong.CreateAndPopulate(root, tempProjectWarmUpTimeTOs[i]);
 				}
 			}
 
-			var temppru = globalsTO.tempProjectRampDownTime;
-			if(temppru != null) {
-				int prudo = temppru.Length;
-				tempProjectRampDownTime = new EnvironmentLong[prudo];
-				for(int i = 0; i<prudo; i++) {
-					tempProjectRampDownTime[i] = EnvironmentLong.CreateAndPopulate(root, temppru[i]);
+			var tempProjectRampDownTimeTOs = globalsTO.tempProjectRampDownTime;
+			if(tempProjectRampDownTimeTOs != null) {
+				int tempProjectRampDownTimeCount = tempProjectRampDownTimeTOs.Length;
+				tempProjectRampDownTime = new EnvironmentLong[tempProjectRampDownTimeCount];
+				for(int i = 0; i<tempProjectRampDownTimeCount; i++) {
+					tempProjectRampDownTime[i] = EnvironmentLong.CreateAndPopulate(root, tempProjectRampDownTimeTOs[i]);
 				}
 			}
 		    

@@ -27,9 +27,9 @@ namespace com.torvinex.wolf.config
 		/// </summary>
 		public static new RequirementCombinator CreateAndPopulate(GameConfig root, RequirementTemplateTO _base)
 		{
-			var o = new RequirementCombinator(root, _base);
-			o.Populate(_base);
-			return o;
+			var requirementCombinator = new RequirementCombinator(root, _base);
+			requirementCombinator.Populate(_base);
+			return requirementCombinator;
 		}
 		
 		public override void Populate(RequirementTemplateTO _base)

@@ -776,14 +776,14 @@ namespace com.torvinex.wolf.config
 			// if wrapping an entry throws.
 			this.gotoURLActionTO = gotoURLActionTO;
 			
-			var EnvironmentStringTOArray = gotoURLActionTO.url;
-			if(EnvironmentStringTOArray != null)
+			var urlTOs = gotoURLActionTO.url;
+			if(urlTOs != null)
 			{
-				var count = EnvironmentStringTOArray.Length;
+				var count = urlTOs.Length;
 				url = new EnvironmentString[count];
 				for(int i=0; i<count; i++)
 				{
-					url[i] = EnvironmentString.CreateAndPopulate(root,EnvironmentStringTOArray[i]);
+					url[i] = EnvironmentString.CreateAndPopulate(root,urlTOs[i]);
 				}
 			}
 		}
@@ -1259,16 +1259,16 @@ namespace com.torvinex.wolf.config
 		public void Populate(InAppPurchaseBundleTO inAppPurchaseBundleTO)
 		{
 			this.inAppPurchaseBundleTO = inAppPurchaseBundleTO;
-			var stringArray = inAppPurchaseBundleTO.items;
-			if(stringArray != null)
+			var itemIds = inAppPurchaseBundleTO.items;
+			if(itemIds != null)
 			{
-				var count = stringArray.Length;
+				var count = itemIds.Length;
 				// The array is rebuilt on each call with the record's length and order. Duplicate
 				// ids give repeated references to the same item.
 				items = new InAppPurchaseBundleItem[count];
 				for(int i=0; i<count; i++)
 				{
-					items[i] = root.GetInAppPurchaseBundleItemById(stringArray[i]);
+					items[i] = root.GetInAppPurchaseBundleItemById(itemIds[i]);
 				}
 			}
 		}
