@@ -106,448 +106,448 @@ namespace com.torvinex.wolf.config
 		    
 		    		    // A new array is allocated on every call, so callers holding the old array
 		    		    // keep the old values.
-		    		    var i1_facebookLoginIos = featureConfigTO.facebookLoginIos;
-		    if (i1_facebookLoginIos != null) {
-		    int n1_facebookLoginIos = i1_facebookLoginIos.Length;
-		    this.facebookLoginIos = new EnvironmentBool[n1_facebookLoginIos];
-		    for (int a1_facebookLoginIos = 0; a1_facebookLoginIos < n1_facebookLoginIos; a1_facebookLoginIos++)
+		    		    var facebookLoginIosTOs = featureConfigTO.facebookLoginIos;
+		    if (facebookLoginIosTOs != null) {
+		    int facebookLoginIosCount = facebookLoginIosTOs.Length;
+		    this.facebookLoginIos = new EnvironmentBool[facebookLoginIosCount];
+		    for (int index = 0; index < facebookLoginIosCount; index++)
 		    {
 	            // Each element is converted against root. A null element in the TO is passed as is
 	            // to EnvironmentBool.CreateAndPopulate.
-	            facebookLoginIos[a1_facebookLoginIos] = EnvironmentBool.CreateAndPopulate(root, i1_facebookLoginIos[a1_facebookLoginIos]);
+	            facebookLoginIos[index] = EnvironmentBool.CreateAndPopulate(root, facebookLoginIosTOs[index]);
 		    }}
 
 		    
-		    var i1_facebookLoginAndroid = featureConfigTO.facebookLoginAndroid;
-		    if (i1_facebookLoginAndroid != null) {
-		    int n1_facebookLoginAndroid = i1_facebookLoginAndroid.Length;
-		    this.facebookLoginAndroid = new EnvironmentBool[n1_facebookLoginAndroid];
-		    for (int a1_facebookLoginAndroid = 0; a1_facebookLoginAndroid < n1_facebookLoginAndroid; a1_facebookLoginAndroid++)
+		    var facebookLoginAndroidTOs = featureConfigTO.facebookLoginAndroid;
+		    if (facebookLoginAndroidTOs != null) {
+		    int facebookLoginAndroidCount = facebookLoginAndroidTOs.Length;
+		    this.facebookLoginAndroid = new EnvironmentBool[facebookLoginAndroidCount];
+		    for (int index = 0; index < facebookLoginAndroidCount; index++)
 		    {
-	            facebookLoginAndroid[a1_facebookLoginAndroid] = EnvironmentBool.CreateAndPopulate(root, i1_facebookLoginAndroid[a1_facebookLoginAndroid]);
+	            facebookLoginAndroid[index] = EnvironmentBool.CreateAndPopulate(root, facebookLoginAndroidTOs[index]);
 		    }}
 
 		    
-		    var i1_googlePlayLoginIos = featureConfigTO.googlePlayLoginIos;
-		    if (i1_googlePlayLoginIos != null) {
-		    int n1_googlePlayLoginIos = i1_googlePlayLoginIos.Length;
-		    this.googlePlayLoginIos = new EnvironmentBool[n1_googlePlayLoginIos];
-		    for (int a1_googlePlayLoginIos = 0; a1_googlePlayLoginIos < n1_googlePlayLoginIos; a1_googlePlayLoginIos++)
+		    var googlePlayLoginIosTOs = featureConfigTO.googlePlayLoginIos;
+		    if (googlePlayLoginIosTOs != null) {
+		    int googlePlayLoginIosCount = googlePlayLoginIosTOs.Length;
+		    this.googlePlayLoginIos = new EnvironmentBool[googlePlayLoginIosCount];
+		    for (int index = 0; index < googlePlayLoginIosCount; index++)
 		    {
-	            googlePlayLoginIos[a1_googlePlayLoginIos] = EnvironmentBool.CreateAndPopulate(root, i1_googlePlayLoginIos[a1_googlePlayLoginIos]);
+	            googlePlayLoginIos[index] = EnvironmentBool.CreateAndPopulate(root, googlePlayLoginIosTOs[index]);
 		    }}
 
 		    
-		    var i1_googlePlayLoginAndroid = featureConfigTO.googlePlayLoginAndroid;
-		    if (i1_googlePlayLoginAndroid != null) {
-		    int n1_googlePlayLoginAndroid = i1_googlePlayLoginAndroid.Length;
-		    this.googlePlayLoginAndroid = new EnvironmentBool[n1_googlePlayLoginAndroid];
-		    for (int a1_googlePlayLoginAndroid = 0; a1_googlePlayLoginAndroid < n1_googlePlayLoginAndroid; a1_googlePlayLoginAndroid++)
+		    var googlePlayLoginAndroidTOs = featureConfigTO.googlePlayLoginAndroid;
+		    if (googlePlayLoginAndroidTOs != null) {
+		    int googlePlayLoginAndroidCount = googlePlayLoginAndroidTOs.Length;
+		    this.googlePlayLoginAndroid = new EnvironmentBool[googlePlayLoginAndroidCount];
+		    for (int index = 0; index < googlePlayLoginAndroidCount; index++)
 		    {
-	            googlePlayLoginAndroid[a1_googlePlayLoginAndroid] = EnvironmentBool.CreateAndPopulate(root, i1_googlePlayLoginAndroid[a1_googlePlayLoginAndroid]);
+	            googlePlayLoginAndroid[index] = EnvironmentBool.CreateAndPopulate(root, googlePlayLoginAndroidTOs[index]);
 		    }}
 
 		    
-		    var i1_eliteMode = featureConfigTO.eliteMode;
-		    if (i1_eliteMode != null) {
-		    int n1_eliteMode = i1_eliteMode.Length;
-		    this.eliteMode = new EnvironmentBool[n1_eliteMode];
-		    for (int a1_eliteMode = 0; a1_eliteMode < n1_eliteMode; a1_eliteMode++)
+		    var eliteModeTOs = featureConfigTO.eliteMode;
+		    if (eliteModeTOs != null) {
+		    int eliteModeCount = eliteModeTOs.Length;
+		    this.eliteMode = new EnvironmentBool[eliteModeCount];
+		    for (int index = 0; index < eliteModeCount; index++)
 		    {
-	            eliteMode[a1_eliteMode] = EnvironmentBool.CreateAndPopulate(root, i1_eliteMode[a1_eliteMode]);
+	            eliteMode[index] = EnvironmentBool.CreateAndPopulate(root, eliteModeTOs[index]);
 		    }}
 
 		    
-		    var i1_gameCenterLoginIos = featureConfigTO.gameCenterLoginIos;
-		    if (i1_gameCenterLoginIos != null) {
-		    int n1_gameCenterLoginIos = i1_gameCenterLoginIos.Length;
-		    this.gameCenterLoginIos = new EnvironmentBool[n1_gameCenterLoginIos];
-		    for (int a1_gameCenterLoginIos = 0; a1_gameCenterLoginIos < n1_gameCenterLoginIos; a1_gameCenterLoginIos++)
+		    var gameCenterLoginIosTOs = featureConfigTO.gameCenterLoginIos;
+		    if (gameCenterLoginIosTOs != null) {
+		    int gameCenterLoginIosCount = gameCenterLoginIosTOs.Length;
+		    this.gameCenterLoginIos = new EnvironmentBool[gameCenterLoginIosCount];
+		    for (int index = 0; index < gameCenterLoginIosCount; index++)
 		    {
-	            gameCenterLoginIos[a1_gameCenterLoginIos] = EnvironmentBool.CreateAndPopulate(root, i1_gameCenterLoginIos[a1_gameCenterLoginIos]);
+	            gameCenterLoginIos[index] = EnvironmentBool.CreateAndPopulate(root, gameCenterLoginIosTOs[index]);
 		    }}
 
 		    
-		    var i1_bundleTimelines = featureConfigTO.bundleTimelines;
-		    if (i1_bundleTimelines != null) {
-		    int n1_bundleTimelines = i1_bundleTimelines.Length;
-		    this.bundleTimelines = new EnvironmentBool[n1_bundleTimelines];
-		    for (int a1_bundleTimelines = 0; a1_bundleTimelines < n1_bundleTimelines; a1_bundleTimelines++)
+		    var bundleTimelinesTOs = featureConfigTO.bundleTimelines;
+		    if (bundleTimelinesTOs != null) {
+		    int bundleTimelinesCount = bundleTimelinesTOs.Length;
+		    this.bundleTimelines = new EnvironmentBool[bundleTimelinesCount];
+		    for (int index = 0; index < bundleTimelinesCount; index++)
 		    {
-	            bundleTimelines[a1_bundleTimelines] = EnvironmentBool.CreateAndPopulate(root, i1_bundleTimelines[a1_bundleTimelines]);
+	            bundleTimelines[index] = EnvironmentBool.CreateAndPopulate(root, bundleTimelinesTOs[index]);
 		    }}
 
 		    
-		    var i1_adxIos = featureConfigTO.adxIos;
-		    if (i1_adxIos != null) {
-		    int n1_adxIos = i1_adxIos.Length;
-		    this.adxIos = new EnvironmentBool[n1_adxIos];
-		    for (int a1_adxIos = 0; a1_adxIos < n1_adxIos; a1_adxIos++)
+		    var adxIosTOs = featureConfigTO.adxIos;
+		    if (adxIosTOs != null) {
+		    int adxIosCount = adxIosTOs.Length;
+		    this.adxIos = new EnvironmentBool[adxIosCount];
+		    for (int index = 0; index < adxIosCount; index++)
 		    {
-	            adxIos[a1_adxIos] = EnvironmentBool.CreateAndPopulate(root, i1_adxIos[a1_adxIos]);
+	            adxIos[index] = EnvironmentBool.CreateAndPopulate(root, adxIosTOs[index]);
 		    }}
 
 		    
-		    var i1_titanEnhance = featureConfigTO.titanEnhance;
-		    if (i1_titanEnhance != null) {
-		    int n1_titanEnhance = i1_titanEnhance.Length;
-		    this.titanEnhance = new EnvironmentBool[n1_titanEnhance];
-		    for (int a1_titanEnhance = 0; a1_titanEnhance < n1_titanEnhance; a1_titanEnhance++)
+		    var titanEnhanceTOs = featureConfigTO.titanEnhance;
+		    if (titanEnhanceTOs != null) {
+		    int titanEnhanceCount = titanEnhanceTOs.Length;
+		    this.titanEnhance = new EnvironmentBool[titanEnhanceCount];
+		    for (int index = 0; index < titanEnhanceCount; index++)
 		    {
-	            titanEnhance[a1_titanEnhance] = EnvironmentBool.CreateAndPopulate(root, i1_titanEnhance[a1_titanEnhance]);
+	            titanEnhance[index] = EnvironmentBool.CreateAndPopulate(root, titanEnhanceTOs[index]);
 		    }}
 
 		    
-		    var i1_allianceProjectContributionsCooldown = featureConfigTO.allianceProjectContributionsCooldown;
-		    if (i1_allianceProjectContributionsCooldown != null) {
-		    int n1_allianceProjectContributionsCooldown = i1_allianceProjectContributionsCooldown.Length;
-		    this.allianceProjectContributionsCooldown = new EnvironmentBool[n1_allianceProjectContributionsCooldown];
-		    for (int a1_allianceProjectContributionsCooldown = 0; a1_allianceProjectContributionsCooldown < n1_allianceProjectContributionsCooldown; a1_allianceProjectContributionsCooldown++)
+		    var allianceProjectContributionsCooldownTOs = featureConfigTO.allianceProjectContributionsCooldown;
+		    if (allianceProjectContributionsCooldownTOs != null) {
+		    int allianceProjectContributionsCooldownCount = allianceProjectContributionsCooldownTOs.Length;
+		    this.allianceProjectContributionsCooldown = new EnvironmentBool[allianceProjectContributionsCooldownCount];
+		    for (int index = 0; index < allianceProjectContributionsCooldownCount; index++)
 		    {
-	            allianceProjectContributionsCooldown[a1_allianceProjectContributionsCooldown] = EnvironmentBool.CreateAndPopulate(root, i1_allianceProjectContributionsCooldown[a1_allianceProjectContributionsCooldown]);
+	            allianceProjectContributionsCooldown[index] = EnvironmentBool.CreateAndPopulate(root, allianceProjectContributionsCooldownTOs[index]);
 		    }}
 
 		    
-		    var i1_battleCameraTracking = featureConfigTO.battleCameraTracking;
-		    if (i1_battleCameraTracking != null) {
-		    int n1_battleCameraTracking = i1_battleCameraTracking.Length;
-		    this.battleCameraTracking = new EnvironmentBool[n1_battleCameraTracking];
-		    for (int a1_battleCameraTracking = 0; a1_battleCameraTracking < n1_battleCameraTracking; a1_battleCameraTracking++)
+		    var battleCameraTrackingTOs = featureConfigTO.battleCameraTracking;
+		    if (battleCameraTrackingTOs != null) {
+		    int battleCameraTrackingCount = battleCameraTrackingTOs.Length;
+		    this.battleCameraTracking = new EnvironmentBool[battleCameraTrackingCount];
+		    for (int index = 0; index < battleCameraTrackingCount; index++)
 		    {
-	            battleCameraTracking[a1_battleCameraTracking] = EnvironmentBool.CreateAndPopulate(root, i1_battleCameraTracking[a1_battleCameraTracking]);
+	            battleCameraTracking[index] = EnvironmentBool.CreateAndPopulate(root, battleCameraTrackingTOs[index]);
 		    }}
 
 		    
-		    var i1_notificationPrefs = featureConfigTO.notificationPrefs;
-		    if (i1_notificationPrefs != null) {
-		    int n1_notificationPrefs = i1_notificationPrefs.Length;
-		    this.notificationPrefs = new EnvironmentBool[n1_notificationPrefs];
-		    for (int a1_notificationPrefs = 0; a1_notificationPrefs < n1_notificationPrefs; a1_notificationPrefs++)
+		    var notificationPrefsTOs = featureConfigTO.notificationPrefs;
+		    if (notificationPrefsTOs != null) {
+		    int notificationPrefsCount = notificationPrefsTOs.Length;
+		    this.notificationPrefs = new EnvironmentBool[notificationPrefsCount];
+		    for (int index = 0; index < notificationPrefsCount; index++)
 		    {
-	            notificationPrefs[a1_notificationPrefs] = EnvironmentBool.CreateAndPopulate(root, i1_notificationPrefs[a1_notificationPrefs]);
+	            notificationPrefs[index] = EnvironmentBool.CreateAndPopulate(root, notificationPrefsTOs[index]);
 		    }}
 
 		    
-		    var i1_userFingerprinting = featureConfigTO.userFingerprinting;
-		    if (i1_userFingerprinting != null) {
-		    int n1_userFingerprinting = i1_userFingerprinting.Length;
-		    this.userFingerprinting = new EnvironmentBool[n1_userFingerprinting];
-		    for (int a1_userFingerprinting = 0; a1_userFingerprinting < n1_userFingerprinting; a1_userFingerprinting++)
+		    var userFingerprintingTOs = featureConfigTO.userFingerprinting;
+		    if (userFingerprintingTOs != null) {
+		    int userFingerprintingCount = userFingerprintingTOs.Length;
+		    this.userFingerprinting = new EnvironmentBool[userFingerprintingCount];
+		    for (int index = 0; index < userFingerprintingCount; index++)
 		    {
-	            userFingerprinting[a1_userFingerprinting] = EnvironmentBool.CreateAndPopulate(root, i1_userFingerprinting[a1_userFingerprinting]);
+	            userFingerprinting[index] = EnvironmentBool.CreateAndPopulate(root, userFingerprintingTOs[index]);
 		    }}
 
 		    
-		    var i1_goldHarvestBonusPerk = featureConfigTO.goldHarvestBonusPerk;
-		    if (i1_goldHarvestBonusPerk != null) {
-		    int n1_goldHarvestBonusPerk = i1_goldHarvestBonusPerk.Length;
-		    this.goldHarvestBonusPerk = new EnvironmentBool[n1_goldHarvestBonusPerk];
-		    for (int a1_goldHarvestBonusPerk = 0; a1_goldHarvestBonusPerk < n1_goldHarvestBonusPerk; a1_goldHarvestBonusPerk++)
+		    var goldHarvestBonusPerkTOs = featureConfigTO.goldHarvestBonusPerk;
+		    if (goldHarvestBonusPerkTOs != null) {
+		    int goldHarvestBonusPerkCount = goldHarvestBonusPerkTOs.Length;
+		    this.goldHarvestBonusPerk = new EnvironmentBool[goldHarvestBonusPerkCount];
+		    for (int index = 0; index < goldHarvestBonusPerkCount; index++)
 		    {
-	            goldHarvestBonusPerk[a1_goldHarvestBonusPerk] = EnvironmentBool.CreateAndPopulate(root, i1_goldHarvestBonusPerk[a1_goldHarvestBonusPerk]);
+	            goldHarvestBonusPerk[index] = EnvironmentBool.CreateAndPopulate(root, goldHarvestBonusPerkTOs[index]);
 		    }}
 
 		    
-		    var i1_avatarsEnabled = featureConfigTO.avatarsEnabled;
-		    if (i1_avatarsEnabled != null) {
-		    int n1_avatarsEnabled = i1_avatarsEnabled.Length;
-		    this.avatarsEnabled = new EnvironmentBool[n1_avatarsEnabled];
-		    for (int a1_avatarsEnabled = 0; a1_avatarsEnabled < n1_avatarsEnabled; a1_avatarsEnabled++)
+		    var avatarsEnabledTOs = featureConfigTO.avatarsEnabled;
+		    if (avatarsEnabledTOs != null) {
+		    int avatarsEnabledCount = avatarsEnabledTOs.Length;
+		    this.avatarsEnabled = new EnvironmentBool[avatarsEnabledCount];
+		    for (int index = 0; index < avatarsEnabledCount; index++)
 		    {
-	            avatarsEnabled[a1_avatarsEnabled] = EnvironmentBool.CreateAndPopulate(root, i1_avatarsEnabled[a1_avatarsEnabled]);
+	            avatarsEnabled[index] = EnvironmentBool.CreateAndPopulate(root, avatarsEnabledTOs[index]);
 		    }}
 
 		    
-		    var i1_delphineHonourTransfer = featureConfigTO.delphineHonourTransfer;
-		    if (i1_delphineHonourTransfer != null) {
-		    int n1_delphineHonourTransfer = i1_delphineHonourTransfer.Length;
-		    this.delphineHonourTransfer = new EnvironmentBool[n1_delphineHonourTransfer];
-		    for (int a1_delphineHonourTransfer = 0; a1_delphineHonourTransfer < n1_delphineHonourTransfer; a1_delphineHonourTransfer++)
+		    var delphineHonourTransferTOs = featureConfigTO.delphineHonourTransfer;
+		    if (delphineHonourTransferTOs != null) {
+		    int delphineHonourTransferCount = delphineHonourTransferTOs.Length;
+		    this.delphineHonourTransfer = new EnvironmentBool[delphineHonourTransferCount];
+		    for (int index = 0; index < delphineHonourTransferCount; index++)
 		    {
-	            delphineHonourTransfer[a1_delphineHonourTransfer] = EnvironmentBool.CreateAndPopulate(root, i1_delphineHonourTransfer[a1_delphineHonourTransfer]);
+	            delphineHonourTransfer[index] = EnvironmentBool.CreateAndPopulate(root, delphineHonourTransferTOs[index]);
 		    }}
 
 		    
-		    var i1_recordOngoingBattle = featureConfigTO.recordOngoingBattle;
-		    if (i1_recordOngoingBattle != null) {
-		    int n1_recordOngoingBattle = i1_recordOngoingBattle.Length;
-		    this.recordOngoingBattle = new EnvironmentBool[n1_recordOngoingBattle];
-		    for (int a1_recordOngoingBattle = 0; a1_recordOngoingBattle < n1_recordOngoingBattle; a1_recordOngoingBattle++)
+		    var recordOngoingBattleTOs = featureConfigTO.recordOngoingBattle;
+		    if (recordOngoingBattleTOs != null) {
+		    int recordOngoingBattleCount = recordOngoingBattleTOs.Length;
+		    this.recordOngoingBattle = new EnvironmentBool[recordOngoingBattleCount];
+		    for (int index = 0; index < recordOngoingBattleCount; index++)
 		    {
-	            recordOngoingBattle[a1_recordOngoingBattle] = EnvironmentBool.CreateAndPopulate(root, i1_recordOngoingBattle[a1_recordOngoingBattle]);
+	            recordOngoingBattle[index] = EnvironmentBool.CreateAndPopulate(root, recordOngoingBattleTOs[index]);
 		    }}
 
 		    
-		    var i1_restoreOngoingBattle = featureConfigTO.restoreOngoingBattle;
-		    if (i1_restoreOngoingBattle != null) {
-		    int n1_restoreOngoingBattle = i1_restoreOngoingBattle.Length;
-		    this.restoreOngoingBattle = new EnvironmentBool[n1_restoreOngoingBattle];
-		    for (int a1_restoreOngoingBattle = 0; a1_restoreOngoingBattle < n1_restoreOngoingBattle; a1_restoreOngoingBattle++)
+		    var restoreOngoingBattleTOs = featureConfigTO.restoreOngoingBattle;
+		    if (restoreOngoingBattleTOs != null) {
+		    int restoreOngoingBattleCount = restoreOngoingBattleTOs.Length;
+		    this.restoreOngoingBattle = new EnvironmentBool[restoreOngoingBattleCount];
+		    for (int index = 0; index < restoreOngoingBattleCount; index++)
 		    {
-	            restoreOngoingBattle[a1_restoreOngoingBattle] = EnvironmentBool.CreateAndPopulate(root, i1_restoreOngoingBattle[a1_restoreOngoingBattle]);
+	            restoreOngoingBattle[index] = EnvironmentBool.CreateAndPopulate(root, restoreOngoingBattleTOs[index]);
 		    }}
 
 		    
-		    var i1_leagueHoppingSimpleRules = featureConfigTO.leagueHoppingSimpleRules;
-		    if (i1_leagueHoppingSimpleRules != null) {
-		    int n1_leagueHoppingSimpleRules = i1_leagueHoppingSimpleRules.Length;
-		    this.leagueHoppingSimpleRules = new EnvironmentBool[n1_leagueHoppingSimpleRules];
-		    for (int a1_leagueHoppingSimpleRules = 0; a1_leagueHoppingSimpleRules < n1_leagueHoppingSimpleRules; a1_leagueHoppingSimpleRules++)
+		    var leagueHoppingSimpleRulesTOs = featureConfigTO.leagueHoppingSimpleRules;
+		    if (leagueHoppingSimpleRulesTOs != null) {
+		    int leagueHoppingSimpleRulesCount = leagueHoppingSimpleRulesTOs.Length;
+		    this.leagueHoppingSimpleRules = new EnvironmentBool[leagueHoppingSimpleRulesCount];
+		    for (int index = 0; index < leagueHoppingSimpleRulesCount; index++)
 		    {
-	            leagueHoppingSimpleRules[a1_leagueHoppingSimpleRules] = EnvironmentBool.CreateAndPopulate(root, i1_leagueHoppingSimpleRules[a1_leagueHoppingSimpleRules]);
+	            leagueHoppingSimpleRules[index] = EnvironmentBool.CreateAndPopulate(root, leagueHoppingSimpleRulesTOs[index]);
 		    }}
 
 		    
-		    var i1_noahPassAndroid = featureConfigTO.noahPassAndroid;
-		    if (i1_noahPassAndroid != null) {
-		    int n1_noahPassAndroid = i1_noahPassAndroid.Length;
-		    this.noahPassAndroid = new EnvironmentBool[n1_noahPassAndroid];
-		    for (int a1_noahPassAndroid = 0; a1_noahPassAndroid < n1_noahPassAndroid; a1_noahPassAndroid++)
+		    var noahPassAndroidTOs = featureConfigTO.noahPassAndroid;
+		    if (noahPassAndroidTOs != null) {
+		    int noahPassAndroidCount = noahPassAndroidTOs.Length;
+		    this.noahPassAndroid = new EnvironmentBool[noahPassAndroidCount];
+		    for (int index = 0; index < noahPassAndroidCount; index++)
 		    {
-	            noahPassAndroid[a1_noahPassAndroid] = EnvironmentBool.CreateAndPopulate(root, i1_noahPassAndroid[a1_noahPassAndroid]);
+	            noahPassAndroid[index] = EnvironmentBool.CreateAndPopulate(root, noahPassAndroidTOs[index]);
 		    }}
 
 		    
-		    var i1_noahPassIos = featureConfigTO.noahPassIos;
-		    if (i1_noahPassIos != null) {
-		    int n1_noahPassIos = i1_noahPassIos.Length;
-		    this.noahPassIos = new EnvironmentBool[n1_noahPassIos];
-		    for (int a1_noahPassIos = 0; a1_noahPassIos < n1_noahPassIos; a1_noahPassIos++)
+		    var noahPassIosTOs = featureConfigTO.noahPassIos;
+		    if (noahPassIosTOs != null) {
+		    int noahPassIosCount = noahPassIosTOs.Length;
+		    this.noahPassIos = new EnvironmentBool[noahPassIosCount];
+		    for (int index = 0; index < noahPassIosCount; index++)
 		    {
-	            noahPassIos[a1_noahPassIos] = EnvironmentBool.CreateAndPopulate(root, i1_noahPassIos[a1_noahPassIos]);
+	            noahPassIos[index] = EnvironmentBool.CreateAndPopulate(root, noahPassIosTOs[index]);
 		    }}
 
 		    
-		    var i1_shareReplay = featureConfigTO.shareReplay;
-		    if (i1_shareReplay != null) {
-		    int n1_shareReplay = i1_shareReplay.Length;
-		    this.shareReplay = new EnvironmentBool[n1_shareReplay];
-		    for (int a1_shareReplay = 0; a1_shareReplay < n1_shareReplay; a1_shareReplay++)
+		    var shareReplayTOs = featureConfigTO.shareReplay;
+		    if (shareReplayTOs != null) {
+		    int shareReplayCount = shareReplayTOs.Length;
+		    this.shareReplay = new EnvironmentBool[shareReplayCount];
+		    for (int index = 0; index < shareReplayCount; index++)
 		    {
-	            shareReplay[a1_shareReplay] = EnvironmentBool.CreateAndPopulate(root, i1_shareReplay[a1_shareReplay]);
+	            shareReplay[index] = EnvironmentBool.CreateAndPopulate(root, shareReplayTOs[index]);
 		    }}
 
 		    
-		    var i1_adjustTracking = featureConfigTO.adjustTracking;
-		    if (i1_adjustTracking != null) {
-		    int n1_adjustTracking = i1_adjustTracking.Length;
-		    this.adjustTracking = new EnvironmentBool[n1_adjustTracking];
-		    for (int a1_adjustTracking = 0; a1_adjustTracking < n1_adjustTracking; a1_adjustTracking++)
+		    var adjustTrackingTOs = featureConfigTO.adjustTracking;
+		    if (adjustTrackingTOs != null) {
+		    int adjustTrackingCount = adjustTrackingTOs.Length;
+		    this.adjustTracking = new EnvironmentBool[adjustTrackingCount];
+		    for (int index = 0; index < adjustTrackingCount; index++)
 		    {
-	            adjustTracking[a1_adjustTracking] = EnvironmentBool.CreateAndPopulate(root, i1_adjustTracking[a1_adjustTracking]);
+	            adjustTracking[index] = EnvironmentBool.CreateAndPopulate(root, adjustTrackingTOs[index]);
 		    }}
 
 		    
-		    var i1_herculesMinWarParticipants = featureConfigTO.herculesMinWarParticipants;
-		    if (i1_herculesMinWarParticipants != null) {
-		    int n1_herculesMinWarParticipants = i1_herculesMinWarParticipants.Length;
-		    this.herculesMinWarParticipants = new EnvironmentBool[n1_herculesMinWarParticipants];
-		    for (int a1_herculesMinWarParticipants = 0; a1_herculesMinWarParticipants < n1_herculesMinWarParticipants; a1_herculesMinWarParticipants++)
+		    var herculesMinWarParticipantsTOs = featureConfigTO.herculesMinWarParticipants;
+		    if (herculesMinWarParticipantsTOs != null) {
+		    int herculesMinWarParticipantsCount = herculesMinWarParticipantsTOs.Length;
+		    this.herculesMinWarParticipants = new EnvironmentBool[herculesMinWarParticipantsCount];
+		    for (int index = 0; index < herculesMinWarParticipantsCount; index++)
 		    {
-	            herculesMinWarParticipants[a1_herculesMinWarParticipants] = EnvironmentBool.CreateAndPopulate(root, i1_herculesMinWarParticipants[a1_herculesMinWarParticipants]);
+	            herculesMinWarParticipants[index] = EnvironmentBool.CreateAndPopulate(root, herculesMinWarParticipantsTOs[index]);
 		    }}
 
 		    
-		    var i1_herculesServerSwrveIapConsume = featureConfigTO.herculesServerSwrveIapConsume;
-		    if (i1_herculesServerSwrveIapConsume != null) {
-		    int n1_herculesServerSwrveIapConsume = i1_herculesServerSwrveIapConsume.Length;
-		    this.herculesServerSwrveIapConsume = new EnvironmentBool[n1_herculesServerSwrveIapConsume];
-		    for (int a1_herculesServerSwrveIapConsume = 0; a1_herculesServerSwrveIapConsume < n1_herculesServerSwrveIapConsume; a1_herculesServerSwrveIapConsume++)
+		    var herculesServerSwrveIapConsumeTOs = featureConfigTO.herculesServerSwrveIapConsume;
+		    if (herculesServerSwrveIapConsumeTOs != null) {
+		    int herculesServerSwrveIapConsumeCount = herculesServerSwrveIapConsumeTOs.Length;
+		    this.herculesServerSwrveIapConsume = new EnvironmentBool[herculesServerSwrveIapConsumeCount];
+		    for (int index = 0; index < herculesServerSwrveIapConsumeCount; index++)
 		    {
-	            herculesServerSwrveIapConsume[a1_herculesServerSwrveIapConsume] = EnvironmentBool.CreateAndPopulate(root, i1_herculesServerSwrveIapConsume[a1_herculesServerSwrveIapConsume]);
+	            herculesServerSwrveIapConsume[index] = EnvironmentBool.CreateAndPopulate(root, herculesServerSwrveIapConsumeTOs[index]);
 		    }}
 
 		    
-		    var i1_dailyRewards = featureConfigTO.dailyRewards;
-		    if (i1_dailyRewards != null) {
-		    int n1_dailyRewards = i1_dailyRewards.Length;
-		    this.dailyRewards = new EnvironmentBool[n1_dailyRewards];
-		    for (int a1_dailyRewards = 0; a1_dailyRewards < n1_dailyRewards; a1_dailyRewards++)
+		    var dailyRewardsTOs = featureConfigTO.dailyRewards;
+		    if (dailyRewardsTOs != null) {
+		    int dailyRewardsCount = dailyRewardsTOs.Length;
+		    this.dailyRewards = new EnvironmentBool[dailyRewardsCount];
+		    for (int index = 0; index < dailyRewardsCount; index++)
 		    {
-	            dailyRewards[a1_dailyRewards] = EnvironmentBool.CreateAndPopulate(root, i1_dailyRewards[a1_dailyRewards]);
+	            dailyRewards[index] = EnvironmentBool.CreateAndPopulate(root, dailyRewardsTOs[index]);
 		    }}
 
 		    
-		    var i1_modifyVillageInputValidation = featureConfigTO.modifyVillageInputValidation;
-		    if (i1_modifyVillageInputValidation != null) {
-		    int n1_modifyVillageInputValidation = i1_modifyVillageInputValidation.Length;
-		    this.modifyVillageInputValidation = new EnvironmentBool[n1_modifyVillageInputValidation];
-		    for (int a1_modifyVillageInputValidation = 0; a1_modifyVillageInputValidation < n1_modifyVillageInputValidation; a1_modifyVillageInputValidation++)
+		    var modifyVillageInputValidationTOs = featureConfigTO.modifyVillageInputValidation;
+		    if (modifyVillageInputValidationTOs != null) {
+		    int modifyVillageInputValidationCount = modifyVillageInputValidationTOs.Length;
+		    this.modifyVillageInputValidation = new EnvironmentBool[modifyVillageInputValidationCount];
+		    for (int index = 0; index < modifyVillageInputValidationCount; index++)
 		    {
-	            modifyVillageInputValidation[a1_modifyVillageInputValidation] = EnvironmentBool.CreateAndPopulate(root, i1_modifyVillageInputValidation[a1_modifyVillageInputValidation]);
+	            modifyVillageInputValidation[index] = EnvironmentBool.CreateAndPopulate(root, modifyVillageInputValidationTOs[index]);
 		    }}
 
 		    
-		    var i1_setInAppPurchaseTimelinesInputValidation = featureConfigTO.setInAppPurchaseTimelinesInputValidation;
-		    if (i1_setInAppPurchaseTimelinesInputValidation != null) {
-		    int n1_setInAppPurchaseTimelinesInputValidation = i1_setInAppPurchaseTimelinesInputValidation.Length;
-		    this.setInAppPurchaseTimelinesInputValidation = new EnvironmentBool[n1_setInAppPurchaseTimelinesInputValidation];
-		    for (int a1_setInAppPurchaseTimelinesInputValidation = 0; a1_setInAppPurchaseTimelinesInputValidation < n1_setInAppPurchaseTimelinesInputValidation; a1_setInAppPurchaseTimelinesInputValidation++)
+		    var setInAppPurchaseTimelinesInputValidationTOs = featureConfigTO.setInAppPurchaseTimelinesInputValidation;
+		    if (setInAppPurchaseTimelinesInputValidationTOs != null) {
+		    int setInAppPurchaseTimelinesInputValidationCount = setInAppPurchaseTimelinesInputValidationTOs.Length;
+		    this.setInAppPurchaseTimelinesInputValidation = new EnvironmentBool[setInAppPurchaseTimelinesInputValidationCount];
+		    for (int index = 0; index < setInAppPurchaseTimelinesInputValidationCount; index++)
 		    {
-	            setInAppPurchaseTimelinesInputValidation[a1_setInAppPurchaseTimelinesInputValidation] = EnvironmentBool.CreateAndPopulate(root, i1_setInAppPurchaseTimelinesInputValidation[a1_setInAppPurchaseTimelinesInputValidation]);
+	            setInAppPurchaseTimelinesInputValidation[index] = EnvironmentBool.CreateAndPopulate(root, setInAppPurchaseTimelinesInputValidationTOs[index]);
 		    }}
 
 		    
-		    var i1_dailyCampaigns = featureConfigTO.dailyCampaigns;
-		    if (i1_dailyCampaigns != null) {
-		    int n1_dailyCampaigns = i1_dailyCampaigns.Length;
-		    this.dailyCampaigns = new EnvironmentBool[n1_dailyCampaigns];
-		    for (int a1_dailyCampaigns = 0; a1_dailyCampaigns < n1_dailyCampaigns; a1_dailyCampaigns++)
+		    var dailyCampaignsTOs = featureConfigTO.dailyCampaigns;
+		    if (dailyCampaignsTOs != null) {
+		    int dailyCampaignsCount = dailyCampaignsTOs.Length;
+		    this.dailyCampaigns = new EnvironmentBool[dailyCampaignsCount];
+		    for (int index = 0; index < dailyCampaignsCount; index++)
 		    {
-	            dailyCampaigns[a1_dailyCampaigns] = EnvironmentBool.CreateAndPopulate(root, i1_dailyCampaigns[a1_dailyCampaigns]);
+	            dailyCampaigns[index] = EnvironmentBool.CreateAndPopulate(root, dailyCampaignsTOs[index]);
 		    }}
 
 		    
-		    var i1_weeklyQuests = featureConfigTO.weeklyQuests;
-		    if (i1_weeklyQuests != null) {
-		    int n1_weeklyQuests = i1_weeklyQuests.Length;
-		    this.weeklyQuests = new EnvironmentBool[n1_weeklyQuests];
-		    for (int a1_weeklyQuests = 0; a1_weeklyQuests < n1_weeklyQuests; a1_weeklyQuests++)
+		    var weeklyQuestsTOs = featureConfigTO.weeklyQuests;
+		    if (weeklyQuestsTOs != null) {
+		    int weeklyQuestsCount = weeklyQuestsTOs.Length;
+		    this.weeklyQuests = new EnvironmentBool[weeklyQuestsCount];
+		    for (int index = 0; index < weeklyQuestsCount; index++)
 		    {
-	            weeklyQuests[a1_weeklyQuests] = EnvironmentBool.CreateAndPopulate(root, i1_weeklyQuests[a1_weeklyQuests]);
+	            weeklyQuests[index] = EnvironmentBool.CreateAndPopulate(root, weeklyQuestsTOs[index]);
 		    }}
 
 		    
-		    var i1_ivanHoeServerSwrveIap = featureConfigTO.ivanHoeServerSwrveIap;
-		    if (i1_ivanHoeServerSwrveIap != null) {
-		    int n1_ivanHoeServerSwrveIap = i1_ivanHoeServerSwrveIap.Length;
-		    this.ivanHoeServerSwrveIap = new EnvironmentBool[n1_ivanHoeServerSwrveIap];
-		    for (int a1_ivanHoeServerSwrveIap = 0; a1_ivanHoeServerSwrveIap < n1_ivanHoeServerSwrveIap; a1_ivanHoeServerSwrveIap++)
+		    var ivanHoeServerSwrveIapTOs = featureConfigTO.ivanHoeServerSwrveIap;
+		    if (ivanHoeServerSwrveIapTOs != null) {
+		    int ivanHoeServerSwrveIapCount = ivanHoeServerSwrveIapTOs.Length;
+		    this.ivanHoeServerSwrveIap = new EnvironmentBool[ivanHoeServerSwrveIapCount];
+		    for (int index = 0; index < ivanHoeServerSwrveIapCount; index++)
 		    {
-	            ivanHoeServerSwrveIap[a1_ivanHoeServerSwrveIap] = EnvironmentBool.CreateAndPopulate(root, i1_ivanHoeServerSwrveIap[a1_ivanHoeServerSwrveIap]);
+	            ivanHoeServerSwrveIap[index] = EnvironmentBool.CreateAndPopulate(root, ivanHoeServerSwrveIapTOs[index]);
 		    }}
 
 		    		    		    		    		    // Same null-skip rule as above. The TO's
 		    		    		    		    		    // soundAssetBundles sits between
 		    		    		    		    		    // ivanHoeServerSwrveIap and this field, but it is a
 		    		    		    		    		    // plain bool and is not copied here.
-		    		    		    		    		    var i1_resourceDropEvents = featureConfigTO.resourceDropEvents;
-		    if (i1_resourceDropEvents != null) {
-		    int n1_resourceDropEvents = i1_resourceDropEvents.Length;
-		    this.resourceDropEvents = new EnvironmentBool[n1_resourceDropEvents];
-		    for (int a1_resourceDropEvents = 0; a1_resourceDropEvents < n1_resourceDropEvents; a1_resourceDropEvents++)
+		    		    		    		    		    var resourceDropEventsTOs = featureConfigTO.resourceDropEvents;
+		    if (resourceDropEventsTOs != null) {
+		    int resourceDropEventsCount = resourceDropEventsTOs.Length;
+		    this.resourceDropEvents = new EnvironmentBool[resourceDropEventsCount];
+		    for (int index = 0; index < resourceDropEventsCount; index++)
 		    {
-	            resourceDropEvents[a1_resourceDropEvents] = EnvironmentBool.CreateAndPopulate(root, i1_resourceDropEvents[a1_resourceDropEvents]);
+	            resourceDropEvents[index] = EnvironmentBool.CreateAndPopulate(root, resourceDropEventsTOs[index]);
 		    }}
 
 		    
-		    var i1_liveResourceDropEventData = featureConfigTO.liveResourceDropEventData;
-		    if (i1_liveResourceDropEventData != null) {
-		    int n1_liveResourceDropEventData = i1_liveResourceDropEventData.Length;
-		    this.liveResourceDropEventData = new EnvironmentBool[n1_liveResourceDropEventData];
-		    for (int a1_liveResourceDropEventData = 0; a1_liveResourceDropEventData < n1_liveResourceDropEventData; a1_liveResourceDropEventData++)
+		    var liveResourceDropEventDataTOs = featureConfigTO.liveResourceDropEventData;
+		    if (liveResourceDropEventDataTOs != null) {
+		    int liveResourceDropEventDataCount = liveResourceDropEventDataTOs.Length;
+		    this.liveResourceDropEventData = new EnvironmentBool[liveResourceDropEventDataCount];
+		    for (int index = 0; index < liveResourceDropEventDataCount; index++)
 		    {
-	            liveResourceDropEventData[a1_liveResourceDropEventData] = EnvironmentBool.CreateAndPopulate(root, i1_liveResourceDropEventData[a1_liveResourceDropEventData]);
+	            liveResourceDropEventData[index] = EnvironmentBool.CreateAndPopulate(root, liveResourceDropEventDataTOs[index]);
 		    }}
 
 		    
-		    var i1_eliteModeDisabled = featureConfigTO.eliteModeDisabled;
-		    if (i1_eliteModeDisabled != null) {
-		    int n1_eliteModeDisabled = i1_eliteModeDisabled.Length;
-		    this.eliteModeDisabled = new EnvironmentBool[n1_eliteModeDisabled];
-		    for (int a1_eliteModeDisabled = 0; a1_eliteModeDisabled < n1_eliteModeDisabled; a1_eliteModeDisabled++)
+		    var eliteModeDisabledTOs = featureConfigTO.eliteModeDisabled;
+		    if (eliteModeDisabledTOs != null) {
+		    int eliteModeDisabledCount = eliteModeDisabledTOs.Length;
+		    this.eliteModeDisabled = new EnvironmentBool[eliteModeDisabledCount];
+		    for (int index = 0; index < eliteModeDisabledCount; index++)
 		    {
-	            eliteModeDisabled[a1_eliteModeDisabled] = EnvironmentBool.CreateAndPopulate(root, i1_eliteModeDisabled[a1_eliteModeDisabled]);
+	            eliteModeDisabled[index] = EnvironmentBool.CreateAndPopulate(root, eliteModeDisabledTOs[index]);
 		    }}
 
 		    
-		    var i1_guardianModeEnabled = featureConfigTO.guardianModeEnabled;
-		    if (i1_guardianModeEnabled != null) {
-		    int n1_guardianModeEnabled = i1_guardianModeEnabled.Length;
-		    this.guardianModeEnabled = new EnvironmentBool[n1_guardianModeEnabled];
-		    for (int a1_guardianModeEnabled = 0; a1_guardianModeEnabled < n1_guardianModeEnabled; a1_guardianModeEnabled++)
+		    var guardianModeEnabledTOs = featureConfigTO.guardianModeEnabled;
+		    if (guardianModeEnabledTOs != null) {
+		    int guardianModeEnabledCount = guardianModeEnabledTOs.Length;
+		    this.guardianModeEnabled = new EnvironmentBool[guardianModeEnabledCount];
+		    for (int index = 0; index < guardianModeEnabledCount; index++)
 		    {
-	            guardianModeEnabled[a1_guardianModeEnabled] = EnvironmentBool.CreateAndPopulate(root, i1_guardianModeEnabled[a1_guardianModeEnabled]);
+	            guardianModeEnabled[index] = EnvironmentBool.CreateAndPopulate(root, guardianModeEnabledTOs[index]);
 		    }}
 
 		    
-		    var i1_newsFeedButtonEnabled = featureConfigTO.newsFeedButtonEnabled;
-		    if (i1_newsFeedButtonEnabled != null) {
-		    int n1_newsFeedButtonEnabled = i1_newsFeedButtonEnabled.Length;
-		    this.newsFeedButtonEnabled = new EnvironmentBool[n1_newsFeedButtonEnabled];
-		    for (int a1_newsFeedButtonEnabled = 0; a1_newsFeedButtonEnabled < n1_newsFeedButtonEnabled; a1_newsFeedButtonEnabled++)
+		    var newsFeedButtonEnabledTOs = featureConfigTO.newsFeedButtonEnabled;
+		    if (newsFeedButtonEnabledTOs != null) {
+		    int newsFeedButtonEnabledCount = newsFeedButtonEnabledTOs.Length;
+		    this.newsFeedButtonEnabled = new EnvironmentBool[newsFeedButtonEnabledCount];
+		    for (int index = 0; index < newsFeedButtonEnabledCount; index++)
 		    {
-	            newsFeedButtonEnabled[a1_newsFeedButtonEnabled] = EnvironmentBool.CreateAndPopulate(root, i1_newsFeedButtonEnabled[a1_newsFeedButtonEnabled]);
+	            newsFeedButtonEnabled[index] = EnvironmentBool.CreateAndPopulate(root, newsFeedButtonEnabledTOs[index]);
 		    }}
 
 		    
-		    var i1_chatRotatorEnabled = featureConfigTO.chatRotatorEnabled;
-		    if (i1_chatRotatorEnabled != null) {
-		    int n1_chatRotatorEnabled = i1_chatRotatorEnabled.Length;
-		    this.chatRotatorEnabled = new EnvironmentBool[n1_chatRotatorEnabled];
-		    for (int a1_chatRotatorEnabled = 0; a1_chatRotatorEnabled < n1_chatRotatorEnabled; a1_chatRotatorEnabled++)
+		    var chatRotatorEnabledTOs = featureConfigTO.chatRotatorEnabled;
+		    if (chatRotatorEnabledTOs != null) {
+		    int chatRotatorEnabledCount = chatRotatorEnabledTOs.Length;
+		    this.chatRotatorEnabled = new EnvironmentBool[chatRotatorEnabledCount];
+		    for (int index = 0; index < chatRotatorEnabledCount; index++)
 		    {
-	            chatRotatorEnabled[a1_chatRotatorEnabled] = EnvironmentBool.CreateAndPopulate(root, i1_chatRotatorEnabled[a1_chatRotatorEnabled]);
+	            chatRotatorEnabled[index] = EnvironmentBool.CreateAndPopulate(root, chatRotatorEnabledTOs[index]);
 		    }}
 
 		    
-		    var i1_liveConfigChestsEnabled = featureConfigTO.liveConfigChestsEnabled;
-		    if (i1_liveConfigChestsEnabled != null) {
-		    int n1_liveConfigChestsEnabled = i1_liveConfigChestsEnabled.Length;
-		    this.liveConfigChestsEnabled = new EnvironmentBool[n1_liveConfigChestsEnabled];
-		    for (int a1_liveConfigChestsEnabled = 0; a1_liveConfigChestsEnabled < n1_liveConfigChestsEnabled; a1_liveConfigChestsEnabled++)
+		    var liveConfigChestsEnabledTOs = featureConfigTO.liveConfigChestsEnabled;
+		    if (liveConfigChestsEnabledTOs != null) {
+		    int liveConfigChestsEnabledCount = liveConfigChestsEnabledTOs.Length;
+		    this.liveConfigChestsEnabled = new EnvironmentBool[liveConfigChestsEnabledCount];
+		    for (int index = 0; index < liveConfigChestsEnabledCount; index++)
 		    {
-	            liveConfigChestsEnabled[a1_liveConfigChestsEnabled] = EnvironmentBool.CreateAndPopulate(root, i1_liveConfigChestsEnabled[a1_liveConfigChestsEnabled]);
+	            liveConfigChestsEnabled[index] = EnvironmentBool.CreateAndPopulate(root, liveConfigChestsEnabledTOs[index]);
 		    }}
 
 		    
-		    var i1_dailyCampaignDonateTroopFix = featureConfigTO.dailyCampaignDonateTroopFix;
-		    if (i1_dailyCampaignDonateTroopFix != null) {
-		    int n1_dailyCampaignDonateTroopFix = i1_dailyCampaignDonateTroopFix.Length;
-		    this.dailyCampaignDonateTroopFix = new EnvironmentBool[n1_dailyCampaignDonateTroopFix];
-		    for (int a1_dailyCampaignDonateTroopFix = 0; a1_dailyCampaignDonateTroopFix < n1_dailyCampaignDonateTroopFix; a1_dailyCampaignDonateTroopFix++)
+		    var dailyCampaignDonateTroopFixTOs = featureConfigTO.dailyCampaignDonateTroopFix;
+		    if (dailyCampaignDonateTroopFixTOs != null) {
+		    int dailyCampaignDonateTroopFixCount = dailyCampaignDonateTroopFixTOs.Length;
+		    this.dailyCampaignDonateTroopFix = new EnvironmentBool[dailyCampaignDonateTroopFixCount];
+		    for (int index = 0; index < dailyCampaignDonateTroopFixCount; index++)
 		    {
-	            dailyCampaignDonateTroopFix[a1_dailyCampaignDonateTroopFix] = EnvironmentBool.CreateAndPopulate(root, i1_dailyCampaignDonateTroopFix[a1_dailyCampaignDonateTroopFix]);
+	            dailyCampaignDonateTroopFix[index] = EnvironmentBool.CreateAndPopulate(root, dailyCampaignDonateTroopFixTOs[index]);
 		    }}
 
 		    
-		    var i1_serverBattleRewards = featureConfigTO.serverBattleRewards;
-		    if (i1_serverBattleRewards != null) {
-		    int n1_serverBattleRewards = i1_serverBattleRewards.Length;
-		    this.serverBattleRewards = new EnvironmentBool[n1_serverBattleRewards];
-		    for (int a1_serverBattleRewards = 0; a1_serverBattleRewards < n1_serverBattleRewards; a1_serverBattleRewards++)
+		    var serverBattleRewardsTOs = featureConfigTO.serverBattleRewards;
+		    if (serverBattleRewardsTOs != null) {
+		    int serverBattleRewardsCount = serverBattleRewardsTOs.Length;
+		    this.serverBattleRewards = new EnvironmentBool[serverBattleRewardsCount];
+		    for (int index = 0; index < serverBattleRewardsCount; index++)
 		    {
-	            serverBattleRewards[a1_serverBattleRewards] = EnvironmentBool.CreateAndPopulate(root, i1_serverBattleRewards[a1_serverBattleRewards]);
+	            serverBattleRewards[index] = EnvironmentBool.CreateAndPopulate(root, serverBattleRewardsTOs[index]);
 		    }}
 
 		    
-		    var i1_timeLimitedBundles = featureConfigTO.timeLimitedBundles;
-		    if (i1_timeLimitedBundles != null) {
-		    int n1_timeLimitedBundles = i1_timeLimitedBundles.Length;
-		    this.timeLimitedBundles = new EnvironmentBool[n1_timeLimitedBundles];
-		    for (int a1_timeLimitedBundles = 0; a1_timeLimitedBundles < n1_timeLimitedBundles; a1_timeLimitedBundles++)
+		    var timeLimitedBundlesTOs = featureConfigTO.timeLimitedBundles;
+		    if (timeLimitedBundlesTOs != null) {
+		    int timeLimitedBundlesCount = timeLimitedBundlesTOs.Length;
+		    this.timeLimitedBundles = new EnvironmentBool[timeLimitedBundlesCount];
+		    for (int index = 0; index < timeLimitedBundlesCount; index++)
 		    {
-	            timeLimitedBundles[a1_timeLimitedBundles] = EnvironmentBool.CreateAndPopulate(root, i1_timeLimitedBundles[a1_timeLimitedBundles]);
+	            timeLimitedBundles[index] = EnvironmentBool.CreateAndPopulate(root, timeLimitedBundlesTOs[index]);
 		    }}
 
 		    
-		    var i1_tavernCollection = featureConfigTO.tavernCollection;
-		    if (i1_tavernCollection != null) {
-		    int n1_tavernCollection = i1_tavernCollection.Length;
-		    this.tavernCollection = new EnvironmentBool[n1_tavernCollection];
-		    for (int a1_tavernCollection = 0; a1_tavernCollection < n1_tavernCollection; a1_tavernCollection++)
+		    var tavernCollectionTOs = featureConfigTO.tavernCollection;
+		    if (tavernCollectionTOs != null) {
+		    int tavernCollectionCount = tavernCollectionTOs.Length;
+		    this.tavernCollection = new EnvironmentBool[tavernCollectionCount];
+		    for (int index = 0; index < tavernCollectionCount; index++)
 		    {
-	            tavernCollection[a1_tavernCollection] = EnvironmentBool.CreateAndPopulate(root, i1_tavernCollection[a1_tavernCollection]);
+	            tavernCollection[index] = EnvironmentBool.CreateAndPopulate(root, tavernCollectionTOs[index]);
 		    }}
 
 		    
-		    var i1_permanentAccountMigration = featureConfigTO.permanentAccountMigration;
-		    if (i1_permanentAccountMigration != null) {
-		    int n1_permanentAccountMigration = i1_permanentAccountMigration.Length;
-		    this.permanentAccountMigration = new EnvironmentBool[n1_permanentAccountMigration];
-		    for (int a1_permanentAccountMigration = 0; a1_permanentAccountMigration < n1_permanentAccountMigration; a1_permanentAccountMigration++)
+		    var permanentAccountMigrationTOs = featureConfigTO.permanentAccountMigration;
+		    if (permanentAccountMigrationTOs != null) {
+		    int permanentAccountMigrationCount = permanentAccountMigrationTOs.Length;
+		    this.permanentAccountMigration = new EnvironmentBool[permanentAccountMigrationCount];
+		    for (int index = 0; index < permanentAccountMigrationCount; index++)
 		    {
-	            permanentAccountMigration[a1_permanentAccountMigration] = EnvironmentBool.CreateAndPopulate(root, i1_permanentAccountMigration[a1_permanentAccountMigration]);
+	            permanentAccountMigration[index] = EnvironmentBool.CreateAndPopulate(root, permanentAccountMigrationTOs[index]);
 		    }}
 
 		    
-		    var i1_loginSelectionPrompt = featureConfigTO.loginSelectionPrompt;
-		    if (i1_loginSelectionPrompt != null) {
-		    int n1_loginSelectionPrompt = i1_loginSelectionPrompt.Length;
-		    this.loginSelectionPrompt = new EnvironmentBool[n1_loginSelectionPrompt];
-		    for (int a1_loginSelectionPrompt = 0; a1_loginSelectionPrompt < n1_loginSelectionPrompt; a1_loginSelectionPrompt++)
+		    var loginSelectionPromptTOs = featureConfigTO.loginSelectionPrompt;
+		    if (loginSelectionPromptTOs != null) {
+		    int loginSelectionPromptCount = loginSelectionPromptTOs.Length;
+		    this.loginSelectionPrompt = new EnvironmentBool[loginSelectionPromptCount];
+		    for (int index = 0; index < loginSelectionPromptCount; index++)
 		    {
-	            loginSelectionPrompt[a1_loginSelectionPrompt] = EnvironmentBool.CreateAndPopulate(root, i1_loginSelectionPrompt[a1_loginSelectionPrompt]);
+	            loginSelectionPrompt[index] = EnvironmentBool.CreateAndPopulate(root, loginSelectionPromptTOs[index]);
 		    }}
 
 		}
