@@ -1018,7 +1018,7 @@ namespace raksha {
 		private bool[] bufferBools = new bool[INITIAL_BUFFER_SIZE];
 
         private const long Int64Msb = (((long)(1)) << (64 -1));
-		private const Int32 Int32Msb = ((int)(1<<(32 -1)));
+		private const Int32 Int32Msb = (1<<(32 -1));
 
         private static readonly UTF8Encoding encoding = new UTF8Encoding();
     
