@@ -136,15 +136,15 @@ public class CampaignLevel  {
   	    public     string name = "";
         public     ResourceTO[] loot = new ResourceTO[0];
         public     string canvas = "";
-        public     bool simulateBattle = (bool)false;
-        public     bool userIsDefender = (bool)false;
+        public     bool simulateBattle = false;
+        public     bool userIsDefender = false;
         /// <summary>
         /// Level defaults: defender titans level 1, guest and titan troop levels 10,
         /// preRegisterViews true.
         /// </summary>
         public     uint defenceTitansLevel = 1;
         public     WorldTriggerTO[] triggers = new WorldTriggerTO[0];
-        public     bool preRegisterViews = (bool)true;
+        public     bool preRegisterViews = true;
         public     string[] bannedTitans = new string[0];
         public     string[] guestTitans = new string[0];
         public     VillageLayoutTO layout = null;

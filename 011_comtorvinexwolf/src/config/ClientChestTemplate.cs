@@ -60,26 +60,26 @@ namespace com.torvinex.wolf.config {
     public ClientChestTemplateTO() {
     }
     [ProtoMemberAttribute(2, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public string id = ((string)(""));
+    public string id = "";
     [ProtoMemberAttribute(3, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public string icon = ((string)(""));
+    public string icon = "";
     [ProtoMemberAttribute(4, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public string name = ((string)(""));
+    public string name = "";
     [ProtoMemberAttribute(5, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public string descr = ((string)(""));
+    public string descr = "";
     /// <summary>
     /// Field 6 is carried in the record but has no accessor on the wrapper.
     /// </summary>
     [ProtoMemberAttribute(6, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public string chest = ((string)(""));
+    public string chest = "";
     [ProtoMemberAttribute(7, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public string uiImage = ((string)(""));
+    public string uiImage = "";
     [ProtoMemberAttribute(8, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
     public ChestFrequency chestFrequency = ChestFrequency.Common;
     [ProtoMemberAttribute(9, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public string prefab = ((string)(""));
+    public string prefab = "";
     [ProtoMemberAttribute(10, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public string displayRequirement = ((string)(""));
+    public string displayRequirement = "";
     /// <summary>
     /// Extension pairs sit at field 20 so that lower field numbers stay free for future typed
     /// fields.

@@ -40,9 +40,9 @@ namespace com.torvinex.wolf.config {
     /// and the all-dialogs flag.
     /// </summary>
     [ProtoMemberAttribute(2, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public string dialog = ((string)(""));
+    public string dialog = "";
     [ProtoMemberAttribute(3, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public bool allDialogs = ((bool)(false));
+    public bool allDialogs = false;
     IExtension IExtensible.GetExtensionObject(bool createIfMissing) {
       return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }

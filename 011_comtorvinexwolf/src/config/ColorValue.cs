@@ -46,7 +46,7 @@ namespace com.torvinex.wolf.config {
     public ColorValueTO() {
     }
     [ProtoMemberAttribute(2, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string name = ((string)(""));
+    public string name = "";
     /// <summary>
     /// Channels default to 0 and alpha to 1, so an empty record gives opaque black.
     /// </summary>

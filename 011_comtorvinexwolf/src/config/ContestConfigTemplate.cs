@@ -55,7 +55,7 @@ namespace com.torvinex.wolf.config {
     public ContestConfigTemplateTO() {
     }
     [ProtoMemberAttribute(2, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public string id = ((string)(""));
+    public string id = "";
     [ProtoMemberAttribute(3, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
     public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
     /// <summary>

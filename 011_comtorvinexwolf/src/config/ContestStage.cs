@@ -76,15 +76,15 @@ namespace com.torvinex.wolf.config {
     public ContestStageTO() {
     }
     [ProtoMemberAttribute(2, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public string id = ((string)(""));
+    public string id = "";
     [ProtoMemberAttribute(3, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
     public ContestStageType type = ContestStageType.ContestStageUnknown;
     [ProtoMemberAttribute(4, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public string canvasHudPanel = ((string)(""));
+    public string canvasHudPanel = "";
     [ProtoMemberAttribute(5, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
     public BaseRewardTO[] stageSuccessfulRewards = new BaseRewardTO[0];
     [ProtoMemberAttribute(6, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public string uiPanel = ((string)(""));
+    public string uiPanel = "";
     [ProtoMemberAttribute(7, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
     public int postHonourAdjust = int.Parse("0");
     [ProtoMemberAttribute(8, IsRequired = false, DataFormat = DataFormat.TwosComplement)]

@@ -103,25 +103,25 @@ namespace com.torvinex.wolf.config {
     public ContestTemplateTO() {
     }
     [ProtoMemberAttribute(2, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public string id = ((string)(""));
+    public string id = "";
     [ProtoMemberAttribute(3, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
     public ContestStageTO[] stages = new ContestStageTO[0];
     [ProtoMemberAttribute(4, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
     public ResourceType currency = ResourceType.NA;
     [ProtoMemberAttribute(5, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public string name = ((string)(""));
+    public string name = "";
     [ProtoMemberAttribute(6, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
     public ContestType type = ContestType.ContestTypeUnknown;
     [ProtoMemberAttribute(7, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string enrollRequirements = ((string)(""));
+    public string enrollRequirements = "";
     [ProtoMemberAttribute(8, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string warRequirements = ((string)(""));
+    public string warRequirements = "";
     [ProtoMemberAttribute(9, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
     public ContestConfigTemplateTO contestConfig = null;
     [ProtoMemberAttribute(10, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
     public BaseRewardTO[] enrollRewards = new BaseRewardTO[0];
     [ProtoMemberAttribute(11, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string mainDialogPrefab = ((string)(""));
+    public string mainDialogPrefab = "";
     /// <summary>
     /// minScoreRequired defaults to 1 and maxParticipantsPerRoom to 8 when they are absent from the
     /// data.
@@ -129,7 +129,7 @@ namespace com.torvinex.wolf.config {
     [ProtoMemberAttribute(12, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
     public uint minScoreRequired = uint.Parse("1");
     [ProtoMemberAttribute(13, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string displayRequirements = ((string)(""));
+    public string displayRequirements = "";
     [ProtoMemberAttribute(14, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
     public uint maxParticipantsPerRoom = uint.Parse("8");
     /// <summary>

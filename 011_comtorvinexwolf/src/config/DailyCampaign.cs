@@ -105,39 +105,39 @@ namespace com.torvinex.wolf.config {
     public DailyCampaignTO() {
     }
     [ProtoMemberAttribute(2, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string name = ((string)(""));
+    public string name = "";
     [ProtoMemberAttribute(3, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string description = ((string)(""));
+    public string description = "";
     [ProtoMemberAttribute(4, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
     public TitanElementType elementType = TitanElementType.TitanElementFire;
     [ProtoMemberAttribute(5, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string showRequirement = ((string)(""));
+    public string showRequirement = "";
     [ProtoMemberAttribute(6, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string playRequirement = ((string)(""));
+    public string playRequirement = "";
     [ProtoMemberAttribute(7, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
     public float mapPositionX = float.Parse("0");
     [ProtoMemberAttribute(8, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
     public float mapPositionY = float.Parse("0");
     [ProtoMemberAttribute(9, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string overlayColour = ((string)(""));
+    public string overlayColour = "";
     [ProtoMemberAttribute(10, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string canvas = ((string)(""));
+    public string canvas = "";
     [ProtoMemberAttribute(11, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string overrideWall = ((string)(""));
+    public string overrideWall = "";
     /// <summary>
     /// Fields 12 to 14 are unused, and infoSlide, enabled and extensions have no accessors on the
     /// wrapper.
     /// </summary>
     [ProtoMemberAttribute(15, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string infoSlide = ((string)(""));
+    public string infoSlide = "";
     [ProtoMemberAttribute(16, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string alertImage = ((string)(""));
+    public string alertImage = "";
     [ProtoMemberAttribute(17, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string alertBackground = ((string)(""));
+    public string alertBackground = "";
     [ProtoMemberAttribute(18, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string alertHeading = ((string)(""));
+    public string alertHeading = "";
     [ProtoMemberAttribute(19, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string alertText = ((string)(""));
+    public string alertText = "";
     [ProtoMemberAttribute(20, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
     public BaseRewardTO[] rewards = new BaseRewardTO[0];
     /// <summary>
@@ -149,9 +149,9 @@ namespace com.torvinex.wolf.config {
     [ProtoMemberAttribute(22, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
     public string[] completedPerks = new string[0];
     [ProtoMemberAttribute(23, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string avatarImage = ((string)(""));
+    public string avatarImage = "";
     [ProtoMemberAttribute(24, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string titanReward = ((string)(""));
+    public string titanReward = "";
     [ProtoMemberAttribute(25, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
     public StringKeyStringValuePair[] extensions = new StringKeyStringValuePair[0];
     IExtension IExtensible.GetExtensionObject(bool createIfMissing) {

@@ -41,7 +41,7 @@ namespace com.torvinex.wolf.config {
     public DailyRewardScheduleTO() {
     }
     [ProtoMemberAttribute(2, IsRequired = true, DataFormat = DataFormat.TwosComplement)]
-    public string id = ((string)(""));
+    public string id = "";
     /// <summary>
     /// Rewards are optional; the default is an empty array, which gives an empty built list.
     /// </summary>

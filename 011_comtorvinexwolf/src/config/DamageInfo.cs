@@ -57,7 +57,7 @@ namespace com.torvinex.wolf.config {
     [ProtoMemberAttribute(3, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
     public float max = float.Parse("0");
     [ProtoMemberAttribute(4, IsRequired = false, DataFormat = DataFormat.TwosComplement)]
-    public string type = ((string)(""));
+    public string type = "";
     /// <summary>
     /// percentage marks whether min and max are read as a percentage rather than absolute values.
     /// </summary>

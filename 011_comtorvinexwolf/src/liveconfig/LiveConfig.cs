@@ -279,7 +279,7 @@ public class LiveConfigTO : IExtensible
     set { __version = value; }
   }
   
-  private UInt64 __revision = (ulong)0;
+  private UInt64 __revision = 0;
   
   /// <summary>
   /// TwosComplement writes the ulong as a plain varint, so a value with the top bit set takes 10
@@ -293,7 +293,7 @@ public class LiveConfigTO : IExtensible
     set { __revision = value; }
   }
   
-  private UInt64 __maxSecondsToApplyConfig = (ulong)0;
+  private UInt64 __maxSecondsToApplyConfig = 0;
   
   [ProtoMember(3, IsRequired = true, Name=@"maxSecondsToApplyConfig", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(UInt64))]
@@ -303,7 +303,7 @@ public class LiveConfigTO : IExtensible
     set { __maxSecondsToApplyConfig = value; }
   }
   
-  private UInt64 __publishTimestamp = (ulong)0;
+  private UInt64 __publishTimestamp = 0;
   
   /// <summary>
   /// Optional, so an older payload without it reads back as 0.

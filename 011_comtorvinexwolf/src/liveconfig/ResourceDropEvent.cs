@@ -178,7 +178,7 @@ public class ResourceDropEventTO : IExtensible
     set { __name = value; }
   }
   
-  private UInt64 __startTime = (ulong)0;
+  private UInt64 __startTime = 0;
   
   [ProtoMember(3, IsRequired = true, Name=@"startTime", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(UInt64))]
@@ -188,7 +188,7 @@ public class ResourceDropEventTO : IExtensible
     set { __startTime = value; }
   }
   
-  private UInt64 __dropEndTime = (ulong)0;
+  private UInt64 __dropEndTime = 0;
   
   /// <summary>
   /// Stored separately from endTime; this type imposes no ordering between startTime, dropEndTime
@@ -202,7 +202,7 @@ public class ResourceDropEventTO : IExtensible
     set { __dropEndTime = value; }
   }
   
-  private UInt64 __endTime = (ulong)0;
+  private UInt64 __endTime = 0;
   
   [ProtoMember(5, IsRequired = true, Name=@"endTime", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(UInt64))]

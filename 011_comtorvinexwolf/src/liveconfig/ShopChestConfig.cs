@@ -246,7 +246,7 @@ public class ShopChestConfigTO : IExtensible
     set { _saleCost = value; }
   }
 
-  private UInt64 __startTime = (ulong)0;
+  private UInt64 __startTime = 0;
   
   [ProtoMember(10, IsRequired = true, Name=@"startTime", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(UInt64))]
@@ -256,7 +256,7 @@ public class ShopChestConfigTO : IExtensible
     set { __startTime = value; }
   }
   
-  private UInt64 __endTime = (ulong)0;
+  private UInt64 __endTime = 0;
   
   [ProtoMember(11, IsRequired = true, Name=@"endTime", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(UInt64))]

@@ -151,7 +151,7 @@ public class TemporaryAllianceProjectTO : IExtensible
     set { __id = value; }
   }
   
-  private UInt64 __startTime = (ulong)0;
+  private UInt64 __startTime = 0;
   
   [ProtoMember(2, IsRequired = true, Name=@"startTime", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(UInt64))]
@@ -161,7 +161,7 @@ public class TemporaryAllianceProjectTO : IExtensible
     set { __startTime = value; }
   }
   
-  private UInt64 __donationEndTime = (ulong)0;
+  private UInt64 __donationEndTime = 0;
   
   [ProtoMember(3, IsRequired = true, Name=@"donationEndTime", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(UInt64))]
@@ -171,7 +171,7 @@ public class TemporaryAllianceProjectTO : IExtensible
     set { __donationEndTime = value; }
   }
   
-  private UInt64 __endTime = (ulong)0;
+  private UInt64 __endTime = 0;
   
   [ProtoMember(4, IsRequired = true, Name=@"endTime", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(UInt64))]
@@ -191,7 +191,7 @@ public class TemporaryAllianceProjectTO : IExtensible
     set { __alwaysShow = value; }
   }
   
-  private UInt64 __showStartTime = (ulong)0;
+  private UInt64 __showStartTime = 0;
   
   [ProtoMember(6, IsRequired = true, Name=@"showStartTime", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(UInt64))]
@@ -201,7 +201,7 @@ public class TemporaryAllianceProjectTO : IExtensible
     set { __showStartTime = value; }
   }
   
-  private UInt64 __showEndTime = (ulong)0;
+  private UInt64 __showEndTime = 0;
   
   [ProtoMember(7, IsRequired = true, Name=@"showEndTime", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(UInt64))]

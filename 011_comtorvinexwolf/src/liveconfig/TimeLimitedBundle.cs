@@ -254,7 +254,7 @@ public class TimeLimitedBundleTO : IExtensible
     set { __bundle = value; }
   }
   
-  private UInt64 __startTime = (ulong)0;
+  private UInt64 __startTime = 0;
   
   [ProtoMember(3, IsRequired = true, Name=@"startTime", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(UInt64))]
@@ -264,7 +264,7 @@ public class TimeLimitedBundleTO : IExtensible
     set { __startTime = value; }
   }
   
-  private UInt64 __endTime = (ulong)0;
+  private UInt64 __endTime = 0;
   
   [ProtoMember(4, IsRequired = true, Name=@"endTime", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(UInt64))]

@@ -116,7 +116,7 @@ public class AllianceTO : IExtensible
     set { __warsWon = value; }
   }
   
-  private ulong __modifyTime = (ulong)0;
+  private ulong __modifyTime = 0;
   
   /// <summary>
   /// Unsigned varint, in contrast to the signed long fields used for the other timestamps in this
@@ -179,7 +179,7 @@ public class AllianceTO : IExtensible
     set { __titanStars = value; }
   }
   
-  private bool __whiteListed = (bool)false;
+  private bool __whiteListed = false;
   
   [ProtoMember(16, IsRequired = true, Name=@"whiteListed", DataFormat = DataFormat.Default)]
   [System.ComponentModel.DefaultValue(default(bool))]

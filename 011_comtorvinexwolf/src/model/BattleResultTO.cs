@@ -23,7 +23,7 @@ public class BattleResultTO : IExtensible
   /// <summary>
   /// Unsigned varint, whereas snapshotTimestamp below is a signed long.
   /// </summary>
-  private ulong __timestamp = (ulong)0;
+  private ulong __timestamp = 0;
   
   [ProtoMember(2, IsRequired = true, Name=@"timestamp", DataFormat = DataFormat.TwosComplement)]
   [System.ComponentModel.DefaultValue(default(ulong))]
