@@ -25,27 +25,27 @@ namespace com.torvinex.wolf.config
 		/// </summary>
 		public static BaseAction CreateAndPopulate(GameConfig root, BaseActionTO baseActionTO)
 		{
-			BaseAction retVal = null;
+			BaseAction action = null;
 
 			if (baseActionTO != null)
 			{
-				retVal = GetFactory(root, baseActionTO);
-				if (retVal == null)
+				action = GetFactory(root, baseActionTO);
+				if (action == null)
 				{
-					retVal = new BaseAction(root, baseActionTO);
+					action = new BaseAction(root, baseActionTO);
 				}
 
-				// GetFactory may return null, but the fallback on the line above means retVal is
+				// GetFactory may return null, but the fallback on the line above means action is
 				// never null here.
-				if(retVal != null)
+				if(action != null)
 				{
 					// Populate runs after construction so an override can bind its own subtype
 					// record as well as the base one.
-					retVal.Populate(baseActionTO);
+					action.Populate(baseActionTO);
 				}	
 			}
 
-			return retVal;
+			return action;
 		}
 		
 		/// <summary>

@@ -78,18 +78,18 @@ namespace com.torvinex.wolf.config
 		/// </summary>
 		public static BaseBoost CreateStub(GameConfig root, BaseBoostTO baseBoostTO)
 		{
-			BaseBoost retVal = null;
+			BaseBoost boost = null;
 
 			if (baseBoostTO != null)
 			{
-				retVal = GetFactory(root, baseBoostTO);
-				if (retVal == null)
+				boost = GetFactory(root, baseBoostTO);
+				if (boost == null)
 				{
-					retVal = new BaseBoost(root, baseBoostTO);
+					boost = new BaseBoost(root, baseBoostTO);
 				}
 			}
 
-			return retVal;
+			return boost;
 		}
 
 		/// <summary>

@@ -68,18 +68,18 @@ namespace com.torvinex.wolf.config
 		/// </summary>
 		public static BaseReward CreateStub(GameConfig root, BaseRewardTO baseRewardTO)
 		{
-			BaseReward retVal = null;
+			BaseReward reward = null;
 
 			if (baseRewardTO != null)
 			{
-				retVal = GetFactory(root, baseRewardTO);
-				if (retVal == null)
+				reward = GetFactory(root, baseRewardTO);
+				if (reward == null)
 				{
-					retVal = new BaseReward(root, baseRewardTO);
+					reward = new BaseReward(root, baseRewardTO);
 				}
 			}
 
-			return retVal;
+			return reward;
 		}
 
 		/// <summary>
@@ -87,23 +87,23 @@ namespace com.torvinex.wolf.config
 		/// </summary>
 		public static BaseReward CreateAndPopulate(GameConfig root, BaseRewardTO baseRewardTO)
 		{
-			BaseReward retVal = null;
+			BaseReward reward = null;
 
 			if (baseRewardTO != null)
 			{
-				retVal = GetFactory(root, baseRewardTO);
-				if (retVal == null)
+				reward = GetFactory(root, baseRewardTO);
+				if (reward == null)
 				{
-					retVal = new BaseReward(root, baseRewardTO);
+					reward = new BaseReward(root, baseRewardTO);
 				}
 
-				if(retVal != null)
+				if(reward != null)
 				{
-					retVal.Populate(baseRewardTO);
+					reward.Populate(baseRewardTO);
 				}	
 			}
 
-			return retVal;
+			return reward;
 		}
 		
 		/// <summary>
