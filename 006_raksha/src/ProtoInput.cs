@@ -233,8 +233,8 @@ namespace raksha {
 				    available -= 4;
 				    return (uint)(ioBuffer[position++] | (ioBuffer[position++] << 8) | (ioBuffer[position++] << 16) | (ioBuffer[position++] << 24));
                 case WireType.Fixed64: 
-                    var l = ReadUlong();
-                    return checked((uint)l);
+                    var wideValue = ReadUlong();
+                    return checked((uint)wideValue);
                 default: 
                     throw CreateWireTypeException();
             }
@@ -476,8 +476,7 @@ namespace raksha {
 					return BitConverter.ToSingle(BitConverter.GetBytes(temp), 0);
 				case WireType.Fixed64:
 					double td = ReadDouble();
-					float tf = (float)td;
-					return tf;
+					return (float)td;
 				default:
                     throw CreateWireTypeException();
 			}
@@ -1019,7 +1018,7 @@ namespace raksha {
 		private bool[] bufferBools = new bool[INITIAL_BUFFER_SIZE];
 
         private const long Int64Msb = (((long)(1)) << (64 -1));
-		private const Int32 Int32Msb = ((int)(1<<(32 -1)));
+		private const Int32 Int32Msb = (1<<(32 -1));
 
         private static readonly UTF8Encoding encoding = new UTF8Encoding();
     
