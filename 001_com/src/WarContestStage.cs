@@ -23,7 +23,7 @@ public abstract class WarContestStage : ContestStageBase {
 
    public override void TransitionLiveFrom(ContestStageBase previousStage, ContestTO state = null) {
       if (state != null && state.warProgress != null) {
-         this.WarProgresses = new List<WarProgressItemTO>((IEnumerable<WarProgressItemTO>)state.warProgress.warProgressItems);
+         this.WarProgresses = new List<WarProgressItemTO>(state.warProgress.warProgressItems);
       }
 
       base.TransitionLiveFrom(previousStage, state);
@@ -31,7 +31,7 @@ public abstract class WarContestStage : ContestStageBase {
 
    public override void UpdateState(ContestTO state) {
       if (state != null && state.warProgress != null) {
-         this.WarProgresses = new List<WarProgressItemTO>((IEnumerable<WarProgressItemTO>)state.warProgress.warProgressItems);
+         this.WarProgresses = new List<WarProgressItemTO>(state.warProgress.warProgressItems);
       }
 
       base.UpdateState(state);
@@ -39,7 +39,7 @@ public abstract class WarContestStage : ContestStageBase {
 
    public WarProgressItemTO GetProgressOfAlliance(string allianceId) {
       // Assumes every item has an alliance; a null alliance throws here.
-      return this.WarProgresses != null ? this.WarProgresses.Find((Predicate<WarProgressItemTO>)(m => m.alliance.id == allianceId)) : (WarProgressItemTO)null;
+      return this.WarProgresses != null ? this.WarProgresses.Find(m => m.alliance.id == allianceId) : null;
    }
 
    public int GetAlliancePoints(string allianceId) {
@@ -49,63 +49,63 @@ public abstract class WarContestStage : ContestStageBase {
 
    public Alliance GetRivalAlliance() {
       if (this.profile.Alliance == null || this.WarProgresses == null) {
-         return (Alliance)null;
+         return null;
       }
 
       string allianceId = this.profile.Alliance.Id;
       // Takes the first item that is not ours, so with more than two alliances only one rival is
       // seen.
-      WarProgressItemTO warProgressItemTo = this.WarProgresses.Find((Predicate<WarProgressItemTO>)(p => p.alliance.id != allianceId));
-      return warProgressItemTo != null ? Session.Instance.Alliances.PopulateFromTO(warProgressItemTo.alliance, true) : (Alliance)null;
+      WarProgressItemTO warProgressItemTo = this.WarProgresses.Find(p => p.alliance.id != allianceId);
+      return warProgressItemTo != null ? Session.Instance.Alliances.PopulateFromTO(warProgressItemTo.alliance, true) : null;
    }
 
    public Alliance GetWinningAlliance() {
       if (this.WarProgresses != null && this.WarProgresses.Count > 0) {
          // Sorted on a copy so WarProgresses keeps the server order.
-         List<WarProgressItemTO> warProgressItemToList = new List<WarProgressItemTO>((IEnumerable<WarProgressItemTO>)this.WarProgresses);
+         List<WarProgressItemTO> warProgressItemToList = new List<WarProgressItemTO>(this.WarProgresses);
          // Most points first; on equal points the alliance whose score last changed earlier wins.
          // The long difference is cast to int, so timestamps more than the int range apart can
          // wrap and give the wrong sign.
-         warProgressItemToList.Sort((Comparison<WarProgressItemTO>)((x, y) => x.points == y.points ? (int)(x.lastScoreChangeTS - y.lastScoreChangeTS) : y.points - x.points));
+         warProgressItemToList.Sort((x, y) => x.points == y.points ? (int)(x.lastScoreChangeTS - y.lastScoreChangeTS) : y.points - x.points);
          WarProgressItemTO warProgressItemTo = warProgressItemToList[0];
          // A top score under minScoreRequired means no winner at all, even if it is the only
          // alliance.
          if (warProgressItemTo.points < (int)this.ContestTemplate.minScoreRequired)
             warProgressItemTo = null;
-         return warProgressItemTo != null ? Session.Instance.Alliances.PopulateFromTO(warProgressItemTo.alliance, true) : (Alliance)null;
+         return warProgressItemTo != null ? Session.Instance.Alliances.PopulateFromTO(warProgressItemTo.alliance, true) : null;
       }
 
-      return (Alliance)null;
+      return null;
    }
 
    public WarNodeTO FindNode(string nodeId) {
       if (this.WarProgresses == null) {
-         return (WarNodeTO)null;
+         return null;
       }
 
       for (int index = 0; index < this.WarProgresses.Count; ++index) {
          // Returns the first alliance's node with that id; node ids are expected to be distinct
          // across alliances.
-         WarNodeTO warNodeTo = ((IEnumerable<WarNodeTO>)this.WarProgresses[index].nodes).FirstOrDefault<WarNodeTO>((Func<WarNodeTO, bool>)(n => n.nodeId == nodeId));
+         WarNodeTO warNodeTo = this.WarProgresses[index].nodes.FirstOrDefault<WarNodeTO>(n => n.nodeId == nodeId);
          if (warNodeTo != null) {
             return warNodeTo;
          }
       }
 
-      return (WarNodeTO)null;
+      return null;
    }
 
    public int GetNumberOfNodes() {
-      int num = 0;
+      int nodeCount = 0;
       if (this.profile.Alliance != null) {
          WarProgressItemTO progressOfAlliance = this.GetProgressOfAlliance(this.profile.Alliance.Id);
          if (progressOfAlliance != null) {
             // Node count comes from our own alliance's map only.
-            num = progressOfAlliance.nodes.Length;
+            nodeCount = progressOfAlliance.nodes.Length;
          }
       }
 
-      return num;
+      return nodeCount;
    }
 
    /// <summary>
@@ -118,15 +118,15 @@ public abstract class WarContestStage : ContestStageBase {
          return 0;
       }
 
-      int num1 = 0;
-      for (int index1 = 0; index1 < this.WarProgresses.Count; ++index1) {
-         WarProgressItemTO warProgress = this.WarProgresses[index1];
-         int index2 = Array.FindIndex<WarNodeTO>(warProgress.nodes, (Predicate<WarNodeTO>)(n => n.nodeId == node.nodeId));
-         if (index2 >= 0) {
-            for (int index3 = 0; index3 < warProgress.playerProgress.Length; ++index3) {
-               WarPlayerProgressTO playerProgressTo = warProgress.playerProgress[index3];
-               if (playerProgressTo.wins == index2) {
-                  ++num1;
+      int playerCount = 0;
+      for (int progressIndex = 0; progressIndex < this.WarProgresses.Count; ++progressIndex) {
+         WarProgressItemTO warProgress = this.WarProgresses[progressIndex];
+         int nodeIndex = Array.FindIndex<WarNodeTO>(warProgress.nodes, n => n.nodeId == node.nodeId);
+         if (nodeIndex >= 0) {
+            for (int playerIndex = 0; playerIndex < warProgress.playerProgress.Length; ++playerIndex) {
+               WarPlayerProgressTO playerProgressTo = warProgress.playerProgress[playerIndex];
+               if (playerProgressTo.wins == nodeIndex) {
+                  ++playerCount;
                }
             }
 
@@ -134,26 +134,26 @@ public abstract class WarContestStage : ContestStageBase {
          }
       }
 
-      return num1;
+      return playerCount;
    }
 
    /// <summary>
    /// Same wins-equals-index rule as GetPlayerCountAtNode, returning names instead of a count.
    /// </summary>
    public List<string> GetPlayerNamesAtNode(WarNodeTO node) {
-      List<string> stringList = new List<string>();
+      List<string> playerNames = new List<string>();
       if (this.WarProgresses == null) {
-         return stringList;
+         return playerNames;
       }
 
-      for (int index1 = 0; index1 < this.WarProgresses.Count; ++index1) {
-         WarProgressItemTO warProgress = this.WarProgresses[index1];
-         int index2 = Array.FindIndex<WarNodeTO>(warProgress.nodes, (Predicate<WarNodeTO>)(n => n.nodeId == node.nodeId));
-         if (index2 >= 0) {
-            for (int index3 = 0; index3 < warProgress.playerProgress.Length; ++index3) {
-               WarPlayerProgressTO playerProgressTo = warProgress.playerProgress[index3];
-               if (playerProgressTo.wins == index2) {
-                  stringList.Add(playerProgressTo.name);
+      for (int progressIndex = 0; progressIndex < this.WarProgresses.Count; ++progressIndex) {
+         WarProgressItemTO warProgress = this.WarProgresses[progressIndex];
+         int nodeIndex = Array.FindIndex<WarNodeTO>(warProgress.nodes, n => n.nodeId == node.nodeId);
+         if (nodeIndex >= 0) {
+            for (int playerIndex = 0; playerIndex < warProgress.playerProgress.Length; ++playerIndex) {
+               WarPlayerProgressTO playerProgressTo = warProgress.playerProgress[playerIndex];
+               if (playerProgressTo.wins == nodeIndex) {
+                  playerNames.Add(playerProgressTo.name);
                }
             }
 
@@ -161,7 +161,7 @@ public abstract class WarContestStage : ContestStageBase {
          }
       }
 
-      return stringList;
+      return playerNames;
    }
 
    /// <summary>
@@ -169,20 +169,20 @@ public abstract class WarContestStage : ContestStageBase {
    /// </summary>
    public WarNodeProgressTO GetPlayerWarNodeProgressAtNode(string nodeId, string clide, bool canCreate = false) {
       if (string.IsNullOrEmpty(nodeId) || string.IsNullOrEmpty(clide)) {
-         return (WarNodeProgressTO)null;
+         return null;
       }
 
-      for (int index1 = 0; index1 < this.WarProgresses.Count; ++index1) {
-         WarProgressItemTO warProgress = this.WarProgresses[index1];
-         int num = Array.FindIndex<WarNodeTO>(warProgress.nodes, (Predicate<WarNodeTO>)(n => n.nodeId == nodeId));
-         if (num >= 0) {
-            WarPlayerProgressTO playerProgressTo1 = (WarPlayerProgressTO)null;
+      for (int progressIndex = 0; progressIndex < this.WarProgresses.Count; ++progressIndex) {
+         WarProgressItemTO warProgress = this.WarProgresses[progressIndex];
+         int nodeIndex = Array.FindIndex<WarNodeTO>(warProgress.nodes, n => n.nodeId == nodeId);
+         if (nodeIndex >= 0) {
+            WarPlayerProgressTO playerProgress = null;
             // If the clide appears more than once, the last match becomes the one extended below.
-            foreach (WarPlayerProgressTO playerProgressTo2 in warProgress.playerProgress) {
-               if (playerProgressTo2.clide == clide) {
-                  playerProgressTo1 = playerProgressTo2;
-                  if (playerProgressTo2.progress != null) {
-                     foreach (WarNodeProgressTO warNodeProgressTo in playerProgressTo2.progress) {
+            foreach (WarPlayerProgressTO candidate in warProgress.playerProgress) {
+               if (candidate.clide == clide) {
+                  playerProgress = candidate;
+                  if (candidate.progress != null) {
+                     foreach (WarNodeProgressTO warNodeProgressTo in candidate.progress) {
                         if (warNodeProgressTo.nodeId == nodeId) {
                            return warNodeProgressTo;
                         }
@@ -194,23 +194,23 @@ public abstract class WarContestStage : ContestStageBase {
             // With canCreate, a missing player record and node entry are appended by rebuilding
             // the arrays, so references held to the old arrays go stale.
             if (canCreate) {
-               if (playerProgressTo1 == null) {
-                  playerProgressTo1 = new WarPlayerProgressTO();
-                  playerProgressTo1.clide = clide;
-                  List<WarPlayerProgressTO> source = new List<WarPlayerProgressTO>((IEnumerable<WarPlayerProgressTO>)warProgress.playerProgress);
-                  source.Add(playerProgressTo1);
+               if (playerProgress == null) {
+                  playerProgress = new WarPlayerProgressTO();
+                  playerProgress.clide = clide;
+                  List<WarPlayerProgressTO> source = new List<WarPlayerProgressTO>(warProgress.playerProgress);
+                  source.Add(playerProgress);
                   warProgress.playerProgress = source.ToArray();
                }
 
                List<WarNodeProgressTO> warNodeProgressToList = new List<WarNodeProgressTO>();
-               if (playerProgressTo1.progress != null) {
-                  warNodeProgressToList.AddRange((IEnumerable<WarNodeProgressTO>)playerProgressTo1.progress);
+               if (playerProgress.progress != null) {
+                  warNodeProgressToList.AddRange(playerProgress.progress);
                }
 
                WarNodeProgressTO warNodeProgressTo = new WarNodeProgressTO();
                warNodeProgressTo.nodeId = nodeId;
                warNodeProgressToList.Add(warNodeProgressTo);
-               playerProgressTo1.progress = warNodeProgressToList.ToArray();
+               playerProgress.progress = warNodeProgressToList.ToArray();
                return warNodeProgressTo;
             }
 
@@ -219,14 +219,14 @@ public abstract class WarContestStage : ContestStageBase {
          }
       }
 
-      return (WarNodeProgressTO)null;
+      return null;
    }
 
    public Dictionary<string, WarContestStage.TitanUsedData> GetAllTitansUsedData(string clide, Alliance alliance) {
       Dictionary<string, WarContestStage.TitanUsedData> dictionary = new Dictionary<string, WarContestStage.TitanUsedData>();
-      bool flag = RelicUtils.ContestUsesTitanOnlyOnce(this);
+      bool usesTitanOnlyOnce = RelicUtils.ContestUsesTitanOnlyOnce(this);
       // Stays empty unless the contest allows each titan only once.
-      if (flag && this.WarProgresses != null && (!string.IsNullOrEmpty(clide) && alliance != null)) {
+      if (usesTitanOnlyOnce && this.WarProgresses != null && (!string.IsNullOrEmpty(clide) && alliance != null)) {
          foreach (WarProgressItemTO warProgress in this.WarProgresses) {
             if (warProgress.alliance != null && warProgress.alliance.id == alliance.Id) {
                foreach (WarPlayerProgressTO playerProgressTo in warProgress.playerProgress) {
@@ -237,19 +237,19 @@ public abstract class WarContestStage : ContestStageBase {
                         WarNodeProgressTO warNodeProgressTo = playerProgressTo.progress[index];
                         if (warNodeProgressTo.usedTitanIds != null) {
                            for (int idx = 0; idx < warNodeProgressTo.usedTitanIds.Length; ++idx) {
-                              bool flag2 = false;
+                              bool won = false;
                               // Only the last titan listed on a won node is marked as the winner;
                               // titans used earlier on that node lost.
                               if (idx == warNodeProgressTo.usedTitanIds.Length - 1 &&
                                   warNodeProgressTo.state == WarNodeState.Won) {
-                                 flag2 = true;
+                                 won = true;
                               }
 
                               // Dictionary.Add throws if the same titan id shows up on two nodes.
                               dictionary.Add(warNodeProgressTo.usedTitanIds[idx],
                                  new WarContestStage.TitanUsedData {
                                     TitanId = warNodeProgressTo.usedTitanIds[idx],
-                                    Won = flag2
+                                    Won = won
                                  });
                            }
                         }
@@ -268,10 +268,10 @@ public abstract class WarContestStage : ContestStageBase {
    }
 
    public List<string> GetAllTitansUsed(string clide, Alliance alliance) {
-      List<string> stringList = new List<string>();
-      bool flag = RelicUtils.ContestUsesTitanOnlyOnce(this);
+      List<string> titanIds = new List<string>();
+      bool usesTitanOnlyOnce = RelicUtils.ContestUsesTitanOnlyOnce(this);
       // Same filters as GetAllTitansUsedData; a titan used twice appears twice here.
-      if (flag && this.WarProgresses != null && (!string.IsNullOrEmpty(clide) && alliance != null)) {
+      if (usesTitanOnlyOnce && this.WarProgresses != null && (!string.IsNullOrEmpty(clide) && alliance != null)) {
          foreach (WarProgressItemTO warProgress in this.WarProgresses) {
             if (warProgress.alliance != null && warProgress.alliance.id == alliance.Id) {
                foreach (WarPlayerProgressTO playerProgressTo in warProgress.playerProgress) {
@@ -279,7 +279,7 @@ public abstract class WarContestStage : ContestStageBase {
                      // A matched player with null progress throws here.
                      foreach (WarNodeProgressTO warNodeProgressTo in playerProgressTo.progress) {
                         if (warNodeProgressTo.usedTitanIds != null) {
-                           stringList.AddRange((IEnumerable<string>)warNodeProgressTo.usedTitanIds);
+                           titanIds.AddRange(warNodeProgressTo.usedTitanIds);
                         }
                      }
 
@@ -292,7 +292,7 @@ public abstract class WarContestStage : ContestStageBase {
          }
       }
 
-      return stringList;
+      return titanIds;
    }
 
    public List<WarPlayerProgressTO> GetPlayerProgressAtNode(WarNodeTO node) {
@@ -301,13 +301,13 @@ public abstract class WarContestStage : ContestStageBase {
          return progressToList;
       }
 
-      for (int index1 = 0; index1 < this.WarProgresses.Count; ++index1) {
-         WarProgressItemTO warProgress = this.WarProgresses[index1];
-         int index2 = Array.FindIndex<WarNodeTO>(warProgress.nodes, (Predicate<WarNodeTO>)(n => n.nodeId == node.nodeId));
-         if (index2 >= 0) {
-            for (int index3 = 0; index3 < warProgress.playerProgress.Length; ++index3) {
-               WarPlayerProgressTO playerProgressTo = warProgress.playerProgress[index3];
-               if (playerProgressTo.wins == index2) {
+      for (int progressIndex = 0; progressIndex < this.WarProgresses.Count; ++progressIndex) {
+         WarProgressItemTO warProgress = this.WarProgresses[progressIndex];
+         int nodeIndex = Array.FindIndex<WarNodeTO>(warProgress.nodes, n => n.nodeId == node.nodeId);
+         if (nodeIndex >= 0) {
+            for (int playerIndex = 0; playerIndex < warProgress.playerProgress.Length; ++playerIndex) {
+               WarPlayerProgressTO playerProgressTo = warProgress.playerProgress[playerIndex];
+               if (playerProgressTo.wins == nodeIndex) {
                   progressToList.Add(playerProgressTo);
                }
             }
@@ -324,43 +324,43 @@ public abstract class WarContestStage : ContestStageBase {
    /// </summary>
    public WarPlayerProgressTO[] GetPlayersWhoFinished(WarProgressItemTO progress) {
       int n = progress.nodes.Length;
-      return Array.FindAll<WarPlayerProgressTO>(progress.playerProgress, (Predicate<WarPlayerProgressTO>)(a => a.wins == n));
+      return Array.FindAll<WarPlayerProgressTO>(progress.playerProgress, a => a.wins == n);
    }
 
    public int GetPlayerCountWhoFinished(WarProgressItemTO progress) {
-      int num1 = 0;
+      int finishedCount = 0;
       int length = progress.nodes.Length;
       for (int index = 0; index < progress.playerProgress.Length; ++index) {
          WarPlayerProgressTO playerProgressTo = progress.playerProgress[index];
          if (playerProgressTo.wins == length) {
-            ++num1;
+            ++finishedCount;
          }
       }
 
-      return num1;
+      return finishedCount;
    }
 
    public List<string> GetPlayerNamesWhoFinished(WarProgressItemTO progress) {
-      List<string> stringList = new List<string>();
+      List<string> playerNames = new List<string>();
       int length = progress.nodes.Length;
       for (int index = 0; index < progress.playerProgress.Length; ++index) {
          WarPlayerProgressTO playerProgressTo = progress.playerProgress[index];
          if (playerProgressTo.wins == length) {
-            stringList.Add(playerProgressTo.name);
+            playerNames.Add(playerProgressTo.name);
          }
       }
 
-      return stringList;
+      return playerNames;
    }
 
    public WarPlayerProgressTO FindPlayerProgress(PlayerProfile profile) {
       // Null for players outside an alliance.
-      return profile.InAlliance ? this.FindPlayerProgress(profile.Clide, profile.Alliance.Id) : (WarPlayerProgressTO)null;
+      return profile.InAlliance ? this.FindPlayerProgress(profile.Clide, profile.Alliance.Id) : null;
    }
 
    public WarPlayerProgressTO FindPlayerProgress(string clide, string allianceId) {
       WarProgressItemTO progressOfAlliance = this.GetProgressOfAlliance(allianceId);
-      return progressOfAlliance == null ? (WarPlayerProgressTO)null : ((IEnumerable<WarPlayerProgressTO>)progressOfAlliance.playerProgress).FirstOrDefault<WarPlayerProgressTO>((Func<WarPlayerProgressTO, bool>)(p => p.clide == clide));
+      return progressOfAlliance == null ? null : progressOfAlliance.playerProgress.FirstOrDefault<WarPlayerProgressTO>(p => p.clide == clide);
    }
 
    public virtual bool CanPlayerAttackNode(PlayerProfile profile, string nodeId) {
@@ -402,7 +402,7 @@ public abstract class WarContestStage : ContestStageBase {
       if (progressOfAlliance != null) {
          progressOfAlliance.points = progress.pointsTotal;
          WarPlayerProgressTO playerProgress = progress.playerProgress;
-         WarPlayerProgressTO playerProgressTo = progressOfAlliance.playerProgress.FirstOrDefault<WarPlayerProgressTO>((Func<WarPlayerProgressTO, bool>)(p => p.clide == playerProgress.clide));
+         WarPlayerProgressTO playerProgressTo = progressOfAlliance.playerProgress.FirstOrDefault<WarPlayerProgressTO>(p => p.clide == playerProgress.clide);
          if (playerProgressTo != null) {
             // The old record is replaced, not edited, so references to it stop seeing changes; the
             // new record goes to the end of the array.
@@ -411,26 +411,26 @@ public abstract class WarContestStage : ContestStageBase {
 
          ArrayUtils.AddToArray<WarPlayerProgressTO>(ref progressOfAlliance.playerProgress, playerProgress);
          Logger.InfoCh("contests",
-            (object)("WAR : UpdatePlayerProgress can not find player " + playerProgress.name + " => " +
-                     (object)playerProgress.points));
+            "WAR : UpdatePlayerProgress can not find player " + playerProgress.name + " => " +
+                     (object)playerProgress.points);
          // Fired only when the alliance was found.
          if (this.ProgressUpdated != null)
             this.ProgressUpdated();
       }
       else
          Logger.WarnCh("contests",
-            (object)("WAR : UpdatePlayerProgress can not find alliance " + progress.participantId));
+            "WAR : UpdatePlayerProgress can not find alliance " + progress.participantId);
    }
 
    public List<BattleReplayId> FindReplaysForNode(string nodeId) {
       List<BattleReplayId> battleReplayIdList = new List<BattleReplayId>();
       // The player list is taken from the alliance whose map holds the node.
-      WarProgressItemTO warProgressItemTo = this.WarProgresses.Find((Predicate<WarProgressItemTO>)(p => Array.Exists<WarNodeTO>(p.nodes, (Predicate<WarNodeTO>)(n => n.nodeId == nodeId))));
+      WarProgressItemTO warProgressItemTo = this.WarProgresses.Find(p => Array.Exists<WarNodeTO>(p.nodes, n => n.nodeId == nodeId));
       if (warProgressItemTo != null) {
          WarPlayerProgressTO[] playerProgress = warProgressItemTo.playerProgress;
          foreach (WarPlayerProgressTO playerProgressTo in playerProgress) {
             // Array.Find throws on a player whose progress is null.
-            WarNodeProgressTO warNodeProgressTo = Array.Find<WarNodeProgressTO>(playerProgressTo.progress, (Predicate<WarNodeProgressTO>)(n => n.nodeId == nodeId));
+            WarNodeProgressTO warNodeProgressTo = Array.Find<WarNodeProgressTO>(playerProgressTo.progress, n => n.nodeId == nodeId);
             if (warNodeProgressTo != null && !string.IsNullOrEmpty(warNodeProgressTo.lastBattleId)) {
                battleReplayIdList.Add(new BattleReplayId() {
                   AttackClide = playerProgressTo.clide,
@@ -445,12 +445,12 @@ public abstract class WarContestStage : ContestStageBase {
    }
 
    public bool IsForfeited() {
-      return this.WarProgresses != null && this.WarProgresses.Exists((Predicate<WarProgressItemTO>)(p => p.forfeited));
+      return this.WarProgresses != null && this.WarProgresses.Exists(p => p.forfeited);
    }
 
    public string GetForfeitedText() {
       // With no data or no alliance we are treated as the side that forfeited.
-      WarProgressItemTO warProgressItemTo = this.WarProgresses != null && this.profile.Alliance != null ? this.GetProgressOfAlliance(this.profile.Alliance.Id) : (WarProgressItemTO)null;
+      WarProgressItemTO warProgressItemTo = this.WarProgresses != null && this.profile.Alliance != null ? this.GetProgressOfAlliance(this.profile.Alliance.Id) : null;
       if (warProgressItemTo == null || warProgressItemTo.forfeited) {
          // The relic war forfeit text differs; other war types use the kingdom raid text.
          string key = this.ContestType != ContestType.RelicWar ? "kingdom-raid-weforfeit" : "relic-war-weforfeit";
@@ -478,7 +478,7 @@ public abstract class WarContestStage : ContestStageBase {
 
    public override void OnUserAllianceChange(Alliance alliance) {
       base.OnUserAllianceChange(alliance);
-      Logger.InfoCh("contests", (object)"Alliance changed reseting war");
+      Logger.InfoCh("contests", "Alliance changed reseting war");
       // War progress is tied to an alliance, so changing alliance drops it.
       this.profile.Contests.ClearContest(this.ContestType);
    }
@@ -519,7 +519,7 @@ public abstract class WarContestStage : ContestStageBase {
 
    public override bool IsStateStillAppliable(ContestTO pastState) {
       // A past state applies only if it lists the player's current alliance.
-      return this.profile.InAlliance && pastState != null && pastState.warProgress != null && ((IEnumerable<WarProgressItemTO>)pastState.warProgress.warProgressItems).Any<WarProgressItemTO>((Func<WarProgressItemTO, bool>)(p => p.alliance != null && p.alliance.id == profile.Alliance.Id));
+      return this.profile.InAlliance && pastState != null && pastState.warProgress != null && pastState.warProgress.warProgressItems.Any<WarProgressItemTO>(p => p.alliance != null && p.alliance.id == profile.Alliance.Id);
    }
 
    public ContestType GetLeagueType() {
