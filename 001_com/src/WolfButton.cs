@@ -51,31 +51,31 @@ public class WolfButton : ActionHighlightUi, Symbolic
 	protected override void Awake()
 	{
 		base.Awake();
-		ButtonSymbol component = GetComponent<ButtonSymbol>();
-		if ((bool)component)
+		ButtonSymbol symbol = GetComponent<ButtonSymbol>();
+		if (symbol)
 		{
-			component.OnPress += HandleOnPress;
-			component.OnClick += HandleOnClick;
-			component.EnableChanged += HandleEnableChanged;
+			symbol.OnPress += HandleOnPress;
+			symbol.OnClick += HandleOnClick;
+			symbol.EnableChanged += HandleEnableChanged;
 			// Background falls back to the widget on this object, then on the collider, then the
 			// symbol sprite; with none of these no overlay is made.
 			if (!Background)
 			{
 				Background = GetComponent<UIWidget>();
-				if (!Background && (bool)component.InternalCollider)
+				if (!Background && symbol.InternalCollider)
 				{
-					Background = component.InternalCollider.GetComponent<UIWidget>();
+					Background = symbol.InternalCollider.GetComponent<UIWidget>();
 				}
 				if (!Background)
 				{
-					Background = component.Sprite;
+					Background = symbol.Sprite;
 				}
 			}
 			// Applies the disabled look at once for buttons that start disabled or are forced to
 			// look disabled.
-			if (!component.Enabled || component.ForceLookDisabled())
+			if (!symbol.Enabled || symbol.ForceLookDisabled())
 			{
-				HandleEnableChanged(component, false);
+				HandleEnableChanged(symbol, false);
 			}
 		}
 	}
@@ -91,7 +91,7 @@ public class WolfButton : ActionHighlightUi, Symbolic
 		}
 	}
 
-	private void HandleOnClick(ButtonSymbol obj)
+	private void HandleOnClick(ButtonSymbol btn)
 	{
 	}
 
@@ -120,14 +120,14 @@ public class WolfButton : ActionHighlightUi, Symbolic
 		if (pressed)
 		{
 			TryCreateOverlay();
-			if ((bool)overlay)
+			if (overlay)
 			{
 				TweenAlpha tweenAlpha = TweenAlpha.Begin(overlay.gameObject, 0.2f, 0.5f);
 				tweenAlpha.method = UITweener.Method.EaseOut;
 				tweenAlpha.style = UITweener.Style.Once;
 			}
 		}
-		else if ((bool)overlay && !btn.ForceLookDisabled())
+		else if (overlay && !btn.ForceLookDisabled())
 		{
 			FadeOverlayOut();
 		}
@@ -139,25 +139,25 @@ public class WolfButton : ActionHighlightUi, Symbolic
 		{
 			return;
 		}
-		string text = null;
+		string soundEvent = null;
 		switch (InternalSound)
 		{
 		case WolfButtonSound.Normal:
-			text = "button_select";
+			soundEvent = "button_select";
 			break;
 		case WolfButtonSound.Confirm:
-			text = "button_confirm";
+			soundEvent = "button_confirm";
 			break;
 		case WolfButtonSound.Cancel:
-			text = "button_cancel";
+			soundEvent = "button_cancel";
 			break;
 		case WolfButtonSound.Battle:
-			text = "button_battle";
+			soundEvent = "button_battle";
 			break;
 		}
-		if (text != null)
+		if (soundEvent != null)
 		{
-			Sound.PostEvent(text, null);
+			Sound.PostEvent(soundEvent, null);
 		}
 	}
 
@@ -169,7 +169,7 @@ public class WolfButton : ActionHighlightUi, Symbolic
 		}
 		if (enabled)
 		{
-			if ((bool)overlay)
+			if (overlay)
 			{
 				overlay.color = EnabledOverlayColor;
 			}
@@ -177,7 +177,7 @@ public class WolfButton : ActionHighlightUi, Symbolic
 		else
 		{
 			TryCreateOverlay();
-			if ((bool)overlay)
+			if (overlay)
 			{
 				// Stops a running fade-out so it does not overwrite the disabled colour.
 				if (overlayTween != null)
@@ -194,12 +194,12 @@ public class WolfButton : ActionHighlightUi, Symbolic
 		UnityAsset overlaySprite = Config.Shared.uiConfig.overlaySprite;
 		// Creates at most one overlay, and only when a session profile exists and config gives a
 		// sprite.
-		if (!InternalOverlay || (bool)overlay || overlaySprite == null || !Background || !Session.Exists || Session.Instance.Profile == null)
+		if (!InternalOverlay || overlay || overlaySprite == null || !Background || !Session.Exists || Session.Instance.Profile == null)
 		{
 			return;
 		}
 		overlay = NGUITools.AddChild<UISprite>(Background.gameObject);
-		if ((bool)overlay)
+		if (overlay)
 		{
 			Bounds bounds = Background.CalculateBounds();
 			overlay.transform.localPosition = bounds.center;
@@ -216,7 +216,7 @@ public class WolfButton : ActionHighlightUi, Symbolic
 	public void StartBlinking(float time = 1f)
 	{
 		TryCreateOverlay();
-		if ((bool)overlay)
+		if (overlay)
 		{
 			blinking = true;
 			TweenAlpha tweenAlpha = TweenAlpha.Begin(overlay.gameObject, time, 0.5f);
@@ -228,7 +228,7 @@ public class WolfButton : ActionHighlightUi, Symbolic
 
 	public void StopBlinking()
 	{
-		if ((bool)overlay)
+		if (overlay)
 		{
 			blinking = false;
 			FadeOverlayOut();
@@ -248,7 +248,7 @@ public class WolfButton : ActionHighlightUi, Symbolic
 	protected override void OnDisable()
 	{
 		base.OnDisable();
-		if ((bool)overlay)
+		if (overlay)
 		{
 			// Saves the alpha only when no fade-out is running; an interrupted fade-out is treated
 			// as ending at zero.
@@ -264,7 +264,7 @@ public class WolfButton : ActionHighlightUi, Symbolic
 	protected override void OnEnable()
 	{
 		base.OnEnable();
-		if ((bool)overlay && overlayAlphaOnDisable.HasValue)
+		if (overlay && overlayAlphaOnDisable.HasValue)
 		{
 			overlay.alpha = overlayAlphaOnDisable.Value;
 			overlayAlphaOnDisable = null;
