@@ -34,7 +34,7 @@ public class TimeReverserFX : EntityEffectView
     void HandleTriggered (Vector3 prevPos)
     {
         // Moves shorter than one unit draw nothing.
-        if((bool)line && !eff.Position.IsInRange(prevPos, 1f))
+        if(line && !eff.Position.IsInRange(prevPos, 1f))
         {
             // we don't wanna show anything if we didn't move
             line.SetVertexCount(2);
@@ -49,7 +49,7 @@ public class TimeReverserFX : EntityEffectView
 
     void Update()
     {
-        if (isActive && (bool)line)
+        if (isActive && line)
         {
             // Alpha drops by one per second, so the line fades out in about a second after each
             // trigger.

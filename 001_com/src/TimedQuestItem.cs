@@ -123,7 +123,7 @@ public class TimedQuestItem : QuestItem
 		{
 			var timeLeft = DateUtils.UnixTimeStampToDateTime((long)timedQuest.endTime) - BasicServerTime.Instance.GetCurrentTime();
 
-			if ((bool) this.timeRemainingLabel)
+			if (this.timeRemainingLabel)
 			{
 				this.timeRemainingLabel.text = DateUtils.CreateFriendlyTimeSpanString(timeLeft, string.Empty, false);
 			}
