@@ -281,8 +281,7 @@ public class TileEntity
         {
             // The mithril component is still added to Components, but Mithril is only set when the
             // feature flag is on; otherwise the mithril checks treat the entity as having none.
-            bool flag = Owner.World.Setup.GetFeatureFlag("mithril");
-            if (flag)
+            if (Owner.World.Setup.GetFeatureFlag("mithril"))
             {
                 Mithril = component as EntityMithrilUpgradeData;
             }
