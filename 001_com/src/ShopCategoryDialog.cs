@@ -254,9 +254,9 @@ public class ShopCategoryDialog : BaseDialog {
                 (SAPooledUITable table, ShopChestConfig item, int cellIndex) =>
                 {
                     ShopCategoryDialogItem prefab = ItemPrefab;
-                    ShopCategoryDialogItem item2 = table.GetPooledInstance<ShopCategoryDialogItem>(prefab);
-                    item2.SetupLiveChest(topDialog, item, showPreview);
-                    return item2.gameObject;
+                    ShopCategoryDialogItem dialogItem = table.GetPooledInstance<ShopCategoryDialogItem>(prefab);
+                    dialogItem.SetupLiveChest(topDialog, item, showPreview);
+                    return dialogItem.gameObject;
 
                 },
                 chestsToShow);
@@ -414,9 +414,9 @@ public class ShopCategoryDialog : BaseDialog {
                             prefab = prefabObj.GetComponent<ShopCategoryDialogItem>();
                         }
 
-                        ShopCategoryDialogItem item2 = table.GetPooledInstance<ShopCategoryDialogItem>(prefab);
-                        item2.Setup(topDialog, item, PurchaseContext.Self());
-                        return item2.gameObject;
+                        ShopCategoryDialogItem dialogItem = table.GetPooledInstance<ShopCategoryDialogItem>(prefab);
+                        dialogItem.Setup(topDialog, item, PurchaseContext.Self());
+                        return dialogItem.gameObject;
 
                     case OverridableShopCategoryItem.eOverrideType.LiveOpsBundle:
                         UnityAsset prefabAsset = Config.Shared.uiConfig.liveOpsBundleShopItem;
@@ -424,11 +424,11 @@ public class ShopCategoryDialog : BaseDialog {
                         if (prefabAsset != null)
                         {
                             GameObject prefabObj = (GameObject)ResourceLoader.Instance.Load(prefabAsset, false);
-                            LiveOpsBundlePanel prefab2 = prefabObj.GetComponent<LiveOpsBundlePanel>();
+                            LiveOpsBundlePanel bundlePrefab = prefabObj.GetComponent<LiveOpsBundlePanel>();
 
-                            LiveOpsBundlePanel item3 = table.GetPooledInstance<LiveOpsBundlePanel>(prefab2);
-                            item3.Setup(topDialog, overridenItem.LiveOpsBundle, overridenItem.LiveOpsState);
-                            return item3.gameObject;
+                            LiveOpsBundlePanel bundlePanel = table.GetPooledInstance<LiveOpsBundlePanel>(bundlePrefab);
+                            bundlePanel.Setup(topDialog, overridenItem.LiveOpsBundle, overridenItem.LiveOpsState);
+                            return bundlePanel.gameObject;
                         }
                         break;
                 } // switch (overridenItem.OverrideType)

@@ -351,8 +351,8 @@ public class Sound
     
     private static GroupComponent FindGroupRecurseive(UnityEngine.Transform parent, string name, int maxDepth)
     {
-        int num = parent.childCount;
-        for (int i = 0; i < num; i++)
+        int childCount = parent.childCount;
+        for (int i = 0; i < childCount; i++)
         {
             UnityEngine.Transform child = parent.GetChild(i);
             if (child.name == name)

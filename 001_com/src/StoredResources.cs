@@ -135,11 +135,11 @@ public class StoredResources
     /// </summary>
     public int Add(ResourceType resourceType, int value)
     {
-        int num = Get(resourceType);
-        int value2 = num + value;
-        Set(resourceType, value2);
+        int previousAmount = Get(resourceType);
+        int newAmount = previousAmount + value;
+        Set(resourceType, newAmount);
         // Re-reads after Set so the result reflects the clip, not the requested value.
-        return Get(resourceType) - num;
+        return Get(resourceType) - previousAmount;
     }
 
     public void Set(Resource resource)
@@ -149,7 +149,7 @@ public class StoredResources
 
     public void Set(ResourceType resourceType, int value)
     {
-        int num = Get(resourceType);
+        int previousAmount = Get(resourceType);
         int cap = GetCap(resourceType);
         // A negative cap means uncapped; the overflow amount is reported before being discarded.
         if (cap >= 0 && value > cap)
@@ -165,12 +165,12 @@ public class StoredResources
             value = 0;
         }
         // Changed fires only on a real change, with the new total and the delta.
-        if (value != num)
+        if (value != previousAmount)
         {
             ResourcesByType[resourceType] = value;
             if (Changed != null)
             {
-                Changed(resourceType, value, value - num);
+                Changed(resourceType, value, value - previousAmount);
             }
         }
     }

@@ -156,7 +156,7 @@ public class UserInventory : PlayerComponent {
 			// A subscription reward with no rewardSubscription is dropped: nothing is added and no
 			// event fires.
 			if (newSubscription.rewardSubscription != null) {
-				var item2 = FindRewardSubscription(newSubscription.rewardSubscription_id);
+				var existingSubscription = FindRewardSubscription(newSubscription.rewardSubscription_id);
 				long lengthInSeconds = ConfigUtils.GetRewardSubscriptionLengthInSeconds(newSubscription);
 
 				item.activationTime = timeStamp;
@@ -164,18 +164,18 @@ public class UserInventory : PlayerComponent {
 				// The first claim falls one interval after activation, in milliseconds.
 				item.nextClaimTime = timeStamp + (ConfigUtils.GetRewardSubscriptionIntervalLengthInSeconds(newSubscription) * 1000);
 
-				if (item2 != null) {
+				if (existingSubscription != null) {
 					// An existing entry past its expiry is removed and reported through
 					// ExpireInventoryItemCommand before the fresh item is added.
-					if (item2.expiryTime < timeStamp) {
-						ArrayUtils.RemoveFromArray(ref Items, item2);
-						ExpireInventoryItemCommand.CreateAndEnqueue(User, item2);
+					if (existingSubscription.expiryTime < timeStamp) {
+						ArrayUtils.RemoveFromArray(ref Items, existingSubscription);
+						ExpireInventoryItemCommand.CreateAndEnqueue(User, existingSubscription);
 						addToInventory = true;
 					} else {
 						// Extending a live subscription adds the extension length to its current
 						// expiry, not to timeStamp; for example 30 days of extension adds
 						// 2592000000 ms. InventoryChanged does not fire in this branch.
-						item2.expiryTime += (ConfigUtils.GetRewardSubscriptionLengthInSecondsForExtension(newSubscription) * 1000);
+						existingSubscription.expiryTime += (ConfigUtils.GetRewardSubscriptionLengthInSecondsForExtension(newSubscription) * 1000);
 					}
 				} else {
 					addToInventory = true;

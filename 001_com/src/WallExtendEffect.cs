@@ -163,10 +163,10 @@ public class WallExtendEffect : MonoBehaviour
 
         // Limited by what can be supplied: walls in the inventory plus walls already placed during
         // this drag.
-        int count2 = Mathf.Min(Mathf.FloorToInt(count), inventoryWalls.Count + placedWalls.Count);
+        int wallCount = Mathf.Min(Mathf.FloorToInt(count), inventoryWalls.Count + placedWalls.Count);
 
         TilePosition checkTile = originalTilePos;
-        for (int i = 0; i < count2; i++)
+        for (int i = 0; i < wallCount; i++)
         {
             checkTile.x += hdelta;
             checkTile.y += vdelta;
@@ -196,9 +196,9 @@ public class WallExtendEffect : MonoBehaviour
         if (placedWalls.Count > validWallPositions.Count)
         {
             int from = validWallPositions.Count;
-            int num = placedWalls.Count - validWallPositions.Count;
-            editor.MoveListToInventory(placedWalls.GetRange(from, num));
-            placedWalls.RemoveRange(from, num);
+            int surplusCount = placedWalls.Count - validWallPositions.Count;
+            editor.MoveListToInventory(placedWalls.GetRange(from, surplusCount));
+            placedWalls.RemoveRange(from, surplusCount);
             dirty = true;
         }
 
