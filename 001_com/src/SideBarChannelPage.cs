@@ -174,7 +174,7 @@ public class SideBarChannelPage : SideBarPage
 			else
 			{
 				comms.SendChatCommand.CreateAndEnqueue(text, chatsManager.ActiveChannel);
-				//WEB-1749 We used to clear unreads here, but we can't because we may not see the public chat before we've finished with the PM, and we don't get told it's arrived if we've marked the channel as read.
+				//We used to clear unreads here, but we can't because we may not see the public chat before we've finished with the PM, and we don't get told it's arrived if we've marked the channel as read.
 			}
 			chatInput.isSelected = false;
 			chatInput.value = string.Empty;

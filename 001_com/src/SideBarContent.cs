@@ -283,7 +283,7 @@ public class SideBarContent : MonoBehaviour
 			tweenParms.Ease(TWEEN_EASE);
 			tweenParms.OnUpdate((k) => contentPanel.Invalidate(true));
 			tweenParms.OnComplete((p_callbackData) => {
-															//WEB-4403 : Only Destory(poppingPage.gameObject) if poppingPage is not null
+															//Only Destory(poppingPage.gameObject) if poppingPage is not null
 															if(poppingPage) 
 															{ 
 																Destroy(poppingPage.gameObject);  

@@ -242,7 +242,7 @@ public class TitanCollectionDetailDialog : BaseDialog
 
 	}
 
-	//#30179 - this is a weird cross feature dependancy with bots/ads/insights/a/b system.
+	//this is a weird cross feature dependancy with bots/ads/insights/a/b system.
 	//we need a way to outside from other dependancies to trigger this dialog to show.
 	//we chose this approach as it was the best value/quick fix we saw. a more robust solution should be configurable action in insights.
 	//i am aware static methods are ugly - but dialog is tightly coupled to collection, and we need an outside stress test trigger for quick win.
