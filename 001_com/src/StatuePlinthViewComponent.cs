@@ -58,7 +58,7 @@ public sealed class StatuePlinthViewComponent : ViewComponent
             // Starts above any valid index so it stays greater than the suffix count when no
             // sprite matches.
             int firstFound = baseSpriteSuffix.Length + 1;
-            for (int spriteIndex = 0, num = template.sprites.Length; spriteIndex < num; spriteIndex++)
+            for (int spriteIndex = 0, spriteCount = template.sprites.Length; spriteIndex < spriteCount; spriteIndex++)
             {
                 var sprite = template.sprites[spriteIndex];
                 for (int i = 0; i < baseSpriteSuffix.Length; i++)
