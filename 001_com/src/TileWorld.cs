@@ -224,12 +224,12 @@ public class TileWorld
     public EntityOwner DefensiveOwner
     {
         // Owner 0 is the defender and owner 1 the attacker.
-        get { return Owners.GetOwner(0); }
+        get { return Owners.GetOwner((int)BattleSide.Defender); }
     }
 
     public EntityOwner OffensiveOwner
     {
-        get { return Owners.GetOwner(1); }
+        get { return Owners.GetOwner((int)BattleSide.Attacker); }
     }
 
     public EntityOwner UserOwner
