@@ -17,7 +17,7 @@ public abstract class WarContestStage : ContestStageBase {
 
    public AllianceWarConfig WarConfig {
       get {
-         return ContestTemplate != null ? ContestTemplate.contestConfig as AllianceWarConfig : (AllianceWarConfig)null;
+         return ContestTemplate != null ? ContestTemplate.contestConfig as AllianceWarConfig : null;
       }
    }
 
@@ -412,7 +412,7 @@ public abstract class WarContestStage : ContestStageBase {
          ArrayUtils.AddToArray<WarPlayerProgressTO>(ref progressOfAlliance.playerProgress, playerProgress);
          Logger.InfoCh("contests",
             "WAR : UpdatePlayerProgress can not find player " + playerProgress.name + " => " +
-                     (object)playerProgress.points);
+                     playerProgress.points);
          // Fired only when the alliance was found.
          if (this.ProgressUpdated != null)
             this.ProgressUpdated();
@@ -489,7 +489,7 @@ public abstract class WarContestStage : ContestStageBase {
          return;
       }
 
-      WarPlayerProgressTO playerProgress = this.FindPlayerProgress((PlayerProfile)this.profile);
+      WarPlayerProgressTO playerProgress = this.FindPlayerProgress(this.profile);
       if (playerProgress != null) {
          // Wins doubles as how far the player has moved along the node sequence.
          dict["pv_contest_sequence"] = playerProgress.wins.ToString();
