@@ -373,7 +373,7 @@ public class UserInventory : PlayerComponent {
 
 		if (perkReward != null)
 		{
-			TimeLimitedPerkReward reward = (TimeLimitedPerkReward)(inventoryItem.reward as TimeLimitedPerkReward);
+			TimeLimitedPerkReward reward = inventoryItem.reward as TimeLimitedPerkReward;
 			
 			inventoryItem.expiryTime = (timeStamp + (reward.durationSeconds * 1000));
 
@@ -404,7 +404,7 @@ public class UserInventory : PlayerComponent {
 			}
 		}
 		else if(inventoryItem.reward is TimeLimitedEvolutionMaterialReward) {
-			TimeLimitedEvolutionMaterialReward reward = (TimeLimitedEvolutionMaterialReward)(inventoryItem.reward as TimeLimitedEvolutionMaterialReward);
+			TimeLimitedEvolutionMaterialReward reward = inventoryItem.reward as TimeLimitedEvolutionMaterialReward;
 			
 			inventoryItem.expiryTime = (timeStamp + (reward.durationSeconds * 1000));
 
@@ -414,7 +414,7 @@ public class UserInventory : PlayerComponent {
 			eventValues.Add("pv_titan", titanId);
 		}
 		else if(inventoryItem.reward is TimeLimitedAncientReward) {
-			TimeLimitedAncientReward reward = (TimeLimitedAncientReward)(inventoryItem.reward as TimeLimitedAncientReward);
+			TimeLimitedAncientReward reward = inventoryItem.reward as TimeLimitedAncientReward;
 
 			inventoryItem.expiryTime = (timeStamp + (reward.durationSeconds * 1000));
 
@@ -438,7 +438,7 @@ public class UserInventory : PlayerComponent {
 
 		if (perkReward != null)
 		{
-			TimeLimitedPerkReward reward = (TimeLimitedPerkReward)(inventoryItem.reward as TimeLimitedPerkReward);
+			TimeLimitedPerkReward reward = inventoryItem.reward as TimeLimitedPerkReward;
 
 			this.Profile.Perks.Remove(reward.perk);
 		}
@@ -765,7 +765,7 @@ public class UserInventory : PlayerComponent {
 				if (material != null && material.materialElement == element) {
 					// Each unit contributes its full experience; for example 3 units worth 50 each
 					// give 150.
-					experience += (int)material.experienceGiven * (int)item.count;
+					experience += (int)material.experienceGiven * item.count;
 				}
 			}
 		}
