@@ -29,7 +29,7 @@ public class TitanRangePredicate : BasePredicate
 
     public override int GetGoalProgress()
     {
-        return (int)template.minLevel;
+        return template.minLevel;
     }
 
     public override int GetCurrentProgress(RequirementContext context)

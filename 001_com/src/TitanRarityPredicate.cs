@@ -18,7 +18,7 @@ public class TitanRarityPredicate : BasePredicate
     {
         // Rarity order is compared as a number. With no titan or no rarity the goal is 0, which
         // always passes.
-        return (template.titan != null && template.rarity != null) ? (int)template.rarity.order : 0;
+        return (template.titan != null && template.rarity != null) ? template.rarity.order : 0;
     }
 
     public override int GetCurrentProgress(RequirementContext context)
@@ -27,7 +27,7 @@ public class TitanRarityPredicate : BasePredicate
         {
             Rarity rarity = context.Profile.Titans.GetTitanRarity(template.titan);
             // An unowned titan, or one with no rarity, has progress 0.
-            return rarity != null ? (int)rarity.order : 0;
+            return rarity != null ? rarity.order : 0;
         }
         
         return 0;
