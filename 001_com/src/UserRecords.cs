@@ -111,7 +111,7 @@ public class UserRecords : PlayerComponent
 
 			if (found == null)
 			{
-				GotoAllianceProjectAction action = new GotoAllianceProjectAction(((raksha.RakshaItem)Config.Shared).Root);
+				GotoAllianceProjectAction action = new GotoAllianceProjectAction(Config.Shared.Root);
 				action.project_id = activeProject.id;
 
 				UpgradePath path = Config.Shared.GetUpgradePathById(activeProject.id);

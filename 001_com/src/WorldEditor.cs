@@ -1065,7 +1065,7 @@ public class WorldEditor : TileWorldComponent
     AddToMovingList(tileEntity.Selectable);
     // The layout entry records the building's state before it is removed from the world. Adding it
     // to MovingItems keeps its original position for the commit.
-    LayoutEntity layoutEntity = new LayoutEntity(((raksha.RakshaItem)Config.Shared).Root);
+    LayoutEntity layoutEntity = new LayoutEntity(Config.Shared.Root);
     tileEntity.PopulateToLayoutTO(layoutEntity);
     InventoryItems.Add(layoutEntity);
 
@@ -1087,7 +1087,7 @@ public class WorldEditor : TileWorldComponent
           removeEntities.Add(entity);
           InvalidItems.Remove(entityId);
           AddToMovingList(entity.Selectable);
-          LayoutEntity layoutEntity = new LayoutEntity(((raksha.RakshaItem)Config.Shared).Root);
+          LayoutEntity layoutEntity = new LayoutEntity(Config.Shared.Root);
           entity.PopulateToLayoutTO(layoutEntity);
           InventoryItems.Add(layoutEntity);
         }
@@ -1119,7 +1119,7 @@ public class WorldEditor : TileWorldComponent
     foreach (TileEntity entity in removeEntities) {
       InvalidItems.Remove(entity.Id);
       AddToMovingList(entity.Selectable);
-      LayoutEntity layoutEntity = new LayoutEntity(((raksha.RakshaItem)Config.Shared).Root);
+      LayoutEntity layoutEntity = new LayoutEntity(Config.Shared.Root);
       entity.PopulateToLayoutTO(layoutEntity);
       InventoryItems.Add(layoutEntity);
 
