@@ -157,7 +157,7 @@ public class Squad
                 TitanTroopAbilityCooldown = to.titanBattleTroopChargeTime;
                 RoostTroop = Config.Shared.GetTroopById(to.titanTroop);
                 RoostTroopRarity = Config.Shared.GetRarityById(to.titanTroopRarity);
-                TitanForTroop = model.player.PlayerTimeLimitedGriffins.GetCompanion(to.titanTroop, Config.Shared.titans) as TitanTemplate;
+                TitanForTroop = model.player.PlayerTimeLimitedGriffins.GetCompanion(to.titanTroop, Config.Shared.titans);
                 break;
             case BattleSquadTO.DeployType.KingdomPortal:
                 // Reusing the existing list keeps references held elsewhere valid while replacing

@@ -225,7 +225,7 @@ public class TitanCollectionDetailDialog : BaseDialog
 		}
 		if (titanCollectionSingleTitanDialog != null)
 		{
-			GameObject dialog = RootUI.AddDialogPrefab ((UnityEngine.Object)titanCollectionSingleTitanDialog);
+			GameObject dialog = RootUI.AddDialogPrefab (titanCollectionSingleTitanDialog);
 			TitanCollectionSingleTitanDialog titanDialog = dialog.GetComponent<TitanCollectionSingleTitanDialog> ();
 
 			// The detail view receives every titan currently shown, in section insertion order, so

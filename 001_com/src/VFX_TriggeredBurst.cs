@@ -10,7 +10,7 @@ public class VFX_TriggeredBurst : MonoBehaviour
 			return;
 		
       	// The burst is parented to this object, so it follows it and is destroyed with it.
-      	GameObject vfxParticleSystem = (GameObject) Instantiate(Spawn, transform.position, Quaternion.identity) as GameObject;
+      	GameObject vfxParticleSystem = (GameObject) Instantiate(Spawn, transform.position, Quaternion.identity);
 		vfxParticleSystem.transform.SetParent(transform);
 	}
 }

@@ -252,7 +252,7 @@ public class WolfButton : ActionHighlightUi, Symbolic
 		{
 			// Saves the alpha only when no fade-out is running; an interrupted fade-out is treated
 			// as ending at zero.
-			overlayAlphaOnDisable = ((overlayTween != null && overlayTween.enabled) ? ((float?)null) : new float?(overlay.alpha));
+			overlayAlphaOnDisable = ((overlayTween != null && overlayTween.enabled) ? null : new float?(overlay.alpha));
 			if (overlayTween != null)
 			{
 				overlayTween.enabled = false;

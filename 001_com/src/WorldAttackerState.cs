@@ -403,7 +403,7 @@ public class WorldAttackerState : TileWorldComponent, ManaAwareWorldComponent, M
               var activePerks = Setup.Attacker.Perks.GetActiveOffensiveSquadPerks();
               foreach (var perk in activePerks)
               {
-                TroopModifierPerk offensivePerk = perk as TroopModifierPerk;
+                TroopModifierPerk offensivePerk = perk;
                 _squadsGiven.Add(new Squad(BattleSquadTO.DeployType.Perk, offensivePerk.banner, ++squadIndex) { Perk = perk });
               }
             }
