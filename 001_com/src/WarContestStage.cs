@@ -43,8 +43,8 @@ public abstract class WarContestStage : ContestStageBase {
    }
 
    public int GetAlliancePoints(string allianceId) {
-      WarProgressItemTO allianceOfAlliance = this.GetProgressOfAlliance(allianceId);
-      return allianceOfAlliance != null ? allianceOfAlliance.points : 0;
+      WarProgressItemTO allianceProgress = this.GetProgressOfAlliance(allianceId);
+      return allianceProgress != null ? allianceProgress.points : 0;
    }
 
    public Alliance GetRivalAlliance() {
@@ -506,11 +506,11 @@ public abstract class WarContestStage : ContestStageBase {
          dict["pv_contest_total_player"] = progressOfAlliance.playerProgress.Length.ToString();
          Alliance rivalAlliance = this.GetRivalAlliance();
          if (rivalAlliance != null) {
-            WarProgressItemTO allianceOfAlliance = this.GetProgressOfAlliance(rivalAlliance.Id);
+            WarProgressItemTO rivalProgress = this.GetProgressOfAlliance(rivalAlliance.Id);
             // Rank is left out on a tie. Example: 120 points against a rival's 90 gives "1".
-            if (allianceOfAlliance != null && allianceOfAlliance.points != progressOfAlliance.points)
+            if (rivalProgress != null && rivalProgress.points != progressOfAlliance.points)
                dict["pv_contest_rank"] =
-                  ((double)allianceOfAlliance.points <= (double)progressOfAlliance.points)
+                  ((double)rivalProgress.points <= (double)progressOfAlliance.points)
                      ? "1"
                      : "2";
          }
