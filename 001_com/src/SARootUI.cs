@@ -223,8 +223,7 @@ public class SARootUI : MonoBehaviour
 
     public virtual GameObject Add(UnityEngine.Object prefab)
     {
-        GameObject newItem = NGUITools.AddChild(HudsHolder, (GameObject)prefab);
-        return newItem;
+        return NGUITools.AddChild(HudsHolder, (GameObject)prefab);
     }
 
     public virtual GameObject AddDialog(UnityEngine.Object prefab)

@@ -62,8 +62,7 @@ public static class StringUtils
     public static string AddCommasToNumber(this int num)
 	{
 		// Assign number a default string representation
-		string numStr = num.ToString("n0", SALang.Culture);
-		return numStr;
+		return num.ToString("n0", SALang.Culture);
 	}    
 
     public static string AddOrdinal(int num)

@@ -10,7 +10,6 @@ public static class TestModeUtils
     {
         var layout = Config.Shared.GetCampaignLevelById("blank");
         var setup = new BattleWorldSetup(BattleType.BTUnknown, layout.layout, null);
-        var world = new TileWorld(setup);
-        return world;
+        return new TileWorld(setup);
     }
 }

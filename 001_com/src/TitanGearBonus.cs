@@ -53,8 +53,7 @@ public class TitanGearBonus : MonoBehaviour
 			return null;
 		}
 		
-		PointsEvent pointsEvent = ResourceDropEventUtils.GetTitanGearPointsEvent(TileWorld.Primary, gearTemplate);
-		return pointsEvent;
+		return ResourceDropEventUtils.GetTitanGearPointsEvent(TileWorld.Primary, gearTemplate);
 	}
 	
 	private int GetEventBonus(PointsEvent pointsEvent, TitanGearTO gearTO)

@@ -575,8 +575,7 @@ public static class TitanUtils {
             // rates come from the titan's current level, not from the levels the XP would reach.
             float totalXPForMaterialCount = currResourceCost.amount * materialCount * currTitanLevel.costPerEnhanceMaterialXPMultiplier;
             resourceCost = Mathf.FloorToInt(totalXPForMaterialCount);
-            Resource result = ConfigUtils.CreateResource(currResourceCost.type, resourceCost);
-            return result;
+            return ConfigUtils.CreateResource(currResourceCost.type, resourceCost);
         }
         return null;
     }

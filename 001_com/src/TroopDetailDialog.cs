@@ -18,8 +18,7 @@ public class TroopDetailDialog : BaseDialog
         UnityAsset prefab = Config.Shared.uiConfig.troopDetailDialogPrefab;
         var dialogPrefab = ResourceLoader.Instance.Load(prefab, false);
 
-        TroopDetailDialog dialog = RootUI.AddDialogPrefab<TroopDetailDialog>(dialogPrefab);
-        return dialog;
+        return RootUI.AddDialogPrefab<TroopDetailDialog>(dialogPrefab);
     }
     
     public void Awake()
