@@ -127,8 +127,7 @@ public class BuildingViewComponent : ViewComponent
 		for (int i = 0; i < childCount; i++)
 		{
 			Transform child = go.transform.GetChild(i);
-			string text = child.name.ToLower();
-			if (text.Contains("shadow"))
+			if (child.name.ToLower().Contains("shadow"))
 			{
 				child.gameObject.SetActive(enable);
 			}
@@ -149,12 +148,12 @@ public class BuildingViewComponent : ViewComponent
 			this.sprites[i].Renderer.material.renderQueue = i + 1;
 			i++;
 		}
-		MeshRenderer[] componentsInChildren = base.GetComponentsInChildren<MeshRenderer>();
+		MeshRenderer[] meshRenderers = base.GetComponentsInChildren<MeshRenderer>();
 		int j = 0;
-		int num = componentsInChildren.Length;
-		while (j < num)
+		int rendererCount = meshRenderers.Length;
+		while (j < rendererCount)
 		{
-			MeshRenderer meshRenderer = componentsInChildren[j];
+			MeshRenderer meshRenderer = meshRenderers[j];
 			// Lights are hidden in the portrait, as are particle renderers below.
 			if (meshRenderer && meshRenderer.material && meshRenderer.material.shader && meshRenderer.material.shader.name == "TorviNex/Light")
 			{
@@ -162,12 +161,12 @@ public class BuildingViewComponent : ViewComponent
 			}
 			j++;
 		}
-		ParticleSystem[] componentsInChildren2 = base.GetComponentsInChildren<ParticleSystem>();
+		ParticleSystem[] particleSystems = base.GetComponentsInChildren<ParticleSystem>();
 		int k = 0;
-		int num2 = componentsInChildren2.Length;
-		while (k < num2)
+		int particleCount = particleSystems.Length;
+		while (k < particleCount)
 		{
-			componentsInChildren2[k].GetComponent<Renderer>().enabled = false;
+			particleSystems[k].GetComponent<Renderer>().enabled = false;
 			k++;
 		}
 		if (building.type == BuildingType.StatuePlinth)
@@ -227,10 +226,10 @@ public class BuildingViewComponent : ViewComponent
 				float healthRatio = this.Entity.Status.HealthRatio;
 				// Buckets health: 0 at 75% or more, 1 from 25% up to 75%, 2 below 25%; the damaged
 				// effect is swapped only when the bucket changes.
-				int num = (healthRatio >= 0.75f) ? 0 : ((healthRatio >= 0.25f) ? 1 : 2);
-				if (num != this.damagedRatioIndex)
+				int ratioIndex = (healthRatio >= 0.75f) ? 0 : ((healthRatio >= 0.25f) ? 1 : 2);
+				if (ratioIndex != this.damagedRatioIndex)
 				{
-					this.damagedRatioIndex = num;
+					this.damagedRatioIndex = ratioIndex;
 					this.KillOverlayEffect(this.damagedEffect);
 					this.damagedEffect = null;
 					if (this.template.fxGroup != null)
@@ -253,8 +252,7 @@ public class BuildingViewComponent : ViewComponent
 	{
 		if (asset != null)
 		{
-			bool flag = !pos.HasValue;
-			if (flag)
+			if (!pos.HasValue)
 			{
 				pos = new Vector3?(base.transform.position);
 			}
@@ -298,8 +296,7 @@ public class BuildingViewComponent : ViewComponent
 		this.KillOverlayEffect(this.upgradeEffect);
 		if (GameFeatures.Instance.Display_BattleEffects)
 		{
-			BuildingTemplate buildingTemplate = this.template;
-			if (buildingTemplate.type == BuildingType.Castle)
+			if (this.template.type == BuildingType.Castle)
 			{
 				Sound.PostEvent("castle_win", null);
 			}
@@ -318,11 +315,11 @@ public class BuildingViewComponent : ViewComponent
 					int tileWidth = this.Entity.Position.TileWidth;
 					if (tileWidth > 2)
 					{
-						float num = GameFeatures.Instance.Battle_BuildingDestroyShakeIntensity * (float)tileWidth;
-						float num2 = GameFeatures.Instance.Battle_BuildingDestroyShakeTime * (float)tileWidth;
-						if (num > 0f && num2 > 0f)
+						float shakeIntensity = GameFeatures.Instance.Battle_BuildingDestroyShakeIntensity * (float)tileWidth;
+						float shakeTime = GameFeatures.Instance.Battle_BuildingDestroyShakeTime * (float)tileWidth;
+						if (shakeIntensity > 0f && shakeTime > 0f)
 						{
-							WorldView.Current.Camera.Shake(num, num2);
+							WorldView.Current.Camera.Shake(shakeIntensity, shakeTime);
 						}
 					}
 				}
@@ -331,21 +328,21 @@ public class BuildingViewComponent : ViewComponent
 					BuildingViewComponent.DoShake(destroyedShake);
 				}
 			}
-			GameObject gameObject = this.CreateDestroyedOverlay();
-			if (gameObject)
+			GameObject destroyedOverlay = this.CreateDestroyedOverlay();
+			if (destroyedOverlay)
 			{
 				float buildingDeathRemovalSeconds = WorldViewFilter.BuildingDeathRemovalSeconds;
 				// With a removal delay, non-pooled objects are destroyed after it, while pooled
 				// ones are only moved off screen for their pool.
 				if (buildingDeathRemovalSeconds > 0f)
 				{
-					if (gameObject.GetComponent<PooledObject>() == null)
+					if (destroyedOverlay.GetComponent<PooledObject>() == null)
 					{
-						UnityEngine.Object.Destroy(gameObject, buildingDeathRemovalSeconds);
+						UnityEngine.Object.Destroy(destroyedOverlay, buildingDeathRemovalSeconds);
 					}
 					else
 					{
-						gameObject.transform.position = Constants.OFFSCREEN_LOCATION;
+						destroyedOverlay.transform.position = Constants.OFFSCREEN_LOCATION;
 					}
 					if (base.GetComponent<PooledObject>() == null)
 					{
@@ -364,23 +361,23 @@ public class BuildingViewComponent : ViewComponent
 	{
 		if (shake != ScreenShakeScale.NoScreenShake)
 		{
-			float num = GameFeatures.Instance.Battle_BuildingDestroyShakeIntensity;
-			float num2 = GameFeatures.Instance.Battle_BuildingDestroyShakeTime;
+			float shakeIntensity = GameFeatures.Instance.Battle_BuildingDestroyShakeIntensity;
+			float shakeTime = GameFeatures.Instance.Battle_BuildingDestroyShakeTime;
 			// High shake is 8x intensity and 3x time, mid is 2.5x each; any other value uses the
 			// base values.
 			if (shake == ScreenShakeScale.HighShake)
 			{
-				num *= 8f;
-				num2 *= 3f;
+				shakeIntensity *= 8f;
+				shakeTime *= 3f;
 			}
 			else if (shake == ScreenShakeScale.MidShake)
 			{
-				num *= 2.5f;
-				num2 *= 2.5f;
+				shakeIntensity *= 2.5f;
+				shakeTime *= 2.5f;
 			}
-			if (num > 0f && num2 > 0f && WorldView.Current && WorldView.Current && WorldView.Current.Camera)
+			if (shakeIntensity > 0f && shakeTime > 0f && WorldView.Current && WorldView.Current && WorldView.Current.Camera)
 			{
-				WorldView.Current.Camera.Shake(num, num2);
+				WorldView.Current.Camera.Shake(shakeIntensity, shakeTime);
 			}
 		}
 	}
@@ -406,10 +403,10 @@ public class BuildingViewComponent : ViewComponent
 		SpriteRenderer result = null;
 		// Matches by child name, which is the layer index, not by list position; baseplate layers
 		// have negative names.
-		int num = this.sprites.FindIndex((BuildingViewComponent.SpriteInfo i) => i.Renderer.gameObject.name == index.ToString());
-		if (num != -1)
+		int listIndex = this.sprites.FindIndex((BuildingViewComponent.SpriteInfo i) => i.Renderer.gameObject.name == index.ToString());
+		if (listIndex != -1)
 		{
-			result = this.sprites[num].Renderer;
+			result = this.sprites[listIndex].Renderer;
 		}
 		return result;
 	}
@@ -418,21 +415,21 @@ public class BuildingViewComponent : ViewComponent
 	{
 		// Starts at 0, so the new sprite goes at least 0.1 in front of z 0 even when every sprite
 		// lies behind it.
-		float num = 0f;
+		float nearestDepth = 0f;
 		foreach (BuildingViewComponent.SpriteInfo current in this.sprites)
 		{
-			num = Mathf.Min(num, current.Depth);
+			nearestDepth = Mathf.Min(nearestDepth, current.Depth);
 		}
 		// For example, if the nearest sprite is at -0.3 the new one goes to -0.4, in front of all
 		// current layers.
-		float num2 = num - 0.1f;
+		float newDepth = nearestDepth - BuildingViewComponent.OrderStep;
 		GameObject gameObject = new GameObject();
 		Transform transform = gameObject.transform;
 		transform.parent = this.spriteNode;
 		transform.localPosition = new Vector3(this.template.xOffset, this.template.yOffset, 0f);
 		transform.localRotation = Quaternion.identity;
 		transform.localScale = new Vector3(this.template.scale, this.template.scale, this.template.scale);
-		transform.Translate(0f, 0f, num2, Space.World);
+		transform.Translate(0f, 0f, newDepth, Space.World);
 		SpriteRenderer result = gameObject.AddMissingComponent<SpriteRenderer>();
 		result.sharedMaterial = BuildingViewComponent.GetSharedSpriteMaterial();
 		return result;
@@ -483,8 +480,7 @@ public class BuildingViewComponent : ViewComponent
 			else
 			{
 				// Falls back to the construction start sound when no remove sound event is posted.
-				bool flag = Sound.PostEvent("remove_start", null);
-				if (!flag)
+				if (!Sound.PostEvent("remove_start", null))
 				{
 					Sound.PostEvent("construction_start", null);
 				}
@@ -513,8 +509,7 @@ public class BuildingViewComponent : ViewComponent
 		else
 		{
 			this.CreateOverlayEffect(Config.WorldConfig.buildingRemovedPrefab, null);
-			bool flag = Sound.PostEvent("remove_finish", null);
-			if (!flag)
+			if (!Sound.PostEvent("remove_finish", null))
 			{
 				Sound.PostEvent("construction_finish", null);
 			}
@@ -536,7 +531,7 @@ public class BuildingViewComponent : ViewComponent
 		this.animatedSprites = new List<BuildingViewComponent.SpriteInfo>();
 		this.sprites = new List<BuildingViewComponent.SpriteInfo>(this.template.sprites.Length);
 		List<UnityAsset> list = new List<UnityAsset>(this.template.sprites);
-		int num = 0;
+		int layerIndex = 0;
 		if (GameFeatures.Instance.Display_BuildingBasePlates)
 		{
 			UnityAsset unityAsset = (this.template.fxGroup != null) ? this.template.fxGroup.baseplateSprite : null;
@@ -551,23 +546,23 @@ public class BuildingViewComponent : ViewComponent
 			if (unityAsset != null)
 			{
 				UnityAsset[] mithrilBasePlateLayers = Config.Shared.globals.mithrilBasePlateLayers;
-				bool flag = false;
+				bool mithrilEnabled = false;
 				if (visualOnly)
 				{
-					flag = FeatureFlags.CheckFlag("mithril", false);
+					mithrilEnabled = FeatureFlags.CheckFlag("mithril", false);
 				}
 				else if (this.Entity != null && this.Entity.World != null && this.Entity.World.Setup != null)
 				{
-					flag = this.Entity.World.Setup.GetFeatureFlag("mithril");
+					mithrilEnabled = this.Entity.World.Setup.GetFeatureFlag("mithril");
 				}
-				if (flag && this.Entity != null && this.Entity.Mithril != null && mithrilBasePlateLayers != null && mithrilBasePlateLayers.Length > 0)
+				if (mithrilEnabled && this.Entity != null && this.Entity.Mithril != null && mithrilBasePlateLayers != null && mithrilBasePlateLayers.Length > 0)
 				{
-					int num2 = mithrilBasePlateLayers.Length;
-					// Each baseplate layer gets a negative index, so with 3 mithril layers num
+					int mithrilLayerCount = mithrilBasePlateLayers.Length;
+					// Each baseplate layer gets a negative index, so with 3 mithril layers layerIndex
 					// starts at -3 and the template sprites still begin at 0; negative indices
 					// land in the "Baseplate" sorting layer below.
-					num -= num2;
-					for (int i = 0; i < num2; i++)
+					layerIndex -= mithrilLayerCount;
+					for (int i = 0; i < mithrilLayerCount; i++)
 					{
 						// Each configured mithril layer asset is inserted in order ahead of the
 						// template sprites.
@@ -576,12 +571,12 @@ public class BuildingViewComponent : ViewComponent
 				}
 				else
 				{
-					num--;
+					layerIndex--;
 					list.Insert(0, unityAsset);
 				}
 				// Marks the index of the lowest baseplate child (for example -1 or -3); -100 means
 				// no baseplate was added.
-				this.baseplateStartIndex = num;
+				this.baseplateStartIndex = layerIndex;
 			}
 			else
 			{
@@ -595,11 +590,11 @@ public class BuildingViewComponent : ViewComponent
 				UnityAsset current = enumerator.Current;
 				// Children are named by their layer index, so a second Populate reuses the
 				// existing objects instead of stacking duplicates.
-				Transform transform = this.spriteNode.FindChild(num.ToString());
-				float num3 = 0f;
+				Transform transform = this.spriteNode.FindChild(layerIndex.ToString());
+				float depth = 0f;
 				if (transform == null)
 				{
-					transform = new GameObject(num.ToString()).transform;
+					transform = new GameObject(layerIndex.ToString()).transform;
 					transform.parent = this.spriteNode;
 					transform.localPosition = new Vector3(this.template.xOffset, this.template.yOffset, 0f);
 					transform.localRotation = Quaternion.identity;
@@ -617,7 +612,7 @@ public class BuildingViewComponent : ViewComponent
 					}
 					else
 					{
-						num3 = z;
+						depth = z;
 					}
 				}
 				SpriteRenderer spriteRenderer = transform.GetComponent<SpriteRenderer>();
@@ -640,24 +635,24 @@ public class BuildingViewComponent : ViewComponent
 					@object = Resources.Load("fallbacks/defaultSprite", typeof(Sprite));
 				}
 				spriteRenderer.sprite = (@object as Sprite);
-				if (num < 0)
+				if (layerIndex < 0)
 				{
 					spriteRenderer.sortingOrder = -1;
 					spriteRenderer.sortingLayerName = "Baseplate";
 				}
 				spriteRenderer.material = BuildingViewComponent.GetSharedSpriteMaterial();
-				if (Mathf.Abs(num3) <= 1.401298E-45f)
+				if (Mathf.Abs(depth) <= 1.401298E-45f)
 				{
 					// Each later sprite sits 0.1 nearer in z: with depthOffset 0, index -1 goes to
 					// 0.1, index 0 to 0, index 2 to -0.2.
-					num3 = this.template.depthOffset - 0.1f * (float)num;
-					transform.Translate(0f, 0f, num3, Space.World);
+					depth = this.template.depthOffset - BuildingViewComponent.OrderStep * (float)layerIndex;
+					transform.Translate(0f, 0f, depth, Space.World);
 				}
 				BuildingViewComponent.SpriteInfo spriteInfo = new BuildingViewComponent.SpriteInfo
 				{
 					Renderer = spriteRenderer,
 					Transform = transform,
-					Depth = num3
+					Depth = depth
 				};
 				// Animated children have their z reapplied in LateUpdate, since an animation can
 				// overwrite the local position.
@@ -666,7 +661,7 @@ public class BuildingViewComponent : ViewComponent
 					this.animatedSprites.Add(spriteInfo);
 				}
 				this.sprites.Add(spriteInfo);
-				num++;
+				layerIndex++;
 			}
 		}
 	}
@@ -831,7 +826,7 @@ public class BuildingViewComponent : ViewComponent
 		}
 	}
 
-	private void HandleContextEvaluated(BaseAction[] obj)
+	private void HandleContextEvaluated(BaseAction[] actions)
 	{
 		if (this && base.gameObject.activeInHierarchy)
 		{
