@@ -89,8 +89,7 @@ public class AllianceMapNodeOverlayUI : MapNodeOverlayUI {
         // only once.
         if (!this.expiryChecked)
 		{
-			bool flag = this.CheckExpired();
-			if (flag)
+			if (this.CheckExpired())
 			{
 				this.Invalidate();
 				this.expiryChecked = true;
@@ -248,9 +247,9 @@ public class AllianceMapNodeOverlayUI : MapNodeOverlayUI {
 							this.nameLabel.text = "[STAGING]" + this.nameLabel.text;
 						}
 					}
-					Countdown countdown2 = this.subtitleLabel.gameObject.AddMissingComponent<Countdown>();
-					countdown2.SetCountdownLabel(this.subtitleLabel);
-					AllianceProjectDefaultContextMenu.SetupTemporaryCountdown(countdown2, projectTemplate.upgradePath.id);
+					Countdown temporaryCountdown = this.subtitleLabel.gameObject.AddMissingComponent<Countdown>();
+					temporaryCountdown.SetCountdownLabel(this.subtitleLabel);
+					AllianceProjectDefaultContextMenu.SetupTemporaryCountdown(temporaryCountdown, projectTemplate.upgradePath.id);
 				}
 				else if (projectTemplate.perks != null && projectTemplate.perks.Length > 0)
 				{
@@ -270,20 +269,20 @@ public class AllianceMapNodeOverlayUI : MapNodeOverlayUI {
 						PerkModifierType perkType = ((ValueModifierPerk)perkTemplate).perkType;
 						int roleCount = 0;
 						uint maxRoleCount = 0u;
-						string text = null;
-						bool flag = false;
+						string roleName = null;
+						bool showsRoleCount = false;
 						AllianceMembers members = alliance.Members;
 						AllianceRole[] allianceRoleConfigs = Config.Shared.allianceRoleConfigs;
 						// If several roles share the perk type, the counts from the last one
 						// matched are used.
-						foreach (AllianceRole allianceRole2 in allianceRoleConfigs)
+						foreach (AllianceRole roleConfig in allianceRoleConfigs)
 						{
-							if (perkType == allianceRole2.perkModifierType)
+							if (perkType == roleConfig.perkModifierType)
 							{
-								roleCount = members.GetRoleCount(allianceRole2);
-								maxRoleCount = members.GetMaxRoleCount(allianceRole2);
-								text = AllianceUtils.GetLocalisedFromNumber(allianceRole2, maxRoleCount);
-								flag = true;
+								roleCount = members.GetRoleCount(roleConfig);
+								maxRoleCount = members.GetMaxRoleCount(roleConfig);
+								roleName = AllianceUtils.GetLocalisedFromNumber(roleConfig, maxRoleCount);
+								showsRoleCount = true;
 							}
 						}
 						// Member cap perks count all members rather than one role; for example, 18
@@ -292,18 +291,18 @@ public class AllianceMapNodeOverlayUI : MapNodeOverlayUI {
 						{
 							roleCount = members.Members.Count;
 							maxRoleCount = members.GetMaxMemberCount();
-							text = Lang.Tran("alliance-members", "Members");
-							flag = true;
+							roleName = Lang.Tran("alliance-members", "Members");
+							showsRoleCount = true;
 						}
 						else if (perkType == PerkModifierType.AllianceMaxPortalLevel)
 						{
-							text = Lang.Tran("alliance-maxportal", "Donations");
+							roleName = Lang.Tran("alliance-maxportal", "Donations");
 						}
-						else if (text == null && !string.IsNullOrEmpty(id))
+						else if (roleName == null && !string.IsNullOrEmpty(id))
 						{
-							text = Lang.Tran(AllianceUtils.GetNameIdPlural(allianceRole), null);
+							roleName = Lang.Tran(AllianceUtils.GetNameIdPlural(allianceRole), null);
 						}
-						if (flag)
+						if (showsRoleCount)
 						{
 							// A cap of zero means the role has no slots yet, so the subtitle reads
 							// "Unlock" instead of a count.
@@ -321,7 +320,7 @@ public class AllianceMapNodeOverlayUI : MapNodeOverlayUI {
 									},
 									{
 										"role",
-										text
+										roleName
 									}
 								}, "[num]/[cap] [role]").ToUpper();
 							}
@@ -331,18 +330,18 @@ public class AllianceMapNodeOverlayUI : MapNodeOverlayUI {
 								{
 									{
 										"role",
-										text
+										roleName
 									}
 								}, "Unlock [role]").ToUpper();
 							}
 						}
-						else if (text != null)
+						else if (roleName != null)
 						{
 							this.subtitleLabel.text = Lang.Tran("allianceMap-project-roleImprove-subtitle", new System.Collections.Generic.Dictionary<string, string>
 							{
 								{
 									"role",
-									text
+									roleName
 								}
 							}, "Improve [role]").ToUpper();
 						}
@@ -400,8 +399,8 @@ public class AllianceMapNodeOverlayUI : MapNodeOverlayUI {
 			Alliance alliance = Session.Instance.Profile.Alliance;
 			if (allianceMapProjectNodeView && alliance != null)
 			{
-				bool flag = alliance.Projects.IsReadyForDonation(allianceMapProjectNodeView.ProjectTemplate);
-				this.rooster.Refresh(flag ? 1 : 0);
+				bool readyForDonation = alliance.Projects.IsReadyForDonation(allianceMapProjectNodeView.ProjectTemplate);
+				this.rooster.Refresh(readyForDonation ? 1 : 0);
 			}
 			else
 			{
