@@ -116,9 +116,9 @@ public class AstralisTempleWorldMapNodeOverlayUI : WorldMapNodeOverlayUI
 			// Visibility and buyability are separate checks: a node can be visible but disabled,
 			// and then it shows the time left.
 			gameObject.SetActive(validator.IsVisible(profile));
-			bool flag = validator.IsAvailableToBuy(profile, nowMs);
-			SetEnabledState(flag);
-			if (!flag && disabledText != null)
+			bool isAvailableToBuy = validator.IsAvailableToBuy(profile, nowMs);
+			SetEnabledState(isAvailableToBuy);
+			if (!isAvailableToBuy && disabledText != null)
 			{
 				disabledText.text = validator.GetTimeLeftString(profile, nowMs);
 			}

@@ -78,14 +78,14 @@ public class AvatarDialog : BaseDialog
 			int avatarItemCount = this.avatarGroupPrefab.AvatarItemCount;
 			// Rows needed for all avatars; 10 avatars in rows of 4 gives 3 rows, the last holding
 			// 2.
-			int num = Mathf.CeilToInt((float)list.Count / (float)avatarItemCount);
-			for (int i = 0; i < num; i++)
+			int rowCount = Mathf.CeilToInt((float)list.Count / (float)avatarItemCount);
+			for (int i = 0; i < rowCount; i++)
 			{
-				int num1 = i * avatarItemCount;
+				int rowStart = i * avatarItemCount;
 				List<AvatarTemplate> avatarTemplates = new List<AvatarTemplate>();
 				// Clamped so the last row stops at the end of the list.
-				int num2 = Mathf.Min(num1 + avatarItemCount, list.Count);
-				for (int j = num1; j < num2; j++)
+				int rowEnd = Mathf.Min(rowStart + avatarItemCount, list.Count);
+				for (int j = rowStart; j < rowEnd; j++)
 				{
 					avatarTemplates.Add(list[j]);
 				}

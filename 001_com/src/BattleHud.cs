@@ -48,9 +48,9 @@ public class BattleHud : BaseBattleHud
 		profile.Griffins.GetAvailable(ServerTime.NowMs, Config.Shared.troops, dragonList);
 		GetAllAvailableDragons(dragonList, profile, titansWithDragonTroops);
 
-		int num = dragonList.Count;
+		int availableCount = dragonList.Count;
 		
-		for(int i = 0; i < num; ++i)
+		for(int i = 0; i < availableCount; ++i)
 		{
 			TroopTemplate troop = dragonList[i];
 			

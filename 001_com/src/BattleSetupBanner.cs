@@ -151,20 +151,20 @@ using UnityEngine;
         /// </summary>
         int GetTroopCount(BannerTemplate banner, TroopTemplate troop)
         {
-            int num = 0;
+            int troopCount = 0;
             if (banner != null)
             {
                 if (troop != null)
                 {
-                    num = BannerUtils.GetTroopCountForBanner(banner, troop, 0);
+                    troopCount = BannerUtils.GetTroopCountForBanner(banner, troop, 0);
                 }
                 else
                 {
-                    num = banner.numTroopSlots;
+                    troopCount = banner.numTroopSlots;
                 }
             }
 
-            return num;
+            return troopCount;
         }
 
         /// <summary>
