@@ -682,9 +682,9 @@ public static class ConfigUtils {
         Logger.InfoCh(
             "actions",
             "Testing selector "
-            + JsonFx.Json.JsonWriter.Serialize((selector != null) ? (object)selector : null)
+            + JsonFx.Json.JsonWriter.Serialize((selector != null) ? selector : null)
             + " against client context "
-            + JsonFx.Json.JsonWriter.Serialize((clientContextSelector != null) ? (object)clientContextSelector : null)
+            + JsonFx.Json.JsonWriter.Serialize((clientContextSelector != null) ? clientContextSelector : null)
         );
 
         // If exactly one selector is null, they do not match. If both are null, they match,
