@@ -330,10 +330,10 @@ public class BattleIntroScreen : BaseDialog
 
                             if ( setup.GetBattleType() == BattleType.BTSurvivalContest )
                             {
-                                var pvpSetup2 = setup as PVPWorldSetup;
-                                if ( pvpSetup2 != null )
+                                var survivalSetup = setup as PVPWorldSetup;
+                                if ( survivalSetup != null )
                                 {
-                                    chestStreak = pvpSetup2.BattleStreak;
+                                    chestStreak = survivalSetup.BattleStreak;
                                     config = ConfigUtils.FindNextSurvivalBattleConfigWithChest(profile.CastleLevel, chestStreak);
                                 }
                             }

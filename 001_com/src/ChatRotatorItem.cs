@@ -28,24 +28,24 @@ public class ChatRotatorItem : MonoBehaviour
 		switch(rotatorItemData.RotatorType)
 		{
 		case ChatRotator.eRotatorType.QUESTS:
-			ChatRotator.QuestRotatorItemData questRotatorItemData2 = rotatorItemData as ChatRotator.QuestRotatorItemData;
-			if(questRotatorItemData2 != null)
+			ChatRotator.QuestRotatorItemData questData = rotatorItemData as ChatRotator.QuestRotatorItemData;
+			if(questData != null)
 			{
-				SetupForQuestRotatorItemData(questRotatorItemData2);
+				SetupForQuestRotatorItemData(questData);
 			}
 			break;
 		case ChatRotator.eRotatorType.NEWS:
-			ChatRotator.NewsRotatorItemData newsRotatorItemData2 = rotatorItemData as ChatRotator.NewsRotatorItemData;
-			if(newsRotatorItemData2 != null)
+			ChatRotator.NewsRotatorItemData newsData = rotatorItemData as ChatRotator.NewsRotatorItemData;
+			if(newsData != null)
 			{
-				SetupForNewsRotatorItemData(newsRotatorItemData2);
+				SetupForNewsRotatorItemData(newsData);
 			}
 			break;
 		case ChatRotator.eRotatorType.BUNDLES:
-			ChatRotator.BundleRotatorItemData bundleRotatorItemData2 = this.rotatorItemData as ChatRotator.BundleRotatorItemData;
-			if(bundleRotatorItemData2 != null)
+			ChatRotator.BundleRotatorItemData bundleData = this.rotatorItemData as ChatRotator.BundleRotatorItemData;
+			if(bundleData != null)
 			{
-				SetupForBundleRotatorItemData(bundleRotatorItemData2);
+				SetupForBundleRotatorItemData(bundleData);
 			}
 			break;
 		}

@@ -70,8 +70,8 @@ public class ContextPredicate : BasePredicate
 		{
 			return true;
 		}
-		WorldMapContext wmc2 = clientContext as WorldMapContext;
-		if (wmc2 != null)
+		WorldMapContext worldMapContext = clientContext as WorldMapContext;
+		if (worldMapContext != null)
 		{
 			return true;
 		}
