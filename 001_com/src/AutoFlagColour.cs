@@ -78,23 +78,23 @@ public class AutoFlagColour : MonoBehaviour
 
 	public void Setup(string colour1Id, string colour2Id)
 	{
-		FlagColour flagColourById = Config.Shared.GetFlagColourById(colour1Id);
-		FlagColour flagColourById1 = Config.Shared.GetFlagColourById(colour2Id);
+		FlagColour flagColour1 = Config.Shared.GetFlagColourById(colour1Id);
+		FlagColour flagColour2 = Config.Shared.GetFlagColourById(colour2Id);
 		// Fallbacks only; a colour id that does not resolve leaves its widget group unchanged
 		// rather than painting it black or white.
-		Color black = Color.black;
-		Color white = Color.white;
-		if (flagColourById != null && this.Colour1 != null)
+		Color colour1 = Color.black;
+		Color colour2 = Color.white;
+		if (flagColour1 != null && this.Colour1 != null)
 		{
-			black = CmsConverter.ParseColor(flagColourById.colour);
-			AutoFlagColour.SetWidgetsColour(this.Colour1, black);
-			AutoFlagColour.SetWidgetsComplementColour(this.ComplementColour1, black);
+			colour1 = CmsConverter.ParseColor(flagColour1.colour);
+			AutoFlagColour.SetWidgetsColour(this.Colour1, colour1);
+			AutoFlagColour.SetWidgetsComplementColour(this.ComplementColour1, colour1);
 		}
-		if (flagColourById1 != null)
+		if (flagColour2 != null)
 		{
-			white = CmsConverter.ParseColor(flagColourById1.colour);
-			AutoFlagColour.SetWidgetsColour(this.Colour2, white);
-			AutoFlagColour.SetWidgetsComplementColour(this.ComplementColour2, white);
+			colour2 = CmsConverter.ParseColor(flagColour2.colour);
+			AutoFlagColour.SetWidgetsColour(this.Colour2, colour2);
+			AutoFlagColour.SetWidgetsComplementColour(this.ComplementColour2, colour2);
 		}
 	}
 
