@@ -198,7 +198,7 @@ public abstract class BaseBattleHud : BaseHudUi
 		}
 	}
 
-	private void HandleResourceChanged(ResourceType arg1, int arg2, int arg3)
+	private void HandleResourceChanged(ResourceType type, int amount, int diff)
 	{
 		// Only sets a flag, so many changes in one frame lead to a single bar update in Update.
 		resourceChanged = true;

@@ -94,9 +94,9 @@ public class DeploySpellButton : BattleDeployButton
 		UpdateSpriteState();
 	}
 
-	protected override void HandleOnPress(ButtonSymbol arg1, bool pressed)
+	protected override void HandleOnPress(ButtonSymbol button, bool pressed)
 	{
-		base.HandleOnPress(arg1, pressed);
+		base.HandleOnPress(button, pressed);
 		GameObjectUtils.SetActiveIfExists(TooltipHolder, pressed);
 	}
 	public void Refresh(int mana)
@@ -385,9 +385,9 @@ public class DeployTroopButton : BattleDeployButton, Symbolic {
 			tween.Kill();
 	}
 
-	protected override void HandleOnPress(ButtonSymbol arg1, bool pressed)
+	protected override void HandleOnPress(ButtonSymbol button, bool pressed)
 	{
-		base.HandleOnPress(arg1, pressed);
+		base.HandleOnPress(button, pressed);
 		GameObjectUtils.SetActiveIfExists(TooltipHolder, pressed);
 	}
 

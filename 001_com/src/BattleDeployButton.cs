@@ -38,7 +38,7 @@ public abstract class BattleDeployButton : MonoBehaviour, Symbolic
 		}
 	}
 
-	protected virtual void HandleOnPress(ButtonSymbol arg1, bool pressed)
+	protected virtual void HandleOnPress(ButtonSymbol button, bool pressed)
 	{
 		if (OnPress != null)
 		{
@@ -46,7 +46,7 @@ public abstract class BattleDeployButton : MonoBehaviour, Symbolic
 		}
 	}
 
-	private void HandleOnClick(ButtonSymbol obj)
+	private void HandleOnClick(ButtonSymbol button)
 	{
 		if(OnClick != null)
 		{
