@@ -623,12 +623,12 @@ public class BuildingViewComponent : ViewComponent
 				UnityEngine.Object @object = ResourceLoader.Instance.Load(current, false);
 				if (!(@object is Sprite))
 				{
-					string str = (current == null) ? "No sprite asset" : current.path;
-					string str2 = (this.template == null) ? "No template" : this.template.id;
+					string assetPath = (current == null) ? "No sprite asset" : current.path;
+					string templateId = (this.template == null) ? "No template" : this.template.id;
 					Logger.Warn(new object[]
 					{
 						13,
-						"Trying to load sprite as '" + str + "' (" + ((current != null) ? current.id : "NULL") + "), got '" + @object + "' as sprite for " + str2
+						"Trying to load sprite as '" + assetPath + "' (" + ((current != null) ? current.id : "NULL") + "), got '" + @object + "' as sprite for " + templateId
 					});
 					// A missing or wrong-typed asset falls back to the default sprite, so every
 					// layer still gets a renderer and keeps its index.
