@@ -35,12 +35,12 @@ public class AlliPortalRequestPanel : MonoBehaviour
 		Populate();
 	}
 
-	private void HandleDonationRequestAdded(AllianceTroopDonationRequestNotification obj)
+	private void HandleDonationRequestAdded(AllianceTroopDonationRequestNotification request)
 	{
 		if (!this) return;
 
 		// Only the current user's own requests trigger a redraw.
-		if (obj.RequesterClide == profile.Clide)
+		if (request.RequesterClide == profile.Clide)
 		{
 			Populate();
 		}

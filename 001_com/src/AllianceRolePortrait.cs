@@ -130,8 +130,8 @@ public class AllianceRolePortrait : MonoBehaviour
             var color = ConfigUtils.GetRoleColor(role);
             if (color.HasValue && color.HasValue)
             {
-                foreach (var obj in recolorObjects)
-                    obj.color = color.Value;
+                foreach (var widget in recolorObjects)
+                    widget.color = color.Value;
             }
         }
         

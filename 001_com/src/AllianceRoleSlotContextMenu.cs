@@ -266,7 +266,7 @@ public class AllianceRoleSlotContextMenu : AllianceContextMenu
     {
         if (portrait.CurrentMember == null)
             return;
-        comms.KickAllianceMemberCommand.KickWithConfirmation(portrait.CurrentMember, (obj) => { if (obj) { Refresh(); } });
+        comms.KickAllianceMemberCommand.KickWithConfirmation(portrait.CurrentMember, (kicked) => { if (kicked) { Refresh(); } });
     }
 
     /// <summary>

@@ -190,10 +190,10 @@ public static class AppUtils
     {
         return Array.ConvertAll<string, int>(versionStr.Trim().Split('.'), (string str) =>
         {
-            int val;
-            int.TryParse(str, out val);
+            int number;
+            int.TryParse(str, out number);
 
-            return val;
+            return number;
         });
     }
 

@@ -269,7 +269,7 @@ public class CampaignWorldSetup : BattleWorldSetup
             // Wraps any existing filter so banned titans are hidden on top of the rules already in
             // place.
             var prevFilter = titansSettings.Filter;
-            titansSettings.Filter = obj => (!Campaign.bannedTitans.Contains(obj)) && (null == prevFilter || prevFilter(obj));
+            titansSettings.Filter = titan => (!Campaign.bannedTitans.Contains(titan)) && (null == prevFilter || prevFilter(titan));
         }
 
         titansSettings.GuestTitanLevel = (int)Campaign.guestTitansLevel;

@@ -63,10 +63,10 @@ public class CanvasBackgroundSettings : MonoBehaviour
     {
         if (asset != null)
         {
-            UnityEngine.Object obj = ResourceLoader.Instance.Load(asset);
-            if (obj)
+            UnityEngine.Object effectPrefab = ResourceLoader.Instance.Load(asset);
+            if (effectPrefab)
             {
-                GameObject go = (ResourceLoader.Instantiate(obj) as GameObject);
+                GameObject go = (ResourceLoader.Instantiate(effectPrefab) as GameObject);
                 
                 // A load that is not a GameObject still adds a null entry to the list. Destroy on
                 // that entry is tolerated.

@@ -416,8 +416,8 @@ public class CanvasContextMenu : WorldDependent
 
                 if (prefab)
                 {
-                    var gameObject = NGUITools.AddChild(subContextHolder.gameObject, prefab);
-                    currentSubContext = gameObject.GetComponent<CanvasContextBase>();
+                    var subContextObject = NGUITools.AddChild(subContextHolder.gameObject, prefab);
+                    currentSubContext = subContextObject.GetComponent<CanvasContextBase>();
 
                     if (currentSubContext)
                     {
@@ -475,8 +475,8 @@ public class CanvasContextMenu : WorldDependent
         {
             if (SpotLightPrefab)
             {
-                GameObject obj = NGUITools.AddChild(this.gameObject, SpotLightPrefab.gameObject);
-                spotlight = obj.GetComponent<SpotLightUI>();
+                GameObject spotlightObject = NGUITools.AddChild(this.gameObject, SpotLightPrefab.gameObject);
+                spotlight = spotlightObject.GetComponent<SpotLightUI>();
             }
         }
         else

@@ -70,11 +70,11 @@ public class CanvasCtxTabs : CanvasContextBase
 
         if(tabs)
         {
-            foreach (var obj in tabs.TabContents)
+            foreach (var tabContent in tabs.TabContents)
             {
-                if (obj)
+                if (tabContent)
                 {
-                    var page = obj.GetComponent<CanvasContextBase>();
+                    var page = tabContent.GetComponent<CanvasContextBase>();
                     if (page)
                     {
                         page.Ended -= this.HandleTabEnded;
