@@ -71,7 +71,7 @@ public class BattleSetupTitanDetailDialog : BaseDialog
 		}
     }
 
-	private void OnUpgradeClicked(ButtonSymbol obj)
+	private void OnUpgradeClicked(ButtonSymbol button)
 	{
         int nextLevel = TitanUtils.GetNextLevel(Portrait.TitanTemplate);
 

@@ -60,12 +60,12 @@ public class BlacksmithOverlay : CanvasBuildingOverlayUI
         return true;
     }
 
-    void HandleUpgradeStarted (TroopTemplate obj)
+    void HandleUpgradeStarted (TroopTemplate troop)
     {
         UpdateUpgradingTroop();
     }
 
-    void HandleUpgradeFinished (TroopTemplate obj)
+    void HandleUpgradeFinished (TroopTemplate troop)
     {
         UpdateUpgradingTroop();
     }

@@ -66,7 +66,7 @@ public class BuildingAdjacentEffectCharge : EntityBuildingCharge
 		invalidated = true;
 	}
 
-	private void HandleMoved(EntityPosition obj)
+	private void HandleMoved(EntityPosition position)
 	{
 		invalidated = true;
 		UpdateListeners();

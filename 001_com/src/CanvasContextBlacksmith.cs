@@ -185,7 +185,7 @@ public class CanvasContextBlacksmith : CanvasContextUpgrade
 		}
 	}
 
-	private void HandleUpgradeChanged(TroopTemplate obj)
+	private void HandleUpgradeChanged(TroopTemplate troop)
 	{
 		Populate(this.CurrentEntity);
 	}

@@ -20,7 +20,7 @@ public class ChatNotifiToggleSymbol : MonoBehaviour, Symbolic
         }
     }
 
-    void HandleOnClick(ButtonSymbol obj)
+    void HandleOnClick(ButtonSymbol button)
     {
         SettingsDialog.ShowChatSettingsTab();
     }
