@@ -665,9 +665,9 @@ public class Analytics : MonoBehaviour
 			timer += Time.deltaTime;
 			// The strict ">" means the flush happens on the first frame after the timer passes 10,
 			// not at exactly 10.
-			if (timer > 10)
+			if (timer > POSTING_INTERVAL_SECS)
 			{
-				timer -= 10;
+				timer -= POSTING_INTERVAL_SECS;
 				
 				if (SDK.Initialised)
 				{
