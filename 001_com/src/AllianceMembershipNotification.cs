@@ -261,13 +261,13 @@ public class AllianceMembershipNotification : NotificationBase, IChatItem
     /// </summary>
     private void TryAddToChat()
     {
-        string text = null;
+        string chatLine = null;
         var langDict = CreateLangDict();
 
         switch (membership.status)
         {
             case AllianceMembershipRequestTO.AllianceMembershipStatus.RoleChanged:
-                text = Lang.Tran("chat-role-change", langDict, "[playerName] is now a [role]");
+                chatLine = Lang.Tran("chat-role-change", langDict, "[playerName] is now a [role]");
                 break;
             case AllianceMembershipRequestTO.AllianceMembershipStatus.Kicked:
             {
@@ -280,19 +280,19 @@ public class AllianceMembershipNotification : NotificationBase, IChatItem
                     hasComment = !string.IsNullOrEmpty(commentStr);
                 }
                 string textKey = hasComment ? "chat-alliance-kicked" : "chat-alliance-kicked-no-comment";
-                text = Lang.Tran(textKey, langDict, "[playerName] was removed by [alliancePlayerName]. \n\"[comment]\"");
+                chatLine = Lang.Tran(textKey, langDict, "[playerName] was removed by [alliancePlayerName]. \n\"[comment]\"");
                 break;
             }
             case AllianceMembershipRequestTO.AllianceMembershipStatus.Left:
-                text = Lang.Tran("chat-alliance-left", langDict, "[playerName] left");
+                chatLine = Lang.Tran("chat-alliance-left", langDict, "[playerName] left");
                 break;
             default:
                 break;
         }
         
-        if (string.IsNullOrEmpty(text) == false)
+        if (string.IsNullOrEmpty(chatLine) == false)
         {
-            AddToAllianceChat(text);
+            AddToAllianceChat(chatLine);
         }
     }
 

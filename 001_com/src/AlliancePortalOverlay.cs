@@ -31,7 +31,7 @@ public class AlliancePortalOverlay : CanvasBuildingOverlayUI
 
     private void UpdateText()
     {
-        string text = null;
+        string badgeText = null;
         // While the building has work in progress, the text stays null and the badge is hidden.
         if(TrackingEntity != null && TrackingEntity.Building!=null && !TrackingEntity.Building.WorkInProgress)
         {
@@ -49,24 +49,24 @@ public class AlliancePortalOverlay : CanvasBuildingOverlayUI
                 // Request for troops: we haven't maxed out donations yet and we are able to request troops
                 if(!maxDonationsReceived && timeLeftForRequest.Ticks <= 0)
                 {
-                    text = Lang.Tran("alliportal-request");
+                    badgeText = Lang.Tran("alliportal-request");
                 }
                 // unseen donations
                 else if (HasPendingDonationRequests())
                 {
-                    text = Lang.Tran("alliportal-donate");
+                    badgeText = Lang.Tran("alliportal-donate");
                 }
                 // Max donated
                 else if (maxDonationsReceived)
                 {
-                    text = Lang.Tran("alliportal-donatefull");
+                    badgeText = Lang.Tran("alliportal-donatefull");
                 }
 
             }
         }
-        if(text != null)
+        if(badgeText != null)
         {
-            label.text = text;
+            label.text = badgeText;
             GameObjectUtils.SetActiveIfExists(node, true);
         }
         else
