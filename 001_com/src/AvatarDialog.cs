@@ -44,10 +44,10 @@ public class AvatarDialog : BaseDialog
 		UnityAsset selectAvatarDialog = Config.UIConfig.selectAvatarDialog ?? Config.SharedBaked.uiConfig.selectAvatarDialog;
 		if (selectAvatarDialog != null)
 		{
-			GameObject gameObject = ResourceLoader.Instance.Load(Config.Shared.uiConfig.selectAvatarDialog, false) as GameObject;
-			if (gameObject != null)
+			GameObject dialogPrefab = ResourceLoader.Instance.Load(Config.Shared.uiConfig.selectAvatarDialog, false) as GameObject;
+			if (dialogPrefab != null)
 			{
-				return RootUI.AddDialogPrefab(gameObject).GetComponent<AvatarDialog>();
+				return RootUI.AddDialogPrefab(dialogPrefab).GetComponent<AvatarDialog>();
 			}
 		}
 		return null;
@@ -71,23 +71,23 @@ public class AvatarDialog : BaseDialog
 	protected override void Start()
 	{
 		base.Start();
-		List<AvatarTemplate> list = Enumerable.ToList<AvatarTemplate>(Config.Shared.avatars).FindAll((AvatarTemplate a) => !a.hidden);
+		List<AvatarTemplate> visibleAvatars = Enumerable.ToList<AvatarTemplate>(Config.Shared.avatars).FindAll((AvatarTemplate a) => !a.hidden);
 		if (this.grid != null && this.avatarGroupPrefab != null)
 		{
 			this.avatarRows = new List<List<AvatarTemplate>>();
 			int avatarItemCount = this.avatarGroupPrefab.AvatarItemCount;
 			// Rows needed for all avatars; 10 avatars in rows of 4 gives 3 rows, the last holding
 			// 2.
-			int rowCount = Mathf.CeilToInt((float)list.Count / (float)avatarItemCount);
+			int rowCount = Mathf.CeilToInt((float)visibleAvatars.Count / (float)avatarItemCount);
 			for (int i = 0; i < rowCount; i++)
 			{
 				int rowStart = i * avatarItemCount;
 				List<AvatarTemplate> avatarTemplates = new List<AvatarTemplate>();
 				// Clamped so the last row stops at the end of the list.
-				int rowEnd = Mathf.Min(rowStart + avatarItemCount, list.Count);
+				int rowEnd = Mathf.Min(rowStart + avatarItemCount, visibleAvatars.Count);
 				for (int j = rowStart; j < rowEnd; j++)
 				{
-					avatarTemplates.Add(list[j]);
+					avatarTemplates.Add(visibleAvatars[j]);
 				}
 				this.avatarRows.Add(avatarTemplates);
 			}
