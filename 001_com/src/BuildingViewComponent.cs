@@ -65,10 +65,10 @@ public class BuildingViewComponent : ViewComponent
 		{
 			if (this.Entity.TemplateAsBuilding.fxGroup != null && this.Entity.TemplateAsBuilding.fxGroup.repairing != null)
 			{
-				GameObject gameObject = ResourceLoader.Instance.Load(this.Entity.TemplateAsBuilding.fxGroup.repairing, false) as GameObject;
-				if (gameObject != null)
+				GameObject repairPrefab = ResourceLoader.Instance.Load(this.Entity.TemplateAsBuilding.fxGroup.repairing, false) as GameObject;
+				if (repairPrefab != null)
 				{
-					this.repairingEffect = (UnityEngine.Object.Instantiate(gameObject, base.transform.position, Quaternion.identity) as GameObject);
+					this.repairingEffect = (UnityEngine.Object.Instantiate(repairPrefab, base.transform.position, Quaternion.identity) as GameObject);
 					this.repairingEffect.transform.parent = base.transform;
 				}
 			}
@@ -423,14 +423,14 @@ public class BuildingViewComponent : ViewComponent
 		// For example, if the nearest sprite is at -0.3 the new one goes to -0.4, in front of all
 		// current layers.
 		float newDepth = nearestDepth - BuildingViewComponent.OrderStep;
-		GameObject gameObject = new GameObject();
-		Transform transform = gameObject.transform;
-		transform.parent = this.spriteNode;
-		transform.localPosition = new Vector3(this.template.xOffset, this.template.yOffset, 0f);
-		transform.localRotation = Quaternion.identity;
-		transform.localScale = new Vector3(this.template.scale, this.template.scale, this.template.scale);
-		transform.Translate(0f, 0f, newDepth, Space.World);
-		SpriteRenderer result = gameObject.AddMissingComponent<SpriteRenderer>();
+		GameObject spriteObject = new GameObject();
+		Transform spriteTransform = spriteObject.transform;
+		spriteTransform.parent = this.spriteNode;
+		spriteTransform.localPosition = new Vector3(this.template.xOffset, this.template.yOffset, 0f);
+		spriteTransform.localRotation = Quaternion.identity;
+		spriteTransform.localScale = new Vector3(this.template.scale, this.template.scale, this.template.scale);
+		spriteTransform.Translate(0f, 0f, newDepth, Space.World);
+		SpriteRenderer result = spriteObject.AddMissingComponent<SpriteRenderer>();
 		result.sharedMaterial = BuildingViewComponent.GetSharedSpriteMaterial();
 		return result;
 	}
@@ -530,7 +530,7 @@ public class BuildingViewComponent : ViewComponent
 	{
 		this.animatedSprites = new List<BuildingViewComponent.SpriteInfo>();
 		this.sprites = new List<BuildingViewComponent.SpriteInfo>(this.template.sprites.Length);
-		List<UnityAsset> list = new List<UnityAsset>(this.template.sprites);
+		List<UnityAsset> layerAssets = new List<UnityAsset>(this.template.sprites);
 		int layerIndex = 0;
 		if (GameFeatures.Instance.Display_BuildingBasePlates)
 		{
@@ -566,13 +566,13 @@ public class BuildingViewComponent : ViewComponent
 					{
 						// Each configured mithril layer asset is inserted in order ahead of the
 						// template sprites.
-						list.Insert(i, mithrilBasePlateLayers[i]);
+						layerAssets.Insert(i, mithrilBasePlateLayers[i]);
 					}
 				}
 				else
 				{
 					layerIndex--;
-					list.Insert(0, unityAsset);
+					layerAssets.Insert(0, unityAsset);
 				}
 				// Marks the index of the lowest baseplate child (for example -1 or -3); -100 means
 				// no baseplate was added.
@@ -583,58 +583,58 @@ public class BuildingViewComponent : ViewComponent
 				this.baseplateStartIndex = -100;
 			}
 		}
-		using (List<UnityAsset>.Enumerator enumerator = list.GetEnumerator())
+		using (List<UnityAsset>.Enumerator enumerator = layerAssets.GetEnumerator())
 		{
 			while (enumerator.MoveNext())
 			{
-				UnityAsset current = enumerator.Current;
+				UnityAsset layerAsset = enumerator.Current;
 				// Children are named by their layer index, so a second Populate reuses the
 				// existing objects instead of stacking duplicates.
-				Transform transform = this.spriteNode.FindChild(layerIndex.ToString());
+				Transform layerTransform = this.spriteNode.FindChild(layerIndex.ToString());
 				float depth = 0f;
-				if (transform == null)
+				if (layerTransform == null)
 				{
-					transform = new GameObject(layerIndex.ToString()).transform;
-					transform.parent = this.spriteNode;
-					transform.localPosition = new Vector3(this.template.xOffset, this.template.yOffset, 0f);
-					transform.localRotation = Quaternion.identity;
-					transform.localScale = new Vector3(this.template.scale, this.template.scale, this.template.scale);
+					layerTransform = new GameObject(layerIndex.ToString()).transform;
+					layerTransform.parent = this.spriteNode;
+					layerTransform.localPosition = new Vector3(this.template.xOffset, this.template.yOffset, 0f);
+					layerTransform.localRotation = Quaternion.identity;
+					layerTransform.localScale = new Vector3(this.template.scale, this.template.scale, this.template.scale);
 				}
 				else
 				{
-					Vector3 localPosition = transform.localPosition;
+					Vector3 localPosition = layerTransform.localPosition;
 					float z = localPosition.z;
 					// A child reused from a previous Populate keeps its non-zero depth; a zero
 					// depth is reset so the depth formula below is applied once.
 					if (Mathf.Abs(z) <= 1.401298E-45f)
 					{
-						transform.Translate(0f, 0f, -z, Space.World);
+						layerTransform.Translate(0f, 0f, -z, Space.World);
 					}
 					else
 					{
 						depth = z;
 					}
 				}
-				SpriteRenderer spriteRenderer = transform.GetComponent<SpriteRenderer>();
+				SpriteRenderer spriteRenderer = layerTransform.GetComponent<SpriteRenderer>();
 				if (spriteRenderer == null)
 				{
-					spriteRenderer = transform.gameObject.AddComponent<SpriteRenderer>();
+					spriteRenderer = layerTransform.gameObject.AddComponent<SpriteRenderer>();
 				}
-				UnityEngine.Object @object = ResourceLoader.Instance.Load(current, false);
-				if (!(@object is Sprite))
+				UnityEngine.Object loadedSprite = ResourceLoader.Instance.Load(layerAsset, false);
+				if (!(loadedSprite is Sprite))
 				{
-					string assetPath = (current == null) ? "No sprite asset" : current.path;
+					string assetPath = (layerAsset == null) ? "No sprite asset" : layerAsset.path;
 					string templateId = (this.template == null) ? "No template" : this.template.id;
 					Logger.Warn(new object[]
 					{
 						13,
-						"Trying to load sprite as '" + assetPath + "' (" + ((current != null) ? current.id : "NULL") + "), got '" + @object + "' as sprite for " + templateId
+						"Trying to load sprite as '" + assetPath + "' (" + ((layerAsset != null) ? layerAsset.id : "NULL") + "), got '" + loadedSprite + "' as sprite for " + templateId
 					});
 					// A missing or wrong-typed asset falls back to the default sprite, so every
 					// layer still gets a renderer and keeps its index.
-					@object = Resources.Load("fallbacks/defaultSprite", typeof(Sprite));
+					loadedSprite = Resources.Load("fallbacks/defaultSprite", typeof(Sprite));
 				}
-				spriteRenderer.sprite = (@object as Sprite);
+				spriteRenderer.sprite = (loadedSprite as Sprite);
 				if (layerIndex < 0)
 				{
 					spriteRenderer.sortingOrder = -1;
@@ -646,17 +646,17 @@ public class BuildingViewComponent : ViewComponent
 					// Each later sprite sits 0.1 nearer in z: with depthOffset 0, index -1 goes to
 					// 0.1, index 0 to 0, index 2 to -0.2.
 					depth = this.template.depthOffset - BuildingViewComponent.OrderStep * (float)layerIndex;
-					transform.Translate(0f, 0f, depth, Space.World);
+					layerTransform.Translate(0f, 0f, depth, Space.World);
 				}
 				BuildingViewComponent.SpriteInfo spriteInfo = new BuildingViewComponent.SpriteInfo
 				{
 					Renderer = spriteRenderer,
-					Transform = transform,
+					Transform = layerTransform,
 					Depth = depth
 				};
 				// Animated children have their z reapplied in LateUpdate, since an animation can
 				// overwrite the local position.
-				if (transform.GetComponent<Animation>() != null || transform.GetComponent<Animator>() != null)
+				if (layerTransform.GetComponent<Animation>() != null || layerTransform.GetComponent<Animator>() != null)
 				{
 					this.animatedSprites.Add(spriteInfo);
 				}
@@ -894,10 +894,10 @@ public class BuildingViewComponent : ViewComponent
 			UnityAsset unityAsset = Config.WorldConfig.buildingUpgradeOverlay;
 			if (unityAsset != null)
 			{
-				GameObject gameObject = ResourceLoader.Instance.LoadInto(base.transform, unityAsset, Vector3.zero);
-				if (gameObject != null)
+				GameObject overlayObject = ResourceLoader.Instance.LoadInto(base.transform, unityAsset, Vector3.zero);
+				if (overlayObject != null)
 				{
-					this.upgradeEffect = gameObject.GetComponent<BuildingUpgradeOverlay>();
+					this.upgradeEffect = overlayObject.GetComponent<BuildingUpgradeOverlay>();
 					if (this.upgradeEffect != null)
 					{
 						this.upgradeEffect.SetBuildingSize(this.Entity.TemplateAsBuilding.width);
