@@ -160,11 +160,11 @@ public class AllianceMap : MapView
 
     public void SelectProjectNode(string projectId)
     {
-        var n = GetProjectNode(projectId);
+        var node = GetProjectNode(projectId);
 
-        if ( n != null )
+        if ( node != null )
         {
-            n.OnOverlayClicked();
+            node.OnOverlayClicked();
         }
     }
 

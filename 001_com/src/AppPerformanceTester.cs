@@ -197,16 +197,16 @@ public class AppPerformanceTester : MonoBehaviour
 			this.activeNodes.Remove(p);
 			// E.g. "restart: 3400ms, 210mb." for a timed span or "canvas-normal: 28/45/60fps,
 			// 210mb." for a sampling window.
-			string r = p.MaxMem + "mb.";
+			string report = p.MaxMem + "mb.";
 			if (timingUsed)
 			{
-				r = p.TimeTakenMs + "ms, " + r;
+				report = p.TimeTakenMs + "ms, " + report;
 			}
 			else
 			{
-				r = p.minFps.ToString("0") + "/" + p.AverageFps.ToString ("0") + "/" + p.maxFps.ToString("0") + "fps, " + r;
+				report = p.minFps.ToString("0") + "/" + p.AverageFps.ToString ("0") + "/" + p.maxFps.ToString("0") + "fps, " + report;
 			}
-			SetText(name + ": " + r);
+			SetText(name + ": " + report);
 		}
 	}
 
@@ -259,12 +259,12 @@ public class AppPerformanceTester : MonoBehaviour
 		{
 			// Closing the dialog without a choice stops the test.
 			var cancelled = true;
-			var d = BasicDialog.Show ("Looks like you have logged in before.\nThe test is best if you restart app and start from dev login screen.",
+			var dialog = BasicDialog.Show ("Looks like you have logged in before.\nThe test is best if you restart app and start from dev login screen.",
 				new Dictionary<string, System.Action>{
 					{ "Continue anyway", () => cancelled = false}, 
 					{ "Cancel", () => cancelled = true},				
 				});
-			while (d != null && !d.IsClosed)
+			while (dialog != null && !dialog.IsClosed)
 			{
 				yield return null;
 			}
@@ -512,9 +512,9 @@ public class AppPerformanceTester : MonoBehaviour
 		node.NodeTemplate.campaignLevel.simulateBattle = true;
 		node.NodeTemplate.campaignLevel.triggers.Clear ();
 		var setup = new CampaignWorldSetup (node.NodeTemplate.campaignLevel, null);
-		var res = new StoredResources ();
-		res.Add (node.NodeTemplate.campaignLevel.loot);
-		setup.Raidable = ResourceDistributionUtils.CreateDistributedRaidable(setup.Layout, res.Get(ResourceType.GOLD));
+		var loot = new StoredResources ();
+		loot.Add (node.NodeTemplate.campaignLevel.loot);
+		setup.Raidable = ResourceDistributionUtils.CreateDistributedRaidable(setup.Layout, loot.Get(ResourceType.GOLD));
 
 		yield return Session.Instance.Scenes.GoToWorld(setup);
 

@@ -428,11 +428,11 @@ public class CanvasHud : BaseHudUi
 
         if (VideoAds.AreVideoAdsEnabled() && Session.Instance.VideoAds.IsBrandEngagementReady)
         {
-            var r = Session.Instance.VideoAds.CanWatchAd(VideoAds.SourceTypes.Canvas);
+            var canWatchAd = Session.Instance.VideoAds.CanWatchAd(VideoAds.SourceTypes.Canvas);
             if(GameFeatures.Instance.Test_LogVideoAdThinking)
             {
             }
-            GameObjectUtils.SetActiveIfExists(VideoButtonRoot, r);
+            GameObjectUtils.SetActiveIfExists(VideoButtonRoot, canWatchAd);
             // Both branches schedule the next check one second (REFRESH_VIDEO_INTERVAL) later.
             VideoRefreshTime = Time.time + REFRESH_VIDEO_INTERVAL;
         }

@@ -64,9 +64,9 @@ public static class ContestHandlersMapping
             mapping = (Dictionary<int, Type>) typeToStageToClass[ct];
         } else
         {
-            var d = new Dictionary<int, Type>();
-            typeToStageToClass[ct] = d;
-            mapping = d;
+            var stageToClass = new Dictionary<int, Type>();
+            typeToStageToClass[ct] = stageToClass;
+            mapping = stageToClass;
         }
         mapping[(int)key] = typeof(T);
     }

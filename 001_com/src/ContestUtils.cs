@@ -22,10 +22,10 @@ public static class ContestUtils
 
         // Go through each reward and add them to rank mapping
         int rewardsCount = rewardsArr.Length;
-        int r = 0;
-        while (r < rewardsCount)
+        int rewardIndex = 0;
+        while (rewardIndex < rewardsCount)
         {
-            var reward = rewardsArr[r];
+            var reward = rewardsArr[rewardIndex];
             for (var iRank = reward.minRank; iRank <= reward.maxRank; iRank++)
             {
                 var index = iRank - 1;
@@ -36,7 +36,7 @@ public static class ContestUtils
                     ranksRewards[index].Add(reward);
                 }
             }
-            r += 1;
+            rewardIndex += 1;
         }
 
         // For each rank add it to the appropriate bucket, create new buckets for each change in rewards
@@ -70,12 +70,12 @@ public static class ContestUtils
 
     public static List<List<Item>> RewardBucketToSectionList<Item>(List<RewardBucket<Item>> list)
     {
-        var r = new List<List<Item>>();
+        var sections = new List<List<Item>>();
         foreach (var bucket in list)
         {
-            r.Add(new List<Item>(bucket.Items));
+            sections.Add(new List<Item>(bucket.Items));
         }
-        return r;
+        return sections;
     }
 
     public static int FindPosition<Item>(List<RewardBucket<Item>> list, Item item)
