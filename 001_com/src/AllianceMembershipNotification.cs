@@ -360,7 +360,7 @@ public class AllianceMembershipNotification : NotificationBase, IChatItem
 
     public string GetDisplayString()
     {
-        string str;
+        string displayString;
 
         Dictionary<string, string> langDict = CreateLangDict();
 
@@ -369,11 +369,11 @@ public class AllianceMembershipNotification : NotificationBase, IChatItem
         {
             if (string.IsNullOrEmpty(membership.comment))
             {
-                str = Lang.Tran("chat-alliance-requested", langDict, "[playerName] requested to join.");
+                displayString = Lang.Tran("chat-alliance-requested", langDict, "[playerName] requested to join.");
             }
             else
             {
-                str = Lang.Tran("chat-alliance-requested-wcomment", langDict, "[playerName] requested to join.\n\"[comment]\"");
+                displayString = Lang.Tran("chat-alliance-requested-wcomment", langDict, "[playerName] requested to join.\n\"[comment]\"");
             }
         }
         else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Approved)
@@ -381,31 +381,31 @@ public class AllianceMembershipNotification : NotificationBase, IChatItem
             // An approval with a blank approver name is shown as a plain join.
             if (langDict.ContainsKey("alliancePlayerName") && !string.IsNullOrEmpty(langDict["alliancePlayerName"]) && langDict["alliancePlayerName"].Trim().Length > 0)
             {
-                str = Lang.Tran("chat-alliance-approved", langDict, "[playerName] was approved to join by [alliancePlayerName].");
+                displayString = Lang.Tran("chat-alliance-approved", langDict, "[playerName] was approved to join by [alliancePlayerName].");
             }
             else
             {
-                str = Lang.Tran("chat-alliance-joined", langDict, "[playerName] joined the Kingdom.");
+                displayString = Lang.Tran("chat-alliance-joined", langDict, "[playerName] joined the Kingdom.");
             }
         }
         else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Declined)
         {
-            str = Lang.Tran("chat-alliance-declined", langDict, "[playerName] was declined to join by [alliancePlayerName]. \"[comment]\"");
+            displayString = Lang.Tran("chat-alliance-declined", langDict, "[playerName] was declined to join by [alliancePlayerName]. \"[comment]\"");
         }
         else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.RejectedAsFull)
         {
-            str = Lang.Tran("chat-alliance-declined-full", langDict, "[playerName] was declined to join as it was full.");
+            displayString = Lang.Tran("chat-alliance-declined-full", langDict, "[playerName] was declined to join as it was full.");
         }
         else if (membership.status == AllianceMembershipRequestTO.AllianceMembershipStatus.Cancelled)
         {
-            str = Lang.Tran("chat-alliance-cancelled-join", langDict, "[playerName] cancelled join request");
+            displayString = Lang.Tran("chat-alliance-cancelled-join", langDict, "[playerName] cancelled join request");
         }
         else
         {
             // Any other status falls back to the requested-to-join wording.
-            str = Lang.Tran("chat-alliance-cancelled", langDict, "[playerName] requested to join.");
+            displayString = Lang.Tran("chat-alliance-cancelled", langDict, "[playerName] requested to join.");
         }
-        return str;
+        return displayString;
     }
 
     public bool CanUseBbCode()

@@ -43,7 +43,7 @@ public class DeploySpellButton : BattleDeployButton
 		this.spellIndex = index;
 		this.lastSpellIndex = numSpells-1;
 		this.attackerState = world.FindComponent<WorldAttackerState>();
-		string txt = "spell-name-tooltip";
+		string tooltipKey = "spell-name-tooltip";
 		Dictionary<string, string> placeholders = new Dictionary<string, string> {
 			{"spell", Lang.Tran(this.Spell.Template.name)},
 			{"rank", spell.Level.ToString()},
@@ -51,7 +51,7 @@ public class DeploySpellButton : BattleDeployButton
 		};
 		// The third argument is the text used when no translation exists, e.g. "Fireball - Rank 3,
 		// Rare".
-		string processedTxt = Lang.Tran(txt, placeholders, "[spell] - Rank [rank], [rarity]"); // Performs placeholder replacement.
+		string processedTxt = Lang.Tran(tooltipKey, placeholders, "[spell] - Rank [rank], [rarity]"); // Performs placeholder replacement.
 		SetText(processedTxt, 0);
 		SetText (SpellUtils.GetDetailTextForSpell(spell), 1);
 		if (Highlight) 
