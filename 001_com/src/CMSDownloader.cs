@@ -216,8 +216,7 @@ public class CMSDownloader {
         // we're not updating.
         List<CMSUpdateRequest> requestList = GetRequestListForHandle(configHandle, false);
         if (requestList != null && requestList.Count > 0) {
-            CMSUpdateRequest request = requestList[requestList.Count - 1];
-            return request;
+            return requestList[requestList.Count - 1];
         }
 
         List<CMSPendingUpdate> updateList = GetUpdateListForHandle(configHandle, false);

@@ -41,8 +41,7 @@ public class CanvasCtxMithrilUpgrade : CanvasContextUpgrade
         if (levelData == null || levelData.costs == null || levelData.costs.Length == 0 )
             return null;
 
-        var list = new List<Resource>(levelData.costs);
-        return list;
+        return new List<Resource>(levelData.costs);
     }
 
     #endregion

@@ -133,8 +133,7 @@ public class CastData
 
     public static CastData CreateSelfCast(TileEntity self)
     {
-        var castData = new CastData(self, self, self.CenterPosition);
-        return castData;
+        return new CastData(self, self, self.CenterPosition);
     }
 
     public CastData Clone()

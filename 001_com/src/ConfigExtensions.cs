@@ -362,8 +362,7 @@ public static class ConfigExtensions
         if(matReward != null && matReward.material != null)
         {
             // The experience value is truncated toward zero by the int cast.
-            int amount = (int)matReward.material.experienceGiven;
-            return amount;
+            return (int)matReward.material.experienceGiven;
         }
 
         return 0;
@@ -754,8 +753,7 @@ public static class ConfigExtensions
         {
             return null;
         }
-        UnityAssetBundle bakedBundle = Config.SharedBaked.GetUnityAssetBundleById(bakedAsset.bundle_id);
-        return bakedBundle;
+        return Config.SharedBaked.GetUnityAssetBundleById(bakedAsset.bundle_id);
     }
 
     /// <summary>

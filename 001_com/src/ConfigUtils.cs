@@ -135,16 +135,14 @@ public static class ConfigUtils {
     /// Create an empty bounds
     /// </summary>
     public static Bounds CreateBounds() {
-        Bounds bounds = new Bounds(Config.GameHandle.Root);
-        return bounds;
+        return new Bounds(Config.GameHandle.Root);
     }
 
     /// <summary>
     /// Create a bounds from a minimum coordinate and a size
     /// </summary>
     public static Bounds CreateBounds(Vector2f min, Vector2f size) {
-        Bounds bounds = new Bounds(Config.GameHandle.Root) { min = min, size = size };
-        return bounds;
+        return new Bounds(Config.GameHandle.Root) { min = min, size = size };
     }
 
     /// <summary>
@@ -175,8 +173,7 @@ public static class ConfigUtils {
     /// Create a Vector2f from x and y values
     /// </summary>
     public static Vector2f CreateVector2f(float x, float y) {
-        Vector2f vec = new Vector2f(Config.GameHandle.Root){ x = x, y = y };
-        return vec;
+        return new Vector2f(Config.GameHandle.Root){ x = x, y = y };
     }
 
     /// <summary>
@@ -941,8 +938,7 @@ public static class ConfigUtils {
         // This round-trips the row through serialization, so it copies only what serialization
         // carries. 128 is passed as the initial buffer size.
         byte[] bytes = ProtoOutput.ToBytes(row, 128);
-        T clone = ProtoInput.FromBytes<T>(bytes, null);
-        return clone;
+        return ProtoInput.FromBytes<T>(bytes, null);
     }
 
     /// <summary>

@@ -124,8 +124,7 @@ public class ContextPredicate : BasePredicate
 
 	private static bool Eval(InShopContext client, InShopContext template)
 	{
-		bool result = client.inShopCategory == template.inShopCategory;
-		return result; 
+		return client.inShopCategory == template.inShopCategory;
 	}
 	
 	private static bool Eval(PreWorldLoadContext client, PreWorldLoadContext template)

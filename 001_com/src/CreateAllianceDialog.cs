@@ -52,7 +52,6 @@ public class CreateAllianceDialog : BaseDialog
         // Uses the baked config's prefab when the shared config has none.
         var prefab = Config.Shared.uiDialogMigration.CreateAllianceDialog ?? Config.SharedBaked.uiDialogMigration.CreateAllianceDialog;
         var prefabGo = ResourceLoader.Instance.Load(prefab);
-        var dlg = RootUI.AddDialogPrefab<CreateAllianceDialog>(prefabGo);
-        return dlg;
+        return RootUI.AddDialogPrefab<CreateAllianceDialog>(prefabGo);
     }
 }
