@@ -239,8 +239,8 @@ public class AllianceMapNodeOverlayUI : MapNodeOverlayUI {
 					PopulateUtil.Populate(this.nameLabel, Lang.Tran(projectTemplate.name));
 					if (this.nameLabel != null)
 					{
-						TemporaryAllianceProject temporaryAllianceProjectById = Config.LiveConfig.GetTemporaryAllianceProjectById(projectTemplate.upgradePath.id);
-						if (temporaryAllianceProjectById != null && temporaryAllianceProjectById.liveStatus == LiveStatus.Staging)
+						TemporaryAllianceProject temporaryProject = Config.LiveConfig.GetTemporaryAllianceProjectById(projectTemplate.upgradePath.id);
+						if (temporaryProject != null && temporaryProject.liveStatus == LiveStatus.Staging)
 						{
 							// Prefixes the name of staging-only temporary projects so they stand
 							// out from live ones.

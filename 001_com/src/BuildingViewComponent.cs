@@ -256,16 +256,16 @@ public class BuildingViewComponent : ViewComponent
 			{
 				pos = new Vector3?(base.transform.position);
 			}
-			Model modelForAsset = EntityModelFactory.Instance.GetModelForAsset(asset, EntityTag.Global, pos);
-			if (modelForAsset)
+			Model effectModel = EntityModelFactory.Instance.GetModelForAsset(asset, EntityTag.Global, pos);
+			if (effectModel)
 			{
 				// Pooled models keep their own parent; only non-pooled ones are parented next to
 				// the building.
-				if (modelForAsset.GetComponent<PooledObject>() == null)
+				if (effectModel.GetComponent<PooledObject>() == null)
 				{
-					modelForAsset.transform.parent = base.transform.parent;
+					effectModel.transform.parent = base.transform.parent;
 				}
-				return modelForAsset.gameObject;
+				return effectModel.gameObject;
 			}
 		}
 		return null;
@@ -276,11 +276,11 @@ public class BuildingViewComponent : ViewComponent
 		VFXFadeOut.FadeOrDestroy(go, -1f);
 	}
 
-	private void KillOverlayEffect(MonoBehaviour mo)
+	private void KillOverlayEffect(MonoBehaviour effect)
 	{
-		if (mo)
+		if (effect)
 		{
-			this.KillOverlayEffect(mo.gameObject);
+			this.KillOverlayEffect(effect.gameObject);
 		}
 	}
 
