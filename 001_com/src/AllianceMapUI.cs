@@ -67,7 +67,7 @@ public class AllianceMapUI : BaseHudUi {
                 GameObject dialog = NGUITools.AddChild(this.gameObject, kingdomPrefab);
                 ButtonSymbol bs = dialog.GetComponentInChildren<ButtonSymbol>();
                 if (bs != null) {
-                    bs.OnClick += (ButtonSymbol obj) => { this.Close(); };
+                    bs.OnClick += (ButtonSymbol button) => { this.Close(); };
 					System.Array.ForEach(hiddenInPreview, (GameObject a) => GameObjectUtils.SetActiveIfExists(a, false));
 				}
 			}

@@ -45,14 +45,14 @@ public class AllianceRoleSlotContextMenu : AllianceContextMenu
         // Buttons call the action fields when clicked, so Setup can swap the handlers on each
         // refresh without re-subscribing.
         if (slotButton != null)
-            slotButton.OnClick += (obj) => { if (slotAction != null) slotAction.Invoke(); };
+            slotButton.OnClick += (button) => { if (slotAction != null) slotAction.Invoke(); };
         if(topContextButton != null)
-            topContextButton.OnClick += (obj) => { if (onClickAction1 != null) onClickAction1.Invoke(); };
+            topContextButton.OnClick += (button) => { if (onClickAction1 != null) onClickAction1.Invoke(); };
         if (bottomContextButton != null)
-            bottomContextButton.OnClick += (obj) => { if (onClickAction2 != null) onClickAction2.Invoke(); };
+            bottomContextButton.OnClick += (button) => { if (onClickAction2 != null) onClickAction2.Invoke(); };
         if(removeFromRoleButton != null)
         {
-            removeFromRoleButton.OnClick += (obj) =>
+            removeFromRoleButton.OnClick += (button) =>
             {
                 // A member can't be removed from the default role into itself, so removing there
                 // means kicking them from the kingdom.

@@ -189,7 +189,7 @@ public class AppPerformanceTester : MonoBehaviour
 	public void EndTimer(string name, bool timingUsed = true)
 	{
 		// With duplicate names the earliest started node ends; an unknown name does nothing.
-		var p = this.activeNodes.Find (p1 => p1.Name == name);
+		var p = this.activeNodes.Find (node => node.Name == name);
 		if (p != null)
 		{
 			p.TimingUsed = timingUsed;

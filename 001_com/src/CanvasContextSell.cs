@@ -23,7 +23,7 @@ public class CanvasContextSell : CanvasContextBase
 			// does not fire twice.
 			if (coinButton && coinButton.ClickTarget == null)
 			{
-				coinButton.OnClick += obj => SellButtonClicked();
+				coinButton.OnClick += button => SellButtonClicked();
 			}
 		}
 	}
