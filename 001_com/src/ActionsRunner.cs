@@ -467,7 +467,7 @@ public class DialogActions
 		}
 		if (dialog != null)
 		{
-			dialog.Closed += obj => sequence.Next();
+			dialog.Closed += closedDialog => sequence.Next();
 		}
 		else
 		{

@@ -234,12 +234,12 @@ public class AllianceRoleSlotContextMenu : AllianceContextMenu
             dlg.Headline = Lang.Tran("alliance-nomembers-headline", "Alliance empty!");
             dlg.Body = Lang.Tran("alliance-nomembers", "There are no Kingdom Members");
             var basicDialog = BasicDialog.Show(dlg);
-            basicDialog.Closed += (obj) => { if (this) { gameObject.SetActive(true); } };
+            basicDialog.Closed += (closedDialog) => { if (this) { gameObject.SetActive(true); } };
         }
         else
         {
             SingleLeaderboardDialog leaderboard = SingleLeaderboardDialog.Show();
-            leaderboard.Closed += (obj) => { if (this) { gameObject.SetActive(true); } };
+            leaderboard.Closed += (closedDialog) => { if (this) { gameObject.SetActive(true); } };
 
             leaderboard.SetMembersLeaderboard(members, (leaderboardItem) => 
             {

@@ -136,7 +136,7 @@ public class AllianceSettingsPanel : MonoBehaviour
             dialog.InputValue = initialMotto;
             dialog.MinLength = 0;
             dialog.MaxLength = (int)Config.Globals.maxAllianceComment;
-            dialog.Finished += (obj) =>
+            dialog.Finished += (finishedDialog) =>
             {
                 if(dialog.Submitted)
                 {
@@ -162,7 +162,7 @@ public class AllianceSettingsPanel : MonoBehaviour
             dialog.InputValue = initialMotd;
             dialog.MinLength = 0;
             dialog.MaxLength = (int)Config.Globals.maxAllianceComment;
-            dialog.Finished += (obj) =>
+            dialog.Finished += (finishedDialog) =>
             {
                 if(dialog.Submitted)
                 {

@@ -363,7 +363,7 @@ public class BattleDeployer : WorldDependent
 				CheckTitanChanged(titan);
 			};
 
-			titanSelector.Closed += obj =>
+			titanSelector.Closed += closedDialog =>
 			{
 				// On close the setup's current titan is checked again, which catches changes made
 				// outside OnTitanSelected; CheckTitanChanged ignores unchanged values.
