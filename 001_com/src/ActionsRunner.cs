@@ -548,10 +548,10 @@ public class DialogActions
 		{
 			return;
 		}
-		var iuia = go.GetComponent(typeof(IUIActionHandler)) as IUIActionHandler;
-		if (iuia != null)
+		var actionHandler = go.GetComponent(typeof(IUIActionHandler)) as IUIActionHandler;
+		if (actionHandler != null)
 		{
-			iuia.Close();
+			actionHandler.Close();
 		}
 		else
 		{

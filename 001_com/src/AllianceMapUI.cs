@@ -305,10 +305,10 @@ public class AllianceMapUI : BaseHudUi {
 			Session.Instance.Contests.War.ShowMainDialog();
 		}
 
-		string insturctionsKey = "war-instructions";
-		if (!Session.Instance.Profile.Info.HasSwitch(insturctionsKey))
+		string instructionsKey = "war-instructions";
+		if (!Session.Instance.Profile.Info.HasSwitch(instructionsKey))
 		{
-			Session.Instance.Profile.Info.SetSwitch(insturctionsKey, true);
+			Session.Instance.Profile.Info.SetSwitch(instructionsKey, true);
 			TutorialSlideDialog.ShowDialog("war-instruction");
 		}
     }

@@ -298,10 +298,10 @@ public class AllianceMembershipNotification : NotificationBase, IChatItem
 
     private void AddRequestToChat()
     {
-        var chanel = Session.Instance.Chat.FindScopeChannel(ChatTO.Scope.Alliance, true);
+        var allianceChannel = Session.Instance.Chat.FindScopeChannel(ChatTO.Scope.Alliance, true);
         // The second argument is true for historic notifications and for the local player's own
         // requests.
-        chanel.Add(this, Period == NotificationPeriod.Historic || this.membership.clide == Profile.Clide);
+        allianceChannel.Add(this, Period == NotificationPeriod.Historic || this.membership.clide == Profile.Clide);
     }
 
     /// <summary>

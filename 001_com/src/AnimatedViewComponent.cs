@@ -276,7 +276,7 @@ public sealed class AnimatedViewComponent : ViewComponent
 			return null;
 		}
 
-		var tsInChildren = GetComponentsInChildren<T>(true);
-		return System.Array.Find(tsInChildren, t => t.name == name);
+		var components = GetComponentsInChildren<T>(true);
+		return System.Array.Find(components, t => t.name == name);
 	}
 }

@@ -139,12 +139,12 @@ public class AutoFlagColour : MonoBehaviour
 		}
 		for (int i = 0; i < list.Length; i++)
 		{
-			UIWidget uIWidget = list[i];
-			if (uIWidget)
+			UIWidget widget = list[i];
+			if (widget)
 			{
 				// Only the RGB channels change; each widget keeps its own alpha so fades still
 				// work.
-				uIWidget.color = new Color(col.r, col.g, col.b, uIWidget.color.a);
+				widget.color = new Color(col.r, col.g, col.b, widget.color.a);
 			}
 		}
 	}

@@ -203,8 +203,8 @@ public class BattleIntroScreen : BaseDialog
         {
             if (setup.GetBattleType() == BattleType.BTDailyCampaign && setup is PVPWorldSetup)
             {
-                var dailCampaign = DailyCampaignUtils.GetDailyCampaignForDayIndex( (setup as PVPWorldSetup).DailyCampaignDayIndex);
-                rightEmblem.SetupDailyCampaign( dailCampaign );
+                var dailyCampaign = DailyCampaignUtils.GetDailyCampaignForDayIndex( (setup as PVPWorldSetup).DailyCampaignDayIndex);
+                rightEmblem.SetupDailyCampaign( dailyCampaign );
             }  
             else
             {

@@ -684,8 +684,8 @@ public class BattleResultScreen : BaseDialog {
 
 		// Falls back to the baked config when the live config has no prefab.
 		UnityAsset prefab = Config.Shared.uiDialogMigration.BattleResult ?? Config.SharedBaked.uiDialogMigration.BattleResult;
-		var gObject = ResourceLoader.Instance.Load(prefab, false);
-		BattleResultScreen result = RootUI.AddDialogPrefab<BattleResultScreen>(gObject);
+		var dialogPrefab = ResourceLoader.Instance.Load(prefab, false);
+		BattleResultScreen result = RootUI.AddDialogPrefab<BattleResultScreen>(dialogPrefab);
 		result.World = world;
 	}
 

@@ -33,7 +33,7 @@ public class BuffTextOverlay : TextOverlayBase
         if (position == null || position.HasValue == false) return;
 
         Vector3 vec = position.Value;
-        string the_text = "[FF0000]"+"HP:"+from+"->"+to;
+        string healthText = "[FF0000]"+"HP:"+from+"->"+to;
         const float scale = 1f;
 
         // Reuse a pooled overlay before creating one. Each activation raises totalActive and
@@ -49,7 +49,7 @@ public class BuffTextOverlay : TextOverlayBase
             // The hash is taken on the x/z plane in HashSize cells, so texts in the same cell
             // share a hash whatever their height.
             overlay.PositionHash = GetHash(vec.x / HashSize, vec.z / HashSize);
-            overlay.FloatUp(vec, the_text, scale, OnOverlayEnded, 1.5f);
+            overlay.FloatUp(vec, healthText, scale, OnOverlayEnded, 1.5f);
             positionsMap.Add(overlay.PositionHash);
         }
 

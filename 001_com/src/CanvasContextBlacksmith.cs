@@ -75,8 +75,8 @@ public class CanvasContextBlacksmith : CanvasContextUpgrade
 			
 			// The finish time also drives the Countdown label below, so it is read once and used
 			// for both.
-			DateTime finishTimeWTF = troops.FindFinishUpgradeTime();
-			TimeSpan timeLeft = finishTimeWTF.Subtract(Wolf.BasicServerTime.Instance.GetCurrentTime());
+			DateTime finishTime = troops.FindFinishUpgradeTime();
+			TimeSpan timeLeft = finishTime.Subtract(Wolf.BasicServerTime.Instance.GetCurrentTime());
 			// At zero or less the upgrade is complete; the title switches to ready and the cost
 			// shows as free.
 			if (timeLeft.TotalSeconds > 0.0)
@@ -101,7 +101,7 @@ public class CanvasContextBlacksmith : CanvasContextUpgrade
 				this.inProgressCost.InternalLabel.text = Lang.Tran("skip-for-free");
 			}
 			
-			this.timeLeftLabel.SetTargetTime(finishTimeWTF);
+			this.timeLeftLabel.SetTargetTime(finishTime);
 			
 			PopulateUtil.Populate(
 				this.inProgressDesc,
