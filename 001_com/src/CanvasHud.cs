@@ -523,10 +523,10 @@ public class CanvasHud : BaseHudUi
     {
         if (FeatureFlags.CheckFlag("videoSupplementalChests") && Config.Shared.videoConfig.abTestMode == "supplemental")
         {
-            VideoAdSelectDialog asd = VideoAdSelectDialog.Show();
-            if (asd != null)
+            VideoAdSelectDialog adSelectDialog = VideoAdSelectDialog.Show();
+            if (adSelectDialog != null)
             {
-                asd.Closed += (SABaseDialog baseDialog) =>
+                adSelectDialog.Closed += (SABaseDialog baseDialog) =>
                 {
                     CheckForVideoNow();
                 };

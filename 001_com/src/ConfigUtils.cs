@@ -1610,12 +1610,12 @@ public static class ConfigUtils {
     }
 
     public static AmountAndPostfix GetBonusResourceAdditionValues(int initialAmount, int bonusAmount) {
-        var amout = new AmountAndPostfix();
+        var amountAndPostfix = new AmountAndPostfix();
         // The bonus is subtracted so the base and the "+bonus" postfix add up to the original. The
         // base is floored at 0, so a bonus larger than the total is still shown in full.
-        amout.Amount = initialAmount = Math.Max(initialAmount - bonusAmount, 0);
-        amout.Postfix = " [00FF00]+" + StringUtils.AddCommasToNumber(bonusAmount);
-        return amout;
+        amountAndPostfix.Amount = initialAmount = Math.Max(initialAmount - bonusAmount, 0);
+        amountAndPostfix.Postfix = " [00FF00]+" + StringUtils.AddCommasToNumber(bonusAmount);
+        return amountAndPostfix;
     }
 
     /// <summary>
