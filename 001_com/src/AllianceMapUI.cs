@@ -67,7 +67,7 @@ public class AllianceMapUI : BaseHudUi {
                 GameObject dialog = NGUITools.AddChild(this.gameObject, kingdomPrefab);
                 ButtonSymbol bs = dialog.GetComponentInChildren<ButtonSymbol>();
                 if (bs != null) {
-                    bs.OnClick += (ButtonSymbol obj) => { this.Close(); };
+                    bs.OnClick += (ButtonSymbol button) => { this.Close(); };
 					System.Array.ForEach(hiddenInPreview, (GameObject a) => GameObjectUtils.SetActiveIfExists(a, false));
 				}
 			}
@@ -305,10 +305,10 @@ public class AllianceMapUI : BaseHudUi {
 			Session.Instance.Contests.War.ShowMainDialog();
 		}
 
-		string insturctionsKey = "war-instructions";
-		if (!Session.Instance.Profile.Info.HasSwitch(insturctionsKey))
+		string instructionsKey = "war-instructions";
+		if (!Session.Instance.Profile.Info.HasSwitch(instructionsKey))
 		{
-			Session.Instance.Profile.Info.SetSwitch(insturctionsKey, true);
+			Session.Instance.Profile.Info.SetSwitch(instructionsKey, true);
 			TutorialSlideDialog.ShowDialog("war-instruction");
 		}
     }

@@ -135,16 +135,14 @@ public static class ConfigUtils {
     /// Create an empty bounds
     /// </summary>
     public static Bounds CreateBounds() {
-        Bounds bounds = new Bounds(Config.GameHandle.Root);
-        return bounds;
+        return new Bounds(Config.GameHandle.Root);
     }
 
     /// <summary>
     /// Create a bounds from a minimum coordinate and a size
     /// </summary>
     public static Bounds CreateBounds(Vector2f min, Vector2f size) {
-        Bounds bounds = new Bounds(Config.GameHandle.Root) { min = min, size = size };
-        return bounds;
+        return new Bounds(Config.GameHandle.Root) { min = min, size = size };
     }
 
     /// <summary>
@@ -175,8 +173,7 @@ public static class ConfigUtils {
     /// Create a Vector2f from x and y values
     /// </summary>
     public static Vector2f CreateVector2f(float x, float y) {
-        Vector2f vec = new Vector2f(Config.GameHandle.Root){ x = x, y = y };
-        return vec;
+        return new Vector2f(Config.GameHandle.Root){ x = x, y = y };
     }
 
     /// <summary>
@@ -682,9 +679,9 @@ public static class ConfigUtils {
         Logger.InfoCh(
             "actions",
             "Testing selector "
-            + JsonFx.Json.JsonWriter.Serialize((selector != null) ? (object)selector : null)
+            + JsonFx.Json.JsonWriter.Serialize((selector != null) ? selector : null)
             + " against client context "
-            + JsonFx.Json.JsonWriter.Serialize((clientContextSelector != null) ? (object)clientContextSelector : null)
+            + JsonFx.Json.JsonWriter.Serialize((clientContextSelector != null) ? clientContextSelector : null)
         );
 
         // If exactly one selector is null, they do not match. If both are null, they match,
@@ -941,8 +938,7 @@ public static class ConfigUtils {
         // This round-trips the row through serialization, so it copies only what serialization
         // carries. 128 is passed as the initial buffer size.
         byte[] bytes = ProtoOutput.ToBytes(row, 128);
-        T clone = ProtoInput.FromBytes<T>(bytes, null);
-        return clone;
+        return ProtoInput.FromBytes<T>(bytes, null);
     }
 
     /// <summary>
@@ -1614,12 +1610,12 @@ public static class ConfigUtils {
     }
 
     public static AmountAndPostfix GetBonusResourceAdditionValues(int initialAmount, int bonusAmount) {
-        var amout = new AmountAndPostfix();
+        var amountAndPostfix = new AmountAndPostfix();
         // The bonus is subtracted so the base and the "+bonus" postfix add up to the original. The
         // base is floored at 0, so a bonus larger than the total is still shown in full.
-        amout.Amount = initialAmount = Math.Max(initialAmount - bonusAmount, 0);
-        amout.Postfix = " [00FF00]+" + StringUtils.AddCommasToNumber(bonusAmount);
-        return amout;
+        amountAndPostfix.Amount = initialAmount = Math.Max(initialAmount - bonusAmount, 0);
+        amountAndPostfix.Postfix = " [00FF00]+" + StringUtils.AddCommasToNumber(bonusAmount);
+        return amountAndPostfix;
     }
 
     /// <summary>

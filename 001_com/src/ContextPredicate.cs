@@ -70,8 +70,8 @@ public class ContextPredicate : BasePredicate
 		{
 			return true;
 		}
-		WorldMapContext wmc2 = clientContext as WorldMapContext;
-		if (wmc2 != null)
+		WorldMapContext worldMapContext = clientContext as WorldMapContext;
+		if (worldMapContext != null)
 		{
 			return true;
 		}
@@ -124,8 +124,7 @@ public class ContextPredicate : BasePredicate
 
 	private static bool Eval(InShopContext client, InShopContext template)
 	{
-		bool result = client.inShopCategory == template.inShopCategory;
-		return result; 
+		return client.inShopCategory == template.inShopCategory;
 	}
 	
 	private static bool Eval(PreWorldLoadContext client, PreWorldLoadContext template)
