@@ -98,17 +98,17 @@ public class RewardDialog : BasicDialog
 			}
 			UnityEngine.Object original = ResourceLoader.Instance.Load(GetDialogAsset(this), false);
 			GameObject gameObject = (GameObject)original;
-			if ((UnityEngine.Object)gameObject == (UnityEngine.Object)null)
+			if (gameObject == null)
 			{
 				UnityAsset dialogAsset = GetDialogAsset(this);
-				Logger.Error(26, (object)("Could not load reward dialog asset: " + ((dialogAsset != null) ? dialogAsset.id : "NULL")));
+				Logger.Error(26, "Could not load reward dialog asset: " + ((dialogAsset != null) ? dialogAsset.id : "NULL"));
 				return;
 			}
-			RewardDialog component = gameObject.GetComponent<RewardDialog>();
+			RewardDialog prefabDialog = gameObject.GetComponent<RewardDialog>();
 			// The prefab's Preload may defer the callback. Only the first collection added to an
 			// empty queue starts EnqueueDialog. Any added later are handled by that same pass or
 			// by its deferred action.
-			component.Preload((Action)delegate
+			prefabDialog.Preload((Action)delegate
 			{
 				if (Session.HasProfile)
 				{
@@ -214,28 +214,28 @@ public class RewardDialog : BasicDialog
 		{
 			// Assumes at least one RewardCount, because First() throws on an empty list.
 			RewardCount rewardCount = rewardCounts.First();
-			int num = ((rewardCount.claimMode == RewardClaimMode.Stash) ? 1 : 0);
+			int sortValue = ((rewardCount.claimMode == RewardClaimMode.Stash) ? 1 : 0);
 			BaseReward baseRewardTO = rewardCount.baseRewardTO;
-			num <<= 2;
+			sortValue <<= 2;
 			if (baseRewardTO is CurrencyReward)
 			{
 				// Shifting by zero leaves currency in kind slot 0.
-				num <<= 0;
+				sortValue <<= 0;
 			}
 			else if (baseRewardTO is TitanLevelReward)
 			{
-				num += 1;
+				sortValue += 1;
 			}
 			else
 			{
-				num += 2;
+				sortValue += 2;
 			}
-			num <<= 4;
+			sortValue <<= 4;
 			if (baseRewardTO is CurrencyReward && ((CurrencyReward)baseRewardTO).resource != null)
 			{
-				num += Array.IndexOf(resourceTypeOrder, ((CurrencyReward)baseRewardTO).resource.type);
+				sortValue += Array.IndexOf(resourceTypeOrder, ((CurrencyReward)baseRewardTO).resource.type);
 			}
-			return num;
+			return sortValue;
 		}
 	}
 
@@ -343,18 +343,18 @@ public class RewardDialog : BasicDialog
 			case ResourceType.Stones:
 				if (Config.Shared.globals.stashBattleStonesInsteadOfClaim != null && Config.Shared.globals.stashBattleStonesInsteadOfClaim.Contains(reward.sourceType))
 				{
-					Debug.Log((object)("<color=magenta>GetRewardClaimMode for BATTLESTONES - came from " + reward.sourceType + "</color> SO I SHOULD <color=lime>STASH</color>"));
+					Debug.Log("<color=magenta>GetRewardClaimMode for BATTLESTONES - came from " + reward.sourceType + "</color> SO I SHOULD <color=lime>STASH</color>");
 					return RewardClaimMode.Stash;
 				}
-				Debug.Log((object)("<color=magenta>GetRewardClaimMode for BATTLESTONES - came from " + reward.sourceType + "</color> SO I SHOULD <color=lime>CLAIM</color>"));
+				Debug.Log("<color=magenta>GetRewardClaimMode for BATTLESTONES - came from " + reward.sourceType + "</color> SO I SHOULD <color=lime>CLAIM</color>");
 				return RewardClaimMode.Claim;
 			case ResourceType.Gold:
 				if (Config.Shared.globals.claimGoldInsteadOfStash != null && Config.Shared.globals.claimGoldInsteadOfStash.Contains(reward.sourceType))
 				{
-					Debug.Log((object)("<color=magenta>GetRewardClaimMode for GOLD - came from " + reward.sourceType + "</color> SO I SHOULD <color=lime>CLAIM</color>"));
+					Debug.Log("<color=magenta>GetRewardClaimMode for GOLD - came from " + reward.sourceType + "</color> SO I SHOULD <color=lime>CLAIM</color>");
 					return RewardClaimMode.Claim;
 				}
-				Debug.Log((object)("<color=magenta>GetRewardClaimMode for GOLD - came from " + reward.sourceType + "</color> SO I SHOULD <color=lime>STASH</color>"));
+				Debug.Log("<color=magenta>GetRewardClaimMode for GOLD - came from " + reward.sourceType + "</color> SO I SHOULD <color=lime>STASH</color>");
 				return RewardClaimMode.Stash;
 			default:
 				return RewardClaimMode.Claim;
@@ -444,10 +444,10 @@ public class RewardDialog : BasicDialog
 			}
 			// The id is taken from the current UTC file time. Rewards created in the same tick
 			// share it.
-			string text = DateTime.UtcNow.ToFileTime().ToString();
+			string rewardId = DateTime.UtcNow.ToFileTime().ToString();
 			RewardTO rewardTO = new RewardTO
 			{
-				id = text,
+				id = rewardId,
 				rewardTemplate = rewardTemplate
 			};
 			// The source is written to the quest's own reward template, not to the substitute
@@ -584,7 +584,7 @@ public class RewardDialog : BasicDialog
 		specialCaseAsset = ((rewardDialogByType != null) ? rewardDialogByType.rewardDialog : Config.UIConfig.rewardDialog);
 		if (specialCaseAsset == null)
 		{
-			Logger.Error(44, (object)("Could not determine DialogAsset for reward with sourceType:" + baseRewardTO.sourceType));
+			Logger.Error(44, "Could not determine DialogAsset for reward with sourceType:" + baseRewardTO.sourceType);
 		}
 		return specialCaseAsset;
 	}
@@ -637,9 +637,9 @@ public class RewardDialog : BasicDialog
 		{
 			return null;
 		}
-		RewardDialog component = RootUI.AddDialogPrefab(ResourceLoader.Instance.Load(dialogAsset, false)).GetComponent<RewardDialog>();
-		component.Setup(reward, showVFX: true, vfxOffset);
-		return component;
+		RewardDialog dialog = RootUI.AddDialogPrefab(ResourceLoader.Instance.Load(dialogAsset, false)).GetComponent<RewardDialog>();
+		dialog.Setup(reward, showVFX: true, vfxOffset);
+		return dialog;
 	}
 
 	public static RewardDialog Show(RewardTO reward, Vector3 vfxOffset = default(Vector3), string allAvailableRewards = null)
@@ -676,7 +676,7 @@ public class RewardDialog : BasicDialog
 		if (unityAsset != null)
 		{
 			UnityEngine.Object original = ResourceLoader.Instance.Load(unityAsset, false);
-			if (original != (UnityEngine.Object)null)
+			if (original != null)
 			{
 				GameObject gameObject = UnityEngine.Object.Instantiate(original, offset, Quaternion.identity) as GameObject;
 				gameObject.transform.parent = base.transform;
@@ -694,7 +694,7 @@ public class RewardDialog : BasicDialog
         Sound.PostEvent("reward_claim");
 		rewardCollection = collection;
 		RewardCount firstRewardCount = collection.rewardCounts.First();
-		if ((UnityEngine.Object)headerLabel != (UnityEngine.Object)null)
+		if (headerLabel != null)
 		{
 			PointsEvent liveEvent = null;
 			BaseReward baseRewardTO = firstRewardCount.baseRewardTO;
@@ -749,18 +749,18 @@ public class RewardDialog : BasicDialog
 				}
 				else if (baseRewardTO != null && baseRewardTO.sourceType == RewardSourceType.TimedBattleReward)
 				{
-					string text2 = string.Empty;
+					string rewardText = string.Empty;
 					if (!string.IsNullOrEmpty(baseRewardTO.sourceId))
 					{
 						TimedBattleReward timedBattleRewardById = Config.Shared.GetTimedBattleRewardById(baseRewardTO.sourceId);
 						if (timedBattleRewardById != null && !string.IsNullOrEmpty(timedBattleRewardById.rewardText) && Lang.HasTran(timedBattleRewardById.rewardText))
 						{
-							text2 = timedBattleRewardById.rewardText;
+							rewardText = timedBattleRewardById.rewardText;
 						}
 					}
-					if (!string.IsNullOrEmpty(text2))
+					if (!string.IsNullOrEmpty(rewardText))
 					{
-						headerLabel.text = Lang.Tran(text2);
+						headerLabel.text = Lang.Tran(rewardText);
 					}
 					else
 					{
@@ -786,19 +786,19 @@ public class RewardDialog : BasicDialog
 			}
 		}
 		// Every layout is hidden first, so only the one chosen below is visible.
-		if ((UnityEngine.Object)singleReward != (UnityEngine.Object)null)
+		if (singleReward != null)
 		{
 			singleReward.gameObject.SetActive(value: false);
 		}
-		if ((UnityEngine.Object)totaliserSingleReward != (UnityEngine.Object)null)
+		if (totaliserSingleReward != null)
 		{
 			totaliserSingleReward.gameObject.SetActive(value: false);
 		}
-		if ((UnityEngine.Object)rewardTable != (UnityEngine.Object)null)
+		if (rewardTable != null)
 		{
 			rewardTable.gameObject.SetActive(value: false);
 		}
-		if ((UnityEngine.Object)rewardGrid != (UnityEngine.Object)null)
+		if (rewardGrid != null)
 		{
 			rewardGrid.gameObject.SetActive(value: false);
 		}
@@ -809,7 +809,7 @@ public class RewardDialog : BasicDialog
 		{
 			RewardCount rewardCount = collection.rewardCounts.First();
 			RewardTO rewardTO = rewardCount.rewards.First();
-			if (rewardTO.rewardTemplate.sourceType == RewardSourceType.LiveTotaliserEvent && (UnityEngine.Object)totaliserSingleReward != (UnityEngine.Object)null)
+			if (rewardTO.rewardTemplate.sourceType == RewardSourceType.LiveTotaliserEvent && totaliserSingleReward != null)
 			{
 				rewardInfo = totaliserSingleReward;
 			}
@@ -818,23 +818,23 @@ public class RewardDialog : BasicDialog
 				rewardInfo = singleReward;
 			}
 		}
-		if ((UnityEngine.Object)rewardInfo != (UnityEngine.Object)null)
+		if (rewardInfo != null)
 		{
 			rewardInfo.gameObject.SetActive(value: true);
-			RewardCount rewardCount2 = collection.rewardCounts.First();
+			RewardCount singleCount = collection.rewardCounts.First();
 			// When Setup returns false the item is not shown, and its rewards are granted at once
 			// without waiting for the button.
-			if (!rewardInfo.Setup(rewardCount2.baseRewardTO, rewardCount2.rewards.Count) && !DontClaim)
+			if (!rewardInfo.Setup(singleCount.baseRewardTO, singleCount.rewards.Count) && !DontClaim)
 			{
 				collection.Run();
 			}
 		}
-        else if ((UnityEngine.Object)rewardTable != (UnityEngine.Object)null && (UnityEngine.Object)gridPrefab != (UnityEngine.Object)null)
+        else if (rewardTable != null && gridPrefab != null)
         {
             rewardTable.gameObject.SetActive(value: true);
             rewardTable.Populate(gridPrefab, collection.rewardCounts, delegate (RewardInfo ui, RewardCount rewardCount) {
-                bool flag = ui.Setup(rewardCount.baseRewardTO, rewardCount.rewards.Count);
-                if (!flag)
+                bool isShown = ui.Setup(rewardCount.baseRewardTO, rewardCount.rewards.Count);
+                if (!isShown)
                 {
                     ui.gameObject.SetActive(value: false);
                     if (!DontClaim)
@@ -844,13 +844,13 @@ public class RewardDialog : BasicDialog
                 }
             });
         }
-		else if ((UnityEngine.Object)rewardGrid != (UnityEngine.Object)null && (UnityEngine.Object)gridPrefab != (UnityEngine.Object)null)
+		else if (rewardGrid != null && gridPrefab != null)
 		{
 			rewardGrid.gameObject.SetActive(value: true);
 			ContentFiller.ContentFill(rewardGrid.gameObject, gridPrefab, rewardUIs, collection.rewardCounts, delegate(RewardInfo ui, RewardCount rewardCount)
 			{
-				bool flag = ui.Setup(rewardCount.baseRewardTO, rewardCount.rewards.Count);
-				if (!flag)
+				bool isShown = ui.Setup(rewardCount.baseRewardTO, rewardCount.rewards.Count);
+				if (!isShown)
 				{
 					ui.gameObject.SetActive(value: false);
 					if (!DontClaim)
@@ -921,7 +921,7 @@ public class RewardDialog : BasicDialog
 				Close();
 			});
 		}
-		else if ((UnityEngine.Object)ctaButton != (UnityEngine.Object)null)
+		else if (ctaButton != null)
 		{
 			// The single OK path hides both halves of the double button.
 			ButtonSymbol[] array = ctaDoubleButton;
@@ -962,9 +962,9 @@ public class RewardDialog : BasicDialog
 	/// </summary>
 	private bool ShouldOpenInventoryOnClose(BaseReward firstReward, RewardClaimMode claimMode, bool checkQueue = true)
 	{
-		bool flag = !(firstReward is CraftingResourceReward) || (firstReward is CraftingResourceReward && !RootUI.Instance.IsPreviousQueuedDialogType(typeof(CraftingDialog)));
-		bool flag2 = claimMode == RewardClaimMode.Stash && !IsPreviousDialogInventory() && !RootUI.Instance.IsPreviousQueuedDialogType(typeof(ChestDialog)) && !(firstReward is MaterialReward) && flag;
-		if (!flag2)
+		bool notFromCrafting = !(firstReward is CraftingResourceReward) || (firstReward is CraftingResourceReward && !RootUI.Instance.IsPreviousQueuedDialogType(typeof(CraftingDialog)));
+		bool shouldOpen = claimMode == RewardClaimMode.Stash && !IsPreviousDialogInventory() && !RootUI.Instance.IsPreviousQueuedDialogType(typeof(ChestDialog)) && !(firstReward is MaterialReward) && notFromCrafting;
+		if (!shouldOpen)
 		{
 			return false;
 		}
@@ -987,11 +987,11 @@ public class RewardDialog : BasicDialog
 
 	private void UpdateGridPositionIfNecessary()
 	{
-		if ((UnityEngine.Object)rewardScrollView == (UnityEngine.Object)null || (UnityEngine.Object)rewardGrid == (UnityEngine.Object)null || (UnityEngine.Object)rewardScrollView.panel == (UnityEngine.Object)null)
+		if (rewardScrollView == null || rewardGrid == null || rewardScrollView.panel == null)
 		{
 			return;
 		}
-		Debug.Log((object)("rewardScrollView.shouldMoveHorizontally = " + rewardScrollView.shouldMoveHorizontally));
+		Debug.Log("rewardScrollView.shouldMoveHorizontally = " + rewardScrollView.shouldMoveHorizontally);
 		if (rewardScrollView.shouldMoveHorizontally)
 		{
 			UIUtils.ResetScrollViewPosition(rewardScrollView, false);
@@ -1027,8 +1027,8 @@ public class RewardDialog : BasicDialog
 		// The flag is static, so a request made by one reward dialog outlives it. The inventory
 		// opens only when no other RewardDialog is still open, and only with the feature flag on.
 		Resources.UnloadUnusedAssets();
-		bool num = FeatureFlags.CheckFlag("showInventoryAfterChestReward");
-		if (wantToOpenInventory && num && RootUI.Instance != null && !RootUI.Instance.HasDialogType<RewardDialog>(this))
+		bool inventoryAfterChestEnabled = FeatureFlags.CheckFlag("showInventoryAfterChestReward");
+		if (wantToOpenInventory && inventoryAfterChestEnabled && RootUI.Instance != null && !RootUI.Instance.HasDialogType<RewardDialog>(this))
 		{
 			wantToOpenInventory = false;
 			InventoryDialogNew.OpenInventory(itemToShowInInventory);
@@ -1038,7 +1038,7 @@ public class RewardDialog : BasicDialog
 	protected override void OnEnable()
 	{
 		base.OnEnable();
-		if ((UnityEngine.Object)rewardGrid != (UnityEngine.Object)null && (UnityEngine.Object)gridPrefab != (UnityEngine.Object)null)
+		if (rewardGrid != null && gridPrefab != null)
 		{
 			UpdateGridPositionIfNecessary();
 		}
