@@ -16,8 +16,8 @@ public static class ResourceDistributionUtils
     /// </summary>
     public static void Distribute(TileWorld world, int goldAmount)
     {
-        List<EntityResourceStorage> list = new List<EntityResourceStorage>();
-        Dictionary<EntityResourceStorage, int> dictionary = new Dictionary<EntityResourceStorage, int>();
+        List<EntityResourceStorage> openStorages = new List<EntityResourceStorage>();
+        Dictionary<EntityResourceStorage, int> storedByStorage = new Dictionary<EntityResourceStorage, int>();
         foreach (TileEntity entity in world.Entities.Entities)
         {
             BuildingTemplate templateAsBuilding = entity.TemplateAsBuilding;
@@ -30,37 +30,37 @@ public static class ResourceDistributionUtils
                     entityResourceStorage = new EntityResourceStorage();
                     entity.AddComponent(entityResourceStorage);
                 }
-                list.Add(entityResourceStorage);
+                openStorages.Add(entityResourceStorage);
                 // Seeding every storage with 0 makes the final pass write a value to all of them,
                 // even ones that receive nothing.
-                dictionary[entityResourceStorage] = 0;
+                storedByStorage[entityResourceStorage] = 0;
             }
         }
         ResourceType resType = ResourceType.Gold;
-        while (goldAmount > 0 && list.Count > 0)
+        while (goldAmount > 0 && openStorages.Count > 0)
         {
             // Share per round, at least 1 so small remainders still drain. Example: 10 gold over 3
             // storages gives 3 each, then the last 1 goes to the highest-index storage still open.
-            int num = Mathf.Max(1, goldAmount / list.Count);
+            int share = Mathf.Max(1, goldAmount / openStorages.Count);
             // Iterates backwards because full storages are removed from the list inside the loop.
-            for (int i = list.Count - 1; i >= 0; i--)
+            for (int i = openStorages.Count - 1; i >= 0; i--)
             {
-                EntityResourceStorage entityResourceStorage2 = list[i];
-                int goldStorage = entityResourceStorage2.TemplateAsBuilding.goldStorage;
-                int num2 = dictionary[entityResourceStorage2];
+                EntityResourceStorage storage = openStorages[i];
+                int goldStorage = storage.TemplateAsBuilding.goldStorage;
+                int stored = storedByStorage[storage];
                 // Capped by remaining gold, the round share and the storage's free space, so no
                 // storage overflows.
-                int num3 = Mathf.Min(goldAmount, Mathf.Min(num, goldStorage - num2));
-                if (num3 > 0)
+                int added = Mathf.Min(goldAmount, Mathf.Min(share, goldStorage - stored));
+                if (added > 0)
                 {
-                    dictionary[entityResourceStorage2] += num3;
-                    num2 += num3;
-                    TileLogger.Log(entityResourceStorage2, () => "gets " + num3 + " " + resType + ", total = " + num2);
-                    goldAmount -= num3;
+                    storedByStorage[storage] += added;
+                    stored += added;
+                    TileLogger.Log(storage, () => "gets " + added + " " + resType + ", total = " + stored);
+                    goldAmount -= added;
                 }
-                if (num2 >= goldStorage)
+                if (stored >= goldStorage)
                 {
-                    list.Remove(entityResourceStorage2);
+                    openStorages.Remove(storage);
                 }
             }
         }
@@ -69,9 +69,9 @@ public static class ResourceDistributionUtils
         {
             Logger.WarnCh("tileworld", 18, "Failed to distribute resource, " + goldAmount + " left over.");
         }
-        foreach (EntityResourceStorage key in dictionary.Keys)
+        foreach (EntityResourceStorage key in storedByStorage.Keys)
         {
-            key.Resources.Set(resType, dictionary[key]);
+            key.Resources.Set(resType, storedByStorage[key]);
         }
     }
 
@@ -81,7 +81,7 @@ public static class ResourceDistributionUtils
     /// </summary>
     public static RaidableTO CreateDistributedRaidable(VillageLayout layout, int goldAmount)
     {
-        List<LayoutEntity> list = new List<LayoutEntity>();
+        List<LayoutEntity> openEntities = new List<LayoutEntity>();
         foreach (LayoutEntity entity in layout.entities)
         {
             if (entity.type == LayoutEntityType.Building)
@@ -89,38 +89,38 @@ public static class ResourceDistributionUtils
                 BuildingTemplate buildingById = Config.Shared.GetBuildingById(entity.entityId);
                 if (buildingById.goldStorage > 0)
                 {
-                    list.Add(entity);
+                    openEntities.Add(entity);
                 }
             }
         }
         RaidableTO raidableTO = new RaidableTO();
-        List<object> list2 = new List<object>();
-        while (goldAmount > 0 && list.Count > 0)
+        List<object> buildingTOs = new List<object>();
+        while (goldAmount > 0 && openEntities.Count > 0)
         {
             // Minimum of 1 per round keeps the loop progressing when gold is less than the
             // building count.
-            int num = Mathf.Max(1, goldAmount / list.Count);
+            int share = Mathf.Max(1, goldAmount / openEntities.Count);
             RaidableBuildingTO raidableBuildingTO;
             Resource resource;
-            for (int i = list.Count - 1; i >= 0; i--)
+            for (int i = openEntities.Count - 1; i >= 0; i--)
             {
-                LayoutEntity layoutEntity = list[i];
-                BuildingTemplate buildingById2 = Config.Shared.GetBuildingById(layoutEntity.entityId);
-                RaidableBuildingTO existingBuildingTO = list2.Find((object b) => ((RaidableBuildingTO)b).buildingId == layoutEntity.id) as RaidableBuildingTO;
-                int num2 = Mathf.Min(goldAmount, Mathf.Min(num, buildingById2.goldStorage - ((existingBuildingTO != null) ? existingBuildingTO.resource[0].amount : 0)));
+                LayoutEntity layoutEntity = openEntities[i];
+                BuildingTemplate template = Config.Shared.GetBuildingById(layoutEntity.entityId);
+                RaidableBuildingTO existingBuildingTO = buildingTOs.Find((object b) => ((RaidableBuildingTO)b).buildingId == layoutEntity.id) as RaidableBuildingTO;
+                int added = Mathf.Min(goldAmount, Mathf.Min(share, template.goldStorage - ((existingBuildingTO != null) ? existingBuildingTO.resource[0].amount : 0)));
                 // A zero share only occurs with goldStorage of 0, which the filter above excludes,
                 // so this only guards bad config.
-                if (num2 == 0)
+                if (added == 0)
                 {
                     continue;
                 }
                 // Linear lookup of this building's record from earlier rounds so its single gold
                 // entry accumulates across rounds.
-                raidableBuildingTO = (list2.Find((object b) => ((RaidableBuildingTO)b).buildingId == layoutEntity.id) as RaidableBuildingTO);
+                raidableBuildingTO = (buildingTOs.Find((object b) => ((RaidableBuildingTO)b).buildingId == layoutEntity.id) as RaidableBuildingTO);
                 if (raidableBuildingTO == null)
                 {
                     raidableBuildingTO = new RaidableBuildingTO();
-                    list2.Add(raidableBuildingTO);
+                    buildingTOs.Add(raidableBuildingTO);
                     raidableBuildingTO.buildingId = (int)layoutEntity.id;
                     resource = ConfigUtils.CreateResource(ResourceType.Gold, 0);
                     raidableBuildingTO.resource = new Resource[]
@@ -132,16 +132,16 @@ public static class ResourceDistributionUtils
                 {
                     resource = raidableBuildingTO.resource[0];
                 }
-                resource.amount += num2;
-                goldAmount -= num2;
+                resource.amount += added;
+                goldAmount -= added;
                 // Full buildings drop out so later rounds spread the rest over those with space.
-                if (resource.amount >= buildingById2.goldStorage)
+                if (resource.amount >= template.goldStorage)
                 {
-                    list.Remove(layoutEntity);
+                    openEntities.Remove(layoutEntity);
                 }
             }
         }
-        raidableTO.buildings = list2.Select((object o) => (RaidableBuildingTO)o).ToArray();
+        raidableTO.buildings = buildingTOs.Select((object o) => (RaidableBuildingTO)o).ToArray();
         if (goldAmount > 0)
         {
             Logger.WarnCh("tileworld", 18, "Failed to distribute raidable resource, " + goldAmount + " left over.");
@@ -161,11 +161,11 @@ public static class ResourceDistributionUtils
         {
             return raidableTO;
         }
-        List<object> list = new List<object>();
+        List<object> buildingTOs = new List<object>();
         foreach (RaidableBuildingTO building in raidable.buildings)
         {
             RaidableBuildingTO raidableBuildingTO = new RaidableBuildingTO();
-            list.Add(raidableBuildingTO);
+            buildingTOs.Add(raidableBuildingTO);
             raidableBuildingTO.buildingId = building.buildingId;
             raidableBuildingTO.type = building.type;
             // Shares the original resource array, not a copy; only stolen gets new objects.
@@ -176,18 +176,18 @@ public static class ResourceDistributionUtils
             // as stolen.
             EntityResourceStorage entityResourceStorage = (tileEntity != null) ? tileEntity.FindComponent<EntityResourceStorage>() : null;
             Resource[] resource = building.resource;
-            foreach (Resource resource2 in resource)
+            foreach (Resource placed in resource)
             {
-                Resource resource3 = ConfigUtils.CreateResource(resource2.type, resource2.amount);
-                ArrayUtils.AddToArray(ref raidableBuildingTO.stolen, resource3);
+                Resource stolenResource = ConfigUtils.CreateResource(placed.type, placed.amount);
+                ArrayUtils.AddToArray(ref raidableBuildingTO.stolen, stolenResource);
                 if (entityResourceStorage != null)
                 {
                     // Example: 500 gold placed, storage now holds 320, stolen is 180.
-                    resource3.amount -= entityResourceStorage.Resources.Get(resource2.type);
+                    stolenResource.amount -= entityResourceStorage.Resources.Get(placed.type);
                 }
             }
         }
-        raidableTO.buildings = list.Select((object o) => (RaidableBuildingTO)o).ToArray();
+        raidableTO.buildings = buildingTOs.Select((object o) => (RaidableBuildingTO)o).ToArray();
         return raidableTO;
     }
 }
