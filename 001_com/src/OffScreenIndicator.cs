@@ -148,8 +148,8 @@ public class OffScreenIndicator : MonoBehaviour
 		float offScreenParam = GetOffScreenParam(bounds);
 		// Hysteresis: the arrow appears when the off-screen value reaches 0.95 and hides only when
 		// it falls below 0.9, which stops flicker near the screen edge.
-		float num = (shouldShow ? 0.9f : 0.95f);
-		shouldShow = offScreenParam >= num;
+		float showThreshold = (shouldShow ? 0.9f : 0.95f);
+		shouldShow = offScreenParam >= showThreshold;
 		if (shouldShow)
 		{
 			// Extension is reset when the arrow reappears, so it starts at the full edge distance
@@ -175,15 +175,15 @@ public class OffScreenIndicator : MonoBehaviour
 				}
 				// Half the usable view size, inset by the radius. For example, an 800 by 600 view
 				// with radius 20 and adjustment 1 gives (390, 290).
-				Vector2 vector = (viewSize * root.pixelSizeAdjustment - new Vector2(radius, radius)) * 0.5f;
-				Vector2 vector2 = (Vector2)bounds.center;
+				Vector2 halfView = (viewSize * root.pixelSizeAdjustment - new Vector2(radius, radius)) * 0.5f;
+				Vector2 targetCentre = (Vector2)bounds.center;
 				// Scales the direction to the target so the arrow lands on the nearer edge.
 				// Vertical reach is limited to 80 percent, and the next step shifts it down by 20
 				// percent of the half-height.
-				float num2 = Mathf.Min(vector.x / Mathf.Abs(vector2.x), vector.y * 0.8f / Mathf.Abs(vector2.y));
-				Vector3 vector3 = vector2 * num2 * targetExtension;
-				vector3.y -= vector.y * 0.19999999f;
-				if (CheckCollision(vector3))
+				float edgeScale = Mathf.Min(halfView.x / Mathf.Abs(targetCentre.x), halfView.y * 0.8f / Mathf.Abs(targetCentre.y));
+				Vector3 arrowPosition = targetCentre * edgeScale * targetExtension;
+				arrowPosition.y -= halfView.y * 0.19999999f;
+				if (CheckCollision(arrowPosition))
 				{
 					// On a collision the arrow steps inward by 0.05, down to a minimum of 0.25. It
 					// only steps back out when the next outward position is also free.
@@ -191,25 +191,25 @@ public class OffScreenIndicator : MonoBehaviour
 				}
 				else if (targetExtension < 1f)
 				{
-					float num3 = Mathf.Min(targetExtension + 0.05f, 1f);
-					Vector3 vector4 = vector2 * num2 * num3;
-					vector4.y -= vector.y * 0.19999999f;
-					if (!CheckCollision(vector4))
+					float nextExtension = Mathf.Min(targetExtension + 0.05f, 1f);
+					Vector3 nextPosition = targetCentre * edgeScale * nextExtension;
+					nextPosition.y -= halfView.y * 0.19999999f;
+					if (!CheckCollision(nextPosition))
 					{
-						targetExtension = num3;
+						targetExtension = nextExtension;
 					}
 				}
 				// Frame-rate-independent smoothing toward the target extension; after one second
 				// about 98 percent of the gap is closed.
 				extension = Mathf.Lerp(extension, targetExtension, 1f - Mathf.Exp(-4f * Time.deltaTime));
-				vector3 = vector2 * num2 * extension;
-				vector3.y -= vector.y * 0.19999999f;
-				base.transform.localPosition = vector3;
+				arrowPosition = targetCentre * edgeScale * extension;
+				arrowPosition.y -= halfView.y * 0.19999999f;
+				base.transform.localPosition = arrowPosition;
 				if (rotationNode != null)
 				{
 					// The angle is measured from straight down toward the target's direction,
 					// converted to degrees.
-					rotationNode.transform.localEulerAngles = new Vector3(0f, 0f, Mathf.Atan2(vector2.x, 0f - vector2.y) * 57.29578f);
+					rotationNode.transform.localEulerAngles = new Vector3(0f, 0f, Mathf.Atan2(targetCentre.x, 0f - targetCentre.y) * 57.29578f);
 				}
 			}
 		}
@@ -231,12 +231,11 @@ public class OffScreenIndicator : MonoBehaviour
 		// The off-screen value is how far the target's nearest bound lies past centre, relative to
 		// half the screen. A value of 1 means the target sits at the screen edge, and above 1 it
 		// is fully off-screen.
-		Vector2 vector = new Vector2(Screen.width, Screen.height) * 0.5f * root.pixelSizeAdjustment;
-		Vector2 vector2 = new Vector2(targetBounds.max.x / (0f - vector.x), targetBounds.max.y / (0f - vector.y));
-		Vector2 vector3 = new Vector2(targetBounds.min.x / vector.x, targetBounds.min.y / vector.y);
-		Vector2 vector4 = Vector2.Max(vector3, vector2);
-		float result = Mathf.Max(vector4.x, vector4.y);
-		return result;
+		Vector2 halfScreen = new Vector2(Screen.width, Screen.height) * 0.5f * root.pixelSizeAdjustment;
+		Vector2 beyondMax = new Vector2(targetBounds.max.x / (0f - halfScreen.x), targetBounds.max.y / (0f - halfScreen.y));
+		Vector2 beyondMin = new Vector2(targetBounds.min.x / halfScreen.x, targetBounds.min.y / halfScreen.y);
+		Vector2 beyond = Vector2.Max(beyondMin, beyondMax);
+		return Mathf.Max(beyond.x, beyond.y);
 	}
 
 	private void SetupDailyCampaign(int dayIndex)
@@ -280,16 +279,15 @@ public class OffScreenIndicator : MonoBehaviour
 
 	private bool CheckCollision(Vector3 localPos)
 	{
-		OffScreenIndicator[] componentsInChildren = base.transform.parent.GetComponentsInChildren<OffScreenIndicator>();
-		OffScreenIndicator[] array = componentsInChildren;
-		foreach (OffScreenIndicator offScreenIndicator in array)
+		OffScreenIndicator[] indicators = base.transform.parent.GetComponentsInChildren<OffScreenIndicator>();
+		foreach (OffScreenIndicator offScreenIndicator in indicators)
 		{
 			// Only checks against shown indicators with the same or an earlier index, so one of
 			// two overlapping arrows stays put while the later one moves.
 			if (!(offScreenIndicator == this) && offScreenIndicator.shouldShow && offScreenIndicator.index <= index)
 			{
-				float num = radius * 0.5f;
-				if ((localPos - offScreenIndicator.transform.localPosition).sqrMagnitude < num * num)
+				float minDistance = radius * 0.5f;
+				if ((localPos - offScreenIndicator.transform.localPosition).sqrMagnitude < minDistance * minDistance)
 				{
 					return true;
 				}
