@@ -56,7 +56,7 @@ public class EntityAbsorbSpellCastEffect : EntityEffect, ManaAwareEntity, ManaDi
         }
     }
 
-    private void HandleSpellCasted(SpellTemplate obj)
+    private void HandleSpellCasted(SpellTemplate spell)
     {
         if (eff.addChains)
         {
@@ -73,9 +73,9 @@ public class EntityAbsorbSpellCastEffect : EntityEffect, ManaAwareEntity, ManaDi
             var upgrade = 1u;
             // With scaling, a spell below 5 mana adds 0 stacks, and the max-charge effects are
             // then skipped.
-            if (eff.scaleStacksBySpellTier && obj != null && obj.mana > 0)
+            if (eff.scaleStacksBySpellTier && spell != null && spell.mana > 0)
             {
-                upgrade = (uint)obj.mana / 5;
+                upgrade = (uint)spell.mana / 5;
             }
             // The increase is clamped so stacks land exactly on the maximum.
             if (stacks + upgrade > eff.maximumStacks)

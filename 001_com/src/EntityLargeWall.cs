@@ -72,12 +72,12 @@ public class EntityLargeWall : EntityComponent
 
 	// Events...
 
-	private void HandleMoved (EntityPosition obj)
+	private void HandleMoved (EntityPosition position)
 	{
 		invalidated = true;
 	}
 
-	private void HandleBuildingChanged (TileContainer obj)
+	private void HandleBuildingChanged (TileContainer container)
 	{
 		invalidated = true;
 	}

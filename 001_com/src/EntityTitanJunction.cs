@@ -246,7 +246,7 @@ public class EntityTitanJunction : EntityComponent
         }
     }
 
-    void HandleWorkFinished (BuildingTemplate obj)
+    void HandleWorkFinished (BuildingTemplate template)
     {
         // The building may be removed or have started new work by the time this fires.
         if (!entity.IsRemoved && !Building.WorkInProgress) {

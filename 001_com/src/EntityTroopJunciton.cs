@@ -186,7 +186,7 @@ public class EntityTroopJunciton : EntityComponent
         }
     }
 
-    void HandleWorkFinished (BuildingTemplate obj)
+    void HandleWorkFinished (BuildingTemplate template)
     {
         if (!entity.IsRemoved && !Building.WorkInProgress) {
             UpdateCanvasTroopNav();

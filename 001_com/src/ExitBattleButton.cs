@@ -35,7 +35,7 @@ public class ExitBattleButton : MonoBehaviour, Symbolic
 		}
 	}
 
-	private void HandleOnClick(ButtonSymbol obj)
+	private void HandleOnClick(ButtonSymbol button)
 	{
 		// A second tap within the window confirms; the button stays disabled only if a listener
 		// exists.

@@ -51,7 +51,7 @@ public class GiftReceivedDialog : BasicDialog
 		ctaButton.gameObject.SetActive(true);
 
 		ctaButton.SetText(Lang.Tran("button-claim","CLAIM"), 0);
-		ctaButton.ResetOnClick( obj => {
+		ctaButton.ResetOnClick( button => {
 			// Rewards are granted only on claim; closing the dialog any other way grants nothing.
 			rewardCollection.Run();
 			// Flushed right away so the claim reaches the server without waiting for the next

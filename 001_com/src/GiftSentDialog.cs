@@ -53,7 +53,7 @@ public class GiftSentDialog : BasicDialog
 		ctaButton.gameObject.SetActive(true);
 
 		ctaButton.SetText(Lang.Tran("button-ok"), 0);
-		ctaButton.ResetOnClick( obj => {
+		ctaButton.ResetOnClick( button => {
 			Close();
 		});
 

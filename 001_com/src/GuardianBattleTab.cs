@@ -40,12 +40,12 @@ public class GuardianBattleTab : MonoBehaviour
         }
     }
 
-    private void BattleTabClicked(ButtonSymbol obj)
+    private void BattleTabClicked(ButtonSymbol button)
     {
         SetRewardsShown(false);
     }
 
-    private void RewardsTabClicked(ButtonSymbol obj)
+    private void RewardsTabClicked(ButtonSymbol button)
     {
         SetRewardsShown(true);
     }

@@ -71,7 +71,7 @@ public class GuardianInviteDialog : BaseDialog
         {
             if(TutorialSlideDialog.HasDialog("guardianmode"))
             {
-                InfoButton.ResetOnClick((ButtonSymbol obj) => TutorialSlideDialog.ShowDialog("guardianmode"));
+                InfoButton.ResetOnClick((ButtonSymbol button) => TutorialSlideDialog.ShowDialog("guardianmode"));
             }
             else
             {

@@ -31,11 +31,11 @@ public class GuardianSeasonActiveDialog : BaseDialog
         Update();
     }
 
-    void HandleTabChanged (int obj)
+    void HandleTabChanged (int tabIndex)
     {
         if (Dialog)
         {
-            if (tabs.GetTab(obj) == seasonTab)
+            if (tabs.GetTab(tabIndex) == seasonTab)
             {
                 PointsEvent season = UserProfile.Current.GuardianMode.FindVisibleSeason();
                 if (season != null)

@@ -60,12 +60,12 @@ public class GuardianSeasonActiveTab : MonoBehaviour
         ShowLeaderboard();
     }
     
-    void HandleLeaderboardOnClick(ButtonSymbol obj)
+    void HandleLeaderboardOnClick(ButtonSymbol button)
     {
         ShowLeaderboard();
     }
 
-    void HandleRewardsOnClick (ButtonSymbol obj)
+    void HandleRewardsOnClick (ButtonSymbol button)
     {
         ShowRewards();
     }

@@ -125,7 +125,7 @@ public class KingdomLeagueDialog : KingdomLeagueBaseDialog
 
         if (tabs)
         {
-            var list = tabs.Tabs;
+            var tabList = tabs.Tabs;
             // Moves the player back to the first tab if the tab they are on is about to be
             // disabled.
             if (!isRaiding && tabs.ActiveTabIndex > 0)
@@ -134,7 +134,7 @@ public class KingdomLeagueDialog : KingdomLeagueBaseDialog
             }
 
             // Starts at 1 so the first tab is never disabled.
-            for (int i = 1; i < list.Count; i++)
+            for (int i = 1; i < tabList.Count; i++)
             {
                 var tab = tabs.GetTab(i);
                 if (tab)
@@ -151,7 +151,7 @@ public class KingdomLeagueDialog : KingdomLeagueBaseDialog
         return "KingdomLeague";
     }
 
-    private void HandleTabChanged(int obj)
+    private void HandleTabChanged(int tabIndex)
     {
         // Records the active tab index in the dialog context, or empty text with no tab control.
         DialogContext.content = tabs ? tabs.ActiveTabIndex.ToString() : string.Empty;

@@ -204,7 +204,7 @@ abstract class LeaderboardEventLoader<T> : LeaderboardLoader<T> where T : class
         // because ShowForView ignores the view that is already current.
         if (showAwardPanelButton != null)
         {
-            showAwardPanelButton.OnClick += (ButtonSymbol obj) =>
+            showAwardPanelButton.OnClick += (ButtonSymbol button) =>
             {
                 ShowForView(eView.Awards);
             };
@@ -212,7 +212,7 @@ abstract class LeaderboardEventLoader<T> : LeaderboardLoader<T> where T : class
 
         if (showLeaderboardPanelButton != null)
         {
-            showLeaderboardPanelButton.OnClick += (ButtonSymbol obj) =>
+            showLeaderboardPanelButton.OnClick += (ButtonSymbol button) =>
             {
                 ShowForView(eView.LeaderboardList);
             };
@@ -220,7 +220,7 @@ abstract class LeaderboardEventLoader<T> : LeaderboardLoader<T> where T : class
 
         if (preShowAwardPanelButton != null)
         {
-            preShowAwardPanelButton.OnClick += (ButtonSymbol obj) =>
+            preShowAwardPanelButton.OnClick += (ButtonSymbol button) =>
             {
                 ShowForView(eView.Awards);
             };

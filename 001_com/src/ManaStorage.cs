@@ -18,7 +18,7 @@ public class ManaStorage : EntityComponent
 		Status.Killed += HandleKilled;
 	}
 
-	void HandleKilled(EntityStatus obj)
+	void HandleKilled(EntityStatus status)
 	{
 		int mana = StoredMana;
 		// Each effect transforms the running total in list order; the cast truncates to int after

@@ -42,8 +42,8 @@ public class ManaTargetOverlay : WorldTrackingUI
         }
     }
 
-    private void HandleShowEditModeInfoChanged(bool obj) {
-        GameObjectUtils.SetActiveIfExists(overlay, obj);
+    private void HandleShowEditModeInfoChanged(bool show) {
+        GameObjectUtils.SetActiveIfExists(overlay, show);
     }
 
     private void OnDestroy() {

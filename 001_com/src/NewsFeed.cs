@@ -90,7 +90,7 @@ public class NewsFeed : BaseDialog
 
         // The flag is set before the callback runs, so the wait loop below ends on the next frame
         // even if the callback throws.
-        feed.Closed += (obj) =>
+        feed.Closed += (closedFeed) =>
         {
             closed = true;
             if (alertClosedAction != null)

@@ -27,7 +27,7 @@ public class PortalTroopUpgradeSlot : MonoBehaviour, Symbolic
 
 		if( button != null)
 		{
-			button.OnClick += (ButtonSymbol obj) =>
+			button.OnClick += (ButtonSymbol clicked) =>
 			{
 				if ( OnClick != null)
 					OnClick( this );

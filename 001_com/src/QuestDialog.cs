@@ -163,7 +163,7 @@ public class QuestDialog : BaseDialog
         {
             achievementsButton.Enabled = WolfSocial.CanShowAchievementsUI();
             wasSignedInBeforeShowingAchievementsUI = false;
-            achievementsButton.ResetOnClick((ButtonSymbol obj) =>
+            achievementsButton.ResetOnClick((ButtonSymbol button) =>
                 {
                     // The callback records whether the player was signed in at the moment the
                     // external screen opened. OnApplicationFocus reads this value later.

@@ -99,7 +99,7 @@ public class ReplayHud : BaseBattleHud {
             // succeeds, so it can't be used twice.
             if(replaySetup != null && comms.SendChatCommand.CanShareReplay(replaySetup.resultTo)) {
                 // start sharing process
-                shareButton.OnClick += (ButtonSymbol obj) => {
+                shareButton.OnClick += (ButtonSymbol button) => {
                     comms.SendChatCommand.StartShareReplay(replaySetup.resultTo, (bool shared) => {
                         if(shared) {
                             shareButton.gameObject.SetActive(false);
