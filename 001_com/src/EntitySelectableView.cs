@@ -80,7 +80,7 @@ public class EntitySelectableView : ViewComponent
 				if (RangeRadius == null)
 				{
 					RangeRadius = RangeRadiusView.Create(base.transform);
-					if ((bool)RangeRadius)
+					if (RangeRadius)
 					{
 						RangeRadius.SetRange(minRange, range);
 					}
@@ -117,14 +117,14 @@ public class EntitySelectableView : ViewComponent
 				}
 			}
 		}
-		if ((bool)SelectionEffect)
+		if (SelectionEffect)
 		{
 			Vector3 selectionPos = SelectionEffect.transform.position;
 			// Pins the ring and range radius to ground level, so a bouncing or lifted model does
 			// not raise them.
 			selectionPos.y = 0f;
 			SelectionEffect.transform.position = selectionPos;
-			if ((bool)RangeRadius)
+			if (RangeRadius)
 			{
 				selectionPos = RangeRadius.transform.position;
 				selectionPos.y = 0f;
@@ -151,7 +151,7 @@ public class EntitySelectableView : ViewComponent
 			if (!SelectionEffect)
 			{
 				SelectionEffect = ResourceLoader.Instance.LoadInto(base.transform, Config.WorldConfig.selectionEffect, Vector3.zero);
-				if ((bool)SelectionEffect)
+				if (SelectionEffect)
 				{
 					// Scale is three times the radius, with a floor of 0.5; for example a 0.2
 					// radius gives 1.5 and a 2 radius gives 6.
@@ -166,11 +166,11 @@ public class EntitySelectableView : ViewComponent
 			if (selectable.Placeholder && !placeholderEffect)
 			{
 				placeholderEffect = ResourceLoader.Instance.LoadInto(base.transform, Config.WorldConfig.buyPlacementOverlay, Vector3.zero);
-				if ((bool)placeholderEffect)
+				if (placeholderEffect)
 				{
 					placeholderEffect.transform.localScale = Vector3.one * Entity.Template.physicalRadius * 4f;
 					FloatingTooltipOverlay tooltip = FloatingTooltipOverlay.Show(placeholderEffect.transform, Lang.Tran("tt-drag-to-move", "Drag to move"));
-					if ((bool)tooltip)
+					if (tooltip)
 					{
 						tooltip.Offset = new Vector3(0f, 2f, 0f);
 						// The drag hint removes itself after 3 seconds.
@@ -193,13 +193,13 @@ public class EntitySelectableView : ViewComponent
 						ObstacleUI = ObstacleOverlayUI.Create(Selectable.Entity);
 					}
 				}
-				else if ((bool)ObstacleUI)
+				else if (ObstacleUI)
 				{
 					Object.Destroy(ObstacleUI.gameObject);
 				}
 			}
 			// Removing the ring here lets the next Update rebuild it with the current ranges.
-			if ((bool)RangeRadius)
+			if (RangeRadius)
 			{
 				Object.Destroy(RangeRadius.gameObject);
 				RangeRadius = null;
@@ -221,7 +221,7 @@ public class EntitySelectableView : ViewComponent
 		}
 		else
 		{
-			if ((bool)SelectionEffect)
+			if (SelectionEffect)
 			{
 				Object.Destroy(SelectionEffect);
 				SelectionEffect = null;
@@ -231,7 +231,7 @@ public class EntitySelectableView : ViewComponent
 				Object.Destroy(wallExtender.gameObject);
 				wallExtender = null;
 			}
-			if ((bool)ObstacleUI)
+			if (ObstacleUI)
 			{
 				// ObstacleUI is not nulled here, so the null check in the selected branch may
 				// still see the destroyed object.
@@ -243,17 +243,17 @@ public class EntitySelectableView : ViewComponent
 
 	private void RemoveEffects()
 	{
-		if ((bool)SelectionEffect)
+		if (SelectionEffect)
 		{
 			Object.Destroy(SelectionEffect);
 			SelectionEffect = null;
 		}
-		if ((bool)RangeRadius)
+		if (RangeRadius)
 		{
 			Object.Destroy(RangeRadius.gameObject);
 			RangeRadius = null;
 		}
-		if ((bool)ObstacleUI)
+		if (ObstacleUI)
 		{
 			Object.Destroy(ObstacleUI.gameObject);
 			ObstacleUI = null;
@@ -276,7 +276,7 @@ public class EntitySelectableView : ViewComponent
 		}
 	}
 
-	private void HandleStartedMoving(EntitySelectable obj)
+	private void HandleStartedMoving(EntitySelectable selectable)
 	{
 		// A small positive value marks the move as started; it also starts the timer used by
 		// HandleFinishedMoving.
@@ -292,7 +292,7 @@ public class EntitySelectableView : ViewComponent
 		}
 	}
 
-	private void HandleCancelledMoving(EntitySelectable obj)
+	private void HandleCancelledMoving(EntitySelectable selectable)
 	{
 		movingSecs = 0f;
 		SendMessage("OnCancelledMoving", SendMessageOptions.DontRequireReceiver);
@@ -303,14 +303,14 @@ public class EntitySelectableView : ViewComponent
 		}
 	}
 
-	private void HandleFinishedMoving(EntitySelectable obj, Vector3 previousPosition)
+	private void HandleFinishedMoving(EntitySelectable selectable, Vector3 previousPosition)
 	{
 		// A landing effect is shown only for drags longer than a quarter second, so quick taps
 		// give no puff.
 		if (movingSecs > 0.25f)
 		{
 			GameObject moveLandingEffect = ResourceLoader.Instance.LoadInto(null, Config.WorldConfig.moveEffect, Entity.ViewPosition);
-			if ((bool)moveLandingEffect)
+			if (moveLandingEffect)
 			{
 				moveLandingEffect.transform.localScale = Vector3.one * Entity.Template.physicalRadius * 2f;
 			}

@@ -141,7 +141,7 @@ public class EntityStatusView : ViewComponent
 			overlaysByEffect[effTemplate] = overlays;
 			Attachment.AttachTo(overlay.gameObject, base.transform);
 			EntityEffectView effectView = overlay.GetComponent<EntityEffectView>();
-			if ((bool)effectView)
+			if (effectView)
 			{
 				effectView.SetEffect(effect);
 			}
@@ -210,12 +210,12 @@ public class EntityStatusView : ViewComponent
 			manaDisplayable.ManaChanged += HandleManaChanged;
 			// A new delegate with zero mana creates no bar, unless a bar already exists and must
 			// be updated.
-			if ((bool)manaBar || manaDisplayable.Mana > 0)
+			if (manaBar || manaDisplayable.Mana > 0)
 			{
 				HandleManaChanged();
 			}
 		}
-		else if ((bool)manaBar)
+		else if (manaBar)
 		{
 			Object.Destroy(manaBar.gameObject);
 			manaBar = null;
@@ -288,7 +288,7 @@ public class EntityStatusView : ViewComponent
 		if (!healthBar)
 		{
 			healthBar = HealthBar.Create(base.transform, GetHealthBarOffset());
-			if ((bool)healthBar)
+			if (healthBar)
 			{
 				healthBar.transform.localScale = GetHealthBarScale();
 				if (!Entity.Owner.IsUserPlayer())
@@ -313,7 +313,7 @@ public class EntityStatusView : ViewComponent
 			CreateHealthBar();
 		}
 		GameObjectUtils.SetActiveIfExists(healthBar, showHealthBar);
-		if ((bool)healthBar)
+		if (healthBar)
 		{
 			healthBar.Set(healthRatio);
 		}
@@ -337,7 +337,7 @@ public class EntityStatusView : ViewComponent
 			// Refreshes health so the health bar appears alongside the new mana bar.
 			UpdateHealth();
 		}
-		if ((bool)manaBar)
+		if (manaBar)
 		{
 			float maxMana = manaDisplayable.MaxMana;
 			// A zero maximum leaves the bar unchanged, which avoids dividing by zero.
@@ -359,7 +359,7 @@ public class EntityStatusView : ViewComponent
 		{
 			// A change of mode hides the current overlay first, so the code below fetches the
 			// overlay for the new mode.
-			if ((bool)targetedOverlay && targetMode != currentTargetMode)
+			if (targetedOverlay && targetMode != currentTargetMode)
 			{
 				ShowOverlay(false);
 			}
@@ -377,7 +377,7 @@ public class EntityStatusView : ViewComponent
 				ShowOverlay(true);
 			}
 		}
-		else if ((bool)targetedOverlay)
+		else if (targetedOverlay)
 		{
 			ShowOverlay(false);
 		}
@@ -463,13 +463,13 @@ public class EntityStatusView : ViewComponent
 	private void Cleanup()
 	{
 		RemoveAllEffectOverlays();
-		if ((bool)healthBar)
+		if (healthBar)
 		{
 			// Pooled bars go back to the pool; all others are destroyed.
-			PooledObject pooled2 = healthBar.gameObject.GetComponent<PooledObject>();
-			if (pooled2 != null)
+			PooledObject pooledHealthBar = healthBar.gameObject.GetComponent<PooledObject>();
+			if (pooledHealthBar != null)
 			{
-				pooled2.Release();
+				pooledHealthBar.Release();
 			}
 			else
 			{
@@ -477,7 +477,7 @@ public class EntityStatusView : ViewComponent
 			}
 			healthBar = null;
 		}
-		if ((bool)manaBar)
+		if (manaBar)
 		{
 			PooledObject pooled = manaBar.gameObject.GetComponent<PooledObject>();
 			if (pooled != null)

@@ -25,7 +25,7 @@ public class EntityView : MonoBehaviour
     /// </summary>
     private IEnumerator Start()
     {
-        if (Entity != null && (bool)WorldView.Current)
+        if (Entity != null && WorldView.Current)
         {
             // An entity removed before this view started gets no model and no subscriptions.
             if (Entity.IsRemoved)
@@ -85,7 +85,7 @@ public class EntityView : MonoBehaviour
         }
     }
 
-    private void HandleRemoved(TileEntity obj)
+    private void HandleRemoved(TileEntity removed)
     {
         if (viewComponents != null)
         {

@@ -24,7 +24,7 @@ public class HealthBar : MonoBehaviour
 
     public void Update()
     {
-        if ((bool)WorldView.Current)
+        if (WorldView.Current)
         {
             transform.forward = WorldView.Current.Camera.theCamera.transform.forward;
         }

@@ -118,7 +118,7 @@ public class QuestItem : MonoBehaviour
         }
 
         // The cast uses Unity's object test, so a destroyed label counts as missing.
-        if (this.progressBar != null || (bool) this.progressLbl)
+        if (this.progressBar != null || this.progressLbl)
         {
             var progressGoal = status.GetGoalProgress();
             // Small goals hide the progress display; with a threshold of 1, a goal of 1 shows
@@ -129,14 +129,14 @@ public class QuestItem : MonoBehaviour
                 GameObjectUtils.SetActiveIfExists(this.progressLbl, true);
                 // Clamped so an overshoot reads as done, e.g. 12 of 10 shows "10/10".
                 var progress = Mathf.Min(status.GetCurrentProgress(), progressGoal);
-                if ((bool) this.progressBar)
+                if (this.progressBar)
                 {
                     this.progressBar.SetValue(progress, progressGoal);
                     this.progressBar.Title = string.Format(ProgressFormat, StringUtils.AddCommasToNumber(progress),
                         StringUtils.AddCommasToNumber(progressGoal));
                 }
 
-                if ((bool) this.progressLbl)
+                if (this.progressLbl)
                 {
                     // Long goals break after the slash; with breakProgLblAbove 1000, a goal of
                     // 1,000 shows "250/" and "1,000" on two lines. Zero or less turns the break
@@ -162,7 +162,7 @@ public class QuestItem : MonoBehaviour
 
         Array.ForEach(this.visibleWhenCompletable, a =>
         {
-            if ((bool) a)
+            if (a)
             {
                 a.SetActive(canComplete);
             }
@@ -170,7 +170,7 @@ public class QuestItem : MonoBehaviour
 
         Array.ForEach(this.visibleWhenInProgress, a =>
         {
-            if ((bool) a)
+            if (a)
             {
                 a.SetActive(!canComplete);
             }
@@ -180,7 +180,7 @@ public class QuestItem : MonoBehaviour
         if (this.showMeButton != null)
         {
             var highlight = this.showMeButton.GetComponent<ActionHighlightUi>();
-            if ((bool)highlight)
+            if (highlight)
             {
                 // Keys are per quest and per button, e.g. quest "q7" gives "q7/ShowMe".
                 highlight.SetHighlightKey(quest.id + "/ShowMe");
@@ -190,7 +190,7 @@ public class QuestItem : MonoBehaviour
         if (claimButton != null)
         {
             var highlight = this.claimButton.GetComponent<ActionHighlightUi>();
-            if ((bool)highlight)
+            if (highlight)
             {
                 highlight.SetHighlightKey(quest.id + "/Claim");
             }
