@@ -28,11 +28,10 @@ public class FloatingCombatTextOverlay : MonoBehaviour
     public static FloatingCombatTextOverlay Create()
     {
         UnityAsset asset = Config.WorldConfig.floatingCombatText != null ? Config.WorldConfig.floatingCombatText : Config.SharedBaked.battleConfig.floatingCombatText;
-        UnityEngine.Object obj = ResourceLoader.Instance.Load(asset, false);
-        if (obj != null)
+        UnityEngine.Object prefab = ResourceLoader.Instance.Load(asset, false);
+        if (prefab != null)
         {
-            FloatingCombatTextOverlay overlay = WorldView.Current.AddOverlayUiPrefab<FloatingCombatTextOverlay>(obj);
-            return overlay;
+            return WorldView.Current.AddOverlayUiPrefab<FloatingCombatTextOverlay>(prefab);
         }
         return null;
     }
@@ -41,7 +40,7 @@ public class FloatingCombatTextOverlay : MonoBehaviour
     {
         trans = transform;
 
-        if ((bool)label)
+        if (label)
         {
             initLblAlpha = label.alpha;
             initLblPos = label.transform.localPosition;
@@ -52,7 +51,7 @@ public class FloatingCombatTextOverlay : MonoBehaviour
     {
         this.worldPosition = worldPosition;
 
-        if ((bool)label)
+        if (label)
         {
             label.text = text;
             // The static counter makes each new label draw above earlier ones across all overlays.

@@ -389,8 +389,8 @@ public class InventoryDialog : BaseDialog {
 	public static InventoryDialog Show(BaseReward rewardToSelect = null)
 	{
 		UnityAsset asset = Config.Shared.uiConfig.inventoryDialog;
-		UnityEngine.Object obj = ResourceLoader.Instance.Load(asset, false);
-		InventoryDialog dialog = RootUI.AddDialogPrefab<InventoryDialog>(obj);
+		UnityEngine.Object prefab = ResourceLoader.Instance.Load(asset, false);
+		InventoryDialog dialog = RootUI.AddDialogPrefab<InventoryDialog>(prefab);
 		dialog.ItemToSelect = rewardToSelect;
 		return dialog;
 	}

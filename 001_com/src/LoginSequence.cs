@@ -441,10 +441,10 @@ public class LoginSequence
             return;
         }
 
-        var obj = ResourceLoader.Instance.Load(asset);
-        if (obj)
+        var loadedAsset = ResourceLoader.Instance.Load(asset);
+        if (loadedAsset)
         {
-            ResourceLoader.Instance.Pool.Retain("preload_" + asset.id, obj);
+            ResourceLoader.Instance.Pool.Retain("preload_" + asset.id, loadedAsset);
         }
     }
 }

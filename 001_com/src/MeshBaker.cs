@@ -27,21 +27,21 @@ public sealed partial class MeshBaker
 		int initialCount = 0;
 		// Counting first lets the list be sized once, so meshes is enumerated twice and must be
 		// re-enumerable.
-		foreach(GameObject obj in meshes){
-			initialCount += obj.GetComponentsInChildren<SkinnedMeshRenderer>().Length;
+		foreach(GameObject meshObject in meshes){
+			initialCount += meshObject.GetComponentsInChildren<SkinnedMeshRenderer>().Length;
 		}
 
 		List<SkinnedMeshRenderer> sourceRenderers = new List<SkinnedMeshRenderer>(initialCount);
-		foreach (GameObject obj in meshes)
+		foreach (GameObject meshObject in meshes)
 		{
-			foreach (Animation anim in obj.GetComponentsInChildren<Animation>())
+			foreach (Animation anim in meshObject.GetComponentsInChildren<Animation>())
 			{
 				// The source renderers get disabled during baking, so animations must not be
 				// culled by visibility; the batch is skinned to these same bones.
 				anim.cullingType = AnimationCullingType.AlwaysAnimate;
 			}
 
-			sourceRenderers.AddRange(obj.GetComponentsInChildren<SkinnedMeshRenderer>());
+			sourceRenderers.AddRange(meshObject.GetComponentsInChildren<SkinnedMeshRenderer>());
 		}
 
 		// Skip disabled meshRenderers
@@ -78,8 +78,8 @@ public sealed partial class MeshBaker
 		// The first renderer's material stands for the whole batch because SplitIntoBatches
 		// grouped them by material.
 		Material material = sourceRenderers[0].sharedMaterial ?? sourceRenderers[0].material;
-		GameObject obj = new GameObject(material.name);
-		renderer = obj.AddComponent<SkinnedMeshRenderer>();
+		GameObject batchObject = new GameObject(material.name);
+		renderer = batchObject.AddComponent<SkinnedMeshRenderer>();
 		renderer.material = material;
 		// Bone1 means each vertex follows only its strongest bone.
 		renderer.quality = SkinQuality.Bone1;  
@@ -90,7 +90,7 @@ public sealed partial class MeshBaker
 		// culled.
 		renderer.localBounds = new Bounds(Vector3.zero,Vector3.one * 1000f); //so no culling--(because base mesh is offset so animations are in the middle).
 		renderer.updateWhenOffscreen = false;
-		return obj;
+		return batchObject;
 	}
 
 	/// <summary>

@@ -44,17 +44,17 @@ public static class ProtobufPersistence
         var filename = GetFilename(path);
         if (File.Exists(filename))
         {
-            T obj = null;
+            T loaded = null;
             try
             {
                 byte[] data = File.ReadAllBytes(filename);
-                obj = ProtoInput.FromBytes<T>(data, Config.SharedBaked.Root);
+                loaded = ProtoInput.FromBytes<T>(data, Config.SharedBaked.Root);
             }
             catch (Exception e)
             {
                 Logger.WarnCh("persist", "Failed to load ", typeof(T), " from ", filename, ":", e);
             }
-            return obj;
+            return loaded;
         }
         else
         {

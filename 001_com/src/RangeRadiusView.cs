@@ -48,12 +48,12 @@ public class RangeRadiusView : MonoBehaviour
 
     public static RangeRadiusView Create(Transform parent)
     {
-        var obj = ResourceLoader.Instance.LoadInto(parent, Config.WorldConfig.rangeRadius, Vector3.zero);
-        if (obj)
+        var instance = ResourceLoader.Instance.LoadInto(parent, Config.WorldConfig.rangeRadius, Vector3.zero);
+        if (instance)
         {
-            obj.transform.localScale = Vector3.one;
+            instance.transform.localScale = Vector3.one;
 
-            return obj.GetComponent<RangeRadiusView>();
+            return instance.GetComponent<RangeRadiusView>();
         }
         return null;
     }

@@ -628,13 +628,13 @@ public sealed class ResourceLoader : MonoBehaviour
 
         StartCoroutine(LoadAsyncTask(
             asset.id,
-            (UnityEngine.Object obj) =>
+            (UnityEngine.Object loaded) =>
             {
                 if (parent == null)
                 {
                     return;
                 }
-                var texture = (Texture)obj;
+                var texture = (Texture)loaded;
                 if (texture && texture is Texture2D && IsJPEG(asset))
                 {
                     var tex = texture as Texture2D;
