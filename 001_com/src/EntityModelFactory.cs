@@ -244,7 +244,7 @@ public sealed class EntityModelFactory : MonoBehaviour
 			// squad's troops have already been registered above.
 			if (squad.PortalTroop == null)
 			{
-				//This supports where banner is ignored. see JBTS-2908
+				//This supports where banner is ignored.
 				continue;
 			}
 
@@ -424,9 +424,9 @@ public sealed class EntityModelFactory : MonoBehaviour
 		{
 			GameObject gameObj = GetModelGameObject(template);
 
-			PoolEntry val = new PoolEntry();
-			val.emptyPoolPolicy = Pool.EEmptyPoolPolicy.CreateNewInstance;
-			val.modelTemplate = gameObj;
+			PoolEntry poolEntry = new PoolEntry();
+			poolEntry.emptyPoolPolicy = Pool.EEmptyPoolPolicy.CreateNewInstance;
+			poolEntry.modelTemplate = gameObj;
 
 			bool hasSkinnedMeshRenderer = gameObj.GetComponentsInChildren<SkinnedMeshRenderer>(true).Length > 0;
 
@@ -437,23 +437,23 @@ public sealed class EntityModelFactory : MonoBehaviour
 			{
 				if(hasSkinnedMeshRenderer || poolSize > 0)
 				{
-					val.poolSize = poolSize;
-					val.tag = tag;
+					poolEntry.poolSize = poolSize;
+					poolEntry.tag = tag;
 				}
 			}
 
 			if (banner != null)
 			{
 				GameObject customisedGameObj = modelCustomiser.Customise(gameObj, banner);
-				val.modelTemplate = customisedGameObj;
+				poolEntry.modelTemplate = customisedGameObj;
 			}
 
-			entitiesToModelTemplates.Add(key, val);
+			entitiesToModelTemplates.Add(key, poolEntry);
 		}
 		else //Update the pool size
 		{
-			PoolEntry val = entitiesToModelTemplates[key];
-			val.poolSize += poolSize;
+			PoolEntry poolEntry = entitiesToModelTemplates[key];
+			poolEntry.poolSize += poolSize;
 		}
 	}
 
@@ -465,21 +465,21 @@ public sealed class EntityModelFactory : MonoBehaviour
 		}
 
 		GameObject gameObj = GetModelGameObject(asset);
-		PoolEntry val = new PoolEntry ();
+		PoolEntry poolEntry = new PoolEntry ();
 
-		val.modelTemplate = gameObj;
-		val.poolSize = poolSize;
-		val.tag = tag;
-		val.parentCanChange = parentCanChange;
-		val.emptyPoolPolicy = Pool.EEmptyPoolPolicy.CreateNewInstance;
-		val.pooledInstanceConstructor = pooledInstanceConstructor;
+		poolEntry.modelTemplate = gameObj;
+		poolEntry.poolSize = poolSize;
+		poolEntry.tag = tag;
+		poolEntry.parentCanChange = parentCanChange;
+		poolEntry.emptyPoolPolicy = Pool.EEmptyPoolPolicy.CreateNewInstance;
+		poolEntry.pooledInstanceConstructor = pooledInstanceConstructor;
 
 		EntityEntry key = new EntityEntry(asset, tag);
 
 		if(!entitiesToModelTemplates.ContainsKey(key))
 		{
 			//New entry.
-			entitiesToModelTemplates.Add(key, val);
+			entitiesToModelTemplates.Add(key, poolEntry);
 		}
 		else
 		{
@@ -494,10 +494,10 @@ public sealed class EntityModelFactory : MonoBehaviour
 				// Keep the existing template so a second load or dummy does not replace the object
 				// that pools were allocated against. The pool sizes add together, for example 1 +
 				// troops.Count.
-				val.modelTemplate = entry.modelTemplate;
-				val.tag = entry.tag;
-				val.poolSize += entry.poolSize;
-				entitiesToModelTemplates[key] = val;
+				poolEntry.modelTemplate = entry.modelTemplate;
+				poolEntry.tag = entry.tag;
+				poolEntry.poolSize += entry.poolSize;
+				entitiesToModelTemplates[key] = poolEntry;
 			}
 		}
 	}
