@@ -54,7 +54,7 @@ public class FlagCreatorDialog : BaseDialog
 		}
 		PersonalFlag personalFlag = new PersonalFlag(Config.GameHandle.Root);
 		this.GetData(personalFlag);
-		this.EmblemSymbol.Setup(personalFlag, (string)null);
+		this.EmblemSymbol.Setup(personalFlag, null);
 	}
 
 	public void GetData(PersonalFlag flag)
@@ -105,22 +105,22 @@ public class FlagCreatorDialog : BaseDialog
 
 	public static FlagCreatorDialog Show()
 	{
-		FlagCreatorDialog component = RootUI.AddDialogPrefab((GameObject)ResourceLoader.Instance.Load(Config.Shared.uiConfig.flagSelectorUI, false)).GetComponent<FlagCreatorDialog>();
-		component.Setup(Session.Instance.Profile.Info.Flag);
-		return component;
+		FlagCreatorDialog dialog = RootUI.AddDialogPrefab((GameObject)ResourceLoader.Instance.Load(Config.Shared.uiConfig.flagSelectorUI, false)).GetComponent<FlagCreatorDialog>();
+		dialog.Setup(Session.Instance.Profile.Info.Flag);
+		return dialog;
 	}
 
 	public static FlagCreatorDialog ShowAlliance()
 	{
-		FlagCreatorDialog component = RootUI.AddDialogPrefab((GameObject)ResourceLoader.Instance.Load(Config.Shared.uiConfig.flagSelectorUI, false)).GetComponent<FlagCreatorDialog>();
+		FlagCreatorDialog dialog = RootUI.AddDialogPrefab((GameObject)ResourceLoader.Instance.Load(Config.Shared.uiConfig.flagSelectorUI, false)).GetComponent<FlagCreatorDialog>();
 		Alliance myAlliance = Session.Instance.MyAlliance;
 		AllianceFlag flag = null;
 		if (myAlliance != null)
 		{
 			flag = myAlliance.Info.Flag;
 		}
-		component.Setup(flag);
-		return component;
+		dialog.Setup(flag);
+		return dialog;
 	}
 
 	public void Setup(PersonalFlag flag)
@@ -133,13 +133,13 @@ public class FlagCreatorDialog : BaseDialog
 		// A missing flag leaves all three selections null, so nothing starts selected.
 		string colour1 = (flag != null ? flag.background_id : null);
 		string colour2 = (flag != null ? flag.foreground_id : null);
-		string str = (flag != null ? flag.emblem_id : null);
-		this.Setup(mode, colour1, colour2, str);
+		string emblemId = (flag != null ? flag.emblem_id : null);
+		this.Setup(mode, colour1, colour2, emblemId);
 	}
 
 	private void Setup(FlagCreatorDialog.FlagMode mode, string colour1, string colour2, string imageId)
 	{
-		List<FlagColour> list = Enumerable.ToList<FlagColour>(Config.Shared.flagColours);
+		List<FlagColour> colours = Enumerable.ToList<FlagColour>(Config.Shared.flagColours);
 		this.Mode = mode;
 		if (this.Colour1Palette)
 		{
@@ -147,7 +147,7 @@ public class FlagCreatorDialog : BaseDialog
 			// with the right highlight.
 			this.Colour1Palette.SetSelectedId(colour1);
 			this.Colour1Palette.ProhibitedId = colour2;
-			this.Colour1Palette.Setup(list);
+			this.Colour1Palette.Setup(colours);
 			// Handlers are added on each Setup call, so calling Setup twice on one dialog would
 			// run them twice.
 			this.Colour1Palette.Changed += new Action(this.FlagUpdated);
@@ -157,7 +157,7 @@ public class FlagCreatorDialog : BaseDialog
 		{
 			this.Colour2Palette.SetSelectedId(colour2);
 			this.Colour2Palette.ProhibitedId = colour1;
-			this.Colour2Palette.Setup(list);
+			this.Colour2Palette.Setup(colours);
 			this.Colour2Palette.Changed += new Action(this.FlagUpdated);
 			this.Colour2Palette.SwapRequest += new Action(this.HandleSwapRequest);
 		}

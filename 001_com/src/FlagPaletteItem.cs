@@ -35,10 +35,10 @@ public class FlagPaletteItem : MonoBehaviour
 
 	public void Setup(EmblemLayer emblem)
 	{
-		string str = emblem.id;
+		string itemId = emblem.id;
 		// Naming the object by id makes the cell easy to find in the hierarchy.
-		base.gameObject.name = str;
-		this.id = str;
+		base.gameObject.name = itemId;
+		this.id = itemId;
 		if (emblem != null)
 		{
 			this.emblemLayer = emblem;
@@ -48,9 +48,9 @@ public class FlagPaletteItem : MonoBehaviour
 
 	public void Setup(PatternLayer pattern)
 	{
-		string str = pattern.id;
-		base.gameObject.name = str;
-		this.id = str;
+		string itemId = pattern.id;
+		base.gameObject.name = itemId;
+		this.id = itemId;
 		if (this.emblem != null)
 		{
 			this.patternLayer = pattern;
@@ -60,9 +60,9 @@ public class FlagPaletteItem : MonoBehaviour
 
 	public void Setup(FlagColour colour)
 	{
-		string str = colour.id;
-		base.gameObject.name = str;
-		this.id = str;
+		string itemId = colour.id;
+		base.gameObject.name = itemId;
+		this.id = itemId;
 		if (this.sprite != null)
 		{
 			this.sprite.color = CmsConverter.ParseColor(colour.colour);

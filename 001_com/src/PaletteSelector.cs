@@ -125,8 +125,8 @@ public class PaletteSelector : MonoBehaviour
 		// SetupChild.
 		foreach (GameObject visibleCell in this.grid.VisibleCells)
 		{
-			FlagPaletteItem component = visibleCell.GetComponent<FlagPaletteItem>();
-			BooleanSwitcher.SetSwitch(visibleCell, (component != null && selectedId == component.id));
+			FlagPaletteItem paletteItem = visibleCell.GetComponent<FlagPaletteItem>();
+			BooleanSwitcher.SetSwitch(visibleCell, (paletteItem != null && selectedId == paletteItem.id));
 		}
 		if (this.Changed != null)
 		{
@@ -139,12 +139,12 @@ public class PaletteSelector : MonoBehaviour
 	{
 		foreach (GameObject visibleCell in this.grid.VisibleCells)
 		{
-			FlagPaletteItem component = visibleCell.GetComponent<FlagPaletteItem>();
-			if (component == null)
+			FlagPaletteItem paletteItem = visibleCell.GetComponent<FlagPaletteItem>();
+			if (paletteItem == null)
 			{
 				continue;
 			}
-			component.SetImageColours(colour1, colour2);
+			paletteItem.SetImageColours(colour1, colour2);
 		}
 		this.colour1 = colour1;
 		this.colour2 = colour2;
