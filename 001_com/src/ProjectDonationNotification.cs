@@ -103,7 +103,7 @@ public class ProjectDonationNotification : NotificationBase
 			{ "PlayerDonated", this.donation.playerDonated64.ToString() },
 			{ "ResourceType", translatedResourceType },
 			{ "TotalRequired", amountRequired.ToString() },
-			{ "TotalPercentage", (amountRequired > 0 ? Mathf.RoundToInt(this.donation.totalDonated64 * 100L / this.template.resourceRequired.amount) : (int)100f).ToString() }
+			{ "TotalPercentage", (amountRequired > 0 ? Mathf.RoundToInt(this.donation.totalDonated64 * 100L / this.template.resourceRequired.amount) : 100).ToString() }
 		};
 	}
 
