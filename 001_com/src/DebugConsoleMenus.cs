@@ -145,8 +145,8 @@ public static class DebugConsoleMenus
             // start no second run.
             if (gameObject == null)
             {
-                GameObject gameObject2 = new GameObject("net-test");
-                NetworkTester networkTester = gameObject2.AddComponent<NetworkTester>();
+                GameObject testerObject = new GameObject("net-test");
+                NetworkTester networkTester = testerObject.AddComponent<NetworkTester>();
                 networkTester.RunTestThreaded(Session.Instance.Profile.Clide, true);
             }
         }));
@@ -585,23 +585,23 @@ public static class DebugConsoleMenus
         {
             // Integer division rounds down; for example, 1125 x 2436 becomes 562 x 1218. The true
             // argument requests fullscreen.
-            int num = Screen.width / 2;
-            int num2 = Screen.height / 2;
-            Screen.SetResolution(num, num2, true);
+            int halfWidth = Screen.width / 2;
+            int halfHeight = Screen.height / 2;
+            Screen.SetResolution(halfWidth, halfHeight, true);
             Logger.InfoCh("config", new object[]
             {
-                "Setting screen resolution to " + num + " x " + num2
+                "Setting screen resolution to " + halfWidth + " x " + halfHeight
             });
         }));
         JBConsole.AddMenu("dev/Double Current Res", new System.Action(delegate
         {
             // For example, 750 x 1334 becomes 1500 x 2668.
-            int num = Screen.width * 2;
-            int num2 = Screen.height * 2;
-            Screen.SetResolution(num, num2, true);
+            int doubledWidth = Screen.width * 2;
+            int doubledHeight = Screen.height * 2;
+            Screen.SetResolution(doubledWidth, doubledHeight, true);
             Logger.InfoCh("config", new object[]
             {
-                "Setting screen resolution to " + num + " x " + num2
+                "Setting screen resolution to " + doubledWidth + " x " + doubledHeight
             });
         }));
         JBConsole.AddMenu("dev/UnloadUnusedAssets", new System.Action(delegate
@@ -624,12 +624,12 @@ public static class DebugConsoleMenus
                 if (gameObject != null)
                 {
                     // The GameObject must carry a UIFont, or reading its name throws.
-                    UIFont component = gameObject.GetComponent<UIFont>();
+                    UIFont font = gameObject.GetComponent<UIFont>();
                     Logger.LogCh("asset", new object[]
                     {
-                        "DebugFont: Font Name: " + component.name
+                        "DebugFont: Font Name: " + font.name
                     });
-                    UIFont replacement = component.replacement;
+                    UIFont replacement = font.replacement;
                     // Only fonts that have a replacement log their replacement and dynamic font
                     // names.
                     if (replacement != null)
@@ -664,13 +664,13 @@ public static class DebugConsoleMenus
         Texture2D texture2D = new Texture2D(2048, 2048, TextureFormat.ARGB32, false);
         // The hash code gives each texture its own pool key, so repeated calls add new entries
         // instead of reusing one.
-        string text = "memtest_" + texture2D.GetHashCode();
-        texture2D.name = text;
+        string poolId = "memtest_" + texture2D.GetHashCode();
+        texture2D.name = poolId;
         // Retaining the texture in the pool keeps a reference to it, so the memory stays held.
-        ResourceLoader.Instance.Pool.Retain(text, texture2D);
+        ResourceLoader.Instance.Pool.Retain(poolId, texture2D);
         Logger.Info(new object[]
         {
-            "Adding junk memory of 16mb, pool id: " + text
+            "Adding junk memory of 16mb, pool id: " + poolId
         });
     }
     /// <summary>

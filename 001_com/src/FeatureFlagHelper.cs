@@ -23,14 +23,14 @@ public class FeatureFlagHelper
                 // Only boxed bools are kept, so nullable or non-bool fields never become flags.
                 if (value != null && value is bool)
                 {
-                    bool value2 = (bool)value;
+                    bool flagValue = (bool)value;
                     if (!flags.ContainsKey(fieldInfo.Name))
                     {
-                        flags.Add(fieldInfo.Name, value2);
+                        flags.Add(fieldInfo.Name, flagValue);
                     }
                     else
                     {
-                        flags[fieldInfo.Name] = value2;
+                        flags[fieldInfo.Name] = flagValue;
                     }
                 }
             }

@@ -30,8 +30,8 @@ public class FeatureFlagsUI : MonoBehaviour
 	Transition.Lock uiLock;
 	
 	public static FeatureFlagsUI Create(){
-		GameObject obj = new GameObject("FeatureFlagsUI");
-		instance = obj.AddComponent<FeatureFlagsUI>();		
+		GameObject uiObject = new GameObject("FeatureFlagsUI");
+		instance = uiObject.AddComponent<FeatureFlagsUI>();		
 		return instance;
 	}
 	
@@ -331,30 +331,30 @@ public class FeatureFlagsUI : MonoBehaviour
 			string[] intStrings = new string[]{string.Empty+fieldValue,"-5","-1","+1","+5"};
 			int selected = GUILayout.SelectionGrid(0, intStrings, intStrings.Length, GUILayout.Height(height));
 			
-			int val = (int)fieldValue;
+			int adjusted = (int)fieldValue;
 			if (selected == 1){
-				val -= 5;
+				adjusted -= 5;
 			}else if (selected == 2){
-				--val;
+				--adjusted;
 			}else if (selected == 3){
-				++val;
+				++adjusted;
 			}else if (selected == 4){
-				val += 5;
+				adjusted += 5;
 			}
 			
 			string[] adjustStrings = new string[]{"Adjust","-100","-10","+10","+100"};
 			selected = GUILayout.SelectionGrid(0, adjustStrings, adjustStrings.Length, GUILayout.Height(height));
 			if (selected == 1){
-				val -= 100;
+				adjusted -= 100;
 			}else if (selected == 2){
-				val -= 10;
+				adjusted -= 10;
 			}else if (selected == 3){
-				val += 10;
+				adjusted += 10;
 			}else if (selected == 4){
-				val += 100;
+				adjusted += 100;
 			}
 			
-			return val;
+			return adjusted;
 		}else if (fieldValue is float){
 			string[] floatStrings = new string[]{string.Empty+fieldValue,"-1.0","-0.1","+0.1","+1.0"};
 			float[] floatLevels = new float[]{0.0f,-1.0f,-0.1f,0.1f,1.0f};
@@ -369,11 +369,11 @@ public class FeatureFlagsUI : MonoBehaviour
 			}
 			
 			int selected = GUILayout.SelectionGrid(0, floatStrings, floatStrings.Length, GUILayout.Height(height));
-			float val = (float)fieldValue;
-			val += floatLevels[selected];
+			float adjusted = (float)fieldValue;
+			adjusted += floatLevels[selected];
 			selected = GUILayout.SelectionGrid(0, adjustStrings, adjustStrings.Length, GUILayout.Height(height));
-			val += adjustLevels[selected];
-			return val;
+			adjusted += adjustLevels[selected];
+			return adjusted;
 			
 		}else if (fieldValue is bool){
 			int selected = 0;
@@ -389,8 +389,7 @@ public class FeatureFlagsUI : MonoBehaviour
 			if (fieldValue == null){
 				fieldValue = string.Empty;
 			}			
-			string val = GUILayout.TextField(string.Empty+fieldValue, GUILayout.Height(height));
-			return val;			
+			return GUILayout.TextField(string.Empty+fieldValue, GUILayout.Height(height));			
 		}else if (fieldValue is Enum){
 			Array vals = Enum.GetValues(fieldValue.GetType());
 			string[] valStrings = new string[vals.Length];
