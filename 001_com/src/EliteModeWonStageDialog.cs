@@ -58,7 +58,7 @@ public class EliteModeWonStageDialog : BaseDialog {
     /// </summary>
     public static void PopulateDate(UILabel lbl, DateTime time) {
         DateTime t = ServerTime.Instance.ServerToLocalTime(time);
-        string str = DateUtils.CreateFriendlyDateString(t);
-        PopulateUtil.Populate(lbl, str);
+        string dateText = DateUtils.CreateFriendlyDateString(t);
+        PopulateUtil.Populate(lbl, dateText);
     }
 }

@@ -89,10 +89,10 @@ public sealed class EntityModelCustomiser : MonoBehaviour
         List<Material> haveRun = new List<Material>();
         foreach (var renderer in renderersRoot.GetComponentsInChildren<Renderer>())
         {
-            var temp = renderer.sharedMaterial;
-            if (IsMaterialTintable(temp) && !haveRun.Contains(temp))
+            var material = renderer.sharedMaterial;
+            if (IsMaterialTintable(material) && !haveRun.Contains(material))
             {
-                Texture mainTexOld = temp.mainTexture;
+                Texture mainTexOld = material.mainTexture;
                 if(mainTexOld != null)
                 { 
                     RenderTexture mainTex = new RenderTexture(mainTexOld.width, mainTexOld.height, 0, BakedTextureFormat);
@@ -102,15 +102,15 @@ public sealed class EntityModelCustomiser : MonoBehaviour
                     mainTex.wrapMode = mainTexOld.wrapMode;
                     // Lighting is turned off and tinting on just for the blit, so the texture
                     // holds only the tinted albedo; both are reset before the material is used.
-                    bool lightingWasOn = MaterialUtils.GetMaterialFeature(temp, MaterialUtils.EFeature.Lighting, false);
-                    MaterialUtils.SetMaterialFeature(temp, MaterialUtils.EFeature.Lighting, false);
-                    MaterialUtils.SetMaterialFeature(temp, MaterialUtils.EFeature.Tinting, true);
-                    Graphics.Blit(mainTexOld, mainTex, temp);
-                    MaterialUtils.SetMaterialFeature(temp, MaterialUtils.EFeature.Lighting, lightingWasOn); //Restore settings before we provide it to the consumer
-                    MaterialUtils.SetMaterialFeature(temp, MaterialUtils.EFeature.Tinting, false);        //Restore settings before we provide it to the consumer
+                    bool lightingWasOn = MaterialUtils.GetMaterialFeature(material, MaterialUtils.EFeature.Lighting, false);
+                    MaterialUtils.SetMaterialFeature(material, MaterialUtils.EFeature.Lighting, false);
+                    MaterialUtils.SetMaterialFeature(material, MaterialUtils.EFeature.Tinting, true);
+                    Graphics.Blit(mainTexOld, mainTex, material);
+                    MaterialUtils.SetMaterialFeature(material, MaterialUtils.EFeature.Lighting, lightingWasOn); //Restore settings before we provide it to the consumer
+                    MaterialUtils.SetMaterialFeature(material, MaterialUtils.EFeature.Tinting, false);        //Restore settings before we provide it to the consumer
                     // The material now reads the baked texture; its original main texture is no
                     // longer referenced here.
-                    temp.mainTexture = mainTex;
+                    material.mainTexture = mainTex;
                     haveRun.Add(renderer.sharedMaterial);
                     m_RenderTextures.Add(mainTex);
 

@@ -56,12 +56,12 @@ internal class FreeBuilderPredicate : BasePredicate
 		// Ties keep the first entity found, since only a strictly earlier finish time replaces it.
 		for (int i = 0, iEnd = worldEntities.Entities.Count; i < iEnd; i++)
 		{
-			TileEntity val = worldEntities.Entities[i];
-			if (val.Building != null && val.Building.WorkInProgress)
+			TileEntity entity = worldEntities.Entities[i];
+			if (entity.Building != null && entity.Building.WorkInProgress)
 			{
-				if(earliestFinishing == null || val.Building.WorkFinishTime < earliestFinishing.Building.WorkFinishTime)
+				if(earliestFinishing == null || entity.Building.WorkFinishTime < earliestFinishing.Building.WorkFinishTime)
 				{
-					earliestFinishing = val;
+					earliestFinishing = entity;
 				}
 			}
 		}

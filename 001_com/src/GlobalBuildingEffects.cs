@@ -59,7 +59,7 @@ public class GlobalBuildingEffects : TileWorldComponent
     public List<com.torvinex.wolf.config.EffectTemplate> GetActiveEffectsForTemplate(com.torvinex.wolf.config.EntityTemplate entityTemplate)
     {
         string[] tags = entityTemplate.tags;
-        List<com.torvinex.wolf.config.EffectTemplate> list = new List<com.torvinex.wolf.config.EffectTemplate>();
+        List<com.torvinex.wolf.config.EffectTemplate> activeEffects = new List<com.torvinex.wolf.config.EffectTemplate>();
         for (int i = 0; i < effects.Count; ++i)
         {
             BuildingEffect effect = effects[i];
@@ -67,10 +67,10 @@ public class GlobalBuildingEffects : TileWorldComponent
             bool valid = effect.TargetTags.Length <= 0 || tags.Intersect(effect.TargetTags).Count() > 0;
             if (valid)
             {
-                list.Add(effect.Effect);
+                activeEffects.Add(effect.Effect);
             }
         }
-        return list;
+        return activeEffects;
     }
 
     public override void Tick(float deltaTime)

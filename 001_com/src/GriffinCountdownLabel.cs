@@ -72,13 +72,13 @@ public class GriffinCountdownLabel : MonoBehaviour
 		TimeSpan remainingTime = Session.Instance.Profile.Griffins.GetRemainingTime(ServerTime.NowMs, titanTroop);
 		// Label and background are hidden once no positive time remains; the text is still
 		// written, so it is current when shown again.
-		bool flag = remainingTime.TotalSeconds > 0;
+		bool hasTimeLeft = remainingTime.TotalSeconds > 0;
 		if (remainingTimeLabel != null)
 		{
-			remainingTimeLabel.gameObject.SetActive(flag);
+			remainingTimeLabel.gameObject.SetActive(hasTimeLeft);
 			remainingTimeLabel.text = DateUtils.CreateFriendlyTimeSpanString(remainingTime, string.Empty, false);
 		}
-		GameObjectUtils.SetActiveIfExists(remainingTimeBackground, flag);
+		GameObjectUtils.SetActiveIfExists(remainingTimeBackground, hasTimeLeft);
 	}
 
 	private void UpdateRewardTimer()
@@ -88,13 +88,13 @@ public class GriffinCountdownLabel : MonoBehaviour
 			return;
 		}
 		// Negative when the expiry has passed, which switches the label to the expired text.
-		TimeSpan now = DateUtils.UnixMsToDateTime(griffinReward.expiryTime) - ServerTime.Now;
-		string str = DateUtils.CreateFriendlyTimeSpanString(now, string.Empty, false);
-		if (now.TotalSeconds >= 0)
+		TimeSpan timeLeft = DateUtils.UnixMsToDateTime(griffinReward.expiryTime) - ServerTime.Now;
+		string timeLeftText = DateUtils.CreateFriendlyTimeSpanString(timeLeft, string.Empty, false);
+		if (timeLeft.TotalSeconds >= 0)
 		{
 			remainingTimeLabel.text = Lang.Tran("time-remaining", new Dictionary<string, string>()
 			{
-				{ "Time", str.ToString() }
+				{ "Time", timeLeftText.ToString() }
 			}, null);
 		}
 		else

@@ -620,11 +620,11 @@ public class IsoCamera : MonoBehaviour
 
     public void AnimateFromFOVPercent(float startingFovPercent, float time)
     {
-        var tmp = this.FieldOfView;
+        var previousFov = this.FieldOfView;
         // Starts at the given fraction between minZoom and maxZoom (0.5 with 2..24 gives 13) and
         // animates back to the FOV in use before.
         this.FieldOfView = Mathf.Lerp(this.minZoom, this.maxZoom, startingFovPercent);
-        AnimateFOV(tmp, time);
+        AnimateFOV(previousFov, time);
     }
 	
 	public float GetCurrentZoom()

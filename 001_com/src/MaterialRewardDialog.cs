@@ -29,26 +29,26 @@ public class MaterialRewardDialog : MonoBehaviour {
             RewardDialog.RewardDialogCollection reward = tokenDialog.GetRewardCollection();
             if (reward != null && reward.rewardCounts != null)
             {
-                List<RewardTO> list = new List<RewardTO>();
+                List<RewardTO> rewardList = new List<RewardTO>();
                 foreach (RewardDialog.RewardCount rewardCount in reward.rewardCounts)
                 {
-                    if (rewardCount.rewards != null) { list.AddRange(rewardCount.rewards); }
+                    if (rewardCount.rewards != null) { rewardList.AddRange(rewardCount.rewards); }
                 }
                 // Walks backwards so removing entries does not skip the element that shifts into
                 // the freed slot.
-                for (int i = (list.Count - 1); i >= 0; i--)
+                for (int i = (rewardList.Count - 1); i >= 0; i--)
                 {
-                    RewardTO rto = list[i];
+                    RewardTO rto = rewardList[i];
                     // Keeps only entries whose template is a MaterialReward; every other kind is
                     // dropped before Populate sees the list.
                     if (rto == null || rto.rewardTemplate == null || !(rto.rewardTemplate is MaterialReward))
                     {
                         // Null entries are left in the list, so Populate and Refresh must still
                         // skip nulls.
-                        if (rto != null){ if(list.Contains(rto)) {list.Remove(rto);}}
+                        if (rto != null){ if(rewardList.Contains(rto)) {rewardList.Remove(rto);}}
                     }
                 }
-                if (list.Count > 0) { Populate(list); }
+                if (rewardList.Count > 0) { Populate(rewardList); }
             }
         }
 	}

@@ -36,13 +36,13 @@ public class PersonalTWorldOverlay : WorldMapNodeOverlayUI
 	{
 		base.Update();
 		PersonalTournamentStage personalTournament = Session.Instance.Contests.PersonalTournament;
-		bool flag = true;
+		bool showActive = true;
 		if (personalTournament is PersonalTournamentInProgress)
 		{
-			PTProgressItemTO pTProgressItemTO = personalTournament.FindPlayerProgress(Session.Instance.Profile.Clide);
+			PTProgressItemTO playerProgress = personalTournament.FindPlayerProgress(Session.Instance.Profile.Clide);
 			if (timeLeftLbl != null)
 			{
-				bool flag2 = false;
+				bool showTimeLeft = false;
 				if (LabelFlipTime > 0f && timeLeftLbl != null)
 				{
 					timeSince += Time.deltaTime;
@@ -50,9 +50,9 @@ public class PersonalTWorldOverlay : WorldMapNodeOverlayUI
 					// the second shows battles; with the default of 3 seconds each lasts 3
 					// seconds.
 					timeSince %= LabelFlipTime * 2f;
-					flag2 = timeSince < LabelFlipTime;
+					showTimeLeft = timeSince < LabelFlipTime;
 				}
-				if (flag2)
+				if (showTimeLeft)
 				{
 					PopulateUtil.Populate(timeLeftLbl, DateUtils.CreateFriendlyTimeSpanString(personalTournament.GetTimeToExpire()));
 				}
@@ -63,7 +63,7 @@ public class PersonalTWorldOverlay : WorldMapNodeOverlayUI
 					{
 						{
 							"battlesDone",
-							(pTProgressItemTO?.fightsRemaining ?? 0).AddCommasToNumber()
+							(playerProgress?.fightsRemaining ?? 0).AddCommasToNumber()
 						},
 						{
 							"totalBattles",
@@ -72,15 +72,15 @@ public class PersonalTWorldOverlay : WorldMapNodeOverlayUI
 					}, "[battlesDone]/[totalBattles] battles remaining");
 				}
 			}
-			string text = StringUtils.AddOrdinalLoc(personalTournament.Progresses.IndexOf(pTProgressItemTO) + 1);
-			PopulateUtil.Populate(positionLbl, text);
+			string ordinalPosition = StringUtils.AddOrdinalLoc(personalTournament.Progresses.IndexOf(playerProgress) + 1);
+			PopulateUtil.Populate(positionLbl, ordinalPosition);
 		}
 		else if (personalTournament is PersonalTournamentPost)
 		{
 			PopulateUtil.Populate(timeLeftLbl, string.Empty);
-			PTProgressItemTO pTProgressItemTO2 = personalTournament.FindPlayerProgress(Session.Instance.Profile.Clide);
-			string text2 = StringUtils.AddOrdinalLoc(personalTournament.Progresses.IndexOf(pTProgressItemTO2) + 1);
-			PopulateUtil.Populate(positionLbl, text2);
+			PTProgressItemTO playerProgress = personalTournament.FindPlayerProgress(Session.Instance.Profile.Clide);
+			string ordinalPosition = StringUtils.AddOrdinalLoc(personalTournament.Progresses.IndexOf(playerProgress) + 1);
+			PopulateUtil.Populate(positionLbl, ordinalPosition);
 		}
 		else
 		{
@@ -91,7 +91,7 @@ public class PersonalTWorldOverlay : WorldMapNodeOverlayUI
 				{
 					// A contest that exists but is not enrollable shows the disabled node instead
 					// of the join text.
-					flag = false;
+					showActive = false;
 				}
 				else
 				{
@@ -106,8 +106,8 @@ public class PersonalTWorldOverlay : WorldMapNodeOverlayUI
 				return;
 			}
 		}
-		GameObjectUtils.SetActiveIfExists(activeNode, flag);
-		GameObjectUtils.SetActiveIfExists(disabledNode, !flag);
+		GameObjectUtils.SetActiveIfExists(activeNode, showActive);
+		GameObjectUtils.SetActiveIfExists(disabledNode, !showActive);
 	}
 
 	public void MoreInfoClicked()

@@ -133,9 +133,9 @@ public class PlayerInfo : PlayerComponent
     {
         // Changes only the local array. It raises no SwitchesChanged and sends nothing, whatever
         // sendToServer is.
-        var list = new System.Collections.Generic.List<string>(profileExtraTo.switches);
-        if (list.RemoveAll(predicate) > 0)
-            profileExtraTo.switches = list.ToArray();
+        var switches = new System.Collections.Generic.List<string>(profileExtraTo.switches);
+        if (switches.RemoveAll(predicate) > 0)
+            profileExtraTo.switches = switches.ToArray();
     }
 
     public bool TutorialDonePrologueBattle {

@@ -203,11 +203,10 @@ public class PlayerTitans : PlayerComponent
 		{
 			// Only entries with a positive end time carry a temp boost; zero means no boost is
 			// active.
-			TitanLevelTO[] array = Array.FindAll<TitanLevelTO>(this.profileExtraTo.titanLevels.levels, (TitanLevelTO titan) => titan.tempRarityEndTime > 0L);
-			TitanLevelTO[] array2 = array;
-			for (int i = 0; i < array2.Length; i++)
+			TitanLevelTO[] boostedTitans = Array.FindAll<TitanLevelTO>(this.profileExtraTo.titanLevels.levels, (TitanLevelTO titan) => titan.tempRarityEndTime > 0L);
+			for (int i = 0; i < boostedTitans.Length; i++)
 			{
-				TitanLevelTO titanLevelTO = array2[i];
+				TitanLevelTO titanLevelTO = boostedTitans[i];
 				if (titanLevelTO.tempRarityEndTime <= timestamp)
 				{
 					titanLevelTO.tempLevel = 0;

@@ -56,9 +56,9 @@ public class RecoveryCodeDialog : BaseDialog
 
 	public void ConfirmClicked()
 	{
-		string str = input.value;
+		string code = input.value;
 		// Only rejects blank input; the server decides whether a code is real.
-		bool isValid = str.Trim().Length > 0;
+		bool isValid = code.Trim().Length > 0;
 					
 		if (!isValid)
 		{

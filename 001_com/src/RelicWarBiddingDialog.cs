@@ -75,7 +75,7 @@ public class RelicWarBiddingDialog : BaseDialog
             // the prefab is never called twice.
             if (symbol && symbol.ClickTarget == null)
             {
-                symbol.OnClick += obj => EnrolButtonClicked();
+                symbol.OnClick += button => EnrolButtonClicked();
             }
         }
 
@@ -314,10 +314,10 @@ public class RelicWarBiddingDialog : BaseDialog
             case eBiddingScreenState.ALREADY_BIDDING_FOR_ANOTHER_RELIC:
                 GameObjectUtils.SetActiveIfExists( enrolRoot, false );
                 GameObjectUtils.SetActiveIfExists(textRoot, true );
-                string text2 = GetTextForState(biddingScreenState);
+                string stateText = GetTextForState(biddingScreenState);
                 if( textRootLabel != null )
                 {
-                    textRootLabel.text = text2;
+                    textRootLabel.text = stateText;
                 }
                 break;
         }

@@ -65,10 +65,10 @@ public class ReplayInputProvider : InputProvider
         object o;
         if (inputsByTick.TryGetValue((int)tickNumber, out o))
         {
-            List<PlayerInputTO> list = o as List<PlayerInputTO>;
-            if (list != null && inputsToReturn != null)
+            List<PlayerInputTO> tickInputs = o as List<PlayerInputTO>;
+            if (tickInputs != null && inputsToReturn != null)
             {
-                inputsToReturn.AddRange(list);
+                inputsToReturn.AddRange(tickInputs);
             }
         }
     }
