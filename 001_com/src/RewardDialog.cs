@@ -92,7 +92,7 @@ public class RewardDialog : BasicDialog
 			{
 				if (Session.Exists)
 				{
-					Session.Instance.Queues.QueueNonBattle((Action) PreloadAndEnqueue, ContainsIAPReward());
+					Session.Instance.Queues.QueueNonBattle(PreloadAndEnqueue, ContainsIAPReward());
 				}
 				return;
 			}
@@ -108,7 +108,7 @@ public class RewardDialog : BasicDialog
 			// The prefab's Preload may defer the callback. Only the first collection added to an
 			// empty queue starts EnqueueDialog. Any added later are handled by that same pass or
 			// by its deferred action.
-			prefabDialog.Preload((Action)delegate
+			prefabDialog.Preload(delegate
 			{
 				if (Session.HasProfile)
 				{
@@ -511,7 +511,7 @@ public class RewardDialog : BasicDialog
 			// Whatever could not be shown now is shown later as one non-battle action. The lambda
 			// reads the live list, so collections added before it runs are shown too, and then the
 			// list is cleared.
-			Session.Instance.Queues.QueueNonBattle((Action)delegate
+			Session.Instance.Queues.QueueNonBattle(delegate
 			{
 				foreach (RewardDialogCollection item in queuedRewards)
 				{
