@@ -181,8 +181,7 @@ public class EntityView : MonoBehaviour
                     // Parented under the model factory, with a Model added so that the OnDestroy
                     // release path treats it like a factory model.
                     asset.transform.parent = EntityModelFactory.Instance.transform;
-                    Model g = asset.AddComponent<Model>();
-                    return g;
+                    return asset.AddComponent<Model>();
                 }
             }
         }

@@ -95,7 +95,6 @@ public class MithrilUpgradeTreeInfo : MonoBehaviour
     Requirements.EvalResult EvaluateRequirement()
     {
         RequirementContext ctx = new RequirementContext(null, null, null, _building.Entity);
-        Requirements.EvalResult result = Requirements.Eval(BasePredicate.Create(_mithril.requirement), ctx);
-        return result;
+        return Requirements.Eval(BasePredicate.Create(_mithril.requirement), ctx);
     }
 }

@@ -325,8 +325,7 @@ public class PerksCollection
         // Only the first canvas perk counts.
         if (activeCanvasPerks != null && activeCanvasPerks.Count > 0)
         {
-            CanvasConfig c = activeCanvasPerks[0].canvas;
-            return c;
+            return activeCanvasPerks[0].canvas;
         }
 
         return null;

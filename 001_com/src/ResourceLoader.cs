@@ -880,8 +880,7 @@ public sealed class ResourceLoader : MonoBehaviour
     static ResourceLink TryLoadLink(UnityAsset unityAsset, ELODLevel lod)
     {
         string path = LODUtils.FormatForLOD(unityAsset.bundle_id, lod);
-        ResourceLink res = Resources.Load<ResourceLink>(MANAGED_PATH + path + "/" + unityAsset.id);
-        return res;
+        return Resources.Load<ResourceLink>(MANAGED_PATH + path + "/" + unityAsset.id);
     }
 
     ResourceLink GetResourceLink(UnityAsset unityAsset, bool softFailure = false)
