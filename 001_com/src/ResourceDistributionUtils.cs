@@ -86,8 +86,8 @@ public static class ResourceDistributionUtils
         {
             if (entity.type == LayoutEntityType.Building)
             {
-                BuildingTemplate buildingById = Config.Shared.GetBuildingById(entity.entityId);
-                if (buildingById.goldStorage > 0)
+                BuildingTemplate template = Config.Shared.GetBuildingById(entity.entityId);
+                if (template.goldStorage > 0)
                 {
                     openEntities.Add(entity);
                 }

@@ -729,18 +729,18 @@ public class RewardDialog : BasicDialog
 				}
 				else if (baseRewardTO != null && baseRewardTO.sourceType == RewardSourceType.Subscription)
 				{
-					string text = string.Empty;
+					string subscriptionName = string.Empty;
 					if (!string.IsNullOrEmpty(baseRewardTO.sourceId))
 					{
-						RewardSubscriptionTemplate rewardSubscriptionById = Config.Shared.GetRewardSubscriptionById(baseRewardTO.sourceId);
-						if (rewardSubscriptionById != null && !string.IsNullOrEmpty(rewardSubscriptionById.name) && Lang.HasTran(rewardSubscriptionById.name))
+						RewardSubscriptionTemplate subscription = Config.Shared.GetRewardSubscriptionById(baseRewardTO.sourceId);
+						if (subscription != null && !string.IsNullOrEmpty(subscription.name) && Lang.HasTran(subscription.name))
 						{
-							text = rewardSubscriptionById.name;
+							subscriptionName = subscription.name;
 						}
 					}
-					if (!string.IsNullOrEmpty(text))
+					if (!string.IsNullOrEmpty(subscriptionName))
 					{
-						headerLabel.text = Lang.Tran(text);
+						headerLabel.text = Lang.Tran(subscriptionName);
 					}
 					else
 					{
@@ -752,10 +752,10 @@ public class RewardDialog : BasicDialog
 					string rewardText = string.Empty;
 					if (!string.IsNullOrEmpty(baseRewardTO.sourceId))
 					{
-						TimedBattleReward timedBattleRewardById = Config.Shared.GetTimedBattleRewardById(baseRewardTO.sourceId);
-						if (timedBattleRewardById != null && !string.IsNullOrEmpty(timedBattleRewardById.rewardText) && Lang.HasTran(timedBattleRewardById.rewardText))
+						TimedBattleReward timedBattleReward = Config.Shared.GetTimedBattleRewardById(baseRewardTO.sourceId);
+						if (timedBattleReward != null && !string.IsNullOrEmpty(timedBattleReward.rewardText) && Lang.HasTran(timedBattleReward.rewardText))
 						{
-							rewardText = timedBattleRewardById.rewardText;
+							rewardText = timedBattleReward.rewardText;
 						}
 					}
 					if (!string.IsNullOrEmpty(rewardText))
