@@ -75,10 +75,10 @@ public static class DebugConsoleMenus
             {
 
                 UnityEngine.Debug.Log("GOING TO LOAD id:" + uasset.id + " path:" + uasset.path + " from bundle " + uasset.GetBakedBundle());
-                UnityEngine.Object res = ResourceLoader.Instance.Load<UnityEngine.Object>(uasset);
-                if (res != null)
+                UnityEngine.Object loaded = ResourceLoader.Instance.Load<UnityEngine.Object>(uasset);
+                if (loaded != null)
                 {
-                    UnityEngine.Debug.Log("    Loaded object " + res);
+                    UnityEngine.Debug.Log("    Loaded object " + loaded);
                 }
                 else
                 {

@@ -16,10 +16,10 @@ public class EmailAccessDialog : BaseDialog
 	{
 		// The dialog prefab comes from the live config, or from the baked config when the live one
 		// has no entry.
-		UnityAsset res = Config.Shared.uiDialogMigration.EmailAccessEntryDialog ?? Config.SharedBaked.uiDialogMigration.EmailAccessEntryDialog;
-		EmailAccessDialog d = RootUI.AddDialogPrefab<EmailAccessDialog>(ResourceLoader.Instance.Load(res));
-		d.successCallback = successCallback;
-		return d;
+		UnityAsset dialogAsset = Config.Shared.uiDialogMigration.EmailAccessEntryDialog ?? Config.SharedBaked.uiDialogMigration.EmailAccessEntryDialog;
+		EmailAccessDialog dialog = RootUI.AddDialogPrefab<EmailAccessDialog>(ResourceLoader.Instance.Load(dialogAsset));
+		dialog.successCallback = successCallback;
+		return dialog;
 	}
 	
 	private const string PrefKey = "EmailAccessDialogShown";

@@ -240,9 +240,9 @@ public class EntityTitanJunction : EntityComponent
                 tp.x += 15f;
             }
 			
-            var tO = World.Factory.Add(Titan.battleTroop, World.DefensiveOwner, 0, tp.x, tp.y, tp.z, null, null);
+            var troopEntity = World.Factory.Add(Titan.battleTroop, World.DefensiveOwner, 0, tp.x, tp.y, tp.z, null, null);
             troopNav = new CanvasTitanTroopNav (entity);
-            tO.AddComponent(troopNav);
+            troopEntity.AddComponent(troopNav);
         }
     }
 

@@ -180,9 +180,9 @@ public class EntityTroopJunciton : EntityComponent
                 tp.y += 15f;
                 tp.x += 15f;
             }
-            var tO = World.Factory.Add(Troop, World.DefensiveOwner, 0, tp.x, tp.y, tp.z, null, null);
+            var troopEntity = World.Factory.Add(Troop, World.DefensiveOwner, 0, tp.x, tp.y, tp.z, null, null);
             troopNav = new CanvasTitanTroopNav (entity);
-            tO.AddComponent(troopNav);
+            troopEntity.AddComponent(troopNav);
         }
     }
 

@@ -183,8 +183,8 @@ public class ErrorIncidents
 
     public WolfErrorIncident Pop()
     {
-        var r = Incident;
+        var incident = Incident;
         Incident = null;
-        return r;
+        return incident;
     }
 }

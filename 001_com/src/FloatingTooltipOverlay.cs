@@ -47,11 +47,11 @@ public class FloatingTooltipOverlay : MonoBehaviour
           ? Config.UIConfig.floatingTooltipOverlay
           : Config.SharedBaked.uiConfig.floatingTooltipOverlay;
 
-        UnityEngine.Object o = ResourceLoader.Instance.Load(floatingTooltipOverlay, false);
-        if (o != null)
+        UnityEngine.Object prefab = ResourceLoader.Instance.Load(floatingTooltipOverlay, false);
+        if (prefab != null)
         {
             // Returns null, not an overlay, when the asset fails to load.
-            FloatingTooltipOverlay overlay = WorldView.Current.AddOverlayUiPrefab<FloatingTooltipOverlay>(o);
+            FloatingTooltipOverlay overlay = WorldView.Current.AddOverlayUiPrefab<FloatingTooltipOverlay>(prefab);
             overlay.Set(worldTransform, text);
             return overlay;
         }
