@@ -44,12 +44,12 @@ internal class FreeBuilderPredicate : BasePredicate
 		req.Title = GetShortMessage(context);
 		
 		WorldEntities worldEntities = context.Profile.World.Entities;
-		string p = Session.Instance.Profile.Clide;
-		string q = "-";
+		string clide = Session.Instance.Profile.Clide;
+		string separator = "-";
 		var utc = System.DateTime.UtcNow;
 		// The tracking id joins the player's Clide, a dash and the current UTC file time, and is
 		// shared by the skip command and the analytics event.
-		string transactionTrackingId = p + q + utc.ToFileTimeUtc();
+		string transactionTrackingId = clide + separator + utc.ToFileTimeUtc();
 		
 		// Find the entity that is building/upgrading that will finish closest to the present time
 		TileEntity earliestFinishing = null;

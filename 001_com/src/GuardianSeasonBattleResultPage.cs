@@ -160,15 +160,15 @@ public class GuardianSeasonBattleResultPage : BattleResultScreenPage
                 int idx = text.IndexOf("**ICON**");
                 if (idx > 0)
                 {
-                    string a = text.Substring(0, idx);
-                    string b = text.Substring(idx + "**ICON**".Length);
+                    string textBeforeIcon = text.Substring(0, idx);
+                    string textAfterIcon = text.Substring(idx + "**ICON**".Length);
 
                     if (pointsInTime.InternalRightLabel)
                     {
                         pointsInTime.InternalRightLabel.localisationExempt = true;
                     }
 
-                    pointsInTime.Set(a, iconSpriteName, b);
+                    pointsInTime.Set(textBeforeIcon, iconSpriteName, textAfterIcon);
                 }
                 else
                 {
