@@ -114,7 +114,7 @@ public class InputProcessor : TileWorldComponent
             // here.
             if (trackingSquad.State == Squad.SquadSpendState.Spent)
             {
-                Logger.ErrorCh("tileworld", 20, "Squad already spent:" + deploySquad.squardId);
+                Logger.ErrorCh("tileworld", ErrorCodes.TileWorld, "Squad already spent:" + deploySquad.squardId);
                 return;
             }
 
@@ -165,7 +165,7 @@ public class InputProcessor : TileWorldComponent
         }
         else
         {
-            Logger.ErrorCh("tileworld", 20, "Input for squad id: " + deploySquad.squardId + " can not be found.");
+            Logger.ErrorCh("tileworld", ErrorCodes.TileWorld, "Input for squad id: " + deploySquad.squardId + " can not be found.");
         }
 
     }

@@ -49,12 +49,12 @@ public static class LeaderboardUtil
 
     public static void GroupSameScore(AllianceProjectDonationTO preceedingItem, IList<AllianceProjectDonationTO> items)
     {
-        Logger.Error(25, "Unable to group positions on leaderboard using AllianceProjectDonationTO");
+        Logger.Error(ErrorCodes.LeaderboardLoad, "Unable to group positions on leaderboard using AllianceProjectDonationTO");
     }
 
     public static void GroupSameScore(AllianceMember preceedingItem, IList<AllianceMember> items)
     {
-        Logger.Error(25, "Unable to group positions on leaderboard using AllianceMember");
+        Logger.Error(ErrorCodes.LeaderboardLoad, "Unable to group positions on leaderboard using AllianceMember");
     }
 
     public static ResourceType GetResourceType(this LeaderboardType type)

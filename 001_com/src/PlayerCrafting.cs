@@ -232,7 +232,7 @@ public class PlayerCrafting : PlayerComponent
     public void StartCrafting(CraftingRecipeTemplate _recipeTemplate, TileEntity _craftEntity, long startTime) {
         CraftingRecipeTO recipeProgress = GetRecipeProgressForRecipe(_craftEntity, _recipeTemplate.id);
         if(recipeProgress != null) {
-            Logger.ErrorCh("tileworld", 79, "StartCrafting failed as already have a craft in progress");
+            Logger.ErrorCh("tileworld", ErrorCodes.Crafting, "StartCrafting failed as already have a craft in progress");
             return;
         }
 
@@ -257,7 +257,7 @@ public class PlayerCrafting : PlayerComponent
     public void FinishCrafting(CraftingRecipeTemplate _recipeTemplate, TileEntity _craftEntity, long _completionTime) {
         CraftingRecipeTO recipeProgress = GetRecipeProgressForRecipe(_craftEntity, _recipeTemplate.id);
         if(recipeProgress == null) {
-            Logger.ErrorCh("tileworld", 79, "FinishCrafting failed as nothing in progress");
+            Logger.ErrorCh("tileworld", ErrorCodes.Crafting, "FinishCrafting failed as nothing in progress");
             return;
         }
 

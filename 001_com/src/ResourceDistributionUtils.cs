@@ -67,7 +67,7 @@ public static class ResourceDistributionUtils
         // Gold left over here means total capacity was smaller than the amount.
         if (goldAmount > 0)
         {
-            Logger.WarnCh("tileworld", 18, "Failed to distribute resource, " + goldAmount + " left over.");
+            Logger.WarnCh("tileworld", ErrorCodes.ResourceDistribution, "Failed to distribute resource, " + goldAmount + " left over.");
         }
         foreach (EntityResourceStorage key in storedByStorage.Keys)
         {
@@ -144,7 +144,7 @@ public static class ResourceDistributionUtils
         raidableTO.buildings = buildingTOs.Select((object o) => (RaidableBuildingTO)o).ToArray();
         if (goldAmount > 0)
         {
-            Logger.WarnCh("tileworld", 18, "Failed to distribute raidable resource, " + goldAmount + " left over.");
+            Logger.WarnCh("tileworld", ErrorCodes.ResourceDistribution, "Failed to distribute raidable resource, " + goldAmount + " left over.");
         }
         return raidableTO;
     }

@@ -917,7 +917,7 @@ public sealed class ResourceLoader : MonoBehaviour
             {
                 string message = "Resource '{0}' is missing from bundle '{1}'!";
                 message = String.Format(message, unityAsset.id, unityAsset.bundle_id);
-                Logger.WarnCh("resource", 13, message);
+                Logger.WarnCh("resource", ErrorCodes.ResourceMissing, message);
             }
         }
 

@@ -101,7 +101,7 @@ public class RewardDialog : BasicDialog
 			if (gameObject == null)
 			{
 				UnityAsset dialogAsset = GetDialogAsset(this);
-				Logger.Error(26, "Could not load reward dialog asset: " + ((dialogAsset != null) ? dialogAsset.id : "NULL"));
+				Logger.Error(ErrorCodes.AssetError, "Could not load reward dialog asset: " + ((dialogAsset != null) ? dialogAsset.id : "NULL"));
 				return;
 			}
 			RewardDialog prefabDialog = gameObject.GetComponent<RewardDialog>();
@@ -584,7 +584,7 @@ public class RewardDialog : BasicDialog
 		specialCaseAsset = ((rewardDialogByType != null) ? rewardDialogByType.rewardDialog : Config.UIConfig.rewardDialog);
 		if (specialCaseAsset == null)
 		{
-			Logger.Error(44, "Could not determine DialogAsset for reward with sourceType:" + baseRewardTO.sourceType);
+			Logger.Error(ErrorCodes.Reward, "Could not determine DialogAsset for reward with sourceType:" + baseRewardTO.sourceType);
 		}
 		return specialCaseAsset;
 	}
