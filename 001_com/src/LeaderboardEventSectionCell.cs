@@ -124,7 +124,7 @@ public class LeaderboardEventSectionCell : MonoBehaviour
     /// the type's value is 0. Ids that are not in the config, and rewards that are not currency,
     /// are skipped.
     /// </summary>
-    public static CurrencyReward GetCurrencyReward(LeaderboardEventReward eventReward , ResourceType type = 0)
+    public static CurrencyReward GetCurrencyReward(LeaderboardEventReward eventReward , ResourceType type = ResourceType.NA)
     {
         CurrencyReward currencyReward = null;
         if (eventReward != null && eventReward.eventRewardIds != null)
@@ -137,7 +137,7 @@ public class LeaderboardEventSectionCell : MonoBehaviour
                     CurrencyReward rewardItem = (CurrencyReward)evntRewardConfig.reward;
                     if (rewardItem.resource != null)
                     {
-                        if (rewardItem.resource.type == type || (int)type == 0)
+                        if (rewardItem.resource.type == type || type == ResourceType.NA)
                         {
                             currencyReward = rewardItem;
                             break;
