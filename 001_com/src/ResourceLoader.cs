@@ -628,13 +628,13 @@ public sealed class ResourceLoader : MonoBehaviour
 
         StartCoroutine(LoadAsyncTask(
             asset.id,
-            (UnityEngine.Object obj) =>
+            (UnityEngine.Object loaded) =>
             {
                 if (parent == null)
                 {
                     return;
                 }
-                var texture = (Texture)obj;
+                var texture = (Texture)loaded;
                 if (texture && texture is Texture2D && IsJPEG(asset))
                 {
                     var tex = texture as Texture2D;
@@ -880,8 +880,7 @@ public sealed class ResourceLoader : MonoBehaviour
     static ResourceLink TryLoadLink(UnityAsset unityAsset, ELODLevel lod)
     {
         string path = LODUtils.FormatForLOD(unityAsset.bundle_id, lod);
-        ResourceLink res = Resources.Load<ResourceLink>(MANAGED_PATH + path + "/" + unityAsset.id);
-        return res;
+        return Resources.Load<ResourceLink>(MANAGED_PATH + path + "/" + unityAsset.id);
     }
 
     ResourceLink GetResourceLink(UnityAsset unityAsset, bool softFailure = false)
@@ -918,7 +917,7 @@ public sealed class ResourceLoader : MonoBehaviour
             {
                 string message = "Resource '{0}' is missing from bundle '{1}'!";
                 message = String.Format(message, unityAsset.id, unityAsset.bundle_id);
-                Logger.WarnCh("resource", 13, message);
+                Logger.WarnCh("resource", ErrorCodes.ResourceMissing, message);
             }
         }
 
