@@ -1,24 +1,30 @@
-using System;
-using ProtoBuf;
 namespace com.torvinex.wolf.config
 {
-			[Serializable, ProtoContract(Name=@"SwitchRequirementTO")]
-		public class SwitchRequirementTO : global::ProtoBuf.IExtensible
-		{
-		      
-		  
-			/// <summary>
-			/// Auto-property, unlike the other fields; it still defaults to false.
-			/// </summary>
-			[ProtoMember(1, IsRequired = true, Name=@"value", DataFormat = global::ProtoBuf.DataFormat.Default)]
-			[System.ComponentModel.DefaultValue(false)]
-			public bool value {get; set; }
-		  		
-		
-						private global::ProtoBuf.IExtension extensionObject;
-		  		public SwitchRequirementTO() {}
-				global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
-				{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
-		}
-		
+	using System;
+	using ProtoBuf;
+	
+	/// <summary>
+	/// Protobuf contract for a requirement on a player switch. Absent fields keep their
+	/// initializers, so a missing value means true, not false.
+	/// </summary>
+	[Serializable, ProtoContract(Name=@"SwitchRequirementTO")]
+	public class SwitchRequirementTO : global::ProtoBuf.IExtensible
+	{
+		private ProtoBuf.IExtension extensionObject;
+		/// <summary>
+		/// Tag 1 is unused here; tags 2 and 3 must stay fixed or stored data will no longer map
+		/// onto these fields.
+		/// </summary>
+		[ProtoMember(2, IsRequired = false, Name=@"switchId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string switchId = "";
+		[ProtoMember(3, IsRequired = false, Name=@"value", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public bool value = true;
+		public SwitchRequirementTO() {}
+			
+		#region IExtensible
+		ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+		#endregion
+	}
+	
 }
