@@ -56,50 +56,50 @@ namespace com.torvinex.wolf.commands {
         /// </summary>
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 // A key 1 that is absent leaves the empty array from the initializer, so callers
                 // can iterate without a null check.
                 responses = (WolfServiceResp[])_input.ReadObjects(typeof(WolfServiceResp));
                 break;
-            case (int)2:
+            case 2:
                 // The status is cast from an unsigned value with no range check, so an unknown
                 // number becomes an unnamed RespStatus value.
                 status = (RespStatus)_input.ReadUint();
                 break;
-            case (int)3:
+            case 3:
                 errorCode = _input.ReadInt();
                 break;
-            case (int)4:
+            case 4:
                 errorMessage = _input.ReadString();
                 break;
-            case (int)5:
+            case 5:
                 serverTime = _input.ReadLong();
                 break;
-            case (int)6:
+            case 6:
                 onlineNotifications = (NotificationTO[])_input.ReadObjects(typeof(NotificationTO));
                 break;
-            case (int)7:
+            case 7:
                 lastNotificationTime = _input.ReadLong();
                 break;
-            case (int)8:
+            case 8:
                 liveConfig = (com.torvinex.wolf.liveconfig.LiveConfig)_input.ReadObject(typeof(com.torvinex.wolf.liveconfig.LiveConfig));
                 break;
-            case (int)9:
+            case 9:
                 cmsLangConfigVersion = _input.ReadString();
                 break;
-            case (int)10:
+            case 10:
                 liveConfigVersion = _input.ReadString();
                 break;
-            case (int)11:
+            case 11:
                 liveConfigMD5 = _input.ReadString();
                 break;
-            case (int)12:
+            case 12:
                 langConfigMD5 = _input.ReadString();
                 break;
-            case (int)13:
+            case 13:
                 liveConfigPriorMD5 = _input.ReadString();
                 break;
-            case (int)14:
+            case 14:
                 langConfigPriorMD5 = _input.ReadString();
                 break;
             default:

@@ -23,16 +23,16 @@ namespace com.torvinex.wolf.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 buildingId = _input.ReadInt();
                 break;
-            case (int)2:
+            case 2:
                 titanId = _input.ReadString();
                 break;
-            case (int)3:
+            case 3:
                 statueId = _input.ReadString();
                 break;
-            case (int)4:
+            case 4:
                 troopId = _input.ReadString();
                 break;
             default:

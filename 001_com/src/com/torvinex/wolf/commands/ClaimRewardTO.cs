@@ -18,12 +18,12 @@ namespace com.torvinex.wolf.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 // The template is built by BaseReward.ReadAndCreate rather than ReadObject, so the
                 // concrete reward type is chosen by that factory.
                 rewardTemplate = com.torvinex.wolf.config.BaseReward.ReadAndCreate(_input);
                 break;
-            case (int)2:
+            case 2:
                 claimData = (RewardClaimDataTO)_input.ReadObject(typeof(RewardClaimDataTO));
                 break;
             default:

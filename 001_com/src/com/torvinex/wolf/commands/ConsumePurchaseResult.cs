@@ -30,27 +30,27 @@ namespace com.torvinex.wolf.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 // Unsigned value cast to PurchaseResult without a range check; unknown numbers
                 // pass through as unnamed values.
                 result = (PurchaseResult)_input.ReadUint();
                 break;
-            case (int)2:
+            case 2:
                 retry = _input.ReadBool();
                 break;
-            case (int)3:
+            case 3:
                 bug = _input.ReadBool();
                 break;
-            case (int)4:
+            case 4:
                 bundleId = _input.ReadString();
                 break;
-            case (int)5:
+            case 5:
                 transactionId = _input.ReadString();
                 break;
-            case (int)6:
+            case 6:
                 sku = _input.ReadString();
                 break;
-            case (int)7:
+            case 7:
                 timeLimitedBundleId = _input.ReadString();
                 break;
             default:

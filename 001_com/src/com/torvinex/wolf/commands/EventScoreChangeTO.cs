@@ -15,7 +15,7 @@ namespace com.torvinex.wolf.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 eventScore = (com.torvinex.wolf.model.EventScoreTO)_input.ReadObject(typeof(com.torvinex.wolf.model.EventScoreTO));
                 break;
             default:

@@ -20,13 +20,13 @@ namespace com.torvinex.wolf.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 clide = _input.ReadString();
                 break;
-            case (int)2:
+            case 2:
                 facebookId = _input.ReadString();
                 break;
-            case (int)3:
+            case 3:
                 facebookName = _input.ReadString();
                 break;
             default:

@@ -17,10 +17,10 @@ namespace com.torvinex.wolf.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 rewardTemplate = com.torvinex.wolf.config.BaseReward.ReadAndCreate(_input);
                 break;
-            case (int)2:
+            case 2:
                 recipients = (PurchaseRecipientTO[])_input.ReadObjects(typeof(PurchaseRecipientTO));
                 break;
             default:

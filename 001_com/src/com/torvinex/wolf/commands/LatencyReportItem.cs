@@ -14,10 +14,10 @@ namespace com.torvinex.wolf.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 rpcName = _input.ReadString();
                 break;
-            case (int)2:
+            case 2:
                 firstMs = _input.ReadInt();
                 break;
             default:

@@ -19,13 +19,13 @@ namespace com.torvinex.wolf.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 rewardTO = (com.torvinex.wolf.config.LeaderboardEventReward)_input.ReadObject(typeof(com.torvinex.wolf.config.LeaderboardEventReward));
                 break;
-            case (int)2:
+            case 2:
                 minRankScore = _input.ReadLong();
                 break;
-            case (int)3:
+            case 3:
                 maxRankScore = _input.ReadLong();
                 break;
             default:

@@ -89,75 +89,75 @@ namespace com.torvinex.wolf.commands {
         /// </summary>
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 queue = _input.ReadString();
                 break;
-            case (int)2:
+            case 2:
                 misses = _input.ReadInt();
                 break;
-            case (int)3:
+            case 3:
                 discards = _input.ReadInt();
                 break;
-            case (int)4:
+            case 4:
                 attackerOffensivePower = _input.ReadInt();
                 break;
-            case (int)5:
+            case 5:
                 attackerOffensiveEffScore = _input.ReadInt();
                 break;
-            case (int)6:
+            case 6:
                 attackerDefensivePower = _input.ReadInt();
                 break;
-            case (int)7:
+            case 7:
                 attackerOffensiveRating = _input.ReadInt();
                 break;
-            case (int)8:
+            case 8:
                 // Key 8 and key 19 are the only floats here; all the other numeric keys are read
                 // as int.
                 difficulty = _input.ReadFloat();
                 break;
-            case (int)9:
+            case 9:
                 power = _input.ReadInt();
                 break;
-            case (int)10:
+            case 10:
                 defenderDefensivePower = _input.ReadInt();
                 break;
-            case (int)11:
+            case 11:
                 defenderDefensiveRating = _input.ReadInt();
                 break;
-            case (int)12:
+            case 12:
                 streak = _input.ReadInt();
                 break;
-            case (int)13:
+            case 13:
                 ghost = _input.ReadBool();
                 break;
-            case (int)14:
+            case 14:
                 defenderDefensiveScore = _input.ReadInt();
                 break;
-            case (int)15:
+            case 15:
                 attackerDefensiveRating = _input.ReadInt();
                 break;
-            case (int)16:
+            case 16:
                 attackerDefensiveScore = _input.ReadInt();
                 break;
-            case (int)17:
+            case 17:
                 attackerOffensiveEffPower = _input.ReadInt();
                 break;
-            case (int)18:
+            case 18:
                 defenderDefensiveEffPower = _input.ReadInt();
                 break;
-            case (int)19:
+            case 19:
                 desiredDifficulty = _input.ReadFloat();
                 break;
-            case (int)20:
+            case 20:
                 attackerOffensiveScore = _input.ReadInt();
                 break;
-            case (int)21:
+            case 21:
                 attackerOffensiveSurvivalEffScore = _input.ReadInt();
                 break;
-            case (int)22:
+            case 22:
                 attackerOffensiveSurvivalScore = _input.ReadInt();
                 break;
-            case (int)23:
+            case 23:
                 attackerOffensiveSurvivalRating = _input.ReadInt();
                 break;
             default:

@@ -14,7 +14,7 @@ namespace com.torvinex.wolf.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 lastGlobalChatId = _input.ReadString();
                 break;
             default:

@@ -27,7 +27,7 @@ public class LayoutEntity : RakshaItem
     public float y;
     
     
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int owner;
     
     

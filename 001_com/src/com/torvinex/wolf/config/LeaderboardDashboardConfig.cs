@@ -16,7 +16,7 @@ public class LeaderboardDashboardConfig : RakshaItem
 	public LeaderboardType type;
 	
     
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int numberOfEntries;
     
     

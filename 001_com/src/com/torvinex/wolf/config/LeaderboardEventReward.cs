@@ -12,19 +12,19 @@ public class LeaderboardEventReward : RakshaItem
 	
     public string[] eventRewardIds = new string[0];
     
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int minRank;
     
     
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int maxRank;
     
     
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int minPoints;
     
     
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int maxPoints;
     
     

@@ -10,7 +10,7 @@ namespace com.torvinex.wolf.config
 public class MinHealthEffect : RakshaItem
 {
 	
-    [DefaultValue((int)1)]
+    [DefaultValue(1)]
     public uint minHealth = 1;
     
     

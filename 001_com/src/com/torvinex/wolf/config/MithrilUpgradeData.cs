@@ -37,7 +37,7 @@ public class MithrilUpgradeData : RakshaItem
     /// The field name is spelled this way in the stored data and JSON; renaming it changes the
     /// serialized name.
     /// </summary>
-    [DefaultValue((string)"")]
+    [DefaultValue("")]
     public string hightlightColour = String.Empty; 
     
     

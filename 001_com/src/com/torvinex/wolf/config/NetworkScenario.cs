@@ -19,23 +19,23 @@ public class NetworkScenario : RakshaItem
     /// Each initializer here must equal the constant its Write check compares with, for example 100
     /// and 10000; otherwise omitted values come back changed.
     /// </summary>
-    [DefaultValue((int)100)]
+    [DefaultValue(100)]
     public uint sendInterval = 100;
     
     
-    [DefaultValue((int)100)]
+    [DefaultValue(100)]
     public uint sendSize = 100;
     
     
-    [DefaultValue((int)10000)]
+    [DefaultValue(10000)]
     public uint knockOutTime = 10000;
     
     
-    [DefaultValue((int)100)]
+    [DefaultValue(100)]
     public uint receiveSize = 100;
     
     
-    [DefaultValue((int)10000)]
+    [DefaultValue(10000)]
     public uint connectTimeout = 10000;
     
     
@@ -43,7 +43,7 @@ public class NetworkScenario : RakshaItem
     public string connectionType = "tcp";
     
     
-    [DefaultValue((int)10)]
+    [DefaultValue(10)]
     public uint sendCount = 10;
     
     

@@ -14,7 +14,7 @@ public class NetworkTests : RakshaItem
     
     public NetworkScenario[] scenarios = new NetworkScenario[0];
     
-    [DefaultValue((int)1000)]
+    [DefaultValue(1000)]
     public uint thresholdLimit = 1000;
     
     

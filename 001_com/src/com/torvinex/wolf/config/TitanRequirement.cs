@@ -9,7 +9,7 @@ public class TitanRequirement: RequirementTemplate {
 	[System.ComponentModel.DefaultValue("")]
 	public string titan_id = string.Empty;
 	[System.ComponentModel.DefaultValue(1)]
-	public uint minLevel = (uint)1;
+	public uint minLevel = 1;
 	[System.ComponentModel.DefaultValue(0L)]
 	public uint minTitanCount;
 	private bool _rwself;

@@ -20,15 +20,15 @@ namespace com.torvinex.wolf.model
 		[DefaultValueAttribute("")]
 		public string facebookName = string.Empty;
 		[DefaultValueAttribute(0)]
-		public int castleLevel = (int)0;
+		public int castleLevel = 0;
 		[DefaultValueAttribute((object)null)]
 		public PersonalFlag flag = null;
 		[DefaultValueAttribute(0)]
-		public long lastHarvestTime = (long)0;
+		public long lastHarvestTime = 0;
 		[DefaultValueAttribute(0)]
-		public long lastOnlineTime = (long)0;
+		public long lastOnlineTime = 0;
 		[DefaultValueAttribute(0)]
-		public long lastChecked = (long)0;
+		public long lastChecked = 0;
 
 		public FriendTO ()
 		{

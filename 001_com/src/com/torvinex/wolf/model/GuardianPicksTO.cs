@@ -10,7 +10,7 @@ namespace com.torvinex.wolf.model
 	public class GuardianPicksTO : ProtoItem
 	{
 		public GuardianPickTO[] picks = new GuardianPickTO[0];
-		public long expiry = (long)0;
+		public long expiry = 0;
 
 		public GuardianPicksTO ()
 		{

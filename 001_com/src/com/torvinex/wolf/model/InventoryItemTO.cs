@@ -16,13 +16,13 @@ namespace com.torvinex.wolf.model
 		public BaseReward reward = null;
 		public int count = 1;
 		[DefaultValueAttribute(0L)]
-		public long updatedTime = (long)0;
+		public long updatedTime = 0;
 		[DefaultValueAttribute(0L)]
-		public long expiryTime = (long)0;
+		public long expiryTime = 0;
 		[DefaultValueAttribute(0L)]
-		public long activationTime = (long)0;
+		public long activationTime = 0;
 		[DefaultValueAttribute(0L)]
-		public long nextClaimTime = (long)0;
+		public long nextClaimTime = 0;
 
 		public InventoryItemTO ()
 		{

@@ -14,12 +14,12 @@ namespace com.torvinex.wolf.model
 	{
 		[DefaultValueAttribute((object)null)]
 		public AllianceTO alliance = null;
-		public int points = (int)0;
-		public int totalRaidPoints = (int)0;
-		public int currentRaidPoints = (int)0;
-		public int matchesPlayed = (int)0;
-		public int wins = (int)0;
-		public int secondsToAchieveScore = (int)0;
+		public int points = 0;
+		public int totalRaidPoints = 0;
+		public int currentRaidPoints = 0;
+		public int matchesPlayed = 0;
+		public int wins = 0;
+		public int secondsToAchieveScore = 0;
 
 		public KLProgressItemTO ()
 		{

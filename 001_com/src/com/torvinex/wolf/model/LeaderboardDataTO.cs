@@ -15,13 +15,13 @@ namespace com.torvinex.wolf.model
 		public PlayerLeaderBoardItemTO[] items = new PlayerLeaderBoardItemTO[0];
 		public AllianceSearchTO[] allianceItems = new AllianceSearchTO[0];
 		[DefaultValueAttribute(0)]
-		public int myPosition = (int)0;
+		public int myPosition = 0;
 		[DefaultValueAttribute((object)null)]
 		public PlayerLeaderBoardItemTO myItem = null;
 		[DefaultValueAttribute((object)null)]
 		public AllianceSearchTO myAllianceItem = null;
 		[DefaultValueAttribute(0L)]
-		public long nextExpectedSnapshotTime = (long)0;
+		public long nextExpectedSnapshotTime = 0;
 
 		public LeaderboardDataTO ()
 		{

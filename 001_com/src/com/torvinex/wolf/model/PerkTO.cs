@@ -13,7 +13,7 @@ namespace com.torvinex.wolf.model
 		[DefaultValueAttribute("")]
 		public string perkId = string.Empty;
 		[DefaultValueAttribute(0L)]
-		public long expiry = (long)0;
+		public long expiry = 0;
 
 		public PerkTO ()
 		{

@@ -14,7 +14,7 @@ namespace com.torvinex.wolf.model
 	{
 		public string nodeId = string.Empty;
 		[DefaultValueAttribute(0)]
-		public int destruction = (int)0;
+		public int destruction = 0;
 		public bool completed;
 		[DefaultValueAttribute("")]
 		public string battleId = string.Empty;

@@ -11,9 +11,9 @@ namespace com.torvinex.wolf.model
 	public class PlayerInputCommandUnitTO : ProtoItem
 	{
 		[DefaultValueAttribute(0f)]
-		public float x = (float)0;
+		public float x = 0;
 		[DefaultValueAttribute(0f)]
-		public float y = (float)0;
+		public float y = 0;
 		[DefaultValueAttribute("")]
 		public string tag = string.Empty;
 

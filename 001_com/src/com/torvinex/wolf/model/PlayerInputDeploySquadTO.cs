@@ -13,7 +13,7 @@ namespace com.torvinex.wolf.model
 		public float x;
 		public float y;
 		[DefaultValueAttribute(0)]
-		public int squardId = (int)0;
+		public int squardId = 0;
 
 		public PlayerInputDeploySquadTO ()
 		{

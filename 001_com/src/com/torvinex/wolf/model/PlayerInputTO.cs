@@ -35,9 +35,9 @@ namespace com.torvinex.wolf.model
 		public Type type;
 		public uint tickNumber;
 		[DefaultValueAttribute(0)]
-		public int seedAtTick = (int)0;
+		public int seedAtTick = 0;
 		[DefaultValueAttribute(0)]
-		public int seed2AtTick = (int)0;
+		public int seed2AtTick = 0;
 		[DefaultValueAttribute((object)null)]
 		public PlayerInputDeploySquadTO deploySquad = null;
 		[DefaultValueAttribute((object)null)]

@@ -12,15 +12,15 @@ namespace com.torvinex.wolf.model
 	{
 		public int score;
 		[DefaultValueAttribute(0)]
-		public int position = (int)0;
+		public int position = 0;
 		[DefaultValueAttribute((object)null)]
 		public PlayerTO player = null;
 		[DefaultValueAttribute(0)]
-		public int score2 = (int)0;
+		public int score2 = 0;
 		[DefaultValueAttribute(0)]
-		public int rewardPosition = (int)0;
+		public int rewardPosition = 0;
 		[DefaultValueAttribute(0L)]
-		public long score64 = (long)0;
+		public long score64 = 0;
 
 		public PlayerLeaderBoardItemTO ()
 		{
