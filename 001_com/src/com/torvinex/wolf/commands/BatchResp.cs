@@ -115,45 +115,45 @@ namespace com.torvinex.wolf.commands {
         /// </summary>
         public override void Write(ProtoOutput _output) {
             if (this.responses != null) {
-                _output.Write((uint)1, this.responses);
+                _output.Write(1, this.responses);
             }
             // Status is always written, even when zero, unlike the other scalar fields here.
-            _output.Write((uint)2, (uint)this.status);
+            _output.Write(2, (uint)this.status);
             if (this.errorCode != 0) {
-                _output.Write((uint)3, this.errorCode);
+                _output.Write(3, this.errorCode);
             }
             if (!(string.IsNullOrEmpty(this.errorMessage))) {
-                _output.Write((uint)4, this.errorMessage);
+                _output.Write(4, this.errorMessage);
             }
             if (this.serverTime != 0) {
-                _output.Write((uint)5, this.serverTime);
+                _output.Write(5, this.serverTime);
             }
             if (this.onlineNotifications != null) {
-                _output.Write((uint)6, this.onlineNotifications);
+                _output.Write(6, this.onlineNotifications);
             }
             if (this.lastNotificationTime != 0) {
-                _output.Write((uint)7, this.lastNotificationTime);
+                _output.Write(7, this.lastNotificationTime);
             }
             if ((this.liveConfig != null)) {
-                _output.Write((uint)8, this.liveConfig);
+                _output.Write(8, this.liveConfig);
             }
             if (!(string.IsNullOrEmpty(this.cmsLangConfigVersion))) {
-                _output.Write((uint)9, this.cmsLangConfigVersion);
+                _output.Write(9, this.cmsLangConfigVersion);
             }
             if (!(string.IsNullOrEmpty(this.liveConfigVersion))) {
-                _output.Write((uint)10, this.liveConfigVersion);
+                _output.Write(10, this.liveConfigVersion);
             }
             if (!(string.IsNullOrEmpty(this.liveConfigMD5))) {
-                _output.Write((uint)11, this.liveConfigMD5);
+                _output.Write(11, this.liveConfigMD5);
             }
             if (!(string.IsNullOrEmpty(this.langConfigMD5))) {
-                _output.Write((uint)12, this.langConfigMD5);
+                _output.Write(12, this.langConfigMD5);
             }
             if (!(string.IsNullOrEmpty(this.liveConfigPriorMD5))) {
-                _output.Write((uint)13, this.liveConfigPriorMD5);
+                _output.Write(13, this.liveConfigPriorMD5);
             }
             if (!(string.IsNullOrEmpty(this.langConfigPriorMD5))) {
-                _output.Write((uint)14, this.langConfigPriorMD5);
+                _output.Write(14, this.langConfigPriorMD5);
             }
         }
     }

@@ -44,15 +44,15 @@ namespace com.torvinex.wolf.commands {
 
         public override void Write(ProtoOutput _output) {
             // Written even when zero, so a reader always receives key 1.
-            _output.Write((uint)1, this.buildingId);
+            _output.Write(1, this.buildingId);
             if (!(string.IsNullOrEmpty(this.titanId))) {
-                _output.Write((uint)2, this.titanId);
+                _output.Write(2, this.titanId);
             }
             if (!(string.IsNullOrEmpty(this.statueId))) {
-                _output.Write((uint)3, this.statueId);
+                _output.Write(3, this.statueId);
             }
             if (!(string.IsNullOrEmpty(this.troopId))) {
-                _output.Write((uint)4, this.troopId);
+                _output.Write(4, this.troopId);
             }
         }
     }

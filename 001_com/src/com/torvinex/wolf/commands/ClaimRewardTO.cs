@@ -35,10 +35,10 @@ namespace com.torvinex.wolf.commands {
 
         public override void Write(ProtoOutput _output) {
             if ((this.rewardTemplate != null)) {
-                _output.Write((uint)1, this.rewardTemplate);
+                _output.Write(1, this.rewardTemplate);
             }
             if ((this.claimData != null)) {
-                _output.Write((uint)2, this.claimData);
+                _output.Write(2, this.claimData);
             }
         }
     }

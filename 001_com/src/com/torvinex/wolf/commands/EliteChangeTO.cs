@@ -33,11 +33,11 @@ namespace com.torvinex.wolf.commands {
 
         public override void Write(ProtoOutput _output) {
             if (!(string.IsNullOrEmpty(this.eliteTokenId))) {
-                _output.Write((uint)1, this.eliteTokenId);
+                _output.Write(1, this.eliteTokenId);
             }
             // A zero expiry is not sent, so the reader cannot tell it apart from a missing field.
             if (this.eliteExpiryDate != 0) {
-                _output.Write((uint)2, this.eliteExpiryDate);
+                _output.Write(2, this.eliteExpiryDate);
             }
         }
     }

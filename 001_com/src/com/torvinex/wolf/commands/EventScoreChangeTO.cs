@@ -27,7 +27,7 @@ namespace com.torvinex.wolf.commands {
 
         public override void Write(ProtoOutput _output) {
             if ((this.eventScore != null)) {
-                _output.Write((uint)1, this.eventScore);
+                _output.Write(1, this.eventScore);
             }
         }
     }

@@ -38,12 +38,12 @@ namespace com.torvinex.wolf.commands {
 
         public override void Write(ProtoOutput _output) {
             // A null clide still reaches the writer here, because no emptiness check guards it.
-            _output.Write((uint)1, this.clide);
+            _output.Write(1, this.clide);
             if (!(string.IsNullOrEmpty(this.facebookId))) {
-                _output.Write((uint)2, this.facebookId);
+                _output.Write(2, this.facebookId);
             }
             if (!(string.IsNullOrEmpty(this.facebookName))) {
-                _output.Write((uint)3, this.facebookName);
+                _output.Write(3, this.facebookName);
             }
         }
     }

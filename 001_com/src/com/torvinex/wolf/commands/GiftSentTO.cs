@@ -32,12 +32,12 @@ namespace com.torvinex.wolf.commands {
 
         public override void Write(ProtoOutput _output) {
             if ((this.rewardTemplate != null)) {
-                _output.Write((uint)1, this.rewardTemplate);
+                _output.Write(1, this.rewardTemplate);
             }
             // The array starts empty, so this is written as an empty list unless it was set to
             // null.
             if (this.recipients != null) {
-                _output.Write((uint)2, this.recipients);
+                _output.Write(2, this.recipients);
             }
         }
     }

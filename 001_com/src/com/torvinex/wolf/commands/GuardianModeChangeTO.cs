@@ -26,7 +26,7 @@ namespace com.torvinex.wolf.commands {
 
         public override void Write(ProtoOutput _output) {
             if (this.guardianModeEnabled) {
-                _output.Write((uint)1, this.guardianModeEnabled);
+                _output.Write(1, this.guardianModeEnabled);
             }
         }
     }

@@ -30,8 +30,8 @@ namespace com.torvinex.wolf.commands {
         public override void Write(ProtoOutput _output) {
             // rpcName is written without a null check, unlike the guarded strings in the other
             // messages.
-            _output.Write((uint)1, this.rpcName);
-            _output.Write((uint)2, this.firstMs);
+            _output.Write(1, this.rpcName);
+            _output.Write(2, this.firstMs);
         }
     }
 }

@@ -37,11 +37,11 @@ namespace com.torvinex.wolf.commands {
 
         public override void Write(ProtoOutput _output) {
             if ((this.rewardTO != null)) {
-                _output.Write((uint)1, this.rewardTO);
+                _output.Write(1, this.rewardTO);
             }
             // No check is made that min is not above max; the values are passed as given.
-            _output.Write((uint)2, this.minRankScore);
-            _output.Write((uint)3, this.maxRankScore);
+            _output.Write(2, this.minRankScore);
+            _output.Write(3, this.maxRankScore);
         }
     }
 }

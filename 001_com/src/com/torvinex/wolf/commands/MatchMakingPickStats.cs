@@ -169,76 +169,76 @@ namespace com.torvinex.wolf.commands {
 
         public override void Write(ProtoOutput _output) {
             if (!(string.IsNullOrEmpty(this.queue))) {
-                _output.Write((uint)1, this.queue);
+                _output.Write(1, this.queue);
             }
             if (this.misses != 0) {
-                _output.Write((uint)2, this.misses);
+                _output.Write(2, this.misses);
             }
             if (this.discards != 0) {
-                _output.Write((uint)3, this.discards);
+                _output.Write(3, this.discards);
             }
             if (this.attackerOffensivePower != 0) {
-                _output.Write((uint)4, this.attackerOffensivePower);
+                _output.Write(4, this.attackerOffensivePower);
             }
             if (this.attackerOffensiveEffScore != 0) {
-                _output.Write((uint)5, this.attackerOffensiveEffScore);
+                _output.Write(5, this.attackerOffensiveEffScore);
             }
             if (this.attackerDefensivePower != 0) {
-                _output.Write((uint)6, this.attackerDefensivePower);
+                _output.Write(6, this.attackerDefensivePower);
             }
             if (this.attackerOffensiveRating != 0) {
-                _output.Write((uint)7, this.attackerOffensiveRating);
+                _output.Write(7, this.attackerOffensiveRating);
             }
             // A float exactly equal to 0 is omitted. Negative zero also compares equal to 0f and
             // is skipped, so it comes back as positive zero.
             if (this.difficulty != 0f) {
-                _output.Write((uint)8, this.difficulty);
+                _output.Write(8, this.difficulty);
             }
             if (this.power != 0) {
-                _output.Write((uint)9, this.power);
+                _output.Write(9, this.power);
             }
             if (this.defenderDefensivePower != 0) {
-                _output.Write((uint)10, this.defenderDefensivePower);
+                _output.Write(10, this.defenderDefensivePower);
             }
             if (this.defenderDefensiveRating != 0) {
-                _output.Write((uint)11, this.defenderDefensiveRating);
+                _output.Write(11, this.defenderDefensiveRating);
             }
             if (this.streak != 0) {
-                _output.Write((uint)12, this.streak);
+                _output.Write(12, this.streak);
             }
             // Only true is sent; false and absent both read back as false.
             if (this.ghost) {
-                _output.Write((uint)13, this.ghost);
+                _output.Write(13, this.ghost);
             }
             if (this.defenderDefensiveScore != 0) {
-                _output.Write((uint)14, this.defenderDefensiveScore);
+                _output.Write(14, this.defenderDefensiveScore);
             }
             if (this.attackerDefensiveRating != 0) {
-                _output.Write((uint)15, this.attackerDefensiveRating);
+                _output.Write(15, this.attackerDefensiveRating);
             }
             if (this.attackerDefensiveScore != 0) {
-                _output.Write((uint)16, this.attackerDefensiveScore);
+                _output.Write(16, this.attackerDefensiveScore);
             }
             if (this.attackerOffensiveEffPower != 0) {
-                _output.Write((uint)17, this.attackerOffensiveEffPower);
+                _output.Write(17, this.attackerOffensiveEffPower);
             }
             if (this.defenderDefensiveEffPower != 0) {
-                _output.Write((uint)18, this.defenderDefensiveEffPower);
+                _output.Write(18, this.defenderDefensiveEffPower);
             }
             if (this.desiredDifficulty != 0f) {
-                _output.Write((uint)19, this.desiredDifficulty);
+                _output.Write(19, this.desiredDifficulty);
             }
             if (this.attackerOffensiveScore != 0) {
-                _output.Write((uint)20, this.attackerOffensiveScore);
+                _output.Write(20, this.attackerOffensiveScore);
             }
             if (this.attackerOffensiveSurvivalEffScore != 0) {
-                _output.Write((uint)21, this.attackerOffensiveSurvivalEffScore);
+                _output.Write(21, this.attackerOffensiveSurvivalEffScore);
             }
             if (this.attackerOffensiveSurvivalScore != 0) {
-                _output.Write((uint)22, this.attackerOffensiveSurvivalScore);
+                _output.Write(22, this.attackerOffensiveSurvivalScore);
             }
             if (this.attackerOffensiveSurvivalRating != 0) {
-                _output.Write((uint)23, this.attackerOffensiveSurvivalRating);
+                _output.Write(23, this.attackerOffensiveSurvivalRating);
             }
         }
     }

@@ -26,7 +26,7 @@ namespace com.torvinex.wolf.commands {
 
         public override void Write(ProtoOutput _output) {
             if (!(string.IsNullOrEmpty(this.lastGlobalChatId))) {
-                _output.Write((uint)1, this.lastGlobalChatId);
+                _output.Write(1, this.lastGlobalChatId);
             }
         }
     }

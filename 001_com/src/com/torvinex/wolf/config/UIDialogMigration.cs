@@ -493,79 +493,79 @@ namespace com.torvinex.wolf.config
             // its tag. Only the tag numbers must match.
             if(!string.IsNullOrEmpty(AlertToast_id))
             {
-                _output.Write((uint)1, AlertToast_id);
+                _output.Write(1, AlertToast_id);
             }
             if(!string.IsNullOrEmpty(AllianceLeaderboardDialog_id))
             {
-                _output.Write((uint)2, AllianceLeaderboardDialog_id);
+                _output.Write(2, AllianceLeaderboardDialog_id);
             }
             if(!string.IsNullOrEmpty(AllianceRoleChangeDialog_id))
             {
-                _output.Write((uint)3, AllianceRoleChangeDialog_id);
+                _output.Write(3, AllianceRoleChangeDialog_id);
             }
             if(!string.IsNullOrEmpty(BattleLogDialog_id))
             {
-                _output.Write((uint)4, BattleLogDialog_id);
+                _output.Write(4, BattleLogDialog_id);
             }
             if(!string.IsNullOrEmpty(BattleResult_id))
             {
-                _output.Write((uint)5, BattleResult_id);
+                _output.Write(5, BattleResult_id);
             }
             if(!string.IsNullOrEmpty(BattleSequenceResult_id))
             {
-                _output.Write((uint)6, BattleSequenceResult_id);
+                _output.Write(6, BattleSequenceResult_id);
             }
             if(!string.IsNullOrEmpty(CreateAllianceDialog_id))
             {
-                _output.Write((uint)7, CreateAllianceDialog_id);
+                _output.Write(7, CreateAllianceDialog_id);
             }
             if(!string.IsNullOrEmpty(EmailAccessEntryDialog_id))
             {
-                _output.Write((uint)8, EmailAccessEntryDialog_id);
+                _output.Write(8, EmailAccessEntryDialog_id);
             }
             if(!string.IsNullOrEmpty(EnterAccessCodeDialog_id))
             {
-                _output.Write((uint)9, EnterAccessCodeDialog_id);
+                _output.Write(9, EnterAccessCodeDialog_id);
             }
             if(!string.IsNullOrEmpty(JoinAllianceDialog_id))
             {
-                _output.Write((uint)10, JoinAllianceDialog_id);
+                _output.Write(10, JoinAllianceDialog_id);
             }
             if(!string.IsNullOrEmpty(KingDefeatedDialog_id))
             {
-                _output.Write((uint)11, KingDefeatedDialog_id);
+                _output.Write(11, KingDefeatedDialog_id);
             }
             if(!string.IsNullOrEmpty(LeagueLevelsDialog_id))
             {
-                _output.Write((uint)12, LeagueLevelsDialog_id);
+                _output.Write(12, LeagueLevelsDialog_id);
             }
             if(!string.IsNullOrEmpty(MessageEntryDialog_id))
             {
-                _output.Write((uint)13, MessageEntryDialog_id);
+                _output.Write(13, MessageEntryDialog_id);
             }
             if(!string.IsNullOrEmpty(NameYourVillageDialog_id))
             {
-                _output.Write((uint)14, NameYourVillageDialog_id);
+                _output.Write(14, NameYourVillageDialog_id);
             }
             if(!string.IsNullOrEmpty(RecoveryCodeDialog_id))
             {
-                _output.Write((uint)17, RecoveryCodeDialog_id);
+                _output.Write(17, RecoveryCodeDialog_id);
             }
             if(!string.IsNullOrEmpty(ShopDialog_id))
             {
-                _output.Write((uint)19, ShopDialog_id);
+                _output.Write(19, ShopDialog_id);
             }
             if(!string.IsNullOrEmpty(WaitingJoinAllianceDialog_id))
             {
-                _output.Write((uint)20, WaitingJoinAllianceDialog_id);
+                _output.Write(20, WaitingJoinAllianceDialog_id);
             }
             if(!string.IsNullOrEmpty(WarResultDialog_id))
             {
-                _output.Write((uint)21, WarResultDialog_id);
+                _output.Write(21, WarResultDialog_id);
             }
             if(!string.IsNullOrEmpty(BattleLogDialogRedesign_id))
             {
-                _output.Write((uint)22, BattleLogDialogRedesign_id);
+                _output.Write(22, BattleLogDialogRedesign_id);
             }
         }
     }

@@ -94,21 +94,21 @@ namespace com.torvinex.wolf.config
         {
             if(!string.IsNullOrEmpty(id))
             {
-                _output.Write((uint)1, id);
+                _output.Write(1, id);
             }
             if(!string.IsNullOrEmpty(path))
             {
-                _output.Write((uint)2, path);
+                _output.Write(2, path);
             }
             // The default "extra" is non-empty, so it is always written explicitly and the stored
             // data does not depend on the reader's default.
             if(!string.IsNullOrEmpty(bundle_id))
             {
-                _output.Write((uint)3, bundle_id);
+                _output.Write(3, bundle_id);
             }
             if(cacheVersion != 0)
             {
-                _output.WriteZ((uint)4, cacheVersion);
+                _output.WriteZ(4, cacheVersion);
             }
         }
     }

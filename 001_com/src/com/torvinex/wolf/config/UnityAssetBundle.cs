@@ -119,23 +119,23 @@ namespace com.torvinex.wolf.config
         {
             if(!string.IsNullOrEmpty(id))
             {
-                _output.Write((uint)1, id);
+                _output.Write(1, id);
             }
             if(autoDownloadPriority != 0)
             {
-                _output.WriteZ((uint)4, autoDownloadPriority);
+                _output.WriteZ(4, autoDownloadPriority);
             }
             if(!string.IsNullOrEmpty(forcedPostLoginRequirement_id))
             {
-                _output.Write((uint)5, forcedPostLoginRequirement_id);
+                _output.Write(5, forcedPostLoginRequirement_id);
             }
             if(!string.IsNullOrEmpty(parent_id))
             {
-                _output.Write((uint)6, parent_id);
+                _output.Write(6, parent_id);
             }
             if(canUnload)
             {
-                _output.Write((uint)8, canUnload);
+                _output.Write(8, canUnload);
             }
         }
     }

@@ -97,32 +97,32 @@ namespace com.torvinex.wolf.config
         {
             if(!string.IsNullOrEmpty(id))
             {
-                _output.Write((uint)1, id);
+                _output.Write(1, id);
             }
             // Unlike the other fields, this array is written with no emptiness check, so an empty
             // array is still emitted under tag 2.
-            _output.WriteZ((uint)2, maximumPerCastleLevel);
+            _output.WriteZ(2, maximumPerCastleLevel);
             // These string checks compare against string.Empty only, unlike the IsNullOrEmpty
             // checks used for id.
             if(name != string.Empty)
             {
-                _output.Write((uint)3, name);
+                _output.Write(3, name);
             }
             if(description != string.Empty)
             {
-                _output.Write((uint)4, description);
+                _output.Write(4, description);
             }
             if(sortOrder != 0)
             {
-                _output.WriteZ((uint)5, sortOrder);
+                _output.WriteZ(5, sortOrder);
             }
             if(baseDamageStat != null)
             {
-                _output.Write((uint)6, baseDamageStat);
+                _output.Write(6, baseDamageStat);
             }
             if(specialityText != string.Empty)
             {
-                _output.Write((uint)18, specialityText);
+                _output.Write(18, specialityText);
             }
         }
     }

@@ -52,11 +52,11 @@ namespace com.torvinex.wolf.config
         {
             if(x != 0)
             {
-                _output.Write((uint)1, x);
+                _output.Write(1, x);
             }
             if(y != 0)
             {
-                _output.Write((uint)2, y);
+                _output.Write(2, y);
             }
         }
     }

@@ -73,10 +73,10 @@ namespace com.torvinex.wolf.config
         {
             if(!string.IsNullOrEmpty(id))
             {
-                _output.Write((uint)1, id);
+                _output.Write(1, id);
             }
             // Written without an emptiness check, so an empty list is still emitted under tag 2.
-            _output.Write((uint)2, effects_id);
+            _output.Write(2, effects_id);
         }
     }
 }

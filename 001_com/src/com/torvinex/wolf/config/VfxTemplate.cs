@@ -150,39 +150,39 @@ namespace com.torvinex.wolf.config
         {
             if(!string.IsNullOrEmpty(id))
             {
-                _output.Write((uint)1, id);
+                _output.Write(1, id);
             }
             // This is an exact float comparison. Any value other than exactly 1, however close, is
             // written.
             if(size != 1)
             {
-                _output.Write((uint)2, size);
+                _output.Write(2, size);
             }
             if(!string.IsNullOrEmpty(colour))
             {
-                _output.Write((uint)3, colour);
+                _output.Write(3, colour);
             }
             if(duration != 0)
             {
-                _output.Write((uint)4, duration);
+                _output.Write(4, duration);
             }
             // Written unconditionally, unlike the other fields.
-            _output.Write((uint)5, loop);
+            _output.Write(5, loop);
             if(delay != 0)
             {
-                _output.Write((uint)6, delay);
+                _output.Write(6, delay);
             }
             if(!string.IsNullOrEmpty(prefab_id))
             {
-                _output.Write((uint)7, prefab_id);
+                _output.Write(7, prefab_id);
             }
             if(!string.IsNullOrEmpty(texture_id))
             {
-                _output.Write((uint)8, texture_id);
+                _output.Write(8, texture_id);
             }
             if(fadeOutDuration != 0)
             {
-                _output.Write((uint)9, fadeOutDuration);
+                _output.Write(9, fadeOutDuration);
             }
         }
     }

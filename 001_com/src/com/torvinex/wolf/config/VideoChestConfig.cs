@@ -78,17 +78,17 @@ namespace com.torvinex.wolf.config
         {
             if(limitPerPeriod != 0)
             {
-                _output.WriteZ((uint)1, limitPerPeriod);
+                _output.WriteZ(1, limitPerPeriod);
             }
             // Written whenever the array is not null, so an empty array is still emitted. Only
             // null leaves the tag out.
             if(PeriodSecs != null)
             {
-                _output.Write((uint)2, PeriodSecs);
+                _output.Write(2, PeriodSecs);
             }
             if(!string.IsNullOrEmpty(chestId_id))
             {
-                _output.Write((uint)3, chestId_id);
+                _output.Write(3, chestId_id);
             }
         }
     }

@@ -79,15 +79,15 @@ namespace com.torvinex.wolf.model
 		{
 			// clide is always written, even when empty; every other field is omitted at its
 			// default.
-			_output.Write((uint)1, clide);
-			if(!string.IsNullOrEmpty(name)) _output.Write((uint)2, name);
-			if(!string.IsNullOrEmpty(facebookId)) _output.Write((uint)3, facebookId);
-			if(!string.IsNullOrEmpty(facebookName)) _output.Write((uint)4, facebookName);
-			if(castleLevel != 0) _output.Write((uint)5, (int)castleLevel);
-			if(flag != null) _output.Write((uint)6, (ProtoItem)flag);
-			if(lastHarvestTime != 0) _output.Write((uint)7, (long)lastHarvestTime);
-			if(lastOnlineTime != 0) _output.Write((uint)8, (long)lastOnlineTime);
-			if(lastChecked != 0) _output.Write((uint)9, (long)lastChecked);
+			_output.Write(1, clide);
+			if(!string.IsNullOrEmpty(name)) _output.Write(2, name);
+			if(!string.IsNullOrEmpty(facebookId)) _output.Write(3, facebookId);
+			if(!string.IsNullOrEmpty(facebookName)) _output.Write(4, facebookName);
+			if(castleLevel != 0) _output.Write(5, (int)castleLevel);
+			if(flag != null) _output.Write(6, (ProtoItem)flag);
+			if(lastHarvestTime != 0) _output.Write(7, (long)lastHarvestTime);
+			if(lastOnlineTime != 0) _output.Write(8, (long)lastOnlineTime);
+			if(lastChecked != 0) _output.Write(9, (long)lastChecked);
 		}
 	}
 }

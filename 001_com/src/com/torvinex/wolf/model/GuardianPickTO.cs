@@ -42,10 +42,10 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			_output.Write((uint)1, clide);
+			_output.Write(1, clide);
 			// false is the default, so only true goes on the wire.
-			if(released) _output.Write((uint)2, (bool)released);
-			if(!string.IsNullOrEmpty(attackId)) _output.Write((uint)3, attackId);
+			if(released) _output.Write(2, (bool)released);
+			if(!string.IsNullOrEmpty(attackId)) _output.Write(3, attackId);
 		}
 	}
 }

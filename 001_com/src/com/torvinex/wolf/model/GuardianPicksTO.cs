@@ -36,9 +36,9 @@ namespace com.torvinex.wolf.model
 		{
 			// An empty array is still written; only a null array is left out. A reader that gets
 			// no key 1 keeps the empty array.
-			if(picks != null) _output.Write((uint)1, (ProtoItem[])picks);
+			if(picks != null) _output.Write(1, (ProtoItem[])picks);
 			// expiry is written even when zero.
-			_output.Write((uint)2, (long)expiry);
+			_output.Write(2, (long)expiry);
 		}
 	}
 }

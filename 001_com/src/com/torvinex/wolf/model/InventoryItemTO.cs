@@ -60,15 +60,15 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			if(reward != null) _output.Write((uint)1, (ProtoItem)reward);
+			if(reward != null) _output.Write(1, (ProtoItem)reward);
 			// count is written even at 0, because a reader that gets no key 2 would fall back to
 			// the initializer value of 1.
-			_output.Write((uint)2, (int)count);
+			_output.Write(2, (int)count);
 			// Zero times are left out and read back as 0.
-			if(updatedTime != 0) _output.Write((uint)3, (long)updatedTime);
-			if(expiryTime != 0) _output.Write((uint)4, (long)expiryTime);
-			if(activationTime != 0) _output.Write((uint)5, (long)activationTime);
-			if(nextClaimTime != 0) _output.Write((uint)6, (long)nextClaimTime);
+			if(updatedTime != 0) _output.Write(3, (long)updatedTime);
+			if(expiryTime != 0) _output.Write(4, (long)expiryTime);
+			if(activationTime != 0) _output.Write(5, (long)activationTime);
+			if(nextClaimTime != 0) _output.Write(6, (long)nextClaimTime);
 		}
 	}
 }

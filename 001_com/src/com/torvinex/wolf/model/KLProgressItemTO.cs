@@ -59,13 +59,13 @@ namespace com.torvinex.wolf.model
 		public override void Write(ProtoOutput _output)
 		{
 			// Keys 2 to 7 follow unconditionally, so a reader always gets every counter.
-			if(alliance != null) _output.Write((uint)1, (ProtoItem)alliance);
-			_output.Write((uint)2, (int)points);
-			_output.Write((uint)3, (int)totalRaidPoints);
-			_output.Write((uint)4, (int)currentRaidPoints);
-			_output.Write((uint)5, (int)matchesPlayed);
-			_output.Write((uint)6, (int)wins);
-			_output.Write((uint)7, (int)secondsToAchieveScore);
+			if(alliance != null) _output.Write(1, (ProtoItem)alliance);
+			_output.Write(2, (int)points);
+			_output.Write(3, (int)totalRaidPoints);
+			_output.Write(4, (int)currentRaidPoints);
+			_output.Write(5, (int)matchesPlayed);
+			_output.Write(6, (int)wins);
+			_output.Write(7, (int)secondsToAchieveScore);
 		}
 	}
 }

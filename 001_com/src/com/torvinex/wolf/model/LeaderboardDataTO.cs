@@ -63,14 +63,14 @@ namespace com.torvinex.wolf.model
 		public override void Write(ProtoOutput _output)
 		{
 			// type is always written, including its zero value.
-			_output.Write((uint)1, (uint)type);
-			if(items != null) _output.Write((uint)2, (ProtoItem[])items);
-			if(allianceItems != null) _output.Write((uint)3, (ProtoItem[])allianceItems);
+			_output.Write(1, (uint)type);
+			if(items != null) _output.Write(2, (ProtoItem[])items);
+			if(allianceItems != null) _output.Write(3, (ProtoItem[])allianceItems);
 			// Position 0 is not written and reads back as 0.
-			if(myPosition != 0) _output.Write((uint)4, (int)myPosition);
-			if(myItem != null) _output.Write((uint)5, (ProtoItem)myItem);
-			if(myAllianceItem != null) _output.Write((uint)6, (ProtoItem)myAllianceItem);
-			if(nextExpectedSnapshotTime != 0) _output.Write((uint)7, (long)nextExpectedSnapshotTime);
+			if(myPosition != 0) _output.Write(4, (int)myPosition);
+			if(myItem != null) _output.Write(5, (ProtoItem)myItem);
+			if(myAllianceItem != null) _output.Write(6, (ProtoItem)myAllianceItem);
+			if(nextExpectedSnapshotTime != 0) _output.Write(7, (long)nextExpectedSnapshotTime);
 		}
 	}
 }

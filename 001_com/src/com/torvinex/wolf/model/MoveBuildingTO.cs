@@ -47,11 +47,11 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			_output.Write((uint)1, (uint)id);
-			_output.Write((uint)2, (float)previousX);
-			_output.Write((uint)3, (float)previousY);
-			_output.Write((uint)4, (float)newX);
-			_output.Write((uint)5, (float)newY);
+			_output.Write(1, (uint)id);
+			_output.Write(2, (float)previousX);
+			_output.Write(3, (float)previousY);
+			_output.Write(4, (float)newX);
+			_output.Write(5, (float)newY);
 		}
 	}
 }

@@ -47,7 +47,7 @@ namespace com.torvinex.wolf.model
 			{
 				for(int i = 0, len = notifications.Length; i < len; i++)
 				{
-					_output.Write((uint)1, (uint)notifications[i]);
+					_output.Write(1, (uint)notifications[i]);
 				}
 			}
 		}

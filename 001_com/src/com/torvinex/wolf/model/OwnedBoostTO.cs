@@ -34,8 +34,8 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			_output.Write((uint)1, id);
-			_output.Write((uint)2, (int)count);
+			_output.Write(1, id);
+			_output.Write(2, (int)count);
 		}
 	}
 }

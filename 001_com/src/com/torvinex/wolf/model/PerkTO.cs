@@ -37,8 +37,8 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			if(!string.IsNullOrEmpty(perkId)) _output.Write((uint)1, perkId);
-			if(expiry != 0) _output.Write((uint)2, (long)expiry);
+			if(!string.IsNullOrEmpty(perkId)) _output.Write(1, perkId);
+			if(expiry != 0) _output.Write(2, (long)expiry);
 		}
 	}
 }

@@ -34,8 +34,8 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			_output.Write((uint)1, groupId);
-			if(playedNodes != null) _output.Write((uint)2, (ProtoItem[])playedNodes);
+			_output.Write(1, groupId);
+			if(playedNodes != null) _output.Write(2, (ProtoItem[])playedNodes);
 		}
 	}
 }

@@ -51,12 +51,12 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			_output.Write((uint)1, nodeId);
-			if(destruction != 0) _output.Write((uint)2, (int)destruction);
+			_output.Write(1, nodeId);
+			if(destruction != 0) _output.Write(2, (int)destruction);
 			// completed is written even when false.
-			_output.Write((uint)3, completed);
-			if(!string.IsNullOrEmpty(battleId)) _output.Write((uint)4, battleId);
-			if(raided != null) _output.Write((uint)5, (ProtoItem[])raided);
+			_output.Write(3, completed);
+			if(!string.IsNullOrEmpty(battleId)) _output.Write(4, battleId);
+			if(raided != null) _output.Write(5, (ProtoItem[])raided);
 		}
 	}
 }

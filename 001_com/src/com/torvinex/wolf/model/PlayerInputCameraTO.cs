@@ -42,10 +42,10 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			_output.Write((uint)1, (float)x);
-			_output.Write((uint)2, (float)y);
-			_output.Write((uint)3, (float)fov);
-			_output.Write((uint)4, (uint)tickCount);
+			_output.Write(1, (float)x);
+			_output.Write(2, (float)y);
+			_output.Write(3, (float)fov);
+			_output.Write(4, (uint)tickCount);
 		}
 	}
 }

@@ -49,11 +49,11 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			_output.Write((uint)1, (int)x);
-			_output.Write((uint)2, (int)y);
-			_output.Write((uint)3, spellConfigId);
-			_output.Write((uint)4, (int)spellLevel);
-			if(!string.IsNullOrEmpty(rarityId)) _output.Write((uint)5, rarityId);
+			_output.Write(1, (int)x);
+			_output.Write(2, (int)y);
+			_output.Write(3, spellConfigId);
+			_output.Write(4, (int)spellLevel);
+			if(!string.IsNullOrEmpty(rarityId)) _output.Write(5, rarityId);
 		}
 	}
 }

@@ -42,10 +42,10 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			if(!string.IsNullOrEmpty(tag)) _output.Write((uint)1, tag);
+			if(!string.IsNullOrEmpty(tag)) _output.Write(1, tag);
 			// Exactly 0f is left out and reads back as 0.
-			if(x != 0) _output.Write((uint)2, (float)x);
-			if(y != 0) _output.Write((uint)3, (float)y);
+			if(x != 0) _output.Write(2, (float)x);
+			if(y != 0) _output.Write(3, (float)y);
 		}
 	}
 }

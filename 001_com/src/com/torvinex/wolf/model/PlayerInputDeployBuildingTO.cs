@@ -38,9 +38,9 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			_output.Write((uint)1, (int)x);
-			_output.Write((uint)2, (int)y);
-			_output.Write((uint)3, buildingConfigId);
+			_output.Write(1, (int)x);
+			_output.Write(2, (int)y);
+			_output.Write(3, buildingConfigId);
 		}
 	}
 }

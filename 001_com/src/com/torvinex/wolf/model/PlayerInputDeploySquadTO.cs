@@ -40,9 +40,9 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			_output.Write((uint)1, (float)x);
-			_output.Write((uint)2, (float)y);
-			if(squardId != 0) _output.Write((uint)8, (int)squardId);
+			_output.Write(1, (float)x);
+			_output.Write(2, (float)y);
+			if(squardId != 0) _output.Write(8, (int)squardId);
 		}
 	}
 }

@@ -95,17 +95,17 @@ namespace com.torvinex.wolf.model
 		public override void Write(ProtoOutput _output)
 		{
 			// type and tickNumber are always written, even when zero.
-			_output.Write((uint)1, (uint)type);
-			_output.Write((uint)2, (uint)tickNumber);
+			_output.Write(1, (uint)type);
+			_output.Write(2, (uint)tickNumber);
 			// Zero seeds are left out and read back as 0.
-			if(seedAtTick != 0) _output.Write((uint)3, (int)seedAtTick);
-			if(seed2AtTick != 0) _output.Write((uint)4, (int)seed2AtTick);
+			if(seedAtTick != 0) _output.Write(3, (int)seedAtTick);
+			if(seed2AtTick != 0) _output.Write(4, (int)seed2AtTick);
 			// Each payload is written when it is non-null, whatever type says.
-			if(deploySquad != null) _output.Write((uint)10, (ProtoItem)deploySquad);
-			if(deployBuilding != null) _output.Write((uint)11, (ProtoItem)deployBuilding);
-			if(castSpell != null) _output.Write((uint)12, (ProtoItem)castSpell);
-			if(camera != null) _output.Write((uint)13, (ProtoItem)camera);
-			if(commandUnit != null) _output.Write((uint)14, (ProtoItem)commandUnit);
+			if(deploySquad != null) _output.Write(10, (ProtoItem)deploySquad);
+			if(deployBuilding != null) _output.Write(11, (ProtoItem)deployBuilding);
+			if(castSpell != null) _output.Write(12, (ProtoItem)castSpell);
+			if(camera != null) _output.Write(13, (ProtoItem)camera);
+			if(commandUnit != null) _output.Write(14, (ProtoItem)commandUnit);
 		}
 	}
 }
