@@ -39,19 +39,19 @@ namespace com.torvinex.wolf.commands
             {
                 case 1:
                 {
-                    battleResult = (BattleResultTO)(object)_input.ReadObject(typeof(BattleResultTO));
+                    battleResult = (BattleResultTO)_input.ReadObject(typeof(BattleResultTO));
                     break;
                 }
                 
                 case 2:
                 {
-                    villageLayout = (VillageLayout)(object)_input.ReadObject(typeof(VillageLayout));
+                    villageLayout = (VillageLayout)_input.ReadObject(typeof(VillageLayout));
                     break;
                 }
                 
                 case 3:
                 {
-                    titanLevels = (TitanLevelsTO)(object)_input.ReadObject(typeof(TitanLevelsTO));
+                    titanLevels = (TitanLevelsTO)_input.ReadObject(typeof(TitanLevelsTO));
                     break;
                 }
                 

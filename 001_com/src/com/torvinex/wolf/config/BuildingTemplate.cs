@@ -152,7 +152,7 @@ namespace com.torvinex.wolf.config
 			{
 				// Array lookups cache on first access only; replacing sprites_id later does not
 				// refresh this cache.
-				if ((object)_sprites == null)
+				if (_sprites == null)
 				{
 					_sprites = GetDb<GameConfig>().GetUnityAssetsList(sprites_id);
 				}
@@ -191,7 +191,7 @@ namespace com.torvinex.wolf.config
 		{
 			get
 			{
-				if ((object)_mithrilUpgradeData == null)
+				if (_mithrilUpgradeData == null)
 				{
 					_mithrilUpgradeData = GetDb<GameConfig>().GetMithrilUpgradeDataList(mithrilUpgradeData_id);
 				}
@@ -217,7 +217,7 @@ namespace com.torvinex.wolf.config
 		{
 			get
 			{
-				if ((object)_connectsToUpgradePaths == null)
+				if (_connectsToUpgradePaths == null)
 				{
 					_connectsToUpgradePaths = GetDb<GameConfig>().GetUpgradePathsList(connectsToUpgradePaths_id);
 				}

@@ -78,7 +78,7 @@ namespace com.torvinex.wolf.config
 			get
 			{
 				// Cached on first access; later changes to bannedTitans_id are not reflected.
-				if ((object)_bannedTitans == null)
+				if (_bannedTitans == null)
 				{
 					_bannedTitans = GetDb<GameConfig>().GetTitansList(bannedTitans_id);
 				}
@@ -91,7 +91,7 @@ namespace com.torvinex.wolf.config
 		{
 			get
 			{
-				if ((object)_guestTitans == null)
+				if (_guestTitans == null)
 				{
 					_guestTitans = GetDb<GameConfig>().GetTitansList(guestTitans_id);
 				}

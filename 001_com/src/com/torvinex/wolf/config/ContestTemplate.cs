@@ -94,7 +94,7 @@ namespace com.torvinex.wolf.config
                 case 2:
                     // Array fields replace the whole array rather than appending, so a repeated
                     // field keeps only the last value read.
-                    stages = (ContestStage[])(object)_input.ReadObjects(typeof(ContestStage));
+                    stages = (ContestStage[])_input.ReadObjects(typeof(ContestStage));
                     break;
                 case 3:
                     currency = (ResourceType)_input.ReadUint();
@@ -114,7 +114,7 @@ namespace com.torvinex.wolf.config
                 case 8:
                     // Rewards are polymorphic, so each element is built through
                     // BaseReward.ReadAndCreate instead of by plain type.
-                    enrollRewards = (BaseReward[])(object)_input.ReadObjects(typeof(BaseReward), BaseReward.ReadAndCreate);
+                    enrollRewards = (BaseReward[])_input.ReadObjects(typeof(BaseReward), BaseReward.ReadAndCreate);
                     break;
                 case 9:
                     mainDialogPrefab_id = _input.ReadString();
@@ -129,10 +129,10 @@ namespace com.torvinex.wolf.config
                     maxParticipantsPerRoom = _input.ReadUint();
                     break;
                 case 16:
-                    moreInfoAction = (BaseAction[])(object)_input.ReadObjects(typeof(BaseAction), BaseAction.ReadAndCreate);
+                    moreInfoAction = (BaseAction[])_input.ReadObjects(typeof(BaseAction), BaseAction.ReadAndCreate);
                     break;
                 case 17:
-                    roomOpenTimeSecs = (EnvironmentSeconds[])(object)_input.ReadObjects(typeof(EnvironmentSeconds));
+                    roomOpenTimeSecs = (EnvironmentSeconds[])_input.ReadObjects(typeof(EnvironmentSeconds));
                     break;
                 case 18:
                     warRequirements_id = _input.ReadString();

@@ -28,7 +28,7 @@ namespace com.torvinex.wolf.config
                     locationDescription = _input.ReadString();
                     break;
                 case 6:
-                    ingredientOptions = (CraftingRecipeOptionalIngredientTemplate[])(object)_input.ReadObjects(typeof(CraftingRecipeOptionalIngredientTemplate));
+                    ingredientOptions = (CraftingRecipeOptionalIngredientTemplate[])_input.ReadObjects(typeof(CraftingRecipeOptionalIngredientTemplate));
                     break;
                 case 7:
                     amount = _input.ReadInt();

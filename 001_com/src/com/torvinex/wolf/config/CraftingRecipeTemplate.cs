@@ -89,13 +89,13 @@ namespace com.torvinex.wolf.config
                     craftingTimeSecs = _input.ReadInt();
                     break;
                 case 6:
-                    ingredients = (CraftingRecipeIngredientTemplate[])(object)_input.ReadObjects(typeof(CraftingRecipeIngredientTemplate));
+                    ingredients = (CraftingRecipeIngredientTemplate[])_input.ReadObjects(typeof(CraftingRecipeIngredientTemplate));
                     break;
                 case 7:
                     craftRequirement_id = _input.ReadString();
                     break;
                 case 8:
-                    result = (BaseReward[])(object)_input.ReadObjects(typeof(BaseReward), BaseReward.ReadAndCreate);
+                    result = (BaseReward[])_input.ReadObjects(typeof(BaseReward), BaseReward.ReadAndCreate);
                     break;
                 case 9:
                     // Field 9 uses the Z read variant and must stay paired with WriteZ in Write,

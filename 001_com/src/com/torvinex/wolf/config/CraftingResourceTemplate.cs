@@ -94,7 +94,7 @@ namespace com.torvinex.wolf.config
                 case 7:
                     // Actions are polymorphic and built through BaseAction.ReadAndCreate; an
                     // absent field leaves the empty array.
-                    useActions = (BaseAction[])(object)_input.ReadObjects(typeof(BaseAction), BaseAction.ReadAndCreate);
+                    useActions = (BaseAction[])_input.ReadObjects(typeof(BaseAction), BaseAction.ReadAndCreate);
                     break;
                 case 8:
                     uiIconScalingSprite_id = _input.ReadString();
@@ -102,7 +102,7 @@ namespace com.torvinex.wolf.config
                 case 9:
                     // The sell price is read as one embedded Resource; when the field is absent it
                     // stays null and no price is written back.
-                    sellPrice = (Resource)(object)_input.ReadObject(typeof(Resource));
+                    sellPrice = (Resource)_input.ReadObject(typeof(Resource));
                     break;
                 default:
                     _input.Skip();

@@ -115,7 +115,7 @@ public class NewsFeedStory : RakshaItem {
 		case 9:
 			// Each action element is built through BaseAction.ReadAndCreate rather than by the
 			// declared type alone. Items and extensions are read without a factory.
-			this.ctaActions = (BaseAction[]) (object) _input.ReadObjects(typeof(BaseAction), new Func<ProtoInput, object>(BaseAction.ReadAndCreate));
+			this.ctaActions = (BaseAction[]) _input.ReadObjects(typeof(BaseAction), new Func<ProtoInput, object>(BaseAction.ReadAndCreate));
 			break;
 		case 10:
 			this.createdAt = _input.ReadLongZ();
@@ -127,7 +127,7 @@ public class NewsFeedStory : RakshaItem {
 			this.notes = _input.ReadString();
 			break;
 		case 14:
-			this.items = (NewsFeedStoryItem[]) (object) _input.ReadObjects(typeof(NewsFeedStoryItem));
+			this.items = (NewsFeedStoryItem[]) _input.ReadObjects(typeof(NewsFeedStoryItem));
 			break;
 		case 15:
 			this.timerStartTime = _input.ReadLongZ();
@@ -136,7 +136,7 @@ public class NewsFeedStory : RakshaItem {
 			this.chatRotator = _input.ReadBool();
 			break;
 		case 17:
-			this.ctaActions2 = (BaseAction[]) (object) _input.ReadObjects(typeof(BaseAction), new Func<ProtoInput, object>(BaseAction.ReadAndCreate));
+			this.ctaActions2 = (BaseAction[]) _input.ReadObjects(typeof(BaseAction), new Func<ProtoInput, object>(BaseAction.ReadAndCreate));
 			break;
 		case 18:
 			this.headerText = _input.ReadString();
@@ -160,7 +160,7 @@ public class NewsFeedStory : RakshaItem {
 			this.timerText = _input.ReadString();
 			break;
 		case 1000:
-			this.extensions = (raksha.StringKeyStringValuePair[]) (object) _input.ReadObjects(typeof(raksha.StringKeyStringValuePair));
+			this.extensions = (raksha.StringKeyStringValuePair[]) _input.ReadObjects(typeof(raksha.StringKeyStringValuePair));
 			break;
 		// Unknown keys are skipped rather than rejected, so data carrying keys this class lacks
 		// still reads.
@@ -330,7 +330,7 @@ public class NewsFeedStoryItem : RakshaItem {
 			this.enabled = _input.ReadBool();
 			break;
 		case 9:
-			this.ctaActions = (BaseAction[]) (object) _input.ReadObjects(typeof(BaseAction), new Func<ProtoInput, object>(BaseAction.ReadAndCreate));
+			this.ctaActions = (BaseAction[]) _input.ReadObjects(typeof(BaseAction), new Func<ProtoInput, object>(BaseAction.ReadAndCreate));
 			break;
 		case 20:
 			this.storyImageUrl = _input.ReadString();
