@@ -18,8 +18,7 @@ namespace com.torvinex.wolf.model
 		/// </summary>
 		protected override void ReadKey (int _key, ProtoInput _input)
 		{
-			int num = _key;
-			if (num != 1) {
+			if (_key != 1) {
 				_input.Skip ();
 			} else {
 				campaignGroups = (PlayedCampaignGroupTO[])_input.ReadObjects (typeof(PlayedCampaignGroupTO));

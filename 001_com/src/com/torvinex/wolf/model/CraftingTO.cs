@@ -15,8 +15,7 @@ namespace com.torvinex.wolf.model
 
 		protected override void ReadKey (int _key, ProtoInput _input)
 		{
-			int num = _key;
-			if (num != 1) {
+			if (_key != 1) {
 				_input.Skip ();
 			} else {
 				recipes = (CraftingRecipeTO[])_input.ReadObjects (typeof(CraftingRecipeTO));

@@ -17,8 +17,7 @@ namespace com.torvinex.wolf.model
 
 		protected override void ReadKey (int _key, ProtoInput _input)
 		{
-			int num = _key;
-			if (num != 1) {
+			if (_key != 1) {
 				_input.Skip ();
 			} else {
 				currentRound = _input.ReadInt ();
