@@ -467,8 +467,8 @@ namespace TitanCollection
             // one stored on the device.
             if(HasLeveledUp())
             {
-                GameObject obj = ResourceLoader.Instance.Load(Config.Shared.uiConfig.titanCollectionLevelUp) as GameObject;
-                OpenSubDialog<TitanCollectionLevelUpDialog>(obj);
+                GameObject levelUpPrefab = ResourceLoader.Instance.Load(Config.Shared.uiConfig.titanCollectionLevelUp) as GameObject;
+                OpenSubDialog<TitanCollectionLevelUpDialog>(levelUpPrefab);
             }
         }
 
@@ -491,8 +491,8 @@ namespace TitanCollection
 
         public void OnTooltipClicked()
         {
-            GameObject obj = ResourceLoader.Instance.Load(Config.Shared.uiConfig.titanCollectionRankings) as GameObject;
-            BaseDialog dialog = OpenSubDialog<BaseDialog>(obj);
+            GameObject rankingsPrefab = ResourceLoader.Instance.Load(Config.Shared.uiConfig.titanCollectionRankings) as GameObject;
+            BaseDialog dialog = OpenSubDialog<BaseDialog>(rankingsPrefab);
             if (dialog != null)
             {
                 var collectionBadgeTable = dialog.GetComponentInChildren<CollectionBadgeTable>();

@@ -39,8 +39,8 @@ namespace comms
 
 		public static Coroutine StartCoroutine (string targetAlliance, ContestTemplate contestTemplate)
 		{
-			var obj = new ChallengeToContestCommand (targetAlliance, contestTemplate);
-			return Session.Instance.StartCoroutine (obj.ChallengeToContestCoroutine ());
+			var command = new ChallengeToContestCommand (targetAlliance, contestTemplate);
+			return Session.Instance.StartCoroutine (command.ChallengeToContestCoroutine ());
 		}
 
 		IEnumerator ChallengeToContestCoroutine ()

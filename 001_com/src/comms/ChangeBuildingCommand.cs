@@ -23,12 +23,12 @@ namespace comms
     /// </summary>
     public static ChangeBuildingCommand ChangeTroop (EntityBuilding roostBuilding, TroopTemplate troop)
     {
-      EntityTroopJunciton component = roostBuilding.Entity.TroopJunction;
-      if (component == null) {
+      EntityTroopJunciton troopJunction = roostBuilding.Entity.TroopJunction;
+      if (troopJunction == null) {
         return null;
       }
 
-      if (component.Troop == troop) {
+      if (troopJunction.Troop == troop) {
         return null;
       }
 
@@ -37,7 +37,7 @@ namespace comms
       changedBuildings.Add(roostBuilding);
 
       // The local change is made before queuing, so the UI reflects it at once.
-      component.SetTroop (troop);
+      troopJunction.SetTroop (troop);
 
       List<ChangeBuildingTO> buildings = changedBuildings.ConvertAll<ChangeBuildingTO> (building => {
         EntityTroopJunciton troopJunciton = building.Entity.FindComponent<EntityTroopJunciton>();
@@ -75,12 +75,12 @@ namespace comms
 		/// </summary>
 		public static ChangeBuildingCommand ChangeTitan (EntityBuilding titanBuilding, TitanTemplate titan, bool checkForConflict=true)
     {
-      EntityTitanJunction component = titanBuilding.Entity.TitanJunction;
-      if (component == null) {
+      EntityTitanJunction titanJunction = titanBuilding.Entity.TitanJunction;
+      if (titanJunction == null) {
         return null;
       }
 
-      if (component.Titan == titan) {
+      if (titanJunction.Titan == titan) {
         return null;
       }
 
@@ -88,7 +88,7 @@ namespace comms
       changedBuildings.Add(titanBuilding);
       // Read before SetTitan so the displaced titan can go to the other building. Example: A holds
       // X and B holds Y. Placing Y on A moves X to B, and both buildings are sent.
-      var currentTitan = component.Titan;
+      var currentTitan = titanJunction.Titan;
 
       // If Titan is already in the base then move it to this building
       if (titan != null && checkForConflict) {
@@ -107,7 +107,7 @@ namespace comms
         });
       }
 
-      component.SetTitan (titan);
+      titanJunction.SetTitan (titan);
 
       var buildings = changedBuildings.ConvertAll<ChangeBuildingTO> (building => {
         EntityTitanJunction titanJunction = building.Entity.FindComponent<EntityTitanJunction> ();

@@ -180,13 +180,13 @@ namespace com.torvinex.wolf.config
             // Reading headers advances the stream, so the start is remembered and restored before
             // the full read.
             var checkpoint = _input.StartCheckPoint();
-            BaseAction obj = null;
-            while (obj == null) {
+            BaseAction action = null;
+            while (action == null) {
                 var key = _input.ReadFieldHeader();
                 // Key 0 marks the end of the message. If no recognized key appears before it, a
                 // plain BaseAction is used.
                 if (key == 0) break;
-                obj = key switch
+                action = key switch
                 {
                     10 => new HighlightUiAction(),
                     11 => new HighlightBuildingAction(),
@@ -238,14 +238,14 @@ namespace com.torvinex.wolf.config
                     _ => null,
                 };
                 // Unrecognized fields before the type key are skipped so the scan can continue.
-                if (obj == null) _input.Skip();
+                if (action == null) _input.Skip();
             }
-            if (obj == null) obj = new BaseAction();
+            if (action == null) action = new BaseAction();
             // After rewinding, ReadObject reads the whole message again, including the type key,
             // which the subclass's ReadKey then handles.
             _input.RestoreCheckpoint(checkpoint);
-            _input.ReadObject(obj);
-            return obj;
+            _input.ReadObject(action);
+            return action;
         }
         /// <summary>
         /// BaseAction has no fields of its own. Subclasses call this first and then wrap their own
