@@ -156,11 +156,11 @@ namespace Crafting
 				int quantityUsed = UserProfile.Current.Crafting.GetQuantityUsed( CurrentRecipe.Template.id );
 				// Clamped so overuse shows 0, e.g. max 3 and used 5 gives 0 rather than -2.
 				int remaining = Mathf.Max( maxQuantity - quantityUsed, 0 );
-				Dictionary<string, string> p = new Dictionary<string, string>
+				Dictionary<string, string> replacements = new Dictionary<string, string>
 				{
 					{"num", remaining.ToString()},
 				};
-				CraftsRemaining.text = Lang.Tran( "craft-label-quantity-remaining", p);
+				CraftsRemaining.text = Lang.Tran( "craft-label-quantity-remaining", replacements);
 			}
 			else
 			{
@@ -208,11 +208,11 @@ namespace Crafting
 				if ( currentTime < startTime )
 				{
 					TimeSpan time = ( startTime - currentTime );
-					Dictionary<string, string> p = new Dictionary<string, string>
+					Dictionary<string, string> replacements = new Dictionary<string, string>
 					{
 						{"Time",DateUtils.CreateFriendlyTimeSpanString(time, string.Empty)},
 					};
-					CraftRemainingTime.text = Lang.Tran( "recipe-available-in", p );
+					CraftRemainingTime.text = Lang.Tran( "recipe-available-in", replacements );
 					GameObjectUtils.SetActiveIfExists( CraftRemainingTime, true );
 				}
 				else
@@ -227,11 +227,11 @@ namespace Crafting
 				if ( currentTime < endTime )
 				{
 					TimeSpan time = ( endTime - currentTime );
-					Dictionary<string, string> p = new Dictionary<string, string>
+					Dictionary<string, string> replacements = new Dictionary<string, string>
 					{
 						{"Time",DateUtils.CreateFriendlyTimeSpanString(time, string.Empty)},
 					};
-					CraftRemainingTime.text = Lang.Tran( "recipe-time-remaining", p );
+					CraftRemainingTime.text = Lang.Tran( "recipe-time-remaining", replacements );
 					GameObjectUtils.SetActiveIfExists( CraftRemainingTime, true );
 				}
 				else
@@ -267,12 +267,12 @@ namespace Crafting
 			DateTime endTime = startTime.AddSeconds( CurrentRecipe.Template.craftingTimeSecs );
 			// Can go negative once the craft has finished but the state has not yet changed.
 			TimeSpan time = endTime.Subtract( Wolf.BasicServerTime.Instance.GetCurrentTime() );
-			Dictionary<string, string> p = new Dictionary<string, string>
+			Dictionary<string, string> replacements = new Dictionary<string, string>
 			{
 				{"time",DateUtils.CreateFriendlyTimeSpanString(time, string.Empty)},
 			};
 			// Falls back to "Skip [time]" when the key has no translation.
-			CraftRemainingTime.text = Lang.Tran( "button-skip-time", p, "Skip [time]" );
+			CraftRemainingTime.text = Lang.Tran( "button-skip-time", replacements, "Skip [time]" );
 			GameObjectUtils.SetActiveIfExists( CraftRemainingTime, true );
 		}
 
@@ -314,45 +314,45 @@ namespace Crafting
 			else if ( rec is RewardSubscriptionReward )
 			{
 				string subId = ( rec as RewardSubscriptionReward ).rewardSubscription_id;
-				RewardSubscriptionTemplate temp = Config.Shared.GetRewardSubscriptionById( subId );
-				if ( temp != null )
+				RewardSubscriptionTemplate template = Config.Shared.GetRewardSubscriptionById( subId );
+				if ( template != null )
 				{
-					tooltipTitle = Lang.Tran( temp.name );
-					tooltipDescription = Lang.Tran( temp.description );
+					tooltipTitle = Lang.Tran( template.name );
+					tooltipDescription = Lang.Tran( template.description );
 				}
 			}
 			else if ( rec is CraftingResourceReward )
 			{
 				CraftingResourceReward cr = rec as CraftingResourceReward;
-				CraftingResourceTemplate temp = Config.Shared.GetCraftingResourceById( cr.craftingResource_id );
-				if ( temp != null )
+				CraftingResourceTemplate template = Config.Shared.GetCraftingResourceById( cr.craftingResource_id );
+				if ( template != null )
 				{
 					// Crafting resources, ancients and statues show only a description, with an
 					// empty title.
 					tooltipTitle = string.Empty;
-					tooltipDescription = Lang.Tran( temp.name );
+					tooltipDescription = Lang.Tran( template.name );
 				}
 			}
 			else if ( rec is TitanLevelReward )
 			{
 				string titanId = ( rec as TitanLevelReward ).titan_id;
-				TitanTemplate temp = Config.Shared.GetTitanById( titanId );
-				if ( temp != null )
+				TitanTemplate template = Config.Shared.GetTitanById( titanId );
+				if ( template != null )
 				{
-					tooltipTitle = Lang.Tran( temp.name );
-					tooltipDescription = Lang.Tran( temp.description );
+					tooltipTitle = Lang.Tran( template.name );
+					tooltipDescription = Lang.Tran( template.description );
 				}
 			}
 			else if ( rec is EvolutionMaterialReward )
 			{
 				EvolutionMaterialReward em = rec as EvolutionMaterialReward;
-                EvolutionMaterialTemplate temp = Config.Shared.GetEvolutionMaterialById(em.evolutionMaterial_id);
-				if ( temp != null )
+                EvolutionMaterialTemplate template = Config.Shared.GetEvolutionMaterialById(em.evolutionMaterial_id);
+				if ( template != null )
 				{
-					tooltipTitle = Lang.Tran( temp.name );
+					tooltipTitle = Lang.Tran( template.name );
 					// Evolution material descriptions take placeholder replacements from the
 					// template.
-					tooltipDescription = Lang.Tran( temp.description, temp.GetEvoReplacements() );
+					tooltipDescription = Lang.Tran( template.description, template.GetEvoReplacements() );
 				}
 			}
 			else if ( rec is TimeLimitedAncientReward )
@@ -367,30 +367,30 @@ namespace Crafting
 			else if ( rec is RelicReward )
 			{
 				RelicReward rr = rec as RelicReward;
-				EvolutionMaterialTemplate temp = Config.Shared.GetEvolutionMaterialById( rr.relicId_id );
-				if ( temp != null )
+				EvolutionMaterialTemplate template = Config.Shared.GetEvolutionMaterialById( rr.relicId_id );
+				if ( template != null )
 				{
-					tooltipTitle = Lang.Tran( temp.name );
-					tooltipDescription = Lang.Tran( temp.description );
+					tooltipTitle = Lang.Tran( template.name );
+					tooltipDescription = Lang.Tran( template.description );
 				}
 			}
 			else if ( rec is BattleBoosterReward )
 			{
 				string boosterId = ( rec as BattleBoosterReward ).boost_id;
-                BaseBoost temp = Config.Shared.GetBoostById(boosterId);
-				if ( temp != null )
+                BaseBoost template = Config.Shared.GetBoostById(boosterId);
+				if ( template != null )
 				{
-					tooltipTitle = Lang.Tran( temp.name );
-					tooltipDescription = Lang.Tran( temp.description );
+					tooltipTitle = Lang.Tran( template.name );
+					tooltipDescription = Lang.Tran( template.description );
 				}
 			}
 			else if ( rec is MaterialReward )
 			{
 				MaterialReward mr = rec as MaterialReward;
-				EnhanceMaterialTemplate temp = Config.Shared.GetEnhanceMaterialById( mr.material_id );
-				if ( temp != null )
+				EnhanceMaterialTemplate template = Config.Shared.GetEnhanceMaterialById( mr.material_id );
+				if ( template != null )
 				{
-					tooltipTitle = Lang.Tran( temp.name );
+					tooltipTitle = Lang.Tran( template.name );
 					tooltipDescription = Lang.Tran( "primus-plus-quantity", new Dictionary<string, string>
 					{
 						{"name", mr.GetName()},
@@ -401,56 +401,56 @@ namespace Crafting
 			else if ( rec is StatueReward )
 			{
 				StatueReward sr = rec as StatueReward;
-				Statue temp = Config.Shared.GetStatueById( sr.statue_id );
-				if ( temp != null )
+				Statue template = Config.Shared.GetStatueById( sr.statue_id );
+				if ( template != null )
 				{
-					Dictionary<string, string> p = new Dictionary<string, string>
+					Dictionary<string, string> replacements = new Dictionary<string, string>
 					{
-						{"rarity",Lang.Tran( PlayerStatues.GetStatueRarityKey( temp.level ) )}, 
-						{"statue", Lang.Tran( temp.upgradePath.name )}
+						{"rarity",Lang.Tran( PlayerStatues.GetStatueRarityKey( template.level ) )}, 
+						{"statue", Lang.Tran( template.upgradePath.name )}
 					};
 					tooltipTitle = string.Empty;
-					tooltipDescription = Lang.Tran( "statue-with-rarity", p );
+					tooltipDescription = Lang.Tran( "statue-with-rarity", replacements );
 				}
 			}
 			else if ( rec is ChestReward )
 			{
 				string cid = ( rec as ChestReward ).chestId_id;
-				ClientChestTemplate temp = Config.Shared.GetClientChestById( cid );
-				if ( temp != null )
+				ClientChestTemplate template = Config.Shared.GetClientChestById( cid );
+				if ( template != null )
 				{
-					tooltipTitle = Lang.Tran( temp.name );
-					tooltipDescription = Lang.Tran( temp.descr ) + temp.GetChestDropRateTranslation();
+					tooltipTitle = Lang.Tran( template.name );
+					tooltipDescription = Lang.Tran( template.descr ) + template.GetChestDropRateTranslation();
 				}
 			}
 			else if ( rec is TimeLimitedEvolutionMaterialReward )
 			{
 				string mid = ( rec as TimeLimitedEvolutionMaterialReward ).evolutionMaterial_id;
-                EvolutionMaterialTemplate temp = Config.Shared.GetEvolutionMaterialById(mid);
-				if ( temp != null )
+                EvolutionMaterialTemplate template = Config.Shared.GetEvolutionMaterialById(mid);
+				if ( template != null )
 				{
-					tooltipTitle = Lang.Tran( temp.name );
-					tooltipDescription = Lang.Tran( temp.description, temp.GetEvoReplacements() );
+					tooltipTitle = Lang.Tran( template.name );
+					tooltipDescription = Lang.Tran( template.description, template.GetEvoReplacements() );
 				}
 			}
 			else if ( rec is CraftingRecipeReward )
 			{
 				string recId = ( rec as CraftingRecipeReward ).craftingRecipe_id;
-				CraftingRecipeTemplate temp = Config.Shared.GetCraftingRecipeById( recId );
-				if ( temp != null )
+				CraftingRecipeTemplate template = Config.Shared.GetCraftingRecipeById( recId );
+				if ( template != null )
 				{
-					tooltipTitle = Lang.Tran( temp.name );
+					tooltipTitle = Lang.Tran( template.name );
 					tooltipDescription = string.Empty;
 				}
 			}
 			else if ( rec is TitanGearReward )
 			{
 				string gearId = ( rec as TitanGearReward ).gear_id;
-				TitanGearTemplate temp = Config.Shared.GetTitanGearById( gearId );
-				if ( temp != null )
+				TitanGearTemplate template = Config.Shared.GetTitanGearById( gearId );
+				if ( template != null )
 				{
-					tooltipTitle = Lang.Tran( temp.name );
-					tooltipDescription = TitanGear.CreateDescriptionWithEquippableTitans( temp );
+					tooltipTitle = Lang.Tran( template.name );
+					tooltipDescription = TitanGear.CreateDescriptionWithEquippableTitans( template );
 				}
 			}
 
