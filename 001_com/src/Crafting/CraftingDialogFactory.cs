@@ -45,14 +45,12 @@ namespace Crafting
 
 		public static BaseCraftingDialog ShowOnFirstAstronomyTowerIfHaveOtherwiseSorryMessage()
 		{
-			BaseCraftingDialog dialog = ShowFromBuilding(BuildingType.AstronomyTower);
-			return dialog;
+			return ShowFromBuilding(BuildingType.AstronomyTower);
 		}
 
 		public static BaseCraftingDialog ShowOnFirstAlchemyHutIfHaveOtherwiseSorryMessage()
 		{
-			BaseCraftingDialog dialog = ShowFromBuilding(BuildingType.AlchemyHut);
-			return dialog;
+			return ShowFromBuilding(BuildingType.AlchemyHut);
 		}
 
 		struct BuildingRecipes
