@@ -49,15 +49,14 @@ namespace model.player
             
             if (griffins.Count > 0)
             {
-                pollingCoroutine = ((MonoBehaviour)Session.Instance).StartCoroutine(NotifyGriffinExpiry(profile));
+                pollingCoroutine = Session.Instance.StartCoroutine(NotifyGriffinExpiry(profile));
             }
         }
 
         TimeSpan TimeToExpiry(TemporaryGriffinTO griffin)
         {
             var endTime = DateUtils.UnixMsToDateTime(griffin.expiryTime);
-            var remainingTime = endTime - ServerTime.Now;
-            return remainingTime;
+            return endTime - ServerTime.Now;
         }
 
         TemporaryGriffinTO GetNextGriffinToExpire()
