@@ -119,7 +119,7 @@ namespace com.torvinex.wolf.config
 			{
 				_output.Write(2u, winRewards);
 			}
-			if ((int) type != 0)
+			if (type != CampaignNodeType.UnknownCampaignNodeType)
 			{
 				_output.Write(3u, (uint) type);
 			}

@@ -63,7 +63,7 @@ namespace com.torvinex.wolf.config
     {
       // Halloween is the initializer, so it is omitted and restored by default on read. The enum
       // travels as its uint value, so renumbering TimedThemeType changes stored data.
-      if((int)themeType != (int)TimedThemeType.Halloween)
+      if(themeType != TimedThemeType.Halloween)
       {
         _output.Write(1, (uint)themeType);
       }
@@ -733,7 +733,7 @@ namespace com.torvinex.wolf.config
       }
       // EffectTickingEffectDamage is the default and is omitted. Other types are stored by their
       // uint value.
-      if((int)modifierType != (int)TitanGearEffectModifierType.EffectTickingEffectDamage)
+      if(modifierType != TitanGearEffectModifierType.EffectTickingEffectDamage)
       {
         _output.Write(3, (uint)modifierType);
       }
