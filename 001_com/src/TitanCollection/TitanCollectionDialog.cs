@@ -417,13 +417,13 @@ namespace TitanCollection
         {
             var collectionBadges = Config.Shared.titanCollectionPoints.badges;
 
-            for (int b = 0; b < collectionBadges.Length; b++)
+            for (int badgeIndex = 0; badgeIndex < collectionBadges.Length; badgeIndex++)
             {
-                var collectionBadge = collectionBadges[b];
+                var collectionBadge = collectionBadges[badgeIndex];
 
                 // A position at or beyond fromPosition skips this badge, except on the last badge,
                 // which catches every position not taken earlier.
-                if (globalLeaderboardPosition >= collectionBadge.fromPosition && b < collectionBadges.Length - 1)
+                if (globalLeaderboardPosition >= collectionBadge.fromPosition && badgeIndex < collectionBadges.Length - 1)
                 {
                     continue;
                 }

@@ -54,7 +54,7 @@ namespace comms
 
             completeDelegate(success, status);
 		}
-        private System.Action <bool, RespRequestMembership.RequestMembershipStatus> completeDelegate = delegate (bool a, RespRequestMembership.RequestMembershipStatus b ){ };
+        private System.Action <bool, RespRequestMembership.RequestMembershipStatus> completeDelegate = delegate (bool success, RespRequestMembership.RequestMembershipStatus status ){ };
 
     }
 }

@@ -15,7 +15,7 @@ namespace comms
         /// Defaults to a no-op so HandleResponse can call it without a check. CreateAndEnqueue
         /// replaces it with whatever delegate the caller passes.
         /// </summary>
-        private Action<bool, string> completeDelegate = delegate(bool a, string b) {}; 
+        private Action<bool, string> completeDelegate = delegate(bool success, string recipeId) {}; 
 
         public StartCraftingCommand() {
         }
