@@ -120,13 +120,13 @@ namespace com.torvinex.wolf.config
 			if ( !String.IsNullOrEmpty( perks_id ) ) _output.Write( 9, perks_id );
 			_output.Write( 10, changeRoles_id );
 			// Only the enum value 0 is omitted, so the skip is correct only while Unassigned is 0.
-			if ( (int)perkModifierType != 0 ) _output.Write( 11, (uint)perkModifierType );
+			if ( perkModifierType != PerkModifierType.Unassigned ) _output.Write( 11, (uint)perkModifierType );
 			if ( canChangeFlag ) _output.Write( 20, canChangeFlag );
 			if ( canChangeSettings ) _output.Write( 21, canChangeSettings );
 			if ( canChangeName ) _output.Write( 22, canChangeName );
 			// Skipped when the value is 0, which must equal AllowOnRaidMap for an omitted key to
 			// read back as the field default.
-			if ( (int)kingdomRaidMode != 0 ) _output.Write( 23, (uint)kingdomRaidMode );
+			if ( kingdomRaidMode != AllianceRoleKingdomRaidMode.AllowOnRaidMap ) _output.Write( 23, (uint)kingdomRaidMode );
 			if ( !String.IsNullOrEmpty( color ) ) _output.Write( 24, color );
 			// Signed value uses zigzag, so negative relevance stays compact.
 			if ( warRelevance != 0 ) _output.WriteZ( 25, warRelevance );

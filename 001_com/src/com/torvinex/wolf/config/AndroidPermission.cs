@@ -44,7 +44,7 @@ namespace com.torvinex.wolf.config
 			if ( !String.IsNullOrEmpty( permisisonString ) ) _output.Write( 2, permisisonString );
 			if ( optional ) _output.Write( 3, optional );
 			// Written only when nonzero, which assumes Startup is the enum value 0.
-			if ( (int)area != 0 ) _output.Write( 4, (uint)area );
+			if ( area != PermissionArea.Startup ) _output.Write( 4, (uint)area );
 		}
 	}
 }

@@ -92,7 +92,7 @@ namespace com.torvinex.wolf.config
 			_output.Write( 5, notTargetableFlags );
 			// Exact float comparison against the default; a value of 0.25f is never stored.
 			if ( updateFrequency != 0.25f ) _output.Write( 6, updateFrequency );
-			if ( (int)updateType != 0 ) _output.Write( 7, (uint)updateType );
+			if ( updateType != AreaEffectUpdateType.TimeFrequency ) _output.Write( 7, (uint)updateType );
 			if ( canBeConfused ) _output.Write( 8, canBeConfused );
 			if ( checkForBusy ) _output.Write( 9, checkForBusy );
 		}

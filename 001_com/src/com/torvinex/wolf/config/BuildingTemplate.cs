@@ -453,7 +453,7 @@ namespace com.torvinex.wolf.config
 			}
 			// Only the underlying value 0 is skipped, so this matches the declared default only
 			// while ResourceType.NA is 0.
-			if ((int) productionResource != 0)
+			if (productionResource != ResourceType.NA)
 			{
 				_output.Write(18u, (uint) productionResource);
 			}
@@ -502,7 +502,7 @@ namespace com.torvinex.wolf.config
 			{
 				_output.Write(30u, charges);
 			}
-			if ((int) type != 0)
+			if (type != BuildingType.UndefinedBuildingType)
 			{
 				_output.Write(32u, (uint) type);
 			}
