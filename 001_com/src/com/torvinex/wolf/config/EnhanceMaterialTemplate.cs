@@ -85,7 +85,7 @@ namespace com.torvinex.wolf.config {
 			if (!string.IsNullOrEmpty(uiImage_id))
 				_output.Write(4, uiImage_id);
 			if (0 != experienceGiven)
-				_output.Write(5, (uint)experienceGiven);
+				_output.Write(5, experienceGiven);
 			if (!string.IsNullOrEmpty(uiScalingSprite_id))
 				_output.Write(6, uiScalingSprite_id);
 			if (null != sellPrice)

@@ -83,11 +83,11 @@ namespace com.torvinex.wolf.model
 			if(!string.IsNullOrEmpty(name)) _output.Write(2, name);
 			if(!string.IsNullOrEmpty(facebookId)) _output.Write(3, facebookId);
 			if(!string.IsNullOrEmpty(facebookName)) _output.Write(4, facebookName);
-			if(castleLevel != 0) _output.Write(5, (int)castleLevel);
+			if(castleLevel != 0) _output.Write(5, castleLevel);
 			if(flag != null) _output.Write(6, (ProtoItem)flag);
-			if(lastHarvestTime != 0) _output.Write(7, (long)lastHarvestTime);
-			if(lastOnlineTime != 0) _output.Write(8, (long)lastOnlineTime);
-			if(lastChecked != 0) _output.Write(9, (long)lastChecked);
+			if(lastHarvestTime != 0) _output.Write(7, lastHarvestTime);
+			if(lastOnlineTime != 0) _output.Write(8, lastOnlineTime);
+			if(lastChecked != 0) _output.Write(9, lastChecked);
 		}
 	}
 }

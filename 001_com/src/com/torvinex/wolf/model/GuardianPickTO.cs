@@ -44,7 +44,7 @@ namespace com.torvinex.wolf.model
 		{
 			_output.Write(1, clide);
 			// false is the default, so only true goes on the wire.
-			if(released) _output.Write(2, (bool)released);
+			if(released) _output.Write(2, released);
 			if(!string.IsNullOrEmpty(attackId)) _output.Write(3, attackId);
 		}
 	}

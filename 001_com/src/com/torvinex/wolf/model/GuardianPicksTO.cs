@@ -38,7 +38,7 @@ namespace com.torvinex.wolf.model
 			// no key 1 keeps the empty array.
 			if(picks != null) _output.Write(1, (ProtoItem[])picks);
 			// expiry is written even when zero.
-			_output.Write(2, (long)expiry);
+			_output.Write(2, expiry);
 		}
 	}
 }

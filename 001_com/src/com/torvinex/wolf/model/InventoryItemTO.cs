@@ -63,12 +63,12 @@ namespace com.torvinex.wolf.model
 			if(reward != null) _output.Write(1, (ProtoItem)reward);
 			// count is written even at 0, because a reader that gets no key 2 would fall back to
 			// the initializer value of 1.
-			_output.Write(2, (int)count);
+			_output.Write(2, count);
 			// Zero times are left out and read back as 0.
-			if(updatedTime != 0) _output.Write(3, (long)updatedTime);
-			if(expiryTime != 0) _output.Write(4, (long)expiryTime);
-			if(activationTime != 0) _output.Write(5, (long)activationTime);
-			if(nextClaimTime != 0) _output.Write(6, (long)nextClaimTime);
+			if(updatedTime != 0) _output.Write(3, updatedTime);
+			if(expiryTime != 0) _output.Write(4, expiryTime);
+			if(activationTime != 0) _output.Write(5, activationTime);
+			if(nextClaimTime != 0) _output.Write(6, nextClaimTime);
 		}
 	}
 }

@@ -60,12 +60,12 @@ namespace com.torvinex.wolf.model
 		{
 			// Keys 2 to 7 follow unconditionally, so a reader always gets every counter.
 			if(alliance != null) _output.Write(1, (ProtoItem)alliance);
-			_output.Write(2, (int)points);
-			_output.Write(3, (int)totalRaidPoints);
-			_output.Write(4, (int)currentRaidPoints);
-			_output.Write(5, (int)matchesPlayed);
-			_output.Write(6, (int)wins);
-			_output.Write(7, (int)secondsToAchieveScore);
+			_output.Write(2, points);
+			_output.Write(3, totalRaidPoints);
+			_output.Write(4, currentRaidPoints);
+			_output.Write(5, matchesPlayed);
+			_output.Write(6, wins);
+			_output.Write(7, secondsToAchieveScore);
 		}
 	}
 }

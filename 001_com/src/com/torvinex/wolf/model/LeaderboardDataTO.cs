@@ -67,10 +67,10 @@ namespace com.torvinex.wolf.model
 			if(items != null) _output.Write(2, (ProtoItem[])items);
 			if(allianceItems != null) _output.Write(3, (ProtoItem[])allianceItems);
 			// Position 0 is not written and reads back as 0.
-			if(myPosition != 0) _output.Write(4, (int)myPosition);
+			if(myPosition != 0) _output.Write(4, myPosition);
 			if(myItem != null) _output.Write(5, (ProtoItem)myItem);
 			if(myAllianceItem != null) _output.Write(6, (ProtoItem)myAllianceItem);
-			if(nextExpectedSnapshotTime != 0) _output.Write(7, (long)nextExpectedSnapshotTime);
+			if(nextExpectedSnapshotTime != 0) _output.Write(7, nextExpectedSnapshotTime);
 		}
 	}
 }

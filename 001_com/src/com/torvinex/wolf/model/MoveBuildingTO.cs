@@ -47,7 +47,7 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			_output.Write(1, (uint)id);
+			_output.Write(1, id);
 			_output.Write(2, (float)previousX);
 			_output.Write(3, (float)previousY);
 			_output.Write(4, (float)newX);

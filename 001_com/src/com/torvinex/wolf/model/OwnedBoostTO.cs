@@ -35,7 +35,7 @@ namespace com.torvinex.wolf.model
 		public override void Write(ProtoOutput _output)
 		{
 			_output.Write(1, id);
-			_output.Write(2, (int)count);
+			_output.Write(2, count);
 		}
 	}
 }

@@ -38,7 +38,7 @@ namespace com.torvinex.wolf.model
 		public override void Write(ProtoOutput _output)
 		{
 			if(!string.IsNullOrEmpty(perkId)) _output.Write(1, perkId);
-			if(expiry != 0) _output.Write(2, (long)expiry);
+			if(expiry != 0) _output.Write(2, expiry);
 		}
 	}
 }

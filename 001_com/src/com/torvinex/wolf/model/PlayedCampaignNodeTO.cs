@@ -52,7 +52,7 @@ namespace com.torvinex.wolf.model
 		public override void Write(ProtoOutput _output)
 		{
 			_output.Write(1, nodeId);
-			if(destruction != 0) _output.Write(2, (int)destruction);
+			if(destruction != 0) _output.Write(2, destruction);
 			// completed is written even when false.
 			_output.Write(3, completed);
 			if(!string.IsNullOrEmpty(battleId)) _output.Write(4, battleId);

@@ -45,7 +45,7 @@ namespace com.torvinex.wolf.model
 			_output.Write(1, (float)x);
 			_output.Write(2, (float)y);
 			_output.Write(3, (float)fov);
-			_output.Write(4, (uint)tickCount);
+			_output.Write(4, tickCount);
 		}
 	}
 }

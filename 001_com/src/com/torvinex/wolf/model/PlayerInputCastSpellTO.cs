@@ -49,10 +49,10 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			_output.Write(1, (int)x);
-			_output.Write(2, (int)y);
+			_output.Write(1, x);
+			_output.Write(2, y);
 			_output.Write(3, spellConfigId);
-			_output.Write(4, (int)spellLevel);
+			_output.Write(4, spellLevel);
 			if(!string.IsNullOrEmpty(rarityId)) _output.Write(5, rarityId);
 		}
 	}

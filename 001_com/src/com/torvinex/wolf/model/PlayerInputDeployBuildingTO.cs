@@ -38,8 +38,8 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			_output.Write(1, (int)x);
-			_output.Write(2, (int)y);
+			_output.Write(1, x);
+			_output.Write(2, y);
 			_output.Write(3, buildingConfigId);
 		}
 	}

@@ -42,7 +42,7 @@ namespace com.torvinex.wolf.model
 		{
 			_output.Write(1, (float)x);
 			_output.Write(2, (float)y);
-			if(squardId != 0) _output.Write(8, (int)squardId);
+			if(squardId != 0) _output.Write(8, squardId);
 		}
 	}
 }

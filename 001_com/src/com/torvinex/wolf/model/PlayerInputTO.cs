@@ -96,10 +96,10 @@ namespace com.torvinex.wolf.model
 		{
 			// type and tickNumber are always written, even when zero.
 			_output.Write(1, (uint)type);
-			_output.Write(2, (uint)tickNumber);
+			_output.Write(2, tickNumber);
 			// Zero seeds are left out and read back as 0.
-			if(seedAtTick != 0) _output.Write(3, (int)seedAtTick);
-			if(seed2AtTick != 0) _output.Write(4, (int)seed2AtTick);
+			if(seedAtTick != 0) _output.Write(3, seedAtTick);
+			if(seed2AtTick != 0) _output.Write(4, seed2AtTick);
 			// Each payload is written when it is non-null, whatever type says.
 			if(deploySquad != null) _output.Write(10, (ProtoItem)deploySquad);
 			if(deployBuilding != null) _output.Write(11, (ProtoItem)deployBuilding);

@@ -57,12 +57,12 @@ namespace com.torvinex.wolf.model
 		public override void Write(ProtoOutput _output)
 		{
 			// score is always written; the other scores and positions are left out at zero.
-			_output.Write(3, (int)score);
-			if(position != 0) _output.Write(4, (int)position);
+			_output.Write(3, score);
+			if(position != 0) _output.Write(4, position);
 			if(player != null) _output.Write(6, (ProtoItem)player);
-			if(score2 != 0) _output.Write(7, (int)score2);
-			if(rewardPosition != 0) _output.Write(8, (int)rewardPosition);
-			if(score64 != 0) _output.Write(9, (long)score64);
+			if(score2 != 0) _output.Write(7, score2);
+			if(rewardPosition != 0) _output.Write(8, rewardPosition);
+			if(score64 != 0) _output.Write(9, score64);
 		}
 	}
 }
