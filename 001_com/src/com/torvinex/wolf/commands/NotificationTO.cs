@@ -196,103 +196,103 @@ namespace com.torvinex.wolf.commands
 			}
 			if ((this.battleResult == null) 
 						== false) {
-				_output.Write(4u, (Raksha.ProtoItem)this.battleResult);
+				_output.Write(4u, this.battleResult);
 			}
 			if ((this.chat == null) 
 						== false) {
-				_output.Write(5u, (Raksha.ProtoItem)this.chat);
+				_output.Write(5u, this.chat);
 			}
 			if ((this.reward == null) 
 						== false) {
-				_output.Write(6u, (Raksha.ProtoItem)this.reward);
+				_output.Write(6u, this.reward);
 			}
 			if ((this.membership == null) 
 						== false) {
-				_output.Write(7u, (Raksha.ProtoItem)this.membership);
+				_output.Write(7u, this.membership);
 			}
 			if ((this.projectStatus == null) 
 						== false) {
-				_output.Write(8u, (Raksha.ProtoItem)this.projectStatus);
+				_output.Write(8u, this.projectStatus);
 			}
 			if ((this.projectDonation == null) 
 						== false) {
-				_output.Write(9u, (Raksha.ProtoItem)this.projectDonation);
+				_output.Write(9u, this.projectDonation);
 			}
 			if ((this.warProgressUpdate == null) 
 						== false) {
-				_output.Write(10u, (Raksha.ProtoItem)this.warProgressUpdate);
+				_output.Write(10u, this.warProgressUpdate);
 			}
 			if ((this.contestStateChange == null) 
 						== false) {
-				_output.Write(11u, (Raksha.ProtoItem)this.contestStateChange);
+				_output.Write(11u, this.contestStateChange);
 			}
 			if ((this.warProgress == null) 
 						== false) {
-				_output.Write(12u, (Raksha.ProtoItem)this.warProgress);
+				_output.Write(12u, this.warProgress);
 			}
 			if ((this.allianceInfoUpdated == null) 
 						== false) {
-				_output.Write(13u, (Raksha.ProtoItem)this.allianceInfoUpdated);
+				_output.Write(13u, this.allianceInfoUpdated);
 			}
 			if ((this.contestParticipantUpdate == null) 
 						== false) {
-				_output.Write(14u, (Raksha.ProtoItem)this.contestParticipantUpdate);
+				_output.Write(14u, this.contestParticipantUpdate);
 			}
 			if ((this.allianceLeagueChange == null) 
 						== false) {
-				_output.Write(15u, (Raksha.ProtoItem)this.allianceLeagueChange);
+				_output.Write(15u, this.allianceLeagueChange);
 			}
 			if ((this.eliteChange == null) 
 						== false) {
-				_output.Write(16u, (Raksha.ProtoItem)this.eliteChange);
+				_output.Write(16u, this.eliteChange);
 			}
 			if ((this.troopDonationRequest == null) 
 						== false) {
-				_output.Write(17u, (Raksha.ProtoItem)this.troopDonationRequest);
+				_output.Write(17u, this.troopDonationRequest);
 			}
 			if ((this.troopDonation == null) 
 						== false) {
-				_output.Write(18u, (Raksha.ProtoItem)this.troopDonation);
+				_output.Write(18u, this.troopDonation);
 			}
 			if ((this.systemMessage == null) 
 						== false) {
-				_output.Write(19u, (Raksha.ProtoItem)this.systemMessage);
+				_output.Write(19u, this.systemMessage);
 			}
 			if ((this.shieldChanged == null) 
 						== false) {
-				_output.Write(20u, (Raksha.ProtoItem)this.shieldChanged);
+				_output.Write(20u, this.shieldChanged);
 			}
 			if ((this.guardianModeChange == null) 
 						== false) {
-				_output.Write(21u, (Raksha.ProtoItem)this.guardianModeChange);
+				_output.Write(21u, this.guardianModeChange);
 			}
 			if ((this.eventScoreChange == null) 
 						== false) {
-				_output.Write(22u, (Raksha.ProtoItem)this.eventScoreChange);
+				_output.Write(22u, this.eventScoreChange);
 			}
 			if ((this.relicBiddingLost == null) 
 						== false) {
-				_output.Write(23u, (Raksha.ProtoItem)this.relicBiddingLost);
+				_output.Write(23u, this.relicBiddingLost);
 			}
 			if ((this.relicChanged == null) 
 						== false) {
-				_output.Write(24u, (Raksha.ProtoItem)this.relicChanged);
+				_output.Write(24u, this.relicChanged);
 			}
 			if ((this.relicBiddingChanged == null) 
 						== false) {
-				_output.Write(25u, (Raksha.ProtoItem)this.relicBiddingChanged);
+				_output.Write(25u, this.relicBiddingChanged);
 			}
 			if ((this.giftSent == null) 
 						== false) {
-				_output.Write(26u, (Raksha.ProtoItem)this.giftSent);
+				_output.Write(26u, this.giftSent);
 			}
 			if ((this.expiredInventoryItem == null) 
 						== false) {
-				_output.Write(27u, (Raksha.ProtoItem)this.expiredInventoryItem);
+				_output.Write(27u, this.expiredInventoryItem);
 			}
 			if ((this.allianceInvite == null) 
 						== false) {
-				_output.Write(28u, (Raksha.ProtoItem)this.allianceInvite);
+				_output.Write(28u, this.allianceInvite);
 			}
 		}
 	}
@@ -498,11 +498,11 @@ namespace com.torvinex.wolf.commands
 			_output.Write(1u, this.battleId);
 			if ((this.player == null) 
 						== false) {
-				_output.Write(2u, (Raksha.ProtoItem)this.player);
+				_output.Write(2u, this.player);
 			}
 			if ((this.raidable == null) 
 						== false) {
-				_output.Write(3u, (Raksha.ProtoItem)this.raidable);
+				_output.Write(3u, this.raidable);
 			}
 			// The perk arrays go out unconditionally, so even an empty array produces keys 4 and
 			// 5.
@@ -527,18 +527,18 @@ namespace com.torvinex.wolf.commands
 			}
 			if ((this.pickStats == null) 
 						== false) {
-				_output.Write(10u, (Raksha.ProtoItem)this.pickStats);
+				_output.Write(10u, this.pickStats);
 			}
 			if ((this.progress == null) 
 						== false) {
-				_output.Write(11u, (Raksha.ProtoItem)this.progress);
+				_output.Write(11u, this.progress);
 			}
 			if ((this.battleType != com.torvinex.wolf.config.BattleType.BTUnknown)) {
 				_output.Write(12u, ((uint)(this.battleType)));
 			}
 			if ((this.cost == null) 
 						== false) {
-				_output.Write(13u, (Raksha.ProtoItem)this.cost);
+				_output.Write(13u, this.cost);
 			}
 			if ((this.expiryTime != 0L)) {
 				_output.Write(14u, this.expiryTime);
@@ -569,7 +569,7 @@ namespace com.torvinex.wolf.commands
 			}
 			if ((this.attackerSurvivalEvent == null) 
 						== false) {
-				_output.Write(24u, (Raksha.ProtoItem)this.attackerSurvivalEvent);
+				_output.Write(24u, this.attackerSurvivalEvent);
 			}
 			if ((this.attackerCastleLevel != 0)) {
 				_output.Write(25u, this.attackerCastleLevel);
@@ -716,7 +716,7 @@ namespace com.torvinex.wolf.commands
 			}
 			if ((this.playerFlag == null) 
 						== false) {
-				_output.Write(4u, (Raksha.ProtoItem)this.playerFlag);
+				_output.Write(4u, this.playerFlag);
 			}
 		}
 	}
@@ -857,7 +857,7 @@ namespace com.torvinex.wolf.commands
 		{
 			if ((this.item == null) 
 						== false) {
-				_output.Write(1u, (Raksha.ProtoItem)this.item);
+				_output.Write(1u, this.item);
 			}
 			if (!string.IsNullOrEmpty(this.titanId)) {
 				_output.Write(2u, this.titanId);
@@ -1086,7 +1086,7 @@ namespace com.torvinex.wolf.commands
 			}
 			if ((this.cost == null) 
 						== false) {
-				_output.Write(3u, (Raksha.ProtoItem)this.cost);
+				_output.Write(3u, this.cost);
 			}
 			// An empty recipients array is still written, because only null is checked. A null
 			// array sends nothing and reads back as an empty array.

@@ -66,19 +66,19 @@ public class BattleStageConfig :	RakshaItem
 		if(attackSuccessResources != null)
 		{
 			// An empty array is still written, because only null is left out.
-			_output.Write(1, (ProtoItem[])attackSuccessResources);
+			_output.Write(1, attackSuccessResources);
 		}
 		if(attackFailureResources != null)
 		{
-			_output.Write(2, (ProtoItem[])attackFailureResources);
+			_output.Write(2, attackFailureResources);
 		}
 		if(defendSuccessfulResources != null)
 		{
-			_output.Write(3, (ProtoItem[])defendSuccessfulResources);
+			_output.Write(3, defendSuccessfulResources);
 		}
 		if(defendFailureResources != null)
 		{
-			_output.Write(4, (ProtoItem[])defendFailureResources);
+			_output.Write(4, defendFailureResources);
 		}
     }
 }

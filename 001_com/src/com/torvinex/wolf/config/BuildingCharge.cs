@@ -102,7 +102,7 @@ public class BuildingCharge :	RakshaItem, DerivedRakshaItem
 		}
 		if(costs != null)
 		{
-			_output.Write(2, (ProtoItem[])costs);
+			_output.Write(2, costs);
 		}
     }
 }

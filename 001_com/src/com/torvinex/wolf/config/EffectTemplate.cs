@@ -465,7 +465,7 @@ namespace com.torvinex.wolf.config
                     if (this.effectTime != null)
                     {
                         // The cast to ProtoItem selects the nested object overload of Write.
-                        _output.Write(0x3, (ProtoItem) this.effectTime);
+                        _output.Write(0x3,  this.effectTime);
                     }
                     if (this.priority != (int) (0))
                     {
@@ -502,55 +502,55 @@ namespace com.torvinex.wolf.config
                     }
                     if (this.tickingEffect != null)
                     {
-                        _output.Write(0x64, (ProtoItem) this.tickingEffect);
+                        _output.Write(0x64,  this.tickingEffect);
                     }
                     if (this.dmgProductionModifier != null)
                     {
-                        _output.Write(0x65, (ProtoItem) this.dmgProductionModifier);
+                        _output.Write(0x65,  this.dmgProductionModifier);
                     }
                     if (this.dmgReceivingModifier != null)
                     {
-                        _output.Write(0x66, (ProtoItem) this.dmgReceivingModifier);
+                        _output.Write(0x66,  this.dmgReceivingModifier);
                     }
                     if (this.areaEffect != null)
                     {
-                        _output.Write(0x67, (ProtoItem) this.areaEffect);
+                        _output.Write(0x67,  this.areaEffect);
                     }
                     if (this.stunEffect != null)
                     {
-                        _output.Write(0x68, (ProtoItem) this.stunEffect);
+                        _output.Write(0x68,  this.stunEffect);
                     }
                     if (this.speedEffect != null)
                     {
-                        _output.Write(0x69, (ProtoItem) this.speedEffect);
+                        _output.Write(0x69,  this.speedEffect);
                     }
                     if (this.resistEffect != null)
                     {
-                        _output.Write(0x6a, (ProtoItem) this.resistEffect);
+                        _output.Write(0x6a,  this.resistEffect);
                     }
                     if (this.preferenceEffect != null)
                     {
-                        _output.Write(0x6b, (ProtoItem) this.preferenceEffect);
+                        _output.Write(0x6b,  this.preferenceEffect);
                     }
                     if (this.abilityOnDestroyEffect != null)
                     {
-                        _output.Write(0x6c, (ProtoItem) this.abilityOnDestroyEffect);
+                        _output.Write(0x6c,  this.abilityOnDestroyEffect);
                     }
                     if (this.elementalEffect != null)
                     {
-                        _output.Write(0x6d, (ProtoItem) this.elementalEffect);
+                        _output.Write(0x6d,  this.elementalEffect);
                     }
                     if (this.timedAbilityEffect != null)
                     {
-                        _output.Write(0x6e, (ProtoItem) this.timedAbilityEffect);
+                        _output.Write(0x6e,  this.timedAbilityEffect);
                     }
                     if (this.abilityOnHealthEffect != null)
                     {
-                        _output.Write(0x6f, (ProtoItem) this.abilityOnHealthEffect);
+                        _output.Write(0x6f,  this.abilityOnHealthEffect);
                     }
                     if (this.switchOwnerEffect != null)
                     {
-                        _output.Write(0x70, (ProtoItem) this.switchOwnerEffect);
+                        _output.Write(0x70,  this.switchOwnerEffect);
                     }
                     if (!string.IsNullOrEmpty(this.feedbackGroup_id))
                     {
@@ -558,27 +558,27 @@ namespace com.torvinex.wolf.config
                     }
                     if (this.modifyTagEffect != null)
                     {
-                        _output.Write(0x72, (ProtoItem) this.modifyTagEffect);
+                        _output.Write(0x72,  this.modifyTagEffect);
                     }
                     if (this.reflectDmgEffect != null)
                     {
-                        _output.Write(0x73, (ProtoItem) this.reflectDmgEffect);
+                        _output.Write(0x73,  this.reflectDmgEffect);
                     }
                     if (this.sleepingGuardEffect != null)
                     {
-                        _output.Write(0x74, (ProtoItem) this.sleepingGuardEffect);
+                        _output.Write(0x74,  this.sleepingGuardEffect);
                     }
                     if (this.disruptEffect != null)
                     {
-                        _output.Write(0x75, (ProtoItem) this.disruptEffect);
+                        _output.Write(0x75,  this.disruptEffect);
                     }
                     if (this.bombRunnerEffect != null)
                     {
-                        _output.Write(0x76, (ProtoItem) this.bombRunnerEffect);
+                        _output.Write(0x76,  this.bombRunnerEffect);
                     }
                     if (this.bonusHealth != null)
                     {
-                        _output.Write(0x77, (ProtoItem) this.bonusHealth);
+                        _output.Write(0x77,  this.bonusHealth);
                     }
                     if (!string.IsNullOrEmpty(this.overlayPool_id))
                     {
@@ -586,47 +586,47 @@ namespace com.torvinex.wolf.config
                     }
                     if (this.absorbSpellCast != null)
                     {
-                        _output.Write(0x79, (ProtoItem) this.absorbSpellCast);
+                        _output.Write(0x79,  this.absorbSpellCast);
                     }
                     if (this.timeReverser != null)
                     {
-                        _output.Write(0x7a, (ProtoItem) this.timeReverser);
+                        _output.Write(0x7a,  this.timeReverser);
                     }
                     if (this.minHealth != null)
                     {
-                        _output.Write(0x7b, (ProtoItem) this.minHealth);
+                        _output.Write(0x7b,  this.minHealth);
                     }
                     if (this.averageHealth != null)
                     {
-                        _output.Write(0x7c, (ProtoItem) this.averageHealth);
+                        _output.Write(0x7c,  this.averageHealth);
                     }
                     if (this.absorbSpellBoost != null)
                     {
-                        _output.Write(0x7d, (ProtoItem) this.absorbSpellBoost);
+                        _output.Write(0x7d,  this.absorbSpellBoost);
                     }
                     if (this.rangeModifierEffect != null)
                     {
-                        _output.Write(0x7e, (ProtoItem) this.rangeModifierEffect);
+                        _output.Write(0x7e,  this.rangeModifierEffect);
                     }
                     if (this.swapPositionEffect != null)
                     {
-                        _output.Write(0x7f, (ProtoItem) this.swapPositionEffect);
+                        _output.Write(0x7f,  this.swapPositionEffect);
                     }
                     if (this.abilityOnEndEffect != null)
                     {
-                        _output.Write(0x80, (ProtoItem) this.abilityOnEndEffect);
+                        _output.Write(0x80,  this.abilityOnEndEffect);
                     }
                     if (this.effectByTag != null)
                     {
-                        _output.Write(0x81, (ProtoItem) this.effectByTag);
+                        _output.Write(0x81,  this.effectByTag);
                     }
                     if (this.confuseTargetEffect != null)
                     {
-                        _output.Write(0x82, (ProtoItem) this.confuseTargetEffect);
+                        _output.Write(0x82,  this.confuseTargetEffect);
                     }
                     if (this.rangedTargetingEffect != null)
                     {
-                        _output.Write(0x83, (ProtoItem) this.rangedTargetingEffect);
+                        _output.Write(0x83,  this.rangedTargetingEffect);
                     }
                     if (this.stopAfterAttack != false)
                     {

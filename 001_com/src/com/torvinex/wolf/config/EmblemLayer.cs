@@ -77,7 +77,7 @@ namespace com.torvinex.wolf.config
                     // Only a null array is skipped; an empty array is still passed to Write.
                     if (this.extensions != null)
                     {
-                        _output.Write(0x3e8, (ProtoItem[]) this.extensions);
+                        _output.Write(0x3e8,  this.extensions);
                     }
 		}
 	}

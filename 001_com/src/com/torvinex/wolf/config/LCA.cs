@@ -86,10 +86,10 @@ namespace com.torvinex.wolf.config
 			if( !string.IsNullOrEmpty(prefab_id) ) _output.Write(2u, prefab_id);
 			// Arrays are written when non-null, including empty ones. The field initialisers also
 			// give empty arrays when a key is absent on read.
-			if( environmentalEffects != null ) _output.Write(3u, (raksha.ProtoItem[])environmentalEffects);
+			if( environmentalEffects != null ) _output.Write(3u, environmentalEffects);
 			if( !string.IsNullOrEmpty(cameraShader_id) ) _output.Write(4u, cameraShader_id);
-			if( shaderColors != null ) _output.Write(5u, (raksha.ProtoItem[])shaderColors);
-			if( themedCanvases != null ) _output.Write(6u, (raksha.ProtoItem[])themedCanvases);
+			if( shaderColors != null ) _output.Write(5u, shaderColors);
+			if( themedCanvases != null ) _output.Write(6u, themedCanvases);
 			// Only true is written. An absent key 7 reads back as false from the initialiser.
 			if( useAsHome != false ) _output.Write(7u, useAsHome);
 			if( !string.IsNullOrEmpty(canvasAssetBundle_id) ) _output.Write(8u, canvasAssetBundle_id);
@@ -114,7 +114,7 @@ namespace com.torvinex.wolf.config
 		}
 		
 		public override void Write(raksha.ProtoOutput _output) {
-			if( notifications != null ) _output.Write(3u, (raksha.ProtoItem[])notifications);
+			if( notifications != null ) _output.Write(3u, notifications);
 		}
 	}
 	///<summary>
@@ -225,7 +225,7 @@ namespace com.torvinex.wolf.config
 			// Zero is the default and is left out.
 			if( affectsLevel != 0 ) _output.WriteZ(2u, affectsLevel);
 			if( costMultiplier != 1f ) _output.Write(3u, costMultiplier);
-			if( chargeEffect != null ) _output.Write(5u, (raksha.ProtoItem)chargeEffect);
+			if( chargeEffect != null ) _output.Write(5u, chargeEffect);
 		}
 	}
 	///<summary>
@@ -360,9 +360,9 @@ namespace com.torvinex.wolf.config
 		}
 		
 		public override void Write(raksha.ProtoOutput _output) {
-			if( EnhanceElementAssets != null ) _output.Write(1u, (raksha.ProtoItem[])EnhanceElementAssets);
+			if( EnhanceElementAssets != null ) _output.Write(1u, EnhanceElementAssets);
 			if( !string.IsNullOrEmpty(titanAsset_id) ) _output.Write(2u, titanAsset_id);
-			if( resourceAssets != null ) _output.Write(3u, (raksha.ProtoItem[])resourceAssets);
+			if( resourceAssets != null ) _output.Write(3u, resourceAssets);
 			if( !string.IsNullOrEmpty(boostAsset_id) ) _output.Write(4u, boostAsset_id);
 			if( !string.IsNullOrEmpty(evolutionMaterialAsset_id) ) _output.Write(5u, evolutionMaterialAsset_id);
 			if( !string.IsNullOrEmpty(craftingResourceAsset_id) ) _output.Write(6u, craftingResourceAsset_id);
@@ -392,7 +392,7 @@ namespace com.torvinex.wolf.config
 		
 		public override void Write(raksha.ProtoOutput _output) {
 			if( !string.IsNullOrEmpty(id) ) _output.Write(1u, id);
-			if( rates != null ) _output.Write(2u, (raksha.ProtoItem[])rates);
+			if( rates != null ) _output.Write(2u, rates);
 		}
 	}
 	///<summary>

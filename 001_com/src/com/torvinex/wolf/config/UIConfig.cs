@@ -5285,7 +5285,7 @@ namespace com.torvinex.wolf.config
             }
             if (canvasHudConfig != null)
             {
-                _output.Write(13, (raksha.ProtoItem)canvasHudConfig);
+                _output.Write(13, canvasHudConfig);
             }
             // Written with no null or empty check. Assigning null here is left to ProtoOutput to
             // handle.
@@ -5462,7 +5462,7 @@ namespace com.torvinex.wolf.config
             // ReadObjects returns for it.
             if (resumeBattleActions != null)
             {
-                _output.Write(92, (raksha.ProtoItem[])resumeBattleActions);
+                _output.Write(92, resumeBattleActions);
             }
             if (!string.IsNullOrEmpty(diamondConfirmDialog_id))
             {
@@ -5547,7 +5547,7 @@ namespace com.torvinex.wolf.config
             }
             if (statRangeNames != null)
             {
-                _output.Write(115, (raksha.ProtoItem[])statRangeNames);
+                _output.Write(115, statRangeNames);
             }
             if (!string.IsNullOrEmpty(allianceButtonRequirement_id))
             {
@@ -5643,7 +5643,7 @@ namespace com.torvinex.wolf.config
             }
             if (rewardDialogsByType != null)
             {
-                _output.Write(140, (raksha.ProtoItem[])rewardDialogsByType);
+                _output.Write(140, rewardDialogsByType);
             }
             if (!string.IsNullOrEmpty(manaTargetOverlayUI_id))
             {
@@ -5667,7 +5667,7 @@ namespace com.torvinex.wolf.config
             }
             if (elementSpritesByType != null)
             {
-                _output.Write(146, (raksha.ProtoItem[])elementSpritesByType);
+                _output.Write(146, elementSpritesByType);
             }
             if (!string.IsNullOrEmpty(upgradeOverlayUI_id))
             {
@@ -5703,7 +5703,7 @@ namespace com.torvinex.wolf.config
             }
             if (chestContents != null)
             {
-                _output.Write(155, (raksha.ProtoItem)chestContents);
+                _output.Write(155, chestContents);
             }
             if (!string.IsNullOrEmpty(materialRewardDialog_id))
             {
@@ -5861,7 +5861,7 @@ namespace com.torvinex.wolf.config
             }
             if (statueRarityInfos != null)
             {
-                _output.Write(201, (raksha.ProtoItem[])statueRarityInfos);
+                _output.Write(201, statueRarityInfos);
             }
             if (!string.IsNullOrEmpty(buildingResourceIcon_id))
             {
@@ -6082,11 +6082,11 @@ namespace com.torvinex.wolf.config
             }
             if (titanRarityAdditions != null)
             {
-                _output.Write(257, (raksha.ProtoItem[])titanRarityAdditions);
+                _output.Write(257, titanRarityAdditions);
             }
             if (mythicBackgroundForElement != null)
             {
-                _output.Write(258, (raksha.ProtoItem[])mythicBackgroundForElement);
+                _output.Write(258, mythicBackgroundForElement);
             }
             if (!string.IsNullOrEmpty(screenRecordingDialog_id))
             {
@@ -6160,7 +6160,7 @@ namespace com.torvinex.wolf.config
             }
             if (templeOfAstralisConfig != null)
             {
-                _output.Write(276, (raksha.ProtoItem)templeOfAstralisConfig);
+                _output.Write(276, templeOfAstralisConfig);
             }
             if (!string.IsNullOrEmpty(newCraftingDialog_id))
             {

@@ -67,7 +67,7 @@ namespace com.torvinex.wolf.config
 					// A null position is not written, so it reads back as null.
 					if (this.position != null)
                     {
-                        _output.Write(0x1, (ProtoItem) this.position);
+                        _output.Write(0x1,  this.position);
                     }
 			}
 		}

@@ -67,7 +67,7 @@ namespace com.torvinex.wolf.config
 					// A null selector writes nothing and reads back as null.
 					if (this.selector != null)
                     {
-                        _output.Write(0x1, (ProtoItem) this.selector);
+                        _output.Write(0x1,  this.selector);
                     }
 			}
 		}

@@ -84,7 +84,7 @@ namespace com.torvinex.wolf.model
 			if(!string.IsNullOrEmpty(facebookId)) _output.Write(3, facebookId);
 			if(!string.IsNullOrEmpty(facebookName)) _output.Write(4, facebookName);
 			if(castleLevel != 0) _output.Write(5, castleLevel);
-			if(flag != null) _output.Write(6, (ProtoItem)flag);
+			if(flag != null) _output.Write(6, flag);
 			if(lastHarvestTime != 0) _output.Write(7, lastHarvestTime);
 			if(lastOnlineTime != 0) _output.Write(8, lastOnlineTime);
 			if(lastChecked != 0) _output.Write(9, lastChecked);

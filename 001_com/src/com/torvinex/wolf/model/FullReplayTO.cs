@@ -48,9 +48,9 @@ namespace com.torvinex.wolf.model
 		/// </summary>
 		public override void Write(ProtoOutput _output)
 		{
-			if(battleResult != null) _output.Write(1, (ProtoItem)battleResult);
-			if(villageLayout != null) _output.Write(2, (ProtoItem)villageLayout);
-			if(titanLevels != null) _output.Write(3, (ProtoItem)titanLevels);
+			if(battleResult != null) _output.Write(1, battleResult);
+			if(villageLayout != null) _output.Write(2, villageLayout);
+			if(titanLevels != null) _output.Write(3, titanLevels);
 		}
 	}
 }

@@ -36,7 +36,7 @@ namespace com.torvinex.wolf.model
 		{
 			// An empty array is still written; only a null array is left out. A reader that gets
 			// no key 1 keeps the empty array.
-			if(picks != null) _output.Write(1, (ProtoItem[])picks);
+			if(picks != null) _output.Write(1, picks);
 			// expiry is written even when zero.
 			_output.Write(2, expiry);
 		}

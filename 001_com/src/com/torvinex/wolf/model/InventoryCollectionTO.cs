@@ -31,7 +31,7 @@ namespace com.torvinex.wolf.model
 		public override void Write(ProtoOutput _output)
 		{
 			// Only a null items array is left out; an empty array is still written.
-			if(items != null) _output.Write(1, (ProtoItem[])items);
+			if(items != null) _output.Write(1, items);
 		}
 	}
 }

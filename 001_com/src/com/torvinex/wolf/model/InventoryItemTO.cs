@@ -60,7 +60,7 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			if(reward != null) _output.Write(1, (ProtoItem)reward);
+			if(reward != null) _output.Write(1, reward);
 			// count is written even at 0, because a reader that gets no key 2 would fall back to
 			// the initializer value of 1.
 			_output.Write(2, count);

@@ -59,7 +59,7 @@ namespace com.torvinex.wolf.model
 		public override void Write(ProtoOutput _output)
 		{
 			// Keys 2 to 7 follow unconditionally, so a reader always gets every counter.
-			if(alliance != null) _output.Write(1, (ProtoItem)alliance);
+			if(alliance != null) _output.Write(1, alliance);
 			_output.Write(2, points);
 			_output.Write(3, totalRaidPoints);
 			_output.Write(4, currentRaidPoints);

@@ -38,8 +38,8 @@ namespace com.torvinex.wolf.model
 		public override void Write(ProtoOutput _output)
 		{
 			// Only a null list is left out; an empty list is written.
-			if(klProgressItems != null) _output.Write(1, (ProtoItem[])klProgressItems);
-			if(fixtures != null) _output.Write(2, (ProtoItem)fixtures);
+			if(klProgressItems != null) _output.Write(1, klProgressItems);
+			if(fixtures != null) _output.Write(2, fixtures);
 		}
 	}
 }

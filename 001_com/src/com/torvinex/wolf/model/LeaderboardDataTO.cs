@@ -64,12 +64,12 @@ namespace com.torvinex.wolf.model
 		{
 			// type is always written, including its zero value.
 			_output.Write(1, (uint)type);
-			if(items != null) _output.Write(2, (ProtoItem[])items);
-			if(allianceItems != null) _output.Write(3, (ProtoItem[])allianceItems);
+			if(items != null) _output.Write(2, items);
+			if(allianceItems != null) _output.Write(3, allianceItems);
 			// Position 0 is not written and reads back as 0.
 			if(myPosition != 0) _output.Write(4, myPosition);
-			if(myItem != null) _output.Write(5, (ProtoItem)myItem);
-			if(myAllianceItem != null) _output.Write(6, (ProtoItem)myAllianceItem);
+			if(myItem != null) _output.Write(5, myItem);
+			if(myAllianceItem != null) _output.Write(6, myAllianceItem);
 			if(nextExpectedSnapshotTime != 0) _output.Write(7, nextExpectedSnapshotTime);
 		}
 	}

@@ -30,7 +30,7 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			if(items != null) _output.Write(1, (ProtoItem[])items);
+			if(items != null) _output.Write(1, items);
 		}
 	}
 }

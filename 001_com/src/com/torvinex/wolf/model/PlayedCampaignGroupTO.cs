@@ -35,7 +35,7 @@ namespace com.torvinex.wolf.model
 		public override void Write(ProtoOutput _output)
 		{
 			_output.Write(1, groupId);
-			if(playedNodes != null) _output.Write(2, (ProtoItem[])playedNodes);
+			if(playedNodes != null) _output.Write(2, playedNodes);
 		}
 	}
 }

@@ -30,7 +30,7 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			if(playedNodes != null) _output.Write(2, (ProtoItem[])playedNodes);
+			if(playedNodes != null) _output.Write(2, playedNodes);
 		}
 	}
 }

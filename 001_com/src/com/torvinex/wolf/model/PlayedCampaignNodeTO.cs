@@ -56,7 +56,7 @@ namespace com.torvinex.wolf.model
 			// completed is written even when false.
 			_output.Write(3, completed);
 			if(!string.IsNullOrEmpty(battleId)) _output.Write(4, battleId);
-			if(raided != null) _output.Write(5, (ProtoItem[])raided);
+			if(raided != null) _output.Write(5, raided);
 		}
 	}
 }

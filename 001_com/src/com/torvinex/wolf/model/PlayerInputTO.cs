@@ -101,11 +101,11 @@ namespace com.torvinex.wolf.model
 			if(seedAtTick != 0) _output.Write(3, seedAtTick);
 			if(seed2AtTick != 0) _output.Write(4, seed2AtTick);
 			// Each payload is written when it is non-null, whatever type says.
-			if(deploySquad != null) _output.Write(10, (ProtoItem)deploySquad);
-			if(deployBuilding != null) _output.Write(11, (ProtoItem)deployBuilding);
-			if(castSpell != null) _output.Write(12, (ProtoItem)castSpell);
-			if(camera != null) _output.Write(13, (ProtoItem)camera);
-			if(commandUnit != null) _output.Write(14, (ProtoItem)commandUnit);
+			if(deploySquad != null) _output.Write(10, deploySquad);
+			if(deployBuilding != null) _output.Write(11, deployBuilding);
+			if(castSpell != null) _output.Write(12, castSpell);
+			if(camera != null) _output.Write(13, camera);
+			if(commandUnit != null) _output.Write(14, commandUnit);
 		}
 	}
 }

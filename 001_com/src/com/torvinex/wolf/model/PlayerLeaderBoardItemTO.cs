@@ -59,7 +59,7 @@ namespace com.torvinex.wolf.model
 			// score is always written; the other scores and positions are left out at zero.
 			_output.Write(3, score);
 			if(position != 0) _output.Write(4, position);
-			if(player != null) _output.Write(6, (ProtoItem)player);
+			if(player != null) _output.Write(6, player);
 			if(score2 != 0) _output.Write(7, score2);
 			if(rewardPosition != 0) _output.Write(8, rewardPosition);
 			if(score64 != 0) _output.Write(9, score64);

@@ -201,7 +201,7 @@ public class NewsFeedStory : RakshaItem {
 		}
 		// Arrays are written whenever non-null, so an empty array still emits its key.
 		if (ctaActions != null) {
-			_output.Write(9U, (ProtoItem[]) ctaActions);
+			_output.Write(9U,  ctaActions);
 		}
 		if (createdAt != 0L) {
 			_output.WriteZ(10U, createdAt);
@@ -213,7 +213,7 @@ public class NewsFeedStory : RakshaItem {
 			_output.Write(13U, notes);
 		}
 		if (items != null) {
-			_output.Write(14U, (ProtoItem[]) items);
+			_output.Write(14U,  items);
 		}
 		if (timerStartTime != 0L) {
 			_output.WriteZ(15U, timerStartTime);
@@ -222,7 +222,7 @@ public class NewsFeedStory : RakshaItem {
 			_output.Write(16U, chatRotator);
 		}
 		if (ctaActions2 != null) {
-			_output.Write(17U, (ProtoItem[]) ctaActions2);
+			_output.Write(17U,  ctaActions2);
 		}
 		if (headerText != String.Empty) {
 			_output.Write(18U, headerText);
@@ -246,7 +246,7 @@ public class NewsFeedStory : RakshaItem {
 			_output.Write(24U, timerText);
 		}
 		if (extensions != null) {
-			_output.Write(1000U, (ProtoItem[]) extensions);
+			_output.Write(1000U,  extensions);
 		}
 	}
 }
@@ -378,7 +378,7 @@ public class NewsFeedStoryItem : RakshaItem {
 			_output.Write(7U, enabled);
 		}
 		if (ctaActions != null) {
-			_output.Write(9U, (ProtoItem[]) ctaActions);
+			_output.Write(9U,  ctaActions);
 		}
 		if (!String.IsNullOrEmpty(storyImageUrl)) {
 			_output.Write(20U, storyImageUrl);
