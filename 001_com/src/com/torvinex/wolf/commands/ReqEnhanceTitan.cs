@@ -27,7 +27,7 @@ namespace com.torvinex.wolf.commands
                 case 2:
                     // The factory makes each element a concrete reward subtype instead of the base
                     // type.
-                    this.rewards = (com.torvinex.wolf.config.BaseReward[]) _input.ReadObjects(typeof(com.torvinex.wolf.config.BaseReward), new Func<ProtoInput, object>(com.torvinex.wolf.config.BaseReward.ReadAndCreate));
+                    this.rewards = (com.torvinex.wolf.config.BaseReward[]) _input.ReadObjects(typeof(com.torvinex.wolf.config.BaseReward), com.torvinex.wolf.config.BaseReward.ReadAndCreate);
                     break;
 
                 default:

@@ -15,7 +15,7 @@ namespace com.torvinex.wolf.commands {
                 case 1:
                     // The factory lets each element be built by BaseReward.ReadAndCreate rather
                     // than by the default reader for the declared type.
-                    this.possibleRewards = (BaseReward[]) _input.ReadObjects(typeof(BaseReward), new Func<ProtoInput, object>(BaseReward.ReadAndCreate));
+                    this.possibleRewards = (BaseReward[]) _input.ReadObjects(typeof(BaseReward), BaseReward.ReadAndCreate);
                     break;
 
                 default:

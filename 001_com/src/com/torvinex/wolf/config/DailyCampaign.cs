@@ -154,7 +154,7 @@ namespace com.torvinex.wolf.config {
                 case 9: description = _input.ReadString(); break;
                 case 10: mapPositionX = _input.ReadFloat(); break;
                 case 11: mapPositionY = _input.ReadFloat(); break;
-                case 12: rewards = (BaseReward[])_input.ReadObjects(typeof(BaseReward), new Func<ProtoInput, object>(BaseReward.ReadAndCreate)); break;
+                case 12: rewards = (BaseReward[])_input.ReadObjects(typeof(BaseReward), BaseReward.ReadAndCreate); break;
                 case 13: enabled = _input.ReadBool(); break;
                 case 14: completedPerks_id = _input.ReadStrings(); break;
                 case 15: overrideWall_id = _input.ReadString(); break;

@@ -20,7 +20,7 @@ namespace com.torvinex.wolf.config {
                 case 1: id = _input.ReadString(); break;
                 // Elements are created through BaseReward.ReadAndCreate, so each keeps its derived
                 // type.
-                case 2: rewards = (BaseReward[])_input.ReadObjects(typeof(BaseReward), new Func<ProtoInput, object>(BaseReward.ReadAndCreate)); break;
+                case 2: rewards = (BaseReward[])_input.ReadObjects(typeof(BaseReward), BaseReward.ReadAndCreate); break;
                 default: _input.Skip(); break;
             }
         }

@@ -144,11 +144,11 @@ namespace com.torvinex.wolf.liveconfig {
           case 20:
             // Rewards are polymorphic: ReadAndCreate builds each element, not a plain construct of
             // BaseReward.
-            this.rewards = ((com.torvinex.wolf.config.BaseReward[])(_input.ReadObjects(typeof(com.torvinex.wolf.config.BaseReward), new Func<ProtoInput, object>(com.torvinex.wolf.config.BaseReward.ReadAndCreate))));
+            this.rewards = ((com.torvinex.wolf.config.BaseReward[])(_input.ReadObjects(typeof(com.torvinex.wolf.config.BaseReward), com.torvinex.wolf.config.BaseReward.ReadAndCreate)));
             break;
           case 21:
             // Gifted rewards use the same polymorphic factory as tag 20.
-            this.giftedRewards = ((com.torvinex.wolf.config.BaseReward[])(_input.ReadObjects(typeof(com.torvinex.wolf.config.BaseReward), new Func<ProtoInput, object>(com.torvinex.wolf.config.BaseReward.ReadAndCreate))));
+            this.giftedRewards = ((com.torvinex.wolf.config.BaseReward[])(_input.ReadObjects(typeof(com.torvinex.wolf.config.BaseReward), com.torvinex.wolf.config.BaseReward.ReadAndCreate)));
             break;
           case 25:
             this.giftRecipientType = ((com.torvinex.wolf.config.RecipientType)(((int)(_input.ReadUint()))));

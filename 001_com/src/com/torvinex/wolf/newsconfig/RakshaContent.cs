@@ -115,7 +115,7 @@ public class NewsFeedStory : RakshaItem {
 		case 9:
 			// Each action element is built through BaseAction.ReadAndCreate rather than by the
 			// declared type alone. Items and extensions are read without a factory.
-			this.ctaActions = (BaseAction[]) _input.ReadObjects(typeof(BaseAction), new Func<ProtoInput, object>(BaseAction.ReadAndCreate));
+			this.ctaActions = (BaseAction[]) _input.ReadObjects(typeof(BaseAction), BaseAction.ReadAndCreate);
 			break;
 		case 10:
 			this.createdAt = _input.ReadLongZ();
@@ -136,7 +136,7 @@ public class NewsFeedStory : RakshaItem {
 			this.chatRotator = _input.ReadBool();
 			break;
 		case 17:
-			this.ctaActions2 = (BaseAction[]) _input.ReadObjects(typeof(BaseAction), new Func<ProtoInput, object>(BaseAction.ReadAndCreate));
+			this.ctaActions2 = (BaseAction[]) _input.ReadObjects(typeof(BaseAction), BaseAction.ReadAndCreate);
 			break;
 		case 18:
 			this.headerText = _input.ReadString();
@@ -330,7 +330,7 @@ public class NewsFeedStoryItem : RakshaItem {
 			this.enabled = _input.ReadBool();
 			break;
 		case 9:
-			this.ctaActions = (BaseAction[]) _input.ReadObjects(typeof(BaseAction), new Func<ProtoInput, object>(BaseAction.ReadAndCreate));
+			this.ctaActions = (BaseAction[]) _input.ReadObjects(typeof(BaseAction), BaseAction.ReadAndCreate);
 			break;
 		case 20:
 			this.storyImageUrl = _input.ReadString();
