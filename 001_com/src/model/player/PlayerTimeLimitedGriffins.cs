@@ -49,14 +49,15 @@ namespace model.player
             
             if (griffins.Count > 0)
             {
-                pollingCoroutine = Session.Instance.StartCoroutine(NotifyGriffinExpiry(profile));
+                pollingCoroutine = ((MonoBehaviour)Session.Instance).StartCoroutine(NotifyGriffinExpiry(profile));
             }
         }
 
         TimeSpan TimeToExpiry(TemporaryGriffinTO griffin)
         {
             var endTime = DateUtils.UnixMsToDateTime(griffin.expiryTime);
-            return endTime - ServerTime.Now;
+            var remainingTime = endTime - ServerTime.Now;
+            return remainingTime;
         }
 
         TemporaryGriffinTO GetNextGriffinToExpire()

@@ -30,27 +30,27 @@ namespace com.torvinex.wolf.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case 1:
+            case (int)1:
                 // Unsigned value cast to PurchaseResult without a range check; unknown numbers
                 // pass through as unnamed values.
                 result = (PurchaseResult)_input.ReadUint();
                 break;
-            case 2:
+            case (int)2:
                 retry = _input.ReadBool();
                 break;
-            case 3:
+            case (int)3:
                 bug = _input.ReadBool();
                 break;
-            case 4:
+            case (int)4:
                 bundleId = _input.ReadString();
                 break;
-            case 5:
+            case (int)5:
                 transactionId = _input.ReadString();
                 break;
-            case 6:
+            case (int)6:
                 sku = _input.ReadString();
                 break;
-            case 7:
+            case (int)7:
                 timeLimitedBundleId = _input.ReadString();
                 break;
             default:
@@ -61,21 +61,21 @@ namespace com.torvinex.wolf.commands {
 
 
         public override void Write(ProtoOutput _output) {
-            _output.Write(1, ((uint)this.result));
+            _output.Write((uint)1, ((uint)this.result));
             // Both booleans are written even when false, so a reader always sees keys 2 and 3.
-            _output.Write(2, this.retry);
-            _output.Write(3, this.bug);
+            _output.Write((uint)2, this.retry);
+            _output.Write((uint)3, this.bug);
             if (!(string.IsNullOrEmpty(this.bundleId))) {
-                _output.Write(4, this.bundleId);
+                _output.Write((uint)4, this.bundleId);
             }
             if (!(string.IsNullOrEmpty(this.transactionId))) {
-                _output.Write(5, this.transactionId);
+                _output.Write((uint)5, this.transactionId);
             }
             if (!(string.IsNullOrEmpty(this.sku))) {
-                _output.Write(6, this.sku);
+                _output.Write((uint)6, this.sku);
             }
             if (!(string.IsNullOrEmpty(this.timeLimitedBundleId))) {
-                _output.Write(7, this.timeLimitedBundleId);
+                _output.Write((uint)7, this.timeLimitedBundleId);
             }
         }
     }
