@@ -15,7 +15,7 @@ namespace com.torvinex.wolf.commands
 	public class ReqReportOffence
 		 : ProtoItem
 	{
-		public ReportReason reason = (ReportReason) 0;
+		public ReportReason reason = ReportReason.ReportReasonUnknown;
 		[System.ComponentModel.DefaultValue(null)] 
 		public NotificationTO reportedMessage = null;
 		[System.ComponentModel.DefaultValue("")] 
