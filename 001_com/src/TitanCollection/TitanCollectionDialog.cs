@@ -417,13 +417,13 @@ namespace TitanCollection
         {
             var collectionBadges = Config.Shared.titanCollectionPoints.badges;
 
-            for (int b = 0; b < collectionBadges.Length; b++)
+            for (int badgeIndex = 0; badgeIndex < collectionBadges.Length; badgeIndex++)
             {
-                var collectionBadge = collectionBadges[b];
+                var collectionBadge = collectionBadges[badgeIndex];
 
                 // A position at or beyond fromPosition skips this badge, except on the last badge,
                 // which catches every position not taken earlier.
-                if (globalLeaderboardPosition >= collectionBadge.fromPosition && b < collectionBadges.Length - 1)
+                if (globalLeaderboardPosition >= collectionBadge.fromPosition && badgeIndex < collectionBadges.Length - 1)
                 {
                     continue;
                 }
@@ -467,8 +467,8 @@ namespace TitanCollection
             // one stored on the device.
             if(HasLeveledUp())
             {
-                GameObject obj = ResourceLoader.Instance.Load(Config.Shared.uiConfig.titanCollectionLevelUp) as GameObject;
-                OpenSubDialog<TitanCollectionLevelUpDialog>(obj);
+                GameObject levelUpPrefab = ResourceLoader.Instance.Load(Config.Shared.uiConfig.titanCollectionLevelUp) as GameObject;
+                OpenSubDialog<TitanCollectionLevelUpDialog>(levelUpPrefab);
             }
         }
 
@@ -491,8 +491,8 @@ namespace TitanCollection
 
         public void OnTooltipClicked()
         {
-            GameObject obj = ResourceLoader.Instance.Load(Config.Shared.uiConfig.titanCollectionRankings) as GameObject;
-            BaseDialog dialog = OpenSubDialog<BaseDialog>(obj);
+            GameObject rankingsPrefab = ResourceLoader.Instance.Load(Config.Shared.uiConfig.titanCollectionRankings) as GameObject;
+            BaseDialog dialog = OpenSubDialog<BaseDialog>(rankingsPrefab);
             if (dialog != null)
             {
                 var collectionBadgeTable = dialog.GetComponentInChildren<CollectionBadgeTable>();

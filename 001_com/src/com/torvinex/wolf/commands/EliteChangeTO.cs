@@ -18,10 +18,10 @@ namespace com.torvinex.wolf.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 eliteTokenId = _input.ReadString();
                 break;
-            case (int)2:
+            case 2:
                 eliteExpiryDate = _input.ReadLong();
                 break;
             default:
@@ -33,11 +33,11 @@ namespace com.torvinex.wolf.commands {
 
         public override void Write(ProtoOutput _output) {
             if (!(string.IsNullOrEmpty(this.eliteTokenId))) {
-                _output.Write((uint)1, this.eliteTokenId);
+                _output.Write(1, this.eliteTokenId);
             }
             // A zero expiry is not sent, so the reader cannot tell it apart from a missing field.
             if (this.eliteExpiryDate != 0) {
-                _output.Write((uint)2, this.eliteExpiryDate);
+                _output.Write(2, this.eliteExpiryDate);
             }
         }
     }

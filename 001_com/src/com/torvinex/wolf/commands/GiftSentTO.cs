@@ -17,10 +17,10 @@ namespace com.torvinex.wolf.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 rewardTemplate = com.torvinex.wolf.config.BaseReward.ReadAndCreate(_input);
                 break;
-            case (int)2:
+            case 2:
                 recipients = (PurchaseRecipientTO[])_input.ReadObjects(typeof(PurchaseRecipientTO));
                 break;
             default:
@@ -32,12 +32,12 @@ namespace com.torvinex.wolf.commands {
 
         public override void Write(ProtoOutput _output) {
             if ((this.rewardTemplate != null)) {
-                _output.Write((uint)1, this.rewardTemplate);
+                _output.Write(1, this.rewardTemplate);
             }
             // The array starts empty, so this is written as an empty list unless it was set to
             // null.
             if (this.recipients != null) {
-                _output.Write((uint)2, this.recipients);
+                _output.Write(2, this.recipients);
             }
         }
     }

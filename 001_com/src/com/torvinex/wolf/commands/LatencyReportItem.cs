@@ -14,10 +14,10 @@ namespace com.torvinex.wolf.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 rpcName = _input.ReadString();
                 break;
-            case (int)2:
+            case 2:
                 firstMs = _input.ReadInt();
                 break;
             default:
@@ -30,8 +30,8 @@ namespace com.torvinex.wolf.commands {
         public override void Write(ProtoOutput _output) {
             // rpcName is written without a null check, unlike the guarded strings in the other
             // messages.
-            _output.Write((uint)1, this.rpcName);
-            _output.Write((uint)2, this.firstMs);
+            _output.Write(1, this.rpcName);
+            _output.Write(2, this.firstMs);
         }
     }
 }

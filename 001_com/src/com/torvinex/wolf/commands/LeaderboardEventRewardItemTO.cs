@@ -19,13 +19,13 @@ namespace com.torvinex.wolf.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 rewardTO = (com.torvinex.wolf.config.LeaderboardEventReward)_input.ReadObject(typeof(com.torvinex.wolf.config.LeaderboardEventReward));
                 break;
-            case (int)2:
+            case 2:
                 minRankScore = _input.ReadLong();
                 break;
-            case (int)3:
+            case 3:
                 maxRankScore = _input.ReadLong();
                 break;
             default:
@@ -37,11 +37,11 @@ namespace com.torvinex.wolf.commands {
 
         public override void Write(ProtoOutput _output) {
             if ((this.rewardTO != null)) {
-                _output.Write((uint)1, this.rewardTO);
+                _output.Write(1, this.rewardTO);
             }
             // No check is made that min is not above max; the values are passed as given.
-            _output.Write((uint)2, this.minRankScore);
-            _output.Write((uint)3, this.maxRankScore);
+            _output.Write(2, this.minRankScore);
+            _output.Write(3, this.maxRankScore);
         }
     }
 }

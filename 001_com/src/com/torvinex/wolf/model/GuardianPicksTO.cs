@@ -10,7 +10,7 @@ namespace com.torvinex.wolf.model
 	public class GuardianPicksTO : ProtoItem
 	{
 		public GuardianPickTO[] picks = new GuardianPickTO[0];
-		public long expiry = (long)0;
+		public long expiry = 0;
 
 		public GuardianPicksTO ()
 		{
@@ -36,9 +36,9 @@ namespace com.torvinex.wolf.model
 		{
 			// An empty array is still written; only a null array is left out. A reader that gets
 			// no key 1 keeps the empty array.
-			if(picks != null) _output.Write((uint)1, (ProtoItem[])picks);
+			if(picks != null) _output.Write(1, picks);
 			// expiry is written even when zero.
-			_output.Write((uint)2, (long)expiry);
+			_output.Write(2, expiry);
 		}
 	}
 }

@@ -15,13 +15,13 @@ namespace com.torvinex.wolf.model
 		public PlayerLeaderBoardItemTO[] items = new PlayerLeaderBoardItemTO[0];
 		public AllianceSearchTO[] allianceItems = new AllianceSearchTO[0];
 		[DefaultValueAttribute(0)]
-		public int myPosition = (int)0;
+		public int myPosition = 0;
 		[DefaultValueAttribute((object)null)]
 		public PlayerLeaderBoardItemTO myItem = null;
 		[DefaultValueAttribute((object)null)]
 		public AllianceSearchTO myAllianceItem = null;
 		[DefaultValueAttribute(0L)]
-		public long nextExpectedSnapshotTime = (long)0;
+		public long nextExpectedSnapshotTime = 0;
 
 		public LeaderboardDataTO ()
 		{
@@ -63,14 +63,14 @@ namespace com.torvinex.wolf.model
 		public override void Write(ProtoOutput _output)
 		{
 			// type is always written, including its zero value.
-			_output.Write((uint)1, (uint)type);
-			if(items != null) _output.Write((uint)2, (ProtoItem[])items);
-			if(allianceItems != null) _output.Write((uint)3, (ProtoItem[])allianceItems);
+			_output.Write(1, (uint)type);
+			if(items != null) _output.Write(2, items);
+			if(allianceItems != null) _output.Write(3, allianceItems);
 			// Position 0 is not written and reads back as 0.
-			if(myPosition != 0) _output.Write((uint)4, (int)myPosition);
-			if(myItem != null) _output.Write((uint)5, (ProtoItem)myItem);
-			if(myAllianceItem != null) _output.Write((uint)6, (ProtoItem)myAllianceItem);
-			if(nextExpectedSnapshotTime != 0) _output.Write((uint)7, (long)nextExpectedSnapshotTime);
+			if(myPosition != 0) _output.Write(4, myPosition);
+			if(myItem != null) _output.Write(5, myItem);
+			if(myAllianceItem != null) _output.Write(6, myAllianceItem);
+			if(nextExpectedSnapshotTime != 0) _output.Write(7, nextExpectedSnapshotTime);
 		}
 	}
 }

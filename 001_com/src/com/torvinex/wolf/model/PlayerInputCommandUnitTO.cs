@@ -11,9 +11,9 @@ namespace com.torvinex.wolf.model
 	public class PlayerInputCommandUnitTO : ProtoItem
 	{
 		[DefaultValueAttribute(0f)]
-		public float x = (float)0;
+		public float x = 0;
 		[DefaultValueAttribute(0f)]
-		public float y = (float)0;
+		public float y = 0;
 		[DefaultValueAttribute("")]
 		public string tag = string.Empty;
 
@@ -42,10 +42,10 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			if(!string.IsNullOrEmpty(tag)) _output.Write((uint)1, tag);
+			if(!string.IsNullOrEmpty(tag)) _output.Write(1, tag);
 			// Exactly 0f is left out and reads back as 0.
-			if(x != 0) _output.Write((uint)2, (float)x);
-			if(y != 0) _output.Write((uint)3, (float)y);
+			if(x != 0) _output.Write(2, (float)x);
+			if(y != 0) _output.Write(3, (float)y);
 		}
 	}
 }
