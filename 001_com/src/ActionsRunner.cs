@@ -467,7 +467,7 @@ public class DialogActions
 		}
 		if (dialog != null)
 		{
-			dialog.Closed += obj => sequence.Next();
+			dialog.Closed += closedDialog => sequence.Next();
 		}
 		else
 		{
@@ -548,10 +548,10 @@ public class DialogActions
 		{
 			return;
 		}
-		var iuia = go.GetComponent(typeof(IUIActionHandler)) as IUIActionHandler;
-		if (iuia != null)
+		var actionHandler = go.GetComponent(typeof(IUIActionHandler)) as IUIActionHandler;
+		if (actionHandler != null)
 		{
-			iuia.Close();
+			actionHandler.Close();
 		}
 		else
 		{

@@ -45,14 +45,14 @@ public class AllianceRoleSlotContextMenu : AllianceContextMenu
         // Buttons call the action fields when clicked, so Setup can swap the handlers on each
         // refresh without re-subscribing.
         if (slotButton != null)
-            slotButton.OnClick += (obj) => { if (slotAction != null) slotAction.Invoke(); };
+            slotButton.OnClick += (button) => { if (slotAction != null) slotAction.Invoke(); };
         if(topContextButton != null)
-            topContextButton.OnClick += (obj) => { if (onClickAction1 != null) onClickAction1.Invoke(); };
+            topContextButton.OnClick += (button) => { if (onClickAction1 != null) onClickAction1.Invoke(); };
         if (bottomContextButton != null)
-            bottomContextButton.OnClick += (obj) => { if (onClickAction2 != null) onClickAction2.Invoke(); };
+            bottomContextButton.OnClick += (button) => { if (onClickAction2 != null) onClickAction2.Invoke(); };
         if(removeFromRoleButton != null)
         {
-            removeFromRoleButton.OnClick += (obj) =>
+            removeFromRoleButton.OnClick += (button) =>
             {
                 // A member can't be removed from the default role into itself, so removing there
                 // means kicking them from the kingdom.
@@ -234,12 +234,12 @@ public class AllianceRoleSlotContextMenu : AllianceContextMenu
             dlg.Headline = Lang.Tran("alliance-nomembers-headline", "Alliance empty!");
             dlg.Body = Lang.Tran("alliance-nomembers", "There are no Kingdom Members");
             var basicDialog = BasicDialog.Show(dlg);
-            basicDialog.Closed += (obj) => { if (this) { gameObject.SetActive(true); } };
+            basicDialog.Closed += (closedDialog) => { if (this) { gameObject.SetActive(true); } };
         }
         else
         {
             SingleLeaderboardDialog leaderboard = SingleLeaderboardDialog.Show();
-            leaderboard.Closed += (obj) => { if (this) { gameObject.SetActive(true); } };
+            leaderboard.Closed += (closedDialog) => { if (this) { gameObject.SetActive(true); } };
 
             leaderboard.SetMembersLeaderboard(members, (leaderboardItem) => 
             {
@@ -266,7 +266,7 @@ public class AllianceRoleSlotContextMenu : AllianceContextMenu
     {
         if (portrait.CurrentMember == null)
             return;
-        comms.KickAllianceMemberCommand.KickWithConfirmation(portrait.CurrentMember, (obj) => { if (obj) { Refresh(); } });
+        comms.KickAllianceMemberCommand.KickWithConfirmation(portrait.CurrentMember, (kicked) => { if (kicked) { Refresh(); } });
     }
 
     /// <summary>

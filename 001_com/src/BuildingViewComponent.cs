@@ -65,10 +65,10 @@ public class BuildingViewComponent : ViewComponent
 		{
 			if (this.Entity.TemplateAsBuilding.fxGroup != null && this.Entity.TemplateAsBuilding.fxGroup.repairing != null)
 			{
-				GameObject gameObject = ResourceLoader.Instance.Load(this.Entity.TemplateAsBuilding.fxGroup.repairing, false) as GameObject;
-				if (gameObject != null)
+				GameObject repairPrefab = ResourceLoader.Instance.Load(this.Entity.TemplateAsBuilding.fxGroup.repairing, false) as GameObject;
+				if (repairPrefab != null)
 				{
-					this.repairingEffect = (UnityEngine.Object.Instantiate(gameObject, base.transform.position, Quaternion.identity) as GameObject);
+					this.repairingEffect = (UnityEngine.Object.Instantiate(repairPrefab, base.transform.position, Quaternion.identity) as GameObject);
 					this.repairingEffect.transform.parent = base.transform;
 				}
 			}
@@ -127,8 +127,7 @@ public class BuildingViewComponent : ViewComponent
 		for (int i = 0; i < childCount; i++)
 		{
 			Transform child = go.transform.GetChild(i);
-			string text = child.name.ToLower();
-			if (text.Contains("shadow"))
+			if (child.name.ToLower().Contains("shadow"))
 			{
 				child.gameObject.SetActive(enable);
 			}
@@ -149,12 +148,12 @@ public class BuildingViewComponent : ViewComponent
 			this.sprites[i].Renderer.material.renderQueue = i + 1;
 			i++;
 		}
-		MeshRenderer[] componentsInChildren = base.GetComponentsInChildren<MeshRenderer>();
+		MeshRenderer[] meshRenderers = base.GetComponentsInChildren<MeshRenderer>();
 		int j = 0;
-		int num = componentsInChildren.Length;
-		while (j < num)
+		int rendererCount = meshRenderers.Length;
+		while (j < rendererCount)
 		{
-			MeshRenderer meshRenderer = componentsInChildren[j];
+			MeshRenderer meshRenderer = meshRenderers[j];
 			// Lights are hidden in the portrait, as are particle renderers below.
 			if (meshRenderer && meshRenderer.material && meshRenderer.material.shader && meshRenderer.material.shader.name == "TorviNex/Light")
 			{
@@ -162,12 +161,12 @@ public class BuildingViewComponent : ViewComponent
 			}
 			j++;
 		}
-		ParticleSystem[] componentsInChildren2 = base.GetComponentsInChildren<ParticleSystem>();
+		ParticleSystem[] particleSystems = base.GetComponentsInChildren<ParticleSystem>();
 		int k = 0;
-		int num2 = componentsInChildren2.Length;
-		while (k < num2)
+		int particleCount = particleSystems.Length;
+		while (k < particleCount)
 		{
-			componentsInChildren2[k].GetComponent<Renderer>().enabled = false;
+			particleSystems[k].GetComponent<Renderer>().enabled = false;
 			k++;
 		}
 		if (building.type == BuildingType.StatuePlinth)
@@ -227,10 +226,10 @@ public class BuildingViewComponent : ViewComponent
 				float healthRatio = this.Entity.Status.HealthRatio;
 				// Buckets health: 0 at 75% or more, 1 from 25% up to 75%, 2 below 25%; the damaged
 				// effect is swapped only when the bucket changes.
-				int num = (healthRatio >= 0.75f) ? 0 : ((healthRatio >= 0.25f) ? 1 : 2);
-				if (num != this.damagedRatioIndex)
+				int ratioIndex = (healthRatio >= 0.75f) ? 0 : ((healthRatio >= 0.25f) ? 1 : 2);
+				if (ratioIndex != this.damagedRatioIndex)
 				{
-					this.damagedRatioIndex = num;
+					this.damagedRatioIndex = ratioIndex;
 					this.KillOverlayEffect(this.damagedEffect);
 					this.damagedEffect = null;
 					if (this.template.fxGroup != null)
@@ -253,21 +252,20 @@ public class BuildingViewComponent : ViewComponent
 	{
 		if (asset != null)
 		{
-			bool flag = !pos.HasValue;
-			if (flag)
+			if (!pos.HasValue)
 			{
 				pos = new Vector3?(base.transform.position);
 			}
-			Model modelForAsset = EntityModelFactory.Instance.GetModelForAsset(asset, EntityTag.Global, pos);
-			if (modelForAsset)
+			Model effectModel = EntityModelFactory.Instance.GetModelForAsset(asset, EntityTag.Global, pos);
+			if (effectModel)
 			{
 				// Pooled models keep their own parent; only non-pooled ones are parented next to
 				// the building.
-				if (modelForAsset.GetComponent<PooledObject>() == null)
+				if (effectModel.GetComponent<PooledObject>() == null)
 				{
-					modelForAsset.transform.parent = base.transform.parent;
+					effectModel.transform.parent = base.transform.parent;
 				}
-				return modelForAsset.gameObject;
+				return effectModel.gameObject;
 			}
 		}
 		return null;
@@ -278,11 +276,11 @@ public class BuildingViewComponent : ViewComponent
 		VFXFadeOut.FadeOrDestroy(go, -1f);
 	}
 
-	private void KillOverlayEffect(MonoBehaviour mo)
+	private void KillOverlayEffect(MonoBehaviour effect)
 	{
-		if (mo)
+		if (effect)
 		{
-			this.KillOverlayEffect(mo.gameObject);
+			this.KillOverlayEffect(effect.gameObject);
 		}
 	}
 
@@ -298,8 +296,7 @@ public class BuildingViewComponent : ViewComponent
 		this.KillOverlayEffect(this.upgradeEffect);
 		if (GameFeatures.Instance.Display_BattleEffects)
 		{
-			BuildingTemplate buildingTemplate = this.template;
-			if (buildingTemplate.type == BuildingType.Castle)
+			if (this.template.type == BuildingType.Castle)
 			{
 				Sound.PostEvent("castle_win", null);
 			}
@@ -318,11 +315,11 @@ public class BuildingViewComponent : ViewComponent
 					int tileWidth = this.Entity.Position.TileWidth;
 					if (tileWidth > 2)
 					{
-						float num = GameFeatures.Instance.Battle_BuildingDestroyShakeIntensity * (float)tileWidth;
-						float num2 = GameFeatures.Instance.Battle_BuildingDestroyShakeTime * (float)tileWidth;
-						if (num > 0f && num2 > 0f)
+						float shakeIntensity = GameFeatures.Instance.Battle_BuildingDestroyShakeIntensity * (float)tileWidth;
+						float shakeTime = GameFeatures.Instance.Battle_BuildingDestroyShakeTime * (float)tileWidth;
+						if (shakeIntensity > 0f && shakeTime > 0f)
 						{
-							WorldView.Current.Camera.Shake(num, num2);
+							WorldView.Current.Camera.Shake(shakeIntensity, shakeTime);
 						}
 					}
 				}
@@ -331,21 +328,21 @@ public class BuildingViewComponent : ViewComponent
 					BuildingViewComponent.DoShake(destroyedShake);
 				}
 			}
-			GameObject gameObject = this.CreateDestroyedOverlay();
-			if (gameObject)
+			GameObject destroyedOverlay = this.CreateDestroyedOverlay();
+			if (destroyedOverlay)
 			{
 				float buildingDeathRemovalSeconds = WorldViewFilter.BuildingDeathRemovalSeconds;
 				// With a removal delay, non-pooled objects are destroyed after it, while pooled
 				// ones are only moved off screen for their pool.
 				if (buildingDeathRemovalSeconds > 0f)
 				{
-					if (gameObject.GetComponent<PooledObject>() == null)
+					if (destroyedOverlay.GetComponent<PooledObject>() == null)
 					{
-						UnityEngine.Object.Destroy(gameObject, buildingDeathRemovalSeconds);
+						UnityEngine.Object.Destroy(destroyedOverlay, buildingDeathRemovalSeconds);
 					}
 					else
 					{
-						gameObject.transform.position = Constants.OFFSCREEN_LOCATION;
+						destroyedOverlay.transform.position = Constants.OFFSCREEN_LOCATION;
 					}
 					if (base.GetComponent<PooledObject>() == null)
 					{
@@ -364,23 +361,23 @@ public class BuildingViewComponent : ViewComponent
 	{
 		if (shake != ScreenShakeScale.NoScreenShake)
 		{
-			float num = GameFeatures.Instance.Battle_BuildingDestroyShakeIntensity;
-			float num2 = GameFeatures.Instance.Battle_BuildingDestroyShakeTime;
+			float shakeIntensity = GameFeatures.Instance.Battle_BuildingDestroyShakeIntensity;
+			float shakeTime = GameFeatures.Instance.Battle_BuildingDestroyShakeTime;
 			// High shake is 8x intensity and 3x time, mid is 2.5x each; any other value uses the
 			// base values.
 			if (shake == ScreenShakeScale.HighShake)
 			{
-				num *= 8f;
-				num2 *= 3f;
+				shakeIntensity *= 8f;
+				shakeTime *= 3f;
 			}
 			else if (shake == ScreenShakeScale.MidShake)
 			{
-				num *= 2.5f;
-				num2 *= 2.5f;
+				shakeIntensity *= 2.5f;
+				shakeTime *= 2.5f;
 			}
-			if (num > 0f && num2 > 0f && WorldView.Current && WorldView.Current && WorldView.Current.Camera)
+			if (shakeIntensity > 0f && shakeTime > 0f && WorldView.Current && WorldView.Current && WorldView.Current.Camera)
 			{
-				WorldView.Current.Camera.Shake(num, num2);
+				WorldView.Current.Camera.Shake(shakeIntensity, shakeTime);
 			}
 		}
 	}
@@ -406,10 +403,10 @@ public class BuildingViewComponent : ViewComponent
 		SpriteRenderer result = null;
 		// Matches by child name, which is the layer index, not by list position; baseplate layers
 		// have negative names.
-		int num = this.sprites.FindIndex((BuildingViewComponent.SpriteInfo i) => i.Renderer.gameObject.name == index.ToString());
-		if (num != -1)
+		int listIndex = this.sprites.FindIndex((BuildingViewComponent.SpriteInfo i) => i.Renderer.gameObject.name == index.ToString());
+		if (listIndex != -1)
 		{
-			result = this.sprites[num].Renderer;
+			result = this.sprites[listIndex].Renderer;
 		}
 		return result;
 	}
@@ -418,22 +415,22 @@ public class BuildingViewComponent : ViewComponent
 	{
 		// Starts at 0, so the new sprite goes at least 0.1 in front of z 0 even when every sprite
 		// lies behind it.
-		float num = 0f;
+		float nearestDepth = 0f;
 		foreach (BuildingViewComponent.SpriteInfo current in this.sprites)
 		{
-			num = Mathf.Min(num, current.Depth);
+			nearestDepth = Mathf.Min(nearestDepth, current.Depth);
 		}
 		// For example, if the nearest sprite is at -0.3 the new one goes to -0.4, in front of all
 		// current layers.
-		float num2 = num - 0.1f;
-		GameObject gameObject = new GameObject();
-		Transform transform = gameObject.transform;
-		transform.parent = this.spriteNode;
-		transform.localPosition = new Vector3(this.template.xOffset, this.template.yOffset, 0f);
-		transform.localRotation = Quaternion.identity;
-		transform.localScale = new Vector3(this.template.scale, this.template.scale, this.template.scale);
-		transform.Translate(0f, 0f, num2, Space.World);
-		SpriteRenderer result = gameObject.AddMissingComponent<SpriteRenderer>();
+		float newDepth = nearestDepth - BuildingViewComponent.OrderStep;
+		GameObject spriteObject = new GameObject();
+		Transform spriteTransform = spriteObject.transform;
+		spriteTransform.parent = this.spriteNode;
+		spriteTransform.localPosition = new Vector3(this.template.xOffset, this.template.yOffset, 0f);
+		spriteTransform.localRotation = Quaternion.identity;
+		spriteTransform.localScale = new Vector3(this.template.scale, this.template.scale, this.template.scale);
+		spriteTransform.Translate(0f, 0f, newDepth, Space.World);
+		SpriteRenderer result = spriteObject.AddMissingComponent<SpriteRenderer>();
 		result.sharedMaterial = BuildingViewComponent.GetSharedSpriteMaterial();
 		return result;
 	}
@@ -483,8 +480,7 @@ public class BuildingViewComponent : ViewComponent
 			else
 			{
 				// Falls back to the construction start sound when no remove sound event is posted.
-				bool flag = Sound.PostEvent("remove_start", null);
-				if (!flag)
+				if (!Sound.PostEvent("remove_start", null))
 				{
 					Sound.PostEvent("construction_start", null);
 				}
@@ -513,8 +509,7 @@ public class BuildingViewComponent : ViewComponent
 		else
 		{
 			this.CreateOverlayEffect(Config.WorldConfig.buildingRemovedPrefab, null);
-			bool flag = Sound.PostEvent("remove_finish", null);
-			if (!flag)
+			if (!Sound.PostEvent("remove_finish", null))
 			{
 				Sound.PostEvent("construction_finish", null);
 			}
@@ -535,8 +530,8 @@ public class BuildingViewComponent : ViewComponent
 	{
 		this.animatedSprites = new List<BuildingViewComponent.SpriteInfo>();
 		this.sprites = new List<BuildingViewComponent.SpriteInfo>(this.template.sprites.Length);
-		List<UnityAsset> list = new List<UnityAsset>(this.template.sprites);
-		int num = 0;
+		List<UnityAsset> layerAssets = new List<UnityAsset>(this.template.sprites);
+		int layerIndex = 0;
 		if (GameFeatures.Instance.Display_BuildingBasePlates)
 		{
 			UnityAsset unityAsset = (this.template.fxGroup != null) ? this.template.fxGroup.baseplateSprite : null;
@@ -551,122 +546,122 @@ public class BuildingViewComponent : ViewComponent
 			if (unityAsset != null)
 			{
 				UnityAsset[] mithrilBasePlateLayers = Config.Shared.globals.mithrilBasePlateLayers;
-				bool flag = false;
+				bool mithrilEnabled = false;
 				if (visualOnly)
 				{
-					flag = FeatureFlags.CheckFlag("mithril", false);
+					mithrilEnabled = FeatureFlags.CheckFlag("mithril", false);
 				}
 				else if (this.Entity != null && this.Entity.World != null && this.Entity.World.Setup != null)
 				{
-					flag = this.Entity.World.Setup.GetFeatureFlag("mithril");
+					mithrilEnabled = this.Entity.World.Setup.GetFeatureFlag("mithril");
 				}
-				if (flag && this.Entity != null && this.Entity.Mithril != null && mithrilBasePlateLayers != null && mithrilBasePlateLayers.Length > 0)
+				if (mithrilEnabled && this.Entity != null && this.Entity.Mithril != null && mithrilBasePlateLayers != null && mithrilBasePlateLayers.Length > 0)
 				{
-					int num2 = mithrilBasePlateLayers.Length;
-					// Each baseplate layer gets a negative index, so with 3 mithril layers num
+					int mithrilLayerCount = mithrilBasePlateLayers.Length;
+					// Each baseplate layer gets a negative index, so with 3 mithril layers layerIndex
 					// starts at -3 and the template sprites still begin at 0; negative indices
 					// land in the "Baseplate" sorting layer below.
-					num -= num2;
-					for (int i = 0; i < num2; i++)
+					layerIndex -= mithrilLayerCount;
+					for (int i = 0; i < mithrilLayerCount; i++)
 					{
 						// Each configured mithril layer asset is inserted in order ahead of the
 						// template sprites.
-						list.Insert(i, mithrilBasePlateLayers[i]);
+						layerAssets.Insert(i, mithrilBasePlateLayers[i]);
 					}
 				}
 				else
 				{
-					num--;
-					list.Insert(0, unityAsset);
+					layerIndex--;
+					layerAssets.Insert(0, unityAsset);
 				}
 				// Marks the index of the lowest baseplate child (for example -1 or -3); -100 means
 				// no baseplate was added.
-				this.baseplateStartIndex = num;
+				this.baseplateStartIndex = layerIndex;
 			}
 			else
 			{
 				this.baseplateStartIndex = -100;
 			}
 		}
-		using (List<UnityAsset>.Enumerator enumerator = list.GetEnumerator())
+		using (List<UnityAsset>.Enumerator enumerator = layerAssets.GetEnumerator())
 		{
 			while (enumerator.MoveNext())
 			{
-				UnityAsset current = enumerator.Current;
+				UnityAsset layerAsset = enumerator.Current;
 				// Children are named by their layer index, so a second Populate reuses the
 				// existing objects instead of stacking duplicates.
-				Transform transform = this.spriteNode.FindChild(num.ToString());
-				float num3 = 0f;
-				if (transform == null)
+				Transform layerTransform = this.spriteNode.FindChild(layerIndex.ToString());
+				float depth = 0f;
+				if (layerTransform == null)
 				{
-					transform = new GameObject(num.ToString()).transform;
-					transform.parent = this.spriteNode;
-					transform.localPosition = new Vector3(this.template.xOffset, this.template.yOffset, 0f);
-					transform.localRotation = Quaternion.identity;
-					transform.localScale = new Vector3(this.template.scale, this.template.scale, this.template.scale);
+					layerTransform = new GameObject(layerIndex.ToString()).transform;
+					layerTransform.parent = this.spriteNode;
+					layerTransform.localPosition = new Vector3(this.template.xOffset, this.template.yOffset, 0f);
+					layerTransform.localRotation = Quaternion.identity;
+					layerTransform.localScale = new Vector3(this.template.scale, this.template.scale, this.template.scale);
 				}
 				else
 				{
-					Vector3 localPosition = transform.localPosition;
+					Vector3 localPosition = layerTransform.localPosition;
 					float z = localPosition.z;
 					// A child reused from a previous Populate keeps its non-zero depth; a zero
 					// depth is reset so the depth formula below is applied once.
 					if (Mathf.Abs(z) <= 1.401298E-45f)
 					{
-						transform.Translate(0f, 0f, -z, Space.World);
+						layerTransform.Translate(0f, 0f, -z, Space.World);
 					}
 					else
 					{
-						num3 = z;
+						depth = z;
 					}
 				}
-				SpriteRenderer spriteRenderer = transform.GetComponent<SpriteRenderer>();
+				SpriteRenderer spriteRenderer = layerTransform.GetComponent<SpriteRenderer>();
 				if (spriteRenderer == null)
 				{
-					spriteRenderer = transform.gameObject.AddComponent<SpriteRenderer>();
+					spriteRenderer = layerTransform.gameObject.AddComponent<SpriteRenderer>();
 				}
-				UnityEngine.Object @object = ResourceLoader.Instance.Load(current, false);
-				if (!(@object is Sprite))
+				UnityEngine.Object loadedSprite = ResourceLoader.Instance.Load(layerAsset, false);
+				if (!(loadedSprite is Sprite))
 				{
-					string str = (current == null) ? "No sprite asset" : current.path;
-					string str2 = (this.template == null) ? "No template" : this.template.id;
+					string assetPath = (layerAsset == null) ? "No sprite asset" : layerAsset.path;
+					string templateId = (this.template == null) ? "No template" : this.template.id;
 					Logger.Warn(new object[]
 					{
 						13,
-						"Trying to load sprite as '" + str + "' (" + ((current != null) ? current.id : "NULL") + "), got '" + @object + "' as sprite for " + str2
+						"Trying to load sprite as '" + assetPath + "' (" + ((layerAsset != null) ? layerAsset.id : "NULL") + "), got '" + loadedSprite + "' as sprite for " + templateId
 					});
 					// A missing or wrong-typed asset falls back to the default sprite, so every
 					// layer still gets a renderer and keeps its index.
-					@object = Resources.Load("fallbacks/defaultSprite", typeof(Sprite));
+					loadedSprite = Resources.Load("fallbacks/defaultSprite", typeof(Sprite));
 				}
-				spriteRenderer.sprite = (@object as Sprite);
-				if (num < 0)
+				spriteRenderer.sprite = (loadedSprite as Sprite);
+				if (layerIndex < 0)
 				{
 					spriteRenderer.sortingOrder = -1;
 					spriteRenderer.sortingLayerName = "Baseplate";
 				}
 				spriteRenderer.material = BuildingViewComponent.GetSharedSpriteMaterial();
-				if (Mathf.Abs(num3) <= 1.401298E-45f)
+				if (Mathf.Abs(depth) <= 1.401298E-45f)
 				{
 					// Each later sprite sits 0.1 nearer in z: with depthOffset 0, index -1 goes to
 					// 0.1, index 0 to 0, index 2 to -0.2.
-					num3 = this.template.depthOffset - 0.1f * (float)num;
-					transform.Translate(0f, 0f, num3, Space.World);
+					depth = this.template.depthOffset - BuildingViewComponent.OrderStep * (float)layerIndex;
+					layerTransform.Translate(0f, 0f, depth, Space.World);
 				}
 				BuildingViewComponent.SpriteInfo spriteInfo = new BuildingViewComponent.SpriteInfo
 				{
 					Renderer = spriteRenderer,
-					Transform = transform,
-					Depth = num3
+					Transform = layerTransform,
+					Depth = depth
 				};
 				// Animated children have their z reapplied in LateUpdate, since an animation can
 				// overwrite the local position.
-				if (transform.GetComponent<Animation>() != null || transform.GetComponent<Animator>() != null)
+				if (layerTransform.GetComponent<Animation>() != null || layerTransform.GetComponent<Animator>() != null)
 				{
 					this.animatedSprites.Add(spriteInfo);
 				}
 				this.sprites.Add(spriteInfo);
-				num++;
+				layerIndex++;
 			}
 		}
 	}
@@ -831,7 +826,7 @@ public class BuildingViewComponent : ViewComponent
 		}
 	}
 
-	private void HandleContextEvaluated(BaseAction[] obj)
+	private void HandleContextEvaluated(BaseAction[] actions)
 	{
 		if (this && base.gameObject.activeInHierarchy)
 		{
@@ -899,10 +894,10 @@ public class BuildingViewComponent : ViewComponent
 			UnityAsset unityAsset = Config.WorldConfig.buildingUpgradeOverlay;
 			if (unityAsset != null)
 			{
-				GameObject gameObject = ResourceLoader.Instance.LoadInto(base.transform, unityAsset, Vector3.zero);
-				if (gameObject != null)
+				GameObject overlayObject = ResourceLoader.Instance.LoadInto(base.transform, unityAsset, Vector3.zero);
+				if (overlayObject != null)
 				{
-					this.upgradeEffect = gameObject.GetComponent<BuildingUpgradeOverlay>();
+					this.upgradeEffect = overlayObject.GetComponent<BuildingUpgradeOverlay>();
 					if (this.upgradeEffect != null)
 					{
 						this.upgradeEffect.SetBuildingSize(this.Entity.TemplateAsBuilding.width);

@@ -240,13 +240,13 @@ public class EntityTitanJunction : EntityComponent
                 tp.x += 15f;
             }
 			
-            var tO = World.Factory.Add(Titan.battleTroop, World.DefensiveOwner, 0, tp.x, tp.y, tp.z, null, null);
+            var troopEntity = World.Factory.Add(Titan.battleTroop, World.DefensiveOwner, 0, tp.x, tp.y, tp.z, null, null);
             troopNav = new CanvasTitanTroopNav (entity);
-            tO.AddComponent(troopNav);
+            troopEntity.AddComponent(troopNav);
         }
     }
 
-    void HandleWorkFinished (BuildingTemplate obj)
+    void HandleWorkFinished (BuildingTemplate template)
     {
         // The building may be removed or have started new work by the time this fires.
         if (!entity.IsRemoved && !Building.WorkInProgress) {

@@ -180,13 +180,13 @@ public class EntityTroopJunciton : EntityComponent
                 tp.y += 15f;
                 tp.x += 15f;
             }
-            var tO = World.Factory.Add(Troop, World.DefensiveOwner, 0, tp.x, tp.y, tp.z, null, null);
+            var troopEntity = World.Factory.Add(Troop, World.DefensiveOwner, 0, tp.x, tp.y, tp.z, null, null);
             troopNav = new CanvasTitanTroopNav (entity);
-            tO.AddComponent(troopNav);
+            troopEntity.AddComponent(troopNav);
         }
     }
 
-    void HandleWorkFinished (BuildingTemplate obj)
+    void HandleWorkFinished (BuildingTemplate template)
     {
         if (!entity.IsRemoved && !Building.WorkInProgress) {
             UpdateCanvasTroopNav();

@@ -56,50 +56,50 @@ namespace com.torvinex.wolf.commands {
         /// </summary>
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 // A key 1 that is absent leaves the empty array from the initializer, so callers
                 // can iterate without a null check.
                 responses = (WolfServiceResp[])_input.ReadObjects(typeof(WolfServiceResp));
                 break;
-            case (int)2:
+            case 2:
                 // The status is cast from an unsigned value with no range check, so an unknown
                 // number becomes an unnamed RespStatus value.
                 status = (RespStatus)_input.ReadUint();
                 break;
-            case (int)3:
+            case 3:
                 errorCode = _input.ReadInt();
                 break;
-            case (int)4:
+            case 4:
                 errorMessage = _input.ReadString();
                 break;
-            case (int)5:
+            case 5:
                 serverTime = _input.ReadLong();
                 break;
-            case (int)6:
+            case 6:
                 onlineNotifications = (NotificationTO[])_input.ReadObjects(typeof(NotificationTO));
                 break;
-            case (int)7:
+            case 7:
                 lastNotificationTime = _input.ReadLong();
                 break;
-            case (int)8:
+            case 8:
                 liveConfig = (com.torvinex.wolf.liveconfig.LiveConfig)_input.ReadObject(typeof(com.torvinex.wolf.liveconfig.LiveConfig));
                 break;
-            case (int)9:
+            case 9:
                 cmsLangConfigVersion = _input.ReadString();
                 break;
-            case (int)10:
+            case 10:
                 liveConfigVersion = _input.ReadString();
                 break;
-            case (int)11:
+            case 11:
                 liveConfigMD5 = _input.ReadString();
                 break;
-            case (int)12:
+            case 12:
                 langConfigMD5 = _input.ReadString();
                 break;
-            case (int)13:
+            case 13:
                 liveConfigPriorMD5 = _input.ReadString();
                 break;
-            case (int)14:
+            case 14:
                 langConfigPriorMD5 = _input.ReadString();
                 break;
             default:
@@ -115,45 +115,45 @@ namespace com.torvinex.wolf.commands {
         /// </summary>
         public override void Write(ProtoOutput _output) {
             if (this.responses != null) {
-                _output.Write((uint)1, this.responses);
+                _output.Write(1, this.responses);
             }
             // Status is always written, even when zero, unlike the other scalar fields here.
-            _output.Write((uint)2, (uint)this.status);
+            _output.Write(2, (uint)this.status);
             if (this.errorCode != 0) {
-                _output.Write((uint)3, this.errorCode);
+                _output.Write(3, this.errorCode);
             }
             if (!(string.IsNullOrEmpty(this.errorMessage))) {
-                _output.Write((uint)4, this.errorMessage);
+                _output.Write(4, this.errorMessage);
             }
             if (this.serverTime != 0) {
-                _output.Write((uint)5, this.serverTime);
+                _output.Write(5, this.serverTime);
             }
             if (this.onlineNotifications != null) {
-                _output.Write((uint)6, this.onlineNotifications);
+                _output.Write(6, this.onlineNotifications);
             }
             if (this.lastNotificationTime != 0) {
-                _output.Write((uint)7, this.lastNotificationTime);
+                _output.Write(7, this.lastNotificationTime);
             }
             if ((this.liveConfig != null)) {
-                _output.Write((uint)8, this.liveConfig);
+                _output.Write(8, this.liveConfig);
             }
             if (!(string.IsNullOrEmpty(this.cmsLangConfigVersion))) {
-                _output.Write((uint)9, this.cmsLangConfigVersion);
+                _output.Write(9, this.cmsLangConfigVersion);
             }
             if (!(string.IsNullOrEmpty(this.liveConfigVersion))) {
-                _output.Write((uint)10, this.liveConfigVersion);
+                _output.Write(10, this.liveConfigVersion);
             }
             if (!(string.IsNullOrEmpty(this.liveConfigMD5))) {
-                _output.Write((uint)11, this.liveConfigMD5);
+                _output.Write(11, this.liveConfigMD5);
             }
             if (!(string.IsNullOrEmpty(this.langConfigMD5))) {
-                _output.Write((uint)12, this.langConfigMD5);
+                _output.Write(12, this.langConfigMD5);
             }
             if (!(string.IsNullOrEmpty(this.liveConfigPriorMD5))) {
-                _output.Write((uint)13, this.liveConfigPriorMD5);
+                _output.Write(13, this.liveConfigPriorMD5);
             }
             if (!(string.IsNullOrEmpty(this.langConfigPriorMD5))) {
-                _output.Write((uint)14, this.langConfigPriorMD5);
+                _output.Write(14, this.langConfigPriorMD5);
             }
         }
     }

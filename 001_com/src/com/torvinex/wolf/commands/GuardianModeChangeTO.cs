@@ -14,7 +14,7 @@ namespace com.torvinex.wolf.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 guardianModeEnabled = _input.ReadBool();
                 break;
             default:
@@ -26,7 +26,7 @@ namespace com.torvinex.wolf.commands {
 
         public override void Write(ProtoOutput _output) {
             if (this.guardianModeEnabled) {
-                _output.Write((uint)1, this.guardianModeEnabled);
+                _output.Write(1, this.guardianModeEnabled);
             }
         }
     }

@@ -14,7 +14,7 @@ namespace com.torvinex.wolf.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-            case (int)1:
+            case 1:
                 lastGlobalChatId = _input.ReadString();
                 break;
             default:
@@ -26,7 +26,7 @@ namespace com.torvinex.wolf.commands {
 
         public override void Write(ProtoOutput _output) {
             if (!(string.IsNullOrEmpty(this.lastGlobalChatId))) {
-                _output.Write((uint)1, this.lastGlobalChatId);
+                _output.Write(1, this.lastGlobalChatId);
             }
         }
     }

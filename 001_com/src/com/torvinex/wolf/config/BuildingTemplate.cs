@@ -152,7 +152,7 @@ namespace com.torvinex.wolf.config
 			{
 				// Array lookups cache on first access only; replacing sprites_id later does not
 				// refresh this cache.
-				if ((object)_sprites == null)
+				if (_sprites == null)
 				{
 					_sprites = GetDb<GameConfig>().GetUnityAssetsList(sprites_id);
 				}
@@ -191,7 +191,7 @@ namespace com.torvinex.wolf.config
 		{
 			get
 			{
-				if ((object)_mithrilUpgradeData == null)
+				if (_mithrilUpgradeData == null)
 				{
 					_mithrilUpgradeData = GetDb<GameConfig>().GetMithrilUpgradeDataList(mithrilUpgradeData_id);
 				}
@@ -217,7 +217,7 @@ namespace com.torvinex.wolf.config
 		{
 			get
 			{
-				if ((object)_connectsToUpgradePaths == null)
+				if (_connectsToUpgradePaths == null)
 				{
 					_connectsToUpgradePaths = GetDb<GameConfig>().GetUpgradePathsList(connectsToUpgradePaths_id);
 				}
@@ -453,7 +453,7 @@ namespace com.torvinex.wolf.config
 			}
 			// Only the underlying value 0 is skipped, so this matches the declared default only
 			// while ResourceType.NA is 0.
-			if ((int) productionResource != 0)
+			if (productionResource != ResourceType.NA)
 			{
 				_output.Write(18u, (uint) productionResource);
 			}
@@ -502,7 +502,7 @@ namespace com.torvinex.wolf.config
 			{
 				_output.Write(30u, charges);
 			}
-			if ((int) type != 0)
+			if (type != BuildingType.UndefinedBuildingType)
 			{
 				_output.Write(32u, (uint) type);
 			}

@@ -14,12 +14,12 @@ namespace com.torvinex.wolf.model
 	{
 		[DefaultValueAttribute((object)null)]
 		public AllianceTO alliance = null;
-		public int points = (int)0;
-		public int totalRaidPoints = (int)0;
-		public int currentRaidPoints = (int)0;
-		public int matchesPlayed = (int)0;
-		public int wins = (int)0;
-		public int secondsToAchieveScore = (int)0;
+		public int points = 0;
+		public int totalRaidPoints = 0;
+		public int currentRaidPoints = 0;
+		public int matchesPlayed = 0;
+		public int wins = 0;
+		public int secondsToAchieveScore = 0;
 
 		public KLProgressItemTO ()
 		{
@@ -59,13 +59,13 @@ namespace com.torvinex.wolf.model
 		public override void Write(ProtoOutput _output)
 		{
 			// Keys 2 to 7 follow unconditionally, so a reader always gets every counter.
-			if(alliance != null) _output.Write((uint)1, (ProtoItem)alliance);
-			_output.Write((uint)2, (int)points);
-			_output.Write((uint)3, (int)totalRaidPoints);
-			_output.Write((uint)4, (int)currentRaidPoints);
-			_output.Write((uint)5, (int)matchesPlayed);
-			_output.Write((uint)6, (int)wins);
-			_output.Write((uint)7, (int)secondsToAchieveScore);
+			if(alliance != null) _output.Write(1, alliance);
+			_output.Write(2, points);
+			_output.Write(3, totalRaidPoints);
+			_output.Write(4, currentRaidPoints);
+			_output.Write(5, matchesPlayed);
+			_output.Write(6, wins);
+			_output.Write(7, secondsToAchieveScore);
 		}
 	}
 }

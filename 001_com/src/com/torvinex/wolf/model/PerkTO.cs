@@ -13,7 +13,7 @@ namespace com.torvinex.wolf.model
 		[DefaultValueAttribute("")]
 		public string perkId = string.Empty;
 		[DefaultValueAttribute(0L)]
-		public long expiry = (long)0;
+		public long expiry = 0;
 
 		public PerkTO ()
 		{
@@ -37,8 +37,8 @@ namespace com.torvinex.wolf.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-			if(!string.IsNullOrEmpty(perkId)) _output.Write((uint)1, perkId);
-			if(expiry != 0) _output.Write((uint)2, (long)expiry);
+			if(!string.IsNullOrEmpty(perkId)) _output.Write(1, perkId);
+			if(expiry != 0) _output.Write(2, expiry);
 		}
 	}
 }

@@ -115,7 +115,7 @@ public class NewsFeedStory : RakshaItem {
 		case 9:
 			// Each action element is built through BaseAction.ReadAndCreate rather than by the
 			// declared type alone. Items and extensions are read without a factory.
-			this.ctaActions = (BaseAction[]) (object) _input.ReadObjects(typeof(BaseAction), new Func<ProtoInput, object>(BaseAction.ReadAndCreate));
+			this.ctaActions = (BaseAction[]) _input.ReadObjects(typeof(BaseAction), BaseAction.ReadAndCreate);
 			break;
 		case 10:
 			this.createdAt = _input.ReadLongZ();
@@ -127,7 +127,7 @@ public class NewsFeedStory : RakshaItem {
 			this.notes = _input.ReadString();
 			break;
 		case 14:
-			this.items = (NewsFeedStoryItem[]) (object) _input.ReadObjects(typeof(NewsFeedStoryItem));
+			this.items = (NewsFeedStoryItem[]) _input.ReadObjects(typeof(NewsFeedStoryItem));
 			break;
 		case 15:
 			this.timerStartTime = _input.ReadLongZ();
@@ -136,7 +136,7 @@ public class NewsFeedStory : RakshaItem {
 			this.chatRotator = _input.ReadBool();
 			break;
 		case 17:
-			this.ctaActions2 = (BaseAction[]) (object) _input.ReadObjects(typeof(BaseAction), new Func<ProtoInput, object>(BaseAction.ReadAndCreate));
+			this.ctaActions2 = (BaseAction[]) _input.ReadObjects(typeof(BaseAction), BaseAction.ReadAndCreate);
 			break;
 		case 18:
 			this.headerText = _input.ReadString();
@@ -160,7 +160,7 @@ public class NewsFeedStory : RakshaItem {
 			this.timerText = _input.ReadString();
 			break;
 		case 1000:
-			this.extensions = (raksha.StringKeyStringValuePair[]) (object) _input.ReadObjects(typeof(raksha.StringKeyStringValuePair));
+			this.extensions = (raksha.StringKeyStringValuePair[]) _input.ReadObjects(typeof(raksha.StringKeyStringValuePair));
 			break;
 		// Unknown keys are skipped rather than rejected, so data carrying keys this class lacks
 		// still reads.
@@ -201,7 +201,7 @@ public class NewsFeedStory : RakshaItem {
 		}
 		// Arrays are written whenever non-null, so an empty array still emits its key.
 		if (ctaActions != null) {
-			_output.Write(9U, (ProtoItem[]) ctaActions);
+			_output.Write(9U,  ctaActions);
 		}
 		if (createdAt != 0L) {
 			_output.WriteZ(10U, createdAt);
@@ -213,7 +213,7 @@ public class NewsFeedStory : RakshaItem {
 			_output.Write(13U, notes);
 		}
 		if (items != null) {
-			_output.Write(14U, (ProtoItem[]) items);
+			_output.Write(14U,  items);
 		}
 		if (timerStartTime != 0L) {
 			_output.WriteZ(15U, timerStartTime);
@@ -222,7 +222,7 @@ public class NewsFeedStory : RakshaItem {
 			_output.Write(16U, chatRotator);
 		}
 		if (ctaActions2 != null) {
-			_output.Write(17U, (ProtoItem[]) ctaActions2);
+			_output.Write(17U,  ctaActions2);
 		}
 		if (headerText != String.Empty) {
 			_output.Write(18U, headerText);
@@ -246,7 +246,7 @@ public class NewsFeedStory : RakshaItem {
 			_output.Write(24U, timerText);
 		}
 		if (extensions != null) {
-			_output.Write(1000U, (ProtoItem[]) extensions);
+			_output.Write(1000U,  extensions);
 		}
 	}
 }
@@ -330,7 +330,7 @@ public class NewsFeedStoryItem : RakshaItem {
 			this.enabled = _input.ReadBool();
 			break;
 		case 9:
-			this.ctaActions = (BaseAction[]) (object) _input.ReadObjects(typeof(BaseAction), new Func<ProtoInput, object>(BaseAction.ReadAndCreate));
+			this.ctaActions = (BaseAction[]) _input.ReadObjects(typeof(BaseAction), BaseAction.ReadAndCreate);
 			break;
 		case 20:
 			this.storyImageUrl = _input.ReadString();
@@ -378,7 +378,7 @@ public class NewsFeedStoryItem : RakshaItem {
 			_output.Write(7U, enabled);
 		}
 		if (ctaActions != null) {
-			_output.Write(9U, (ProtoItem[]) ctaActions);
+			_output.Write(9U,  ctaActions);
 		}
 		if (!String.IsNullOrEmpty(storyImageUrl)) {
 			_output.Write(20U, storyImageUrl);
