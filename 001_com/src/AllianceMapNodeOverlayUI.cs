@@ -71,7 +71,7 @@ public class AllianceMapNodeOverlayUI : MapNodeOverlayUI {
 		{
 			// A smaller field of view means the camera is zoomed in further, so the overlay shows
 			// only when the camera is closer than the threshold.
-			if (this.zoomThreshold > 0f && (bool)IsoCamera.Current)
+			if (this.zoomThreshold > 0f && IsoCamera.Current)
 			{
 				float fieldOfView = IsoCamera.Current.theCamera.fieldOfView;
 				float actualZoomThreshold = this.GetActualZoomThreshold();

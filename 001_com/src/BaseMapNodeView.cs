@@ -16,7 +16,7 @@ public abstract class BaseMapNodeView : MonoBehaviour
 	protected virtual void Start()
 	{
 		// Creates the overlay only once, and only if a prefab is assigned.
-		if ((bool)overlayUiprefab && !overlayUi)
+		if (overlayUiprefab && !overlayUi)
 		{
 			CreateOverlayUi(overlayUiprefab);
 		}
@@ -25,7 +25,7 @@ public abstract class BaseMapNodeView : MonoBehaviour
 	protected MapNodeOverlayUI CreateOverlayUi(MapNodeOverlayUI prefab)
 	{
 		MapNodeOverlayUI mapNodeOverlayUI = null;
-		if ((bool)prefab && (bool)MapView.CurrentMap)
+		if (prefab && MapView.CurrentMap)
 		{
 			mapNodeOverlayUI = MapView.CurrentMap.AddOverlayUiPrefab<MapNodeOverlayUI>(prefab);
 			if (mapNodeOverlayUI != null)
@@ -63,7 +63,7 @@ public abstract class BaseMapNodeView : MonoBehaviour
 
 	protected virtual void OnClicked()
 	{
-		if ((bool)MapView.CurrentMap)
+		if (MapView.CurrentMap)
 		{
 			MapView.CurrentMap.Selection = this;
 		}

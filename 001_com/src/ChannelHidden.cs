@@ -41,7 +41,7 @@ public class ChannelHidden : MonoBehaviour {
 			if(alphaTweenTime > 0f && animate) {
 				// TweenAlpha needs a widget on this object to fade, so one is added when none
 				// exists.
-				if(!(bool)gameObject.GetComponent<UIWidget>()) {
+				if(!gameObject.GetComponent<UIWidget>()) {
 					gameObject.AddComponent<UIWidget>();
 				}
 				

@@ -20,7 +20,7 @@ public class LeaderboardDashboardConfig : RakshaItem
     public int numberOfEntries;
     
     
-    [DefaultValue((bool)false)]
+    [DefaultValue(false)]
     public bool showMyPosition;
     
     [DefaultValue("")]
@@ -32,7 +32,7 @@ public class LeaderboardDashboardConfig : RakshaItem
     public string DashboardItemPrefab_id = String.Empty; 
     
     
-    [DefaultValue((bool)false)]
+    [DefaultValue(false)]
     public bool enabled;
     
     

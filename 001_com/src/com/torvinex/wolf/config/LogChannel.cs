@@ -28,23 +28,23 @@ public class LogChannel : RakshaItem
     public string channel = String.Empty; 
     
     
-    [DefaultValue((bool)false)]
+    [DefaultValue(false)]
     public bool Debug;
     
     
-    [DefaultValue((bool)false)]
+    [DefaultValue(false)]
     public bool Info;
     
     
-    [DefaultValue((bool)false)]
+    [DefaultValue(false)]
     public bool Log;
     
     
-    [DefaultValue((bool)false)]
+    [DefaultValue(false)]
     public bool Warn;
     
     
-    [DefaultValue((bool)false)]
+    [DefaultValue(false)]
     public bool Error;
 
     /// <summary>
