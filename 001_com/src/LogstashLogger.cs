@@ -142,7 +142,8 @@ public class LogstashLogger : Loggable
   {
     try
     {
-      // locked allows only one BeginWrite in flight; OnLogSent clears it and sends the next item.
+      // locked allows only one BeginWrite in flight; OnLogSent clears it and sends the next item,
+      // and a send that throws clears it below.
       if (!locked)
       {
         if (queuedMessages.Count > 0)
@@ -165,6 +166,8 @@ public class LogstashLogger : Loggable
     catch (Exception e)
     {
       UnityEngine.Debug.LogWarning("Failed to send Logstash event: " + e);
+      locked = false;
+      CloseConnection();
     }
   }
 
