@@ -174,12 +174,21 @@ public class LogstashLogger : Loggable
   private void OnLogSent(IAsyncResult ar)
   {
     Logger.Log("Log sent. completed=" + ar.IsCompleted);
-    // Deletes the saved copy after any write finishes, even if this write was not the newest
-    // message.
-    var crashlog = GetCrashLogFilename();
-    if (System.IO.File.Exists(crashlog))
+    try
     {
-      System.IO.File.Delete(crashlog);
+      stream.EndWrite(ar);
+      // Deletes the saved copy after any write succeeds, even if this write was not the newest
+      // message.
+      var crashlog = GetCrashLogFilename();
+      if (System.IO.File.Exists(crashlog))
+      {
+        System.IO.File.Delete(crashlog);
+      }
+    }
+    catch (Exception e)
+    {
+      UnityEngine.Debug.LogWarning("Failed to send Logstash event: " + e);
+      CloseConnection();
     }
     locked = false;
     TrySend();
