@@ -293,8 +293,8 @@ public class AppPerformanceTester : MonoBehaviour
 			this.AddPassMarker("allVisualsOn");
 			yield return StartCoroutine(this.TestPass());
 			this.ResetFeatureFlags().Display_HighGeneralLOD = BooleanOrDontCare.False;
-			this.ResetFeatureFlags().Display_HighWaterLOD = BooleanOrDontCare.False;
-			this.ResetFeatureFlags().Display_HighLightingLOD = BooleanOrDontCare.False;
+			GameFeatures.Instance.Display_HighWaterLOD = BooleanOrDontCare.False;
+			GameFeatures.Instance.Display_HighLightingLOD = BooleanOrDontCare.False;
 			this.AddPassMarker("lowLOD");
 			yield return StartCoroutine(this.TestPass());
 
