@@ -470,12 +470,15 @@ public sealed class ResourceLoader : MonoBehaviour
         if (match.Groups["meta"].Success)
         {
             output.hasMetaSection = true;
-            // An empty group, such as "x=" or an absent crop, makes TryParse write 0 into the
-            // field. A meta section with only ",v=3" therefore yields zero min and zero size.
-            Single.TryParse(match.Groups["x"].Value, out output.bounds.min.x);
-            Single.TryParse(match.Groups["y"].Value, out output.bounds.min.y);
-            Single.TryParse(match.Groups["w"].Value, out output.bounds.size.x);
-            Single.TryParse(match.Groups["h"].Value, out output.bounds.size.y);
+            // An empty group, such as "x=", makes TryParse write 0 into the field. A meta section
+            // with no crop, such as only ",v=3", leaves the bounds as they were.
+            if (match.Groups["x"].Success)
+            {
+                Single.TryParse(match.Groups["x"].Value, out output.bounds.min.x);
+                Single.TryParse(match.Groups["y"].Value, out output.bounds.min.y);
+                Single.TryParse(match.Groups["w"].Value, out output.bounds.size.x);
+                Single.TryParse(match.Groups["h"].Value, out output.bounds.size.y);
+            }
 
             int version;
             if (match.Groups["v"].Success && Int32.TryParse(match.Groups["v"].Value, out version))

@@ -131,11 +131,15 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
-                config.resourceBundles = new[] { new ResourceBundle { id = "gold-pack", type = ResourceType.Gold, absoluteAmount = 500, cost = new Resource { type = ResourceType.Premium, amount = 20 } } };
+                // Its image a live one whose url names only a version: the whole image is shown, uncropped.
+                config.scalingSprites = new[] { new ScalingSprite { id = "http://127.0.0.1:8080/cms/gold.png?,v=3" } };
+                config.resourceBundles = new[] { new ResourceBundle { id = "gold-pack", type = ResourceType.Gold, absoluteAmount = 500, cost = new Resource { type = ResourceType.Premium, amount = 20 },
+                    uiImage_id = "http://127.0.0.1:8080/cms/gold.png?,v=3" } };
             }))
             {
                 ShopCategoryDialogItem tile = Open<ShopCategoryDialogItem>("ShopCategoryDialogItem");
                 tile.Setup(null, new ShopCategoryItem(global::Config.GameHandle.Root) { resourceBundle_id = "gold-pack" });
+                Assert.Equal(new UnityEngine.Rect(0f, 0f, 1f, 1f), tile.Portrait.ScalingSprite.Center);
                 game.Resources.Set(ResourceType.Gold, 100);
 
                 game.Resources.Set(ResourceType.Premium, 25);
