@@ -1007,8 +1007,8 @@ public sealed class ResourceLoader : MonoBehaviour
             return;
         }
 
-        // Uses ParticleRenderer; a system without one is left unchanged.
-        var particleRenderer = particleSystem.GetComponent<ParticleRenderer>();
+        // Uses ParticleSystemRenderer; a system without one is left unchanged.
+        var particleRenderer = particleSystem.GetComponent<ParticleSystemRenderer>();
         if (particleRenderer == null)
         {
             return;

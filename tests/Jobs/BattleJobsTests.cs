@@ -227,13 +227,19 @@ namespace Tests.Jobs
             using (OfflineGame game = OfflineGame.Start(config =>
             {
                 Asset(config, "vfx/spark");
-                config.vfx = new[] { new VfxTemplate { id = "a", prefab_id = "vfx/spark", loop = true, duration = 2 }, new VfxTemplate { id = "b", prefab_id = "vfx/spark", loop = true, duration = 3 } };
+                // Part "a" draws its particles with a texture of its own.
+                Asset(config, "vfx/spark-texture");
+                config.scalingSprites = new[] { new ScalingSprite { id = "spark-texture", sprite_id = "vfx/spark-texture" } };
+                config.vfx = new[] { new VfxTemplate { id = "a", prefab_id = "vfx/spark", loop = true, duration = 2, texture_id = "spark-texture" }, new VfxTemplate { id = "b", prefab_id = "vfx/spark", loop = true, duration = 3 } };
                 config.vfxFusions = new[] { new VfxFusionTemplate { id = "cast", effects_id = new[] { "a", "b" } } };
             }))
             {
                 Assert.True(Arrive(game), Why(game));
+                UnityEngine.Resources.Load<ResourceLink>("Managed/core/vfx/spark-texture").Resource = new UnityEngine.Texture2D(4, 4);
                 VfxFusionEngine.Create(global::Config.Shared.GetVfxFusionById("cast"), UnityEngine.Vector3.zero, null, null, null);
                 Assert.Equal(2, UnityEngine.Object.FindObjectsOfType<VFXAutoReleaser>().Length);
+                game.Step();
+                Assert.Contains(UnityEngine.Object.FindObjectsOfType<VFXAutoReleaser>(), r => r.GetComponent<UnityEngine.ParticleSystemRenderer>().sharedMaterial.mainTexture != null);
             }
         }
 

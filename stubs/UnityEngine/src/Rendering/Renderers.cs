@@ -190,6 +190,10 @@ namespace UnityEngine
         public float maxParticleSize { get; set; }
     }
 
+    public sealed class ParticleSystemRenderer : Renderer
+    {
+    }
+
     public enum CameraClearFlags
     {
         Skybox = 1,
