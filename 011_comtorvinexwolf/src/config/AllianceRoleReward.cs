@@ -30,9 +30,11 @@ namespace com.torvinex.wolf.config {
 	}
 #endif
 
+	[global::ProtoBuf.ProtoContract(Name=@"AllianceRoleRewardTO")]
 	public class AllianceRoleRewardTO : global::ProtoBuf.IExtensible {
 		public AllianceRoleRewardTO() { }
 
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"role", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public string role = "";
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) =>
