@@ -32,17 +32,24 @@ namespace com.torvinex.wolf.config {
 	}
 #endif
 
+	[global::ProtoBuf.ProtoContract(Name=@"AllianceWarConfigTO")]
 	public class AllianceWarConfigTO : global::ProtoBuf.IExtensible {
 		public AllianceWarConfigTO() {}
 
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"declarePanel", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public string declarePanel = "";
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"waitingPanel", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public string waitingPanel = "";
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"prepPanel", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public string prepPanel = "";
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"inProgressPanel", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public string inProgressPanel = "";
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"postPanel", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public string postPanel = "";
 		/// <summary>
 		/// Starting morale when the message leaves it out.
 		/// </summary>
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"initialMorale", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public uint initialMorale = 5;
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) =>
