@@ -3,17 +3,17 @@ using ProtoBuf;
 namespace com.torvinex.wolf.config
 {
 			/// <summary>
-			/// The contract name ends in TO, but the class does not. Only value is serialized; key
-			/// carries no ProtoMember, so it is never written or read.
+			/// The contract name ends in TO, but the class does not. key is field 1 and value field 2.
 			/// </summary>
 			[Serializable, ProtoContract(Name=@"StringKeyStringValuePairTO")]
 		public class StringKeyStringValuePair : global::ProtoBuf.IExtensible
 		{
+				[ProtoMember(1, IsRequired = false, Name=@"key", DataFormat = global::ProtoBuf.DataFormat.Default)]
 				public string key;
 		  
 		      
 		  
-			[ProtoMember(1, IsRequired = true, Name=@"value", DataFormat = global::ProtoBuf.DataFormat.Default)]
+			[ProtoMember(2, IsRequired = true, Name=@"value", DataFormat = global::ProtoBuf.DataFormat.Default)]
 			public string value = "";
 		  		
 		
