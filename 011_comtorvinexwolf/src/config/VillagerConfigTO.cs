@@ -26,11 +26,7 @@ namespace com.torvinex.wolf.config
 		[System.ComponentModel.DefaultValueAttribute("")]
 		public string traderVillager = "";
 		
-		/// <summary>
-		/// Field 17 is also declared for maxVillagersLowLod below, so this message has two members
-		/// on one field number.
-		/// </summary>
-		[ProtoMember(17, IsRequired = false, Name=@"minerVillager", DataFormat = DataFormat.Default)]
+		[ProtoMember(4, IsRequired = false, Name=@"minerVillager", DataFormat = DataFormat.Default)]
 		[System.ComponentModel.DefaultValueAttribute("")]
 		public string minerVillager = "";
 		
@@ -72,7 +68,7 @@ namespace com.torvinex.wolf.config
 		public uint maxVillagersHighLod = 7u;
 		
 		/// <summary>
-		/// This shares field number 17 with minerVillager. The default is 2 when absent.
+		/// The default is 2 when absent.
 		/// </summary>
 		[ProtoMember(17, IsRequired = false, Name=@"maxVillagersLowLod", DataFormat = DataFormat.Default)]
 		[System.ComponentModel.DefaultValueAttribute(2u)]
