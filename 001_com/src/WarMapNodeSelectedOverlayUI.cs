@@ -21,8 +21,7 @@ public class WarMapNodeSelectedOverlayUI : MapNodeOverlayUI
     protected override void Populate()
     {
         nodeView = NodeView as WarMapNodeView;
-        // nodeView is dereferenced here before the null check on the next line.
-        warStage = Session.Instance.Contests.GetWarStage(nodeView.WarStage.ContestType);
+        warStage = nodeView ? Session.Instance.Contests.GetWarStage(nodeView.WarStage.ContestType) : null;
         if (nodeView)
         {
             if (nodeView.Node != null)
