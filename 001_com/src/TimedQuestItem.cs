@@ -43,9 +43,9 @@ public class TimedQuestItem : QuestItem
 		else
 		{
 			var canComplete = status.CanComplete();
-			// The claim button shows only when the quest can be completed and has show actions.
-			// Otherwise show me is shown, even when the quest has no actions.
-			if (canComplete && quest.showActions.Length > 0)
+			// The claim button shows when the quest can be completed. Otherwise show me is shown,
+			// even when the quest has no actions.
+			if (canComplete)
 			{
 				GameObjectUtils.SetActiveIfExists(claimedRoot, false);
 				GameObjectUtils.SetActiveIfExists(claimButton, true);

@@ -60,6 +60,9 @@ namespace Tests.Jobs
             {
                 config.requirements = config.requirements.Concat(new RequirementTemplate[] { new CastleLevelRequirement { id = "castle1", minCastleLevel = 1 } }).ToArray();
                 config.quests = new QuestTemplate[] { new RequirementQuest { id = "castle", name = "castle", tag = "build", requirement_id = "castle1", rewards = new BaseReward[] { new CurrencyReward { resource = MoreJobRecords.Gold(100) } } } };
+                // A timed quest of this day, done (no stat change asked), with nothing to show.
+                ulong now = (ulong)System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+                config.quests = config.quests.Append(new TimedQuest { id = "daily", name = "daily", startTime = now - 3600000, endTime = now + 3600000 }).ToArray();
             }))
             {
                 // A player past the tutorial sees the quests (UserQuests.IsQuestVisible); the player bar's quest button opens them.
@@ -78,6 +81,12 @@ namespace Tests.Jobs
                 Assert.Single(game.Queued(ReqRepType.CompleteQuest));
 
                 SATabbedUI tabs = MoreJobRecords.Field<SATabbedUI>(dialog, "categoryTabRoot");
+                // The timed quests' tab: the done timed quest's row offers its claim.
+                OfflineGame.Click(tabs.Tabs[2]);
+                game.Step(2);
+                TimedQuestItem timed = dialog.GetComponentsInChildren<TimedQuestItem>().Single(item => item.Quest.id == "daily");
+                Assert.True(MoreJobRecords.Field<ButtonSymbol>(timed, "claimButton").gameObject.activeSelf);
+
                 OfflineGame.Click(tabs.Tabs[3]);
                 game.Step();
                 Assert.Equal("completedQuestTab", tabs.ActiveTab.name);
