@@ -326,7 +326,7 @@ public class BattleDeployer : WorldDependent
 		settings.ShowEventBonus = false;
 
 		if(Session.HasInstance)
-			Session.Instance.UiEvents.Fire(new OnShowBeastSelectDialog(CheckDragonChanged));
+			Session.Instance.UiEvents.Fire(new OnShowBeastSelectDialog(CheckDragonChanged, settings));
 
 		Analytics.TrackEvent("app.view", "app_funnel_page", "battle_select_dragon");
 	}

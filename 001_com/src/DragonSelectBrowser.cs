@@ -5,7 +5,8 @@ using System.Linq;
 using System;
 
 /// <summary>
-/// Lists temporary companions first, then permanent ones, and re-lists them when one expires.
+/// Lists temporary companions first, then permanent ones, and re-lists them when one expires. With
+/// settings given, only the titans their filter passes are listed.
 /// </summary>
 public class DragonSelectBrowser : BaseDialog {
     
@@ -14,6 +15,7 @@ public class DragonSelectBrowser : BaseDialog {
     [UnityEngine.SerializeField]
     private DragonSelectItem itemPrefab;
     public Action<TitanTemplate, TroopTemplate> OnDragonSelectedEvent;
+    public TitanBrowserSettings Settings;
     
     string playerDragonId;
    
@@ -55,7 +57,7 @@ public class DragonSelectBrowser : BaseDialog {
     }
 
     private void GetAllAvailableDragons(List<Dragon> dragons) {
-        var titans = Session.Instance.Profile.Titans.FindTitansAvailable(IsTitanADragon);    
+        var titans = Session.Instance.Profile.Titans.FindTitansAvailable(t => IsTitanADragon(t) && IsTitanAllowed(t));    
         for (int i=0; i<titans.Count; i++) {
             var dragon = new Dragon {
                  Troop = titans[i].battleTroop,
@@ -68,6 +70,10 @@ public class DragonSelectBrowser : BaseDialog {
     
     private bool IsTitanADragon(TitanTemplate titan) {
         return titan.battleTroop != null && !titan.isTemporaryBattleTroop;
+    }
+
+    private bool IsTitanAllowed(TitanTemplate titan) {
+        return Settings == null || Settings.Filter == null || Settings.Filter(titan);
     }
     
     /// <summary>
@@ -93,9 +99,10 @@ public class DragonSelectBrowser : BaseDialog {
         for (int i=0; i<griffinTemplates.Count; i++) {
             playerDragonId = griffinTemplates[i].id;
     
-            // Companions with no matching temporary titan are skipped.
+            // Companions with no matching temporary titan, or one the settings' filter rejects, are
+            // skipped.
             TitanTemplate template = Array.Find(Config.Shared.titans, IsTitanForTroop);
-            if (template == null) {
+            if (template == null || !IsTitanAllowed(template)) {
                 continue;
             }
             var dragon = new Dragon {

@@ -49,6 +49,7 @@ public class UiDialogLauncher
 		{
 			// The caller's callback stays subscribed for the dialog's lifetime.
 			dialog.OnDragonSelectedEvent += message.OnDragonSelected;				
+			dialog.Settings = message.Settings;
 		}
 	}
 

@@ -221,6 +221,37 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void TheBattleHudsDragonChoiceInACampaignBattleListsNoDragonOfABannedTitan()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                // The village's roost and the titan "dragonrider" riding a dragon; a second titan rides a storm, banned in the campaign level.
+                JobRecords.Add(config);
+                config.troops = config.troops.Append(new TroopTemplate { id = "storm", name = "storm", level = 1, hp = 100 }).ToArray();
+                config.titans = config.titans.Append(new TitanTemplate { id = "stormrider", name = "stormrider", battleTroop_id = "storm" }).ToArray();
+                config.campaignLevels.Single(l => l.id == "camp").bannedTitans_id = new[] { "stormrider" };
+            }))
+            {
+                game.Profile.Titans.SetTitanLevel("dragonrider", 1);
+                game.Profile.Titans.SetTitanLevel("stormrider", 1);
+                ChangeBuildingCommand.ChangeTroop(game.Find("roost").Building, global::Config.Shared.GetTroopById("dragon"));
+                Assert.True(Arrive(game), Why(game));
+                OfflineGame.Press(WorldView.Current.HudUi, "BattleClicked");
+                Assert.True(game.StepUntil(() => MapView.CurrentMap is WorldMap, 600) && Arrive(game), Why(game));
+                UnityEngine.Object.FindObjectsOfType<WorldMapNodeView>().Single(n => n.CampaignGroup != null).OnMouseUpAsButton();
+                Assert.True(game.StepUntil(() => CampaignMap.Current != null, 600) && Arrive(game), Why(game));
+                UnityEngine.Object.FindObjectsOfType<CampaignMapNodeView>().Single().OnMouseUpAsButton();
+                OfflineGame.Press(UnityEngine.Object.FindObjectsOfType<CampaignMapNodeUI>().Single(), "BattleClicked");
+                Assert.True(game.StepUntil(() => TileWorld.Primary != null && TileWorld.Primary.Setup is CampaignWorldSetup, 600) && Arrive(game), Why(game));
+
+                OfflineGame.Press(UnityEngine.Object.FindObjectsOfType<BattleHud>().Single(), "ChangeDragonClicked");
+                game.Step(5);
+                DragonSelectBrowser browser = (DragonSelectBrowser)RootUI.Instance.GetCurrentDialog();
+                Assert.Equal(new[] { "dragonrider" }, browser.GetComponentsInChildren<DragonSelectItem>().Select(item => Field<TitanTemplate>(item, "titanTemplate").id));
+            }
+        }
+
+        [Fact]
         public void AnAbilitysFusionEffectIsMadeWithAllItsPartsWhenItsCastKeepsNoListOfThem()
         {
             // Two looping parts of one fusion effect, made as an ability's cast makes it (EntityAbilityView: no list).
