@@ -38,8 +38,8 @@ public class LeaderboardSectionCell : MonoBehaviour {
 			}
 
 			LeagueLevelReward leagueLevelReward = rewards.Find((r)=> r is LeagueLevelReward) as LeagueLevelReward;
-			// Reward levels below 1 add no league text.
-			if (leagueLevelReward != null && leagueLevelReward.level >= 1) {
+			// Reward levels below 0 (the lowest league) add no league text.
+			if (leagueLevelReward != null && leagueLevelReward.level >= 0) {
 				if (leagueLevelReward.level >= leagueLevel) {
 					descriptionPieces.Add(Lang.Tran("kl-leaguepromote", "league", ContestUtils.GetAllianceLeagueName(leagueLevelReward.level), "Promote to [league]"));
 				} else {

@@ -104,6 +104,20 @@ namespace Tests.Screens
             Assert.True(failed);
         }
 
+        [Fact]
+        public void AKingdomLeagueRewardCellNamesADemotionToTheBottomLeague()
+        {
+            // A section cell of the kingdom league's leaderboard (KingdomLeagueLeaderboardPanel) in a league 1 contest, its
+            // reward moving to league 0.
+            InlineIconSymbol icon = new GameObject("inlineIcon").AddComponent<InlineIconSymbol>();
+            icon.InternalRightLabel = new GameObject("right").AddComponent<UILabel>();
+            LeaderboardSectionCell cell = new GameObject("cell").AddComponent<LeaderboardSectionCell>();
+            OfflineGame.SetField(cell, "inlineIcon", icon);
+
+            cell.PopulateReward(new System.Collections.Generic.List<BaseReward> { new LeagueLevelReward { level = 0 } }, 1);
+            Assert.Equal("Demote to League 0", icon.InternalRightLabel.text);
+        }
+
         private T Travel<T>(Func<Coroutine> travel) where T : MapView
         {
             travel();
