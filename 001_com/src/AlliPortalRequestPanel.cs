@@ -120,8 +120,8 @@ public class AlliPortalRequestPanel : MonoBehaviour
 			}
 		}
 
-		// An error message takes priority over the full state; with neither, the button text is
-		// left as it was.
+		// An error message takes priority over the full state; with neither, the buttons are
+		// enabled again and the request button shows its request text.
 		var requestError = profile.DonatedTroops.GetRequestErrorMessage();
 		if (!string.IsNullOrEmpty(requestError))
 		{
@@ -148,6 +148,18 @@ public class AlliPortalRequestPanel : MonoBehaviour
 			{
 				cooldownButton.Disable();
 				cooldownButton.SetText(requestErrorText);
+			}
+		}
+		else
+		{
+			if (requestButton)
+			{
+				requestButton.Enable();
+				requestButton.SetText(Lang.Tran("alliportal-request-title", "Request Troops"));
+			}
+			if (cooldownButton)
+			{
+				cooldownButton.Enable();
 			}
 		}
 	}

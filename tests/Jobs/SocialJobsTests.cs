@@ -174,6 +174,32 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void ThePortalsRequestButtonComesBackWhenAReceivedTroopIsSpentAndThePortalNoLongerFull()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                // The village's kingdom portal, whose level holds one troop.
+                config.buildings = config.buildings.Append(new BuildingTemplate { id = "aportal", name = "aportal", type = BuildingType.AlliancePortal, width = 2, height = 2, hp = 100, level = 1 }).ToArray();
+                config.campaignLevels[0].layout.entities = config.campaignLevels[0].layout.entities.Append(new LayoutEntity { type = LayoutEntityType.Building, entityId = "aportal", x = 26, y = 20, owner = 0, id = 3 }).ToArray();
+                config.banners = config.banners.Append(new BannerTemplate { id = "portalbanner", name = "portalbanner", numTroopSlots = 1 }).ToArray();
+                config.alliancePortals = new[] { new AlliancePortalTemplate { id = "portal1", portalLevel = 1, banner_id = "portalbanner" } };
+            }))
+            {
+                game.Profile.DonatedTroops.AddReceivedTroop(new TroopDonationTO { senderClide = "clide-7", troopId = "soldier" });
+                AlliPortalRequestPanel panel = Open<AlliPortalRequestPanel>("AlliPortalRequestPanel");
+                ButtonSymbol request = Field<ButtonSymbol>(panel, "requestButton");
+                request.gameObject.AddComponent<LabelSymbol>().InternalLabels = new[] { request.gameObject.AddComponent<UILabel>() };
+                game.Step();
+                Assert.False(request.Enabled);
+                Assert.Equal("Troops Ready", request.GetComponent<LabelSymbol>().GetText(0));
+
+                game.Profile.DonatedTroops.SpendReceivedTroop(game.Profile.DonatedTroops.TroopsReceived.ToList());
+                Assert.True(request.Enabled);
+                Assert.Equal("Request Troops", request.GetComponent<LabelSymbol>().GetText(0));
+            }
+        }
+
+        [Fact]
         public void ALeaderSetsTheAllianceFlagAndWhoMayJoinAMemberCannot()
         {
             using (OfflineGame game = OfflineGame.Start())
