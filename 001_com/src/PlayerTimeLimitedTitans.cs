@@ -16,8 +16,10 @@ public class PlayerTimeLimitedTitans
         tempAncient.expiryTime = expiryTime;
         tempAncient.titan = new TitanLevelTO(){titanId = timeLimitedAncientReward.ancient_id, 
            level = (int)timeLimitedAncientReward.titanLevel, stars = 1, unlockedTime = BasicServerTime.Instance.GetCurrentTimeLongMs()};
-        // Assumes temporaryTitanLevels is already created; no null check is made here, unlike the
-        // find below.
+        // A profile that never had a time-limited titan has no container yet; it is made here.
+        if (profileExtraTo.temporaryTitanLevels == null) {
+            profileExtraTo.temporaryTitanLevels = new TemporaryTitanLevelsTO();
+        }
         ArrayUtils.AddToArray(ref profileExtraTo.temporaryTitanLevels.levels, tempAncient);
     }
 

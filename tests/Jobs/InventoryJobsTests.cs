@@ -81,6 +81,7 @@ namespace Tests.Jobs
             {
                 config.inventoryConfig = new InventoryConfig { inventoryDialog_id = Asset(config, "inventory_dialog").id };
                 config.craftingResources = new[] { new CraftingResourceTemplate { id = "iron", sellPrice = new Resource { type = ResourceType.Gold, amount = 40 } } };
+                Titans(config);
             }))
             {
                 Link<InventoryDialogNew>("inventory_dialog");
@@ -123,6 +124,15 @@ namespace Tests.Jobs
                 Assert.Equal(1340, game.Resources.Get(ResourceType.Gold));
                 Assert.NotNull(Queued<SellInventoryItemCommand>());
                 Assert.DoesNotContain(game.Profile.Inventory.Items, i => i.reward is CraftingResourceReward);
+
+                // A time-limited titan used by a player who never had one gives it to them for its time.
+                game.Profile.Inventory.Add(new TimeLimitedAncientReward(global::Config.GameHandle.Root) { ancient_id = "ember", titanLevel = 2, durationSeconds = 600 });
+                InventoryItemTO titan = game.Profile.Inventory.Items.Single(i => i.reward is TimeLimitedAncientReward);
+                dialog.OnSelectItem(new InventoryItem(game.Profile, titan, 0, 0, 0), true);
+                dialog.UseItem();
+                TemporaryTitanLevelTO lent = game.Profile.profileExtraTo.temporaryTitanLevels.levels.Single();
+                Assert.Equal("ember", lent.titan.titanId);
+                Assert.Equal(titan.activationTime + 600 * 1000, lent.expiryTime);
             }
         }
 
