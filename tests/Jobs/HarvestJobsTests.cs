@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests.Jobs
 {
-    // Harvesting: a producer tapped in the village, and battle stones coming back over time.
+    // Harvesting: a producer tapped in the village, and battle stones coming back over time or refilled free.
     [Collection("Engine")]
     public class HarvestJobsTests
     {
@@ -45,6 +45,15 @@ namespace Tests.Jobs
                 Assert.Equal(4, game.Resources.Get(ResourceType.Stones));
                 WolfServiceReq req = game.Queued(ReqRepType.HarvestStones)[harvests];
                 Assert.Equal(1, req.harvestStones.harvested);
+
+                // Five stones asked with four held: the battle stone dialog's free refill (its call to action) tops them up to the cap.
+                game.Profile.profileExtraTo.freeBattleStoneTopups = 1;
+                Requirements.Act(ResourceType.Stones.CreateResource(5), result => { });
+                RequirementDialog refill = (RequirementDialog)RootUI.Instance.GetCurrentDialog();
+                Assert.True(refill.FreeTopup.activeSelf);
+                refill.CTAClicked();
+                Assert.Equal(6, game.Resources.Get(ResourceType.Stones));
+                Assert.Equal(2, Assert.Single(game.Queued(ReqRepType.FreeTopup)).freeTopup.amount);
             }
         }
     }

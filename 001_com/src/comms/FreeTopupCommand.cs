@@ -22,13 +22,13 @@ namespace comms
         {
             req.freeTopup = new ReqFreeTopup
             {
-                amount = (int)Config.Shared.globals.stonesCap,
+                amount = (int)Config.Shared.globals.stonesCap - Session.Instance.Profile.Resources.Get(ResourceType.Stones),
                 resource = ResourceType.Stones
             };
 
             var profile = Session.Instance.Profile;
-            // The free top-up counter drops and stones are added locally when the request is
-            // built, ahead of the server reply.
+            // The free top-up counter drops and the stones missing to the cap are added locally
+            // when the request is built, ahead of the server reply.
             profile.profileExtraTo.freeBattleStoneTopups--;
             profile.Resources.Add(req.freeTopup.resource, req.freeTopup.amount);
         }
