@@ -114,6 +114,26 @@ namespace Tests.GameComms
             Assert.Equal(50, profile.Resources.Get(ResourceType.Premium));
         }
 
+        // Online, an alliance create the server refuses (its answer carries no alliance) gives the cost back.
+        [Fact]
+        public void AnAllianceCreateTheServerRefusesGivesItsCostBack()
+        {
+            Wire wire = Online();
+            UserProfile profile = Session.Instance.Profile;
+            profile.Resources.Set(ResourceType.Premium, 150);
+
+            CreateAllianceCommand.StartCoroutine("Apes");
+            Flush();
+            Assert.Equal(50, profile.Resources.Get(ResourceType.Premium));
+            WolfServiceReq sent = Assert.Single(wire.Batch(0).requests);
+            wire.Answer(0, new WolfServiceResp { id = sent.id, type = ReqRepType.CreateAlliance, status = RespStatus.SERVER_ERROR });
+            for (int i = 0; i < 5; i++)
+                Engine.Step(0.02f);
+
+            Assert.Null(profile.Alliance);
+            Assert.Equal(150, profile.Resources.Get(ResourceType.Premium));
+        }
+
         [Fact]
         public void TwoRpcsAnsweredOutOfOrderReachTheirOwnCommands()
         {

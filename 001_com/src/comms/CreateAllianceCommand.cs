@@ -31,7 +31,8 @@ namespace comms
 	        };
 
 	        UserProfile profile = Session.Instance.Profile;
-	        // The creation cost is spent when the request is built, before success is known.
+	        // The creation cost is spent when the request is built, before success is known; a
+	        // refusal from the server gives it back.
 	        profile.Resources.Spend(Config.Shared.globals.allianceCreateCost);        
 		}
 
@@ -75,6 +76,7 @@ namespace comms
 	        }
 	        else
 	        {
+	            Session.Instance.Profile.Resources.Add(Config.Shared.globals.allianceCreateCost);
 	            App.Instance.Errors.Throw(new WolfErrorIncident(WolfErrorCode.AllianceCreateFailed, null, "Failed to create alliance"));
 	        }
 	    }
