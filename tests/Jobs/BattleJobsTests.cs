@@ -173,6 +173,18 @@ namespace Tests.Jobs
             }
         }
 
+        // The start's campaign battle: its node on the world map, then its node's panel on the campaign map.
+        static void EnterTheCampaignBattle(OfflineGame game)
+        {
+            OfflineGame.Press(WorldView.Current.HudUi, "BattleClicked");
+            Assert.True(game.StepUntil(() => MapView.CurrentMap is WorldMap, 600) && Arrive(game), Why(game));
+            UnityEngine.Object.FindObjectsOfType<WorldMapNodeView>().Single(n => n.CampaignGroup != null).OnMouseUpAsButton();
+            Assert.True(game.StepUntil(() => CampaignMap.Current != null, 600) && Arrive(game), Why(game));
+            UnityEngine.Object.FindObjectsOfType<CampaignMapNodeView>().Single().OnMouseUpAsButton();
+            OfflineGame.Press(UnityEngine.Object.FindObjectsOfType<CampaignMapNodeUI>().Single(), "BattleClicked");
+            Assert.True(game.StepUntil(() => TileWorld.Primary != null && TileWorld.Primary.Setup is CampaignWorldSetup, 600) && Arrive(game), Why(game));
+        }
+
         [Fact]
         public void TheBattleHudsTroopSelectorChangesASquadsTroopAndKeepsItForTheNextBattle()
         {
@@ -191,15 +203,8 @@ namespace Tests.Jobs
                 config.buildings[1].providesTroop_id = "archer";
             }))
             {
-                // The start's campaign battle: its node on the world map, then its node's panel on the campaign map.
                 Assert.True(Arrive(game), Why(game));
-                OfflineGame.Press(WorldView.Current.HudUi, "BattleClicked");
-                Assert.True(game.StepUntil(() => MapView.CurrentMap is WorldMap, 600) && Arrive(game), Why(game));
-                UnityEngine.Object.FindObjectsOfType<WorldMapNodeView>().Single(n => n.CampaignGroup != null).OnMouseUpAsButton();
-                Assert.True(game.StepUntil(() => CampaignMap.Current != null, 600) && Arrive(game), Why(game));
-                UnityEngine.Object.FindObjectsOfType<CampaignMapNodeView>().Single().OnMouseUpAsButton();
-                OfflineGame.Press(UnityEngine.Object.FindObjectsOfType<CampaignMapNodeUI>().Single(), "BattleClicked");
-                Assert.True(game.StepUntil(() => TileWorld.Primary != null && TileWorld.Primary.Setup is CampaignWorldSetup, 600) && Arrive(game), Why(game));
+                EnterTheCampaignBattle(game);
                 WorldSetup setup = TileWorld.Primary.Setup;
                 string other = setup.SquadsGiven.Single().PortalTroop.id == "soldier" ? "archer" : "soldier";
 
@@ -236,13 +241,7 @@ namespace Tests.Jobs
                 game.Profile.Titans.SetTitanLevel("stormrider", 1);
                 ChangeBuildingCommand.ChangeTroop(game.Find("roost").Building, global::Config.Shared.GetTroopById("dragon"));
                 Assert.True(Arrive(game), Why(game));
-                OfflineGame.Press(WorldView.Current.HudUi, "BattleClicked");
-                Assert.True(game.StepUntil(() => MapView.CurrentMap is WorldMap, 600) && Arrive(game), Why(game));
-                UnityEngine.Object.FindObjectsOfType<WorldMapNodeView>().Single(n => n.CampaignGroup != null).OnMouseUpAsButton();
-                Assert.True(game.StepUntil(() => CampaignMap.Current != null, 600) && Arrive(game), Why(game));
-                UnityEngine.Object.FindObjectsOfType<CampaignMapNodeView>().Single().OnMouseUpAsButton();
-                OfflineGame.Press(UnityEngine.Object.FindObjectsOfType<CampaignMapNodeUI>().Single(), "BattleClicked");
-                Assert.True(game.StepUntil(() => TileWorld.Primary != null && TileWorld.Primary.Setup is CampaignWorldSetup, 600) && Arrive(game), Why(game));
+                EnterTheCampaignBattle(game);
 
                 OfflineGame.Press(UnityEngine.Object.FindObjectsOfType<BattleHud>().Single(), "ChangeDragonClicked");
                 game.Step(5);
