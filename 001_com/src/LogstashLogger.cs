@@ -142,7 +142,8 @@ public class LogstashLogger : Loggable
   {
     try
     {
-      // locked allows only one BeginWrite in flight; OnLogSent clears it and sends the next item.
+      // locked allows only one BeginWrite in flight; OnLogSent clears it and sends the next item,
+      // and a send that throws clears it below.
       if (!locked)
       {
         if (queuedMessages.Count > 0)
@@ -165,18 +166,29 @@ public class LogstashLogger : Loggable
     catch (Exception e)
     {
       UnityEngine.Debug.LogWarning("Failed to send Logstash event: " + e);
+      locked = false;
+      CloseConnection();
     }
   }
 
   private void OnLogSent(IAsyncResult ar)
   {
     Logger.Log("Log sent. completed=" + ar.IsCompleted);
-    // Deletes the saved copy after any write finishes, even if this write was not the newest
-    // message.
-    var crashlog = GetCrashLogFilename();
-    if (System.IO.File.Exists(crashlog))
+    try
     {
-      System.IO.File.Delete(crashlog);
+      stream.EndWrite(ar);
+      // Deletes the saved copy after any write succeeds, even if this write was not the newest
+      // message.
+      var crashlog = GetCrashLogFilename();
+      if (System.IO.File.Exists(crashlog))
+      {
+        System.IO.File.Delete(crashlog);
+      }
+    }
+    catch (Exception e)
+    {
+      UnityEngine.Debug.LogWarning("Failed to send Logstash event: " + e);
+      CloseConnection();
     }
     locked = false;
     TrySend();

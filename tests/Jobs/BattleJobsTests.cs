@@ -173,6 +173,18 @@ namespace Tests.Jobs
             }
         }
 
+        // The start's campaign battle: its node on the world map, then its node's panel on the campaign map.
+        static void EnterTheCampaignBattle(OfflineGame game)
+        {
+            OfflineGame.Press(WorldView.Current.HudUi, "BattleClicked");
+            Assert.True(game.StepUntil(() => MapView.CurrentMap is WorldMap, 600) && Arrive(game), Why(game));
+            UnityEngine.Object.FindObjectsOfType<WorldMapNodeView>().Single(n => n.CampaignGroup != null).OnMouseUpAsButton();
+            Assert.True(game.StepUntil(() => CampaignMap.Current != null, 600) && Arrive(game), Why(game));
+            UnityEngine.Object.FindObjectsOfType<CampaignMapNodeView>().Single().OnMouseUpAsButton();
+            OfflineGame.Press(UnityEngine.Object.FindObjectsOfType<CampaignMapNodeUI>().Single(), "BattleClicked");
+            Assert.True(game.StepUntil(() => TileWorld.Primary != null && TileWorld.Primary.Setup is CampaignWorldSetup, 600) && Arrive(game), Why(game));
+        }
+
         [Fact]
         public void TheBattleHudsTroopSelectorChangesASquadsTroopAndKeepsItForTheNextBattle()
         {
@@ -191,15 +203,8 @@ namespace Tests.Jobs
                 config.buildings[1].providesTroop_id = "archer";
             }))
             {
-                // The start's campaign battle: its node on the world map, then its node's panel on the campaign map.
                 Assert.True(Arrive(game), Why(game));
-                OfflineGame.Press(WorldView.Current.HudUi, "BattleClicked");
-                Assert.True(game.StepUntil(() => MapView.CurrentMap is WorldMap, 600) && Arrive(game), Why(game));
-                UnityEngine.Object.FindObjectsOfType<WorldMapNodeView>().Single(n => n.CampaignGroup != null).OnMouseUpAsButton();
-                Assert.True(game.StepUntil(() => CampaignMap.Current != null, 600) && Arrive(game), Why(game));
-                UnityEngine.Object.FindObjectsOfType<CampaignMapNodeView>().Single().OnMouseUpAsButton();
-                OfflineGame.Press(UnityEngine.Object.FindObjectsOfType<CampaignMapNodeUI>().Single(), "BattleClicked");
-                Assert.True(game.StepUntil(() => TileWorld.Primary != null && TileWorld.Primary.Setup is CampaignWorldSetup, 600) && Arrive(game), Why(game));
+                EnterTheCampaignBattle(game);
                 WorldSetup setup = TileWorld.Primary.Setup;
                 string other = setup.SquadsGiven.Single().PortalTroop.id == "soldier" ? "archer" : "soldier";
 
@@ -221,19 +226,50 @@ namespace Tests.Jobs
         }
 
         [Fact]
+        public void TheBattleHudsDragonChoiceInACampaignBattleListsNoDragonOfABannedTitan()
+        {
+            using (OfflineGame game = OfflineGame.Start(config =>
+            {
+                // The village's roost and the titan "dragonrider" riding a dragon; a second titan rides a storm, banned in the campaign level.
+                JobRecords.Add(config);
+                config.troops = config.troops.Append(new TroopTemplate { id = "storm", name = "storm", level = 1, hp = 100 }).ToArray();
+                config.titans = config.titans.Append(new TitanTemplate { id = "stormrider", name = "stormrider", battleTroop_id = "storm" }).ToArray();
+                config.campaignLevels.Single(l => l.id == "camp").bannedTitans_id = new[] { "stormrider" };
+            }))
+            {
+                game.Profile.Titans.SetTitanLevel("dragonrider", 1);
+                game.Profile.Titans.SetTitanLevel("stormrider", 1);
+                ChangeBuildingCommand.ChangeTroop(game.Find("roost").Building, global::Config.Shared.GetTroopById("dragon"));
+                Assert.True(Arrive(game), Why(game));
+                EnterTheCampaignBattle(game);
+
+                OfflineGame.Press(UnityEngine.Object.FindObjectsOfType<BattleHud>().Single(), "ChangeDragonClicked");
+                game.Step(5);
+                DragonSelectBrowser browser = (DragonSelectBrowser)RootUI.Instance.GetCurrentDialog();
+                Assert.Equal(new[] { "dragonrider" }, browser.GetComponentsInChildren<DragonSelectItem>().Select(item => Field<TitanTemplate>(item, "titanTemplate").id));
+            }
+        }
+
+        [Fact]
         public void AnAbilitysFusionEffectIsMadeWithAllItsPartsWhenItsCastKeepsNoListOfThem()
         {
             // Two looping parts of one fusion effect, made as an ability's cast makes it (EntityAbilityView: no list).
             using (OfflineGame game = OfflineGame.Start(config =>
             {
                 Asset(config, "vfx/spark");
-                config.vfx = new[] { new VfxTemplate { id = "a", prefab_id = "vfx/spark", loop = true, duration = 2 }, new VfxTemplate { id = "b", prefab_id = "vfx/spark", loop = true, duration = 3 } };
+                // Part "a" draws its particles with a texture of its own.
+                Asset(config, "vfx/spark-texture");
+                config.scalingSprites = new[] { new ScalingSprite { id = "spark-texture", sprite_id = "vfx/spark-texture" } };
+                config.vfx = new[] { new VfxTemplate { id = "a", prefab_id = "vfx/spark", loop = true, duration = 2, texture_id = "spark-texture" }, new VfxTemplate { id = "b", prefab_id = "vfx/spark", loop = true, duration = 3 } };
                 config.vfxFusions = new[] { new VfxFusionTemplate { id = "cast", effects_id = new[] { "a", "b" } } };
             }))
             {
                 Assert.True(Arrive(game), Why(game));
+                UnityEngine.Resources.Load<ResourceLink>("Managed/core/vfx/spark-texture").Resource = new UnityEngine.Texture2D(4, 4);
                 VfxFusionEngine.Create(global::Config.Shared.GetVfxFusionById("cast"), UnityEngine.Vector3.zero, null, null, null);
                 Assert.Equal(2, UnityEngine.Object.FindObjectsOfType<VFXAutoReleaser>().Length);
+                game.Step();
+                Assert.Contains(UnityEngine.Object.FindObjectsOfType<VFXAutoReleaser>(), r => r.GetComponent<UnityEngine.ParticleSystemRenderer>().sharedMaterial.mainTexture != null);
             }
         }
 

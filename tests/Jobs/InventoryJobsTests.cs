@@ -81,6 +81,7 @@ namespace Tests.Jobs
             {
                 config.inventoryConfig = new InventoryConfig { inventoryDialog_id = Asset(config, "inventory_dialog").id };
                 config.craftingResources = new[] { new CraftingResourceTemplate { id = "iron", sellPrice = new Resource { type = ResourceType.Gold, amount = 40 } } };
+                Titans(config);
             }))
             {
                 Link<InventoryDialogNew>("inventory_dialog");
@@ -123,6 +124,15 @@ namespace Tests.Jobs
                 Assert.Equal(1340, game.Resources.Get(ResourceType.Gold));
                 Assert.NotNull(Queued<SellInventoryItemCommand>());
                 Assert.DoesNotContain(game.Profile.Inventory.Items, i => i.reward is CraftingResourceReward);
+
+                // A time-limited titan used by a player who never had one gives it to them for its time.
+                game.Profile.Inventory.Add(new TimeLimitedAncientReward(global::Config.GameHandle.Root) { ancient_id = "ember", titanLevel = 2, durationSeconds = 600 });
+                InventoryItemTO titan = game.Profile.Inventory.Items.Single(i => i.reward is TimeLimitedAncientReward);
+                dialog.OnSelectItem(new InventoryItem(game.Profile, titan, 0, 0, 0), true);
+                dialog.UseItem();
+                TemporaryTitanLevelTO lent = game.Profile.profileExtraTo.temporaryTitanLevels.levels.Single();
+                Assert.Equal("ember", lent.titan.titanId);
+                Assert.Equal(titan.activationTime + 600 * 1000, lent.expiryTime);
             }
         }
 
@@ -131,11 +141,15 @@ namespace Tests.Jobs
         {
             using (OfflineGame game = OfflineGame.Start(config =>
             {
-                config.resourceBundles = new[] { new ResourceBundle { id = "gold-pack", type = ResourceType.Gold, absoluteAmount = 500, cost = new Resource { type = ResourceType.Premium, amount = 20 } } };
+                // Its image a live one whose url names only a version: the whole image is shown, uncropped.
+                config.scalingSprites = new[] { new ScalingSprite { id = "http://127.0.0.1:8080/cms/gold.png?,v=3" } };
+                config.resourceBundles = new[] { new ResourceBundle { id = "gold-pack", type = ResourceType.Gold, absoluteAmount = 500, cost = new Resource { type = ResourceType.Premium, amount = 20 },
+                    uiImage_id = "http://127.0.0.1:8080/cms/gold.png?,v=3" } };
             }))
             {
                 ShopCategoryDialogItem tile = Open<ShopCategoryDialogItem>("ShopCategoryDialogItem");
                 tile.Setup(null, new ShopCategoryItem(global::Config.GameHandle.Root) { resourceBundle_id = "gold-pack" });
+                Assert.Equal(new UnityEngine.Rect(0f, 0f, 1f, 1f), tile.Portrait.ScalingSprite.Center);
                 game.Resources.Set(ResourceType.Gold, 100);
 
                 game.Resources.Set(ResourceType.Premium, 25);
