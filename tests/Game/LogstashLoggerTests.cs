@@ -28,7 +28,7 @@ namespace Tests.Game
         }
 
         [Fact]
-        public void AReportMadeWhileTheLogServerIsDown_DoesNotStopTheNextReportOnceItIsUp()
+        public async Task AReportMadeWhileTheLogServerIsDown_DoesNotStopTheNextReportOnceItIsUp()
         {
             var server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
@@ -44,8 +44,8 @@ namespace Tests.Game
             {
                 LogstashLogger.Instance.ReportLog("report once up", null);
                 Task<TcpClient> accept = server.AcceptTcpClientAsync();
-                Assert.True(accept.Wait(5000), "the logger connects to the log server");
-                using (TcpClient client = accept.Result)
+                Assert.True(await Task.WhenAny(accept, Task.Delay(5000)) == accept, "the logger connects to the log server");
+                using (TcpClient client = await accept)
                 {
                     client.ReceiveTimeout = 5000;
                     var reader = new StreamReader(client.GetStream());
