@@ -90,13 +90,12 @@ public class ResourcePool
 
     private void OnFullyReleased(Object resource)
     {
-        // A render texture must give up its GPU memory and its temporary-pool slot before the
-        // object itself is destroyed.
+        // A render texture must give up its GPU memory before the object itself is destroyed. No
+        // temporary is ever retained, so none goes back to the temporary pool.
         if (resource is RenderTexture)
         {
             RenderTexture rt = (RenderTexture)resource;
             rt.Release();
-            RenderTexture.ReleaseTemporary(rt);
             GameObjectUtils.Destroy(resource);
         }
         else
