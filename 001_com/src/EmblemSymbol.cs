@@ -823,7 +823,6 @@ public class EmblemSymbol : MonoBehaviour, ISerializationCallbackReceiver, Symbo
 
         RenderTexture.active = previouslySelected;
         RenderTexture.ReleaseTemporary(baked);
-        GameObjectUtils.Destroy(baked);
 
         AutoFlagColour.SetWidgetsColour(colour1, setup.patternColour1);
         AutoFlagColour.SetWidgetsColour(colour2, setup.patternColour2);
