@@ -23,7 +23,7 @@ public class EntityNavObstacle : EntityComponent
 				// The range is checked again and entities without navigation are skipped;
 				// returning true keeps the scan going.
 				if (distance <= BroadcastRange && entity.Navigation != null) {
-					entity.Navigation.NearbyObstacleDestroyed(entity, distance);
+					entity.Navigation.NearbyObstacleDestroyed(Entity, distance);
 				}
 				return true;
 			}, false);
