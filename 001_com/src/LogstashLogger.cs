@@ -140,34 +140,39 @@ public class LogstashLogger : Loggable
 
   void TrySend()
   {
-    try
+    // The completion callback runs on a pool thread, so the queue and the flag are read and
+    // changed only under the queue's lock.
+    lock(queuedMessages)
     {
-      // locked allows only one BeginWrite in flight; OnLogSent clears it and sends the next item,
-      // and a send that throws clears it below.
-      if (!locked)
+      try
       {
-        if (queuedMessages.Count > 0)
+        // locked allows only one BeginWrite in flight; OnLogSent clears it and sends the next item,
+        // and a send that throws clears it below.
+        if (!locked)
         {
-          // If connecting fails, stream stays null and BeginWrite throws; the message is already
-          // dequeued and is lost.
-          EnsureInited();
-          locked = true;
-          var buf = queuedMessages.Dequeue();
-          Logger.Log("Dispatching " + buf.Length + " bytes to logstash");
-          stream.BeginWrite(buf, 0, buf.Length, OnLogSent, null);
-        }
-        else
-        {
-          // An empty queue closes the socket; the next message opens a new connection.
-          CloseConnection();
+          if (queuedMessages.Count > 0)
+          {
+            // If connecting fails, stream stays null and BeginWrite throws; the message is already
+            // dequeued and is lost.
+            EnsureInited();
+            locked = true;
+            var buf = queuedMessages.Dequeue();
+            Logger.Log("Dispatching " + buf.Length + " bytes to logstash");
+            stream.BeginWrite(buf, 0, buf.Length, OnLogSent, null);
+          }
+          else
+          {
+            // An empty queue closes the socket; the next message opens a new connection.
+            CloseConnection();
+          }
         }
       }
-    }
-    catch (Exception e)
-    {
-      UnityEngine.Debug.LogWarning("Failed to send Logstash event: " + e);
-      locked = false;
-      CloseConnection();
+      catch (Exception e)
+      {
+        UnityEngine.Debug.LogWarning("Failed to send Logstash event: " + e);
+        locked = false;
+        CloseConnection();
+      }
     }
   }
 
@@ -190,7 +195,10 @@ public class LogstashLogger : Loggable
       UnityEngine.Debug.LogWarning("Failed to send Logstash event: " + e);
       CloseConnection();
     }
-    locked = false;
+    lock(queuedMessages)
+    {
+      locked = false;
+    }
     TrySend();
   }
 
