@@ -525,8 +525,7 @@ public class UserInventory : PlayerComponent {
 
 	public List<MaterialReward> GetAllMaterialsForElement(TitanElementType element)
 	{
-		// The element argument is ignored; every material is returned.
-		return GetAllMaterials();
+		return GetAllMaterials().FindAll(m => m.GetElementType() == element);
 	}
 	
 	/// <summary>
