@@ -287,7 +287,7 @@ public class Analytics : MonoBehaviour
 		public const string DVCE_OS = "dvce_os";
 		public const string DVCE_LOCALE = "dvce_locale";
 		public const string DVCE_STORE_LOCALE = "dvce_store_locale";
-		public const string DVCE_MAX_TEXTURE = "prf_timing";
+		public const string DVCE_MAX_TEXTURE = "dvce_max_texture";
 		public const string DVCE_SHADER_LEVEL = "dvce_shader_level";
 		public const string DVCE_SYS_MEM = "dvce_sys_memory";
 		public const string DVCE_GRAPHICS_MEM = "dvce_graphics_memory";
