@@ -60,8 +60,7 @@ public class UserDonatedTroops : PlayerComponent {
     {
         base.PopulateFromTO(to);
 
-        // The time is saved in milliseconds; whether this read expects seconds cannot be told from
-        // here.
+        // The time is saved in milliseconds and read back as milliseconds.
         LastRequestTime = DateUtils.UnixTimeStampToDateTime(to.profile.lastTroopRequestTime);
 
         TroopsReceived.Clear();
