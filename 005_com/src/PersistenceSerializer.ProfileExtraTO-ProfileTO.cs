@@ -34,10 +34,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 3:
                     {
                         if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);}
-                        // The list is taken from the object, so values are appended to any entries
-                        // already present rather than replacing them. A new list built here is not
-                        // assigned back to obj, so entries read into it are reachable only if
-                        // obj.switches was already non-null.
+                        // The list starts from a copy of obj.switches, so values are appended to any
+                        // entries already present rather than replacing them; the list is then
+                        // assigned back to obj.
                         global::System.Collections.Generic.List<string> switches = obj.switches?.ToList();
                         if (switches == null) switches = new global::System.Collections.Generic.List<string>();
                         int field = source.FieldNumber;
@@ -55,9 +54,9 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                 case 4:
                     {
                         if(obj==null){obj=new global::com.torvinex.wolf.model.ProfileExtraTO(); global::ProtoBuf.ProtoReader.NoteObject(obj, source);}
-                        // Same append rule as the other list fields: elements are read into
-                        // obj.timelineStatuses only when that list already exists; a freshly
-                        // created list is filled and then dropped.
+                        // Same append rule as the other list fields: elements are added to a copy of
+                        // obj.timelineStatuses, or to a new list when there is none, and the list is
+                        // assigned back.
                         global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TimelineStatusTO> timelineStatuses = obj.timelineStatuses?.ToList();
                         if (timelineStatuses == null) timelineStatuses = new global::System.Collections.Generic.List<global::com.torvinex.wolf.model.TimelineStatusTO>();
                         int field = source.FieldNumber;
@@ -105,6 +104,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             completedQuests.Add(item);
                         } while (source.TryReadFieldHeader(field));
+                        if (completedQuests != null) obj.completedQuests = completedQuests;
                         break;
                     }
 #endif
@@ -122,6 +122,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             stats.Add(item);
                         } while (source.TryReadFieldHeader(field));
+                        if (stats != null) obj.stats = stats;
                         break;
                     }
 #endif
@@ -139,6 +140,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             boosts.Add(item);
                         } while (source.TryReadFieldHeader(field));
+                        if (boosts != null) obj.boosts = boosts;
                         break;
                     }
 #endif
@@ -179,6 +181,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             inventory.Add(item);
                         } while (source.TryReadFieldHeader(field));
+                        if (inventory != null) obj.inventory = inventory;
                         break;
                     }
 #endif
@@ -244,6 +247,7 @@ public sealed partial class PersistenceSerializer : global::ProtoBuf.Meta.TypeMo
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             statsByTime.Add(item);
                         } while (source.TryReadFieldHeader(field));
+                        if (statsByTime != null) obj.statsByTime = statsByTime;
                         break;
                     }
 #endif
