@@ -88,14 +88,14 @@ public sealed partial class PersistenceSerializer : PBM.TypeModel
                         // do-while reads at least one element. TryReadFieldHeader then keeps
                         // consuming only while the next field number is the same, here 2. Each
                         // element is read into a fresh instance, because null is passed.
-                        if (obj == null) PBR.NoteObject(obj = new com.torvinex.wolf.config.DailyRewardScheduleTO(), source); System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO> field2 = obj.rewards?.ToList(); if (field2 == null) field2 = new System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO>(); int categoryCount = source.FieldNumber; do { var tok = PBR.StartSubItem(source); field2.Add(Read((com.torvinex.wolf.config.BaseRewardTO)null, source)); PBR.EndSubItem(tok, source); } while (source.TryReadFieldHeader(categoryCount));
+                        if (obj == null) PBR.NoteObject(obj = new com.torvinex.wolf.config.DailyRewardScheduleTO(), source); System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO> field2 = obj.rewards?.ToList(); if (field2 == null) field2 = new System.Collections.Generic.List<com.torvinex.wolf.config.BaseRewardTO>(); int categoryCount = source.FieldNumber; do { var tok = PBR.StartSubItem(source); field2.Add(Read((com.torvinex.wolf.config.BaseRewardTO)null, source)); PBR.EndSubItem(tok, source); } while (source.TryReadFieldHeader(categoryCount)); if (field2 != null) obj.rewards = field2.ToArray();
                     }
                     break;
                 case 100:
                     {
                         // Same pattern as field 2: consecutive field-100 entries are consumed in
                         // one pass.
-                        if (obj == null) PBR.NoteObject(obj = new com.torvinex.wolf.config.DailyRewardScheduleTO(), source); System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> field2 = obj.extensions?.ToList(); if (field2 == null) field2 = new System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>(); int categoryCount = source.FieldNumber; do { var tok = PBR.StartSubItem(source); field2.Add(Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, source)); PBR.EndSubItem(tok, source); } while (source.TryReadFieldHeader(categoryCount));
+                        if (obj == null) PBR.NoteObject(obj = new com.torvinex.wolf.config.DailyRewardScheduleTO(), source); System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair> field2 = obj.extensions?.ToList(); if (field2 == null) field2 = new System.Collections.Generic.List<com.torvinex.wolf.config.StringKeyStringValuePair>(); int categoryCount = source.FieldNumber; do { var tok = PBR.StartSubItem(source); field2.Add(Read((com.torvinex.wolf.config.StringKeyStringValuePair)null, source)); PBR.EndSubItem(tok, source); } while (source.TryReadFieldHeader(categoryCount)); if (field2 != null) obj.extensions = field2.ToArray();
                     }
                     break;
                 default:
@@ -276,13 +276,13 @@ public sealed partial class PersistenceSerializer : PBM.TypeModel
                         // Reads consecutive field-3 strings in one pass. The loop stops at the
                         // first header with a different number, which the outer switch then
                         // handles.
-                        do { field4.Add((string)source.ReadString()); } while (source.TryReadFieldHeader(categoryCount));
+                        do { field4.Add((string)source.ReadString()); } while (source.TryReadFieldHeader(categoryCount)); if (field4 != null) obj.damageTypes = field4.ToArray();
                     }
                     break;
                 case 4:
                     {
                         if (obj == null) PBR.NoteObject(obj = new com.torvinex.wolf.config.DamageModifierEffectTO(), source); System.Collections.Generic.List<string> field4 = obj.targetTypes?.ToList(); if (field4 == null) field4 = new System.Collections.Generic.List<string>(); int categoryCount = source.FieldNumber;
-                        do { field4.Add((string)source.ReadString()); } while (source.TryReadFieldHeader(categoryCount));
+                        do { field4.Add((string)source.ReadString()); } while (source.TryReadFieldHeader(categoryCount)); if (field4 != null) obj.targetTypes = field4.ToArray();
                     }
                     break;
                 case 5:
@@ -304,7 +304,7 @@ public sealed partial class PersistenceSerializer : PBM.TypeModel
                 case 10:
                     {
                         if (obj == null) PBR.NoteObject(obj = new com.torvinex.wolf.config.DamageModifierEffectTO(), source); System.Collections.Generic.List<string> field4 = obj.triggerAbilities?.ToList(); if (field4 == null) field4 = new System.Collections.Generic.List<string>(); int categoryCount = source.FieldNumber;
-                        do { field4.Add((string)source.ReadString()); } while (source.TryReadFieldHeader(categoryCount));
+                        do { field4.Add((string)source.ReadString()); } while (source.TryReadFieldHeader(categoryCount)); if (field4 != null) obj.triggerAbilities = field4.ToArray();
                     }
                     break;
                 default:

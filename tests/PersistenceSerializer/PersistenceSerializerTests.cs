@@ -67,10 +67,25 @@ namespace Tests.PersistenceSerializer
         [Fact]
         public void ValidatorRequest_AsTheServerReadsIt_RoundTrips()
         {
-            var back = RoundTrip(new ValidatorRequest { type = ValidatorReqRepType.ValidateBattle, validateBattle = Request() });
+            var request = Request();
+            request.config = new GameConfigTO
+            {
+                dailyRewardSchedule = new[] { new DailyRewardScheduleTO { id = "week", rewards = new[] { new BaseRewardTO { message = "day1" } },
+                    extensions = new[] { new StringKeyStringValuePair { key = "k", value = "v" } } } },
+                effects = new[] { new EffectTemplateTO { id = "burn", dmgProductionModifier = new DamageModifierEffectTO
+                    { damageTypes = new[] { "fire" }, targetTypes = new[] { "troop" }, triggerAbilities = new[] { "a1" } } } }
+            };
+            var back = RoundTrip(new ValidatorRequest { type = ValidatorReqRepType.ValidateBattle, validateBattle = request });
             Assert.Equal(ValidatorReqRepType.ValidateBattle, back.type);
             Assert.Equal("b1", back.validateBattle.battleResult.battleId);
             Assert.Equal(4, back.validateBattle.defensiveTitanLevels.levels[0].level);
+            var schedule = Assert.Single(back.validateBattle.config.dailyRewardSchedule);
+            Assert.Equal("day1", Assert.Single(schedule.rewards).message);
+            Assert.Equal("v", Assert.Single(schedule.extensions).value);
+            var modifier = Assert.Single(back.validateBattle.config.effects).dmgProductionModifier;
+            Assert.Equal(new[] { "fire" }, modifier.damageTypes);
+            Assert.Equal(new[] { "troop" }, modifier.targetTypes);
+            Assert.Equal(new[] { "a1" }, modifier.triggerAbilities);
         }
 
         [Fact]
