@@ -102,11 +102,11 @@ public class NewsFeedStory : MonoBehaviour
 							{
 								Session.Instance.Actions.Run(actions);
 							});
-							// Buttons with no actions are neither shown nor hidden here, so their
-							// active state comes from the prefab or an earlier Setup.
-							btn.gameObject.SetActive(hasActions);
 						}
 					}
+					// Buttons with no actions are hidden, so none keeps the handler of an earlier
+					// Setup or shows from the prefab.
+					ActionButtons[i].SetActiveIfExists(hasActions);
 				}
 			}
 			
